@@ -1148,6 +1148,24 @@ namespace LORLANIX.ClassInterfaces
         MED_PROFILE = 900402,
         CASE_ABSTRACT = 900403,
         VITALS_PROFILE = 900404,
+        // Another product's modules that MHRS functions switch on (no record of this database carries them).
+        Birth = 900410,
+        Newborn = 900411,
+        Mortuary = 900412,
+        Inpatient = 900413,
+        Outpatient = 900414,
+        icAcute = 900415,
+        icNewBorn = 900416,
+        icContinuingCare = 900417,
+        icRehabilitation = 900418,
+        icMentalHealth = 900419,
+        // Another product's community-care modules that CCRS_Default_NextAssessmentDate switches on.
+        CCRS_Referral = 900420,
+        CCRS_ClientAssessment = 900421,
+        CCRS_BA3 = 900422,
+        CCRS_APS = 900423,
+        CCRS_CM = 900424,
+        CCRS_SignMedDoc = 900425,
     }
 
     public enum eModuleOwner
@@ -1260,7 +1278,8 @@ namespace LORLANIX.ClassInterfaces
         VELTEZA = 2080037,
         WOSCAN_TRIAGE = 2080039,
         GenericIPMaternal = 2080040,
-        GenericIPSurgery = 2080041
+        GenericIPSurgery = 2080041,
+        Birth = 2080042
     }
 
     /// <summary>

@@ -630,6 +630,8 @@ namespace LORLANIX.ClassInterfaces {
         [StringValue("ProfileIndicatorForCore")]
         ProfileIndicatorForCore,
         [StringValue("UseLocalDataForAdv")]
-        UseLocalDataForAdv
+        UseLocalDataForAdv,
+        [StringValue("pfREQUIRE_FROM_FACILITY")]
+        pfREQUIRE_FROM_FACILITY
     }
 }

@@ -143,8 +143,8 @@ namespace LORLANIX.EditsRules
         {
             // I1all appears in every disease set. Changing its rules affects the checks run after
             // every I1 item edit.
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1b(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1b(module, false));
         }
     }
 
@@ -160,8 +160,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1c_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1c(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1c(module, false));
         }
     }
 
@@ -177,8 +177,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1d_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1d(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1d(module, false));
         }
     }
 
@@ -194,8 +194,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1e_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1e(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1e(module, false));
         }
     }
 
@@ -211,8 +211,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1f_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1f(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1f(module, false));
         }
     }
 
@@ -228,8 +228,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1g_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1g(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1g(module, false));
         }
     }
 
@@ -245,8 +245,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1h_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1h(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1h(module, false));
         }
     }
 
@@ -262,8 +262,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1i_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1i(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1i(module, false));
         }
     }
 
@@ -279,8 +279,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1j_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1j(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1j(module, false));
         }
     }
 
@@ -296,8 +296,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1k_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1k(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1k(module, false));
         }
     }
 
@@ -313,8 +313,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1l_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1l(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1l(module, false));
         }
     }
 
@@ -330,8 +330,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1m_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1m(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1m(module, false));
         }
     }
 
@@ -347,8 +347,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1n_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1n(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1n(module, false));
         }
     }
 
@@ -364,8 +364,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1o_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1o(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1o(module, false));
         }
     }
 
@@ -381,8 +381,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1p_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1p(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1p(module, false));
         }
     }
 
@@ -398,8 +398,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1q_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1q(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1q(module, false));
         }
     }
 
@@ -415,8 +415,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1r_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1r(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1r(module, false));
         }
     }
 
@@ -432,8 +432,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1s_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1s(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1s(module, false));
         }
     }
 
@@ -449,8 +449,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1t_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1t(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1t(module, false));
         }
     }
 
@@ -466,8 +466,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1u_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1u(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1u(module, false));
         }
     }
 
@@ -483,8 +483,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1v_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1v(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1v(module, false));
         }
     }
 
@@ -500,8 +500,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1w_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1w(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1w(module, false));
         }
     }
 
@@ -517,8 +517,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1x_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1x(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1x(module, false));
         }
     }
 
@@ -534,8 +534,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1y_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1y(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1y(module, false));
         }
     }
 
@@ -551,8 +551,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1z_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1z(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1z(module, false));
         }
     }
 
@@ -568,8 +568,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1aa_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1aa(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1aa(module, false));
         }
     }
 
@@ -585,8 +585,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1bb_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1bb(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1bb(module, false));
         }
     }
 
@@ -602,8 +602,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1cc_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1cc(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1cc(module, false));
         }
     }
 
@@ -619,8 +619,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1dd_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1dd(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1dd(module, false));
         }
     }
 
@@ -636,8 +636,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1ee_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1ee(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1ee(module, false));
         }
     }
 
@@ -653,8 +653,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1ff_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1ff(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1ff(module, false));
         }
     }
 
@@ -670,8 +670,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1gg_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1gg(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1gg(module, false));
         }
     }
 
@@ -687,8 +687,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1hh_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1hh(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1hh(module, false));
         }
     }
 
@@ -704,8 +704,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1ii_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1ii(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1ii(module, false));
         }
     }
 
@@ -720,8 +720,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1jj_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1jj(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1jj(module, false));
         }
     }
 
@@ -736,8 +736,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1kk_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1kk(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1kk(module, false));
         }
     }
 
@@ -752,8 +752,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1ll_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1ll(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1ll(module, false));
         }
     }
 
@@ -768,8 +768,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1mm_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1mm(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1mm(module, false));
         }
     }
 
@@ -784,8 +784,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1nn_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1nn(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1nn(module, false));
         }
     }
 
@@ -800,8 +800,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1oo_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1oo(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1oo(module, false));
         }
     }
 
@@ -816,8 +816,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1pp_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1pp(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1pp(module, false));
         }
     }
 
@@ -832,8 +832,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1qq_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1qq(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1qq(module, false));
         }
     }
 
@@ -848,8 +848,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1rr_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1rr(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1rr(module, false));
         }
     }
 
@@ -864,8 +864,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1ss_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1ss(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1ss(module, false));
         }
     }
 
@@ -880,8 +880,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1tt_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1tt(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1tt(module, false));
         }
     }
 
@@ -896,8 +896,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diseases_I1uu_States(IModule module)
         {
-            Include(new CCRS_Diseases_I1all(module, allowSlaveEdit: false));
-            Include(new CCRS_Diseases_I1uu(module, allowSlaveEdit: false));
+            Include(new CCRS_Diseases_I1all(module, false));
+            Include(new CCRS_Diseases_I1uu(module, false));
         }
     }
 
@@ -914,20 +914,20 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Infections_I2all_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2a(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2b(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2c(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2d(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2e(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2f(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2g(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2h(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2i(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2j(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2k(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2l(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2m(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2a(module, false));
+            Include(new CCRS_Infections_I2b(module, false));
+            Include(new CCRS_Infections_I2c(module, false));
+            Include(new CCRS_Infections_I2d(module, false));
+            Include(new CCRS_Infections_I2e(module, false));
+            Include(new CCRS_Infections_I2f(module, false));
+            Include(new CCRS_Infections_I2g(module, false));
+            Include(new CCRS_Infections_I2h(module, false));
+            Include(new CCRS_Infections_I2i(module, false));
+            Include(new CCRS_Infections_I2j(module, false));
+            Include(new CCRS_Infections_I2k(module, false));
+            Include(new CCRS_Infections_I2l(module, false));
+            Include(new CCRS_Infections_I2m(module, false));
         }
     }
 
@@ -944,8 +944,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Infections_I2a_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2a(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2a(module, false));
         }
     }
 
@@ -957,8 +957,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2b_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2b(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2b(module, false));
         }
     }
 
@@ -970,8 +970,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2c_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2c(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2c(module, false));
         }
     }
 
@@ -983,8 +983,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2d_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2d(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2d(module, false));
         }
     }
 
@@ -996,8 +996,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2e_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2e(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2e(module, false));
         }
     }
 
@@ -1009,8 +1009,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2f_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2f(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2f(module, false));
         }
     }
 
@@ -1022,8 +1022,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2g_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2g(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2g(module, false));
         }
     }
 
@@ -1035,8 +1035,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2h_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2h(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2h(module, false));
         }
     }
 
@@ -1048,8 +1048,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2i_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2i(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2i(module, false));
         }
     }
 
@@ -1061,8 +1061,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2j_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2j(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2j(module, false));
         }
     }
 
@@ -1074,8 +1074,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2k_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2k(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2k(module, false));
         }
     }
 
@@ -1087,8 +1087,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2l_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2l(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2l(module, false));
         }
     }
 
@@ -1100,8 +1100,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Infections_I2m_States(IModule module)
         {
-            Include(new CCRS_Infections_I2all(module, allowSlaveEdit: false));
-            Include(new CCRS_Infections_I2m(module, allowSlaveEdit: false));
+            Include(new CCRS_Infections_I2all(module, false));
+            Include(new CCRS_Infections_I2m(module, false));
         }
     }
 
@@ -1119,7 +1119,7 @@ namespace LORLANIX.EditsRules
         public CCRS_Diagnosis_I3a_States(IModule module)
         {
             //Never include slave questions
-            Include(new CCRS_Diagnosis_I3a(module, allowSlaveEdit: false));
+            Include(new CCRS_Diagnosis_I3a(module, false));
         }
     }
 
@@ -1134,7 +1134,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diagnosis_I3b_States(IModule module)
         {
-            Include(new CCRS_Diagnosis_I3b(module, allowSlaveEdit: false));
+            Include(new CCRS_Diagnosis_I3b(module, false));
         }
     }
 
@@ -1150,7 +1150,7 @@ namespace LORLANIX.EditsRules
         public CCRS_Diagnosis_I3c_States(IModule module)
         {
             //Never include slave question
-            Include(new CCRS_Diagnosis_I3c(module, allowSlaveEdit: false));
+            Include(new CCRS_Diagnosis_I3c(module, false));
         }
     }
 
@@ -1165,7 +1165,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diagnosis_I3d_States(IModule module)
         {
-            Include(new CCRS_Diagnosis_I3d(module, allowSlaveEdit: false));
+            Include(new CCRS_Diagnosis_I3d(module, false));
         }
     }
 
@@ -1180,7 +1180,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diagnosis_I3e_States(IModule module)
         {
-            Include(new CCRS_Diagnosis_I3e(module, allowSlaveEdit: false));
+            Include(new CCRS_Diagnosis_I3e(module, false));
         }
     }
 
@@ -1195,7 +1195,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Diagnosis_I3f_States(IModule module)
         {
-            Include(new CCRS_Diagnosis_I3f(module, allowSlaveEdit: false));
+            Include(new CCRS_Diagnosis_I3f(module, false));
         }
     }
 
@@ -1216,22 +1216,22 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_ProblemConditions_J1all_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1a(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1b(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1c(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1d(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1e(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1f(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1g(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1h(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1i(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1j(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1k(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1l(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1m(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1n(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1o(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1a(module, false));
+            Include(new CCRS_ProblemConditions_J1b(module, false));
+            Include(new CCRS_ProblemConditions_J1c(module, false));
+            Include(new CCRS_ProblemConditions_J1d(module, false));
+            Include(new CCRS_ProblemConditions_J1e(module, false));
+            Include(new CCRS_ProblemConditions_J1f(module, false));
+            Include(new CCRS_ProblemConditions_J1g(module, false));
+            Include(new CCRS_ProblemConditions_J1h(module, false));
+            Include(new CCRS_ProblemConditions_J1i(module, false));
+            Include(new CCRS_ProblemConditions_J1j(module, false));
+            Include(new CCRS_ProblemConditions_J1k(module, false));
+            Include(new CCRS_ProblemConditions_J1l(module, false));
+            Include(new CCRS_ProblemConditions_J1m(module, false));
+            Include(new CCRS_ProblemConditions_J1n(module, false));
+            Include(new CCRS_ProblemConditions_J1o(module, false));
         }
     }
 
@@ -1247,8 +1247,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_ProblemConditions_J1a_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1a(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1a(module, false));
         }
     }
 
@@ -1260,8 +1260,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1b_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1b(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1b(module, false));
         }
     }
 
@@ -1273,8 +1273,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1c_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1c(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1c(module, false));
         }
     }
 
@@ -1286,8 +1286,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1d_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1d(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1d(module, false));
         }
     }
 
@@ -1299,8 +1299,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1e_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1e(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1e(module, false));
         }
     }
 
@@ -1312,8 +1312,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1f_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1f(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1f(module, false));
         }
     }
 
@@ -1325,8 +1325,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1g_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1g(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1g(module, false));
         }
     }
 
@@ -1338,8 +1338,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1h_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1h(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1h(module, false));
         }
     }
 
@@ -1351,8 +1351,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1i_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1i(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1i(module, false));
         }
     }
 
@@ -1364,8 +1364,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1j_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1j(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1j(module, false));
         }
     }
 
@@ -1377,8 +1377,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1k_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1k(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1k(module, false));
         }
     }
 
@@ -1390,8 +1390,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1l_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1l(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1l(module, false));
         }
     }
 
@@ -1403,8 +1403,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1m_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1m(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1m(module, false));
         }
     }
 
@@ -1416,8 +1416,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1n_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1n(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1n(module, false));
         }
     }
 
@@ -1429,8 +1429,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_ProblemConditions_J1o_States(IModule module)
         {
-            Include(new CCRS_ProblemConditions_J1all(module, allowSlaveEdit: false));
-            Include(new CCRS_ProblemConditions_J1o(module, allowSlaveEdit: false));
+            Include(new CCRS_ProblemConditions_J1all(module, false));
+            Include(new CCRS_ProblemConditions_J1o(module, false));
         }
     }
 
@@ -1450,18 +1450,18 @@ namespace LORLANIX.EditsRules
         {
             // Every rule in this file is built with allowSlaveEdit set to false. Keep that value
             // when adding a rule, so all sets here build their rules the same way.
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
-            Include(new CCRS_PainIntensity_J2b(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3a(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3b(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3c(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3d(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3e(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3f(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3g(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3h(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3i(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3j(module, allowSlaveEdit: false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
+            Include(new CCRS_PainIntensity_J2b(module, false));
+            Include(new CCRS_PainSite_J3a(module, false));
+            Include(new CCRS_PainSite_J3b(module, false));
+            Include(new CCRS_PainSite_J3c(module, false));
+            Include(new CCRS_PainSite_J3d(module, false));
+            Include(new CCRS_PainSite_J3e(module, false));
+            Include(new CCRS_PainSite_J3f(module, false));
+            Include(new CCRS_PainSite_J3g(module, false));
+            Include(new CCRS_PainSite_J3h(module, false));
+            Include(new CCRS_PainSite_J3i(module, false));
+            Include(new CCRS_PainSite_J3j(module, false));
         }
     }
 
@@ -1477,8 +1477,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_PainIntensity_J2b_States(IModule module)
         {
-            Include(new CCRS_PainIntensity_J2b(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainIntensity_J2b(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1494,8 +1494,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_PainSite_J3a_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3a(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3a(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1507,8 +1507,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_PainSite_J3b_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3b(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3b(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1520,8 +1520,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_PainSite_J3c_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3c(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3c(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1533,8 +1533,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_PainSite_J3d_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3d(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3d(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1546,8 +1546,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_PainSite_J3e_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3e(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3e(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1559,8 +1559,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_PainSite_J3f_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3f(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3f(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1572,8 +1572,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_PainSite_J3g_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3g(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3g(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
     
@@ -1585,8 +1585,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_PainSite_J3h_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3h(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3h(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1601,8 +1601,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_PainSite_J3i_States(IModule module)
         {
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
-            Include(new CCRS_PainSite_J3i(module, allowSlaveEdit: false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
+            Include(new CCRS_PainSite_J3i(module, false));
         }
     }
 
@@ -1614,8 +1614,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_PainSite_J3j_States(IModule module)
         {
-            Include(new CCRS_PainSite_J3j(module, allowSlaveEdit: false));
-            Include(new CCRS_PainFrequency_J2a(module, allowSlaveEdit: false));
+            Include(new CCRS_PainSite_J3j(module, false));
+            Include(new CCRS_PainFrequency_J2a(module, false));
         }
     }
 
@@ -1630,11 +1630,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Accidents_J4all_States(IModule module)
         {
-            Include(new CCRS_Accidents_J4all(module, allowSlaveEdit: false));
-            Include(new CCRS_Accidents_J4a(module, allowSlaveEdit: false));
-            Include(new CCRS_Accidents_J4b(module, allowSlaveEdit: false));
-            Include(new CCRS_Accidents_J4c(module, allowSlaveEdit: false));
-            Include(new CCRS_Accidents_J4d(module, allowSlaveEdit: false));
+            Include(new CCRS_Accidents_J4all(module, false));
+            Include(new CCRS_Accidents_J4a(module, false));
+            Include(new CCRS_Accidents_J4b(module, false));
+            Include(new CCRS_Accidents_J4c(module, false));
+            Include(new CCRS_Accidents_J4d(module, false));
         }
     }
 
@@ -1649,8 +1649,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Accidents_J4a_States(IModule module)
         {
-            Include(new CCRS_Accidents_J4all(module, allowSlaveEdit: false));
-            Include(new CCRS_Accidents_J4a(module, allowSlaveEdit: false));
+            Include(new CCRS_Accidents_J4all(module, false));
+            Include(new CCRS_Accidents_J4a(module, false));
         }
     }
 
@@ -1662,8 +1662,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Accidents_J4b_States(IModule module)
         {
-            Include(new CCRS_Accidents_J4all(module, allowSlaveEdit: false));
-            Include(new CCRS_Accidents_J4b(module, allowSlaveEdit: false));
+            Include(new CCRS_Accidents_J4all(module, false));
+            Include(new CCRS_Accidents_J4b(module, false));
         }
     }
 
@@ -1675,8 +1675,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Accidents_J4c_States(IModule module)
         {
-            Include(new CCRS_Accidents_J4all(module, allowSlaveEdit: false));
-            Include(new CCRS_Accidents_J4c(module, allowSlaveEdit: false));
+            Include(new CCRS_Accidents_J4all(module, false));
+            Include(new CCRS_Accidents_J4c(module, false));
         }
     }
 
@@ -1688,8 +1688,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Accidents_J4d_States(IModule module)
         {
-            Include(new CCRS_Accidents_J4all(module, allowSlaveEdit: false));
-            Include(new CCRS_Accidents_J4d(module, allowSlaveEdit: false));
+            Include(new CCRS_Accidents_J4all(module, false));
+            Include(new CCRS_Accidents_J4d(module, false));
         }
     }
 
@@ -1704,10 +1704,10 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Stability_J5all_States(IModule module)
         {
-            Include(new CCRS_Stability_J5all(module, allowSlaveEdit: false));
-            Include(new CCRS_Stability_J5a(module, allowSlaveEdit: false));
-            Include(new CCRS_Stability_J5b(module, allowSlaveEdit: false));
-            Include(new CCRS_Stability_J5c(module, allowSlaveEdit: false));
+            Include(new CCRS_Stability_J5all(module, false));
+            Include(new CCRS_Stability_J5a(module, false));
+            Include(new CCRS_Stability_J5b(module, false));
+            Include(new CCRS_Stability_J5c(module, false));
         }
     }
 
@@ -1722,8 +1722,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public CCRS_Stability_J5a_States(IModule module)
         {
-            Include(new CCRS_Stability_J5all(module, allowSlaveEdit: false));
-            Include(new CCRS_Stability_J5a(module, allowSlaveEdit: false));
+            Include(new CCRS_Stability_J5all(module, false));
+            Include(new CCRS_Stability_J5a(module, false));
         }
     }
 
@@ -1735,8 +1735,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Stability_J5b_States(IModule module)
         {
-            Include(new CCRS_Stability_J5all(module, allowSlaveEdit: false));
-            Include(new CCRS_Stability_J5b(module, allowSlaveEdit: false));
+            Include(new CCRS_Stability_J5all(module, false));
+            Include(new CCRS_Stability_J5b(module, false));
         }
     }
 
@@ -1748,8 +1748,8 @@ namespace LORLANIX.EditsRules
     {
         public CCRS_Stability_J5c_States(IModule module)
         {
-            Include(new CCRS_Stability_J5all(module, allowSlaveEdit: false));
-            Include(new CCRS_Stability_J5c(module, allowSlaveEdit: false));
+            Include(new CCRS_Stability_J5all(module, false));
+            Include(new CCRS_Stability_J5c(module, false));
         }
     }
 

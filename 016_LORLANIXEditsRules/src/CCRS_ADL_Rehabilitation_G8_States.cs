@@ -11,12 +11,12 @@ public class CCRS_ADLRehabilitation_G8all_States : cStates
 	{	
 		// Here B1 is listed first, while in the G8a to G8d sets it comes last. All five sets hold
 		// the same six rules.
-		Include(new CCRS_Comatose_B1(module, include: false));
-		Include (new CCRS_ADLRehabilitation_G8all(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8a(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8b(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8c(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8d(module, include: false));
+		Include(new CCRS_Comatose_B1(module, false));
+		Include (new CCRS_ADLRehabilitation_G8all(module, false));
+		Include(new CCRS_ADLRehabilitation_G8a(module, false));
+		Include(new CCRS_ADLRehabilitation_G8b(module, false));
+		Include(new CCRS_ADLRehabilitation_G8c(module, false));
+		Include(new CCRS_ADLRehabilitation_G8d(module, false));
 	}
 }
 /// <summary>
@@ -27,47 +27,47 @@ public class CCRS_ADLRehabilitation_G8a_States : cStates
 {
 	public CCRS_ADLRehabilitation_G8a_States(IModule module)
 	{
-		Include(new CCRS_ADLRehabilitation_G8all(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8a(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8b(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8c(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8d(module, include: false));
-		Include(new CCRS_Comatose_B1(module, include: false));
+		Include(new CCRS_ADLRehabilitation_G8all(module, false));
+		Include(new CCRS_ADLRehabilitation_G8a(module, false));
+		Include(new CCRS_ADLRehabilitation_G8b(module, false));
+		Include(new CCRS_ADLRehabilitation_G8c(module, false));
+		Include(new CCRS_ADLRehabilitation_G8d(module, false));
+		Include(new CCRS_Comatose_B1(module, false));
 	}
 }
 public class CCRS_ADLRehabilitation_G8b_States : cStates
 {
 	public CCRS_ADLRehabilitation_G8b_States(IModule module)
 	{
-		Include(new CCRS_ADLRehabilitation_G8all(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8a(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8b(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8c(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8d(module, include: false));
-		Include(new CCRS_Comatose_B1(module, include: false));
+		Include(new CCRS_ADLRehabilitation_G8all(module, false));
+		Include(new CCRS_ADLRehabilitation_G8a(module, false));
+		Include(new CCRS_ADLRehabilitation_G8b(module, false));
+		Include(new CCRS_ADLRehabilitation_G8c(module, false));
+		Include(new CCRS_ADLRehabilitation_G8d(module, false));
+		Include(new CCRS_Comatose_B1(module, false));
 	}
 }
 public class CCRS_ADLRehabilitation_G8c_States : cStates
 {
 	public CCRS_ADLRehabilitation_G8c_States(IModule module)
 	{
-		Include(new CCRS_ADLRehabilitation_G8all(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8a(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8b(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8c(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8d(module, include: false));
-		Include(new CCRS_Comatose_B1(module, include: false));
+		Include(new CCRS_ADLRehabilitation_G8all(module, false));
+		Include(new CCRS_ADLRehabilitation_G8a(module, false));
+		Include(new CCRS_ADLRehabilitation_G8b(module, false));
+		Include(new CCRS_ADLRehabilitation_G8c(module, false));
+		Include(new CCRS_ADLRehabilitation_G8d(module, false));
+		Include(new CCRS_Comatose_B1(module, false));
 	}
 }
 public class CCRS_ADLRehabilitation_G8d_States : cStates
 {
 	public CCRS_ADLRehabilitation_G8d_States(IModule module)
 	{
-		Include(new CCRS_ADLRehabilitation_G8all(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8a(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8b(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8c(module, include: false));
-		Include(new CCRS_ADLRehabilitation_G8d(module, include: false));
-		Include(new CCRS_Comatose_B1(module, include: false));
+		Include(new CCRS_ADLRehabilitation_G8all(module, false));
+		Include(new CCRS_ADLRehabilitation_G8a(module, false));
+		Include(new CCRS_ADLRehabilitation_G8b(module, false));
+		Include(new CCRS_ADLRehabilitation_G8c(module, false));
+		Include(new CCRS_ADLRehabilitation_G8d(module, false));
+		Include(new CCRS_Comatose_B1(module, false));
 	}
 }

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// Validates aboriginal identity item AA4a, FK200123, for the record's fiscal year.
         /// </summary>
         public CCRS_AboriginalIdentity_AA4a(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200123, externalOccurrence)
+            : base(module, "FK200123", externalOccurrence)
         {
         }
 

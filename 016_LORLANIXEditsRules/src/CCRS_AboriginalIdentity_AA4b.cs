@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// Validates aboriginal identity item AA4b, FK200124, for the record's fiscal year.
         /// </summary>
         public CCRS_AboriginalIdentity_AA4b(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200124, externalOccurrence)
+            : base(module, "FK200124", externalOccurrence)
         {
         }
 

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// Validates aboriginal identity item AA4c, FK200125, for the record's fiscal year.
         /// </summary>
         public CCRS_AboriginalIdentity_AA4c(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200125, externalOccurrence)
+            : base(module, "FK200125", externalOccurrence)
         {
         }
 

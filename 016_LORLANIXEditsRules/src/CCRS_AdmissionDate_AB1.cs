@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// Validates the admission date, FK200302, using the rule set for the record's fiscal year.
         /// </summary>
         public CCRS_AdmissionDate_AB1(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200302, externalOccurrence)
+            : base(module, "FK200302", externalOccurrence)
         {
         }
 

@@ -9,16 +9,16 @@ public class CCRS_AppliancesPrograms_H3all_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3all_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3d(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
+		Include(new CCRS_AppliancesPrograms_H3d(module, false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }
 /// <summary>
@@ -29,8 +29,8 @@ public class CCRS_AppliancesPrograms_H3a_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3a_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
 	}
 }
 /// <summary>
@@ -40,16 +40,16 @@ public class CCRS_AppliancesPrograms_H3b_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3b_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3d(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
+		Include(new CCRS_AppliancesPrograms_H3d(module, false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }
 /// <summary>
@@ -59,16 +59,16 @@ public class CCRS_AppliancesPrograms_H3c_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3c_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3d(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
+		Include(new CCRS_AppliancesPrograms_H3d(module, false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }
 /// <summary>
@@ -79,16 +79,16 @@ public class CCRS_AppliancesPrograms_H3d_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3d_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3d(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
+		Include(new CCRS_AppliancesPrograms_H3d(module, false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }
 /// <summary>
@@ -99,76 +99,76 @@ public class CCRS_AppliancesPrograms_H3e_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3e_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
 		// The H3f through H3i sets share this nine-rule list, so a membership change here must be
 		// copied to all four.
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }
 public class CCRS_AppliancesPrograms_H3f_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3f_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }
 public class CCRS_AppliancesPrograms_H3g_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3g_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }
 public class CCRS_AppliancesPrograms_H3h_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3h_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }
 public class CCRS_AppliancesPrograms_H3i_States : cStates
 {
 	public CCRS_AppliancesPrograms_H3i_States(IModule module)
 	{
-		Include(new CCRS_AppliancesPrograms_H3all(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3a(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3b(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3c(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3e(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3f(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3g(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3h(module, include: false));
-		Include(new CCRS_AppliancesPrograms_H3i(module, include: false));
+		Include(new CCRS_AppliancesPrograms_H3all(module, false));
+		Include(new CCRS_AppliancesPrograms_H3a(module, false));
+		Include(new CCRS_AppliancesPrograms_H3b(module, false));
+		Include(new CCRS_AppliancesPrograms_H3c(module, false));
+		Include(new CCRS_AppliancesPrograms_H3e(module, false));
+		Include(new CCRS_AppliancesPrograms_H3f(module, false));
+		Include(new CCRS_AppliancesPrograms_H3g(module, false));
+		Include(new CCRS_AppliancesPrograms_H3h(module, false));
+		Include(new CCRS_AppliancesPrograms_H3i(module, false));
 	}
 }

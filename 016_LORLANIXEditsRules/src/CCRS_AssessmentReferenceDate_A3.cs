@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
         /// fiscal year.
         /// </summary>
         public CCRS_AssessmentReferenceDate_A3(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200208, externalOccurrence)
+            : base(module, "FK200208", externalOccurrence)
         {
         }
 

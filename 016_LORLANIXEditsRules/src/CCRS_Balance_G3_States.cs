@@ -8,13 +8,13 @@ public class CCRS_Balance_G3a_States : cStates
 {
 	public CCRS_Balance_G3a_States(IModule module)
 	{
-		Include(new CCRS_Balance_G3a(module, include: false));
+		Include(new CCRS_Balance_G3a(module, false));
 	}
 }
 public class CCRS_Balance_G3b_States : cStates
 {
 	public CCRS_Balance_G3b_States(IModule module)
 	{
-		Include(new CCRS_Balance_G3b(module, include: false));
+		Include(new CCRS_Balance_G3b(module, false));
 	}
 }

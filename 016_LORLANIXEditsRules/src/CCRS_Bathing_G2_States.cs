@@ -8,15 +8,15 @@ public class CCRS_Bathing_G2a_States : cStates
 {
 	public CCRS_Bathing_G2a_States(IModule module)
 	{
-		Include(new CCRS_Bathing_G2a(module, include: false));
-		Include(new CCRS_Bathing_G2b(module, include: false));
+		Include(new CCRS_Bathing_G2a(module, false));
+		Include(new CCRS_Bathing_G2b(module, false));
 	}
 }
 public class CCRS_Bathing_G2b_States : cStates
 {
 	public CCRS_Bathing_G2b_States(IModule module)
 	{
-		Include(new CCRS_Bathing_G2a(module, include: false));
-		Include(new CCRS_Bathing_G2b(module, include: false));
+		Include(new CCRS_Bathing_G2a(module, false));
+		Include(new CCRS_Bathing_G2b(module, false));
 	}
 }

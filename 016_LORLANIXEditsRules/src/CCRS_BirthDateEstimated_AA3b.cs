@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// Validates the estimated birth date flag, FK200122.
         /// </summary>
         public CCRS_BirthDateEstimated_AA3b(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200122, externalOccurrence)
+            : base(module, "FK200122", externalOccurrence)
         {
         }
 

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
         /// Validates the birth date, FK200121, against the record's current format.
         /// </summary>
         public CCRS_BirthDate_AA3a(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200121, externalOccurrence)
+            : base(module, "FK200121", externalOccurrence)
         {
         }
 

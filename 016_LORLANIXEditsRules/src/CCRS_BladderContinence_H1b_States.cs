@@ -8,6 +8,6 @@ public class CCRS_BladderContinence_H1b_States : cStates
 {
 	public CCRS_BladderContinence_H1b_States(IModule module)
 	{
-		Include(new CCRS_BladderContinence_H1b(module, include: false));
+		Include(new CCRS_BladderContinence_H1b(module, false));
 	}
 }

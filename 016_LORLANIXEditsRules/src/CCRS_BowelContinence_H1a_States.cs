@@ -8,6 +8,6 @@ public class CCRS_BowelContinence_H1a_States : cStates
 {
 	public CCRS_BowelContinence_H1a_States(IModule module)
 	{
-		Include(new CCRS_BowelContinence_H1a(module, include: false));
+		Include(new CCRS_BowelContinence_H1a(module, false));
 	}
 }

@@ -8,11 +8,11 @@ public class CCRS_BowelEliminationPattern_H2all_States : cStates
 {
 	public CCRS_BowelEliminationPattern_H2all_States(IModule module)
 	{
-		Include(new CCRS_BowelEliminationPattern_H2all(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2a(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2b(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2c(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2d(module, include: false));
+		Include(new CCRS_BowelEliminationPattern_H2all(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2a(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2b(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2c(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2d(module, false));
 	}
 }
 /// <summary>
@@ -23,43 +23,43 @@ public class CCRS_BowelEliminationPattern_H2a_States : cStates
 {
 	public CCRS_BowelEliminationPattern_H2a_States(IModule module)
 	{
-		Include(new CCRS_BowelEliminationPattern_H2all(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2a(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2b(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2c(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2d(module, include: false));
+		Include(new CCRS_BowelEliminationPattern_H2all(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2a(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2b(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2c(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2d(module, false));
 	}
 }
 public class CCRS_BowelEliminationPattern_H2b_States : cStates
 {
 	public CCRS_BowelEliminationPattern_H2b_States(IModule module)
 	{
-		Include(new CCRS_BowelEliminationPattern_H2all(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2a(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2b(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2c(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2d(module, include: false));
+		Include(new CCRS_BowelEliminationPattern_H2all(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2a(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2b(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2c(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2d(module, false));
 	}
 }
 public class CCRS_BowelEliminationPattern_H2c_States : cStates
 {
 	public CCRS_BowelEliminationPattern_H2c_States(IModule module)
 	{
-		Include(new CCRS_BowelEliminationPattern_H2all(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2a(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2b(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2c(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2d(module, include: false));
+		Include(new CCRS_BowelEliminationPattern_H2all(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2a(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2b(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2c(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2d(module, false));
 	}
 }
 public class CCRS_BowelEliminationPattern_H2d_States : cStates
 {
 	public CCRS_BowelEliminationPattern_H2d_States(IModule module)
 	{
-		Include(new CCRS_BowelEliminationPattern_H2all(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2a(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2b(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2c(module, include: false));
-		Include(new CCRS_BowelEliminationPattern_H2d(module, include: false));
+		Include(new CCRS_BowelEliminationPattern_H2all(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2a(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2b(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2c(module, false));
+		Include(new CCRS_BowelEliminationPattern_H2d(module, false));
 	}
 }

@@ -8,6 +8,6 @@ namespace LORLANIX.EditsRules;
   {
   	public CCRS_ChangeADLFunction_G9_States(IModule module)
       {
-		Include(new CCRS_ChangeADLFunction_G9(module, include: false));
+		Include(new CCRS_ChangeADLFunction_G9(module, false));
       }
   }

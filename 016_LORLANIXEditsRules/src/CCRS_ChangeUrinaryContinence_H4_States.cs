@@ -8,6 +8,6 @@ namespace LORLANIX.EditsRules;
   {
   	public CCRS_ChangeUrinaryContinence_H4_States(IModule module)
       {
-		Include(new CCRS_ChangeUrinaryContinence_H4(module, include: false));
+		Include(new CCRS_ChangeUrinaryContinence_H4(module, false));
       }
   }

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         /// year.
         /// </summary>
         public CCRS_ChartNumber(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200211, externalOccurrence)
+            : base(module, "FK200211", externalOccurrence)
         {
         }
 

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         {
             // The one-argument call passes Always, so it runs only for a positive occurrence on a
             // new record or when the user-saved status is New.
-            Execute(occurrenceNumber, eVerifyLevel.Always);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         /// <summary>
@@ -23,10 +23,10 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
         {
             //if 89:  manual call by user OR at least 1 occurrence above this column
-            if (verifyLevel == eVerifyLevel.Manual || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.New)))
+            if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.New)))
             {
                 //this function will only drop date and add 1 minute to time
-                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK200302"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
+                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK200302"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
             }
         }
     }

@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
                 {
                     // Critical-level checks stay suspended for all 24 writes and are cleared with
                     // Reset, not None as in the other defaults.
-                    Module.Fields.SuspendChecks(eSuspendLevel.Critical);
+                    Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                     LookUpProjectsRow projectInfo = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(projectCode);
 
                     // Default n lands in FK2032xx with xx = n + 3, so default 1 goes to FK203204
@@ -57,7 +57,7 @@ namespace LORLANIX.EditsRules
                     Module.Fields["FK203226"].FieldElements[occurrenceNumber][eFieldValueKey.System] = projectInfo.DataFieldDefault23;
                     Module.Fields["FK203227"].FieldElements[occurrenceNumber][eFieldValueKey.System] = projectInfo.DataFieldDefault24;
                     // Every path that suspends above must reach this Reset before returning.
-                    Module.Fields.SuspendChecks(eSuspendLevel.Reset);
+                    Module.Fields.SuspendChecks(eSuspendLevel.Off);
                 }
             }
         }

@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
                 // On other occurrences the user is asked to pick the default service instead.
                 if (occurrenceNumber > 0)
                 {
-                    Module.OnNeedUserResponse(eNeedUserResponseType.eShowDefaultServiceForm, occurrenceNumber);
+                    Module.OnNeedUserResponse(eNeedUserResponseType.ShowProviderServiceList, occurrenceNumber);
                 }
             }
         }

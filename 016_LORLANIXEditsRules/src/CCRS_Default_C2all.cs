@@ -30,11 +30,11 @@ namespace LORLANIX.EditsRules
 			{
 				// Checks and edits stay suspended while the defaults are written, then the level
 				// goes back to edits only.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK200707"].FieldElements[1][eFieldValueKey.Default] = "26497";
 				Module.Fields["FK200708"].FieldElements[1][eFieldValueKey.Default] = "26497";
 				Module.Fields["FK200709"].FieldElements[1][eFieldValueKey.Default] = "26497";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

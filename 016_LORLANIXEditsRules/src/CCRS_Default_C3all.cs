@@ -30,14 +30,14 @@ namespace LORLANIX.EditsRules
 			{
 				// Checks and edits are suspended around the six writes. The suspend level then
 				// returns to edits only.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK200713"].FieldElements[1][eFieldValueKey.Default] = "26502";
 				Module.Fields["FK200714"].FieldElements[1][eFieldValueKey.Default] = "26502";
 				Module.Fields["FK200715"].FieldElements[1][eFieldValueKey.Default] = "26502";
 				Module.Fields["FK200716"].FieldElements[1][eFieldValueKey.Default] = "26502";
 				Module.Fields["FK200717"].FieldElements[1][eFieldValueKey.Default] = "26502";
 				Module.Fields["FK200718"].FieldElements[1][eFieldValueKey.Default] = "26502";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

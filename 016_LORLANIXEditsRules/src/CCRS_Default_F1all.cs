@@ -24,14 +24,14 @@ namespace LORLANIX.EditsRules
 			{
 				// The six writes happen while checks and edits are suspended. After them the level
 				// drops back to edits only.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201004"].FieldElements[1][eFieldValueKey.Default] = "26572";
 				Module.Fields["FK201005"].FieldElements[1][eFieldValueKey.Default] = "26572";
 				Module.Fields["FK201006"].FieldElements[1][eFieldValueKey.Default] = "26572";
 				Module.Fields["FK201007"].FieldElements[1][eFieldValueKey.Default] = "26572";
 				Module.Fields["FK201008"].FieldElements[1][eFieldValueKey.Default] = "26572";
 				Module.Fields["FK201009"].FieldElements[1][eFieldValueKey.Default] = "26572";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

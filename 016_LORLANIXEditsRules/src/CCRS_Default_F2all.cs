@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
 			{
 				// The suspend level wraps every write, so adding a field keeps it inside this pair
 				// of calls.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201023"].FieldElements[1][eFieldValueKey.Default] = "26577";
 				Module.Fields["FK201024"].FieldElements[1][eFieldValueKey.Default] = "26577";
 				Module.Fields["FK201025"].FieldElements[1][eFieldValueKey.Default] = "26577";
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
 				Module.Fields["FK201027"].FieldElements[1][eFieldValueKey.Default] = "26577";
 				Module.Fields["FK201028"].FieldElements[1][eFieldValueKey.Default] = "26577";
 				Module.Fields["FK201029"].FieldElements[1][eFieldValueKey.Default] = "26577";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

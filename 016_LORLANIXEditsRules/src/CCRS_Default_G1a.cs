@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
 			if (occurrenceNumber > 0 && Module.Fields["FK201103"].FieldElements[1][eFieldValueKey.System] == "8")
 			{
 				// Checks are suspended for the single write, then returned to edits only.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201104"].FieldElements[1][eFieldValueKey.Default] = "26599";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -19,9 +19,9 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0 && Module.Fields["FK201109"].FieldElements[1][eFieldValueKey.System] == "8")
             {
                 // Duplicate-level checks are lifted for this single write only.
-                Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201110"].FieldElements[1][eFieldValueKey.System] = "26599";
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -19,9 +19,9 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0 && Module.Fields["FK201111"].FieldElements[1][eFieldValueKey.System] == "8")
             {
                 // FK201112 is overwritten at occurrence 1, and checks go back to None afterwards.
-                Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201112"].FieldElements[1][eFieldValueKey.System] = "26599";
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -20,9 +20,9 @@ namespace LORLANIX.EditsRules
             {
                 // Duplicate checks are suspended only around the FK201114 write, then set back to
                 // None.
-                Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201114"].FieldElements[1][eFieldValueKey.System] = "26599";
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

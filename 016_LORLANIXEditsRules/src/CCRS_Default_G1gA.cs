@@ -17,9 +17,9 @@ namespace LORLANIX.EditsRules
             {
                 // FK201116 gets 26599 at occurrence 1 whatever it held, and Duplicate-level checks
                 // stay suspended only for that write.
-                Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201116"].FieldElements[1][eFieldValueKey.System] = "26599";
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
 			if (occurrenceNumber > 0 && Module.Fields["FK201117"].FieldElements[1][eFieldValueKey.System] == "8")
 			{
 				// Checks are suspended only around this one default write.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201118"].FieldElements[1][eFieldValueKey.Default] = "26599";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
 			{
 				// The write is bracketed by a suspend of checks and edits, then a return to edits
 				// only.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201120"].FieldElements[1][eFieldValueKey.Default] = "26599";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
 			if (occurrenceNumber > 0 && Module.Fields["FK201121"].FieldElements[1][eFieldValueKey.System] == "8")
 			{
 				// Checks and edits stay suspended during the single write.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201122"].FieldElements[1][eFieldValueKey.Default] = "26599";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
 			{
 				// 26615 is written only after checks are suspended. The level then returns to
 				// edits only.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201133"].FieldElements[1][eFieldValueKey.Default] = "26615";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -30,12 +30,12 @@ namespace LORLANIX.EditsRules
 			{
 				// Every write falls between the two suspend calls, so checks and edits are paused
 				// while the fields change.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201163"].FieldElements[1][eFieldValueKey.Default] = "26638";
 				Module.Fields["FK201164"].FieldElements[1][eFieldValueKey.Default] = "26638";
 				Module.Fields["FK201165"].FieldElements[1][eFieldValueKey.Default] = "26638";
 				Module.Fields["FK201166"].FieldElements[1][eFieldValueKey.Default] = "26638";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
 				// The record type is read once and reused for the "FA" branch below.
 				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				// FK201173 and FK201174 are defaulted for every record type.
 				Module.Fields["FK201173"].FieldElements[1][eFieldValueKey.Default] = "26643";
 				Module.Fields["FK201174"].FieldElements[1][eFieldValueKey.Default] = "26643";
@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
 					Module.Fields["FK201176"].FieldElements[1][eFieldValueKey.Default] = "26643";
 					Module.Fields["FK201177"].FieldElements[1][eFieldValueKey.Default] = "26643";
 				}
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

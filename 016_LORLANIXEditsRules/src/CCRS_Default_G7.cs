@@ -30,9 +30,9 @@ namespace LORLANIX.EditsRules
 			if (Module.Fields["FK200602"].FieldElements[1][eFieldValueKey.System] == "1")
 			{
 				// Checks are suspended only around the single write.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201182"].FieldElements[1][eFieldValueKey.Default] = "26647";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -30,12 +30,12 @@ namespace LORLANIX.EditsRules
 			{
 				// The four writes are wrapped in a suspend of checks and edits, then the level
 				// returns to edits only.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201187"].FieldElements[1][eFieldValueKey.Default] = "26653";
 				Module.Fields["FK201188"].FieldElements[1][eFieldValueKey.Default] = "26653";
 				Module.Fields["FK201189"].FieldElements[1][eFieldValueKey.Default] = "26653";
 				Module.Fields["FK201190"].FieldElements[1][eFieldValueKey.Default] = "26653";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

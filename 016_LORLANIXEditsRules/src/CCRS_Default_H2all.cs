@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
 			{
 				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				// FK201213 and FK201214 are "FA" only. Example: an FA record gets all four
 				// defaults, any other record gets two.
 				if (record == "FA")
@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
 				// FK201215 and FK201216 are defaulted for every record type.
 				Module.Fields["FK201215"].FieldElements[1][eFieldValueKey.Default] = "26673";
 				Module.Fields["FK201216"].FieldElements[1][eFieldValueKey.Default] = "26673";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

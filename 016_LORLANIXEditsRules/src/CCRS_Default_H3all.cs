@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
 			{
 				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				// These four fields are defaulted for every record type.
 				Module.Fields["FK201223"].FieldElements[1][eFieldValueKey.Default] = "26678";
 				Module.Fields["FK201224"].FieldElements[1][eFieldValueKey.Default] = "26678";
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
 				}
 				// FK201231 is set for every record type, outside the FA block.
 				Module.Fields["FK201231"].FieldElements[1][eFieldValueKey.Default] = "26678";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
 
 				// Checks and edits are suspended for the whole run of writes, including the FA
 				// branches. The level returns to edits only at the end.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				// The fields set outside the FA blocks are FK201303, 315, 319, 321 to 327, 330,
 				// 335 to 337, 347 and 348. That is 17 fields for every record type.
 				Module.Fields["FK201303"].FieldElements[1][eFieldValueKey.Default] = "26688";
@@ -106,7 +106,7 @@ namespace LORLANIX.EditsRules
 				{
 					Module.Fields["FK201349"].FieldElements[1][eFieldValueKey.Default] = "26688";
 				}
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

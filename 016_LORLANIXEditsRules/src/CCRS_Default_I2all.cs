@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
 			{
 				// All 13 writes fall inside the suspend pair. Adding a field after the restore
 				// call would write it with edits active.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				// The same code 26693 goes to every field, in consecutive field-number order.
 				Module.Fields["FK201363"].FieldElements[1][eFieldValueKey.Default] = "26693";
 				Module.Fields["FK201364"].FieldElements[1][eFieldValueKey.Default] = "26693";
@@ -37,7 +37,7 @@ namespace LORLANIX.EditsRules
 				Module.Fields["FK201373"].FieldElements[1][eFieldValueKey.Default] = "26693";
 				Module.Fields["FK201374"].FieldElements[1][eFieldValueKey.Default] = "26693";
 				Module.Fields["FK201375"].FieldElements[1][eFieldValueKey.Default] = "26693";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
 			{
 				// Checks and edits stay suspended across all 15 writes, then the level returns to
 				// edits only.
-				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				// The fields run consecutively, so a new field belongs inside this block, before
 				// the final suspend call.
 				Module.Fields["FK201404"].FieldElements[1][eFieldValueKey.Default] = "26698";
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
 				Module.Fields["FK201416"].FieldElements[1][eFieldValueKey.Default] = "26698";
 				Module.Fields["FK201417"].FieldElements[1][eFieldValueKey.Default] = "26698";
 				Module.Fields["FK201418"].FieldElements[1][eFieldValueKey.Default] = "26698";
-				Module.Fields.SuspendChecks(eSuspendLevel.EdtisOnly);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 
 			}
 		}

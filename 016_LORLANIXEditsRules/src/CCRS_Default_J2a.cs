@@ -31,14 +31,14 @@ namespace LORLANIX.EditsRules
                 return;
             }
 
-            if (occurrenceNumber >= 0 && Module.ModuleOwner == eModuleOwner.MedicalQA)
+            if (occurrenceNumber >= 0 && Module.ModuleOwner == eModuleOwner.Interface)
             {
                 HandleInterfacedLogic(recType);
             }
 
             // A Text of "0" on FK201432 is the "no" answer that makes FK201433, and on FA records
             // the J3 group, meaningless.
-            if (occurrenceNumber > 0 && Module.ModuleOwner != eModuleOwner.MedicalQA && Module.Fields["FK201432"].FieldElements[1][eFieldValueKey.Display] == "0")
+            if (occurrenceNumber > 0 && Module.ModuleOwner != eModuleOwner.Interface && Module.Fields["FK201432"].FieldElements[1][eFieldValueKey.Display] == "0")
             {
                 ClearFieldValues(recType);
             }

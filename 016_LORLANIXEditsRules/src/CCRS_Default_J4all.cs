@@ -15,12 +15,12 @@ namespace LORLANIX.EditsRules
             {
                 // Checks drop to resLoad while the items are written and are put back to load
                 // afterward, the same bracketing every default rule here uses.
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201463"].FieldElements[1][eFieldValueKey.System] = "26718";
                 Module.Fields["FK201464"].FieldElements[1][eFieldValueKey.System] = "26718";
                 Module.Fields["FK201465"].FieldElements[1][eFieldValueKey.System] = "26718";
                 Module.Fields["FK201466"].FieldElements[1][eFieldValueKey.System] = "26718";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -12,11 +12,11 @@ namespace LORLANIX.EditsRules
         {
             if ((occurrenceNumber > 0) && (Module.Fields["FK201472"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201473"].FieldElements[1][eFieldValueKey.System] = "26723";
                 Module.Fields["FK201474"].FieldElements[1][eFieldValueKey.System] = "26723";
                 Module.Fields["FK201475"].FieldElements[1][eFieldValueKey.System] = "26723";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

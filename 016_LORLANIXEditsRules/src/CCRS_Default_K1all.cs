@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             {
                 string recType = Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType];
 
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201504"].FieldElements[1][eFieldValueKey.System] = "26728";
                 Module.Fields["FK201505"].FieldElements[1][eFieldValueKey.System] = "26728";
 
@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
                     Module.Fields["FK201506"].FieldElements[1][eFieldValueKey.System] = "26728";
                 }
 
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

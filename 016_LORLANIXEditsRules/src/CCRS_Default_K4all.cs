@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             {
                 string recType = Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType];
 
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 
                 if (recType == "FA")
                 {
@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
 
                 Module.Fields["FK201525"].FieldElements[1][eFieldValueKey.System] = "26743";
 
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

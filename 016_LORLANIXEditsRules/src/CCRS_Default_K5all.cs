@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
             {
                 string recType = Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType];
 
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201533"].FieldElements[1][eFieldValueKey.System] = "26748";
                 Module.Fields["FK201534"].FieldElements[1][eFieldValueKey.System] = "26748";
 
@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
                 Module.Fields["FK201539"].FieldElements[1][eFieldValueKey.System] = "26748";
                 Module.Fields["FK201540"].FieldElements[1][eFieldValueKey.System] = "26748";
 
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

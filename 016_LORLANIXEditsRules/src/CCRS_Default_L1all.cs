@@ -21,14 +21,14 @@ namespace LORLANIX.EditsRules
             if ((occurrenceNumber > 0) &&
                             (Module.Fields["FK201603"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201604"].FieldElements[1][eFieldValueKey.System] = "26773";
                 Module.Fields["FK201605"].FieldElements[1][eFieldValueKey.System] = "26773";
                 Module.Fields["FK201606"].FieldElements[1][eFieldValueKey.System] = "26773";
                 Module.Fields["FK201607"].FieldElements[1][eFieldValueKey.System] = "26773";
                 Module.Fields["FK201608"].FieldElements[1][eFieldValueKey.System] = "26773";
                 Module.Fields["FK201609"].FieldElements[1][eFieldValueKey.System] = "26773";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

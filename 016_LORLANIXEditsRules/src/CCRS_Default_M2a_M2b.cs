@@ -22,10 +22,10 @@ namespace LORLANIX.EditsRules
                 // All four keys at occurrence 1 must be exactly "0", so an empty key blocks the
                 // default. Both fields are written under one Duplicate suspension, then checks go
                 // back to None.
-                Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201712"].FieldElements[1][eFieldValueKey.System] = "26781";
                 Module.Fields["FK201713"].FieldElements[1][eFieldValueKey.System] = "26791";
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         {
             if ((occurrenceNumber > 0) && (Module.Fields["FK201732"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201733"].FieldElements[1][eFieldValueKey.System] = "26803";
                 Module.Fields["FK201734"].FieldElements[1][eFieldValueKey.System] = "26803";
                 Module.Fields["FK201735"].FieldElements[1][eFieldValueKey.System] = "26803";
@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
                 Module.Fields["FK201737"].FieldElements[1][eFieldValueKey.System] = "26803";
                 Module.Fields["FK201738"].FieldElements[1][eFieldValueKey.System] = "26803";
                 Module.Fields["FK201739"].FieldElements[1][eFieldValueKey.System] = "26803";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

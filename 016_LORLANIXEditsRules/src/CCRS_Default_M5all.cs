@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         {
             if ((occurrenceNumber > 0) && (Module.Fields["FK201752"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201753"].FieldElements[1][eFieldValueKey.System] = "26808";
                 Module.Fields["FK201754"].FieldElements[1][eFieldValueKey.System] = "26808";
                 Module.Fields["FK201755"].FieldElements[1][eFieldValueKey.System] = "26808";
@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
                 Module.Fields["FK201759"].FieldElements[1][eFieldValueKey.System] = "26808";
                 Module.Fields["FK201760"].FieldElements[1][eFieldValueKey.System] = "26808";
                 Module.Fields["FK201761"].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -13,14 +13,14 @@ namespace LORLANIX.EditsRules
         {
             if ((occurrenceNumber > 0) && (Module.Fields["FK201772"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201773"].FieldElements[1][eFieldValueKey.System] = "26813";
                 Module.Fields["FK201774"].FieldElements[1][eFieldValueKey.System] = "26813";
                 Module.Fields["FK201775"].FieldElements[1][eFieldValueKey.System] = "26813";
                 Module.Fields["FK201776"].FieldElements[1][eFieldValueKey.System] = "26813";
                 Module.Fields["FK201777"].FieldElements[1][eFieldValueKey.System] = "26813";
                 Module.Fields["FK201778"].FieldElements[1][eFieldValueKey.System] = "26813";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

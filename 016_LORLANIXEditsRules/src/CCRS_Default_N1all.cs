@@ -12,11 +12,11 @@ namespace LORLANIX.EditsRules
         {
             if ((occurrenceNumber > 0) && (Module.Fields["FK201803"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201804"].FieldElements[1][eFieldValueKey.System] = "26818";
                 Module.Fields["FK201805"].FieldElements[1][eFieldValueKey.System] = "26818";
                 Module.Fields["FK201806"].FieldElements[1][eFieldValueKey.System] = "26818";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -17,12 +17,12 @@ namespace LORLANIX.EditsRules
 
             if ((occurrenceNumber > 0) && (Module.Fields["FK201822"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201823"].FieldElements[1][eFieldValueKey.System] = "26832";
                 Module.Fields["FK201824"].FieldElements[1][eFieldValueKey.System] = "26832";
                 Module.Fields["FK201825"].FieldElements[1][eFieldValueKey.System] = "26832";
                 Module.Fields["FK201826"].FieldElements[1][eFieldValueKey.System] = "26832";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

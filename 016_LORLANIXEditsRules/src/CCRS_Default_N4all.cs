@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             // one.
             if ((occurrenceNumber > 0) && (Module.Fields["FK201842"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201843"].FieldElements[1][eFieldValueKey.System] = "26837";
                 Module.Fields["FK201844"].FieldElements[1][eFieldValueKey.System] = "26837";
                 Module.Fields["FK201845"].FieldElements[1][eFieldValueKey.System] = "26837";
@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
                 Module.Fields["FK201852"].FieldElements[1][eFieldValueKey.System] = "26837";
                 Module.Fields["FK201853"].FieldElements[1][eFieldValueKey.System] = "26837";
                 Module.Fields["FK201854"].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

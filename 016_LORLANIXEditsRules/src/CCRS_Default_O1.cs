@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
                 || Module.Fields["FK201902"].FieldElements[1][eFieldValueKey.System] == "")
             {
                 // Each of the six fields is overwritten with 0 at occurrence 1.
-                Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK201912"].FieldElements[1][eFieldValueKey.System] = "0";
                 Module.Fields["FK201913"].FieldElements[1][eFieldValueKey.System] = "0";
 
@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
 
                 Module.Fields["FK201916"].FieldElements[1][eFieldValueKey.System] = "0";
                 Module.Fields["FK201917"].FieldElements[1][eFieldValueKey.System] = "0";
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
                 // Checks are held at resLoad for the whole block of writes and set back to load
                 // once the last item is written. If an item is added to this section, it belongs
                 // inside the bracket.
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK202004"].FieldElements[1][eFieldValueKey.System] = "26853";
                 Module.Fields["FK202005"].FieldElements[1][eFieldValueKey.System] = "26853";
                 Module.Fields["FK202006"].FieldElements[1][eFieldValueKey.System] = "26853";
@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
                 Module.Fields["FK202019"].FieldElements[1][eFieldValueKey.System] = "26853";
                 Module.Fields["FK202020"].FieldElements[1][eFieldValueKey.System] = "26853";
                 Module.Fields["FK202021"].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -13,13 +13,13 @@ namespace LORLANIX.EditsRules
         {
             if ((occurrenceNumber > 0) && (Module.Fields["FK202052"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
-                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK202053"].FieldElements[1][eFieldValueKey.System] = "26858";
                 Module.Fields["FK202054"].FieldElements[1][eFieldValueKey.System] = "26858";
                 Module.Fields["FK202055"].FieldElements[1][eFieldValueKey.System] = "26858";
                 Module.Fields["FK202056"].FieldElements[1][eFieldValueKey.System] = "26858";
                 Module.Fields["FK202057"].FieldElements[1][eFieldValueKey.System] = "26858";
-                Module.Fields.SuspendChecks(eSuspendLevel.load);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

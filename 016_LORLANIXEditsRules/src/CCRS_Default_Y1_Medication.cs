@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
             if (Module.Fields["FK202403"].FieldElements[occurrenceNumber][eFieldValueKey.System].Length > 0
                 && Module.Fields["FK202409"].FieldElements[occurrenceNumber][eFieldValueKey.System].Length == 0)
             {
-                Module.Fields["FK202409"].FieldElements[occurrenceNumber][eFieldValueKey.System] = cDataAccess.GetInstance().GetNextRecordKey().ToString();
+                Module.Fields["FK202409"].FieldElements[occurrenceNumber][eFieldValueKey.System] = LORLANIX.DataAccess.cDataAccess.GetInstance().GetNextRecordKey().ToString();
             }
         }
     }

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void PrivatePayResidentFlag_C1265(IMessages messages, IModule module)
         {
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != cModule.GBL_STRING_UP)
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "UP")
             {
                 return;
             }
@@ -52,7 +52,7 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void ProgramType_AB1_C1357(IMessages messages, IModule module)
         {
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != cModule.GBL_STRING_UP)
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "UP")
             {
                 return;
             }
@@ -76,7 +76,7 @@ namespace LORLANIX.EditsRules
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -109,7 +109,7 @@ namespace LORLANIX.EditsRules
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -134,7 +134,7 @@ namespace LORLANIX.EditsRules
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -172,7 +172,7 @@ namespace LORLANIX.EditsRules
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -202,7 +202,7 @@ namespace LORLANIX.EditsRules
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -213,7 +213,7 @@ namespace LORLANIX.EditsRules
                 List<String> qaFieldKeyList = GetQaComatoseFieldKeyList();
                 List<String> lstFieldKeys = new List<String>();
                 IFieldElement fieldObject = null;
-                if (assessmentType == cModule.GBL_STRING_FA)
+                if (assessmentType == "FA")
                 {
                     lstFieldKeys = faFieldKeyList;
                 }
@@ -224,7 +224,7 @@ namespace LORLANIX.EditsRules
 
                 Boolean blnError = false;
                 List<IFieldElement> fieldList = new List<IFieldElement>();
-                module.Fields.SuspendChecks(eSuspendLevel.Diagnostic | eSuspendLevel.Custom | eSuspendLevel.Calculations);
+                module.Fields.SuspendChecks(eSuspendLevel.Module);
                 for (int i = 0; i < lstFieldKeys.Count; i++)
                 {
                     strCodeName = lstFieldKeys[i];
@@ -235,7 +235,7 @@ namespace LORLANIX.EditsRules
                         blnError = true;
                     }
                 }
-                module.Fields.SuspendChecks(eSuspendLevel.Diagnostic | eSuspendLevel.Custom);
+                module.Fields.SuspendChecks(eSuspendLevel.Module);
 
                 if (blnError)
                 {
@@ -262,7 +262,7 @@ namespace LORLANIX.EditsRules
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -321,7 +321,7 @@ namespace LORLANIX.EditsRules
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -372,7 +372,7 @@ namespace LORLANIX.EditsRules
         public override void StrongIdentification_F3a_C1186(IMessages messages, IModule module)
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
-            if (assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "FA")
             {
                 return;
             }
@@ -404,7 +404,7 @@ namespace LORLANIX.EditsRules
         public override void ExpressionsOverLost_F3b_C1187(IMessages messages, IModule module)
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
-            if (assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "FA")
             {
                 return;
             }
@@ -436,7 +436,7 @@ namespace LORLANIX.EditsRules
         public override void PreceptionOfDailyLife_F3c_C1188(IMessages messages, IModule module)
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
-            if (assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "FA")
             {
                 return;
             }
@@ -473,7 +473,7 @@ namespace LORLANIX.EditsRules
         {
             String assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -500,7 +500,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -525,7 +525,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -550,7 +550,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -575,7 +575,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -600,7 +600,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -625,7 +625,7 @@ namespace LORLANIX.EditsRules
         {
             String assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -650,7 +650,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -675,7 +675,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -700,7 +700,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -725,7 +725,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -750,7 +750,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -776,7 +776,7 @@ namespace LORLANIX.EditsRules
             String assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for FA form
-            if (assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "FA")
             {
                 return;
             }
@@ -802,7 +802,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -827,7 +827,7 @@ namespace LORLANIX.EditsRules
         {
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
             //Running edit test only for QA or FA form
-            if (assessmentType != cModule.GBL_STRING_QA && assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "QA" && assessmentType != "FA")
             {
                 return;
             }
@@ -853,7 +853,7 @@ namespace LORLANIX.EditsRules
             string assessmentType = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             //Running edit test only for FA form
-            if (assessmentType != cModule.GBL_STRING_FA)
+            if (assessmentType != "FA")
             {
                 return;
             }

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
             
             // This check runs only for FA records. For any other record type the method returns
             // without adding the not-applicable key, so the key is absent rather than marked.
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != GlobalConstants.cintRecordTypeFA)
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "FA")
             {
                 return;
             }
@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
             // not-applicable key. The same guard opens each height, weight, feeding, ulcer and
             // injection check below.
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
             
             IFieldElement HeightElement = module.GetFieldElement("FK201512");
             int intH = 0;
@@ -53,7 +53,7 @@ namespace LORLANIX.EditsRules
         public override void Height_K2a_C1005(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             //CodingState = 7
             IFieldElement B0300Element = module.GetFieldElement("FK200302");
@@ -97,7 +97,7 @@ namespace LORLANIX.EditsRules
         public override void Height_K2a_C1006(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             //CodingState = 7
             IFieldElement B0300Element = module.GetFieldElement("FK200302");
@@ -139,7 +139,7 @@ namespace LORLANIX.EditsRules
         public override void Weight_K2b_C1007(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement WeightElement = module.GetFieldElement("FK201513");
             double dblTempW = 0;
@@ -158,7 +158,7 @@ namespace LORLANIX.EditsRules
         public override void Weight_K2b_C1008(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             //CodingState = 7
             IFieldElement B0300Element = module.GetFieldElement("FK200302");
@@ -200,7 +200,7 @@ namespace LORLANIX.EditsRules
         public override void Weight_K2b_C1009(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             //CodingState = 7
             IFieldElement B0300Element = module.GetFieldElement("FK200302");
@@ -241,7 +241,7 @@ namespace LORLANIX.EditsRules
         //K3a_C1189
         public override void WeightLoss_K3a_C1189(IMessages messages, IModule module)
         {
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != GlobalConstants.cintRecordTypeFA)
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "FA")
             { // 04/29/2020 QA is no longer asking questions about K3a.
                 return;
             }
@@ -258,7 +258,7 @@ namespace LORLANIX.EditsRules
         //K3a_K3b_C1323
         public override void WeightLossGain_K3a_K3b_C1323(IMessages messages, IModule module)
         {
-             if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != GlobalConstants.cintRecordTypeFA) 
+             if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "FA") 
             { // 04/29/2020 QA is no longer asking questions about K3a.
               // 06/27/2021.  MDS 3.0.
             return;
@@ -292,7 +292,7 @@ namespace LORLANIX.EditsRules
         public override void WeightLossGain_K3a_K3b_C1373(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA)
+            if (strRecordType != "QA" && strRecordType != "FA")
             {
                 return;
             }
@@ -302,12 +302,12 @@ namespace LORLANIX.EditsRules
             // QA and FA records store K3a and K3b under different field keys, so the pair is
             // picked by record type before comparison. The guard above makes sure one of the two
             // branches always assigns them.
-            if (strRecordType == GlobalConstants.cintRecordTypeQA)
+            if (strRecordType == "QA")
             {
                 K3a_Element = module.GetFieldElement("FK201515");
                 K3b_Element = module.GetFieldElement("FK201517");
             }
-            if (strRecordType == GlobalConstants.cintRecordTypeFA)
+            if (strRecordType == "FA")
             {
                 K3a_Element = module.GetFieldElement("FK201514");
                 K3b_Element = module.GetFieldElement("FK201516");
@@ -327,7 +327,7 @@ namespace LORLANIX.EditsRules
         //K3b_C1190
         public override void WeightGain_K3b_C1190(IMessages messages, IModule module)
         {
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != GlobalConstants.cintRecordTypeFA) 
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "FA") 
             { // 04/29/2020 QA is no longer asking questions about K3b.
                 return;
             }
@@ -351,7 +351,7 @@ namespace LORLANIX.EditsRules
             //FK201552    K06a_1 - Calorie Requ
 
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement ParenteralFeedElement = module.GetFieldElement("FK201533");
             IFieldElement TubeFeedElement = module.GetFieldElement("FK201534");
@@ -375,7 +375,7 @@ namespace LORLANIX.EditsRules
         public override void ParenteralEnteralIntakeCal_K6a_K6b_C1353(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement K6a_Element = module.GetFieldElement("FK201533");
             IFieldElement K6b_Element = module.GetFieldElement("FK201534");
@@ -397,7 +397,7 @@ namespace LORLANIX.EditsRules
         public override void ParenteralEnteralIntakeCal_K6b_C1151(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement ParenteralFeedElement = module.GetFieldElement("FK201533");
             IFieldElement TubeFeedElement = module.GetFieldElement("FK201534");
@@ -423,7 +423,7 @@ namespace LORLANIX.EditsRules
         public override void StageOneUlcer_M1a_C1152(IMessages messages, IModule module) //one pressure ulcer(s) DC II (Stage 1)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             // When either descriptor is 1, the count must be present and greater than zero. The
             // Length check comes before ParseInteger, so a blank is reported without being parsed.
@@ -451,7 +451,7 @@ namespace LORLANIX.EditsRules
         public override void StageTwoUlcer_M1b_C1153(IMessages messages, IModule module)//one pressure ulcer(s) DC III (Stage 2)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement M1bElement = module.GetFieldElement("FK201704");
             IFieldElement M1an_Recorded_Pressure_Ulcer_Stage2_Descr = module.GetFieldElement("FK201712");
@@ -474,7 +474,7 @@ namespace LORLANIX.EditsRules
         public override void StageThreeUlcer_M1c_C1154(IMessages messages, IModule module)//one pressure ulcer(s) DC IV (Stage 3)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement M1cElement = module.GetFieldElement("FK201705");
             IFieldElement M1an_Recorded_Pressure_Ulcer_Stage2_Descr = module.GetFieldElement("FK201712");
@@ -497,7 +497,7 @@ namespace LORLANIX.EditsRules
         public override void StageFourUlcer_M1d_C1155(IMessages messages, IModule module)//one pressure ulcer(s) DC V (Stage 4)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement M1dElement = module.GetFieldElement("FK201706");
             IFieldElement M1an_Recorded_Pressure_Ulcer_Stage2_Descr = module.GetFieldElement("FK201712");
@@ -520,7 +520,7 @@ namespace LORLANIX.EditsRules
         public override void StageOfPresureUlcer_M2a_C1156(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement M1aElement = module.GetFieldElement("FK201703");
             IFieldElement M1bElement = module.GetFieldElement("FK201704");
@@ -546,7 +546,7 @@ namespace LORLANIX.EditsRules
         public override void StageOfStasisUlcer_M2b_C1157(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement M1aElement = module.GetFieldElement("FK201703");
             IFieldElement M1bElement = module.GetFieldElement("FK201704");
@@ -571,7 +571,7 @@ namespace LORLANIX.EditsRules
         public override void PressureRelievingDevices_M5a_M5b_C1396(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement Q1e_ElementFK201173 = module.GetFieldElement("FK201173");
             IFieldElement M2d_ElementFK201753 = module.GetFieldElement("FK201753");
@@ -590,7 +590,7 @@ namespace LORLANIX.EditsRules
         public override void UlcerCare_M5e_C1161(IMessages messages, IModule module)
         {
             string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) { return; }
+            if (strRecordType != "QA" && strRecordType != "FA") { return; }
 
             IFieldElement ElementFK201705 = module.GetFieldElement("FK201705");
             IFieldElement FK201706 = module.GetFieldElement("FK201706");
@@ -614,7 +614,7 @@ namespace LORLANIX.EditsRules
         {
             //"H":FK200151 new item - O2 for target for O2_C1191
 
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != GlobalConstants.cintRecordTypeFA)
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "FA")
             {
                 return;
             }
@@ -634,7 +634,7 @@ namespace LORLANIX.EditsRules
                                       {
         string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
             
-            if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA)
+            if (strRecordType != "QA" && strRecordType != "FA")
             {
                 return;
             }
@@ -659,7 +659,7 @@ namespace LORLANIX.EditsRules
                     {
                         
                         string strRecordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
-                        if (strRecordType != GlobalConstants.cintRecordTypeQA && strRecordType != GlobalConstants.cintRecordTypeFA) 
+                        if (strRecordType != "QA" && strRecordType != "FA") 
                         {
                             return;
                         }

@@ -76,7 +76,7 @@ namespace LORLANIX.EditsRules
                 {
                     // The message text is the field header followed by its ID in parentheses, for
                     // example "Header (A7b) ".
-                    messages.Create("RFP_A7a_k", msgField, FieldElement.FieldDetail.CIHI_Header + " (" + FieldElement.FieldDetail.CIHI_ID + ") ", (int)eEditRuleMessages.eEditMessage.esError, new IFieldElement[] { FieldElement });
+                    messages.Create("RFP_A7a_k", msgField, FieldElement.FieldDetail.CIHI_Header + " (" + FieldElement.FieldDetail.CIHI_ID + ") ", (int)eMessageType.Error, new IFieldElement[] { FieldElement });
                     // Return so an invalid field gets only the error and never the not-applicable
                     // key.
                     return;

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
         /// date field.
         /// </summary>
         public CCRS_ElementEffectiveDate_Z12(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200506, externalOccurrence)
+            : base(module, "FK200506", externalOccurrence)
         {
         }
 

@@ -21,24 +21,24 @@ namespace LORLANIX.EditsRules
 			// any earlier value.
 			switch (Module.ModuleElement.ModuleID)
 			{
-				case eModuleID.CCRSAA1:
-				case eModuleID.CCRSAA7:
+				case eModuleID.CurrentCCRS_0A:
+				case eModuleID.CurrentCCRS_09:
 					value = "AD";
 					break;
-				case eModuleID.CCRSAA2:
+				case eModuleID.CurrentCCRS_17:
 					value = "UP";
 					break;
-				case eModuleID.CCRSAA3:
+				case eModuleID.CurrentCCRS_05:
 					value = "QA";
 					break;
-				case eModuleID.CCRSAA5:
-				case eModuleID.CCRSAA6:
-				case eModuleID.CCRSAA7E:
+				case eModuleID.CurrentCCRS_01:
+				case eModuleID.CurrentCCRS_02:
+				case eModuleID.CurrentCCRS_03:
 					value = "FA";
 					break;
-				case eModuleID.CCRSAA9:
-				case eModuleID.CCRSAA10:
-				case eModuleID.CCRSAA11:
+				case eModuleID.CurrentCCRS_06:
+				case eModuleID.CurrentCCRS_07:
+				case eModuleID.CurrentCCRS_08:
 					value = "DC";
 					break;
 			}
@@ -62,13 +62,13 @@ namespace LORLANIX.EditsRules
 			// type to an empty string.
 			switch (Module.ModuleElement.ModuleID)
 			{
-				case eModuleID.CCRSAA1:
+				case eModuleID.CurrentCCRS_0A:
 					value = "1";
 					break;
-				case eModuleID.CCRSAA7:
+				case eModuleID.CurrentCCRS_09:
 					value = "9";
 					break;
-				case eModuleID.CCRSAA5:
+				case eModuleID.CurrentCCRS_01:
 					value = "1";
 					break;
 			}
@@ -92,28 +92,28 @@ namespace LORLANIX.EditsRules
 			// unlisted modules store an empty string.
 			switch (Module.ModuleElement.ModuleID)
 			{
-				case eModuleID.CCRSAA5:
+				case eModuleID.CurrentCCRS_01:
 					value = "1";
 					break;
-				case eModuleID.CCRSAA6:
+				case eModuleID.CurrentCCRS_02:
 					value = "2";
 					break;
-				case eModuleID.CCRSAA7E:
+				case eModuleID.CurrentCCRS_03:
 					value = "3";
 					break;
-				case eModuleID.CCRSAA3:
+				case eModuleID.CurrentCCRS_05:
 					value = "5";
 					break;
-				case eModuleID.CCRSAA9:
+				case eModuleID.CurrentCCRS_06:
 					value = "6";
 					break;
-				case eModuleID.CCRSAA10:
+				case eModuleID.CurrentCCRS_07:
 					value = "7";
 					break;
-				case eModuleID.CCRSAA11:
+				case eModuleID.CurrentCCRS_08:
 					value = "8";
 					break;
-				case eModuleID.CCRSAA7:
+				case eModuleID.CurrentCCRS_09:
 					value = "9";
 					break;
 			}
@@ -138,13 +138,13 @@ namespace LORLANIX.EditsRules
 			// assessment-reason codes (6, 7, 8).
 			switch (Module.ModuleElement.ModuleID)
 			{
-				case eModuleID.CCRSAA9:
+				case eModuleID.CurrentCCRS_06:
 					value = "6";
 					break;
-				case eModuleID.CCRSAA10:
+				case eModuleID.CurrentCCRS_07:
 					value = "7";
 					break;
-				case eModuleID.CCRSAA11:
+				case eModuleID.CurrentCCRS_08:
 					value = "8";
 					break;
 			}
@@ -222,31 +222,31 @@ namespace LORLANIX.EditsRules
 			// date stays.
 			switch (Module.ModuleElement.ModuleID)
 			{
-				case eModuleID.CCRSAA1:
-				case eModuleID.CCRSAA7:
+				case eModuleID.CurrentCCRS_0A:
+				case eModuleID.CurrentCCRS_09:
 					if (cCommonMethods.IsDate(Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.System]))
 					{
 						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.System];
 					}
 					break;
-				case eModuleID.CCRSAA2:
+				case eModuleID.CurrentCCRS_17:
 					if (cCommonMethods.IsDate(Module.Fields["FK200506"].FieldElements[1][eFieldValueKey.System]))
 					{
 						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK200506"].FieldElements[1][eFieldValueKey.System];
 					}
 					break;
-				case eModuleID.CCRSAA3:
-				case eModuleID.CCRSAA5:
-				case eModuleID.CCRSAA6:
-				case eModuleID.CCRSAA7E:
+				case eModuleID.CurrentCCRS_05:
+				case eModuleID.CurrentCCRS_01:
+				case eModuleID.CurrentCCRS_02:
+				case eModuleID.CurrentCCRS_03:
 					if (cCommonMethods.IsDate(Module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System]))
 					{
 						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System];
 					}
 					break;
-				case eModuleID.CCRSAA9:
-				case eModuleID.CCRSAA10:
-				case eModuleID.CCRSAA11:
+				case eModuleID.CurrentCCRS_06:
+				case eModuleID.CurrentCCRS_07:
+				case eModuleID.CurrentCCRS_08:
 					if (cCommonMethods.IsDate(Module.Fields["FK202223"].FieldElements[1][eFieldValueKey.System]))
 					{
 						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK202223"].FieldElements[1][eFieldValueKey.System];
@@ -304,7 +304,7 @@ namespace LORLANIX.EditsRules
 
 				// Relationship checks are suspended before the writes so that setting child
 				// answers does not trip parent/child checks mid-way.
-				Module.Fields.SuspendChecks(eSuspendLevel.FieldRelationshipChecks);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201105"].FieldElements[1][eFieldValueKey.System] = "26591";  // CCYA_V501 Comatose: No
 				Module.Fields["FK201106"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V501A Comatose: Source — responsible professional: Yes
 				Module.Fields["FK201107"].FieldElements[1][eFieldValueKey.System] = "26591";  // CCYA_V502 Absence of response to verbal communication: No
@@ -332,7 +332,7 @@ namespace LORLANIX.EditsRules
 				}
 				// After the writes the suspend level is switched to domain-value checks rather
 				// than lifted, so domain checks stay suspended once this runs.
-				Module.Fields.SuspendChecks(eSuspendLevel.DomainValuesChecks);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 			}
 		}
 	}
@@ -354,11 +354,11 @@ namespace LORLANIX.EditsRules
 			if (occurrenceNumber > 0
 				&& Module.Fields["FK201105"].FieldElements[1][eFieldValueKey.System] == "8")  // CCYA_V501 Comatose: Unknown
 			{
-				Module.Fields.SuspendChecks(eSuspendLevel.FieldRelationshipChecks);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201106"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V501A Comatose: Source — responsible professional: Yes
 				// As in the comatose default, the suspension ends at the domain-value level rather
 				// than being removed.
-				Module.Fields.SuspendChecks(eSuspendLevel.DomainValuesChecks);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 			}
 		}
 	}
@@ -380,9 +380,9 @@ namespace LORLANIX.EditsRules
 			if (occurrenceNumber > 0
 				&& Module.Fields["FK201107"].FieldElements[1][eFieldValueKey.System] == "8")  // CCYA_V502 Absence of response to verbal communication: Unknown
 			{
-				Module.Fields.SuspendChecks(eSuspendLevel.FieldRelationshipChecks);
+				Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 				Module.Fields["FK201108"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V502A Absence of response to verbal communication: Source — responsible professional: Yes
-				Module.Fields.SuspendChecks(eSuspendLevel.DomainValuesChecks);
+				Module.Fields.SuspendChecks(eSuspendLevel.Off);
 			}
 		}
 	}

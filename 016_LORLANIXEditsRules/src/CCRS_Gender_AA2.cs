@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
         /// gender set function.
         /// </summary>
         public CCRS_Gender_AA2(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200120, externalOccurrence)
+            : base(module, "FK200120", externalOccurrence)
         {
         }
 

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// Validates the hospital ID field, FK200104.
         /// </summary>
         public CCRS_HospitalID(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200104, externalOccurrence)
+            : base(module, "FK200104", externalOccurrence)
         {
         }
 

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         /// <param name="externalOccurrence"></param>
         public CCRS_InstitutionNumber_AA6(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200140, externalOccurrence)
+            : base(module, "FK200140", externalOccurrence)
         {
         }
 

@@ -10,11 +10,11 @@ public class CCRS_ModeLocomotion_G5all_States : cStates
 	public CCRS_ModeLocomotion_G5all_States(IModule module)
 	{
 		// The G5all rule sits in every set, including the sets for the single items.
-		Include(new CCRS_ModeLocomotion_G5all(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5a(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5b(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5c(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5d(module, include: false));
+		Include(new CCRS_ModeLocomotion_G5all(module, false));
+		Include(new CCRS_ModeLocomotion_G5a(module, false));
+		Include(new CCRS_ModeLocomotion_G5b(module, false));
+		Include(new CCRS_ModeLocomotion_G5c(module, false));
+		Include(new CCRS_ModeLocomotion_G5d(module, false));
 	}
 }
 /// <summary>
@@ -25,43 +25,43 @@ public class CCRS_ModeLocomotion_G5a_States : cStates
 {
 	public CCRS_ModeLocomotion_G5a_States(IModule module)
 	{
-		Include(new CCRS_ModeLocomotion_G5all(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5a(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5b(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5c(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5d(module, include: false));
+		Include(new CCRS_ModeLocomotion_G5all(module, false));
+		Include(new CCRS_ModeLocomotion_G5a(module, false));
+		Include(new CCRS_ModeLocomotion_G5b(module, false));
+		Include(new CCRS_ModeLocomotion_G5c(module, false));
+		Include(new CCRS_ModeLocomotion_G5d(module, false));
 	}
 }
 public class CCRS_ModeLocomotion_G5b_States : cStates
 {
 	public CCRS_ModeLocomotion_G5b_States(IModule module)
 	{
-		Include(new CCRS_ModeLocomotion_G5all(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5a(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5b(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5c(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5d(module, include: false));
+		Include(new CCRS_ModeLocomotion_G5all(module, false));
+		Include(new CCRS_ModeLocomotion_G5a(module, false));
+		Include(new CCRS_ModeLocomotion_G5b(module, false));
+		Include(new CCRS_ModeLocomotion_G5c(module, false));
+		Include(new CCRS_ModeLocomotion_G5d(module, false));
 	}
 }
 public class CCRS_ModeLocomotion_G5c_States : cStates
 {
 	public CCRS_ModeLocomotion_G5c_States(IModule module)
 	{
-		Include(new CCRS_ModeLocomotion_G5all(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5a(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5b(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5c(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5d(module, include: false));
+		Include(new CCRS_ModeLocomotion_G5all(module, false));
+		Include(new CCRS_ModeLocomotion_G5a(module, false));
+		Include(new CCRS_ModeLocomotion_G5b(module, false));
+		Include(new CCRS_ModeLocomotion_G5c(module, false));
+		Include(new CCRS_ModeLocomotion_G5d(module, false));
 	}
 }
 public class CCRS_ModeLocomotion_G5d_States : cStates
 {
 	public CCRS_ModeLocomotion_G5d_States(IModule module)
 	{
-		Include(new CCRS_ModeLocomotion_G5all(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5a(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5b(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5c(module, include: false));
-		Include(new CCRS_ModeLocomotion_G5d(module, include: false));
+		Include(new CCRS_ModeLocomotion_G5all(module, false));
+		Include(new CCRS_ModeLocomotion_G5a(module, false));
+		Include(new CCRS_ModeLocomotion_G5b(module, false));
+		Include(new CCRS_ModeLocomotion_G5c(module, false));
+		Include(new CCRS_ModeLocomotion_G5d(module, false));
 	}
 }

@@ -11,12 +11,12 @@ public class CCRS_ModeTransfer_G6all_States : cStates
      {
 		// The six classes list the same rules in the same order. Keep the lists matching when one
 		// of them changes.
-		Include(new CCRS_ModeTransfer_G6all(module, include: false));
-         Include(new CCRS_ModeTransfer_G6a(module, include: false));
-         Include(new CCRS_ModeTransfer_G6b(module, include: false));
-         Include(new CCRS_ModeTransfer_G6c(module, include: false));
-         Include(new CCRS_ModeTransfer_G6d(module, include: false));
-         Include(new CCRS_ModeTransfer_G6e(module, include: false));
+		Include(new CCRS_ModeTransfer_G6all(module, false));
+         Include(new CCRS_ModeTransfer_G6a(module, false));
+         Include(new CCRS_ModeTransfer_G6b(module, false));
+         Include(new CCRS_ModeTransfer_G6c(module, false));
+         Include(new CCRS_ModeTransfer_G6d(module, false));
+         Include(new CCRS_ModeTransfer_G6e(module, false));
      }
  }
 /// <summary>
@@ -27,48 +27,48 @@ public class CCRS_ModeTransfer_G6a_States : cStates
  {
 		public CCRS_ModeTransfer_G6a_States(IModule module)
      {
-         Include(new CCRS_ModeTransfer_G6all(module, include: false));
-         Include(new CCRS_ModeTransfer_G6a(module, include: false));
-         Include(new CCRS_ModeTransfer_G6b(module, include: false));
-         Include(new CCRS_ModeTransfer_G6c(module, include: false));
-         Include(new CCRS_ModeTransfer_G6d(module, include: false));
-         Include(new CCRS_ModeTransfer_G6e(module, include: false));
+         Include(new CCRS_ModeTransfer_G6all(module, false));
+         Include(new CCRS_ModeTransfer_G6a(module, false));
+         Include(new CCRS_ModeTransfer_G6b(module, false));
+         Include(new CCRS_ModeTransfer_G6c(module, false));
+         Include(new CCRS_ModeTransfer_G6d(module, false));
+         Include(new CCRS_ModeTransfer_G6e(module, false));
      }
  }
 public class CCRS_ModeTransfer_G6b_States : cStates
  {
 		public CCRS_ModeTransfer_G6b_States(IModule module)
      {
-         Include(new CCRS_ModeTransfer_G6all(module, include: false));
-         Include(new CCRS_ModeTransfer_G6a(module, include: false));
-         Include(new CCRS_ModeTransfer_G6b(module, include: false));
-         Include(new CCRS_ModeTransfer_G6c(module, include: false));
-         Include(new CCRS_ModeTransfer_G6d(module, include: false));
-         Include(new CCRS_ModeTransfer_G6e(module, include: false));
+         Include(new CCRS_ModeTransfer_G6all(module, false));
+         Include(new CCRS_ModeTransfer_G6a(module, false));
+         Include(new CCRS_ModeTransfer_G6b(module, false));
+         Include(new CCRS_ModeTransfer_G6c(module, false));
+         Include(new CCRS_ModeTransfer_G6d(module, false));
+         Include(new CCRS_ModeTransfer_G6e(module, false));
      }
  }
 public class CCRS_ModeTransfer_G6c_States : cStates
  {
 		public CCRS_ModeTransfer_G6c_States(IModule module)
      {
-         Include(new CCRS_ModeTransfer_G6all(module, include: false));
-         Include(new CCRS_ModeTransfer_G6a(module, include: false));
-         Include(new CCRS_ModeTransfer_G6b(module, include: false));
-         Include(new CCRS_ModeTransfer_G6c(module, include: false));
-         Include(new CCRS_ModeTransfer_G6d(module, include: false));
-         Include(new CCRS_ModeTransfer_G6e(module, include: false));
+         Include(new CCRS_ModeTransfer_G6all(module, false));
+         Include(new CCRS_ModeTransfer_G6a(module, false));
+         Include(new CCRS_ModeTransfer_G6b(module, false));
+         Include(new CCRS_ModeTransfer_G6c(module, false));
+         Include(new CCRS_ModeTransfer_G6d(module, false));
+         Include(new CCRS_ModeTransfer_G6e(module, false));
      }
  }
 public class CCRS_ModeTransfer_G6d_States : cStates
  {
 		public CCRS_ModeTransfer_G6d_States(IModule module)
      {
-         Include(new CCRS_ModeTransfer_G6all(module, include: false));
-         Include(new CCRS_ModeTransfer_G6a(module, include: false));
-         Include(new CCRS_ModeTransfer_G6b(module, include: false));
-         Include(new CCRS_ModeTransfer_G6c(module, include: false));
-         Include(new CCRS_ModeTransfer_G6d(module, include: false));
-         Include(new CCRS_ModeTransfer_G6e(module, include: false));
+         Include(new CCRS_ModeTransfer_G6all(module, false));
+         Include(new CCRS_ModeTransfer_G6a(module, false));
+         Include(new CCRS_ModeTransfer_G6b(module, false));
+         Include(new CCRS_ModeTransfer_G6c(module, false));
+         Include(new CCRS_ModeTransfer_G6d(module, false));
+         Include(new CCRS_ModeTransfer_G6e(module, false));
      }
  }
 /// <summary>
@@ -79,11 +79,11 @@ public class CCRS_ModeTransfer_G6e_States : cStates
  {
 		public CCRS_ModeTransfer_G6e_States(IModule module)
      {
-         Include(new CCRS_ModeTransfer_G6all(module, include: false));
-         Include(new CCRS_ModeTransfer_G6a(module, include: false));
-         Include(new CCRS_ModeTransfer_G6b(module, include: false));
-         Include(new CCRS_ModeTransfer_G6c(module, include: false));
-         Include(new CCRS_ModeTransfer_G6d(module, include: false));
-         Include(new CCRS_ModeTransfer_G6e(module, include: false));
+         Include(new CCRS_ModeTransfer_G6all(module, false));
+         Include(new CCRS_ModeTransfer_G6a(module, false));
+         Include(new CCRS_ModeTransfer_G6b(module, false));
+         Include(new CCRS_ModeTransfer_G6c(module, false));
+         Include(new CCRS_ModeTransfer_G6d(module, false));
+         Include(new CCRS_ModeTransfer_G6e(module, false));
      }
  }

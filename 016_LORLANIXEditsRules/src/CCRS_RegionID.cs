@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// Validates the region ID field, FK200103.
         /// </summary>
         public CCRS_RegionID(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200103, externalOccurrence)
+            : base(module, "FK200103", externalOccurrence)
         {
         }
 

@@ -14,14 +14,14 @@ namespace LORLANIX.EditsRules
 
         {
             //if import or import-new, do not run
-            if (Module.GetUserSaved() != eUserSavedStatus.SavedImported && Module.Fields["FK200015"].FieldElements[1][eFieldValueKey.Input].Trim().Length == 0)
+            if (Module.GetUserSaved() != eUserSavedStatus.User && Module.Fields["FK200015"].FieldElements[1][eFieldValueKey.Input].Trim().Length == 0)
             {
                 // Once N/A is written to the textbox, the guard above sees text, so a record with
                 // no match is not looked up again.
                 string curValue;
 
                 //if CPI
-                if (Module.ModuleElement.ModuleID == eModuleType.InpatientManagement)
+                if (Module.ModuleElement.ModuleID == eModuleID.None)
                 {
                     // CPI uses FK200211's value as the lookup key.
                     curValue = cGetOtherSystemMRN_CPI.Execute(cCommonMethods.ParseLong(Module.Fields["FK200211"].FieldElements[1][eFieldValueKey.System]));
@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
                 {
                     // Every other module asks for the InpatientManagement match using FK200006's
                     // value.
-                    curValue = cGetOtherSystemMRN_Clinic.Execute(eModuleType.InpatientManagement, cCommonMethods.ParseLong(Module.Fields["FK200006"].FieldElements[1][eFieldValueKey.System]));
+                    curValue = cGetOtherSystemMRN_Clinic.Execute(eModuleType.CCRS, cCommonMethods.ParseLong(Module.Fields["FK200006"].FieldElements[1][eFieldValueKey.System]));
                 }
 
                 //if a value was found, save it, otherwise set textbox to N/A

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //set the care type to InpatientManagement
-            Module.Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.InpatientManagement).ToString();
+            Module.Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.CCRS).ToString();
         }
     }
 }

@@ -17,39 +17,39 @@ namespace LORLANIX.EditsRules
             // 7026 is the fallback for every module type not matched below, so any unlisted module
             // type gets it.
             string curValue = "7026";//28 days
-            if (Module.ModuleElement.ModuleID == eModuleType.InpatientMgmtCPI)
+            if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7027";//CPI
             }
-            else if (Module.ModuleElement.ModuleID == eModuleType.InpatientMgmtNewBorn)
+            else if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7028";//NDI New Born
             }
-            else if (Module.ModuleElement.ModuleID == eModuleType.InpatientMgmtPerinatalCare)
+            else if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7029";//NDI Perinatal
             }
-            else if (Module.ModuleElement.ModuleID == eModuleType.NDIDelivery)
+            else if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7031";//NDI Mother
             }
-            else if (Module.ModuleElement.ModuleID == eModuleType.NDIDependentField)
+            else if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7032";//NDI Dependent
             }
-            else if (Module.ModuleElement.ModuleID == eModuleType.NDIAttendant)
+            else if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7033";//NDI Attendant
             }
-            else if (Module.ModuleElement.ModuleID == eModuleType.InpatientMgmtFetalCare)
+            else if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7035";//NDI Fetal
             }
-           else if (Module.ModuleElement.ModuleID == eModuleType.InpatientMgmtOperatingDelivery)
+           else if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7036";//NDI Operative
             }
-            else if (Module.ModuleElement.ModuleID == eModuleType.NDIPostpartum)
+            else if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 curValue = "7037";//NDI Mother 56 hours 
             }

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //set before save of data
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ProfileAssociationID] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceCode));
+            Module.ModuleElement.RecordElement[eRecordSettingKey.ProfileAssociationID] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber));
         }
     }
 }

@@ -134,7 +134,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Section AD is shown on admission/re-entry and also on update modules, unlike the
 			// other sections in this class.
-			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethodsBase.IsUpdate(AppID)))
+			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethods2018.IsUpdate(AppID)))
 				return null;
 			// All Provinces
 			return new cStateResult("FK200502", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire); 
@@ -144,7 +144,7 @@ namespace LORLANIX.EditsRules
 		{
 			// BST.CASA.SummaryAssessments2018.Ed5.0.doc.docx:D3-10
 
-			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethodsBase.IsUpdate(AppID)))
+			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethods2018.IsUpdate(AppID)))
 				return null;
 			// Required by default; Ontario is the only province that changes it here, to skip.
 			eFieldStatus eStatus = eFieldStatus.SystemRequire;
@@ -159,13 +159,13 @@ namespace LORLANIX.EditsRules
 		}
 		public override IStateResult CCRS_MISFunctionalCentreCode_AD3(eModuleID AppID)
 		{
-			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethodsBase.IsUpdate(AppID)))
+			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethods2018.IsUpdate(AppID)))
 				return null;
 			return new cStateResult("FK200504", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire); 
 		}
 		public override IStateResult CCRS_ProgramType_AD4(eModuleID AppID)
 		{
-			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethodsBase.IsUpdate(AppID)))
+			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethods2018.IsUpdate(AppID)))
 				return null;
 			return new cStateResult("FK200505", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire); 
 		}

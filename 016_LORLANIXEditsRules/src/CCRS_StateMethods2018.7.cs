@@ -348,13 +348,13 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_DischargeFacilityLevelCare_R3a(eModuleID AppID)
         {
-            if (!this.IsDischarge(AppID)) return null;
+            if (!IsDischarge(AppID)) return null;
             return new cStateResult("FK202221", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_InstitutionTo_R3b(eModuleID AppID, IFieldEdit R3a)
         {
-            if (!this.IsDischarge(AppID)) return null;
+            if (!IsDischarge(AppID)) return null;
             eFieldEnabled R3bEnabled = eFieldEnabled.Enable;
             eFieldStatus R3bStatus = eFieldStatus.None;
             bool R3bRecode = false;
@@ -384,13 +384,13 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_DischargeDate_R4(eModuleID AppID)
         {
-            if (!this.IsDischarge(AppID)) return null;
+            if (!IsDischarge(AppID)) return null;
             return new cStateResult("FK202223", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_Covid19_R3c(eModuleID AppID, IFieldEdit r4)
         {
-            if (!this.IsDischarge(AppID)) return null;
+            if (!IsDischarge(AppID)) return null;
             // R3c is only ever answered on a discharge. It stays open (Disabled) only when R4
             // parses as a date and DateDiffCompare against the fixed cutoff returns zero or more.
             // A blank or unparsable R4 falls to the else branch, so the question is NA until a

@@ -163,25 +163,25 @@ public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
     #region Private Methods
     private static bool IsAdmissionReEntry(LORLANIX.ClassInterfaces.eModuleID AppID)
     {
-        return AppID == LORLANIX.ClassInterfaces.eModuleID.StateAdmission
-            || AppID == LORLANIX.ClassInterfaces.eModuleID.StateReEntry;
+        return AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_0A
+            || AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_09;
     }
 
     private static bool IsUpdate(LORLANIX.ClassInterfaces.eModuleID AppID)
     {
-        return AppID == LORLANIX.ClassInterfaces.eModuleID.StateUpdate;
+        return AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_17;
     }
 
     private static bool IsDischarge(LORLANIX.ClassInterfaces.eModuleID AppID)
     {
-        return AppID == LORLANIX.ClassInterfaces.eModuleID.StateDischarge
-            || AppID == LORLANIX.ClassInterfaces.eModuleID.StateDischargePlanning
-            || AppID == LORLANIX.ClassInterfaces.eModuleID.StateDischargePlanningMulti;
+        return AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_06
+            || AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_07
+            || AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_08;
     }
 
     private static bool IsQAAssessment(LORLANIX.ClassInterfaces.eModuleID AppID)
     {
-        return AppID == LORLANIX.ClassInterfaces.eModuleID.StateQAAssessment;
+        return AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_05;
     }
 
     /// <summary>
@@ -189,9 +189,9 @@ public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
     /// </summary>
     private static bool IsFAAssessment(LORLANIX.ClassInterfaces.eModuleID AppID)
     {
-        return AppID == LORLANIX.ClassInterfaces.eModuleID.StateFAAssessment
-            || AppID == LORLANIX.ClassInterfaces.eModuleID.StateFAAssessmentUpdate
-            || AppID == LORLANIX.ClassInterfaces.eModuleID.StateFAFenetic;
+        return AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_01
+            || AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_02
+            || AppID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_03;
     }
     #endregion
 }

@@ -8,6 +8,6 @@ namespace LORLANIX.EditsRules;
  {
  	public CCRS_TaskSegmentation_G7_States(IModule module)
      {
-		Include(new CCRS_TaskSegmentation_G7(module, include: false));
+		Include(new CCRS_TaskSegmentation_G7(module, false));
      }
  }

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         /// <param name="externalOccurrence"></param>
         public CCRS_URI_AA1(IModule module, bool externalOccurrence)
-            : base(module, Name_FK200110, externalOccurrence)
+            : base(module, "FK200110", externalOccurrence)
         {
         }
 

@@ -9,8 +9,8 @@ public class CCRS_ADL_G1fA_States : cStates
 {
 	public CCRS_ADL_G1fA_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1fA(module, include: false));
-		Include(new CCRS_ADL_G1fB(module, include: false));
+		Include(new CCRS_ADL_G1fA(module, false));
+		Include(new CCRS_ADL_G1fB(module, false));
 	}
 }
 /// <summary>
@@ -21,8 +21,8 @@ public class CCRS_ADL_G1fB_States : cStates
 {
 	public CCRS_ADL_G1fB_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1fA(module, include: false));
-		Include(new CCRS_ADL_G1fB(module, include: false));
+		Include(new CCRS_ADL_G1fA(module, false));
+		Include(new CCRS_ADL_G1fB(module, false));
 	}
 }
 /// <summary>
@@ -32,63 +32,63 @@ public class CCRS_ADL_G1gA_States : cStates
 {
 	public CCRS_ADL_G1gA_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1gA(module, include: false));
-		Include(new CCRS_ADL_G1gB(module, include: false));
+		Include(new CCRS_ADL_G1gA(module, false));
+		Include(new CCRS_ADL_G1gB(module, false));
 	}
 }
 public class CCRS_ADL_G1gB_States : cStates
 {
 	public CCRS_ADL_G1gB_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1gA(module, include: false));
-		Include(new CCRS_ADL_G1gB(module, include: false));
+		Include(new CCRS_ADL_G1gA(module, false));
+		Include(new CCRS_ADL_G1gB(module, false));
 	}
 }
 public class CCRS_ADL_G1hA_States : cStates
 {
 	public CCRS_ADL_G1hA_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1hA(module, include: false));
-		Include(new CCRS_ADL_G1hB(module, include: false));
+		Include(new CCRS_ADL_G1hA(module, false));
+		Include(new CCRS_ADL_G1hB(module, false));
 	}
 }
 public class CCRS_ADL_G1hB_States : cStates
 {
 	public CCRS_ADL_G1hB_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1hA(module, include: false));
-		Include(new CCRS_ADL_G1hB(module, include: false));
+		Include(new CCRS_ADL_G1hA(module, false));
+		Include(new CCRS_ADL_G1hB(module, false));
 	}
 }
 public class CCRS_ADL_G1iA_States : cStates
 {
 	public CCRS_ADL_G1iA_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1iA(module, include: false));
-		Include(new CCRS_ADL_G1iB(module, include: false));
+		Include(new CCRS_ADL_G1iA(module, false));
+		Include(new CCRS_ADL_G1iB(module, false));
 	}
 }
 public class CCRS_ADL_G1iB_States : cStates
 {
 	public CCRS_ADL_G1iB_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1iA(module, include: false));
-		Include(new CCRS_ADL_G1iB(module, include: false));
+		Include(new CCRS_ADL_G1iA(module, false));
+		Include(new CCRS_ADL_G1iB(module, false));
 	}
 }
 public class CCRS_ADL_G1jA_States : cStates
 {
 	public CCRS_ADL_G1jA_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1jA(module, include: false));
-		Include(new CCRS_ADL_G1jB(module, include: false));
+		Include(new CCRS_ADL_G1jA(module, false));
+		Include(new CCRS_ADL_G1jB(module, false));
 	}
 }
 public class CCRS_ADL_G1jB_States : cStates
 {
 	public CCRS_ADL_G1jB_States(IModule module)
 	{
-		Include(new CCRS_ADL_G1jA(module, include: false));
-		Include(new CCRS_ADL_G1jB(module, include: false));
+		Include(new CCRS_ADL_G1jA(module, false));
+		Include(new CCRS_ADL_G1jB(module, false));
 	}
 }

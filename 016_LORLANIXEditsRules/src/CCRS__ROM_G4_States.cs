@@ -9,8 +9,8 @@ public class CCRS_RangeMotion_G4aA_States : cStates
 {
 	public CCRS_RangeMotion_G4aA_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4aA(module, include: false));
-		Include(new CCRS_RangeMotion_G4aB(module, include: false));
+		Include(new CCRS_RangeMotion_G4aA(module, false));
+		Include(new CCRS_RangeMotion_G4aB(module, false));
 	}
 }
 /// <summary>
@@ -21,8 +21,8 @@ public class CCRS_RangeMotion_G4aB_States : cStates
 {
 	public CCRS_RangeMotion_G4aB_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4aA(module, include: false));
-		Include(new CCRS_RangeMotion_G4aB(module, include: false));
+		Include(new CCRS_RangeMotion_G4aA(module, false));
+		Include(new CCRS_RangeMotion_G4aB(module, false));
 	}
 }
 /// <summary>
@@ -33,79 +33,79 @@ public class CCRS_RangeMotion_G4bA_States : cStates
 {
 	public CCRS_RangeMotion_G4bA_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4bA(module, include: false));
-		Include(new CCRS_RangeMotion_G4bB(module, include: false));
+		Include(new CCRS_RangeMotion_G4bA(module, false));
+		Include(new CCRS_RangeMotion_G4bB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4bB_States : cStates
 {
 	public CCRS_RangeMotion_G4bB_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4bA(module, include: false));
-		Include(new CCRS_RangeMotion_G4bB(module, include: false));
+		Include(new CCRS_RangeMotion_G4bA(module, false));
+		Include(new CCRS_RangeMotion_G4bB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4cA_States : cStates
 {
 	public CCRS_RangeMotion_G4cA_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4cA(module, include: false));
-		Include(new CCRS_RangeMotion_G4cB(module, include: false));
+		Include(new CCRS_RangeMotion_G4cA(module, false));
+		Include(new CCRS_RangeMotion_G4cB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4cB_States : cStates
 {
 	public CCRS_RangeMotion_G4cB_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4cA(module, include: false));
-		Include(new CCRS_RangeMotion_G4cB(module, include: false));
+		Include(new CCRS_RangeMotion_G4cA(module, false));
+		Include(new CCRS_RangeMotion_G4cB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4dA_States : cStates
 {
 	public CCRS_RangeMotion_G4dA_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4dA(module, include: false));
-		Include(new CCRS_RangeMotion_G4dB(module, include: false));
+		Include(new CCRS_RangeMotion_G4dA(module, false));
+		Include(new CCRS_RangeMotion_G4dB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4dB_States : cStates
 {
 	public CCRS_RangeMotion_G4dB_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4dA(module, include: false));
-		Include(new CCRS_RangeMotion_G4dB(module, include: false));
+		Include(new CCRS_RangeMotion_G4dA(module, false));
+		Include(new CCRS_RangeMotion_G4dB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4eA_States : cStates
 {
 	public CCRS_RangeMotion_G4eA_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4eA(module, include: false));
-		Include(new CCRS_RangeMotion_G4eB(module, include: false));
+		Include(new CCRS_RangeMotion_G4eA(module, false));
+		Include(new CCRS_RangeMotion_G4eB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4eB_States : cStates
 {
 	public CCRS_RangeMotion_G4eB_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4eA(module, include: false));
-		Include(new CCRS_RangeMotion_G4eB(module, include: false));
+		Include(new CCRS_RangeMotion_G4eA(module, false));
+		Include(new CCRS_RangeMotion_G4eB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4fA_States : cStates
 {
 	public CCRS_RangeMotion_G4fA_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4fA(module, include: false));
-		Include(new CCRS_RangeMotion_G4fB(module, include: false));
+		Include(new CCRS_RangeMotion_G4fA(module, false));
+		Include(new CCRS_RangeMotion_G4fB(module, false));
 	}
 }
 public class CCRS_RangeMotion_G4fB_States : cStates
 {
 	public CCRS_RangeMotion_G4fB_States(IModule module)
 	{
-		Include(new CCRS_RangeMotion_G4fA(module, include: false));
-		Include(new CCRS_RangeMotion_G4fB(module, include: false));
+		Include(new CCRS_RangeMotion_G4fA(module, false));
+		Include(new CCRS_RangeMotion_G4fB(module, false));
 	}
 }

@@ -96,14 +96,14 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// The one-argument form treats the call as the Missing level.
         /// </summary>
-        public override void Execute(int occurrenceNumber) { this.Execute(occurrenceNumber, eVerifyLevel.Missing); }
+        public override void Execute(int occurrenceNumber) { this.Execute(occurrenceNumber, eVerifyLevel.Load); }
 
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
         {
             // Runs on final entry, or for a real occurrence (above 0) while the record is new or
             // not yet saved by the user, so saved admit dates are not overwritten during later
             // edits.
-            if (verifyLevel == eVerifyLevel.FinalEntry || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.UserNotSaved)))
+            if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.Unknown)))
             {
                 // Takes the surgery date of the given occurrence, not always occurrence 1.
                 Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK40122"].FieldElements[occurrenceNumber][eFieldValueKey.System], "");

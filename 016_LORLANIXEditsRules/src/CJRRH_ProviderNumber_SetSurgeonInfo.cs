@@ -51,7 +51,7 @@ namespace LORLANIX.EditsRules
 			sqlStrings.Append(" and KeyCode = ");
 			sqlStrings.Append(cCommonMethods.FormatVarchar(keyCode));
 
-			ICommand iCommand = new cCommand(eCommandType.Statement, sqlStrings.ToString(), "");
+			ICommand iCommand = new cCommand(eCommandType.TextAdHocQuery, sqlStrings.ToString(), "");
 			DataSet retDataSet = cDataAccess.GetInstance().RetrieveStatement(iCommand);
 			using (retDataSet)
 			{

@@ -319,5 +319,27 @@ namespace LORLANIX.EditsRules
                 messages.AddNotApplicableMessageKey("CPI_ConPostal_SixN");
             }
         }
+
+        /// <summary>
+        /// The industry postal code edits 03 02 11 and 03 02 06 are the same-numbered DAD rules
+        /// (DAD_EditMethods2013), applied to the chosen occurrence, or to every entry when 0.
+        /// </summary>
+        public override void PostalCode_03_02_11(IMessages messages, int occurrenceNumber, List<IFieldEdit> postalCodes)
+        {
+            if (occurrenceNumber > 0)
+                DAD_EditMethodFactory.Create(2013).PostalCode_03_02_11(messages, postalCodes[occurrenceNumber - 1]);
+            else if (occurrenceNumber == 0)
+                foreach (IFieldEdit postalCode in postalCodes)
+                    DAD_EditMethodFactory.Create(2013).PostalCode_03_02_11(messages, postalCode);
+        }
+
+        public override void PostalCode_03_02_06(IMessages messages, int occurrenceNumber, List<IFieldEdit> postalCodes)
+        {
+            if (occurrenceNumber > 0)
+                DAD_EditMethodFactory.Create(2013).PostalCode_03_02_06(messages, postalCodes[occurrenceNumber - 1]);
+            else if (occurrenceNumber == 0)
+                foreach (IFieldEdit postalCode in postalCodes)
+                    DAD_EditMethodFactory.Create(2013).PostalCode_03_02_06(messages, postalCode);
+        }
     }
 }

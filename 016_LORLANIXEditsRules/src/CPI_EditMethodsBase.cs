@@ -27,6 +27,9 @@ namespace LORLANIX.EditsRules
         public abstract void ContactPostalCode_SixDigitA(IMessages messages, int occurrenceNumber, List<IFieldEdit> postalCodes);
         public abstract void ContactPostalCode_SixDigitN(IMessages messages, int occurrenceNumber, List<IFieldEdit> postalCodes);
 
+        public abstract void PostalCode_03_02_11(IMessages messages, int occurrenceNumber, List<IFieldEdit> postalCodes);
+        public abstract void PostalCode_03_02_06(IMessages messages, int occurrenceNumber, List<IFieldEdit> postalCodes);
+
         #endregion
     }
 }

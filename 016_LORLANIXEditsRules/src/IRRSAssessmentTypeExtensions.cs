@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RRA, RA, SCRA and all DA types.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DaAll(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DaAll(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -53,7 +53,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// RRA, RA, SCRA, DA Regular, DA Return and all DT types.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_RRA_RA_SCSA_DARegular_DA_Return_DTAll(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_RRA_RA_SCSA_DARegular_DA_Return_DTAll(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -74,7 +74,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// RRA, RA, SCRA and DA Return.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_RRA_RA_SCSA_DA_Return(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_RRA_RA_SCSA_DA_Return(this eIRRSAssessmentType assessmentType)
 		{
 			// Kept as a subset of the RRA, RA, SCRA, DA Regular, DA Return and DT check above,
 			// minus DA Regular and all DT types.
@@ -93,7 +93,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RRA, RA, SCRA, DA Return and DA First.
 		/// </summary>
-		public static bool Is_AT_Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DA_Return_DA_First(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DA_Return_DA_First(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -112,7 +112,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// RA and SCRA.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_RA_SCRA(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_RA_SCRA(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -127,7 +127,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, DA First and DT First.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_DAFirst_DTFirst(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_DAFirst_DTFirst(this eIRRSAssessmentType assessmentType)
 		{
 			// Covers the first assessment of each kind. The FA_RR_ variant below adds Referral to
 			// this same set.
@@ -145,7 +145,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RR, DA First and DT First.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RR_DAFirst_DTFirst(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RR_DAFirst_DTFirst(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -162,7 +162,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA and DA First only. Unlike the check above, this one excludes DT First.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_DAFirst(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_DAFirst(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -178,7 +178,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RR and DA First.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RR_DAFirst(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RR_DAFirst(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -194,7 +194,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// DA Regular, DA Return, DA First and DT Regular.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_DAReg_DARet_DAFirst_DTReg(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_DAReg_DARet_DAFirst_DTReg(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -211,7 +211,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RA, DA Return, DA First, DT Return and DT First.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RA_DA_ReturnAndFirst_DT_ReturnAndFirst(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RA_DA_ReturnAndFirst_DT_ReturnAndFirst(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -230,7 +230,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RR, RA, DA Return, DA First, DT Return and DT First.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RR_RA_DA_ReturnAndFirst_DT_ReturnAndFirst(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RR_RA_DA_ReturnAndFirst_DT_ReturnAndFirst(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -250,7 +250,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA and RA.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RA(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RA(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -265,7 +265,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RR and RA.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RR_RA(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RR_RA(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -281,7 +281,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RA, DA First and DA Return.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RA_DAFirst_DAReturn(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RA_DAFirst_DAReturn(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -298,7 +298,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// FA, RR, RA, DA First and DA Return.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_FA_RR_RA_DAFirst_DAReturn(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_FA_RR_RA_DAFirst_DAReturn(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -316,7 +316,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// All DA and all DT types.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_DaAll_DtAll(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_DaAll_DtAll(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -335,7 +335,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// All DA types.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_DaAll(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_DaAll(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -351,7 +351,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// All DT types.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_DtAll(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_DtAll(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -367,7 +367,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// RA, DA Return and DT Return.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_RA_DAReturn_DTReturn(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_RA_DAReturn_DTReturn(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -383,7 +383,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// DA Regular.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_DARegular(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_DARegular(this eIRRSAssessmentType assessmentType)
 		{
 			// Only DA Regular returns true. DT Regular is covered by the DARegular_DTRegular check
 			// instead.
@@ -397,7 +397,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// DT Return and DT First.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_DTReturn_DTFirst(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_DTReturn_DTFirst(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -412,7 +412,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// DA Regular and DT Regular.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_DARegular_DTRegular(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_DARegular_DTRegular(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{
@@ -427,7 +427,7 @@ namespace LORLANIX.EditsRules
 		/// <summary>
 		/// DA Regular, DA Return, DT Regular and DT Return.
 		/// </summary>
-		public static bool Is_AT_ApplicableTo_DARegular_DAReturn_DTRegular_DTReturn(eIRRSAssessmentType assessmentType)
+		public static bool Is_AT_ApplicableTo_DARegular_DAReturn_DTRegular_DTReturn(this eIRRSAssessmentType assessmentType)
 		{
 			switch (assessmentType)
 			{

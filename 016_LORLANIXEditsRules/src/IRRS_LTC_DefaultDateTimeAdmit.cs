@@ -13,14 +13,14 @@ namespace LORLANIX.EditsRules
         {
             // With no verify level given, the rule uses Normal, so only new or newly saved records
             // are defaulted.
-            Execute(occurrenceNumber, eVerifyLevel.Normal);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
         {
             // A forced leave always defaults the admit date and time. Otherwise this needs a
             // positive occurrence on a created or newly user-saved record.
-            if (verifyLevel == eVerifyLevel.OnForceLeave || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.RecordCreated || Module.GetUserSaved() == eUserSavedStatus.NewUserSaved)))
+            if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.User)))
                 Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK700603"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
         }
 

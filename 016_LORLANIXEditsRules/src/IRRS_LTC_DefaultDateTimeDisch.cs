@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.Normal);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
         {
             // With a forced leave and an occurrence of 0, element 0 of FK703402 is read.
-            if (verifyLevel == eVerifyLevel.OnForceLeave || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.RecordCreated || Module.GetUserSaved() == eUserSavedStatus.NewUserSaved)))
+            if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.User)))
                 Module.Fields.DefaultDateTimeDisch(Module.Fields["FK703402"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
         }
         #endregion Entry Points

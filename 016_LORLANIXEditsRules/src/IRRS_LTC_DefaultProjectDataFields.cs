@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
                 {
                     // Checks are suspended at Level4 during the 24 writes and put back to Level1
                     // afterwards. An exception between the two calls leaves checks suspended.
-                    Module.Fields.SuspendChecks(eSuspendLevel.Level4);
+                    Module.Fields.SuspendChecks(eSuspendLevel.Group);
                     // The row comes from the shared cached lookup table, keyed by the project's
                     // record ID.
                     LookUpProjectsRow lookUpProjectRow = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(recordID);
@@ -63,7 +63,7 @@ namespace LORLANIX.EditsRules
                     Module.Fields["FK704228"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault24;
                     // The checks are restored only inside this branch, matching the single suspend
                     // above.
-                    Module.Fields.SuspendChecks(eSuspendLevel.Level1);
+                    Module.Fields.SuspendChecks(eSuspendLevel.GroupOff);
                 }
             }
         }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // We only want the 700-INTAKE
-            if (Module.ModuleElement.ModuleID != eModuleID.LTCIRRSProgramPatient_INTAKE)
+            if (Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_01)
                 return;
 
             // When OccurrenceNumber > 0 re-default back to AdmitDate
@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             DateTime ReturnDate = System.DateTime.Now;
 
             // A setting of zero, or one that does not parse to a number, turns the default off.
-            int DaysToAddDefault = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoIrrsLtcA2aIntakeDateDefaultDays));
+            int DaysToAddDefault = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AssessDateDays));
 
             if (DaysToAddDefault == 0)
                 return;

@@ -18,10 +18,10 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // We only want the 700-INTAKE, 701-DISCHARGE, 702-RETURN, 70-ASSESS
-            if (Module.ModuleElement.ModuleID != eModuleID.LTCIRRSProgramPatient_INTAKE &&
-                Module.ModuleElement.ModuleID != eModuleID.LTCIRRSProgramPatient_DISCHARGE &&
-                Module.ModuleElement.ModuleID != eModuleID.LTCIRRSProgramPatient_RETURN &&
-                Module.ModuleElement.ModuleID != eModuleID.LTCIRRSProgramPatient_ASSESS)
+            if (Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_01 &&
+                Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_05 &&
+                Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_03 &&
+                Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_02)
                 return;
 
             // When OccurrenceNumber > 0 re-default back to AssessmentDate
@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
             DateTime ReturnDate = System.DateTime.Now;
 
             // A setting of zero, or one that does not parse to a number, turns the default off.
-            int DaysToAddDefault = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoIrrsLtcA2bNextAssessmentDateDefaultDays));
+            int DaysToAddDefault = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.NextAssessDateDays));
 
             if (DaysToAddDefault == 0)
                 return;

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             if ((int)module.ModuleElement.ModuleID != 700005)
                 return;
 
-            var moduleType = module.GetFieldElement(IRRSFields.FK700110ModuleType).ValidateValue;
+            var moduleType = module.GetFieldElement(FieldKeysIRRS_LTC.AssessmentType).ValidateValue;
             if (moduleType != "6")
                 return;
 
@@ -28,12 +28,12 @@ namespace LORLANIX.EditsRules
             // record key. The message is raised only for a TFirst record whose parsed number
             // differs from that key. Every other case, including other record types, is marked not
             // applicable.
-            var hcn = Common.cCommonMethods.ParseLong(module.GetFieldElement(IRRSFields.FK700103HealthcareIdentificationNo).SystemValue);
+            var hcn = Common.cCommonMethods.ParseLong(module.GetFieldElement(FieldKeysIRRS_LTC.LinkID).SystemValue);
             // Both conditions must hold to raise the message. Because of the else branch, a
             // non-TFirst record still records the not-applicable key instead of staying silent.
             if (GetIRRS_LTC_RecordType.GetRecordType(module) == IRRSAssessmentTypeExtensions.eIRRSAssessmentType.TFirst && hcn != module.ModuleDataAccess.RecordKey)
             {
-                messages.Create("IRRS_AssessLink_DT_FR", module.GetFieldElement(IRRSFields.FK700115AssessmentID));
+                messages.Create("IRRS_AssessLink_DT_FR", module.GetFieldElement(FieldKeysIRRS_LTC.DischTrackType));
             }
             else
             {
@@ -46,13 +46,13 @@ namespace LORLANIX.EditsRules
             if ((int)module.ModuleElement.ModuleID != 700005)
                 return;
 
-            var moduleType = module.GetFieldElement(IRRSFields.FK700110ModuleType).ValidateValue;
+            var moduleType = module.GetFieldElement(FieldKeysIRRS_LTC.AssessmentType).ValidateValue;
             if (moduleType != "6")
                 return;
 
             // The parsed health card number is the only key used to look up the first assessment
             // for this resident.
-            var hcn = Common.cCommonMethods.ParseLong(module.GetFieldElement(IRRSFields.FK700103HealthcareIdentificationNo).SystemValue);
+            var hcn = Common.cCommonMethods.ParseLong(module.GetFieldElement(FieldKeysIRRS_LTC.LinkID).SystemValue);
             // A returned ID of 0 means no first assessment was found for this number. This rule
             // treats that as the missing link.
             long firstAssessmentModuleRecordId = cIRRS_DataAccessMethods.GetFirstAssessmentRecordID(hcn);
@@ -60,7 +60,7 @@ namespace LORLANIX.EditsRules
             // file. A found ID, or any other record type, marks the rule not applicable.
             if (GetIRRS_LTC_RecordType.GetRecordType(module) == IRRSAssessmentTypeExtensions.eIRRSAssessmentType.TRegular && firstAssessmentModuleRecordId == 0)
             {
-                messages.Create("IRRS_AssessLink_DT_RG", module.GetFieldElement(IRRSFields.FK700115AssessmentID));
+                messages.Create("IRRS_AssessLink_DT_RG", module.GetFieldElement(FieldKeysIRRS_LTC.DischTrackType));
             }
             else
             {
@@ -73,14 +73,14 @@ namespace LORLANIX.EditsRules
             if ((int)module.ModuleElement.ModuleID != 700005)
                 return;
 
-            var moduleType = module.GetFieldElement(IRRSFields.FK700110ModuleType).ValidateValue;
+            var moduleType = module.GetFieldElement(FieldKeysIRRS_LTC.AssessmentType).ValidateValue;
             if (moduleType != "6")
                 return;
 
-            var hcn = Common.cCommonMethods.ParseLong(module.GetFieldElement(IRRSFields.FK700103HealthcareIdentificationNo).SystemValue);
+            var hcn = Common.cCommonMethods.ParseLong(module.GetFieldElement(FieldKeysIRRS_LTC.LinkID).SystemValue);
             // The return date is passed to the lookup as the raw system value, not parsed into a
             // date, so its text format must match what the lookup expects.
-            var returnDate = module.GetFieldElement(IRRSFields.FK700405ReturnDate).SystemValue;
+            var returnDate = module.GetFieldElement(FieldKeysIRRS_LTC.ReturnDate).SystemValue;
             // A result of 0 means no discharge tracking record was found for this health card
             // number and return date.
             long disch_TrackAssessmentModuleRecordId = cIRRS_DataAccessMethods.GetDisch_TrackAssessmentRecordID(hcn, returnDate);
@@ -89,7 +89,7 @@ namespace LORLANIX.EditsRules
             // record. Any other combination is marked not applicable.
             if (GetIRRS_LTC_RecordType.GetRecordType(module) == IRRSAssessmentTypeExtensions.eIRRSAssessmentType.TReturn && disch_TrackAssessmentModuleRecordId == 0)
             {
-                messages.Create("IRRS_AssessLink_DT_RT", module.GetFieldElement(IRRSFields.FK700115AssessmentID));
+                messages.Create("IRRS_AssessLink_DT_RT", module.GetFieldElement(FieldKeysIRRS_LTC.DischTrackType));
             }
             else
             {
@@ -100,12 +100,12 @@ namespace LORLANIX.EditsRules
         public override void Sex_A2a_Length(IMessages messages, IModule module)
         {
             // The limit is 2 characters and is enforced through the shared maximum-length check.
-            Check_MaximumLength(messages, module, IRRSFields.FK700202Sex, 2);
+            Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.Sex, 2);
         }
 
         public override void Sex_A2a_ValidValues(IMessages messages, IModule module)
         {
-            var fieldElement = module.GetFieldElement(IRRSFields.FK700202Sex);
+            var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.Sex);
             var validateValue = fieldElement.ValidateValue;
             // An empty value is skipped and counted as not applicable. Only a non-empty value that
             // fails the validator raises the message.
@@ -126,8 +126,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Sex_A2a_0252(IMessages messages, IModule module)
         {
-            var sex = module.GetFieldElement(IRRSFields.FK700202Sex);
-            var target = module.GetFieldElement(IRRSFields.FK704505TransferStatus);
+            var sex = module.GetFieldElement(FieldKeysIRRS_LTC.Sex);
+            var target = module.GetFieldElement(FieldKeysIRRS_LTC.IsRecordSubmit);
             // The comparison uses SystemValue, not ValidateValue, so the stored code is what gets
             // matched.
             if (sex.IsChanged && target.SystemValue == "335522")
@@ -147,7 +147,7 @@ namespace LORLANIX.EditsRules
             if (GetIRRS_LTC_RecordType.GetRecordType(module).Is_AT_ApplicableTo_DtAll())
                 return;
 
-            var fieldElement = module.GetFieldElement(IRRSFields.FK700203GenderIdentity);
+            var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.GenderId);
             var validateValue = fieldElement.ValidateValue;
             if (validateValue.Length > 0 && !Validators.GenderIdentityValidator(validateValue))
             {
@@ -164,7 +164,7 @@ namespace LORLANIX.EditsRules
             if (GetIRRS_LTC_RecordType.GetRecordType(module).Is_AT_ApplicableTo_DtAll())
                 return;
 
-            var fieldElement = module.GetFieldElement(IRRSFields.FK700203GenderIdentity);
+            var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.GenderId);
             // The message key includes the field's header. The same key must be used to raise the
             // message and to mark it not applicable, so the two outcomes pair up.
             var messageIDKey = "InvalidMaxLength" + fieldElement.FieldDetail.CIHI_Header;
@@ -186,7 +186,7 @@ namespace LORLANIX.EditsRules
 
             // Unlike the A2b length rule, this key is fixed and not built from the header.
             const string MessageIDKey = "InvalidMaxLength_A2c";
-            var fieldElement = module.GetFieldElement(IRRSFields.FK700204GenderIdentityText);
+            var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.GenderID_Text);
             // The limit is 25 characters. For example, a 26-character text raises the message and
             // a 25-character text does not.
             if (fieldElement.ValidateValue.Length > 25)
@@ -203,12 +203,12 @@ namespace LORLANIX.EditsRules
         {
             // Only date validity is checked here. Future dates and the 0003 rule are handled by
             // separate rules for the same field.
-            CheckIsValidDate(messages, module, IRRSFields.FK700252BirthDate);
+            CheckIsValidDate(messages, module, FieldKeysIRRS_LTC.BirthDate);
         }
 
         public override void MaritalStatus_A4_ValidValues(IMessages messages, IModule module)
         {
-            var fieldElement = module.GetFieldElement(IRRSFields.FK700254MaritalStatus);
+            var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.MaritalStatus);
             var validateValue = fieldElement.ValidateValue;
             if (validateValue.Length > 0 && !Validators.MaritalStatusValidator(validateValue))
             {
@@ -224,8 +224,8 @@ namespace LORLANIX.EditsRules
 
         public override void HealthcareIdentificationNumber_A5a_ValidValues(IMessages messages, IModule module)
         {
-            var docTypeElement = module.GetFieldElement(IRRSFields.FK700302HealthCareIDNumberDocType);
-            var provHcnElement = module.GetFieldElement(IRRSFields.FK700304ProvinceOfIssuingHCN);
+            var docTypeElement = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber);
+            var provHcnElement = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN);
             var docType = docTypeElement.ValidateValue;
             // Document types "1" and "2" skip the provincial check and always count as not
             // applicable. An empty document type also passes.
@@ -243,7 +243,7 @@ namespace LORLANIX.EditsRules
 
         public override void ProvIssuingHCN_A5b_ValidValues(IMessages messages, IModule module)
         {
-            var fieldElement = module.GetFieldElement(IRRSFields.FK700304ProvinceOfIssuingHCN);
+            var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN);
             // Besides the province and territory codes, the bare codes "0" and "1" are accepted.
             // Matching is exact and case-sensitive, so "on" is rejected.
             var validPossibleValues = new HashSet<string> { "ON", "BC", "MB", "SK", "AB", "NB", "NL", "NS", "NT", "NU", "PE", "QC", "YT", "0", "1" };
@@ -259,74 +259,74 @@ namespace LORLANIX.EditsRules
 
         public override void CaseRecordNum_A5c_Length(IMessages messages, IModule module)
         {
-            Check_MaximumLength(messages, module, IRRSFields.FK700305CaseRecordNumber, 12);
+            Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.CaseRecordNum, 12);
         }
 
         public override void FacilityNumber_A6_Length(IMessages messages, IModule module)
         {
             // The facility and site identifiers share the 36-character limit that is also used for
             // the admitted-from and discharged-to facility numbers.
-            Check_MaximumLength(messages, module, IRRSFields.FK700111SQVFacilityID, 36);
+            Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.InstitutionNumber, 36);
         }
 
         public override void SiteIdentifier_cihiA6b_Length(IMessages messages, IModule module)
         {
-            Check_MaximumLength(messages, module, IRRSFields.FK700112SQVSiteID, 36);
+            Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.SiteIdentifier, 36);
         }
 
         public override void RFP_Prov_This_A7a_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700352ProvThis);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_Prov_This);
         }
 
         public override void RFP_Prov_OTH_A7b_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700353ProvOTH);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_Prov_OTH);
         }
 
         public override void RFP_Fed_VAC_A7c_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700354FedVAC);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_Fed_VAC);
         }
 
         public override void RFP_Fed_FNH_A7d_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700355FedFNH);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_Fed_FNIHB);
         }
 
         public override void RFP_Fed_OTH_A7e_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700356FedOTH);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_Fed_OTH);
         }
 
         public override void RFP_WCBWSIB_A7f_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700357WCBWSIB);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_WCBWSIB);
         }
 
         public override void RFP_CanRes_InsurPay_A7g_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700358CanResInsurPay);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_CanRes_InsurPay);
         }
 
         public override void RFP_CanRes_PublicTrustee_A7h_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700359CanResPublicTrustee);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_CanRes_PublicTrustee);
         }
 
         public override void RFP_CanRes_SelfPay_A7i_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700360CanResSelfPay);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_CanRes_SelfPay);
         }
 
         public override void RFP_OthCntry_SelfPay_A7j_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700361OtherCountrySelfPay);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_OthCntry_SelfPay);
         }
 
         public override void RFP_Unknown_A7k_ValidValues(IMessages messages, IModule module)
         {
-            Check_RFP_ValidValues(messages, module, IRRSFields.FK700362Unknown);
+            Check_RFP_ValidValues(messages, module, FieldKeysIRRS_LTC.RFP_Unknown);
         }
 
         public override void PriorLivingArr_B7_ValidValues(IMessages messages, IModule module)
@@ -336,7 +336,7 @@ namespace LORLANIX.EditsRules
             if (GetIRRS_LTC_RecordType.GetRecordType(module).Is_AT_ApplicableTo_FA_RR_DAFirst())
             {
                 var possibleValues = new HashSet<string> { "1", "2", "3", "4", "5", "6", "7", "8" };
-                var fieldElement = module.GetFieldElement(IRRSFields.FK700754PriorLivingArr);
+                var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.PriorLivingArr);
                 // The key is suffixed with the field's ID so this shared "1 through 8" message
                 // stays distinct per field.
                 var messageIDKey = "IRRS_1_THRU_8_" + fieldElement.FieldDetail.CIHI_ID;
@@ -355,7 +355,7 @@ namespace LORLANIX.EditsRules
 
         public override void TimeSinceHospStay_A11_ValidValues(IMessages messages, IModule module)
         {
-            var fieldElement = module.GetFieldElement(IRRSFields.FK700404TimeSinceHospStay);
+            var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.TimeSinceHospStay);
             // The accepted range is 0 to 5 as decided by the validator. An empty value is counted
             // as not applicable.
             if (fieldElement.ValidateValue.Length > 0 && !Validators.Zero_Thru_5_Validator(fieldElement.ValidateValue))
@@ -380,7 +380,7 @@ namespace LORLANIX.EditsRules
             if (recordType.Is_AT_ApplicableTo_DARegular() || recordType.Is_AT_ApplicableTo_DtAll())
                 return;
 
-            Check_MaximumLength(messages, module, IRRSFields.FK700403ExpressedGoalsOfCareText, 200);
+            Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.ExpressedGoalsOfCare_Text, 200);
         }
 
         public override void PrivatePayFlag_AD1_ValidValues(IMessages messages, IModule module)
@@ -389,7 +389,7 @@ namespace LORLANIX.EditsRules
             {
                 // The final argument 1 is passed through to the shared 0/1 check and has the same
                 // meaning in every call.
-                Check_ValidValue_0_1(messages, module, IRRSFields.FK700502PrivatePayFlag, 1);
+                Check_ValidValue_0_1(messages, module, FieldKeysIRRS_LTC.PrivatePayFlag, 1);
             }
         }
 
@@ -400,7 +400,7 @@ namespace LORLANIX.EditsRules
                 // Codes are matched exactly, including case, against this fixed list. Any code
                 // outside it raises LORLANIX_AD2.
                 var validCodes = new HashSet<string> { "CCCF", "CCCS", "CNVS", "CONV", "ELDC", "INCU", "INTS", "LSCU", "RESP", "VPAB", "OTH" };
-                var fieldElement = module.GetFieldElement(IRRSFields.FK700503BedType);
+                var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.BedType);
                 if (fieldElement.ValidateValue.Length > 0 && !validCodes.Contains(fieldElement.ValidateValue))
                 {
                     messages.Create("LORLANIX_AD2", "LORLANIX_AD2", fieldElement.FieldDetail.CIHI_Header, 0, fieldElement);
@@ -418,7 +418,7 @@ namespace LORLANIX.EditsRules
             {
                 // The length limit is 5 while the listed codes are at most 4 characters, so the
                 // valid-values rule is the one that rejects unknown 5-character codes.
-                Check_MaximumLength(messages, module, IRRSFields.FK700503BedType, 5);
+                Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.BedType, 5);
             }
         }
 
@@ -427,7 +427,7 @@ namespace LORLANIX.EditsRules
             // Unit codes are compared as exact strings, so leading zeros or spaces make a value
             // invalid.
             var validCodes = new HashSet<string> { "71290", "71590", "7129210", "7129220", "7129222", "7129225", "7159210", "7159220", "7159225", "7159230" };
-            var fieldElement = module.GetFieldElement(IRRSFields.FK700504UnitNumber);
+            var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.Unit_MisFuncCentreCode);
             if (fieldElement.ValidateValue.Length > 0 && !validCodes.Contains(fieldElement.ValidateValue))
             {
                 messages.Create("LORLANIX_AD3", "LORLANIX_AD3", fieldElement.FieldDetail.CIHI_Header, 0, fieldElement);
@@ -440,12 +440,12 @@ namespace LORLANIX.EditsRules
 
         public override void ProgramType_AD4a_Length(IMessages messages, IModule module)
         {
-            Check_MaximumLength(messages, module, IRRSFields.FK700505ProgramType, 5);
+            Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.ProgramType, 5);
         }
 
         public override void AdmittedFromFacilityNum_B5b_001(IMessages messages, IModule module)
         {
-            Check_IRRS_0001(messages, module, IRRSFields.FK700703AdmittedFromFacilityNum);
+            Check_IRRS_0001(messages, module, FieldKeysIRRS_LTC.AdmittedFromFacilityNum);
         }
 
         public override void AdmittedFromFacilityNum_B5b_Length(IMessages messages, IModule module)
@@ -454,13 +454,13 @@ namespace LORLANIX.EditsRules
             // record nothing here.
             if (GetIRRS_LTC_RecordType.GetRecordType(module).Is_AT_ApplicableTo_FA_RR_RA_DAFirst_DAReturn())
             {
-                Check_MaximumLength(messages, module, IRRSFields.FK700703AdmittedFromFacilityNum, 36);
+                Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.AdmittedFromFacilityNum, 36);
             }
         }
 
         public override void DischargeToFacilityNumber_R4_0001(IMessages messages, IModule module)
         {
-            Check_IRRS_0001(messages, module, IRRSFields.FK703405DischargedToFacilityNum);
+            Check_IRRS_0001(messages, module, FieldKeysIRRS_LTC.DischargeToFacilityNumber);
         }
 
         public override void DischargeToFacilityNumber_R4_Length(IMessages messages, IModule module)
@@ -468,53 +468,53 @@ namespace LORLANIX.EditsRules
             // This length check runs only for record types matched by the DA-all and DT-all test.
             if (GetIRRS_LTC_RecordType.GetRecordType(module).Is_AT_ApplicableTo_DaAll_DtAll())
             {
-                Check_MaximumLength(messages, module, IRRSFields.FK703405DischargedToFacilityNum, 36);
+                Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.DischargeToFacilityNumber, 36);
             }
         }
 
         public override void ProgramType_AD4a_0001(IMessages messages, IModule module)
         {
-            Check_IRRS_0001(messages, module, IRRSFields.FK700505ProgramType);
+            Check_IRRS_0001(messages, module, FieldKeysIRRS_LTC.ProgramType);
         }
 
         public override void CaseRecordNumber_A5c_0001(IMessages messages, IModule module)
         {
-            Check_IRRS_0001(messages, module, IRRSFields.FK700305CaseRecordNumber);
+            Check_IRRS_0001(messages, module, FieldKeysIRRS_LTC.CaseRecordNum);
         }
 
         public override void ProgramTypeStartDate_AD4b_LORLANIX_Date(IMessages messages, IModule module)
         {
-            CheckIsDateAfterCurrentDate(messages, module, IRRSFields.FK700506ProgramTypeStartDate);
+            CheckIsDateAfterCurrentDate(messages, module, FieldKeysIRRS_LTC.ProgramStartDate);
         }
 
         public override void ProgramTypeStartDate_AD4b_0003(IMessages messages, IModule module)
         {
-            Check_IRRS_0003(messages, module, IRRSFields.FK700506ProgramTypeStartDate);
+            Check_IRRS_0003(messages, module, FieldKeysIRRS_LTC.ProgramStartDate);
         }
 
         public override void ProgramTypeEndDate_AD4c_InvalidDate(IMessages messages, IModule module)
         {
-            CheckIsValidDate(messages, module, IRRSFields.FK700507ProgramTypeEndDate);
+            CheckIsValidDate(messages, module, FieldKeysIRRS_LTC.ProgramEndDate);
         }
 
         public override void ProgramTypeEndDate_AD4c_0003(IMessages messages, IModule module)
         {
-            Check_IRRS_0003(messages, module, IRRSFields.FK700507ProgramTypeEndDate);
+            Check_IRRS_0003(messages, module, FieldKeysIRRS_LTC.ProgramEndDate);
         }
 
         public override void ReturnDate_A12_InvalidDate(IMessages messages, IModule module)
         {
-            CheckIsValidDate(messages, module, IRRSFields.FK700405ReturnDate);
+            CheckIsValidDate(messages, module, FieldKeysIRRS_LTC.ReturnDate);
         }
 
         public override void ReturnDate_A12_LORLANIX_Date(IMessages messages, IModule module)
         {
-            CheckIsDateAfterCurrentDate(messages, module, IRRSFields.FK700405ReturnDate);
+            CheckIsDateAfterCurrentDate(messages, module, FieldKeysIRRS_LTC.ReturnDate);
         }
 
         public override void ReturnDate_A12_0003(IMessages messages, IModule module)
         {
-            Check_IRRS_0003(messages, module, IRRSFields.FK700405ReturnDate);
+            Check_IRRS_0003(messages, module, FieldKeysIRRS_LTC.ReturnDate);
         }
 
         public override void ClientTransferEffectiveDate_cihiCT1_0003(IMessages messages, IModule module)
@@ -523,17 +523,17 @@ namespace LORLANIX.EditsRules
 
         public override void BirthDate_A3_0003(IMessages messages, IModule module)
         {
-            Check_IRRS_0003(messages, module, IRRSFields.FK700252BirthDate);
+            Check_IRRS_0003(messages, module, FieldKeysIRRS_LTC.BirthDate);
         }
 
         public override void AssessmentReferenceDate_A9_0003(IMessages messages, IModule module)
         {
             // The field may not exist in every module. The guard skips the rule rather than asking
             // for a field element that is not there.
-            if (!module.Fields.FieldExists(IRRSFields.FK700113AssessmentReferenceDate))
+            if (!module.Fields.FieldExists(FieldKeysIRRS_LTC.AssessRefDate))
                 return;
 
-            Check_IRRS_0003(messages, module, IRRSFields.FK700113AssessmentReferenceDate);
+            Check_IRRS_0003(messages, module, FieldKeysIRRS_LTC.AssessRefDate);
         }
 
         public override void ControlOverMoveToLTC_B1_ValidValues(IMessages messages, IModule module)
@@ -542,7 +542,7 @@ namespace LORLANIX.EditsRules
             // key is suffixed with the field ID, as in the B7 rule.
             if (GetIRRS_LTC_RecordType.GetRecordType(module).Is_AT_ApplicableTo_FA_DAFirst())
             {
-                var fieldElement = module.GetFieldElement(IRRSFields.FK700602ControlOverMoveToLTC);
+                var fieldElement = module.GetFieldElement(FieldKeysIRRS_LTC.ControlOverMoveToLTC);
                 var messageIDKey = "IRRS_0_1_2_8_" + fieldElement.FieldDetail.CIHI_ID;
                 // The accepted values are 0, 1, 2 and 8 as decided by the validator. An empty
                 // value passes.
@@ -559,29 +559,29 @@ namespace LORLANIX.EditsRules
 
         public override void DateStayBegan_B2_0003(IMessages messages, IModule module)
         {
-            Check_IRRS_0003(messages, module, IRRSFields.FK700603DateStayBegan);
+            Check_IRRS_0003(messages, module, FieldKeysIRRS_LTC.DateStayBegan);
         }
 
         public override void IndiginousIdentity_B3a_ValidValue(IMessages messages, IModule module)
         {
             // The three indigenous identity flags are separate fields, and each one is checked on
             // its own against 0/1.
-            Check_ValidValue_0_1(messages, module, IRRSFields.FK700652IndiginousIdentity, 1);
+            Check_ValidValue_0_1(messages, module, FieldKeysIRRS_LTC.FirstNations, 1);
         }
 
         public override void IndiginousIdentity_B3b_ValidValue(IMessages messages, IModule module)
         {
-            Check_ValidValue_0_1(messages, module, IRRSFields.FK700653IndiginousIdentity, 1);
+            Check_ValidValue_0_1(messages, module, FieldKeysIRRS_LTC.Métis, 1);
         }
 
         public override void IndiginousIdentity_B3c_ValidValue(IMessages messages, IModule module)
         {
-            Check_ValidValue_0_1(messages, module, IRRSFields.FK700654IndiginousIdentity, 1);
+            Check_ValidValue_0_1(messages, module, FieldKeysIRRS_LTC.Inuit, 1);
         }
 
         public override void PrimaryLanguage_B4_ValidValue(IMessages messages, IModule module)
         {
-            var field = module.GetFieldElement(IRRSFields.FK700604PrimaryLanguage);
+            var field = module.GetFieldElement(FieldKeysIRRS_LTC.PrimaryLanguage);
             // An empty language value records neither a message nor a not-applicable key. This
             // differs from most rules in this file, which mark the rule not applicable when the
             // value is empty.
@@ -606,27 +606,27 @@ namespace LORLANIX.EditsRules
 
         public override void LastDayOfStay_R1_0003(IMessages messages, IModule module)
         {
-            Check_IRRS_0003(messages, module, IRRSFields.FK703402LastDayOfStay);
+            Check_IRRS_0003(messages, module, FieldKeysIRRS_LTC.LastDayOfStay);
         }
 
         public override void DateAssessmentSignedAsComplete_S2_InvalidDate(IMessages messages, IModule module)
         {
-            CheckIsValidDate(messages, module, IRRSFields.FK703502DateAssessmentSigned);
+            CheckIsValidDate(messages, module, FieldKeysIRRS_LTC.DateAssessmentSignedAsComplete);
         }
 
         public override void DateAssessmentSignedAsComplete_S2_LORLANIX_Date(IMessages messages, IModule module)
         {
-            CheckIsDateAfterCurrentDate(messages, module, IRRSFields.FK703502DateAssessmentSigned);
+            CheckIsDateAfterCurrentDate(messages, module, FieldKeysIRRS_LTC.DateAssessmentSignedAsComplete);
         }
 
         public override void DateAssessmentSignedAsComplete_iU2_0003(IMessages messages, IModule module)
         {
-            Check_IRRS_0003(messages, module, IRRSFields.FK703502DateAssessmentSigned);
+            Check_IRRS_0003(messages, module, FieldKeysIRRS_LTC.DateAssessmentSignedAsComplete);
         }
 
         public override void BirthDate_A3_LORLANIX_Date(IMessages messages, IModule module)
         {
-            CheckIsDateAfterCurrentDate(messages, module, IRRSFields.FK700252BirthDate);
+            CheckIsDateAfterCurrentDate(messages, module, FieldKeysIRRS_LTC.BirthDate);
         }
 
         public override void Birthdate_A3_0009(IMessages messages, IModule module)
@@ -637,7 +637,7 @@ namespace LORLANIX.EditsRules
         {
             // The length check runs on the field that the other A5a rules use as the health card
             // document type and number. The limit is 13 characters.
-            Check_MaximumLength(messages, module, IRRSFields.FK700302HealthCareIDNumberDocType, 13);
+            Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.HealthCareNumber, 13);
         }
 
         public override void HealthcareIdentificationNumber_A5a_0012(IMessages messages, IModule module)
@@ -646,8 +646,8 @@ namespace LORLANIX.EditsRules
             // attaches both the issuing province field and the health card field to its message.
             if (!Validators.IRRS_0012_Validator(module))
             {
-                var provCodeElement = module.GetFieldElement(IRRSFields.FK700304ProvinceOfIssuingHCN);
-                var hcnElement = module.GetFieldElement(IRRSFields.FK700302HealthCareIDNumberDocType);
+                var provCodeElement = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN);
+                var hcnElement = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber);
                 // The message header comes from the province field, even though the health card
                 // field is attached as well.
                 messages.Create("IRRS_0012", "IRRS_0012", provCodeElement.FieldDetail.CIHI_Header, 0, provCodeElement, hcnElement);
@@ -662,8 +662,8 @@ namespace LORLANIX.EditsRules
         {
             if (!Validators.IRRS_0013_Validator(module))
             {
-                var fieldIssuedHCNProv = module.GetFieldElement(IRRSFields.FK700304ProvinceOfIssuingHCN);
-                var fieldHCNType = module.GetFieldElement(IRRSFields.FK700302HealthCareIDNumberDocType);
+                var fieldIssuedHCNProv = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN);
+                var fieldHCNType = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber);
                 messages.Create("IRRS_0013", "IRRS_0013", fieldIssuedHCNProv.FieldDetail.CIHI_Header, 0, fieldIssuedHCNProv, fieldHCNType);
             }
             else
@@ -676,8 +676,8 @@ namespace LORLANIX.EditsRules
         {
             if (!Validators.IRRS_0014_Validator(module))
             {
-                var fieldIssuedHCNProv = module.GetFieldElement(IRRSFields.FK700304ProvinceOfIssuingHCN);
-                var fieldHCNType = module.GetFieldElement(IRRSFields.FK700302HealthCareIDNumberDocType);
+                var fieldIssuedHCNProv = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN);
+                var fieldHCNType = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber);
                 messages.Create("IRRS_0014", "IRRS_0014", fieldIssuedHCNProv.FieldDetail.CIHI_Header, 0, fieldIssuedHCNProv, fieldHCNType);
             }
             else
@@ -690,8 +690,8 @@ namespace LORLANIX.EditsRules
         {
             if (!Validators.IRRS_0015_Validator(module))
             {
-                var fieldIssuedHCNProv = module.GetFieldElement(IRRSFields.FK700304ProvinceOfIssuingHCN);
-                var fieldHCNType = module.GetFieldElement(IRRSFields.FK700302HealthCareIDNumberDocType);
+                var fieldIssuedHCNProv = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN);
+                var fieldHCNType = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber);
                 messages.Create("IRRS_0015", "IRRS_0015", fieldIssuedHCNProv.FieldDetail.CIHI_Header, 0, fieldIssuedHCNProv, fieldHCNType);
             }
             else
@@ -704,8 +704,8 @@ namespace LORLANIX.EditsRules
         {
             if (!Validators.IRRS_0016_Validator(module))
             {
-                var fieldIssuedHCNProv = module.GetFieldElement(IRRSFields.FK700304ProvinceOfIssuingHCN);
-                var fieldHCNType = module.GetFieldElement(IRRSFields.FK700302HealthCareIDNumberDocType);
+                var fieldIssuedHCNProv = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN);
+                var fieldHCNType = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber);
                 messages.Create("IRRS_0016", "IRRS_0016", fieldIssuedHCNProv.FieldDetail.CIHI_Header, 0, fieldIssuedHCNProv, fieldHCNType);
             }
             else
@@ -718,8 +718,8 @@ namespace LORLANIX.EditsRules
         {
             if (!Validators.IRRS_0017_Validator(module))
             {
-                var fieldIssuedHCNProv = module.GetFieldElement(IRRSFields.FK700304ProvinceOfIssuingHCN);
-                var fieldHCNType = module.GetFieldElement(IRRSFields.FK700302HealthCareIDNumberDocType);
+                var fieldIssuedHCNProv = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN);
+                var fieldHCNType = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber);
                 messages.Create("IRRS_0017", "IRRS_0017", fieldIssuedHCNProv.FieldDetail.CIHI_Header, 0, fieldIssuedHCNProv, fieldHCNType);
             }
             else

@@ -767,7 +767,7 @@ namespace LORLANIX.EditsRules
         {
             var assessmentType = GetIRRS_LTC_RecordType.GetRecordType(module);
 
-            if (Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DaAll(
+            if (IRRSAssessmentTypeExtensions.Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DaAll(
                     assessmentType))
             {
                 CachedLookUps lUp = CachedLookUps.GetInstance();
@@ -845,7 +845,7 @@ namespace LORLANIX.EditsRules
         {
             var assessmentType = GetIRRS_LTC_RecordType.GetRecordType(module);
 
-            if (Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DaAll(
+            if (IRRSAssessmentTypeExtensions.Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DaAll(
                     assessmentType))
             {
                 int maximumOccurencesOfI2ab = module.Fields["FK702155"].FieldElements.Count();
@@ -970,7 +970,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void AssessmentType_A8_0057(IMessages messages, IModule module)
 		{
-            Is_AT_ApplicableTo_FA_RA_DA_ReturnAndFirst_DT_ReturnAndFirst(GetIRRS_LTC_RecordType.GetRecordType(module));
+            IRRSAssessmentTypeExtensions.Is_AT_ApplicableTo_FA_RA_DA_ReturnAndFirst_DT_ReturnAndFirst(GetIRRS_LTC_RecordType.GetRecordType(module));
 			messages.AddNotApplicableMessageKey("IRRS_0057");
 		}
         #endregion

@@ -610,9 +610,9 @@ namespace LORLANIX.EditsRules
         {
             // Only these three form types are checked. For any other module the method returns
             // without adding a message or a not-applicable key.
-            if (module.ModuleElement.ModuleID != (int)IRRS_FormTypes.Resident_Assessment_Protocol 
-                && module.ModuleElement.ModuleID != (int)IRRS_FormTypes.Convalescent_Care_Assessment_Protocol
-                && module.ModuleElement.ModuleID != (int)IRRS_FormTypes.Post_Acute_Care_Assessment_Protocol)
+            if (module.ModuleElement.ModuleID != eModuleID.None 
+                && module.ModuleElement.ModuleID != eModuleID.None
+                && module.ModuleElement.ModuleID != eModuleID.None)
                 return;
 
             // Only the three return record types reach the check. Any other type falls out of the

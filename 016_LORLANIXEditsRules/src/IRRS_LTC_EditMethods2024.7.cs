@@ -161,7 +161,7 @@ namespace LORLANIX.EditsRules
             // switching / reconciliation / merge / unmerge
             // Per PPC, edit doesn't fire when a merge occurs, but there should be an edit for the occurrence on the secondary assessment when both assessments
             // have the same AD4(c)
-            if (check_condition_rules || module.ModuleElement.ModuleID == eModuleID.IRRS_LTC_FAChange || module.ModuleElement.ModuleID == eModuleID.IRRS_LTC_FAUnmerge)
+            if (check_condition_rules || module.ModuleElement.ModuleID == eModuleID.None || module.ModuleElement.ModuleID == eModuleID.None)
             {
                 var fk700507_fe = module.GetFieldElement("FK700507", 1);
                 string FK700507_value = fk700507_fe.ValidateValue;
@@ -430,7 +430,7 @@ namespace LORLANIX.EditsRules
                 // the level is switched to BlankDetection straight after the loop. The second call
                 // runs on every path through this branch, including when C1 is empty or 5, so any
                 // new early return must still come after it.
-                module.Fields.SuspendChecks(eSuspendLevel.Calculated);
+                module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 // if DailyDecisionMaking_C1 has values and 
                 // Assessment Type – Is Not DT
                 // if value is in [0, 1, 2, 3, 4]
@@ -455,7 +455,7 @@ namespace LORLANIX.EditsRules
                 }
                 // This runs before the message is created, so the suspend level is already
                 // BlankDetection when IRRS_0320 is raised.
-                module.Fields.SuspendChecks(eSuspendLevel.BlankDetection);
+                module.Fields.SuspendChecks(eSuspendLevel.Off);
                 if (missed_elements > 0)
                 {
                     string msgKey = "IRRS_0320";
@@ -480,7 +480,7 @@ namespace LORLANIX.EditsRules
                 List<IFieldElement> fields = new List<IFieldElement>();
                 // Same suspend sequence as in IRRS_0320: Calculated while the comatose elements
                 // are read, then BlankDetection before any message or exit.
-                module.Fields.SuspendChecks(eSuspendLevel.Calculated);
+                module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 // if DailyDecisionMaking_C1 == "5" and 
                 // Assessment Type – Is Not DT
                 // if any of the comatose elements is not null
@@ -506,7 +506,7 @@ namespace LORLANIX.EditsRules
 
                 // This must stay ahead of the early return so the suspend level is reset whether
                 // or not IRRS_0321 fires.
-                module.Fields.SuspendChecks(eSuspendLevel.BlankDetection);
+                module.Fields.SuspendChecks(eSuspendLevel.Off);
                 if (missed_elements > 0)
                 {
                     string msgKey = "IRRS_0321";

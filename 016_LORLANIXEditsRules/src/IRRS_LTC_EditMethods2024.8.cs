@@ -15,11 +15,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void ProvinceIssuingHealthcareIdentificationNumber_A5b_0364(IMessages messages, IModule module)
         {
-            IFieldElement f_SourceElement = module.GetFieldElement(sID.FK700302, iColumn: 1);
-            IFieldElement f_TargetElement = module.GetFieldElement(sID.FK700304, 1);
+            IFieldElement f_SourceElement = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber, 1);
+            IFieldElement f_TargetElement = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN, 1);
 
-            string f_SourceValue = module.GetFieldElement(sID.FK700302, 1).ValidateValue;
-            string f_TargetValue = module.GetFieldElement(sID.FK700304, 1).ValidateValue;
+            string f_SourceValue = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber, 1).ValidateValue;
+            string f_TargetValue = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN, 1).ValidateValue;
 
             // Example: "1" with "2" raises IRRS_0364. "1" with "0", or a source of "2" or blank,
             // is marked not applicable, so a passing record and a record outside the rule report
@@ -29,11 +29,11 @@ namespace LORLANIX.EditsRules
                 if (f_TargetValue != "0")
                 {
                     messages.Create(
-                        strEditMessageKey: "IRRS_0364",
-                        strErrorCode: "IRRS_0364",
-                        strHeader: f_TargetElement.FieldDetail.CIHI_Header,
-                        iHeaderLevel: 0,
-                        aFieldMessageToAttachMessage: new IFieldElement[] { f_TargetElement, f_SourceElement });
+                        masterKey: "IRRS_0364",
+                        messageKey: "IRRS_0364",
+                        header: f_TargetElement.FieldDetail.CIHI_Header,
+                        fake: 0,
+                        fields: new IFieldElement[] { f_TargetElement, f_SourceElement });
                     // The return keeps the not-applicable key from being added after the error;
                     // without it one record would carry both outcomes.
                     return;
@@ -47,11 +47,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void ProvinceIssuingHealthcareIdentificationNumber_A5b_0365(IMessages messages, IModule module)
         {
-            IFieldElement f_SourceElement = module.GetFieldElement(sID.FK700302, iColumn: 1);
-            IFieldElement f_TargetElement = module.GetFieldElement(sID.FK700304, 1);
+            IFieldElement f_SourceElement = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber, 1);
+            IFieldElement f_TargetElement = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN, 1);
 
-            string f_SourceValue = module.GetFieldElement(sID.FK700302, 1).ValidateValue;
-            string f_TargetValue = module.GetFieldElement(sID.FK700304, 1).ValidateValue;
+            string f_SourceValue = module.GetFieldElement(FieldKeysIRRS_LTC.HealthCareNumber, 1).ValidateValue;
+            string f_TargetValue = module.GetFieldElement(FieldKeysIRRS_LTC.ProvIssuingHCN, 1).ValidateValue;
 
             // Example: "2" with "0" raises IRRS_0365. "2" with "1", or a source of "1", is marked
             // not applicable.
@@ -60,11 +60,11 @@ namespace LORLANIX.EditsRules
                 if (f_TargetValue != "1")
                 {
                     messages.Create(
-                        strEditMessageKey: "IRRS_0365",
-                        strErrorCode: "IRRS_0365",
-                        strHeader: f_TargetElement.FieldDetail.CIHI_Header,
-                        iHeaderLevel: 0,
-                        aFieldMessageToAttachMessage: new IFieldElement[] { f_TargetElement, f_SourceElement });
+                        masterKey: "IRRS_0365",
+                        messageKey: "IRRS_0365",
+                        header: f_TargetElement.FieldDetail.CIHI_Header,
+                        fake: 0,
+                        fields: new IFieldElement[] { f_TargetElement, f_SourceElement });
                     // Same reason as in IRRS_0364: skips the trailing not-applicable key once the
                     // error is created.
                     return;
@@ -85,11 +85,11 @@ namespace LORLANIX.EditsRules
             if (!string.IsNullOrEmpty(f_targetValue) && f_targetValue.Length > 12)
             {
                 messages.Create(
-                    strEditMessageKey: "IRRS_0368",
-                    strErrorCode: "IRRS_0368",
-                    strHeader: f_targetElement.FieldDetail.CIHI_Header,
-                    iHeaderLevel: 0,
-                    aFieldMessageToAttachMessage: new IFieldElement[] { f_targetElement });
+                    masterKey: "IRRS_0368",
+                    messageKey: "IRRS_0368",
+                    header: f_targetElement.FieldDetail.CIHI_Header,
+                    fake: 0,
+                    fields: new IFieldElement[] { f_targetElement });
             }
             else
                 messages.AddNotApplicableMessageKey("IRRS_0368");
@@ -115,9 +115,9 @@ namespace LORLANIX.EditsRules
                 // not applicable, whether or not it is a valid date.
                 if (string.IsNullOrEmpty(f_element.ValidateValue))
                 {
-                    messages.Create(strEditMessageKey: "IRRS_0370", strErrorCode: "IRRS_0370",
-                        strHeader: f_element.FieldDetail.CIHI_Header, iHeaderLevel: 0,
-                        aFieldMessageToAttachMessage: new IFieldElement[] { f_element });
+                    messages.Create(masterKey: "IRRS_0370", messageKey: "IRRS_0370",
+                        header: f_element.FieldDetail.CIHI_Header, fake: 0,
+                        fields: new IFieldElement[] { f_element });
                 }
                 else
                     messages.AddNotApplicableMessageKey("IRRS_0370");
@@ -157,11 +157,11 @@ namespace LORLANIX.EditsRules
                 // The message takes the program type's header and attaches both fields, program
                 // type first.
                 messages.Create(
-                    strEditMessageKey: "IRRS_0381",
-                    strErrorCode: "IRRS_0381",
-                    strHeader: f_ProgramTypeElement.FieldDetail.CIHI_Header,
-                    iHeaderLevel: 0,
-                    aFieldMessageToAttachMessage: new IFieldElement[] { f_ProgramTypeElement, f_ProgramStartDateElement });
+                    masterKey: "IRRS_0381",
+                    messageKey: "IRRS_0381",
+                    header: f_ProgramTypeElement.FieldDetail.CIHI_Header,
+                    fake: 0,
+                    fields: new IFieldElement[] { f_ProgramTypeElement, f_ProgramStartDateElement });
             }
             else
                 messages.AddNotApplicableMessageKey("IRRS_0381");
@@ -181,7 +181,7 @@ namespace LORLANIX.EditsRules
         {
             // The wrappers in this region only choose the field. The rule itself lives in
             // Check_IRRS_0382, so a change there affects every field passed to it.
-            Check_IRRS_0382(messages, module, sID.FK700305);
+            Check_IRRS_0382(messages, module, FieldKeysIRRS_LTC.CaseRecordNum);
         }
 
         #endregion IRRS_0382
@@ -190,17 +190,17 @@ namespace LORLANIX.EditsRules
 
         public override void GoalsOfCarePrimary_A10_0382(IMessages messages, IModule module)
         {
-            Check_IRRS_0382(messages, module, sID.FK700402);
+            Check_IRRS_0382(messages, module, FieldKeysIRRS_LTC.GoalsOfCarePrimary);
         }
 
         public override void ExpressedGoalsOfCare_Text_A10a_0382(IMessages messages, IModule module)
         {
-            Check_IRRS_0382(messages, module, sID.FK700403);
+            Check_IRRS_0382(messages, module, FieldKeysIRRS_LTC.ExpressedGoalsOfCare_Text);
         }
 
         public override void GenderID_Text_A2c_0382(IMessages messages, IModule module)
         {
-            Check_IRRS_0382(messages, module, sID.FK700204);
+            Check_IRRS_0382(messages, module, FieldKeysIRRS_LTC.GenderID_Text);
         }
 
         #region Removed
@@ -221,17 +221,17 @@ namespace LORLANIX.EditsRules
 
         public override void AdmittedFromFacilityNumber_B5b_0382(IMessages messages, IModule module)
         {
-            Check_IRRS_0382(messages, module, sID.FK700703);
+            Check_IRRS_0382(messages, module, FieldKeysIRRS_LTC.AdmittedFromFacilityNum);
         }
 
         public override void DischargeToFacilityNumber_R4_0382(IMessages messages, IModule module)
         {
-            Check_IRRS_0382(messages, module, sID.FK703405);
+            Check_IRRS_0382(messages, module, FieldKeysIRRS_LTC.DischargeToFacilityNumber);
         }
 
         public override void DrugIdentificationNumber_N1g1_0382(IMessages messages, IModule module)
         {
-            Check_IRRS_0382(messages, module, sID.FK702811);
+            Check_IRRS_0382(messages, module, FieldKeysIRRS_LTC.DrugIdNumber);
         }
 
         #endregion 684-0382-Nov18
@@ -242,7 +242,7 @@ namespace LORLANIX.EditsRules
         {
             // Same pattern for IRRS_0405: each override passes one field ID to Check_IRRS_0405,
             // which holds the rule for all of them.
-            Check_IRRS_0405(messages, module, sID.FK700305);
+            Check_IRRS_0405(messages, module, FieldKeysIRRS_LTC.CaseRecordNum);
         }
 
         public override void GoalsOfCarePrimary_A10_0405(IMessages messages, IModule module)
@@ -251,12 +251,12 @@ namespace LORLANIX.EditsRules
 
         public override void ExpressedGoalsOfCare_Text_A10a_0405(IMessages messages, IModule module)
         {
-            Check_IRRS_0405(messages, module, sID.FK700403);
+            Check_IRRS_0405(messages, module, FieldKeysIRRS_LTC.ExpressedGoalsOfCare_Text);
         }
 
         public override void GenderID_Text_A2c_0405(IMessages messages, IModule module)
         {
-            Check_IRRS_0405(messages, module, sID.FK700204);
+            Check_IRRS_0405(messages, module, FieldKeysIRRS_LTC.GenderID_Text);
         }
 
         public override void ExternalBusinessIdentifier_EBI_0405(IMessages messages, IModule module)
@@ -265,17 +265,17 @@ namespace LORLANIX.EditsRules
 
         public override void AdmittedFromFacilityNumber_B5b_0405(IMessages messages, IModule module)
         {
-            Check_IRRS_0405(messages, module, sID.FK700703);
+            Check_IRRS_0405(messages, module, FieldKeysIRRS_LTC.AdmittedFromFacilityNum);
         }
 
         public override void DischargeToFacilityNumber_R4_0405(IMessages messages, IModule module)
         {
-            Check_IRRS_0405(messages, module, sID.FK703405);
+            Check_IRRS_0405(messages, module, FieldKeysIRRS_LTC.DischargeToFacilityNumber);
         }
 
         public override void DrugIdentificationNumber_N1g1_0405(IMessages messages, IModule module)
         {
-            Check_IRRS_0405(messages, module, sID.FK702811);
+            Check_IRRS_0405(messages, module, FieldKeysIRRS_LTC.DrugIdNumber);
         }
 
         #region Removed
@@ -290,7 +290,7 @@ namespace LORLANIX.EditsRules
         {
             // Same pattern for IRRS_0408: Check_IRRS_0408 holds the rule and these overrides only
             // select the field.
-            Check_IRRS_0408(messages, module, sID.FK700305);
+            Check_IRRS_0408(messages, module, FieldKeysIRRS_LTC.CaseRecordNum);
         }
 
         public override void GoalsOfCarePrimary_A10_0408(IMessages messages, IModule module)
@@ -303,7 +303,7 @@ namespace LORLANIX.EditsRules
 
         public override void GenderID_Text_A2c_0408(IMessages messages, IModule module)
         {
-            Check_IRRS_0408(messages, module, sID.FK700204);
+            Check_IRRS_0408(messages, module, FieldKeysIRRS_LTC.GenderID_Text);
         }
 
         public override void ExternalBusinessIdentifier_EBI_0408(IMessages messages, IModule module)
@@ -312,17 +312,17 @@ namespace LORLANIX.EditsRules
 
         public override void AdmittedFromFacilityNumber_B5b_0408(IMessages messages, IModule module)
         {
-            Check_IRRS_0408(messages, module, sID.FK700703);
+            Check_IRRS_0408(messages, module, FieldKeysIRRS_LTC.AdmittedFromFacilityNum);
         }
 
         public override void DischargeToFacilityNumber_R4_0408(IMessages messages, IModule module)
         {
-            Check_IRRS_0408(messages, module, sID.FK703405);
+            Check_IRRS_0408(messages, module, FieldKeysIRRS_LTC.DischargeToFacilityNumber);
         }
 
         public override void DrugIdentificationNumber_N1g1_0408(IMessages messages, IModule module)
         {
-            Check_IRRS_0408(messages, module, sID.FK702811);
+            Check_IRRS_0408(messages, module, FieldKeysIRRS_LTC.DrugIdNumber);
         }
 
         #endregion 688-0408-May 2019
@@ -357,11 +357,11 @@ namespace LORLANIX.EditsRules
                         // The error is headed by the COVID-19 status field and attaches it first,
                         // with the reference date second.
                         messages.Create(
-                            strEditMessageKey: "IRRS_0409",
-                            strErrorCode: "IRRS_0409",
-                            strHeader: f_Covid_19StatusFieldElement.FieldDetail.CIHI_Header,
-                            iHeaderLevel: 0,
-                            aFieldMessageToAttachMessage: new IFieldElement[] { f_Covid_19StatusFieldElement, f_AssessmentReferenceDateElement });
+                            masterKey: "IRRS_0409",
+                            messageKey: "IRRS_0409",
+                            header: f_Covid_19StatusFieldElement.FieldDetail.CIHI_Header,
+                            fake: 0,
+                            fields: new IFieldElement[] { f_Covid_19StatusFieldElement, f_AssessmentReferenceDateElement });
                     }
                     else
                         messages.AddNotApplicableMessageKey("IRRS_0409");
@@ -598,8 +598,7 @@ namespace LORLANIX.EditsRules
             // record-type branch below, which always records one or the other.
             switch (module.ModuleElement.ModuleID)
             {
-                case eModuleID.IActivitiesOfDailyLivingCHRIS:
-                case eModuleID.IActivitiesOfDailyLivingCIHI:
+                case eModuleID.None:
                     break;
 
                 default:
@@ -632,11 +631,11 @@ namespace LORLANIX.EditsRules
                 if (f_DateofAdmissionValue.Length > 0 && f_AssessmentReferenceDateValue.Length > 0 && cCommonMethods.IsDate(f_DateofAdmissionValue) && cCommonMethods.IsDate(f_AssessmentReferenceDateValue) && cCommonMethods.DateDiffCompare(f_DateofAdmissionValue, f_AssessmentReferenceDateValue) < 0)
                 {
                     messages.Create(
-                            strEditMessageKey: "FHIR-PER-001",
-                            strErrorCode: "FHIR-PER-001",
-                            strHeader: f_DateofAdmissionElement.FieldDetail.CIHI_Header,
-                            iHeaderLevel: 0,
-                            aFieldMessageToAttachMessage: new IFieldElement[] { f_DateofAdmissionElement, f_AssessmentReferenceDateElement });
+                            masterKey: "FHIR-PER-001",
+                            messageKey: "FHIR-PER-001",
+                            header: f_DateofAdmissionElement.FieldDetail.CIHI_Header,
+                            fake: 0,
+                            fields: new IFieldElement[] { f_DateofAdmissionElement, f_AssessmentReferenceDateElement });
                 }
                 else
                     messages.AddNotApplicableMessageKey("FHIR-PER-001");
@@ -651,8 +650,7 @@ namespace LORLANIX.EditsRules
             // no error and no not-applicable key.
             switch (module.ModuleElement.ModuleID)
             {
-                case eModuleID.IActivitiesOfDailyLivingCIHI:
-                case eModuleID.IActivitiesOfDailyLivingCHRIS:
+                case eModuleID.None:
                     break;
 
                 default:
@@ -682,11 +680,11 @@ namespace LORLANIX.EditsRules
                 if (f_DateReturnedFromFacility.Length > 0 && f_AssessmentReferenceDate.Length > 0 && cCommonMethods.IsDate(f_DateReturnedFromFacility) && cCommonMethods.IsDate(f_AssessmentReferenceDate) && cCommonMethods.DateDiffCompare(f_DateReturnedFromFacility, f_AssessmentReferenceDate) < 0)
                 {
                     messages.Create(
-                        strEditMessageKey: "FHIR-PER-002",
-                        strErrorCode: "FHIR-PER-002",
-                        strHeader: f_DateReturnedFromFacilityElement.FieldDetail.CIHI_Header,
-                        iHeaderLevel: 0,
-                        aFieldMessageToAttachMessage: new IFieldElement[] { f_DateReturnedFromFacilityElement, f_AssessmentReferenceDateElement });
+                        masterKey: "FHIR-PER-002",
+                        messageKey: "FHIR-PER-002",
+                        header: f_DateReturnedFromFacilityElement.FieldDetail.CIHI_Header,
+                        fake: 0,
+                        fields: new IFieldElement[] { f_DateReturnedFromFacilityElement, f_AssessmentReferenceDateElement });
                 }
                 else
                     messages.AddNotApplicableMessageKey("FHIR-PER-002");
@@ -712,11 +710,11 @@ namespace LORLANIX.EditsRules
             if (f_ProgramStartDate.Length > 0 && f_ProgramFundingStartDate.Length > 0 && cCommonMethods.IsDate(f_ProgramStartDate) && cCommonMethods.IsDate(f_ProgramFundingStartDate) && cCommonMethods.DateDiffCompare(f_ProgramStartDate, f_ProgramFundingStartDate) < 0)
             {
                 messages.Create(
-                    strEditMessageKey: "FHIR-PER-003",
-                    strErrorCode: "FHIR-PER-003",
-                    strHeader: f_ProgramStartDateElement.FieldDetail.CIHI_Header,
-                    iHeaderLevel: 0,
-                    aFieldMessageToAttachMessage: new IFieldElement[] { f_ProgramStartDateElement, f_ProgramFundingStartDateElement });
+                    masterKey: "FHIR-PER-003",
+                    messageKey: "FHIR-PER-003",
+                    header: f_ProgramStartDateElement.FieldDetail.CIHI_Header,
+                    fake: 0,
+                    fields: new IFieldElement[] { f_ProgramStartDateElement, f_ProgramFundingStartDateElement });
             }
             else
                 messages.AddNotApplicableMessageKey("FHIR-PER-003");
@@ -728,8 +726,7 @@ namespace LORLANIX.EditsRules
             // FHIR-PER-002.
             switch (module.ModuleElement.ModuleID)
             {
-                case eModuleID.IActivitiesOfDailyLivingCHRIS:
-                case eModuleID.IActivitiesOfDailyLivingCIHI:
+                case eModuleID.None:
                     break;
 
                 default:
@@ -752,11 +749,11 @@ namespace LORLANIX.EditsRules
             if (f_ProgramFundingEndDate.Length > 0 && f_AssessmentReferenceDate.Length > 0 && cCommonMethods.IsDate(f_ProgramFundingEndDate) && cCommonMethods.IsDate(f_AssessmentReferenceDate) && cCommonMethods.DateDiffCompare(f_ProgramFundingEndDate, f_AssessmentReferenceDate) < 0)
             {
                 messages.Create(
-                    strEditMessageKey: "FHIR-PER-004",
-                    strErrorCode: "FHIR-PER-004",
-                    strHeader: f_ProgramFundingEndDateElement.FieldDetail.CIHI_Header,
-                    iHeaderLevel: 0,
-                    aFieldMessageToAttachMessage: new IFieldElement[] { f_ProgramFundingEndDateElement, f_AssessmentReferenceDateElement });
+                    masterKey: "FHIR-PER-004",
+                    messageKey: "FHIR-PER-004",
+                    header: f_ProgramFundingEndDateElement.FieldDetail.CIHI_Header,
+                    fake: 0,
+                    fields: new IFieldElement[] { f_ProgramFundingEndDateElement, f_AssessmentReferenceDateElement });
             }
             else
                 messages.AddNotApplicableMessageKey("FHIR-PER-004");

@@ -656,7 +656,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void DischargeFirstAssessmentLink(IMessages messages, IModule module)
         {
-            if (module.ModuleElement.ModuleID != eMODULES.IRRS_LTC)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS)
                 return;
 
             IFieldElement m_DischargeReasonCode = module.GetFieldElement("FK700110");
@@ -685,7 +685,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void DischargeRegularAssessmentLink(IMessages messages, IModule module)
         {
-            if (module.ModuleElement.ModuleID != eMODULES.IRRS_LTC)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS)
                 return;
 
             IFieldElement m_DischargeReasonCode = module.GetFieldElement("FK700110");
@@ -713,7 +713,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void DischargeReturnAssessmentLink(IMessages messages, IModule module)
         {
-            if (module.ModuleElement.ModuleID != eMODULES.IRRS_LTC)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS)
                 return;
 
             IFieldElement m_DischargeReasonCode = module.GetFieldElement("FK700110");

@@ -20,12 +20,12 @@ namespace LORLANIX.EditsRules
 		{
 			// Values longer than 17 characters fail the length edit. This is a limit on
 			// characters, not a list of allowed values.
-			Check_MaximumLength(messages, module, Fields.Sex_FK700202_A2a, 17);
+			Check_MaximumLength(messages, module, FieldKeysIRRS_LTC.Sex, 17);
 		}
 		//edit: A2a.ValidValues
 		public override void Sex_A2a_ValidValues(IMessages messages, IModule module)
 		{
-			IFieldElement element = module.GetFieldElement(Fields.Sex_FK700202_A2a);
+			IFieldElement element = module.GetFieldElement(FieldKeysIRRS_LTC.Sex);
 			// ValidateValue is read as a string and its Length is taken directly, so the element
 			// is expected to supply a non-null value.
 			string value = element.ValidateValue;
@@ -33,9 +33,9 @@ namespace LORLANIX.EditsRules
 			// A blank sex passes as not applicable. Only a non-blank value is given to the 2026
 			// validator.
 			if (value.Length > 0 && !Validators.SexValidator2026(value))
-				messages.Create(Messages2026.InvalidData_A2a_2026, Messages2026.InvalidData_A2a_2026, element.FieldDetail.CIHI_Header, 0, element);
+				messages.Create("InvalidData_A2a_2026", "InvalidData_A2a_2026", element.FieldDetail.CIHI_Header, 0, element);
 			else
-				messages.AddNotApplicableMessageKey(Messages2026.InvalidData_A2a_2026);
+				messages.AddNotApplicableMessageKey("InvalidData_A2a_2026");
 		}
 
 		//edit: A2b.ValidValue
@@ -48,15 +48,15 @@ namespace LORLANIX.EditsRules
 				return;
 			}
 
-			IFieldElement element = module.GetFieldElement(Fields.GenderId_FK700203_A2b);
+			IFieldElement element = module.GetFieldElement(FieldKeysIRRS_LTC.GenderId);
 			string value = element.ValidateValue;
 
 			// A blank gender identity is not applicable. Only a non-blank value is checked against
 			// the 2026 list.
 			if (value.Length > 0 && !Validators.GenderIdentityValidator2026(value))
-				messages.Create(Messages2026.InvalidData_A2b_2026, Messages2026.InvalidData_A2b_2026, element.FieldDetail.CIHI_Header, 0, element);
+				messages.Create("InvalidData_A2b_2026", "InvalidData_A2b_2026", element.FieldDetail.CIHI_Header, 0, element);
 			else
-				messages.AddNotApplicableMessageKey(Messages2026.InvalidData_A2b_2026);
+				messages.AddNotApplicableMessageKey("InvalidData_A2b_2026");
 		}
 
 		//edit: A2b.Length
@@ -75,21 +75,21 @@ namespace LORLANIX.EditsRules
 		{
 			// The trailing 1 is passed on to the shared helper. The same argument is used for B3b
 			// and B3c so the three identity fields are handled alike.
-			Check_ValidValue_0_1_ASKU_ASKD_UNK(messages, module, Fields.IndiginousIdentity_FK700652_B3a, 1);
+			Check_ValidValue_0_1_ASKU_ASKD_UNK(messages, module, FieldKeysIRRS_LTC.FirstNations, 1);
 		}
 
 		//edit: B3b.ValidValue
 		//Valid Values: {0, 1, ASKU, ASKD, UNK, Blank}
 		public override void IndiginousIdentity_B3b_ValidValue(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_1_ASKU_ASKD_UNK(messages, module, Fields.IndiginousIdentity_FK700653_B3b, 1);
+			Check_ValidValue_0_1_ASKU_ASKD_UNK(messages, module, FieldKeysIRRS_LTC.Métis, 1);
 		}
 
 		//edit: B3c.ValidValue
 		//Valid Values: {0, 1, ASKU, ASKD, UNK, Blank}
 		public override void IndiginousIdentity_B3c_ValidValue(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_1_ASKU_ASKD_UNK(messages, module, Fields.IndiginousIdentity_FK700654_B3c, 1);
+			Check_ValidValue_0_1_ASKU_ASKD_UNK(messages, module, FieldKeysIRRS_LTC.Inuit, 1);
 		}
 		#endregion
 		#region "B11: Client Management Data > Ethno-racial Group"
@@ -100,63 +100,63 @@ namespace LORLANIX.EditsRules
 		{
 			// Each B11 field has exactly one allowed non-zero code, given as the last argument.
 			// The codes are matched as plain strings.
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700862_B11a, "413464008");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11a_Black, "413464008");
 		}
 		//edit: B11b.ValidValue
 		public override void RacializedGroup_B11b_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700863_B11b, "26621000087107");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11b_EastAsian, "26621000087107");
 		}
 		//edit: B11c.ValidValue
 		public override void RacializedGroup_B11c_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700864_B11c, "26631000087109");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11c_Indigenous, "26631000087109");
 		}
 		//edit: B11d.ValidValue
 		public override void RacializedGroup_B11d_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700865_B11d, "26641000087103");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11d_LatinAmerican, "26641000087103");
 		}
 		//edit: B11e.ValidValue
 		public override void RacializedGroup_B11e_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700866_B11e, "26651000087100");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11e_MiddleEastern, "26651000087100");
 		}
 		//edit: B11f.ValidValue
 		public override void RacializedGroup_B11f_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700867_B11f, "28291000087106");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11f_SouthAsian, "28291000087106");
 		}
 		//edit: B11g.ValidValue
 		public override void RacializedGroup_B11g_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700868_B11g, "26661000087102");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11g_SoutheastAsian, "26661000087102");
 		}
 		//edit: B11h.ValidValue
 		public override void RacializedGroup_B11h_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700869_B11h, "413773004");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11h_White, "413773004");
 		}
 		//edit: B11i.ValidValue
 		public override void RacializedGroup_B11i_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700870_B11i, "OTH");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11i_AnotherRaceCategory, "OTH");
 		}
 		//edit: B11j.ValidValue
 		public override void RacializedGroup_B11j_ValidValue(IMessages messages, IModule module)
 		{
 			// Unlike the other B11 codes, this one is a lowercase word, so it must match exactly.
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700871_B11j, "asked-declined");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11j_PreferNotToAnswer, "asked-declined");
 		}
 		//edit: B11k.ValidValue
 		public override void RacializedGroup_B11k_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700872_B11k, "ASKU");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11k_AskedButUnknown, "ASKU");
 		}
 		//edit: B11l.ValidValue
 		public override void RacializedGroup_B11l_ValidValue(IMessages messages, IModule module)
 		{
-			CheckRacializedGroupValidateValue(messages, module, Fields.RacializedGroup_FK700873_B11l, "UNK");
+			CheckRacializedGroupValidateValue(messages, module, FieldKeysIRRS_LTC.RG_B11l_Unknown, "UNK");
 		}
 
 		#endregion
@@ -183,84 +183,84 @@ namespace LORLANIX.EditsRules
 		{
 			// Every B11 field runs the same IRRS 0343 check under one rule name, so the results
 			// are grouped under a single key.
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700862_B11a, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11a_Black, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11b_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700863_B11b, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11b_EastAsian, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11c_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700864_B11c, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11c_Indigenous, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11d_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700865_B11d, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11d_LatinAmerican, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11e_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700866_B11e, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11e_MiddleEastern, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11f_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700867_B11f, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11f_SouthAsian, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11g_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700868_B11g, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11g_SoutheastAsian, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11h_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700869_B11h, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11h_White, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11i_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700870_B11i, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11i_AnotherRaceCategory, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11j_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700871_B11j, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11j_PreferNotToAnswer, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11k_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700872_B11k, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11k_AskedButUnknown, "IRRS_0343_2026");
 		}
 		/// <summary>
 		/// IRRS_0343_2026
 		/// </summary>
 		public override void RacializedGroup_B11l_0343(IMessages messages, IModule module)
 		{
-			Check_IRRS_0343(messages, module, Fields.RacializedGroup_FK700873_B11l, "IRRS_0343_2026");
+			Check_IRRS_0343(messages, module, FieldKeysIRRS_LTC.RG_B11l_Unknown, "IRRS_0343_2026");
 		}
 		#endregion"IRRS"
 		#endregion
@@ -273,104 +273,104 @@ namespace LORLANIX.EditsRules
 		{
 			// All diagnosis fields in I1 share the 0 to 3 valid-value check with the same trailing
 			// argument. A new diagnosis field should follow the same call.
-			Check_ValidValue_0_thru_3(messages, module, Fields.AcquiredBrainInjury_FK702125_il1z, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.AcquiredBrainInjury, 1);
 		}
 		//edit: il1cc
 		public override void CerebralPalsy_il1cc_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.CerebralPalsy_FK702127_il1cc, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.CerebralPalsy, 1);
 		}
 		//edit: il1wwww
 		public override void Tuberculosis_il1wwww_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.Tuberculosis_FK702138_il1wwww, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.Tuberculosis, 1);
 		}
 		//edit: il1nnnn
 		public override void ClostridiumDifficile_il1nnnn_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.ClostridiumDifficile_FK702137_il1nnnn, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.ClostridiumDifficile, 1);
 		}
 		//edit: il1dd
 		public override void DownSyndrome_il1dd_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.DownSyndrome_FK702129_il1dd, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.DownSyndrome, 1);
 		}
 		//edit: il1vv
 		public override void HuntingtonsDisease_il1vv_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.HuntingtonsDisease_FK702128_il1vv, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.HuntingtonsDisease, 1);
 		}
 		//edit: il1xxxx
 		public override void MultidrugResistantOrganism_il1xxxx_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.MultidrugResistantOrganism_FK702139_il1xxxx, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.MultidrugResistantOrganism, 1);
 		}
 		//edit: il1yyyy
 		public override void HIVAIDS_il1yyyy_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.HIVAIDS_FK702140_il1yyyy, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.HIV_AIDS, 1);
 		}
 		//edit: il1ttt
 		public override void MotorNeuronDiseaseALS_il1ttt_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.MotorNeuronDiseaseALS_FK702126_il1ttt, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.MotorNeuronDiseaseALS, 1);
 		}
 		//edit: il1oe
 		public override void AutismSpectrumDisorder_il1oe_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.AutismSpectrumDisorder_FK702130_il1oe, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.AutismSpectrumDisorder, 1);
 		}
 		//edit: il1ddddd
 		public override void RespiratoryInfectionDuringLast90Days_cihil1ddddd_ValidValues(IMessages messages, IModule module)
 		{
 			// The field name carries a "cihi" prefix that the other I1 fields do not. The edit
 			// name and the field key both use it as it stands.
-			Check_ValidValue_0_thru_3(messages, module, Fields.RespiratoryInfectionDuringLast90Days_FK702141_cihil1ddddd, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.RespiratoryInfectionDuringLast90Days, 1);
 		}
 		//edit: il1tttt
 		public override void PostTraumaticStressDisorder_il1tttt_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.PostTraumaticStressDisorder_FK702134_il1tttt, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.PostTraumaticStressDisorder, 1);
 		}
 		//edit: il1pppp
 		public override void AtrialFibrillation_il1pppp_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.AtrialFibrillation_FK702132_il1pppp, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.AtrialFibrillation, 1);
 		}
 		//edit: il1ee
 		public override void OtherIntellectualDisability_il1ee_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.OtherIntellectualDisability_FK702131_il1ee, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.OtherIntellectualDisability, 1);
 		}
 		//edit: il1vvv
 		public override void ChronicHepatitis_il1vvv_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.ChronicHepatitis_FK702136_il1vvv, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.ChronicHepatitis, 1);
 		}
 		//edit: il1ssss
 		public override void PeripheralVascularDisease_il1ssss_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.PeripheralVascularDisease_FK702133_il1ssss, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.PeripheralVascularDisease, 1);
 		}
 		//edit: il1bbbbb
 		public override void ChronicKidneyDisease_il1bbbbb_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.ChronicKidneyDisease_FK702142_il1bbbbb, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.ChronicKidneyDisease, 1);
 		}
 		//edit: il1ff
 		public override void SeizureDisordersOrEpilepsy_il1ff_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.SeizureDisordersOrEpilepsy_FK702124_il1ff, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.SeizureDisordersOrEpilepsy, 1);
 		}
 		//edit: il1jj
 		public override void Arthritis_il1jj_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.Arthritis_FK702123_il1jj, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.Arthritis, 1);
 		}
 		//edit: il1uuuu
 		public override void SepsisDuringLast30Days_il1uuuu_ValidValues(IMessages messages, IModule module)
 		{
-			Check_ValidValue_0_thru_3(messages, module, Fields.SepsisDuringLast30Days_FK702135_il1uuuu, 1);
+			Check_ValidValue_0_thru_3(messages, module, FieldKeysIRRS_LTC.SepsisDuringLast30Days, 1);
 		}
 		#endregion
 		#endregion
@@ -384,22 +384,22 @@ namespace LORLANIX.EditsRules
 			// whatever the sex or mammogram answers are.
 			if (GetIRRS_LTC_RecordType.GetRecordType(module).Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DaAll())
 			{
-				IFieldElement sex = module.GetFieldElement(Fields.Sex_FK700202_A2a);
+				IFieldElement sex = module.GetFieldElement(FieldKeysIRRS_LTC.Sex);
 				// These elements are kept for the message. The values below are read again from
 				// the module for the comparison.
-				IFieldElement mammograms = module.GetFieldElement(Fields.OtherhealthConditions_FK703008_O1g);
+				IFieldElement mammograms = module.GetFieldElement(FieldKeysIRRS_LTC.Mammogram);
 
-				string sexValidateValue = module.GetFieldElement(Fields.Sex_FK700202_A2a).ValidateValue;
-				string mammogramsValidateValue = module.GetFieldElement(Fields.OtherhealthConditions_FK703008_O1g).ValidateValue;
+				string sexValidateValue = module.GetFieldElement(FieldKeysIRRS_LTC.Sex).ValidateValue;
+				string mammogramsValidateValue = module.GetFieldElement(FieldKeysIRRS_LTC.Mammogram).ValidateValue;
 
 				//Otherhealthcondition.O1g must be 0 or 1 if sex is female (F or 32570691000036108)
 				if (((sexValidateValue == "F") || (sexValidateValue == "32570691000036108")) && ((mammogramsValidateValue != "0") && (mammogramsValidateValue != "1")))
-					messages.Create(Messages2026.IRRS_0322_2026, Messages2026.IRRS_0322_2026, mammograms.FieldDetail.CIHI_Header, 0, mammograms, sex);
+					messages.Create("IRRS_0322_2026", "IRRS_0322_2026", mammograms.FieldDetail.CIHI_Header, 0, mammograms, sex);
 				else
-					messages.AddNotApplicableMessageKey(Messages2026.IRRS_0322_2026);
+					messages.AddNotApplicableMessageKey("IRRS_0322_2026");
 			}
 			else
-				messages.AddNotApplicableMessageKey(Messages2026.IRRS_0322_2026);
+				messages.AddNotApplicableMessageKey("IRRS_0322_2026");
 		}
 		#endregion
 		#region "N1: Other Health Conditions > Medication"
@@ -412,11 +412,11 @@ namespace LORLANIX.EditsRules
 		public override void DrugIdNumber_N1g1_0382(IMessages messages, IModule module)
 		{
 			// The drug ID field is checked by both 0382 and 0405, each through its own override.
-			Check_IRRS_0382(messages, module, Fields.DrugIdNumber_FK702811_N1g1);
+			Check_IRRS_0382(messages, module, FieldKeysIRRS_LTC.DrugIdNumber);
 		}
 		public override void DrugIdNumber_N1g1_0405(IMessages messages, IModule module)
 		{
-			Check_IRRS_0405(messages, module, Fields.DrugIdNumber_FK702811_N1g1);
+			Check_IRRS_0405(messages, module, FieldKeysIRRS_LTC.DrugIdNumber);
 		}
 		public override void Dose_N1b2_0382(IMessages messages, IModule module)
 		{
@@ -446,7 +446,7 @@ namespace LORLANIX.EditsRules
 				// Each field gets its own message key, built from the shared B11 message and the
 				// field's ID, so an error or a not-applicable mark on one B11 field does not clash
 				// with the others.
-				string messageKey = Messages.InvalidData_B11 + "_" + element.FieldDetail.CIHI_ID;
+				string messageKey = "InvalidDataB11" + "_" + element.FieldDetail.CIHI_ID;
 
 				string elementValidateValue = element.ValidateValue;
 
@@ -457,7 +457,7 @@ namespace LORLANIX.EditsRules
 				{
 					// The shared B11 message is the message type and the per-field key identifies
 					// this field. A trailing space is appended to the header text.
-					messages.Create(Messages.InvalidData_B11, messageKey, element.FieldDetail.CIHI_Header + " ", 0, element);
+					messages.Create("InvalidDataB11", messageKey, element.FieldDetail.CIHI_Header + " ", 0, element);
 				}
 				else
 				{

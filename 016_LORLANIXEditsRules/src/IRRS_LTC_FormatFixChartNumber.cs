@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Module.Fields["FK700307"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.FormatFixChart(Module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System].ToUpper(), cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProfilePostalCode)));
+            Module.Fields["FK700307"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.FormatFixChart(Module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System].ToUpper(), cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FixChartLength)));
         }
         #endregion Entry Points
     }

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
 
             if (!(institution is null))
             {
-                instChartNumberType = institution.InstitutionElements[eProfileElement.ProfileCLIAlphaNumericCode];
+                instChartNumberType = institution.InstitutionElements[eProfileElement.InstitutionHospitalType];
             }
 
             // An unmatched institution stores an empty string, which later RFP optional checks see

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
 
             if (!(institution is null))
             {
-                instChartNumberType = institution.InstitutionElements[eProfileElement.ProfileFIPSCountyCode];
+                instChartNumberType = institution.InstitutionElements[eProfileElement.InstitutionType];
             }
 
             // If no institution matches FK700111, the setting is set to an empty string, so a

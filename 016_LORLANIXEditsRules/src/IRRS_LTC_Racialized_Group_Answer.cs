@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             //FK700872 - Asked but unknown - ASKU - Client asked to answer question but doesn’t know the answer
             //FK700873 - Unknown - UNK - (Client doesn't know, cannot be asked, information not collected, etc.)         
 
-            if (Module.ModuleElement.ModuleID != NORMEFEN_EDITION_MODULE_TYPE.Module700000)
+            if (Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_01)
                 return;
 
             // occurrenceNumber must be positive; a call with 0 makes no change.

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            if (Module.ModuleElement.ModuleID != NORMEFEN_EDITION_MODULE_TYPE.Module700000)
+            if (Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_01)
                 return;
 
             // If any of the three status answers is set, that status replaces every group answer.

@@ -25,25 +25,25 @@ namespace LORLANIX.EditsRules
 
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.eIRRS_LTC_Admisson:
+                case eModuleID.CurrentIRRS_01:
                     p_action = "1";
                     break;
-                case eModuleID.eIRRS_LTC_Routine:
+                case eModuleID.CurrentIRRS_02:
                     p_action = "2";
                     break;
-                case eModuleID.eIRRS_LTC_Return:
+                case eModuleID.CurrentIRRS_03:
                     p_action = "3";
                     break;
-                case eModuleID.eIRRS_LTC_Change:
+                case eModuleID.CurrentIRRS_04:
                     p_action = "4";
                     break;
-                case eModuleID.eIRRS_LTC_Discharge:
+                case eModuleID.CurrentIRRS_05:
                     p_action = "5";
                     break;
-                case eModuleID.eIRRS_LTC_Tracking:
+                case eModuleID.CurrentIRRS_06:
                     p_action = "6";
                     break;
-                case eModuleID.eIrrs_MDS_Referral:
+                case eModuleID.CurrentIRRS_0R:
                     p_action = "R";
                     break;
                 default:

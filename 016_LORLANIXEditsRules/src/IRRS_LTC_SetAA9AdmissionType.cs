@@ -24,10 +24,10 @@ namespace LORLANIX.EditsRules
 
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.eIRRS_LTC_Discharge:
+                case eModuleID.CurrentIRRS_05:
                     p_action = "5";
                     break;
-                case eModuleID.eIRRS_LTC_Tracking:
+                case eModuleID.CurrentIRRS_06:
                     p_action = "6";
                     break;
                 default:

@@ -41,7 +41,7 @@ namespace LORLANIX.EditsRules
 
             // The institution's profile must turn on encounter auto-generation, otherwise a
             // user-entered or blank value is left alone.
-            if (!cCommonMethods.ParseBoolean(Institution.InstitutionElements[eProfileElement.URAutoGenerateEncounter]))
+            if (!cCommonMethods.ParseBoolean(Institution.InstitutionElements[eProfileElement.AutoGenEncounterNum]))
             {
                 return;
             }

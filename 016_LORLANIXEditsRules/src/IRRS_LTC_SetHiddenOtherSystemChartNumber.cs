@@ -17,9 +17,9 @@ namespace LORLANIX.EditsRules
         {
             string value;
 
-            if (Module.GetUserSaved() != eUserSavedStatus.ExistingUserSaved && Module.Fields["FK700309"].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
+            if (Module.GetUserSaved() != eUserSavedStatus.User && Module.Fields["FK700309"].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
             {
-                if (Module.ModuleElement.ModuleID == NORMEFEN_EDITION_MODULE_TYPE.Module200005)
+                if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01)
                 {
                     // Module200005 looks the number up by the chart number in FK700305. Every
                     // other module looks it up by the link key in FK700103.
@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
                 }
                 else
                 {
-                    value = cGetOtherSystemMRN_Clinic.Execute(eModuleType.ModuleType700000, cCommonMethods.ParseLong(Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.System]));
+                    value = cGetOtherSystemMRN_Clinic.Execute(eModuleType.IRRS, cCommonMethods.ParseLong(Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.System]));
                 }
 
                 if (value.Length > 0)

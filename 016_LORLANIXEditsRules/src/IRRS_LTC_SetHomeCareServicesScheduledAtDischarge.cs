@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            if (Module.ModuleElement.ModuleID != NORMEFEN_EDITION_MODULE_TYPE.Module700005)
+            if (Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_06)
             {
                 return;
             }

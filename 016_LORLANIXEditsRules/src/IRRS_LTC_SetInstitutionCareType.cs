@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.List] = 
-                ((int)NORMEFEN_EDITION_MODULE_TYPE.Module700000).ToString();
+                ((int)eModuleID.CurrentIRRS_01).ToString();
         }
 
         #endregion Entry Points

@@ -22,17 +22,17 @@ namespace LORLANIX.EditsRules
             // "7071" to "7073".
             string code = "7066";
 
-            if (Module.ModuleElement.ModuleID == NORMEFEN_EDITION_MODULE_TYPE.Module700001)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_02)
                 code = "7067";
-            else if (Module.ModuleElement.ModuleID == NORMEFEN_EDITION_MODULE_TYPE.Module700002)
+            else if (Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_03)
                 code = "7068";
-            else if (Module.ModuleElement.ModuleID == NORMEFEN_EDITION_MODULE_TYPE.Module700003)
+            else if (Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_04)
                 code = "7069";
-            else if (Module.ModuleElement.ModuleID == NORMEFEN_EDITION_MODULE_TYPE.Module700004)
+            else if (Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_05)
                 code = "7070";
-            else if (Module.ModuleElement.ModuleID == NORMEFEN_EDITION_MODULE_TYPE.Module700005)
+            else if (Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06)
                 code = "7071";
-            else if (Module.ModuleElement.ModuleID == NORMEFEN_EDITION_MODULE_TYPE.Module700015)
+            else if (Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R)
                 code = "7073";
 
             // This always writes FK700003, so every module gets a code.

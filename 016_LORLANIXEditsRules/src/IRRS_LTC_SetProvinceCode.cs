@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {          
-            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProfileState));                                                    
+            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber));                                                    
         }
 
         #endregion Entry Points

@@ -25,25 +25,25 @@ namespace LORLANIX.EditsRules
 
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.eIRRS_LTC_Admisson:
+                case eModuleID.CurrentIRRS_01:
                     p_action = "First";
                     break;
-                case eModuleID.eIRRS_LTC_Routine:
+                case eModuleID.CurrentIRRS_02:
                     p_action = "Routine";
                     break;
-                case eModuleID.eIRRS_LTC_Return:
+                case eModuleID.CurrentIRRS_03:
                     p_action = "Return";
                     break;
-                case eModuleID.eIRRS_LTC_Change:
+                case eModuleID.CurrentIRRS_04:
                     p_action = "Change";
                     break;
-                case eModuleID.eIRRS_LTC_Discharge:
+                case eModuleID.CurrentIRRS_05:
                     p_action = DetermineDischargeAssessmentType(Module);
                     break;
-                case eModuleID.eIRRS_LTC_Tracking:
+                case eModuleID.CurrentIRRS_06:
                     p_action = DetermineTrackingAssessmentType(Module);
                     break;
-                case eModuleID.eIrrs_MDS_Referral:
+                case eModuleID.CurrentIRRS_0R:
                     p_action = "Referral";
                     break;
                 default:

@@ -28,14 +28,14 @@ namespace LORLANIX.EditsRules
 
             // Referral and tracking read their own date fields. Every other module uses the same
             // shared date field.
-            if (Module.ModuleElement.ModuleID == eModuleID.eIrrs_MDS_Referral)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R)
             {
                 if (cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System]) == true)
                 {
                     Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System];
                 }
             }
-            else if (Module.ModuleElement.ModuleID == eModuleID.eIRRS_LTC_Tracking)
+            else if (Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06)
             {
                 if (cCommonMethods.IsDate(Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System]) == true)
                 {

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
         {
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.eIRRS_LTC_Admisson:
+                case eModuleID.CurrentIRRS_01:
                     // Admission uses FK700113 first and falls back to FK700603 only if FK700113 is
                     // not a valid date.
                     if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Display]) == true)
@@ -37,8 +37,8 @@ namespace LORLANIX.EditsRules
                         Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
-                case eModuleID.eIRRS_LTC_Routine:
-                case eModuleID.eIRRS_LTC_Change:
+                case eModuleID.CurrentIRRS_02:
+                case eModuleID.CurrentIRRS_04:
                     // Routine and change use FK700113 only. If it is not a valid date, FK700005 is
                     // left unchanged.
                     if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Display]) == true)
@@ -46,7 +46,7 @@ namespace LORLANIX.EditsRules
                         Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
-                case eModuleID.eIRRS_LTC_Return:
+                case eModuleID.CurrentIRRS_03:
                     // Return falls back to FK700405.
                     if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
@@ -57,15 +57,15 @@ namespace LORLANIX.EditsRules
                         Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
-                case eModuleID.eIRRS_LTC_Discharge:
-                case eModuleID.eIRRS_LTC_Tracking:
+                case eModuleID.CurrentIRRS_05:
+                case eModuleID.CurrentIRRS_06:
                     // Discharge and tracking both take their date from FK703402.
                     if (cCommonMethods.IsDate(Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
                         Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
-                case eModuleID.eIrrs_MDS_Referral:
+                case eModuleID.CurrentIRRS_0R:
                     if (cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
                         Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System];

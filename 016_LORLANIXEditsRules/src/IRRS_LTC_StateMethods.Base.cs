@@ -28,6 +28,14 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public virtual IStateResult IRRS_LTC_DischAssessType(IModule module) => default;
         public virtual IStateResult IRRS_LTC_DischTrackType(IModule module) => default;
+        // Called by IRRS state rules, declared nowhere: no-ops like the rules above (lead decision, session 2).
+        public virtual IStateResult IRRS_LTC_AssessmentType(IModule module) => default;
+        public virtual IStateResult IRRS_LTC_DiseaseName(IModule module) => default;
+        public virtual IStateResult IRRS_LTC_iA1a_FirstName(IModule module) => default;
+        public virtual IStateResult IRRS_LTC_iA1a_MiddleName(IModule module) => default;
+        public virtual IStateResult IRRS_LTC_iA1a_LastName(IModule module) => default;
+        public virtual IStateResult IRRS_LTC_iA1a_MaidenName(IModule module) => default;
+        public virtual IStateResult IRRS_LTC_iM1b2_Dose(IModule module) => default;
         public virtual IStateResult IRRS_LTC_RegionalID(IModule module) => default;
         public virtual IStateResult IRRS_LTC_HospitalID(IModule module) => default;
         public virtual IStateResult IRRS_LTC_iA5d_CaseRecordNum(IModule module) => default;

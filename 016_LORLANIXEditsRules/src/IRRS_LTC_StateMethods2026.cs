@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
         {
             // Every other module gets a disabled, unflagged result for each race group field. The
             // trigger lookups are skipped there, so no trigger value is ever checked.
-            if (module.ModuleElement.ModuleID != eModuleID.IRRS_LTC_CliniA)
+            if (module.ModuleElement.ModuleID != eModuleID.None)
             {
                 // The 1 passed here, as in every result in this class, is the occurrence index,
                 // which matches the 1 used in the field lookups.

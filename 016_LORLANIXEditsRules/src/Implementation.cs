@@ -613,19 +613,19 @@ namespace LORLANIX.EditsRules// v3.26.4.31
             string s = "";
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.A01_Rec1_Admission_Form:
+                case eModuleID.CurrentMHRSA:
                     s = "A";
                     break;
-                case eModuleID.S01_Rec1_Appointment_Form:
+                case eModuleID.CurrentMHRSS:
                     s = "S";
                     break;
-                case eModuleID.Q01_Rec1_Outpatient_Form:
+                case eModuleID.CurrentMHRSQ:
                     s = "Q";
                     break;
-                case eModuleID.A99_Link_Demographics_Form:
+                case eModuleID.CurrentMHRSC:
                     s = "C";
                     break;
-                case eModuleID.D01_Rec1_Discharge_Summary_Form:
+                case eModuleID.CurrentMHRSD:
                     s = "D";
                     break;
             }

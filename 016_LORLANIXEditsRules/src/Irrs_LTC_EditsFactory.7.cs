@@ -13,7 +13,7 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
         // outside the answer's allowed set. The second applies rule 0343 to this answer. The rule
         // code ends with the item letter, so a 0343 result can be traced back to the answer that
         // produced it.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11a", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11a", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             // The lambda's own module parameter hides the factory field of the same name. The
             // check therefore works on whatever module is passed when it runs, not on the one held
@@ -24,7 +24,7 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
         // The code is built from the shared rule number 0343, the year tag 2026 and the item
         // letter. Every B11 method follows this pattern, so a new answer item needs its own
         // suffixed code here for its result to stay separate.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11a", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11a", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11a_0343(messages, module);
         });
@@ -36,12 +36,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11b_EastAsian(IEdits parent)
     {
         // Same pair as for B11a: a value check and rule 0343, here for the East Asian answer.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11b", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11b", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11b_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11b", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11b", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11b_0343(messages, module);
         });
@@ -53,12 +53,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11c_Indigenous(IEdits parent)
     {
         // Same pair as for B11a, here for the Indigenous answer.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11c", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11c", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11c_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11c", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11c", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11c_0343(messages, module);
         });
@@ -70,12 +70,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11d_LatinAmerican(IEdits parent)
     {
         // Same pair as for B11a, here for the Latin American answer.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11d", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11d", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11d_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11d", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11d", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11d_0343(messages, module);
         });
@@ -87,12 +87,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11e_MiddleEastern(IEdits parent)
     {
         // Same pair as for B11a, here for the Middle Eastern answer.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11e", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11e", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11e_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11e", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11e", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11e_0343(messages, module);
         });
@@ -104,12 +104,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11f_SouthAsian(IEdits parent)
     {
         // Same pair as for B11a, here for the South Asian answer.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11f", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11f", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11f_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11f", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11f", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11f_0343(messages, module);
         });
@@ -121,12 +121,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11g_SoutheastAsian(IEdits parent)
     {
         // Same pair as for B11a, here for the Southeast Asian answer.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11g", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11g", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11g_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11g", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11g", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11g_0343(messages, module);
         });
@@ -138,12 +138,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11h_White(IEdits parent)
     {
         // Same pair as for B11a, here for the White answer.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11h", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11h", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11h_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11h", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11h", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11h_0343(messages, module);
         });
@@ -155,12 +155,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11i_AnotherRaceCategory(IEdits parent)
     {
         // Same pair as for B11a, here for the another-race-category answer.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11i", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11i", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11i_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11i", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11i", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11i_0343(messages, module);
         });
@@ -173,12 +173,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     {
         // Same pair as for B11a, here for the prefer-not-to-answer choice. It is checked in the
         // same way as the group answers.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11j", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11j", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11j_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11j", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11j", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11j_0343(messages, module);
         });
@@ -190,12 +190,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11k_AskedButUnknown(IEdits parent)
     {
         // Same pair as for B11a, here for the asked-but-unknown choice.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11k", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11k", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11k_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11k", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11k", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11k_0343(messages, module);
         });
@@ -207,12 +207,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void RG_B11l_Unknown(IEdits parent)
     {
         // Same pair as for B11a, here for the unknown choice.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11l", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(this.module, parent, "InvalidDataB11_B11l", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11l_ValidValue(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11l", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0343_2026_B11l", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.RacializedGroup_B11l_0343(messages, module);
         });
@@ -227,12 +227,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
         // Rule codes for the cognition items are named after the values they allow. IRRS_0_1_C1
         // takes 0 or 1, and the C3 codes, such as IRRS_0_1_2_C3a, also take 2. Keep each code in
         // step with the valid-values method it names.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C1", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C1", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_ValidValues(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0110", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0110", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.TimeAsleepDuringDay_M3_0110(messages, module);
         });
@@ -240,12 +240,12 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
         // IRRS_0320 and IRRS_0321 are bound to the C1 methods here and again under every C2, C3
         // and C4 item. A given item's parent therefore also runs the C1 cross-checks. Changing
         // what either code calls changes it for all of these items at once.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });
@@ -257,19 +257,19 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     /// </summary>
     private void ShortTermMemory(IEdits parent)
     {
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C2a", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C2a", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.ShortTermMemory_C2a_ValidValues(messages, module);
         });
 
         // This subscription is the same as the one in DailyDecisionMaking: same code and same
         // method. Only the parent it is attached to is different.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });
@@ -281,17 +281,17 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     /// </summary>
     private void LongTermMemory(IEdits parent)
     {
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C2b", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C2b", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.LongTermMemory_C2b_ValidValues(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });
@@ -302,17 +302,17 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     /// </summary>
     private void ProceduralMemory(IEdits parent)
     {
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C2c", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C2c", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.ProceduralMemory_C2c_ValidValues(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });
@@ -323,17 +323,17 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     /// </summary>
     private void SituationalMemory(IEdits parent)
     {
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C2d", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C2d", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.SituationalMemory_C2d_ValidValues(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });
@@ -346,17 +346,17 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     private void EasilyDistracted(IEdits parent)
     {
         // The allowed range is 0 to 2 here, against 0 to 1 for the C1, C2 and C4 items.
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_2_C3a", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_2_C3a", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.EasilyDistracted_C3a_ValidValues(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });
@@ -366,17 +366,17 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     /// </summary>
     private void DisorgSpeechEpisodes(IEdits parent)
     {
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_2_C3b", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_2_C3b", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DisorgSpeechEpisodes_C3b_ValidValues(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });
@@ -387,17 +387,17 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     /// </summary>
     private void MentalFuncVaries(IEdits parent)
     {
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_2_C3c", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_2_C3c", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.MentalFuncVaries_C3c_ValidValues(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });
@@ -409,17 +409,17 @@ public partial class Irrs_LTC_EditsFactory : IEditsFactory
     /// </summary>
     private void AcuteMentalStatusChange(IEdits parent)
     {
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C4", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_C4", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.AcuteMentalStatusChange_C4_ValidValues(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0320", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0320(messages, module);
         });
 
-        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", editMethodGetter: (IRRS_LTC_EditMethodsBase edits) =>
+        EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0321", methodWithoutOccurrence: (IRRS_LTC_EditMethodsBase edits) =>
         {
             return (messages, module) => edits.DailyDecisionMaking_C1_0321(messages, module);
         });

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.None);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
         {
-            if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.NewFromSystem || Module.GetUserSaved() == eUserSavedStatus.None)))
+            if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.Unknown)))
             {
                 Module.Fields.DefaultDateTimeDisch(Module.Fields["FK302405"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
             }

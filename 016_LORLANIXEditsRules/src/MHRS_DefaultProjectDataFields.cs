@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
                 {
                     // Checks stay suspended during the copy so field rules do not fire on each of
                     // the 24 writes.
-                    Module.Fields.SuspendChecks(eSuspendLevel.Full);
+                    Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 
                     // The result is used without a null check, so the ID must exist in the cached
                     // projects table.
@@ -62,7 +62,7 @@ namespace LORLANIX.EditsRules
 
                     // Checks are resumed only on this path; an exception earlier would leave them
                     // suspended.
-                    Module.Fields.SuspendChecks(eSuspendLevel.None);
+                    Module.Fields.SuspendChecks(eSuspendLevel.Off);
                 }
             }
         }

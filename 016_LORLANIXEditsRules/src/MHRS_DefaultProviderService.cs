@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Only runs when a provider is set and no service has been chosen yet.
-            if (occurrenceNumber == 0 && Module.GetUserSaved() == eUserSavedStatus.None &&
+            if (occurrenceNumber == 0 && Module.GetUserSaved() == eUserSavedStatus.Unknown &&
                 cCommonMethods.ParseLong(Module.Fields["FK303204"].FieldElements[1][eFieldValueKey.System]) > 0 &&
                 cCommonMethods.ParseLong(Module.Fields["FK303205"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
@@ -32,7 +32,7 @@ namespace LORLANIX.EditsRules
             else if (occurrenceNumber > 0)
             {
                 // Any positive occurrence only notifies or logs and never defaults the service.
-                Module.OnNeedUserResponse(eNeedUserResponseType.NotifyUserOrLog, occurrenceNumber);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowProviderServiceList, occurrenceNumber);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
             {
                 // Checks are suspended with prefill during the writes and end at NoEdit, not back
                 // to none.
-                Module.Fields.SuspendChecks(eSuspendLevel.NoEditThenPreFill);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK300308"].FieldElements[1][eFieldValueKey.System] = "300370";
                 Module.Fields["FK300309"].FieldElements[1][eFieldValueKey.System] = "300370";
                 Module.Fields["FK300310"].FieldElements[1][eFieldValueKey.System] = "300370";
@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
                 Module.Fields["FK300312"].FieldElements[1][eFieldValueKey.System] = "300370";
                 Module.Fields["FK300313"].FieldElements[1][eFieldValueKey.System] = "300370";
 
-                Module.Fields.SuspendChecks(eSuspendLevel.NoEdit);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0 || (occurrenceNumber == 0 && !cCommonMethods.IsDate(Module.Fields["FK300130"].FieldElements[1][eFieldValueKey.System])))
             {
                 #region validate args
-                int AssessmentInterval = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.pfCOUNT_INT_ASSESS));
+                int AssessmentInterval = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.NextAssessDateDays));
                 // An interval of zero or less, or one that does not parse, leaves the date
                 // unchanged.
                 if (AssessmentInterval <= 0) return; // user should setup a positive interval number

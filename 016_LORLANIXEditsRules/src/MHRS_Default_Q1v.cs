@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0 && Module.Fields["FK302222"].FieldElements[1][eFieldValueKey.System] == "1")
             {
                 // Suspending checks first stops each cleared field from setting off its own rules.
-                Module.Fields.SuspendChecks(eSuspendLevel.NoEditThenPreFill);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                 Module.Fields["FK302201"].FieldElements[1][eFieldValueKey.System] = "0";
                 Module.Fields["FK302202"].FieldElements[1][eFieldValueKey.System] = "0";
                 Module.Fields["FK302203"].FieldElements[1][eFieldValueKey.System] = "0";
@@ -43,7 +43,7 @@ namespace LORLANIX.EditsRules
                 Module.Fields["FK302221"].FieldElements[1][eFieldValueKey.System] = "0";
 
                 // Ends at NoEdit rather than none, the same as the BB6g rule.
-                Module.Fields.SuspendChecks(eSuspendLevel.NoEdit);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
     }

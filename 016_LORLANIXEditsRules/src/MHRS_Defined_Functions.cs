@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
                 // provider is present (FK303017 parses above 0) and no provider is set yet
                 // (FK303018 parses below 1). An entered value is never overwritten, and an
                 // unparsable or empty FK303018 counts as unset.
-                if (Module.GetUserSaved() == eUserSavedStatus.cNotFromUserSave 
+                if (Module.GetUserSaved() == eUserSavedStatus.Unknown 
                     && (cCommonMethods.ParseLong(Module.Fields["FK303017"].FieldElements[1][eFieldValueKey.System]) > 0)
                     && (cCommonMethods.ParseLong(Module.Fields["FK303018"].FieldElements[1][eFieldValueKey.System]) < 1))
                 {
@@ -49,7 +49,7 @@ namespace LORLANIX.EditsRules
             {
                 // The occurrence number is handed to the module unchanged, so the confirmation is
                 // tied to that occurrence.
-                Module.OnNeedUserResponse(eNeedUserResponseType.FunctionNeedsConfirmation, occurrenceNumber);                
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowProviderServiceList, occurrenceNumber);                
             }           
             
         }

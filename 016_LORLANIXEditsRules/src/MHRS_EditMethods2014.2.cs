@@ -324,7 +324,7 @@ namespace LORLANIX.EditsRules
         {
             // The health card rules apply only to the client identification module and its
             // correction. Other modules return without adding any key.
-            if (module.ModuleElement.ModuleID != eMHAModuleID.ClientIdentification && module.ModuleElement.ModuleID != eMHAModuleID.ClientIdentificationCorrection)
+            if (module.ModuleElement.ModuleID != eModuleID.None && module.ModuleElement.ModuleID != eModuleID.None)
             {
                 return;
             }
@@ -357,7 +357,7 @@ namespace LORLANIX.EditsRules
         public override void HealthCardNumber_AA2_001840(IMessages messages, IModule module)
         {
             // The same module restriction applies as in AA2_001700.
-            if (module.ModuleElement.ModuleID != eMHAModuleID.ClientIdentification && module.ModuleElement.ModuleID != eMHAModuleID.ClientIdentificationCorrection)
+            if (module.ModuleElement.ModuleID != eModuleID.None && module.ModuleElement.ModuleID != eModuleID.None)
             {
                 return;
             }

@@ -637,8 +637,11 @@ namespace LORLANIX.EditsRules
                 messages.AddNotApplicableMessageKey("X131_002580");
             }
         }//End of  public override void DaysAwayFromBedPreviousFiscalYear_X131
+    }
 
-
+    // The DSM 5 (Q1) rules below are 2016 rules: they call MHRS_EditMethods2016's helpers.
+    public partial class MHRS_EditMethods2016
+    {
 
         /// <summary>
         /// Each Q1 letter maps to its own field key, FK302201 for Q1a through FK302222 for Q1v. All

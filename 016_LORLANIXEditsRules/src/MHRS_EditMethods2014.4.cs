@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     using LORLANIX.Utility;
 
     // Edit method overrides using 2014 MHRS.
-    public partial class MHRS_EditMethods2014 : MHRS_EditMethodsBase
+    public partial class MHRS_EditMethods2016 : MHRS_EditMethods2015
     {
         #region DSM5_ProvisionalDiagnosticCategory_Q1m_002810
 
@@ -322,7 +322,7 @@ namespace LORLANIX.EditsRules
 
             IFieldElement fieldElement0 = cCommonMethods.GetFieldElement(module, "FK302222", 1);
             IFieldElement fieldElement = null;
-            IMessage message = new cMessage(eMessageType.Invalid, "Q1v_002830", "Q1v_002830", "Invalid Q1. Q1a - Q1u must be blank if Q1v=1.");
+            IMessage message = new cMessage(eMessageType.Error, "Q1v_002830", "Q1v_002830", "Invalid Q1. Q1a - Q1u must be blank if Q1v=1.");
 
             List<string> q1aq1uList = this.GetDSM5ProvisionalDiagnosisQ1a_Q1u();
 
@@ -409,7 +409,7 @@ namespace LORLANIX.EditsRules
                 // group as a whole.
                 if (!this.CheckIsQ1_002870(module))
                 {
-                    IMessage message = new cMessage(eMessageType.Invalid, "Q1a_Q1v_002870", "Q1a_Q1v_002870", "Invalid Q1a - Q1v. At least one DSM - 5 provisional diagnostic category must be specified as 1 - most important.");
+                    IMessage message = new cMessage(eMessageType.Error, "Q1a_Q1v_002870", "Q1a_Q1v_002870", "Invalid Q1a - Q1v. At least one DSM - 5 provisional diagnostic category must be specified as 1 - most important.");
                     List<string> q1aq1vList = this.GetDSM5ProvisionalDiagnosisQ1a_Q1v();
                     IFieldElement fieldElement = null;
 
@@ -451,7 +451,7 @@ namespace LORLANIX.EditsRules
             // only Q1v is attached.
             if (cCommonMethods.GetFieldValidValue(fieldElement0) == "1")
             {
-                IMessage message = new cMessage(eMessageType.Suspicious, "Q1v_002880", "Q1v_002880", "Suspicious Q1v DSM -  Not applicable. Q1v coded as 1 for long stay patient (Quarterly Assessment).");
+                IMessage message = new cMessage(eMessageType.Warning, "Q1v_002880", "Q1v_002880", "Suspicious Q1v DSM -  Not applicable. Q1v coded as 1 for long stay patient (Quarterly Assessment).");
                 List<string> q1aq1vList = this.GetDSM5ProvisionalDiagnosisQ1a_Q1v();
 
                 message.MessageFields.Include(new cMessageField(fieldElement0));
@@ -527,7 +527,7 @@ namespace LORLANIX.EditsRules
 
             if (isSuspicious)
             {
-                IMessage message = new cMessage(eMessageType.Suspicious, "Q1v_002890", "Q1v_002890", "Suspicious Q1v DSM -  Not applicable. Q1v coded as 1 on full Discharge Assessment.");
+                IMessage message = new cMessage(eMessageType.Warning, "Q1v_002890", "Q1v_002890", "Suspicious Q1v DSM -  Not applicable. Q1v coded as 1 on full Discharge Assessment.");
 
                 message.MessageFields.Include(new cMessageField(fieldElement1));
                 message.MessageFields.Include(new cMessageField(fieldElement2));
@@ -569,7 +569,7 @@ namespace LORLANIX.EditsRules
             // current Q1v is "1". Every other combination is not applicable.
             if (admitQ1v.Length == 0 && cCommonMethods.GetFieldValidValue(fieldElement) == "1")
             {
-                IMessage message = new cMessage(eMessageType.Suspicious, "Q1v_002900", "Q1v_002900", "Suspicious Q1v DSM -  Not applicable. Q1v coded as 1 on Change in Status, Quarterly or Discharge Assessment when corresponding Admission Assessment has a provisional DSM-5 diagnosis.");
+                IMessage message = new cMessage(eMessageType.Warning, "Q1v_002900", "Q1v_002900", "Suspicious Q1v DSM -  Not applicable. Q1v coded as 1 on Change in Status, Quarterly or Discharge Assessment when corresponding Admission Assessment has a provisional DSM-5 diagnosis.");
 
                 message.MessageFields.Include(new cMessageField(fieldElement));
                 messages.Include(message);
@@ -581,6 +581,10 @@ namespace LORLANIX.EditsRules
         }
 
         #endregion
+    }
+
+    public partial class MHRS_EditMethods2014 : MHRS_EditMethodsBase
+    {
 
         #region DaysAwayFromBedPreviousFiscalYear_X131_002680
 
@@ -623,7 +627,7 @@ namespace LORLANIX.EditsRules
                 && dischargeDateYear != daysAwayYear
                 && daysAwayPrevious.Length == 0)
             {
-                IMessage message = new cMessage(eMessageType.Invalid, "X131_002680", "X131_002680", "Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year cannot be blank if X130 > 0 and CC1 Date Stay Began and X80 Discharge Date occur in different fiscal years.");
+                IMessage message = new cMessage(eMessageType.Error, "X131_002680", "X131_002680", "Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year cannot be blank if X130 > 0 and CC1 Date Stay Began and X80 Discharge Date occur in different fiscal years.");
                 message.MessageFields.Include(new cMessageField(fieldElement0));
                 message.MessageFields.Include(new cMessageField(fieldElement1));
                 message.MessageFields.Include(new cMessageField(fieldElement2));
@@ -674,7 +678,7 @@ namespace LORLANIX.EditsRules
                 && daysAway.Length > 0
                 && daysAwayPrevious.Length != 0)
             {
-                IMessage message = new cMessage(eMessageType.Invalid, "X131_002690", "X131_002690", "Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year must be blank if CC1 Date Stay Began and X80 Discharge Date occur in the same fiscal year.");
+                IMessage message = new cMessage(eMessageType.Error, "X131_002690", "X131_002690", "Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year must be blank if CC1 Date Stay Began and X80 Discharge Date occur in the same fiscal year.");
                 message.MessageFields.Include(new cMessageField(fieldElement0));
                 message.MessageFields.Include(new cMessageField(fieldElement1));
                 message.MessageFields.Include(new cMessageField(fieldElement2));
@@ -735,7 +739,7 @@ namespace LORLANIX.EditsRules
             // 0, they compare equal, and any filled X131 is flagged.
             if (daysAwayPrevious.Length > 0 && lastAssessmentRefFY == currentAssessmentRefFY)
             {
-                IMessage message = new cMessage(eMessageType.Invalid, "X131_002700", "X131_002700", "Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year must be blank if A1 Assessment Reference Date of the patient's last assessment and X80 Discharge Date occur in the same fiscal year.");
+                IMessage message = new cMessage(eMessageType.Error, "X131_002700", "X131_002700", "Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year must be blank if A1 Assessment Reference Date of the patient's last assessment and X80 Discharge Date occur in the same fiscal year.");
                 message.MessageFields.Include(new cMessageField(fieldElement2));
                 message.MessageFields.Include(new cMessageField(fieldElement3));
                 messages.Include(message);
@@ -796,7 +800,7 @@ namespace LORLANIX.EditsRules
                 && lastAssessmentRefFY > 0
                 && currentAssessmentRefFY > 0)
             {
-                IMessage message = new cMessage(eMessageType.Invalid, "X131_002710", "X131_002710", "`Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year cannot be blank if X130 > 0 and A1 Assessment Reference Date of the patient's last assessment and X80 Discharge Date occur in different fiscal years.");
+                IMessage message = new cMessage(eMessageType.Error, "X131_002710", "X131_002710", "`Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year cannot be blank if X130 > 0 and A1 Assessment Reference Date of the patient's last assessment and X80 Discharge Date occur in different fiscal years.");
 
                 message.MessageFields.Include(new cMessageField(fieldElement2));
                 message.MessageFields.Include(new cMessageField(fieldElement3));
@@ -860,7 +864,7 @@ namespace LORLANIX.EditsRules
                 && lastAssessmentRefFY > 0
                 && currentAssessmentRefFY > 0)
             {
-                IMessage message = new cMessage(eMessageType.Invalid, "X131_002560", "X131_002560", "Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year cannot be blank if X130 > 0 and A1 Assessment Reference Dates of patient's current and last assessments are in different fiscal years.");
+                IMessage message = new cMessage(eMessageType.Error, "X131_002560", "X131_002560", "Invalid X131 Days Away from Bed in Previous Fiscal Year. X131 Days Away from Bed in Previous Fiscal Year cannot be blank if X130 > 0 and A1 Assessment Reference Dates of patient's current and last assessments are in different fiscal years.");
 
                 message.MessageFields.Include(new cMessageField(fieldElement2));
                 message.MessageFields.Include(new cMessageField(fieldElement3));

@@ -37,11 +37,11 @@ namespace LORLANIX.EditsRules
             int iFiscalYear1 = 0;
             int iFiscalYear2 = 0;
 
-            IFieldElement fkBedHospital = cc.GetFieldElement(module, "FK300006");
+            IFieldElement fkBedHospital = cc.GetFieldElement(module, "FK300006", 1);
 
             long lMRecordKey = module.ModuleDataAccess.RecordKey;
-            IFieldElement fkA1 = cc.GetFieldElement(module, "FK300601");
-            IFieldElement fkDaysAwayFromBedPreviousFisYr = cc.GetFieldElement(module, "FK302408");
+            IFieldElement fkA1 = cc.GetFieldElement(module, "FK300601", 1);
+            IFieldElement fkDaysAwayFromBedPreviousFisYr = cc.GetFieldElement(module, "FK302408", 1);
             string sDaysAwayFromBedPreviousFisYr = cc.GetFieldValidValue(fkDaysAwayFromBedPreviousFisYr);
             
             // The lookup is keyed by the bed hospital parsed as a long, the current record key and
@@ -81,10 +81,10 @@ namespace LORLANIX.EditsRules
             int iFiscalYear1 = 0;
             int iFiscalYear2 = 0;
 
-            IFieldElement fkA1 = cc.GetFieldElement(module, "FK300601");
-            IFieldElement fkCC1 = cc.GetFieldElement(module, "FK300401");
-            IFieldElement fkTotalDaysAwayFromBed = cc.GetFieldElement(module, "FK302407");
-            IFieldElement fkDaysAwayFromBedPreviousFisYr = cc.GetFieldElement(module, "FK302408");
+            IFieldElement fkA1 = cc.GetFieldElement(module, "FK300601", 1);
+            IFieldElement fkCC1 = cc.GetFieldElement(module, "FK300401", 1);
+            IFieldElement fkTotalDaysAwayFromBed = cc.GetFieldElement(module, "FK302407", 1);
+            IFieldElement fkDaysAwayFromBedPreviousFisYr = cc.GetFieldElement(module, "FK302408", 1);
 
             string sTotalDaysAwayFromBed = cc.GetFieldValidValue(fkTotalDaysAwayFromBed);
             string sDaysAwayFromBedPreviousFisYr = cc.GetFieldValidValue(fkDaysAwayFromBedPreviousFisYr);
@@ -128,10 +128,10 @@ namespace LORLANIX.EditsRules
             int iFiscalYear1 = 0;
             int iFiscalYear2 = 0;
 
-            IFieldElement fkA1 = cc.GetFieldElement(module, "FK300601");
-            IFieldElement fkCC1 = cc.GetFieldElement(module, "FK300401");
-            IFieldElement fkTotalDaysAwayFromBed = cc.GetFieldElement(module, "FK302407");
-            IFieldElement fkDaysAwayFromBedPreviousFisYr = cc.GetFieldElement(module, "FK302408");
+            IFieldElement fkA1 = cc.GetFieldElement(module, "FK300601", 1);
+            IFieldElement fkCC1 = cc.GetFieldElement(module, "FK300401", 1);
+            IFieldElement fkTotalDaysAwayFromBed = cc.GetFieldElement(module, "FK302407", 1);
+            IFieldElement fkDaysAwayFromBedPreviousFisYr = cc.GetFieldElement(module, "FK302408", 1);
             string sDaysAwayFromBedPreviousFisYr = cc.GetFieldValidValue(fkDaysAwayFromBedPreviousFisYr);
 
             string sCC1Date = cc.GetFieldValidValue(fkCC1);
@@ -174,11 +174,11 @@ namespace LORLANIX.EditsRules
             bool bError = false;
 
             IFieldElement fkValidationOverride = module.GetFieldElement("FK300113");
-            IFieldElement fkDSM5Code = cc.GetFieldElement(module, "FK302294");
-            IFieldElement fkCC1 = cc.GetFieldElement(module, "FK300401");
-            IFieldElement fkDischargeDate = cc.GetFieldElement(module, "FK302405");
-            IFieldElement fkDischargeReason = cc.GetFieldElement(module, "FK302406");
-            IFieldElement fkTotalDaysAwayFromBed = cc.GetFieldElement(module, "FK302407");
+            IFieldElement fkDSM5Code = cc.GetFieldElement(module, "FK302294", 1);
+            IFieldElement fkCC1 = cc.GetFieldElement(module, "FK300401", 1);
+            IFieldElement fkDischargeDate = cc.GetFieldElement(module, "FK302405", 1);
+            IFieldElement fkDischargeReason = cc.GetFieldElement(module, "FK302406", 1);
+            IFieldElement fkTotalDaysAwayFromBed = cc.GetFieldElement(module, "FK302407", 1);
             
             string sDischargeReason = cc.GetFieldValidValue(fkDischargeReason);
             string sTotalDaysAwayFromBed = cc.GetFieldValidValue(fkTotalDaysAwayFromBed);
@@ -253,8 +253,8 @@ namespace LORLANIX.EditsRules
             lstList.Add("8");
             lstList.Add("9");
 
-            IFieldElement fkSourceOfAdmission = cc.GetFieldElement(module, "FK300605");
-            IFieldElement fkInpatientStatus1 = cc.GetFieldElement(module, "FK300603");
+            IFieldElement fkSourceOfAdmission = cc.GetFieldElement(module, "FK300605", 1);
+            IFieldElement fkInpatientStatus1 = cc.GetFieldElement(module, "FK300603", 1);
             
             string sSourceOfAdmission = cc.GetFieldValidValue(fkSourceOfAdmission);
             string sInpatientStatus1 = cc.GetFieldValidValue(fkInpatientStatus1);
@@ -292,8 +292,8 @@ namespace LORLANIX.EditsRules
             lstList.Add("8");
             lstList.Add("9");
 
-            IFieldElement fkOriginForAssessment = cc.GetFieldElement(module, "FK300606");
-            IFieldElement fkInpatientStatus2 = cc.GetFieldElement(module, "FK300604");
+            IFieldElement fkOriginForAssessment = cc.GetFieldElement(module, "FK300606", 1);
+            IFieldElement fkInpatientStatus2 = cc.GetFieldElement(module, "FK300604", 1);
 
             string sOriginForAssessment = cc.GetFieldValidValue(fkOriginForAssessment); 
             string sInpatientStatus2 = cc.GetFieldValidValue(fkInpatientStatus2);
@@ -329,9 +329,9 @@ namespace LORLANIX.EditsRules
             string sA1Last = "";
             bool bError = false;
 
-            IFieldElement fkBedHospital = cc.GetFieldElement(module, "FK300006");
-            IFieldElement fkDaysInALC = cc.GetFieldElement(module, "FK302404");
-            IFieldElement fkA1 = cc.GetFieldElement(module, "FK300601");
+            IFieldElement fkBedHospital = cc.GetFieldElement(module, "FK300006", 1);
+            IFieldElement fkDaysInALC = cc.GetFieldElement(module, "FK302404", 1);
+            IFieldElement fkA1 = cc.GetFieldElement(module, "FK300601", 1);
 
             string sBedHospital = Common.cCommonMethods.GetFieldValidValue(fkBedHospital);
             string sDaysInALC = Common.cCommonMethods.GetFieldValidValue(fkDaysInALC);
@@ -382,9 +382,9 @@ namespace LORLANIX.EditsRules
             int iActualDays = 0;
             int iDays = 0;
 
-            IFieldElement fkDaysInALC = cc.GetFieldElement(module, "FK302404");
-            IFieldElement fkA1Arrival = cc.GetFieldElement(module, "FK300601");
-            IFieldElement fkAMonth = cc.GetFieldElement(module, "FK300401");
+            IFieldElement fkDaysInALC = cc.GetFieldElement(module, "FK302404", 1);
+            IFieldElement fkA1Arrival = cc.GetFieldElement(module, "FK300601", 1);
+            IFieldElement fkAMonth = cc.GetFieldElement(module, "FK300401", 1);
 
             string sADateMonth = Common.cCommonMethods.GetFieldValidValue(fkAMonth);
             string sDaysInALC = Common.cCommonMethods.GetFieldValidValue(fkDaysInALC);
@@ -419,9 +419,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void DSM_Not_Applicable_Q1v_002861(IMessages messages, IModule module)
         {
-            IFieldElement fkSubstanceUsePrimaryDiagnosisCode = cc.GetFieldElement(module, "FK300409");
+            IFieldElement fkSubstanceUsePrimaryDiagnosisCode = cc.GetFieldElement(module, "FK300409", 1);
             string sSubstanceUsePrimaryDiagnosisCode = cc.GetFieldValidValue(fkSubstanceUsePrimaryDiagnosisCode);
-            IFieldElement fkReasonForAdmissionForensicAssessment = cc.GetFieldElement(module, "FK302222");
+            IFieldElement fkReasonForAdmissionForensicAssessment = cc.GetFieldElement(module, "FK302222", 1);
             string sReasonForAdmissionForensicAssessment = cc.GetFieldValidValue(fkReasonForAdmissionForensicAssessment);
 
             if (sSubstanceUsePrimaryDiagnosisCode != "1"
@@ -580,11 +580,11 @@ namespace LORLANIX.EditsRules
         public override void IAR_ConsentFlag(IMessages messages, IModule module)
         {
             bool bError = false;
-            IFieldElement fkconcentFlag = cc.GetFieldElement(module, "FK303801");
+            IFieldElement fkconcentFlag = cc.GetFieldElement(module, "FK303801", 1);
 
             if (module.ModuleElement.RecordElement.FiscalYear >= 2012
                 && fkconcentFlag.ValidateValue.Trim().Length == 0
-                && module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.Included)
+                && module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.FULL)
             {
                 bError = true;
             }

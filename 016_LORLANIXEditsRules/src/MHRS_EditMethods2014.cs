@@ -70,7 +70,7 @@ namespace LORLANIX.EditsRules
                 // passes. For example, 2005-09-30 is rejected and 2005-10-01 is accepted.
                 if (dtCCDateStayBegan.Year < 2005 || (dtCCDateStayBegan.Year == 2005 && dtCCDateStayBegan.Month < 10))
                 {
-                    IMessage message = new cMessage(eMessageType.Validate, "CC1_001170", "CC1_001170", "Invalid CC1 Date Stay Began.  Admissions prior to the Oct 1, 2005 Ontario mandate will not be accepted into OMHRS.");
+                    IMessage message = new cMessage(eMessageType.Error, "CC1_001170", "CC1_001170", "Invalid CC1 Date Stay Began.  Admissions prior to the Oct 1, 2005 Ontario mandate will not be accepted into OMHRS.");
                     message.MessageFields.Include(new cMessageField(fe_CCDateStayBegan));
                     messages.Include(message);
                     // Clearing the flag keeps the not-applicable key from being added alongside a
@@ -114,7 +114,7 @@ namespace LORLANIX.EditsRules
 				// assessment reference date. A day within October 2005 does not affect the result.
 				if (dtAssessmentRefDate.Year < 2005 || (dtAssessmentRefDate.Year == 2005 && dtAssessmentRefDate.Month < 10))
 				{
-					IMessage message = new cMessage(eMessageType.Validate, "A1_001100", "A1_001100", "Invalid A1 Assessment Reference Date.  Assessments prior to the Oct 1, 2005 Ontario mandate will not be accepted into OMHRS.");
+					IMessage message = new cMessage(eMessageType.Error, "A1_001100", "A1_001100", "Invalid A1 Assessment Reference Date.  Assessments prior to the Oct 1, 2005 Ontario mandate will not be accepted into OMHRS.");
 					message.MessageFields.Include(new cMessageField(fe_AssessmentRefDate));
 					messages.Include(message);
 					CheckforNotApplied = false;
@@ -187,7 +187,7 @@ namespace LORLANIX.EditsRules
 			// them is recorded for each Quarterly or Correction record.
 			if (bReturnMessage)
 			{
-				IMessage message = new cMessage(eMessageType.Validate, "A1_001430", "A1_001430", "Invalid A1 Assessment Reference Date. Assessment Reference Date must be > A1 Assessment Reference Date of the associated Admission record (same AA4 Facility Number, X30 Chart Number and AA3 Case Record Number).");
+				IMessage message = new cMessage(eMessageType.Error, "A1_001430", "A1_001430", "Invalid A1 Assessment Reference Date. Assessment Reference Date must be > A1 Assessment Reference Date of the associated Admission record (same AA4 Facility Number, X30 Chart Number and AA3 Case Record Number).");
 				message.MessageFields.Include(new cMessageField(fe_AssessmentReferenceDate));
 				messages.Include(message);
 			}
@@ -256,7 +256,7 @@ namespace LORLANIX.EditsRules
 			// not-applicable key.
 			if (bReturnMessage)
 			{
-				IMessage message = new cMessage(eMessageType.Validate, "A1_001461", "A1_001461", "Invalid A1 Assessment Reference Date. Assessment Reference Date must be <= A1 Assessment Reference Date of the associated Discharge record (same AA4 Facility Number, X30 Chart Number and AA3 Case Record Number).");
+				IMessage message = new cMessage(eMessageType.Error, "A1_001461", "A1_001461", "Invalid A1 Assessment Reference Date. Assessment Reference Date must be <= A1 Assessment Reference Date of the associated Discharge record (same AA4 Facility Number, X30 Chart Number and AA3 Case Record Number).");
 				message.MessageFields.Include(new cMessageField(fe_AssessmentReferenceDate));
 				messages.Include(message);
 			}
@@ -309,7 +309,7 @@ namespace LORLANIX.EditsRules
 				// result, including equal dates, counts as not applicable.
 				if (cCommonMethods.DateDiffCompare(dtDischDate, sCCDateStayBegan) == 1)
 				{
-					IMessage message = new cMessage(eMessageType.Validate, "X80_001150", "X80_001150", "Invalid X80 Discharge Date. On a short stay record X80 Discharge Date must be greater than or equal to CC1 Date Stay Began.");
+					IMessage message = new cMessage(eMessageType.Error, "X80_001150", "X80_001150", "Invalid X80 Discharge Date. On a short stay record X80 Discharge Date must be greater than or equal to CC1 Date Stay Began.");
 					message.MessageFields.Include(new cMessageField(fe_DischDate));
 					message.MessageFields.Include(new cMessageField(fe_ccDateStayBegan));
 					messages.Include(message);
@@ -372,7 +372,7 @@ namespace LORLANIX.EditsRules
 			// The message is attached to the single occurrence that was checked.
 			if (bHitOR)
 			{
-				IMessage message = new cMessage(eMessageType.Validate, EditKey, EditKey, "Invalid I11 Other Medical Diagnoses. ICD-10-CA code must not be a psychiatric conditions (F00 - F99)");
+				IMessage message = new cMessage(eMessageType.Error, EditKey, EditKey, "Invalid I11 Other Medical Diagnoses. ICD-10-CA code must not be a psychiatric conditions (F00 - F99)");
 				message.MessageFields.Include(new cMessageField(other));
 				messages.Include(message);
 			}
@@ -431,7 +431,7 @@ namespace LORLANIX.EditsRules
 				}
 				else
 				{
-					IMessage message = new cMessage(eMessageType.Validate, "X60_001200", "X60_001200", "Invalid X60. Postal Code of Patient's Residence must be one of (ANANAN, ANA,  -70,  -90) with the alpha characters as upper case.");
+					IMessage message = new cMessage(eMessageType.Error, "X60_001200", "X60_001200", "Invalid X60. Postal Code of Patient's Residence must be one of (ANANAN, ANA,  -70,  -90) with the alpha characters as upper case.");
 					message.MessageFields.Include(new cMessageField(fe_MHestTemp));
 					messages.Include(message);
 				}
@@ -496,7 +496,7 @@ namespace LORLANIX.EditsRules
 
 			if (bHitOR)
 			{
-				IMessage message = new cMessage(eMessageType.Validate, EditKey, EditKey, "Invalid ICD-10-CA code. ICD-10-CA code must conform with age/sex validation rules.");
+				IMessage message = new cMessage(eMessageType.Error, EditKey, EditKey, "Invalid ICD-10-CA code. ICD-10-CA code must conform with age/sex validation rules.");
 				message.MessageFields.Include(new cMessageField(othDiagnosis));
 				// Both the diagnosis and the sex field are returned, so the user sees the pair
 				// that conflicts.
@@ -569,7 +569,7 @@ namespace LORLANIX.EditsRules
 
 			if (bHitOR)
 			{
-				IMessage message = new cMessage(eMessageType.Validate, EditKey, EditKey, "Invalid ICD-10-CA code.  ICD-10-CA code must conform with age/sex validation rules.");
+				IMessage message = new cMessage(eMessageType.Error, EditKey, EditKey, "Invalid ICD-10-CA code.  ICD-10-CA code must conform with age/sex validation rules.");
 				message.MessageFields.Include(new cMessageField(othDiagnosis));
 				messages.Include(message);
 			}
@@ -607,7 +607,7 @@ namespace LORLANIX.EditsRules
 
 			bool bReturnMessage = false;
 
-			IMessage message = new cMessage(eMessageType.Validate, "BB6g_001360", "BB6g_001360", "Invalid BB6g. BB6g must = 1 if all of BB6a-BB6f = 0.");
+			IMessage message = new cMessage(eMessageType.Error, "BB6g_001360", "BB6g_001360", "Invalid BB6g. BB6g must = 1 if all of BB6a-BB6f = 0.");
 
 			string sKeyValue = "";
 			int icounting = 0;
@@ -686,7 +686,7 @@ namespace LORLANIX.EditsRules
 				// so only one outcome is recorded.
 				if (fe_Z1RecType.ValidateValue == "N" || fe_Z1RecType.ValidateValue == "C")
 				{
-					IMessage message = new cMessage(eMessageType.Validate, "A2_001450", "A2_001450", "Invalid A2 Reason for Assessment. A2 Reason for Assessment must = 1 when Z1 Record Type = 3 on a New or Correction submission.");
+					IMessage message = new cMessage(eMessageType.Error, "A2_001450", "A2_001450", "Invalid A2 Reason for Assessment. A2 Reason for Assessment must = 1 when Z1 Record Type = 3 on a New or Correction submission.");
 					message.MessageFields.Include(new cMessageField(fe_ReasonAssessment));
 					message.MessageFields.Include(new cMessageField(fe_Z1RecType));
 					messages.Include(message);
@@ -758,7 +758,7 @@ namespace LORLANIX.EditsRules
 			{
 				// The key is shared across all occurrences. A message from one slot and a
 				// not-applicable key from another can therefore both be added for the same key.
-				IMessage message = new cMessage(eMessageType.Validate, "I11h_I11m_001471", "I11h_I11m_001471", "Invalid I11h-I11m Other Medical Diagnoses.  ICD-10-CA codes in I11h-I11m must be unique.");
+				IMessage message = new cMessage(eMessageType.Error, "I11h_I11m_001471", "I11h_I11m_001471", "Invalid I11h-I11m Other Medical Diagnoses.  ICD-10-CA codes in I11h-I11m must be unique.");
 				message.MessageFields.Include(new cMessageField(othDiagnosis));
 				messages.Include(message);
 			}
@@ -802,7 +802,7 @@ namespace LORLANIX.EditsRules
 			string sKeyValue = "";
 			int icounting = 0;
 			IFieldElement fe = null;
-			IMessage message = new cMessage(eMessageType.Validate, "X50i_001500", "X50i_001500", "Invalid X50i. X50i must = 1 if all of X50a-X50h = 0.");
+			IMessage message = new cMessage(eMessageType.Error, "X50i_001500", "X50i_001500", "Invalid X50i. X50i must = 1 if all of X50a-X50h = 0.");
 			bool bReturnMessage = false;
 
 			for (int i = 0; i < x50Fields.Count; i++)
@@ -860,7 +860,7 @@ namespace LORLANIX.EditsRules
             string sKeyValue = "";
 			int icounting = 0;
 			IFieldElement fe = null;
-			IMessage message = new cMessage(eMessageType.Validate, "CC2g_001511", "CC2g_001511", "Invalid CC2g. CC2g must = 1 if all of CC2a-CC2f = 0 and CC2h = 0.");
+			IMessage message = new cMessage(eMessageType.Error, "CC2g_001511", "CC2g_001511", "Invalid CC2g. CC2g must = 1 if all of CC2a-CC2f = 0 and CC2h = 0.");
 
 			for (int i = 0; i < cc2ListKeys.Count; i++)
 			{
@@ -962,7 +962,7 @@ namespace LORLANIX.EditsRules
                 && (fe_CC2Condition6.ValidateValue != "1" && fe_NewOMHRSNorma18.ValidateValue != "1"))
             {
                 // Message key
-                IMessage message = new cMessage(eMessageType.Validate, "CC2f_001561", "CC2f_001561",
+                IMessage message = new cMessage(eMessageType.Error, "CC2f_001561", "CC2f_001561",
                     "Invalid CC2 Reason for Admission.  CC2f Reason for Admission - Justice System must = 1 or CC2h Reason for Admission - Forensic Assessment must = 1 when Q5 Current Patient Type = 4.");
                 // All three fields are returned so the user can see which flag is missing.
                 message.MessageFields.Include(new cMessageField(fe_Q5Payment));

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
 	/// Edit methods for MHRS 2016-2017 and TAD 2017-2018
 	/// DSM 5 fields.
 	/// </summary>
-	public class MHRS_EditMethods2016 : MHRS_EditMethods2015
+	public partial class MHRS_EditMethods2016 : MHRS_EditMethods2015
 	{
 		#region Constructors...
 

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         {
             // Only the discharge tab and the first start tab run these two rules; any other module
             // returns without either raising the edit or marking it not applicable.
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab && (EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSStartTab1)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD && module.ModuleElement.ModuleID != eModuleID.None)
             {
                 return;
             }
@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
 
         public override void DischargeHomeCareServices_X141_003150(IMessages messages, IModule module)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab && (EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSStartTab1)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD && module.ModuleElement.ModuleID != eModuleID.None)
             {
                 return;
             }

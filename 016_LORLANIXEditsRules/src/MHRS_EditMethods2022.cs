@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool X161_X164_X160_S(IModule module, string fieldKey)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSStartTab1)
+            if (module.ModuleElement.ModuleID != eModuleID.None)
             {
                 return false;
             }
@@ -42,7 +42,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool X161_X164_X160_D(IModule module, string fieldKey)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD)
             {
                 return false;
             }
@@ -86,7 +86,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool X161_X164_Q2a(IModule module, string fieldKey)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD)
             {
                 return false;
             }
@@ -119,7 +119,7 @@ namespace LORLANIX.EditsRules
         }
         public override void SchizophreniaPrimaryDiagnosis_X160D_003160(IMessages messages, IModule module)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD)
             {
                 return;
             }
@@ -158,7 +158,7 @@ namespace LORLANIX.EditsRules
         }
         public override void SchizophreniaPrimaryDiagnosis_X160S_003160(IMessages messages, IModule module)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSStartTab1)
+            if (module.ModuleElement.ModuleID != eModuleID.None)
             {
                 return;
             }

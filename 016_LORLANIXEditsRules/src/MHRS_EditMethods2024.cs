@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void CheckIfX160IsEqualTo1FieldCannotBeBlank(IMessages messages, IModule module, string fieldKey, string msgKey)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD)
             {
                 return;
             }
@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void CheckIfX160IsEqualTo0FieldMustBeBlank(IMessages messages, IModule module, string fieldKey, string msgKey)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD)
             {
                 return;
             }
@@ -136,7 +136,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void SchizophreniaPrimaryDiagnosis_X160_003250(IMessages messages, IModule module)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD)
             {
                 return;
             }
@@ -157,7 +157,7 @@ namespace LORLANIX.EditsRules
         }
         public override void SchizophreniaPrimaryDiagnosis_X160_003260_A(IMessages messages, IModule module)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD)
             {
                 return;
             }
@@ -181,7 +181,7 @@ namespace LORLANIX.EditsRules
         }
         public override void SchizophreniaPrimaryDiagnosis_X160_003260_B(IMessages messages, IModule module)
         {
-            if ((EnumModuleID)module.ModuleElement.ModuleID != EnumModuleID.APSDischargeTab)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentMHRSD)
             {
                 return;
             }

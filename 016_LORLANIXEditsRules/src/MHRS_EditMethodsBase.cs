@@ -131,13 +131,13 @@ namespace LORLANIX.EditsRules
         public virtual void DSM5_ProvisionalDiagnosticCategory_Q1_002800(IMessages messages, IModule module) { }
         public virtual void DSM5_ProvisionalDiagnosticCategory_Q1_002810(IMessages messages, IModule module) { }
         public virtual void DSM5_ProvisionalDiagnosticCategory_Q1_002820(IMessages messages, IModule module) { }
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1v_002830(IMessages messages, IModule module);
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1x_002840(IMessages messages, IModule module);
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1v_002830(IMessages messages, IModule module) { }
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1x_002840(IMessages messages, IModule module) { }
         public abstract void DSM_Not_Applicable_Q1v_002861(IMessages messages, IModule module);
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1a_Q1v_002870(IMessages messages, IModule module);
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1v_002880(IMessages messages, IModule module);
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1v_002890(IMessages messages, IModule module);
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1v_002900(IMessages messages, IModule module);
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1a_Q1v_002870(IMessages messages, IModule module) { }
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1v_002880(IMessages messages, IModule module) { }
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1v_002890(IMessages messages, IModule module) { }
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1v_002900(IMessages messages, IModule module) { }
         public abstract void Code_MustBeValid_DSM5_002660(IMessages messages, IModule module);
         public abstract void DaysAwayFromBedPreviousFiscalYear_X131_002680(IMessages messages, IModule module);
         public abstract void DaysAwayFromBedPreviousFiscalYear_X131_002690(IMessages messages, IModule module);

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
 		{
 			Module.Fields["FK300105"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.FormatFixChart(
 				Module.Fields["FK300103"].FieldElements[1][eFieldValueKey.System].ToUpper(),
-				cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ORGANIZATION_FIX_CHART_NUMBER)));
+				cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FixChartLength)));
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             
             if (Institution != null)
             {
-                InstitutionNumberHospitalType = Institution.InstitutionElements[eProfileElement.pfMHRS_INST_NUM_HOSP_TYPE];
+                InstitutionNumberHospitalType = Institution.InstitutionElements[eProfileElement.InstitutionHospitalType];
             }
             // Written even when no institution matches, so an empty string clears any earlier
             // value.

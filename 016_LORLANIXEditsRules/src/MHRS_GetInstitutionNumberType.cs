@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             
             if (Institution != null)
             {
-                InstitutionNumberType = Institution.InstitutionElements[eProfileElement.pfMHRS_INST_NUM_TYPE];
+                InstitutionNumberType = Institution.InstitutionElements[eProfileElement.InstitutionType];
             }
             // Written even when no institution matches, so an empty string replaces any earlier
             // value.

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
             // State logic is chosen by the record's fiscal year, and the factory may return null.
             MHRS_StateMethodsBase mHRS_StateMethods = MHRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // If no state methods exist for that year, the value passed to Include is null.
-            stateResults.Include(mHRS_StateMethods?.MHRS_Q5_PatientType(Module.ModuleElement.ModuleID));
+            stateResults.Include(mHRS_StateMethods?.MHRS_Q5_PatientType_Legacy(Module.ModuleElement.ModuleID));
 
         }
     }

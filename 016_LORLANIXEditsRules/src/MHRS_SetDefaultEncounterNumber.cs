@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
 
             IInstitution Institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.System]));
             // Stops unless the institution has encounter number defaulting turned on.
-            if (Institution == null || !cCommonMethods.ParseBoolean(Institution.InstitutionElements[eProfileElement.pfUSE_ENCOUNTER_NUMBER_DEFAULT]))
+            if (Institution == null || !cCommonMethods.ParseBoolean(Institution.InstitutionElements[eProfileElement.UsingDefaultEncounter]))
                 return;
 
             string NewEncounterNumber = cDataAccess.GetInstance().GetNewEncountertNumberDefault(Module.ModuleElement.ModuleType, Institution.RecordID);

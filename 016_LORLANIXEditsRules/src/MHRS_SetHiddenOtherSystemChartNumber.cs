@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
 
 			// The lookup is skipped on a record's first save and whenever FK300015 already has
 			// text, so "N/A" or a value found earlier stays in place.
-			if (Module.GetUserSaved() != eUserSavedStatus.FirstTimeSaved && Module.Fields["FK300015"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
+			if (Module.GetUserSaved() != eUserSavedStatus.New && Module.Fields["FK300015"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 			{
 				string strLinkedMRNClinic = cGetOtherSystemMRN_Clinic.Execute(
 					eModuleType.Birth,

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
 
 		public override void Execute(int occurrenceNumber)
 		{
-			Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ORGANIZATION_PROVINCE_CODE));
+			Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber));
 		}
 	}
 }

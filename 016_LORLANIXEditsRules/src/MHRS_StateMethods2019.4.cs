@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // The module and its ModuleElement are dereferenced before any check, so a null module
             // or element throws here. IsShortStay is tested first, and because || short-circuits,
             // IsDischargeShort is only called when the module is not short stay.
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301726", 1,
@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_L4k_FocusOfIntervention(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301727", 1,
@@ -61,7 +61,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_L4l_FocusOfIntervention(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301728", 1,
@@ -82,7 +82,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_L5_AdherenceToTreatments(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301729", 1,
@@ -103,7 +103,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_L6_ECT(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301730", 1,
@@ -148,7 +148,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M1a_ControlInterventions(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301801", 1,
@@ -165,7 +165,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M1b_ControlInterventions(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301802", 1,
@@ -182,7 +182,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M1c_ControlInterventions(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301803", 1,
@@ -199,7 +199,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M1d_ControlInterventions(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301804", 1,
@@ -216,7 +216,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M1e_ControlInterventions(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301805", 1,
@@ -233,7 +233,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M1f_ControlInterventions(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301806", 1,
@@ -250,7 +250,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M2a_ObservationLevels(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301807", 1,
@@ -267,7 +267,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M2b_ObservationLevels(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301808", 1,
@@ -284,7 +284,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M2c_ObservationLevels(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301809", 1,
@@ -301,7 +301,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M2d_ObservationLevels(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301810", 1,
@@ -322,7 +322,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M3_PsychiatricIntensiveCare(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301811", 1,
@@ -339,7 +339,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M4a_AuthorizedActivitiesOutsideFacility(
             IModule module)        
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301812", 1,
@@ -356,7 +356,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_M4b_AuthorizedActivitiesOutsideFacility(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301813", 1,
@@ -377,7 +377,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N1a_Height(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301901", 1,
@@ -394,7 +394,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N1b_Weight(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301902", 1,
@@ -411,7 +411,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N2a_NutritionalProblems(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301903", 1,
@@ -428,7 +428,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N2b_NutritionalProblems(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301904", 1,
@@ -445,7 +445,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N2c_NutritionalProblems(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301905", 1,
@@ -462,7 +462,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N2d_NutritionalProblems(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301906", 1,
@@ -479,7 +479,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N3a_EatingDisorderIndicators(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301907", 1,
@@ -496,7 +496,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N3b_EatingDisorderIndicators(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301908", 1,
@@ -516,7 +516,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N3c_EatingDisorderIndicators(
                 IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301909", 1,
@@ -533,7 +533,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_N4_Polydipsia(
                 IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301910", 1,
@@ -554,7 +554,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_O1_FamilyRoles(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302001", 1,
@@ -716,7 +716,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_O4a_RiskUnemploymentDisruptedEducation(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302010", 1,
@@ -733,7 +733,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_O4b_RiskUnemploymentDisruptedEducation(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302011", 1,
@@ -750,7 +750,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_O4c_RiskUnemploymentDisruptedEducation(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302012", 1,
@@ -767,7 +767,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_O4d_RiskUnemploymentDisruptedEducation(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302013", 1,
@@ -808,7 +808,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_O6a_SocialRelationship(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302015", 1,
@@ -825,7 +825,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_O6b_SocialRelationship(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302016", 1,
@@ -842,7 +842,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_O6c_SocialRelationship(
             IModule module)
         {
-            if (MHRS_BaseModuleMethods.IsShortStay((int)module.ModuleElement.ModuleID) ||
+            if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) ||
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302017", 1,

@@ -16,18 +16,18 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_P1c_AvailableSocialSupports(eModuleID AppID)
         {
             if(IsShortStay(AppID)) {
-                return new cStateResult("FK302103", eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK302103", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302103", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302103", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         public override IStateResult MHRS_P1d_AvailableSocialSupports(eModuleID AppID)
         {
             if(IsShortStay(AppID)) {
-                return new cStateResult("FK302104", eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK302104", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302104", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302104", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Short-stay assessments, and discharges for which IsDischargeShort holds, skip this
@@ -37,19 +37,19 @@ namespace LORLANIX.EditsRules
         {
             if(IsShortStay(module.ModuleElement.ModuleID) || 
                 IsDischargeShort(module)) {
-                    return new cStateResult("FK302105", eFieldEnabled.Enable, eFieldStatus.None);
+                    return new cStateResult("FK302105", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302105", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302105", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         public override IStateResult MHRS_P2b_DischargeReadiness(IModule module)
         {
             if(IsShortStay(module.ModuleElement.ModuleID) || 
                 IsDischargeShort(module)) {
-                    return new cStateResult("FK302106", eFieldEnabled.Enable, eFieldStatus.None);
+                    return new cStateResult("FK302106", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302106", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302106", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// This test uses IsDischarge on the module type, not IsDischargeShort. Every discharge is
@@ -60,10 +60,10 @@ namespace LORLANIX.EditsRules
             eModuleID moduleID = module.ModuleElement.ModuleID;
 
             if(IsShortStay(moduleID) || IsDischarge(moduleID)) {
-                return new cStateResult("FK302107", eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK302107", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302107", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302107", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// The same exclusion applies as for P2: short stay, or a discharge matching
@@ -73,10 +73,10 @@ namespace LORLANIX.EditsRules
         {
             if(IsShortStay(module.ModuleElement.ModuleID) || 
                 IsDischargeShort(module)) {
-                    return new cStateResult("FK302108", eFieldEnabled.Enable, eFieldStatus.None);
+                    return new cStateResult("FK302108", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302108", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302108", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// This field exists only for short-stay and discharge assessments. Other types get null
@@ -90,7 +90,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302109", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302109", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Only short-stay and discharge assessments get a result here; every other type returns
@@ -116,7 +116,7 @@ namespace LORLANIX.EditsRules
             // same values fall through to not applicable.
             if(dataProvider == "D" || dataProvider == "S") {
                 if(disallowedValues.Contains(fieldElement.ValidateValue)) {
-                     return new cStateResult("FK302110", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+                     return new cStateResult("FK302110", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
             }
 
@@ -124,10 +124,10 @@ namespace LORLANIX.EditsRules
             // flag set, whatever the provider is. A value in neither list, including an empty
             // answer, ends as not applicable.
             if(allowedValues.Contains(fieldElement.ValidateValue)) {
-                return new cStateResult("FK302110", eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK302110", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
-            return new cStateResult("FK302110", eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK302110", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         /// <summary>
         /// Q1a through Q1u all share SetQ1FieldStatus and differ only in the field key they pass.
@@ -222,10 +222,10 @@ namespace LORLANIX.EditsRules
             // with the default flag. With a count of zero it is mandatory, so an empty Q1 list
             // forces an answer here.
             if(CheckQ1Fields(module) >= 1) {
-                return new cStateResult("FK302222", eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK302222", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
-            return new cStateResult("FK302222", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302222", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         public override void MHRS_Q2_DSM5Code(IModule module, IStateResults stateResults, int occurrenceNumber)
         {
@@ -267,28 +267,28 @@ namespace LORLANIX.EditsRules
         {
             if(IsShortStay(module.ModuleElement.ModuleID) || 
                 IsDischargeShort(module)) {
-                    return new cStateResult("FK302229", eFieldEnabled.Enable, eFieldStatus.None);
+                    return new cStateResult("FK302229", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302229", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302229", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Not applicable regardless of assessment type. AppID is not consulted.
         /// </summary>
         public override IStateResult MHRS_Q4_GAFScore(eModuleID AppID)
         {
-            return new cStateResult("FK302230", eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK302230", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         /// <summary>
         /// Always optional and underlined, with the default flag set.
         /// </summary>
         public override IStateResult MHRS_Q4_Current_Patient_Type(eModuleID AppID)
         {
-            return new cStateResult("FK302260", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK302260", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_Q5_PatientType_Legacy(eModuleID AppID)
         {
-            return new cStateResult("FK302231", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302231", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Not applicable for short stay and mandatory otherwise, in the same way as P1c.
@@ -296,10 +296,10 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_R1_PrescribedMedications(eModuleID AppID)
         {
             if(IsShortStay(AppID)) {
-                return new cStateResult("FK302301", eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK302301", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302301", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302301", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// This returns null outside short-stay and discharge assessments, and X8b and X8c depend
@@ -313,7 +313,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302401", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302401", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         public override IStateResult MHRS_X8b_ArrivedOnInpatientUnit(IModule module)
         {
@@ -341,7 +341,7 @@ namespace LORLANIX.EditsRules
                 eFieldEnabled = eFieldEnabled.Enable;
             }
 
-            return new cStateResult("FK302402", eFieldEnabled, eFieldStatus, defaultValue);
+            return new cStateResult("FK302402", 1, eFieldEnabled, eFieldStatus, defaultValue);
         }
         public override IStateResult MHRS_X8c_DateArrivedOnInpatientUnit(IModule module)
         {
@@ -355,7 +355,7 @@ namespace LORLANIX.EditsRules
             // This relies on ValidateValue not being null, because Length is read directly.
             if (x8c.ValidateValue == "0" || x8c.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK302403", eFieldEnabled.Disable, eFieldStatus.None, true);
+                return new cStateResult("FK302403", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // Only "1" enables the date. Any other non-empty X8b value ends grayed out and GENERAL
@@ -370,7 +370,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            return new cStateResult("FK302403", eFieldEnabled, eFieldStatus);
+            return new cStateResult("FK302403", 1, eFieldEnabled, eFieldStatus);
         }
         /// <summary>
         /// Mandatory only for assessment types that are neither admission nor short stay.
@@ -378,10 +378,10 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_X75_DaysAlternateLevelOfCare(eModuleID AppID)
         {
             if (IsAdmission(AppID) || IsShortStay(AppID)) {
-                return new cStateResult("FK302404", eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK302404", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302404", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302404", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Only short-stay and discharge assessments get a result here; others return null.
@@ -394,7 +394,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302405", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302405", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// This gives FK302405 the GENERAL status, while X80 gives the same key MANDATORY.
@@ -407,7 +407,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302405", eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK302405", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         /// <summary>
         /// FK302405 and FK302406 are both read as Q2 conditions, so their answers feed the DSM-5
@@ -421,21 +421,21 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302406", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302406", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Mandatory for every assessment type, with no module checks.
         /// </summary>
         public override IStateResult MHRS_X130_TotalDaysAwayFromBed()
         {
-            return new cStateResult("FK302407", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
+            return new cStateResult("FK302407", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Not applicable for every assessment type.
         /// </summary>
         public override IStateResult MHRS_X131_TotalDaysAwayFromBedPreviousFiscalYear()
         {
-            return new cStateResult("FK302408", eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK302408", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         /// <summary>
         /// All six medication fields in one row share a single rule. As soon as any one of them
@@ -536,7 +536,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_X141_DischargedWithSupportReferral(IModule module)
         {
-            return new cStateResult("FK302114", eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK302114", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         /// <summary>
         /// X160 through X164 and BB8a through BB8j are all unconditionally optional, underlined and
@@ -544,70 +544,70 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_X160_SchizophreniaPrimaryDiagnosis(IModule module)
         {
-            return new cStateResult("FK302253", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK302253", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_X161_LongActingInjectableMedication(IModule module)
         {
-            return new cStateResult("FK302254", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK302254", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_X162_TreatmentResistant(IModule module)
         {
-            return new cStateResult("FK302255", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK302255", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_X163_TreatmentWithClozapine(IModule module)
         {
-            return new cStateResult("FK302256", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK302256", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_X164_CarePlanSent(IModule module)
         {
-            return new cStateResult("FK302257", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK302257", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         /// <summary>
         /// Optional and underlined with the default flag off.
         /// </summary>
         public override IStateResult MHRS_InteruptLOS(IModule module)
         {
-            return new cStateResult("FK303306", eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK303306", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult MHRS_BB8a_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300335", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300335", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8b_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300336", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300336", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8c_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300337", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300337", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8d_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300338", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300338", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8e_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300339", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300339", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8f_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300340", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300340", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8g_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300341", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300341", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8h_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300342", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300342", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8i_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300343", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300343", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8j_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300344", eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK300344", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
     }
 }

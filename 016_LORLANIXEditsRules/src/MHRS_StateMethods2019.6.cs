@@ -11,32 +11,32 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_BB8k_RacializedGroup(IModule module)
         {
-            return new cStateResult(MHRS_Consts.BB8k_RacializedGroup, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult(FieldKeysMHRS.BB8k, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult MHRS_BB8l_RacializedGroup(IModule module)
         {
-            return new cStateResult(MHRS_Consts.BB8l_RacializedGroup, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult(FieldKeysMHRS.BB8l, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult MHRS_IAR_DateEffected(IModule module)
         {
-            return MHRS_IAR_Status(module, MHRS_Consts.IAR_DateEffected);
+            return MHRS_IAR_Status(module, FieldKeysMHRS.IAR_DateEffected);
         }
 
         public override IStateResult MHRS_IAR_DateConsentGiven(IModule module)
         {
-            return MHRS_IAR_Status(module, MHRS_Consts.IAR_DateConsentGiven);
+            return MHRS_IAR_Status(module, FieldKeysMHRS.IAR_DateConsentGiven);
         }
 
         public override IStateResult MHRS_IAR_TimeConsentGiven(IModule module)
         {
-            return MHRS_IAR_Status(module, MHRS_Consts.IAR_TimeConsentGiven);
+            return MHRS_IAR_Status(module, FieldKeysMHRS.IAR_TimeConsentGiven);
         }
 
         public override IStateResult MHRS_IAR_WhoObtainedConsent(IModule module)
         {
-            return MHRS_IAR_Status(module, MHRS_Consts.IAR_WhoObtainedConsent);
+            return MHRS_IAR_Status(module, FieldKeysMHRS.IAR_WhoObtainedConsent);
         }
 
         public override IStateResult MHRS_IAR_DateInformationEnter(IModule module)
@@ -46,13 +46,13 @@ namespace LORLANIX.EditsRules
             eFieldStatus iFendStatus = eFieldStatus.None;
             eFieldEnabled iFendEnabled = eFieldEnabled.Disable;
 
-            if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
+            if (cCommonMethods.GetFieldElement(module, FieldKeysMHRS.IAR_ConsentFlag, 1).ValidateValue == "Y")
             {
                 iFendEnabled = eFieldEnabled.Enable;
 
                 // Date and time are paired: entering either one makes the other mandatory, so a
                 // half-filled pair is caught but both may stay empty.
-                if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_TimeInformationEnter, 1).ValidateValue.Trim().Length > 0)
+                if (cCommonMethods.GetFieldElement(module, FieldKeysMHRS.IAR_TimeInformationEnter, 1).ValidateValue.Trim().Length > 0)
                 {
                     iFendStatus = eFieldStatus.SystemRequire;
                 }
@@ -62,7 +62,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            return new cStateResult(MHRS_Consts.IAR_DateInformationEnter, 1, iFendEnabled, iFendStatus, true);
+            return new cStateResult(FieldKeysMHRS.IAR_DateInformationEnter, 1, iFendEnabled, iFendStatus, true);
         }
 
         public override IStateResult MHRS_IAR_TimeInformationEnter(IModule module)
@@ -72,11 +72,11 @@ namespace LORLANIX.EditsRules
 
             // Mirror of the date rule above; the two methods must change together or the pairing
             // breaks.
-            if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
+            if (cCommonMethods.GetFieldElement(module, FieldKeysMHRS.IAR_ConsentFlag, 1).ValidateValue == "Y")
             {
                 iFendEnabled = eFieldEnabled.Enable;
 
-                if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_DateInformationEnter, 1).ValidateValue.Trim().Length > 0)
+                if (cCommonMethods.GetFieldElement(module, FieldKeysMHRS.IAR_DateInformationEnter, 1).ValidateValue.Trim().Length > 0)
                 {
                     iFendStatus = eFieldStatus.SystemRequire;
                 }
@@ -86,7 +86,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            return new cStateResult(MHRS_Consts.IAR_TimeInformationEnter, 1, iFendEnabled, iFendStatus, true);
+            return new cStateResult(FieldKeysMHRS.IAR_TimeInformationEnter, 1, iFendEnabled, iFendStatus, true);
         }
 
         /// <summary>
@@ -100,13 +100,13 @@ namespace LORLANIX.EditsRules
 
             if (module.ModuleElement.RecordElement.FiscalYear >= 2012)
             {
-                if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
+                if (cCommonMethods.GetFieldElement(module, FieldKeysMHRS.IAR_ConsentFlag, 1).ValidateValue == "Y")
                 {
                     iFieldEnabled = eFieldEnabled.Enable;
 
                     // Users whose profile enables their own consent submission may leave these
                     // fields empty; every other profile must fill them in.
-                    if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.Enables)
+                    if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.FULL)
                     {
                         status = eFieldStatus.SystemRequire;
                     }

@@ -104,7 +104,7 @@ namespace LORLANIX.EditsRules
                 optional = CASCI.eFieldStatus.None;
 
 
-            return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult(fieldKey, (int)eFieldValue.Empty,
                                CASCI.eFieldEnabled.Enable,
                                optional,
                                false);
@@ -162,10 +162,10 @@ namespace LORLANIX.EditsRules
             // Short stay and short discharge make the health condition field optional. Every other
             // module type, including a full discharge, gets Mandatory.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
-                return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.None, false);
+                return new cStateResult(fieldKey, (int)eFieldValue.Empty, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.None, false);
 
 
-            return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
+            return new cStateResult(fieldKey, (int)eFieldValue.Empty, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
         }
         //X50a - X50h
         protected virtual CASCI.IStateResult SetResponsibilityForPayment(CASCI.IModule module, string fieldKey)
@@ -179,7 +179,7 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID))
                 fieldStatus = CASCI.eFieldStatus.SystemRequire;
 
-            return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, enabled, fieldStatus, false);
+            return new cStateResult(fieldKey, (int)eFieldValue.Empty, enabled, fieldStatus, false);
 
         }
         /// <summary>
@@ -197,7 +197,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
+            return new cStateResult(fieldKey, (int)eFieldValue.Empty, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
 
         }
 
@@ -211,7 +211,7 @@ namespace LORLANIX.EditsRules
         public override CASCI.IStateResult MHRS_RecordID()
         {
             // The record ID is always hidden and optional, whatever the module type.
-            return new cStateResult("FK300112", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300112", (int)eFieldValue.Empty,
                     CASCI.eFieldEnabled.Disable,
                     CASCI.eFieldStatus.None,
                     false);
@@ -226,7 +226,7 @@ namespace LORLANIX.EditsRules
         public override CASCI.IStateResult MHRS_X2()
         {
             // X2 Local Patient Identifer
-            return new cStateResult("FK300113", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300113", (int)eFieldValue.Empty,
                     CASCI.eFieldEnabled.Disable,
                     CASCI.eFieldStatus.SystemRequire,
                     false);
@@ -245,7 +245,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult("FK300205", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300205", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.SystemRequire,
                                                 false);
@@ -261,7 +261,7 @@ namespace LORLANIX.EditsRules
         {
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
-            return new cStateResult("FK300206", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300206", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Enable,
                                                     CASCI.eFieldStatus.SystemRequire,
                                                     false);
@@ -277,7 +277,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult("FK300207", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300207", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
         }
         /// <summary>
@@ -313,7 +313,7 @@ namespace LORLANIX.EditsRules
                 _status1 = CASCI.eFieldStatus.None;
                 forceValue = true;
             }
-            return new cStateResult("FK300208", CASCI.eFieldValue.EnabledIfIncomplete, _enablestatuscode1, _status1, forceValue);
+            return new cStateResult("FK300208", (int)eFieldValue.Empty, _enablestatuscode1, _status1, forceValue);
         }
         /// <summary>
 	    /// AA2b Health Care Number Version Identifier
@@ -343,7 +343,7 @@ namespace LORLANIX.EditsRules
                 _enablestatuscode1 = CASCI.eFieldEnabled.Disable;
                 forceValue = true;
             }
-            return new cStateResult("FK300209", CASCI.eFieldValue.EnabledIfIncomplete, _enablestatuscode1, _status1, forceValue);
+            return new cStateResult("FK300209", (int)eFieldValue.Empty, _enablestatuscode1, _status1, forceValue);
         }
         /// <summary>
         /// X30 Chart Number
@@ -356,7 +356,7 @@ namespace LORLANIX.EditsRules
             var enabled = CASCI.eFieldEnabled.Disable;
             var fieldStatus = CASCI.eFieldStatus.None;
 
-            return new cStateResult("FK300103", CASCI.eFieldValue.EnabledIfIncomplete, enabled, fieldStatus, false);
+            return new cStateResult("FK300103", (int)eFieldValue.Empty, enabled, fieldStatus, false);
         }
 
 
@@ -373,12 +373,12 @@ namespace LORLANIX.EditsRules
             // When FK302704 has the system value "312732", the case record is hidden. Otherwise it
             // is editable, and both cases keep F2_Validation.
             if (F55.SystemValue == "312732")
-                return new cStateResult("FK300210", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300210", (int)eFieldValue.Empty,
                     CASCI.eFieldEnabled.Disable,
                     CASCI.eFieldStatus.None,
                     false);
 
-            return new cStateResult("FK300210", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300210", (int)eFieldValue.Empty,
                     CASCI.eFieldEnabled.Enable,
                     CASCI.eFieldStatus.None,
                     false);
@@ -396,12 +396,12 @@ namespace LORLANIX.EditsRules
             // Same FK302704 test as AA3, so the case record and the institution number are hidden
             // or shown together.
             if (F55.SystemValue == "312732")
-                return new cStateResult("FK300211", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300211", (int)eFieldValue.Empty,
                     CASCI.eFieldEnabled.Disable,
                     CASCI.eFieldStatus.None,
                     false);
 
-            return new cStateResult("FK300211", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300211", (int)eFieldValue.Empty,
                     CASCI.eFieldEnabled.Enable,
                     CASCI.eFieldStatus.None,
                     false);
@@ -411,7 +411,7 @@ namespace LORLANIX.EditsRules
         public override CASCI.IStateResult MHRS_AA5_UnitIdentifier()
         {
             // The unit identifier is mandatory for every module type, with no module check.
-            return new cStateResult("FK300212", CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Enable,CASCI.eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK300212", (int)eFieldValue.Empty, CASCI.eFieldEnabled.Enable,CASCI.eFieldStatus.SystemRequire, false);
         }
 
         // BB1a Sex at birth
@@ -420,7 +420,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult("FK300302", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300302", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Enable,
                                                     CASCI.eFieldStatus.SystemRequire,
                                                     false);
@@ -433,7 +433,7 @@ namespace LORLANIX.EditsRules
 
             // Gender is hidden with the force flag set for admission and short stay, and returns
             // null for other module types, so it is never offered for entry.
-            return new cStateResult("FK300331", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300331", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Disable, CASCI.eFieldStatus.None, true);
         }
         // BB2 Birthdate
@@ -442,7 +442,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult("FK300303", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300303", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.SystemRequire,
                                                 false);
@@ -453,7 +453,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult("FK300304", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300304", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Enable,
                                                     CASCI.eFieldStatus.SystemRequire,
                                                     false);
@@ -467,12 +467,12 @@ namespace LORLANIX.EditsRules
             // Marital status, language, education, BB6g and CC3 all follow one pattern: mandatory
             // on admission, optional on short stay, null otherwise.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                return new cStateResult("FK300305", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300305", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable, 
                                                 CASCI.eFieldStatus.SystemRequire,
                                                 false);
 
-            return new cStateResult("FK300305", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300305", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.None,
                                                 false);
@@ -485,12 +485,12 @@ namespace LORLANIX.EditsRules
                 return null;
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                return new cStateResult("FK300306", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300306", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.SystemRequire,
                                                 false);
 
-            return new cStateResult("FK300306", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300306", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.None,
                                                 false);
@@ -504,12 +504,12 @@ namespace LORLANIX.EditsRules
                 return null;
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                return new cStateResult("FK300307", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300307", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.SystemRequire,
                                                 false);
 
-            return new cStateResult("FK300307", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300307", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.None,
                                                 false);
@@ -557,10 +557,10 @@ namespace LORLANIX.EditsRules
             // BB6g itself is mandatory on admission and optional on short stay. Its value "1" then
             // drives the disabling of BB6a to BB6f.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                return new cStateResult("FK300314", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300314", (int)eFieldValue.Empty,
                 CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
 
-            return new cStateResult("FK300314", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300314", (int)eFieldValue.Empty,
                                             CASCI.eFieldEnabled.Enable,
                                             CASCI.eFieldStatus.None,
                                             false);
@@ -661,7 +661,7 @@ namespace LORLANIX.EditsRules
             if (this.CheckX50a_h(module))
                 enablestatuscode1 = CASCI.eFieldEnabled.Disable;
 
-            return new cStateResult("FK300323", CASCI.eFieldValue.EnabledIfIncomplete, enablestatuscode1, _status1, false);
+            return new cStateResult("FK300323", (int)eFieldValue.Empty, enablestatuscode1, _status1, false);
         }
 
         // BB7a Indigenous status
@@ -671,19 +671,19 @@ namespace LORLANIX.EditsRules
             // Unlike most rules here, module types other than admission and short stay do not
             // return null. The field is actively hidden with the force flag set.
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
-                return new cStateResult("FK300324", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300324", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Disable,
                                                     CASCI.eFieldStatus.None,
                                                     true);
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                return new cStateResult("FK300324", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300324", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Enable,
                                                     CASCI.eFieldStatus.SystemRequire,
                                                     false);
 
 
-            return new cStateResult("FK300324", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300324", (int)eFieldValue.Empty,
                                     CASCI.eFieldEnabled.Enable,
                                     CASCI.eFieldStatus.None,
                                     false);
@@ -695,19 +695,19 @@ namespace LORLANIX.EditsRules
             // Same pattern as BB7a: hidden and forced outside admission and short stay, mandatory
             // on admission, optional on short stay.
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
-                return new cStateResult("FK300325", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300325", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Disable,
                                                     CASCI.eFieldStatus.None,
                                                     true);
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                return new cStateResult("FK300325", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300325", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Enable,
                                                     CASCI.eFieldStatus.SystemRequire,
                                                     false);
 
 
-            return new cStateResult("FK300325", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300325", (int)eFieldValue.Empty,
                                     CASCI.eFieldEnabled.Enable,
                                     CASCI.eFieldStatus.None,
                                     false);
@@ -718,19 +718,19 @@ namespace LORLANIX.EditsRules
             CASCI.eModuleID AppID = module.ModuleElement.ModuleID;
             // Same pattern as BB7a and BB7b.
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
-                return new cStateResult("FK300326", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300326", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Disable,
                                                     CASCI.eFieldStatus.None,
                                                     true);
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                return new cStateResult("FK300326", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300326", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Enable,
                                                     CASCI.eFieldStatus.SystemRequire,
                                                     false);
 
 
-            return new cStateResult("FK300326", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300326", (int)eFieldValue.Empty,
                                     CASCI.eFieldEnabled.Enable,
                                     CASCI.eFieldStatus.None,
                                     false);
@@ -739,7 +739,7 @@ namespace LORLANIX.EditsRules
         public override CASCI.IStateResult MHRS_BB7d_IndigenousIdentity(CASCI.IModule module)
         {
             // BB7d to BB7f are always hidden with the force flag set, with no module check.
-            return new cStateResult("FK300332", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300332", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Disable,
                                                     CASCI.eFieldStatus.None,
                                                     true);
@@ -747,7 +747,7 @@ namespace LORLANIX.EditsRules
         // BB7e Indigenous status
         public override CASCI.IStateResult MHRS_BB7e_IndigenousIdentity(CASCI.IModule module)
         {
-            return new cStateResult("FK300333", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300333", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Disable,
                                                     CASCI.eFieldStatus.None,
                                                     true);
@@ -755,7 +755,7 @@ namespace LORLANIX.EditsRules
         // BB7f Indigenous status
         public override CASCI.IStateResult MHRS_BB7f_IndigenousIdentity(CASCI.IModule module)
         {
-            return new cStateResult("FK300334", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300334", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Disable,
                                                     CASCI.eFieldStatus.None,
                                                     true);
@@ -765,12 +765,12 @@ namespace LORLANIX.EditsRules
             // The visit date is editable only on admission and short stay. Every other module type
             // hides it, and F2_Validation is kept in both cases.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID))
-                return new cStateResult("FK300401", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300401", (int)eFieldValue.Empty,
                                                     CASCI.eFieldEnabled.Enable,
                                                     CASCI.eFieldStatus.None,
                                                     false);
 
-            return new cStateResult("FK300401", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300401", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Disable,
                                                 CASCI.eFieldStatus.None,
                                                 false);
@@ -784,7 +784,7 @@ namespace LORLANIX.EditsRules
             // The admission and short stay check must come first. Discharge then returns null so
             // its state is left alone, and any remaining module type hides the visit time.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID))
-                return new cStateResult("FK300422", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300422", (int)eFieldValue.Empty,
                                                    CASCI.eFieldEnabled.Enable,
                                                    CASCI.eFieldStatus.None,
                                                    false);
@@ -792,7 +792,7 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsDischarge(AppID))
                 return null;
 
-            return new cStateResult("FK300422", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300422", (int)eFieldValue.Empty,
                                                  CASCI.eFieldEnabled.Disable,
                                                  CASCI.eFieldStatus.None,
                                                  false);
@@ -846,7 +846,7 @@ namespace LORLANIX.EditsRules
             // otherwise.
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
-            return new cStateResult("FK300410", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300410", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.SystemRequire, false);
 
@@ -858,11 +858,11 @@ namespace LORLANIX.EditsRules
                 return null;
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                return new cStateResult("FK300411", CASCI.eFieldValue.EnabledIfIncomplete,
+                return new cStateResult("FK300411", (int)eFieldValue.Empty,
                         CASCI.eFieldEnabled.Enable,
                         CASCI.eFieldStatus.SystemRequire, false);
 
-            return new cStateResult("FK300411", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300411", (int)eFieldValue.Empty,
                                                 CASCI.eFieldEnabled.Enable,
                                                 CASCI.eFieldStatus.None,
                                                 false);
@@ -875,7 +875,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult("FK300412", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300412", (int)eFieldValue.Empty,
                     CASCI.eFieldEnabled.Enable,
                     CASCI.eFieldStatus.SystemRequire, false);
 
@@ -885,7 +885,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult("FK300413", CASCI.eFieldValue.EnabledIfIncomplete,
+            return new cStateResult("FK300413", (int)eFieldValue.Empty,
                     CASCI.eFieldEnabled.Enable,
                     CASCI.eFieldStatus.SystemRequire, false);
         }

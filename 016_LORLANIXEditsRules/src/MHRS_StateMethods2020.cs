@@ -20,24 +20,24 @@ namespace LORLANIX.EditsRules
 
             if (modID == "D" || modID == "S")
             {
-                IFieldElement fendC1 = cCommonMethods.GetFieldElement(module, MHRS_Consts.C1_ReferenceDate, 1);
-                IFieldElement fendC23 = cCommonMethods.GetFieldElement(module, MHRS_Consts.C23_ModeOfSeparation, 1);
+                IFieldElement fendC1 = cCommonMethods.GetFieldElement(module, FieldKeysMHRS.A1, 1);
+                IFieldElement fendC23 = cCommonMethods.GetFieldElement(module, FieldKeysMHRS.P5, 1);
 
                 // Separation mode "15" hides the field. Any other value, blank included, makes it
                 // shown and mandatory.
                 if (fendC23.ValidateValue != "15")
                 {
-                    return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+                    return new cStateResult(FieldKeysMHRS.X141, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+                    return new cStateResult(FieldKeysMHRS.X141, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
                 }
             }
             else
             {
-                return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+                return new cStateResult(FieldKeysMHRS.X141, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
     }

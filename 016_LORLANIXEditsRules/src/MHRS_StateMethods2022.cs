@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             eFieldStatus iFStatus = eFieldStatus.None;
             bool iFEndsUnknownNotPresent = false;
 
-            IFieldElement fendC1 = cCommonMethods.GetFieldElement(module, MHRS_Consts.C1_ReferenceDate, 1);
+            IFieldElement fendC1 = cCommonMethods.GetFieldElement(module, FieldKeysMHRS.A1, 1);
 
             // The block applies only to discharge, short discharge or short stay records; all
             // other records get the field hidden and optional.
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
             }
 
             IFieldElement fendPrincipal = module.GetFieldElement("FK302253", 1);
-            IFieldElement fendC21 = module.GetFieldElement(MHRS_Consts.C21_PrincipalDiagnosis, 1);
+            IFieldElement fendC21 = module.GetFieldElement(FieldKeysMHRS.Q2, 1);
 
             List<string> diagnosisIC10 = new List<string>() { "F209", "F250", "F251" };
 
@@ -66,8 +66,8 @@ namespace LORLANIX.EditsRules
             // IFendsX160_SchizophreniaPrimaryDiagnosis
             eModuleID moduleID = module.ModuleElement.ModuleID;
 
-            IFieldElement fendC1 = module.GetFieldElement(MHRS_Consts.C1_ReferenceDate, 1);
-            IFieldElement fendQ2 = module.GetFieldElement(MHRS_Consts.Q2_Diagnoses, 1);
+            IFieldElement fendC1 = module.GetFieldElement(FieldKeysMHRS.A1, 1);
+            IFieldElement fendQ2 = module.GetFieldElement(FieldKeysMHRS.Q2, 1);
 
             // Records outside the discharge, short discharge and short stay types never see X160.
             if ((!MHRS_BaseModuleMethods.IsDischarge(moduleID)) && (!MHRS_BaseModuleMethods.IsDischargeShort(module)) && (!MHRS_BaseModuleMethods.IsShortStay(moduleID)))

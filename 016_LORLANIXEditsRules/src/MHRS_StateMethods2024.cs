@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
             eFieldStatus iFStatus = eFieldStatus.None;
             bool iFEndsUnknownNotPresent = false;
 
-            IFieldElement fendC1 = module.GetFieldElement(MHRS_Consts.C1_ReferenceDate, 1);
+            IFieldElement fendC1 = module.GetFieldElement(FieldKeysMHRS.A1, 1);
 
             // From 2024 only full discharge records qualify. Short discharge and short stay no
             // longer show these fields.
@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
             }
 
             IFieldElement fendPrincipal = module.GetFieldElement("FK302253", 1);
-            IFieldElement fendC21 = module.GetFieldElement(MHRS_Consts.C21_PrincipalDiagnosis, 1);
+            IFieldElement fendC21 = module.GetFieldElement(FieldKeysMHRS.Q2, 1);
 
             // The diagnosis list comes from the shared valid Q2 set, not a fixed list of codes, so
             // changing that set changes which records need these fields.
@@ -72,7 +72,7 @@ namespace LORLANIX.EditsRules
             // IFendsX160_SchizophreniaPrimaryDiagnosis
             eModuleID moduleID = module.ModuleElement.ModuleID;
 
-            IFieldElement fendC1 = module.GetFieldElement(MHRS_Consts.C1_ReferenceDate, 1);
+            IFieldElement fendC1 = module.GetFieldElement(FieldKeysMHRS.A1, 1);
 
             // X160 is shown and mandatory on every discharge record. The 2022 Unreported case for
             // diagnosis answer "1" no longer applies.

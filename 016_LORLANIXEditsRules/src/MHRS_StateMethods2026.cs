@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             }
 
             // For admission and short stay records, gender identity is always shown and mandatory.
-            return new cStateResult(MHRS_Consts.BB1b_GenderIdentity, 1, eFieldEnabled.Enable,
+            return new cStateResult(FieldKeysMHRS.BB1b, 1, eFieldEnabled.Enable,
                                                eFieldStatus.SystemRequire, false);
         }
 
@@ -43,32 +43,32 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_BB7a_IndigenousIdentity(IModule module)
         {
-            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7a_AboriginalTorresStraitIslanderIdentity);
+            return Check_BB7_IndigenousIdenty(module, FieldKeysMHRS.BB7a);
         }
 
         public override IStateResult MHRS_BB7b_IndigenousIdentity(IModule module)
         {
-            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7b_AboriginalTorresStraitIslanderIdentity);
+            return Check_BB7_IndigenousIdenty(module, FieldKeysMHRS.BB7b);
         }
 
         public override IStateResult MHRS_BB7c_IndigenousIdentity(IModule module)
         {
-            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7c_AboriginalTorresStraitIslanderIdentity);
+            return Check_BB7_IndigenousIdenty(module, FieldKeysMHRS.BB7c);
         }
 
         public override IStateResult MHRS_BB7d_IndigenousIdentity(IModule module)
         {
-            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7d_AboriginalTorresStraitIslanderIdentity);
+            return Check_BB7_IndigenousIdenty(module, FieldKeysMHRS.BB7d);
         }
 
         public override IStateResult MHRS_BB7e_IndigenousIdentity(IModule module)
         {
-            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7e_AboriginalTorresStraitIslanderIdentity);
+            return Check_BB7_IndigenousIdenty(module, FieldKeysMHRS.BB7e);
         }
 
         public override IStateResult MHRS_BB7f_IndigenousIdentity(IModule module)
         {
-            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7f_AboriginalTorresStraitIslanderIdentity);
+            return Check_BB7_IndigenousIdenty(module, FieldKeysMHRS.BB7f);
         }
 
         #endregion
@@ -82,62 +82,62 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_BB8a_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8a_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8a);
         }
 
         public override IStateResult MHRS_BB8b_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8b_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8b);
         }
 
         public override IStateResult MHRS_BB8c_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8c_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8c);
         }
 
         public override IStateResult MHRS_BB8d_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8d_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8d);
         }
 
         public override IStateResult MHRS_BB8e_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8e_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8e);
         }
 
         public override IStateResult MHRS_BB8f_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8f_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8f);
         }
 
         public override IStateResult MHRS_BB8g_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8g_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8g);
         }
 
         public override IStateResult MHRS_BB8h_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8h_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8h);
         }
 
         public override IStateResult MHRS_BB8i_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8i_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8i);
         }
 
         public override IStateResult MHRS_BB8j_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8j_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8j);
         }
 
         public override IStateResult MHRS_BB8k_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8k_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8k);
         }
 
         public override IStateResult MHRS_BB8l_RacializedGroup(IModule module)
         {
-            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8l_RacializedGroup);
+            return Check_BB8_RacializedGroup(module, FieldKeysMHRS.BB8l);
         }
 
         #endregion
@@ -150,7 +150,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_Q4_GAFScore(eModuleID AppID)
         {
-            return new cStateResult(MHRS_Consts.Q4_GAFScore, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult(FieldKeysMHRS.Q4_GafScore, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -159,12 +159,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_Q4_Current_Patient_Type(eModuleID AppID)
         {
-            return new cStateResult(MHRS_Consts.Q4_Current_Patient_Type, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult(FieldKeysMHRS.Q4_Current_Patient_Type, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult MHRS_Q5_PatientType_Legacy(eModuleID AppID)
         {
-            return new cStateResult(MHRS_Consts.Q5_PatientType_Legacy, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult(FieldKeysMHRS.Q5_Legacy, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         #endregion

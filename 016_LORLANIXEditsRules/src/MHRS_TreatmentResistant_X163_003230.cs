@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             // for that year, the null-conditional call skips the check and no message is raised.
             // This edit passes the whole module, not a single field, and it ignores
             // occurrenceNumber.
-            MHRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TreatmentResistant_X163_003230(messages, Module);
+            MHRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TreatmentWithClozapine_X163_003230(messages, Module);
         }
         #endregion Methods.....
 

@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
             {
                 Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlag] = "1";
                 // The deletion workbook is called before the compare below, which reads FK32916.
-                Module.WorkBook(eWorkBookType.DELETION);
+                Module.WorkBook(eWorkBookType.cjrrUse);
                 // If volume of interventions to delete exist
                 if (Module.Fields["FK32916"].FieldElements[1][eFieldValueKey.System] == "1")
                 {
@@ -103,7 +103,7 @@ namespace LORLANIX.EditsRules
 
                 // Import intervention that should not be reset before inserting
                 if (Module.ModuleAction == eModuleAction.Save || Module.ModuleAction == eModuleAction.Create)
-                    Module.WorkBook(eWorkBookType.INSERTION);
+                    Module.WorkBook(eWorkBookType.cjrrClear);
             }
             return;
         }

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         {
             // Runs only on records in the database state; new or changed records keep what the
             // user typed.
-            if(Module.ModuleElement.RecordElement.RecordState != eRecordState.erstDatabase)
+            if(Module.ModuleElement.RecordElement.RecordState != eRecordState.Read)
                 return;
 
             // Any pending user edit to one of these patient fields stops the refresh, so typed

@@ -45,8 +45,8 @@ namespace LORLANIX.EditsRules
                 {
                     // When editing, a field is filled only if its stored database value is blank,
                     // so saved values are kept; in other modes it is always filled.
-                    if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
-                        (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
+                    if (Module.ModuleAction != eModuleAction.Active ||
+                        (Module.ModuleAction == eModuleAction.Active &&
                         Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                     {
                         Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.System] = ProviderServiceNumber.ToString();
@@ -59,32 +59,32 @@ namespace LORLANIX.EditsRules
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
-                        if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
-                            (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
+                        if (Module.ModuleAction != eModuleAction.Active ||
+                            (Module.ModuleAction == eModuleAction.Active &&
                             Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                         {
                             Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.System]
                                 = ds.Tables[0].Rows[0]["HCPProgramCode"].ToString();
                         }
 
-                        if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
-                            (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
+                        if (Module.ModuleAction != eModuleAction.Active ||
+                            (Module.ModuleAction == eModuleAction.Active &&
                             Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                         {
                             Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.System]
                                 = ds.Tables[0].Rows[0]["HCPStatus"].ToString();
                         }
 
-                        if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
-                            (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
+                        if (Module.ModuleAction != eModuleAction.Active ||
+                            (Module.ModuleAction == eModuleAction.Active &&
                             Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                         {
                             Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.System]
                                 = ds.Tables[0].Rows[0]["ProvdrFirstName"].ToString();
                         }
 
-                        if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
-                            (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
+                        if (Module.ModuleAction != eModuleAction.Active ||
+                            (Module.ModuleAction == eModuleAction.Active &&
                             Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                         {
                             Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.System]
@@ -97,7 +97,7 @@ namespace LORLANIX.EditsRules
             {
                 // With no provider, fields that held a stored value are reset to "0" or empty, but
                 // never when editing or searching.
-                if (Module.ModuleAction != eModuleAction.ModuleActionEdit &&
+                if (Module.ModuleAction != eModuleAction.Active &&
                     Module.ModuleAction != eModuleAction.ModuleSearch)
                 {
                     if (occurrenceNumber > 0)

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             ICommands commands = new cCommands();
             // The module null check must come first, because the field lookup after it
             // dereferences the module.
-            if (module == null || module.Fields["FK32916"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System] != "1") { return commands; }
+            if (module == null || module.Fields["FK32916"].FieldElements[1][eFieldValueKey.System] != "1") { return commands; }
             // The delete is included before the insert, so that the re-inserted row is not
             // removed. This relies on the commands running in the order they are included.
             commands.Include(DeleteCommand(module)); commands.Include(InsertCommand(module));
@@ -33,13 +33,13 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static ICommand DeleteCommand(IModule module)
         {
-            cCommand command = new cCommand(eCommandType.StoredProcedure,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                                             " delete VH_CJRR_Deleted where RecordID = @rKey and [CJRRIntervention] = @interv and [Status] = @stat and [Location] = @loc ");
             command.Parameters.Include(new cParameter("@rKey", System.Data.DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            command.Parameters.Include(new cParameter("@interv", System.Data.DbType.String, 50, module.Fields["FK32913"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
-            command.Parameters.Include(new cParameter("@stat", System.Data.DbType.String, 50, module.Fields["FK32914"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@interv", System.Data.DbType.String, 50, module.Fields["FK32913"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@stat", System.Data.DbType.String, 50, module.Fields["FK32914"].FieldElements[1][eFieldValueKey.System]));
             // The size of 2 matches the @loc parameter in the insert.
-            command.Parameters.Include(new cParameter("@loc", System.Data.DbType.String, 2, module.Fields["FK32915"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@loc", System.Data.DbType.String, 2, module.Fields["FK32915"].FieldElements[1][eFieldValueKey.System]));
             return command;
         }
         /// <summary>
@@ -52,17 +52,17 @@ namespace LORLANIX.EditsRules
             StringBuilder strignBuilder = new StringBuilder();
             strignBuilder.Append(" insert into VH_CJRR_Deleted ([RecordID],[Occurrence],[InstitutionNumber],[VisitDate],[AbstractNumber],[BatchPeriod],[CJRRIntervention],[Status],[Location]) ");
             strignBuilder.Append(" values (@rKey, 1, @inst, @vDate, @aNum, @bPer, @interv, @stat, @loc) ");
-            cCommand command = new cCommand(eCommandType.Text, strignBuilder.ToString());
+            cCommand command = new cCommand(eCommandType.TextStatement, strignBuilder.ToString());
             command.Parameters.Include(new cParameter("@rKey", System.Data.DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // Field codes are passed as strings under integer DbTypes, so any conversion happens
             // downstream.
-            command.Parameters.Include(new cParameter("@inst", System.Data.DbType.Int32, 0, module.Fields["FK30403"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
-            command.Parameters.Include(new cParameter("@vDate", System.Data.DbType.String, 50, module.Fields["FK30210"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
-            command.Parameters.Include(new cParameter("@aNum", System.Data.DbType.Int32, 0, module.Fields["FK30020"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
-            command.Parameters.Include(new cParameter("@bPer", System.Data.DbType.Int32, 0, module.Fields["FK30017"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
-            command.Parameters.Include(new cParameter("@interv", System.Data.DbType.String, 50, module.Fields["FK32913"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
-            command.Parameters.Include(new cParameter("@stat", System.Data.DbType.String, 50, module.Fields["FK32914"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
-            command.Parameters.Include(new cParameter("@loc", System.Data.DbType.String, 2, module.Fields["FK32915"].FieldElements[(int)eFieldElement.FieldValue][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@inst", System.Data.DbType.Int32, 0, module.Fields["FK30403"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@vDate", System.Data.DbType.String, 50, module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@aNum", System.Data.DbType.Int32, 0, module.Fields["FK30020"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@bPer", System.Data.DbType.Int32, 0, module.Fields["FK30017"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@interv", System.Data.DbType.String, 50, module.Fields["FK32913"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@stat", System.Data.DbType.String, 50, module.Fields["FK32914"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@loc", System.Data.DbType.String, 2, module.Fields["FK32915"].FieldElements[1][eFieldValueKey.System]));
             return command;
         }
     }

@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             sqlStatement.AppendLine("where r.RecordID = " + recordID);
             sqlStatement.AppendLine("and AppID = 200000 and AssessmentType = 26041 ");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
     }
 }

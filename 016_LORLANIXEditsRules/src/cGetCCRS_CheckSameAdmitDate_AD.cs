@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             sqlStatement.AppendLine("where PatientID = " + patientID + " and v.AdmitDate = @admitDate and InstitutionNumber = " + institutionNumber + " and r.RecordID <> " + recordID);
             sqlStatement.AppendLine("and AppID = 200000 ");
 
-            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, sqlStatement.ToString());
             // A null date becomes empty, which matches only visits stored with an empty admit
             // date.
             commandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@admitDate", DbType.String, 50, admitDate ?? ""));

@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             // compared with the value passed in.
             sqlStatement.AppendLine("and (d.birthdate <> @birthdate or isnull((select l.ValidateCode from LU_Lookups l where l.RecordID = @gender), '') <> @gender)");
 
-            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, sqlStatement.ToString());
             // Null values become empty strings, so any record with a stored value will count as a
             // mismatch.
             commandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@birthdate", DbType.String, 50, birthdate ?? ""));

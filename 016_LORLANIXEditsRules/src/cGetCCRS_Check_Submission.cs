@@ -32,13 +32,13 @@ namespace LORLANIX.EditsRules
             
             // The date filter and its parameter are added under the same condition; the query
             // fails if one is added without the other.
-            if(appID == eModuleID.CIHI)
+            if(appID == eModuleID.None)
             {
                 sqlStatement.AppendLine("and v.AdmitDate = @admitdate ");
             }
 
-            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
-            if (appID == eModuleID.CIHI)
+            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, sqlStatement.ToString());
+            if (appID == eModuleID.None)
             {
                 commandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@admitdate", DbType.String, 50, admitdate ?? ""));
             }

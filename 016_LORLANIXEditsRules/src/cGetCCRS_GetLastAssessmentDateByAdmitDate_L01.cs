@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
             // exists.
             sqlStatement.AppendLine("order by VisitDate desc ");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
     }
 }

@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             sqlStatement.AppendLine("where PatientID = " + patientID + " and v.AdmitDate < @admitDate and InstitutionNumber = " + institutionNumber + " and r.RecordID <> " + recordID);
             sqlStatement.AppendLine("group by admitdate ");
 
-            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, sqlStatement.ToString());
             commandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@admitDate", DbType.String, 50, admitDate ?? ""));
             return commandObj;
         }

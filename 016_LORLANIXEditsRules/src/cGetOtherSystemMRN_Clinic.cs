@@ -18,13 +18,13 @@ namespace LORLANIX.EditsRules
 
             switch (moduleType)
             {
-                case eModuleType.CaseProductivity:
+                case eModuleType.VALREFEN:
                     tableName = "VALREFEN_ClientInfo";
                     break;
-                case eModuleType.CodingMortalityReporting:
+                case eModuleType.CCRS:
                     tableName = "CCRS_Abstract";
                     break;
-                case eModuleType.MedMeasuresReporting:
+                case eModuleType.MHRS:
                     tableName = "MHRS_Abstract";
                     break;
                 default:

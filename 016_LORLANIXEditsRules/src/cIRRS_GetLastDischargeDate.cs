@@ -65,7 +65,7 @@ GROUP BY admitdate
 
 			// The empty third argument matches the summary's statement that no SQL ID reference is
 			// used.
-			return new LORLANIX.DataAccess.cCommand(eCommandType.Text, finalSql, "");
+			return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, finalSql, "");
 		}
 	}
 

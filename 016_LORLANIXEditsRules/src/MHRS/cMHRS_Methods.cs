@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules.MHRS
         /// </summary>
         internal static Boolean IsAdmission(eModuleID AppID)
         {
-            if (AppID == eModuleID.ICI_CHRR)
+            if (AppID == eModuleID.CurrentMHRSA)
             {
                 return true;
             }
@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules.MHRS
         }
         internal static Boolean IsShortStay(eModuleID AppID)
         {
-            if (AppID == eModuleID.ICI_Shrt_Stay)
+            if (AppID == eModuleID.CurrentMHRSS)
             {
                 return true;
             }
@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules.MHRS
         }
         internal static Boolean IsChangeInStatus(eModuleID AppID)
         {
-            if (AppID == eModuleID.ICI_CHRI)
+            if (AppID == eModuleID.CurrentMHRSC)
             {
                 return true;
             }
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules.MHRS
         }
         internal static Boolean IsQuarterly(eModuleID AppID)
         {
-            if (AppID == eModuleID.ICI_CHRQ)
+            if (AppID == eModuleID.CurrentMHRSQ)
             {
                 return true;
             }
@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules.MHRS
 
         internal static Boolean IsDischarge(eModuleID AppID)
         {
-            if (AppID == eModuleID.ICI_CHRD)
+            if (AppID == eModuleID.CurrentMHRSD)
             {
                 return true;
             }
