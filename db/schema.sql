@@ -783,3 +783,36 @@ CREATE TABLE msg_messagelist (
     messagenumber varchar(20),
     messagetext   varchar(500)
 );
+
+-- 008 MIS batch job (MIS_BatchJob, run by BatchJobRunner for a layout of type MIS_Batch_Job): the columns it selects from
+--   VH_Record/VH_Visit/VH_Status and its MIS code lookup.
+ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS regionid bigint;
+ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS hospitalid bigint;
+ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS chartnumber varchar(50);
+ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS isusersave integer;
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS miscode bigint;
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS encounternumber varchar(50);
+ALTER TABLE vh_status ADD COLUMN IF NOT EXISTS isvalid bigint;
+CREATE TABLE lu_miscodes (
+    recordid      bigint PRIMARY KEY,
+    validatecode  varchar(20),
+    validfrom     timestamp,
+    validto       timestamp
+);
+
+-- The accounts the programs sign in with and the rows cCoreController.Initialize loads for them: the client user (2), the HL7
+-- queue worker (6, eLogInType.HL7) and the AutoBatch worker and batch jobs (7, eLogInType.Batch); one region and one hospital.
+-- The hospital's licence row carries no key: the licence check refuses it, so no module is licensed (as without a purchase).
+INSERT INTO user_authenticate (recordid, username, passwordattempt) VALUES (6, 'hl7', 0), (7, 'batch', 0);
+INSERT INTO user_profile (recordid, lastname, firstname, roleid, regionid, hospitalid) VALUES (6, 'Queue', 'HL7', 0, 1, 1), (7, 'Batch', 'Auto', 0, 1, 1);
+UPDATE user_profile SET roleid = 0, regionid = 1, hospitalid = 1 WHERE recordid = 2;
+INSERT INTO user_regionlink VALUES (2, 1), (6, 1), (7, 1);
+INSERT INTO user_hospitallink VALUES (2, 1), (6, 1), (7, 1);
+INSERT INTO user_moduleoperations (recordid, appid, read, new, edit, delete, purge, print, submit, correct) VALUES
+  (2, 1, 1, 1, 1, 0, 0, 1, 0, 0), (2, 10000, 1, 1, 1, 0, 0, 1, 0, 0),
+  (6, 1, 1, 1, 1, 0, 0, 1, 0, 0), (6, 10000, 1, 1, 1, 0, 0, 0, 0, 0),
+  (7, 1, 1, 1, 1, 0, 0, 1, 0, 0), (7, 10000, 1, 1, 1, 0, 0, 0, 0, 0);
+INSERT INTO regn_lookup (recordid, usercode, userdescription) VALUES (1, 'R1', 'Region one');
+INSERT INTO hosp_lookup (recordid, regionid, usercode, userdescription) VALUES (1, 1, 'H1', 'Hospital one');
+INSERT INTO hosp_cdkey (recordid, cdkey, productkey) VALUES (1, '', '');
+INSERT INTO w3_stringresource VALUES (1, 5144, 'Record ID');

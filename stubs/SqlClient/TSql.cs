@@ -129,6 +129,7 @@ namespace Microsoft.Data.SqlClient
             code = Regex.Replace(code, @"\bWITH\s*\(\s*(NOLOCK|ROWLOCK|UPDLOCK|READPAST|HOLDLOCK|TABLOCK|READUNCOMMITTED)(\s*,\s*\w+)*\s*\)", " ", Options);
             code = Regex.Replace(code, @"\(\s*NOLOCK\s*\)", " ", Options);
             code = Regex.Replace(code, @"\bdbo\.", "", Options);
+            code = Regex.Replace(code, @"\bALTER\s+INDEX\s+ALL\s+ON\s+([\w.]+)\s+REBUILD\b", "REINDEX TABLE $1", Options);
             code = Regex.Replace(code, @"\bSET\s+NOCOUNT\s+(ON|OFF)\s*;?", " ", Options);
             code = Regex.Replace(code, @"\bSET\s+TRANSACTION\s+ISOLATION\s+LEVEL\s+READ\s+UNCOMMITTED\s*;?", " ", Options);
             code = Regex.Replace(code, @"\bCREATE\s+TABLE\s+#", "CREATE TEMP TABLE tmp_", Options);

@@ -8,13 +8,55 @@ namespace Workers.Tests
     public class QueueWorkerTests
     {
         /// <summary>
+        /// A queued ADT A01 as the worker takes it: the event list names A01, the empty institution (PV1-39) selects the
+        /// visit history mapping, whose HL7 layout pair (chart 9300 + visit 9301) goes to 011's incoming interface processor
+        /// through 015's WinRecsApi. There the chart record's save meets the licence check: the hospital's licence key grants no
+        /// module operation in this build, so the save is refused, nothing is written and the refusal is audited.
+        /// </summary>
+        [Fact]
+        public void Queued_A01_reaches_the_record_save_through_its_layout_and_the_unlicensed_save_is_refused_and_audited()
+        {
+            Database.Execute(
+                "delete from hl7_audit; delete from hl7_queue; delete from hl7_eventlist where eventid = 'A01'; " +
+                "insert into hl7_eventlist values (0, 0, 'A01', 'Admit', 'A01', 'None'); " +
+                "delete from hl7_mapfieldlist where mapfield = 'Institution'; " +
+                "insert into hl7_mapfieldlist (mapfield, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) values ('Institution', 'PV1', 1, 39, 1, 1, 1, 0); " +
+                "delete from hl7_mappinglist where recordid = 9301; insert into hl7_mappinglist values (9301, 2, 2050000, '', 3, 0, 9301); " +
+                "delete from bat_layoutlist where recordid in (9300, 9301); delete from bat_layout where recordid in (9300, 9301); " +
+                "insert into bat_layoutlist (recordid, hospitalid, layouttype, layoutname, moduleid, chartlayoutid, allowcreate, allowupdate) values " +
+                " (9300, 0, 11, 'ADT charts', 1, 0, 1, 1), (9301, 0, 12, 'ADT visits', 2050000, 9300, 1, 1); " +
+                "insert into bat_layout (recordid, indexkey, fieldkey, occurrence, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) values " +
+                " (9300, 'chart', 'FK1016', 1, 'PID', 1, 3, 1, 1, 1, 0); " +
+                // the modules' title fields: chart number (patient index), merge case id (visit history)
+                "delete from fld_lookuplayout where recordid = 9104; delete from fld_fields where fieldid in (1016, 2050106); delete from fld_usersfields where userid = 6; " +
+                "insert into fld_lookuplayout (recordid, lookuptablename) values (9104, ''); " +
+                "insert into fld_fields (fieldid, tablename, columnname) values (1016, 'CPI_Record', 'ChartNumber'), (2050106, 'VH_Record', 'MergeCaseID'); " +
+                "insert into fld_usersfields (appid, userid, fieldid, sortorder) values (1, 6, 1016, 1), (2050000, 6, 2050106, 1)");
+            Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20240105101500||ADT^A01|MSG0001|P|2.3\r" +
+                             "EVN|A01|20240105101500\rPID|1||12345^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1\r");
+
+            string charts = Database.Scalar("select count(*) from cpi_record");
+
+            var initializer = new QueueInitializer(eDataSource.MSSQL, "localhost", Database.Name, Log.GetLogger());
+            initializer.Initialize();
+            var worker = new QueueWorker(initializer.Api, new QueueWorkerContext(), initializer.MapFieldList, initializer.ProcessEventAndRecodeGetter,
+                initializer.InterchangeLayoutFactory, initializer.MappingListFactory.CreateMappings(), initializer.ClientProfile);
+
+            worker.Execute();
+
+            Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
+            Assert.Equal(charts, Database.Scalar("select count(*) from cpi_record"));
+            Assert.StartsWith("A01|A01|Save operation is not valid for the User account (RecordID: 0; ModuleID: CentralPatientIndex)",
+                Database.Scalar("select hl7event || '|' || processevent || '|' || notes from hl7_audit"));
+        }
+
+        /// <summary>
         /// The worker as the queue runner builds it (QueueInitializer signs in the HL7 user 6): a queued ADT A20, an event
         /// HL7_EventList knows but no handler of the event set takes, is taken off HL7_Queue and audited as not supported.
         /// </summary>
         [Fact]
         public void Queued_message_without_a_handler_is_audited_as_failed_and_leaves_the_queue()
         {
-            Database.AddQueueUser();
             Database.Execute(
                 "delete from hl7_audit; delete from hl7_queue; delete from hl7_eventlist where eventid = 'A20'; " +
                 "insert into hl7_eventlist values (0, 0, 'A20', 'Bed status', 'A20', 'None')");

@@ -168,7 +168,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
 
         private static ICommand GetRebuildIndexesCommand()
         {
-            return new cCommand(eCommandType.StoredProcedure,
+            return new cCommand(eCommandType.TextStatement,
                 "alter index all on BAT_ExportHistoryLog REBUILD; " +
                 "alter index all on BAT_ExportHistoryList REBUILD;", null);
         }
