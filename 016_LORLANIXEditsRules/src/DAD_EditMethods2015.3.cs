@@ -15,39 +15,39 @@ namespace LORLANIX.EditsRules
         {
             //DAD10901
             if (Check_None_HCN_9_EntryCode_S(healthCareNumber, entryCode) && //DAD10701 following particular 9
-                (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD10801
-                && (submittingProvince == cDAD_Constants.MB) && //DAD10101
-                (provinceIssuingHCN.ValidateValue.ToUpper() == cDAD_Constants.MB) && //DAD11001
-                (healthCareNumber.ValidateValue != cDAD_Constants.HCN_ZERO) && //DAD10702
+                (institutionNumber.Left(1) == "6") //DAD10801
+                && (submittingProvince == "MB") && //DAD10101
+                (provinceIssuingHCN.ValidateValue.ToUpper() == "MB") && //DAD11001
+                (healthCareNumber.ValidateValue != "000000000") && //DAD10702
                 !cHealthCareNumberProvincialValidations.Execute(
                 healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue)) //DAD10703
-                messages.Create(DAD_MessageKeys.MB03_01_XX, institutionNumber, healthCareNumber, provinceIssuingHCN);
+                messages.Create("MB03 01 XX", institutionNumber, healthCareNumber, provinceIssuingHCN);
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB03_01_XX);
+                messages.AddNotApplicableMessageKey("MB03 01 XX");
         }
 
         public override void MB_DatePatientLeftED_04_13_16(IMessages messages, IFieldEdit institutionNumber,
             string institutionType, IFieldEdit datePatientLeftED, IFieldEdit entryCode)
         {
             //DAD11801
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD11701
+            if (institutionNumber.Left(1) == "6") //DAD11701
             {
-                if ((institutionType == cDAD_Constants.MB_TYPE_1) && //DAD11904
-                    (entryCode.ValidateValue.ToUpper() == cDAD_Constants.MB_ENTRYCODE_E) && //DAD12001
+                if ((institutionType == "1") && //DAD11904
+                    (entryCode.ValidateValue.ToUpper() == "E") && //DAD12001
                     (datePatientLeftED.ValidateValue.Length == 0)) //DAD12002
-                    messages.Create(DAD_MessageKeys.MB04_13_16, institutionNumber, datePatientLeftED, entryCode);
+                    messages.Create("MB04 13 16", institutionNumber, datePatientLeftED, entryCode);
                 else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB04_13_16);
+                    messages.AddNotApplicableMessageKey("MB04 13 16");
             }
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB04_13_16);
+                messages.AddNotApplicableMessageKey("MB04 13 16");
         }
 
         public override void MB_DischargeDisposition_05_05_05(IMessages messages,
             IFieldEdit institutionNumber, IFieldEdit dischargeDisposition)
         {
             //DAD13201
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD13101
+            if (institutionNumber.Left(1) == "6") //DAD13101
             {
                 var vValidEntry = new HashSet<string> { "01", //DAD13301
                     "02", //DAD13302
@@ -64,28 +64,28 @@ namespace LORLANIX.EditsRules
                 };
                 if ((dischargeDisposition.ValidateValue.Length > 0) && //DAD13402
                     !vValidEntry.Contains(dischargeDisposition.ValidateValue)) //DAD13403
-                    messages.Create(DAD_MessageKeys.MB05_05_05, institutionNumber, dischargeDisposition);
+                    messages.Create("MB05 05 05", institutionNumber, dischargeDisposition);
                 else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB05_05_05);
+                    messages.AddNotApplicableMessageKey("MB05 05 05");
             }
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB05_05_05);
+                messages.AddNotApplicableMessageKey("MB05 05 05");
         }
 
         public override void MB_Weight07_03_16(IMessages messages, IFieldEdit institutionNumber,
             IFieldEdit weight, IFieldEdit entryCode)
         {
             //DAD14701
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD14601
+            if (institutionNumber.Left(1) == "6") //DAD14601
             {
-                if ((entryCode.ValidateValue.ToUpper() == cDAD_Constants.MB_ENTRYCODE_S) && //DAD15101
+                if ((entryCode.ValidateValue.ToUpper() == "S") && //DAD15101
                     (weight.ValidateValue.Length == 0)) //DAD15102
-                    messages.Create(DAD_MessageKeys.MB07_03_16, institutionNumber, weight, entryCode);
+                    messages.Create("MB07 03 16", institutionNumber, weight, entryCode);
                 else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB07_03_16);
+                    messages.AddNotApplicableMessageKey("MB07 03 16");
             }
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB07_03_16);
+                messages.AddNotApplicableMessageKey("MB07 03 16");
         }
 
         //This one has an extra validation over any other edit.
@@ -159,12 +159,12 @@ namespace LORLANIX.EditsRules
             IFieldEdit interventionProviderService)
         {
             //DAD33001
-            if ((institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) && //DAD32501
+            if ((institutionNumber.Left(1) == "6") && //DAD32501
                 (episodeStartDate.ValidateValue.Length > 0) && //DAD32802
-                (interventionAttributeStatus.Left(1) != cDAD_Constants.MB_ATTSTATUS_A) && //DAD32901
-                (interventionOOHIndicator.ValidateValue.ToUpper() != cDAD_Constants.MB_OOH_Y) && //DAD33001
+                (interventionAttributeStatus.Left(1) != "A") && //DAD32901
+                (interventionOOHIndicator.ValidateValue.ToUpper() != "Y") && //DAD33001
                 (interventionPreAdmitFlag.ValidateValue.ToUpper() != "Y") && //DAD33001
-                (interventionCode.ValidateValue.ToUpper() != cDAD_Constants.MB_INTCODE_CANCELLED)) //DAD33102
+                (interventionCode.ValidateValue.ToUpper() != "CANCELLED")) //DAD33102
             {
                 // A missing provider number or a missing provider service alone is enough for the
                 // error. This is only tested for interventions that pass every gate above:
@@ -173,7 +173,7 @@ namespace LORLANIX.EditsRules
                 if ((interventionProviderNumber.ValidateValue.Length == 0) ||  //DAD33301
                     (interventionProviderService.ValidateValue.Length == 0))  //DAD33401
                 {
-                    messages.Create(DAD_MessageKeys.MB11_06_54,
+                    messages.Create("MB11 06 54",
                         institutionNumber,
                         episodeStartDate,
                         interventionAttributeStatus,
@@ -187,7 +187,7 @@ namespace LORLANIX.EditsRules
                     return true;
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB11_06_54);
+            messages.AddNotApplicableMessageKey("MB11 06 54");
             return false;
         }
 
@@ -247,7 +247,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit interventionCode, IFieldEdit anaesthetist)
         {
             //DAD35101
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD34501
+            if (institutionNumber.Left(1) == "6") //DAD34501
             {
                 // Anaesthetic techniques in this set are exempt, so no anaesthetist is required
                 // for them. The match is exact and case-sensitive, so "u" is not treated like "U".
@@ -259,13 +259,13 @@ namespace LORLANIX.EditsRules
                 // for a dated, non-cancelled intervention that is not out of hospital and whose
                 // technique is outside the exempt set.
                 if ((episodeStartDate.ValidateValue.Length > 0) && //DAD34802
-                    (interventionAttributeStatus.Left(1) != cDAD_Constants.MB_ATTSTATUS_A) && //DAD35001
-                    (interventionOOHIndicator.ValidateValue.ToUpper() != cDAD_Constants.MB_OOH_Y) && //DAD35101
-                    (interventionCode.ValidateValue.ToUpper() != cDAD_Constants.MB_INTCODE_CANCELLED) && //DAD35102
+                    (interventionAttributeStatus.Left(1) != "A") && //DAD35001
+                    (interventionOOHIndicator.ValidateValue.ToUpper() != "Y") && //DAD35101
+                    (interventionCode.ValidateValue.ToUpper() != "CANCELLED") && //DAD35102
                     !TAttsValidList.Contains(anaestheticTechnique.ValidateValue) && //DAD35103
                     (anaesthetist.ValidateValue.Length == 0)) //DAD35202
                 {
-                    messages.Create(DAD_MessageKeys.MB11_11_16,
+                    messages.Create("MB11 11 16",
                         institutionNumber,
                         episodeStartDate,
                         interventionAttributeStatus,
@@ -278,7 +278,7 @@ namespace LORLANIX.EditsRules
                     return true;
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB11_11_16);
+            messages.AddNotApplicableMessageKey("MB11 11 16");
             return false;
         }
 
@@ -318,16 +318,16 @@ namespace LORLANIX.EditsRules
             IFieldEdit specialCareUnit)
         {
             //DAD36801
-            if ((institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) && //DAD36701
-                (institutionNumber.ValidateValue != cDAD_Constants.MB_ID_60016) && //DAD36702
-                (institutionNumber.ValidateValue != cDAD_Constants.MB_ID_66016) && //DAD36703
-                (specialCareUnit.ValidateValue == cDAD_Constants.MB_SCU_98)) //DAD36802
+            if ((institutionNumber.Left(1) == "6") && //DAD36701
+                (institutionNumber.ValidateValue != "60016") && //DAD36702
+                (institutionNumber.ValidateValue != "66016") && //DAD36703
+                (specialCareUnit.ValidateValue == "98")) //DAD36802
             {
-                messages.Create(DAD_MessageKeys.MB13_02_08, institutionNumber, specialCareUnit);
+                messages.Create("MB13 02 08", institutionNumber, specialCareUnit);
                 // Returning here avoids also adding the not-applicable key.
                 return true;
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB13_02_08);
+            messages.AddNotApplicableMessageKey("MB13 02 08");
             return false;
         }
 
@@ -335,12 +335,12 @@ namespace LORLANIX.EditsRules
             string reproductiveCareLevel, IFieldEdit previousTermDeliveries)
         {
             //DAD39401
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD39301
+            if (institutionNumber.Left(1) == "6") //DAD39301
             {
                 // The value is parsed before the care level is tested. The result is only used
                 // when the level matches.
                 int vCheck = cCommonMethods.ParseInteger(previousTermDeliveries.ValidateValue);
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_3) //DAD39402
+                if (reproductiveCareLevel == "3") //DAD39402
                 {
                     // A value must be numeric and either in 0 to 20 or exactly 99. For example,
                     // "21" and "abc" fail, while "0", "20" and "99" pass. An empty value fails
@@ -351,125 +351,125 @@ namespace LORLANIX.EditsRules
                         // Returning here stops the not-applicable key from being added as well.
                         // The key is added on every other path, including other institutions and
                         // other care levels.
-                        messages.Create(DAD_MessageKeys.MB18_01_05_A, institutionNumber, previousTermDeliveries);
+                        messages.Create("MB18 01 05", institutionNumber, previousTermDeliveries);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_01_05_A);
+            messages.AddNotApplicableMessageKey("MB18 01 05");
         }
 
         public override void MB_PreviousPreTermDeliveries_18_02_05_A(IMessages messages,
            IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit previousPreTermDeliveries)
         {
             //DAD39701
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD39601
+            if (institutionNumber.Left(1) == "6") //DAD39601
             {
                 // Same rule as the term deliveries edit, for pre-term deliveries: numeric, and 0
                 // to 20 or 99, only at care level RPC_3.
                 int vCheck = cCommonMethods.ParseInteger(previousPreTermDeliveries.ValidateValue);
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_3) //DAD39602
+                if (reproductiveCareLevel == "3") //DAD39602
                 {
                     // "99" passes even though it is outside 0 to 20, while "21" and a non-numeric
                     // value fail.
                     if (!cCommonMethods.IsNumber(previousPreTermDeliveries.ValidateValue) || //DAD39701
                         ((vCheck < 0 || vCheck > 20) && (vCheck != 99))) //DAD39705
                     {
-                        messages.Create(DAD_MessageKeys.MB18_02_05_A, institutionNumber, previousPreTermDeliveries);
+                        messages.Create("MB18 02 05", institutionNumber, previousPreTermDeliveries);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_02_05_A);
+            messages.AddNotApplicableMessageKey("MB18 02 05");
         }
 
         public override void MB_PreviousSpontaneousAbortions_18_03_05_A(IMessages messages,
             IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit previousSpontaneousAbortions)
         {
             //DAD39901
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD39801
+            if (institutionNumber.Left(1) == "6") //DAD39801
             {
                 // Same rule as the term deliveries edit, for spontaneous abortions at care level
                 // RPC_3.
                 int vCheck = cCommonMethods.ParseInteger(previousSpontaneousAbortions.ValidateValue);
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_3) //DAD39802
+                if (reproductiveCareLevel == "3") //DAD39802
                 {
                     // A numeric value in 0 to 20 or equal to 99 passes. Anything else creates the
                     // error.
                     if (!cCommonMethods.IsNumber(previousSpontaneousAbortions.ValidateValue) || //DAD39901
                         ((vCheck < 0 || vCheck > 20) && (vCheck != 99))) //DAD39904
                     {
-                        messages.Create(DAD_MessageKeys.MB18_03_05_A, institutionNumber, previousSpontaneousAbortions);
+                        messages.Create("MB18 03 05", institutionNumber, previousSpontaneousAbortions);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_03_05_A);
+            messages.AddNotApplicableMessageKey("MB18 03 05");
         }
 
         public override void MB_PreviousTherapeuticAbortions_18_04_05_A(IMessages messages,
             IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit previosuTherapeuticAbortions)
         {
             //DAD40101
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD40001
+            if (institutionNumber.Left(1) == "6") //DAD40001
             {
                 // Same rule as the term deliveries edit, for therapeutic abortions at care level
                 // RPC_3.
                 int vCheck = cCommonMethods.ParseInteger(previosuTherapeuticAbortions.ValidateValue); //Validate Value is set in it's constructor normally
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_3) //DAD40002
+                if (reproductiveCareLevel == "3") //DAD40002
                 {
                     if (!cCommonMethods.IsNumber(previosuTherapeuticAbortions.ValidateValue) || //DAD40101
                         ((vCheck < 0 || vCheck > 20) && (vCheck != 99))) //DAD40104
                     {
-                        messages.Create(DAD_MessageKeys.MB18_04_05_A, institutionNumber, previosuTherapeuticAbortions);
+                        messages.Create("MB18 04 05", institutionNumber, previosuTherapeuticAbortions);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_04_05_A);
+            messages.AddNotApplicableMessageKey("MB18 04 05");
         }
 
         public override void MB_PreviousLiveBirths_18_05_05(IMessages messages,
             IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit previousLiveBirths)
         {
             //DAD40301
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD40201
+            if (institutionNumber.Left(1) == "6") //DAD40201
             {
                 // Same rule as the term deliveries edit, for previous live births at care level
                 // RPC_3.
                 int vCheck = cCommonMethods.ParseInteger(previousLiveBirths.ValidateValue);
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_3) //DAD40202
+                if (reproductiveCareLevel == "3") //DAD40202
                 {
                     if (!cCommonMethods.IsNumber(previousLiveBirths.ValidateValue) || //DAD40301
                         ((vCheck < 0 || vCheck > 20) && (vCheck != 99))) //DAD40304
                     {
-                        messages.Create(DAD_MessageKeys.MB18_05_05, institutionNumber, previousLiveBirths);
+                        messages.Create("MB18 05 05", institutionNumber, previousLiveBirths);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_05_05);
+            messages.AddNotApplicableMessageKey("MB18 05 05");
         }
 
         public override void MB_DeliveryTime_18_07_05(IMessages messages,
             IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit deliveryTime)
         {
             //DAD40701
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD40601
+            if (institutionNumber.Left(1) == "6") //DAD40601
             {
                 // Only care level RPC_3 is checked. The error fires whenever IsTimeUnknown rejects
                 // the delivery time.
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_3) //DAD40602
+                if (reproductiveCareLevel == "3") //DAD40602
                 {
                     // Any time that IsTimeUnknown does not accept creates the error.
                     if (!cCommonMethods.IsTimeUnknown(deliveryTime.ValidateValue)) //DAD40701
                     {
-                        messages.Create(DAD_MessageKeys.MB18_07_05, institutionNumber, deliveryTime);
+                        messages.Create("MB18 07 05", institutionNumber, deliveryTime);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_07_05);
+            messages.AddNotApplicableMessageKey("MB18 07 05");
         }
 
         //
@@ -481,24 +481,24 @@ namespace LORLANIX.EditsRules
             string reproductiveCareLevel, IFieldEdit previousTermDeliveries)
         {
             //DAD39401
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD39301
+            if (institutionNumber.Left(1) == "6") //DAD39301
             {
                 // This B variant repeats the A rule for care level RPC_4. Valid values are numeric
                 // and in 0 to 20 or 99.
                 int vCheck = cCommonMethods.ParseInteger(previousTermDeliveries.ValidateValue);
                 // Only RPC_4 applies here, while RPC_3 is handled by the A variant, so a record
                 // gets a real result from at most one of the pair.
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_4) //DAD39402
+                if (reproductiveCareLevel == "4") //DAD39402
                 {
                     if (!cCommonMethods.IsNumber(previousTermDeliveries.ValidateValue) || //DAD39501
                         ((vCheck < 0 || vCheck > 20) && (vCheck != 99))) //DAD39504
                     {
-                        messages.Create(DAD_MessageKeys.MB18_01_05_B, institutionNumber, previousTermDeliveries);
+                        messages.Create("MB18 01 05B", institutionNumber, previousTermDeliveries);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_01_05_B);
+            messages.AddNotApplicableMessageKey("MB18 01 05B");
         }
 
         //MB18_02_05B
@@ -506,22 +506,22 @@ namespace LORLANIX.EditsRules
            IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit previousPreTermDeliveries)
         {
             //DAD39701
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD39601
+            if (institutionNumber.Left(1) == "6") //DAD39601
             {
                 // B variant of the pre-term deliveries edit for care level RPC_4, with the same 0
                 // to 20 or 99 rule.
                 int vCheck = cCommonMethods.ParseInteger(previousPreTermDeliveries.ValidateValue);
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_4) //DAD39602
+                if (reproductiveCareLevel == "4") //DAD39602
                 {
                     if (!cCommonMethods.IsNumber(previousPreTermDeliveries.ValidateValue) || //DAD39701
                         ((vCheck < 0 || vCheck > 20) && (vCheck != 99))) //DAD39705
                     {
-                        messages.Create(DAD_MessageKeys.MB18_02_05_B, institutionNumber, previousPreTermDeliveries);
+                        messages.Create("MB18 02 05B", institutionNumber, previousPreTermDeliveries);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_02_05_B);
+            messages.AddNotApplicableMessageKey("MB18 02 05B");
         }
 
         //MB18_03_05B
@@ -529,22 +529,22 @@ namespace LORLANIX.EditsRules
             IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit previousSpontaneousAbortions)
         {
             //DAD39901
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD39801
+            if (institutionNumber.Left(1) == "6") //DAD39801
             {
                 // B variant of the spontaneous abortions edit for care level RPC_4, with the same
                 // 0 to 20 or 99 rule.
                 int vCheck = cCommonMethods.ParseInteger(previousSpontaneousAbortions.ValidateValue);
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_4) //DAD39802
+                if (reproductiveCareLevel == "4") //DAD39802
                 {
                     if (!cCommonMethods.IsNumber(previousSpontaneousAbortions.ValidateValue) || //DAD39901
                         ((vCheck < 0 || vCheck > 20) && (vCheck != 99))) //DAD39904
                     {
-                        messages.Create(DAD_MessageKeys.MB18_03_05_B, institutionNumber, previousSpontaneousAbortions);
+                        messages.Create("MB18 03 05B", institutionNumber, previousSpontaneousAbortions);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_03_05_B);
+            messages.AddNotApplicableMessageKey("MB18 03 05B");
         }
 
         //MB18_04_05B
@@ -552,22 +552,22 @@ namespace LORLANIX.EditsRules
             IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit previosuTherapeuticAbortions)
         {
             //DAD40101
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD40001
+            if (institutionNumber.Left(1) == "6") //DAD40001
             {
                 // B variant of the therapeutic abortions edit for care level RPC_4, with the same
                 // 0 to 20 or 99 rule.
                 int vCheck = cCommonMethods.ParseInteger(previosuTherapeuticAbortions.ValidateValue); //Validate Value is set in it's constructor normally
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_4) //DAD40002
+                if (reproductiveCareLevel == "4") //DAD40002
                 {
                     if (!cCommonMethods.IsNumber(previosuTherapeuticAbortions.ValidateValue) || //DAD40101
                         ((vCheck < 0 || vCheck > 20) && (vCheck != 99))) //DAD40104
                     {
-                        messages.Create(DAD_MessageKeys.MB18_04_05_B, institutionNumber, previosuTherapeuticAbortions);
+                        messages.Create("MB18 04 05B", institutionNumber, previosuTherapeuticAbortions);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_04_05_B);
+            messages.AddNotApplicableMessageKey("MB18 04 05B");
         }
 
         //MB18_06_05
@@ -575,57 +575,26 @@ namespace LORLANIX.EditsRules
             IFieldEdit institutionNumber, string reproductiveCareLevel, IFieldEdit gestationalAge)
         {
             //DAD39601
-            if (institutionNumber.Left(1) == cDAD_Constants.MB_LIMIT_6) //DAD39501
+            if (institutionNumber.Left(1) == "6") //DAD39501
             {
                 // There is no IsNumber test here, so the result depends entirely on ParseInteger's
                 // value.
                 int vCheck = cCommonMethods.ParseInteger(gestationalAge.ValidateValue);
-                if (reproductiveCareLevel == cDAD_Constants.MB_RPC_4) //DAD39502
+                if (reproductiveCareLevel == "4") //DAD39502
                 {
                     // Accepted weeks are 1 to 45, or 99. For example, "0" and "46" fail, while
                     // "1", "40" and "99" pass.
                     if (((vCheck < 1) || (vCheck > 45)) && (vCheck != 99)) //DAD39601 & DAD39603
                     {
-                        messages.Create(DAD_MessageKeys.MB18_06_05, institutionNumber, gestationalAge);
+                        messages.Create("MB18 06 05", institutionNumber, gestationalAge);
                         return;
                     }
                 }
             }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.MB18_06_05);
+            messages.AddNotApplicableMessageKey("MB18 06 05");
         }
 
         #region SK
-        /// <summary>
-        /// Applies only to institutions in the SK_LIMIT_7 range whose issuing province is exactly
-        /// "SK" after upper-casing.
-        /// </summary>
-        public override void SK_HealthCareNumber_03_01_09(IMessages messages, IFieldEdit institutionNumber,
-        string submittingProvince, IFieldEdit healthCareNumber, IFieldEdit provinceIssuingHCN)
-        {
-            //DAD3601
-            if ((institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) && //DAD3303
-                (provinceIssuingHCN.ValidateValue.ToUpper() == "SK")) //DAD3401
-            {
-                // Fails when the trimmed number is not exactly 9 characters or its first 9
-                // characters are not all digits. "12345678" fails on length and "12345678A" fails
-                // on digits.
-                if (healthCareNumber.ValidateValue.Trim().Length != 9 || //DAD3501
-                    (!cCommonMethods.IsNumber(healthCareNumber.Left(9)))) //DAD3601
-                {
-                    // The two constant health card numbers below are exempt even when they fail
-                    // the format test.
-                    if ((healthCareNumber.ValidateValue != cDAD_Constants.SKd_HCN_8) && //DAD3402
-                       (healthCareNumber.ValidateValue != cDAD_Constants.SKd_HCN_9)) //DAD3403
-                    {
-                        messages.Create(DAD_MessageKeys.SK03_01_09, institutionNumber, healthCareNumber, provinceIssuingHCN);
-                        // Returning here avoids also adding the not-applicable key.
-                        return;
-                    }
-                }
-            }
-            messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_01_09);
-        }
-
         /// <summary>
         /// Any non-empty residence code at an SK institution creates the error, so only an empty
         /// value passes.
@@ -634,11 +603,11 @@ namespace LORLANIX.EditsRules
             IFieldEdit residenceCode)
         {
             //DAD3801s
-            if ((institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) && //DAD3703
+            if ((institutionNumber.Left(1) == "7") && //DAD3703
                 (residenceCode.ValidateValue.Length != 0)) //DAD3801
-                messages.Create(DAD_MessageKeys.SK03_03_08, institutionNumber, residenceCode);
+                messages.Create("SK03 03 08", institutionNumber, residenceCode);
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_03_08);
+                messages.AddNotApplicableMessageKey("SK03 03 08");
         }
 
         /// <summary>
@@ -649,51 +618,19 @@ namespace LORLANIX.EditsRules
             IFieldEdit institutionNumber, IFieldEdit responsibilityForPayment, IFieldEdit provinceIssuingHCN)
         {
             //DAD3901
-            if ((institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) && //DAD3802
-                (responsibilityForPayment.ValidateValue == cDAD_Constants.SKd_RESPONSIBILITY_01) && //DAD3803
+            if ((institutionNumber.Left(1) == "7") && //DAD3802
+                (responsibilityForPayment.ValidateValue == "01") && //DAD3803
                 (provinceIssuingHCN.ValidateValue != "SK")) //DAD3904
-                messages.Create(DAD_MessageKeys.SK03_06_05, institutionNumber, responsibilityForPayment, provinceIssuingHCN);
+                messages.Create("SK03 06 05", institutionNumber, responsibilityForPayment, provinceIssuingHCN);
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_06_05);
-        }
-
-        public override void SK_Ancillary_03_11_05(IMessages messages, IFieldEdit institutionNumber,
-            IFieldEdit ancillary)
-        {
-            //DAD5201
-            if (institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) //DAD4903
-            {
-                // An empty ancillary value is not applicable, and only a filled value is checked
-                // against the list.
-                if (ancillary.ValidateValue.Length > 0) //DAD4901
-                {
-                    var vValidEntry = new HashSet<string> {
-                    cDAD_Constants.SKd_ANCILLARY_DIAG_1,   //DAD5001
-                    cDAD_Constants.SKd_ANCILLARY_DIAG_2,   //DAD5002
-                    cDAD_Constants.SKd_ANCILLARY_DIAG_3,   //DAD5003
-                    cDAD_Constants.SKd_ANCILLARY_DIAG_4,   //DAD5004
-                    cDAD_Constants.SKd_ANCILLARY_DIAG_5    //DAD5005
-                };
-
-                    // The match is exact, so a value must equal one of the five DIAG constants
-                    // character for character.
-                    if (!vValidEntry.Contains(ancillary.ValidateValue)) //DAD5201
-                        messages.Create(DAD_MessageKeys.SK03_11_05, institutionNumber, ancillary);
-                    else
-                        messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_11_05);
-                }
-                else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_11_05);
-            }
-            else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_11_05);
+                messages.AddNotApplicableMessageKey("SK03 06 05");
         }
 
         public override void SK_Ancillary_03_11_16(IMessages messages, IFieldEdit institutionNumber,
             IFieldEdit ancillary, IFieldEdit diagnosisType, IFieldEdit diagnosisCode)
         {
             //DAD5501
-            if (institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) //DAD5302
+            if (institutionNumber.Left(1) == "7") //DAD5302
             {
                 // These are the diagnosis types this edit covers. A type outside the set is never
                 // an error here.
@@ -709,84 +646,20 @@ namespace LORLANIX.EditsRules
                 // the diagnosis code starts with F. So an F code of these types needs an ancillary
                 // value.
                 if ((ancillary.ValidateValue.Length == 0) && (vDiagValidList.Contains(diagnosisType.ValidateValue)) && //DAD5703
-                    (diagnosisCode.Left(1) == cDAD_Constants.SKd_DIAGNOSIS_CODE_F)) //DAD5801
-                    messages.Create(DAD_MessageKeys.SK03_11_16, institutionNumber, ancillary, diagnosisType, diagnosisCode);
+                    (diagnosisCode.Left(1) == "F")) //DAD5801
+                    messages.Create("SK03 11 16", institutionNumber, ancillary, diagnosisType, diagnosisCode);
                 else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_11_16);
+                    messages.AddNotApplicableMessageKey("SK03 11 16");
             }
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_11_16);
-        }
-
-        public override void SK_Ancillary_03_11_56(IMessages messages, IFieldEdit institutionNumber,
-            IFieldEdit ancillary, IFieldEdit diagnosisType, IFieldEdit diagnosisCode)
-        {
-            //DAD5601
-            if (institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) //DAD5404
-            {
-                // This is the same diagnosis type set as SK_Ancillary_03_11_16, which this edit
-                // mirrors.
-                var vDiagValidList = new HashSet<string> { "M",
-                    "1",
-                    "2",
-                    "6",
-                    "W",
-                    "X",
-                    "Y" };
-
-                // The error fires when ancillary is filled, it is neither DIAG_2 nor DIAG_3, the
-                // type is in the set and the code does not start with F. DIAG_2 and DIAG_3 are
-                // therefore allowed with non-F codes.
-                if ((ancillary.ValidateValue.Length != 0) && //DAD5601
-                    (ancillary.ValidateValue != cDAD_Constants.SKd_ANCILLARY_DIAG_2) && //DAD5602
-                    (ancillary.ValidateValue != cDAD_Constants.SKd_ANCILLARY_DIAG_3) && //DAD5503
-                    (vDiagValidList.Contains(diagnosisType.ValidateValue)) && //DAD5703
-                    (diagnosisCode.Left(1) != cDAD_Constants.SKd_DIAGNOSIS_CODE_F)) //DAD5901
-                    messages.Create(DAD_MessageKeys.SK03_11_56, institutionNumber, ancillary, diagnosisType, diagnosisCode);
-                else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_11_56);
-            }
-            else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_11_56);
-        }
-
-        public override void SK_Ancillary_03_12_05(IMessages messages, IFieldEdit institutionNumber,
-            IFieldEdit ancillary12, IFieldEdit ancillary13)
-        {
-            //DAD6301 & DAD6302
-            if (institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) //DAD5803
-            {
-                // Ancillaries 12 and 13 share this eight-value list. Each is checked only when
-                // non-empty.
-                var vValidEntry = new HashSet<string> { cDAD_Constants.SKd_ANCILLARY_DIAG_1,    //DAD6001
-                cDAD_Constants.SKd_ANCILLARY_DIAG_2,   //DAD6002
-                cDAD_Constants.SKd_ANCILLARY_DIAG_3,   //DAD6003
-                cDAD_Constants.SKd_ANCILLARY_DIAG_4,   //DAD6004
-                cDAD_Constants.SKd_ANCILLARY_DIAG_5,   //DAD6005
-                cDAD_Constants.SKd_ANCILLARY_DIAG_6,   //DAD6006
-                cDAD_Constants.SKd_ANCILLARY_DIAG_7,   //DAD6007
-                cDAD_Constants.SKd_ANCILLARY_DIAG_8    //DAD6008
-                };
-
-                // Either field alone being filled with a value outside the list is enough for the
-                // error. Both fields empty pass.
-                if (((ancillary12.ValidateValue.Length != 0) && //DAD6301
-                    (!(vValidEntry.Contains(ancillary12.ValidateValue)))) ||  //DAD6301
-                    ((ancillary13.ValidateValue.Length != 0) && //DAD6302
-                     (!(vValidEntry.Contains(ancillary13.ValidateValue))))) //DAD6302
-                    messages.Create(DAD_MessageKeys.SK03_12_05, institutionNumber, ancillary12, ancillary13);
-                else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_12_05);
-            }
-            else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_12_05);
+                messages.AddNotApplicableMessageKey("SK03 11 16");
         }
 
         public override void SK_Ancillary_03_14_05(IMessages messages, IFieldEdit institutionNumber,
             IFieldEdit ancillary14, IFieldEdit ancillary15)
         {
             //DAD6502 & DAD6503
-            if (institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) //DAD6209
+            if (institutionNumber.Left(1) == "7") //DAD6209
             {
                 // Both values are parsed up front, but each is only used when its field is
                 // non-empty.
@@ -796,19 +669,19 @@ namespace LORLANIX.EditsRules
                 // error naming both fields.
                 if (((ancillary14.ValidateValue.Length != 0) && ((vCheck < 0) || (vCheck > 99))) ||//DAD6501 
                     ((ancillary15.ValidateValue.Length != 0) && ((vCheck2 < 0) || (vCheck2 > 99))))//DAD6502
-                    messages.Create(DAD_MessageKeys.SK03_14_05, institutionNumber, ancillary14, ancillary15);
+                    messages.Create("SK03 14 05", institutionNumber, ancillary14, ancillary15);
                 else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_14_05);
+                    messages.AddNotApplicableMessageKey("SK03 14 05");
             }
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_14_05);
+                messages.AddNotApplicableMessageKey("SK03 14 05");
         }
 
         public override void SK_Ancillary_03_12_16(IMessages messages, IFieldEdit institutionNumber,
             IFieldEdit ancillary12, IFieldEdit ancillary13, IFieldEdit ancillary14, IFieldEdit ancillary15)
         {
             //DAD6701
-            if (institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) //DAD6201
+            if (institutionNumber.Left(1) == "7") //DAD6201
             {
                 // The error fires when 14 and 15 are both filled while 12 and 13 are both empty.
                 // If any one of the four fields breaks that pattern, it passes.
@@ -816,19 +689,19 @@ namespace LORLANIX.EditsRules
                     (ancillary15.ValidateValue.Length != 0) && //DAD6602
                     (ancillary12.ValidateValue.Length == 0) && //DAD6701
                     (ancillary13.ValidateValue.Length == 0)) //DAD6702
-                    messages.Create(DAD_MessageKeys.SK03_12_16, institutionNumber, ancillary12, ancillary13, ancillary14, ancillary15);
+                    messages.Create("SK03 12 16", institutionNumber, ancillary12, ancillary13, ancillary14, ancillary15);
                 else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_12_16);
+                    messages.AddNotApplicableMessageKey("SK03 12 16");
             }
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_12_16);
+                messages.AddNotApplicableMessageKey("SK03 12 16");
         }
 
         public override void SK_Ancillary_03_14_16(IMessages messages, IFieldEdit institutionNumber,
             IFieldEdit ancillary12, IFieldEdit ancillary13, IFieldEdit ancillary14, IFieldEdit ancillary15)
         {
             //DAD6801
-            if (institutionNumber.Left(1) == cDAD_Constants.SK_LIMIT_7) //DAD6306
+            if (institutionNumber.Left(1) == "7") //DAD6306
             {
                 // This is the mirror of SK_Ancillary_03_12_16. The error fires when 12 and 13 are
                 // both filled while 14 and 15 are both empty.
@@ -836,12 +709,12 @@ namespace LORLANIX.EditsRules
                     (ancillary15.ValidateValue.Length == 0) && //DAD6802
                     (ancillary12.ValidateValue.Length != 0) && //DAD6603
                     (ancillary13.ValidateValue.Length != 0)) //DAD6604
-                    messages.Create(DAD_MessageKeys.SK03_14_16, institutionNumber, ancillary12, ancillary13, ancillary14, ancillary15);
+                    messages.Create("SK03 14 16", institutionNumber, ancillary12, ancillary13, ancillary14, ancillary15);
                 else
-                    messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_14_16);
+                    messages.AddNotApplicableMessageKey("SK03 14 16");
             }
             else
-                messages.AddNotApplicableMessageKey(DAD_MessageKeys.SK03_14_16);
+                messages.AddNotApplicableMessageKey("SK03 14 16");
         }
 
         #endregion

@@ -25,11 +25,11 @@ namespace LORLANIX.EditsRules
                 // Ontario and Manitoba relax the requirement without looking at the
                 // prior-pregnancy fields. Other provinces relax it only when CheckReprodFieldsObs
                 // holds, and otherwise the field must be filled.
-                if (provinceCode == ON || provinceCode == MB || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
+                if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11906", NotForIntFacility, fsEnableField, fsSetBlankNotRequired, false);
+                    return new cStateResult("FK11906", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
-                return new cStateResult("FK11906", NotForIntFacility, fsEnableField, fsSetBlankRequired, false);
+                return new cStateResult("FK11906", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (reproductiveCare == "5")
             {
@@ -37,12 +37,12 @@ namespace LORLANIX.EditsRules
                 // the field optional.
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11906", NotForIntFacility, fsEnableField, fsSetBlankNotRequired, false);
+                    return new cStateResult("FK11906", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
-                return new cStateResult("FK11906", NotForIntFacility, fsEnableField, fsSetBlankRequired, false);
+                return new cStateResult("FK11906", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             // Any care type other than "3" or "5", including empty, disables the field.
-            return new cStateResult("FK11906", NotForIntFacility, fsDisableField, fsSetBlankRequired, true);
+            return new cStateResult("FK11906", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
         }
 
         public override IStateResult DAD_GestationalAge(
@@ -59,23 +59,23 @@ namespace LORLANIX.EditsRules
             // required, and any other value disables it.
             if (reproductiveCare == "1" || reproductiveCare == "3" || reproductiveCare == "5")
             {
-                return new cStateResult("FK11907", NotForIntFacility, fsEnableField, fsSetBlankNotRequired, false);
+                return new cStateResult("FK11907", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (reproductiveCare == "4")
             {
                 // The province test comes first, so for ON or MB CheckReprodfieldsTA is never
                 // called.
                 if (
-                    provinceCode == ON
-                    || provinceCode == MB
+                    provinceCode == "ON"
+                    || provinceCode == "MB"
                     || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)
                 )
                 {
-                    return new cStateResult("FK11907", NotForIntFacility, fsEnableField, fsSetBlankNotRequired, false);
+                    return new cStateResult("FK11907", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
-                return new cStateResult("FK11907", NotForIntFacility, fsEnableField, fsSetBlankRequired, false);
+                return new cStateResult("FK11907", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11907", NotForIntFacility, fsDisableField, fsSetBlankRequired, true);
+            return new cStateResult("FK11907", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
         }
 
         public override IStateResult DAD_DeliveryDate(string reproductiveCare, string provinceCode, List<IFieldEdit> patientServices)
@@ -84,36 +84,36 @@ namespace LORLANIX.EditsRules
             // matching service the field is enabled with fsSetMismatch, whatever the care type.
             // Note that provinceCode is compared only here; care type "3" elsewhere gets
             // fsSetBlank.
-            if (provinceCode == MB && CheckPatientServiceObsDelivery(patientServices))
+            if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK11908", NotForIntFacility, fsEnableField, fsSetMismatch, false);
+                return new cStateResult("FK11908", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.ProvinceWarn, false);
             }
             else if (reproductiveCare == "3")
             {
-                return new cStateResult("FK11908", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK11908", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK11908", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK11908", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeliveryTime(string reproductiveCare, string provinceCode)
         {
             // Ontario and Manitoba specific. Note we do not check the 'DateKnown' field here.
-            if (provinceCode == ON || provinceCode == MB)
+            if (provinceCode == "ON" || provinceCode == "MB")
             {
                 // When the province is ON or MB and the care type is "3", this returns early.
                 // Every other case, including ON or MB with another care type, falls through to
                 // the general rules below.
                 if (reproductiveCare == "3")
                 {
-                    return new cStateResult("FK11909", NotForIntFacility, fsEnableField, fsSetBlankNotRequired, false);
+                    return new cStateResult("FK11909", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             // any other province
             if (reproductiveCare == "3")
             {
-                return new cStateResult("FK11909", NotForIntFacility, fsEnableField, fsSetBlankRequired, false);
+                return new cStateResult("FK11909", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11909", NotForIntFacility, fsDisableField, fsSetBlankRequired, true);
+            return new cStateResult("FK11909", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
         }
 
         public override IStateResult DAD_LastMensesDate(string reproductiveCare, IFieldEdit gestationalAge)
@@ -122,13 +122,13 @@ namespace LORLANIX.EditsRules
             // value, including empty, leaves it required. ValidateValue must not be null here.
             if (reproductiveCare == "4" && gestationalAge.ValidateValue == "99")
             {
-                return new cStateResult("FK11910", NotForIntFacility, fsEnableField, fsSetBlankNotRequired, false);
+                return new cStateResult("FK11910", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (reproductiveCare == "4")
             {
-                return new cStateResult("FK11910", NotForIntFacility, fsEnableField, fsSetBlankRequired, false);
+                return new cStateResult("FK11910", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11910", NotForIntFacility, fsDisableField, fsSetBlankRequired, true);
+            return new cStateResult("FK11910", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
         }
 
         public override IStateResult DAD_BreastFeedingDischarge(string reproductiveCare, string provinceCode)
@@ -137,9 +137,9 @@ namespace LORLANIX.EditsRules
             // not read.
             if (reproductiveCare == "2" || reproductiveCare == "3")
             {
-                return new cStateResult("FK11911", NotForIntFacility, fsEnableField, fsSetBlankRequired, false);
+                return new cStateResult("FK11911", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11911", NotForIntFacility, fsDisableField, fsSetBlankRequired, true);
+            return new cStateResult("FK11911", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
         }
 
         // REPRODUCTIVE CARE SECTION
@@ -151,63 +151,63 @@ namespace LORLANIX.EditsRules
             // each method down to DAD_ReprodComments.
             if (reproductiveCare.Length == 0 || reproductiveCare == "0")
             {
-                return new cStateResult("FK11912", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK11912", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK11912", NotForIntFacility, fsEnableField, fsSetBlank, false);
+            return new cStateResult("FK11912", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_SubsequentOR(string reproductiveCare)
         {
             if (reproductiveCare.Length == 0 || reproductiveCare == "0")
             {
-                return new cStateResult("FK11913", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK11913", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK11913", NotForIntFacility, fsEnableField, fsSetBlank, false);
+            return new cStateResult("FK11913", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_Sterilization(string reproductiveCare)
         {
             if (reproductiveCare.Length == 0 || reproductiveCare == "0")
             {
-                return new cStateResult("FK11914", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK11914", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK11914", NotForIntFacility, fsEnableField, fsSetBlank, false);
+            return new cStateResult("FK11914", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_Complication1(string reproductiveCare)
         {
             if (reproductiveCare.Length == 0 || reproductiveCare == "0")
             {
-                return new cStateResult("FK11915", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK11915", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK11915", NotForIntFacility, fsEnableField, fsSetBlank, false);
+            return new cStateResult("FK11915", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_Complication2(string reproductiveCare)
         {
             if (reproductiveCare.Length == 0 || reproductiveCare == "0")
             {
-                return new cStateResult("FK11916", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK11916", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK11916", NotForIntFacility, fsEnableField, fsSetBlank, false);
+            return new cStateResult("FK11916", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_Complication3(string reproductiveCare)
         {
             if (reproductiveCare.Length == 0 || reproductiveCare == "0")
             {
-                return new cStateResult("FK11917", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK11917", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK11917", NotForIntFacility, fsEnableField, fsSetBlank, false);
+            return new cStateResult("FK11917", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_ReprodComments(string reproductiveCare)
         {
             if (reproductiveCare.Length == 0 || reproductiveCare == "0")
             {
-                return new cStateResult("FK11918", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK11918", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK11918", NotForIntFacility, fsEnableField, fsSetBlank, false);
+            return new cStateResult("FK11918", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         // DEATH FIELDS
@@ -223,11 +223,11 @@ namespace LORLANIX.EditsRules
             // " 07" does not match.
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "S" || dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12204", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12204", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK12204", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK12204", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -239,11 +239,11 @@ namespace LORLANIX.EditsRules
         {
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "S" || dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12205", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12205", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK12205", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK12205", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -254,11 +254,11 @@ namespace LORLANIX.EditsRules
             // and enable the field.
             if (dischargeDisposition.ValidateValue == "07" && scuNumber.ValidateValue != "99" && scuNumber.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK12203", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12203", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK12203", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK12203", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -269,15 +269,15 @@ namespace LORLANIX.EditsRules
             // disables it.
             if (dischargeDisposition.ValidateValue == "07" && mainInterventionLine.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK12202", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12202", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 if (dischargeDisposition.ValidateValue == "07" && mainInterventionLine.ValidateValue.Length == 0)
                 {
-                    return new cStateResult("FK12202", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                    return new cStateResult("FK12202", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
-                return new cStateResult("FK12202", NotForIntFacility, fsDisableField, fsSetBlank, true);
+                return new cStateResult("FK12202", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -287,63 +287,63 @@ namespace LORLANIX.EditsRules
             // "07" alone.
             if (dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12206", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12206", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK12206", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK12206", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathTwoTenPO(IFieldEdit dischargeDisposition)
         {
             if (dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12207", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12207", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK12207", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK12207", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathGreaterTenPO(IFieldEdit dischargeDisposition)
         {
             if (dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12208", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12208", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK12208", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK12208", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathAfterAdmit(IFieldEdit dischargeDisposition)
         {
             if (dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12209", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12209", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK12209", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK12209", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_TraumaDeath(IFieldEdit dischargeDisposition)
         {
             if (dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12210", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12210", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK12210", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK12210", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PregnancyDeath(IFieldEdit dischargeDisposition)
         {
             if (dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12211", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12211", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK12211", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK12211", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_OtherDeath(IFieldEdit dischargeDisposition)
         {
             if (dischargeDisposition.ValidateValue == "07")
             {
-                return new cStateResult("FK12212", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                return new cStateResult("FK12212", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK12212", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK12212", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         // LOS SECTION
@@ -351,7 +351,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_LOSDays()
         {
             // Always enabled and required, with no conditions.
-            return new cStateResult("FK12702", NotForIntFacility, fsEnableField, fsSetBlankRequired, false);
+            return new cStateResult("FK12702", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_IsComplete(IFieldEdit isValid)
@@ -361,11 +361,11 @@ namespace LORLANIX.EditsRules
             // the field is disabled for an "E" value.
             if (isValid.ValidateValue.ToUpper() == "E")
             {
-                result = new cStateResult("FK12603", NotForIntFacility, fsDisableField, fsSetBlank, false);
+                result = new cStateResult("FK12603", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             else
             {
-                result = new cStateResult("FK12603", NotForIntFacility, fsEnableField, fsSetBlank, false);
+                result = new cStateResult("FK12603", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             return result;
         }
@@ -373,13 +373,13 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_IndigenousIdentity(IModule module)
         {
             // Always disabled and blanked; the module argument is not read.
-            return new cStateResult("FK10121", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK10121", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_RacializedGroups(IModule module)
         {
             // Always disabled and blanked; the module argument is not read.
-            return new cStateResult("FK10122", NotForIntFacility, fsDisableField, fsSetBlank, true);
+            return new cStateResult("FK10122", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
     } // end of class DAD_StateMethods2013

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
                     // date.
                     if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]))
                     {
-                        Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
+                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Display];
                     }
                     break;
                 case eModuleID.VALREFENBirthInfant:
@@ -24,15 +24,15 @@ namespace LORLANIX.EditsRules
                     if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
-                        Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100905"].FieldElements[1][DisplayValueKey];
+                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Display];
                     }
                     else
                     {
                         //if discharge is not present and visit is empty, set visit using birth dates
                         if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
-                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display].Length == 0)
                         {
-                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Display];
                         }
                     }
                     break;
@@ -40,15 +40,15 @@ namespace LORLANIX.EditsRules
                     if (cCommonMethods.IsDate(Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
-                        Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100926"].FieldElements[1][DisplayValueKey];
+                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Display];
                     }
                     else
                     {
                         //if discharge is not present and visit is empty, set visit using birth date
                         if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
-                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display].Length == 0)
                         {
-                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Display];
                         }
                     }
                     break;
@@ -58,15 +58,15 @@ namespace LORLANIX.EditsRules
                     if (cCommonMethods.IsDate(Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
-                        Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100919"].FieldElements[1][DisplayValueKey];
+                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Display];
                     }
                     else
                     {
                         //if discharge is not present and visit is empty, set visit using birth date
                         if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
-                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display].Length == 0)
                         {
-                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Display];
                         }
                     }
                     break;

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
                 // addMessage false and so record a not-applicable key.
                 switch (fieldEdit.FieldStatus)
                 {
-                    case eFieldStatus.SystemRequire:
+                    case eFieldStatus.ReportDependentRequired:
                     case eFieldStatus.CIHIError:
                         break;
                     case eFieldStatus.SystemRequire:
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
                         addMessage = true;
                         // OCAN modules name the OCAN requirement in the message text; every other
                         // module type names CIHI. The message type is the same either way.
-                        if (moduleType == eModuleType.Ocan)
+                        if (moduleType == eModuleType.OCAN)
                         {
                             messageLine = fieldEdit.UserHeader + " is an OCAN required field that must be coded before submission";
                         }
@@ -54,7 +54,7 @@ namespace LORLANIX.EditsRules
                         addMessage = true;
                         messageLine = fieldEdit.UserHeader + " is a provincial required field that must be coded before submission";
                         break;
-                    case eFieldStatus.HospitalRequire:
+                    case eFieldStatus.HospitalSubmit:
                         messageType = eMessageType.Gatherable;
                         addMessage = true;
                         messageLine = fieldEdit.UserHeader + " is a hospital required field that must be coded before submission";
@@ -62,7 +62,7 @@ namespace LORLANIX.EditsRules
                     case eFieldStatus.CIHIWarn:
                         messageType = eMessageType.OptionallyGatherable;
                         addMessage = true;
-                        if (moduleType == eModuleType.Ocan)
+                        if (moduleType == eModuleType.OCAN)
                         {
                             messageLine = fieldEdit.UserHeader + " is an OCAN warning field that should be coded before submission";
                         }

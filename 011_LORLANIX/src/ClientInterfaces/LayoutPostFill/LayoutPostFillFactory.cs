@@ -55,7 +55,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 case 40: return new cLayoutPostFillQuameRix_BI();
                 case 41: return new cLayoutPostFillQuameRix_HL7();
                 case 42: return new cLayoutPostFillQuasavel_HL7();
-                // 43: cLayoutPostFillQuasavel_ZENVAFEN (its file is removed: eLookUpId.AgentsAdministeredOutsideThisHospital is declared nowhere)
+                case 43: return new cLayoutPostFillQuasavel_ZENVAFEN();
                 case 44: return new cLayoutPostFillSydaNo_HL7();
                 case 45: return new cLayoutPostFillSydavik_BI();
                 case 46: return new cLayoutPostFillSydavik_HL7();

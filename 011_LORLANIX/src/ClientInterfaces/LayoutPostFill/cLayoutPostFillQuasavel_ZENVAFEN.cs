@@ -304,7 +304,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                         // parsable date; this step, unlike staging, is not guarded by IsDate.
                         DateTime compareDate = DateTime.Parse(drugTherapyStartDate);
 
-                        foreach (MainLookUpRow mainLookUpRow in CachedLookUps.GetInstance().MainLookUpTable.FindByLookUpId((int)eLookUpId.AgentsAdministeredOutsideThisHospital))
+                        foreach (MainLookUpRow mainLookUpRow in CachedLookUps.GetInstance().MainLookUpTable.FindByLookUpId(iCurrentRecord.GetModule().GetFieldElement("FK400223").FieldDetail.LookUpID)) // the agents lookup is FK400223's own lookup
                         {
                             // Look for matching validate code and valid record ids between the DrugTherapyStartDate - To match codes (1 ..7)
                             if (mainLookUpRow.ValidateCode.ToLower() == agentOnThisHSP && mainLookUpRow.ValidFrom <= compareDate

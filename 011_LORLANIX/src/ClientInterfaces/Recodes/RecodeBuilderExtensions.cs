@@ -23,6 +23,12 @@ namespace LORLANIX.ClientInterfaces.Recodes
 		public static IRecode AddValueRecode(this IRecode recode, string functionDescription, Func<string, string> transform) =>
 			recode.AddRecode(DelegatedRecodes.Create(functionDescription, transform));
 
+        /// <summary>
+        /// A value recode that may decline: a null or cRecStatus.Failure result hands the value on unchanged (RecodeMethodsOther).
+        /// </summary>
+        public static IRecode AppendValueRecode(this IRecode recode, string functionDescription, Func<string, string> transform) =>
+            recode.AddValueRecode(functionDescription, value => transform(value) ?? value);
+
         public static IRecode AddConstantRecode(this IRecode recode, string name, string constantValue)
         {
             // The value is copied into a local, and the lambda returns that same local on every

@@ -199,7 +199,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
         /// <returns></returns>
         public static IRecode ConstantValue(this IRecode obj, string constantValue)
         {
-            return obj.AddValueRecode<RecodeConstantValue>(constantValue, c => constantValue);
+            return obj.AddConstantRecode("Constant value", constantValue);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
         /// <returns></returns>
         public static IRecode DateFormat(this IRecode recode, string format)
         {
-            return recode.AppendValueRecode("Date", format.ToUpper(), value =>
+            return recode.AppendValueRecode("Date " + format.ToUpper(), value =>
             {
                 if (!value.IsDate()) return null;
                 
@@ -245,7 +245,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 }
                 catch (Exception)
                 {
-                    return value.ParseOleDate().ToString(format);
+                    return DateTime.FromOADate(cCommonMethods.ParseDouble(value)).ToString(format);
                 }
             });
         }
@@ -258,7 +258,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
         /// <returns></returns>
         public static IRecode TimeFormat(this IRecode recode, string format)
         {
-            return recode.AppendValueRecode("Time", format.ToUpper(), value =>
+            return recode.AppendValueRecode("Time " + format.ToUpper(), value =>
             {
                 return value.IsTime() ? value.ParseDateTime().ToString(format) : "";
             });
@@ -270,7 +270,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             {
                 if (string.IsNullOrWhiteSpace(value)) return "";
 
-                if (!value.IsNumeric())
+                if (!cCommonMethods.IsDecimal(value))
                 {
                     return cRecStatus.Error;
                 }
@@ -290,7 +290,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     // throws.
                     foreach (var cultureInfo in CultureInfo.GetCultures(CultureTypes.AllCultures))
                     {
-                        if(cultureInfo.LCID == cCommonMethods.cultureInfoLCID)
+                        if(cultureInfo.LCID == CultureInfo.CurrentCulture.LCID)
                         {
                             foundCulture = cultureInfo;
                             break;
@@ -371,7 +371,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             {
                 // Null tells the caller the value was not handled, so non-numeric input passes
                 // through unchanged.
-                if (!value.IsNumeric()) return null;
+                if (!cCommonMethods.IsDecimal(value)) return null;
 
                 while (value.Length < length)
                 {

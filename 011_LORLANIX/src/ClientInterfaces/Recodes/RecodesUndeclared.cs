@@ -20,3 +20,28 @@ namespace LORLANIX.ClientInterfaces.Recodes
         public static IRecode RecodeDiagnosisType_VALREFEN(this IRecode recode, string occurrence) => Undeclared(recode, nameof(RecodeDiagnosisType_VALREFEN) + "(" + occurrence + ")");
     }
 }
+
+namespace LORLANIX.ClientInterfaces.Recodes
+{
+    /// <summary>
+    /// Recode classes RecodeMethodsOther builds (DateTimeRecode, HL7StreetAddress) whose bodies exist nowhere: they fail when run, naming the rule.
+    /// </summary>
+    public class RecodeDateTime : ValueRecode
+    {
+        protected override string Transform(string value) => throw new NotSupportedException("Recode rule " + Name + " is not available in this build.");
+    }
+
+    public class RecodeHL7StreetAddress : ValueRecode
+    {
+        protected override string Transform(string value) => throw new NotSupportedException("Recode rule " + Name + " is not available in this build.");
+    }
+
+    /// <summary>
+    /// The element's own value as read from the transmission at its source (RecodeMethodsOther.ElementValue); outgoing (no transmission) keeps the value.
+    /// </summary>
+    public class RecodeElementValue : ElementRecode
+    {
+        protected override string Transform(ITransmission transmission, ILayout layout, ILayoutElement element, string value) =>
+            transmission == null ? value : transmission.GetValue(element.Source);
+    }
+}
