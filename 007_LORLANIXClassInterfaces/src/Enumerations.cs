@@ -101,7 +101,9 @@ namespace LORLANIX.ClassInterfaces
         First = 620,
         Others = 621,
         All = 622,
-        Last = 623
+        Last = 623,
+        // A condition operand that compares a constant value (cFieldCondition), not an occurrence.
+        Value = 624
     }
 
     public enum eEditLibrary
@@ -402,7 +404,9 @@ namespace LORLANIX.ClassInterfaces
         ProvinceWarn = 7,
         HospitalWarn = 8,
         CIHISubmit = 9,
-        ProvinceSubmit = 10
+        ProvinceSubmit = 10,
+        HospitalSubmit = 11,
+        ReportDependentRequired = 12
     }
 
     /// <summary>
@@ -657,7 +661,18 @@ namespace LORLANIX.ClassInterfaces
         EMT_Critical = 8,
         EMT_Error = 9,
         EMT_Warning = 10,
-        SubmitUpdateCorrect = 100
+        SubmitUpdateCorrect = 100,
+        // Another product's message types: its field-status messages (cStateEditCheck, cCheckIsDateAfterSystemDate) and its
+        // edit catalog's edit types (cEngineEditCatalog).
+        FieldMessage = 200,
+        Coded = 201,
+        Gatherable = 202,
+        OptionallyGatherable = 203,
+        HardValidation = 204,
+        ErrorFatal = 205,
+        ErrorInvalid = 206,
+        WarningBypass = 207,
+        WarningOnly = 208
     }
 
     public enum eModuleAction
@@ -667,7 +682,13 @@ namespace LORLANIX.ClassInterfaces
         Load = 2,
         Active = 3,
         Verify = 4,
-        Save = 5
+        Save = 5,
+        // Occurrence actions and the search mode that ZENVAFEN's functions compare with (not record-level actions).
+        Add = 6,
+        Amend = 7,
+        Delete = 8,
+        Remove = 9,
+        ModuleSearch = 10
     }
 
     /// <summary>
@@ -1166,6 +1187,28 @@ namespace LORLANIX.ClassInterfaces
         CCRS_APS = 900423,
         CCRS_CM = 900424,
         CCRS_SignMedDoc = 900425,
+        // Another product's birth/maternal modules that VALREFEN_SetVisitDateTime switches on.
+        VALREFENBirthMother = 900430,
+        VALREFENBirthInfant = 900431,
+        VALREFENMaternalCare = 900432,
+        VALREFENSuportPerson = 900433,
+        VALREFENSuportChild = 900434,
+        // Another product's MIS sub-modules that MHRS_DefaultAssessmentDate switches on (named after their field groups).
+        FK3005 = 900435,
+        FK3006 = 900436,
+        FK3023 = 900437,
+        // Another product's abstract record screens that its edit catalog (cEngineEditCatalog) is built for.
+        RecordStart = 900440,
+        RecordDiagnostic = 900441,
+        RecordLocationCoder = 900442,
+        RecordIntervention = 900443,
+        RecordCoding = 900444,
+        RecordProcedure = 900445,
+        // Legacy applications whose IDs the edit-engine tables store (032 cGetConvertModuleID).
+        WinSAR = 200,
+        StreamerUtility = 201,
+        WinTAB = 202,
+        WinAbstractor = 401,
     }
 
     public enum eModuleOwner
@@ -1189,7 +1232,8 @@ namespace LORLANIX.ClassInterfaces
         SpeechTherapy = 23,
         ED = 24,
         ModifyIdentity = 25,
-        CJRRNACRS = 26
+        CJRRNACRS = 26,
+        Abstract = 27
     }
 
     public enum eModuleState
@@ -1279,7 +1323,35 @@ namespace LORLANIX.ClassInterfaces
         WOSCAN_TRIAGE = 2080039,
         GenericIPMaternal = 2080040,
         GenericIPSurgery = 2080041,
-        Birth = 2080042
+        Birth = 2080042,
+        // Another product's module types: cCheckIsDateAfterSystemDate's exempt date fields per type, and the report folder per
+        // module type in 031's cReportParameters.
+        Cancer = 2080043,
+        OP = 2080044,
+        OPSR = 2080045,
+        Fall = 2080046,
+        HHA = 2080047,
+        MIS = 2080048,
+        ED = 2080049,
+        DS = 2080050,
+        NPR = 2080051,
+        PCS = 2080052,
+        RACS = 2080053,
+        ABSTRACTION = 2080054,
+        AIR_QUERY = 2080055,
+        APPEAL = 2080056,
+        AUDIT = 2080057,
+        QUERY = 2080058,
+        WQ_REVIEW = 2080059,
+        INPATIENT_PHYSICIAN_QUERY = 2080060,
+        OUTPATIENT_ABSTRACTION = 2080061,
+        OUTPATIENT_AIR_QUERY = 2080062,
+        OUTPATIENT_PHYSICIAN_QUERY = 2080063,
+        EMERGENCY_ABSTRACTION = 2080064,
+        EMERGENCY_AIR_QUERY = 2080065,
+        EMERGENCY_PHYSICIAN_QUERY = 2080066,
+        RESEARCH_ANALYTICS = 2080067,
+        RECOVERY_AUDIT = 2080068
     }
 
     /// <summary>

@@ -632,6 +632,40 @@ namespace LORLANIX.ClassInterfaces {
         [StringValue("UseLocalDataForAdv")]
         UseLocalDataForAdv,
         [StringValue("pfREQUIRE_FROM_FACILITY")]
-        pfREQUIRE_FROM_FACILITY
+        pfREQUIRE_FROM_FACILITY,
+        [StringValue("HospitalIDCancerStatus")]
+        HospitalIDCancerStatus,
+        [StringValue("ReportPositionSizeEnabled")]
+        ReportPositionSizeEnabled,
+        [StringValue("AbstractReportFolder")]
+        AbstractReportFolder,
+        [StringValue("AQReportFolder")]
+        AQReportFolder,
+        [StringValue("APReportFolder")]
+        APReportFolder,
+        [StringValue("AuditReportFolder")]
+        AuditReportFolder,
+        [StringValue("QueryReportFolder")]
+        QueryReportFolder,
+        [StringValue("WRReportFolder")]
+        WRReportFolder,
+        [StringValue("WR3PhysQueryReportFolder")]
+        WR3PhysQueryReportFolder,
+        [StringValue("AbstractReportFolder_O")]
+        AbstractReportFolder_O,
+        [StringValue("AQReportFolder_O")]
+        AQReportFolder_O,
+        [StringValue("WR3PhysQueryReportFolder_O")]
+        WR3PhysQueryReportFolder_O,
+        [StringValue("AbstractReportFolder_E")]
+        AbstractReportFolder_E,
+        [StringValue("AQReportFolder_E")]
+        AQReportFolder_E,
+        [StringValue("WR3PhysQueryReportFolder_E")]
+        WR3PhysQueryReportFolder_E,
+        [StringValue("RAReportFolder")]
+        RAReportFolder,
+        [StringValue("WR3PrimaryReportFolder")]
+        WR3PrimaryReportFolder
     }
 }

@@ -337,7 +337,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no-op, as its MHRS/NACRS siblings
+    /// No-op, as its MHRS/NACRS siblings
     /// </summary>
     public class VALREFEN_DefaultResidenceCode : cFunction
     {
@@ -350,7 +350,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no-op, as CCRS_FormatWeight
+    /// No-op, as CCRS_FormatWeight
     /// </summary>
     public class VALREFEN_FormatWeight : cFunction
     {
@@ -363,7 +363,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_FormatHeight : cFunction
     {
@@ -376,7 +376,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// the MHRS sibling copies into user-code/description fields VALREFEN does not have: no-op (lead decision)
+    /// The MHRS sibling copies into user-code/description fields VALREFEN does not have: no-op (lead decision)
     /// </summary>
     public class VALREFEN_SetLookUpValues : cFunction
     {
@@ -389,7 +389,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// the MHRS/CCRS siblings switch on their own modules and assessment keys; no VALREFEN rule for the interval exists: no-op (lead decision)
+    /// The MHRS/CCRS siblings switch on their own modules and assessment keys; no VALREFEN rule for the interval exists: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_NextAssessmentDate : cFunction
     {
@@ -402,7 +402,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_DefaultLivingSetting : cFunction
     {
@@ -415,7 +415,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_ProvincePlan : cFunction
     {
@@ -428,7 +428,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_PELRARO_WSIB : cFunction
     {
@@ -441,7 +441,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_OtherProvince : cFunction
     {
@@ -454,7 +454,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_Fed_DVA : cFunction
     {
@@ -467,7 +467,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_Fed_FNIHB : cFunction
     {
@@ -480,7 +480,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_Fed_Other : cFunction
     {
@@ -493,7 +493,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_CanadaSelf : cFunction
     {
@@ -506,7 +506,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_CanadaInsure : cFunction
     {
@@ -519,7 +519,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_OtherSelf : cFunction
     {
@@ -532,7 +532,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// no sibling has this function: no-op (lead decision)
+    /// No sibling has this function: no-op (lead decision)
     /// </summary>
     public class VALREFEN_Default_RP_ProvinceDefinition : cFunction
     {
