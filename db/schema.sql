@@ -816,3 +816,30 @@ INSERT INTO regn_lookup (recordid, usercode, userdescription) VALUES (1, 'R1', '
 INSERT INTO hosp_lookup (recordid, regionid, usercode, userdescription) VALUES (1, 1, 'H1', 'Hospital one');
 INSERT INTO hosp_cdkey (recordid, cdkey, productkey) VALUES (1, '', '');
 INSERT INTO w3_stringresource VALUES (1, 5144, 'Record ID');
+
+-- Record saves (028 cModule.Save): the update-history audit, the record's validation messages (009 cMessagesSaveCommands),
+-- CPI_LastVisitDate (the patient's latest visit date into CPI_Admin), and the main lookup table the lookup cache (003) loads.
+-- without it every record save of the HL7 queue / batch import fails and is rolled back)
+create table if not exists aud_recordupdatehistory (moduleowner integer, moduletype integer, appid integer, recordid bigint, userid bigint, operationtime timestamp);
+-- the record's validation messages (009 cMessagesSaveCommands, every record save: delete by RecordID + insert per message; columns as its inserts name them)
+create table if not exists msg_messages (messageid uuid, batchkey uuid, recordid bigint, occurrencenumber integer, messagetype integer, messagekey varchar(100), messagenumber integer, messagetext varchar(2000), rulenumber varchar(50), ruletext varchar(2000));
+create table if not exists msg_messagefields (messageid uuid, batchkey uuid, recordid bigint, fieldkey varchar(50), fieldname varchar(200), fieldvalue varchar(2000));
+-- CPI_LastVisitDate(@recordID) (028 cSaveChartLastVisitDate, after every record save: "write last date in charts"): the patient's
+-- latest visit date into CPI_Admin.LastVisitDate (the column 031's volume/chart searches read as [Last Visit Date]).
+create table if not exists cpi_admin (recordid bigint not null primary key);
+alter table cpi_admin add column if not exists lastvisitdate timestamp;
+create or replace function cpi_lastvisitdate(recordid bigint) returns void language sql as $$
+    update cpi_admin set lastvisitdate = (select max(v.visitdate) from vh_record r join vh_visit v on v.recordid = r.recordid
+                                          where r.patientid = cpi_lastvisitdate.recordid)
+    where cpi_admin.recordid = cpi_lastvisitdate.recordid $$;
+-- the main lookup table the lookup cache (003) loads ("select RecordID, RegionID, HospitalID, FilterLink, UserCode, ValidateCode,
+-- UserDescription, ValidateDescription, LookUpNote, ValidFrom, ValidTo, InterfaceOut, LookUpID from LU_LookUps"); without it every
+-- lookup field whose layout names LU_LookUps fails (NullReference in CachedLookUps.Searcher), e.g. 028 cDefaultChartVHST on every new visit.
+create table if not exists lu_lookups (recordid bigint, regionid bigint, hospitalid bigint, filterlink bigint, usercode varchar(50),
+  validatecode varchar(50), userdescription varchar(200), validatedescription varchar(200), lookupnote varchar(1000),
+  validfrom timestamp, validto timestamp, interfaceout varchar(50), lookupid integer);
+-- The main lookup table's layout: modules load the lookup layouts when they open (at least one row required).
+INSERT INTO fld_lookuplayout (recordid, lookuptablename, regiontablename, hospitaltablename, recordkeycolumn, usercodecolumn,
+  userdescriptioncolumn, validatecodecolumn, validatedescriptioncolumn, lookupnotecolumn, validfromcolumn, validtocolumn, interfaceoutcolumn)
+  VALUES (1, 'LU_LookUps', 'LU_LookUps', 'LU_LookUps', 'RecordID', 'UserCode', 'UserDescription', 'ValidateCode', 'ValidateDescription',
+  'LookUpNote', 'ValidFrom', 'ValidTo', 'InterfaceOut');

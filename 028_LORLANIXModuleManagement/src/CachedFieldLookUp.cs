@@ -40,14 +40,14 @@ namespace LORLANIX.ModuleManagement.LookUp.Cached
                 return;
 
             SetValue(fieldElement, eFieldValueKey.Display, FieldLookUpLayout.UserCodeColumn, row.UserCode);
-            SetValue(fieldElement, eFieldValueKey.Original, FieldLookUpLayout.UserCodeColumn, row.UserCode);
+            SetValue(fieldElement, eFieldValueKey.Entry, FieldLookUpLayout.UserCodeColumn, row.UserCode);
             SetValue(fieldElement, eFieldValueKey.Description, FieldLookUpLayout.UserDescriptionColumn, row.UserDescription);
             if (!SetValue(fieldElement, eFieldValueKey.Validate, FieldLookUpLayout.ValidateCodeColumn, row.ValidateCode))
                 SetValue(fieldElement, eFieldValueKey.Validate, FieldLookUpLayout.UserCodeColumn, row.UserCode);
             if (!SetValue(fieldElement, eFieldValueKey.ValidDesc, FieldLookUpLayout.ValidateDescriptionColumn, row.ValidateDescription))
                 SetValue(fieldElement, eFieldValueKey.ValidDesc, FieldLookUpLayout.UserDescriptionColumn, row.UserDescription);
-            if (!SetValue(fieldElement, eFieldValueKey.System, FieldLookUpLayout.InterfaceOutColumn, row.InterfaceOut))
-                fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.Validate];
+            if (!SetValue(fieldElement, eFieldValueKey.InterfaceOut, FieldLookUpLayout.InterfaceOutColumn, row.InterfaceOut))
+                fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.Validate];
         }
 
         public DataView Find(IFieldElement fieldElement, string criteria)

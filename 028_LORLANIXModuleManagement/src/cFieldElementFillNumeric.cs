@@ -18,10 +18,10 @@ namespace LORLANIX.ModuleManagement
         {
             fieldElement[eFieldValueKey.Display] = fieldElement[eFieldValueKey.System];
             fieldElement[eFieldValueKey.Validate] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
-            // Original is zero-padded to the field size while the other keys keep the raw value;
+            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.System];
+            // Entry is zero-padded to the field size while the other keys keep the raw value;
             // for example "7" in a size-3 field becomes "007".
-            fieldElement[eFieldValueKey.Original] = ValueZeroFill(fieldElement, fieldElement[eFieldValueKey.System]);
+            fieldElement[eFieldValueKey.Entry] = ValueZeroFill(fieldElement, fieldElement[eFieldValueKey.System]);
         }
 
         private string ValueZeroFill(IFieldElement fieldElement, string value)

@@ -17,9 +17,9 @@ namespace LORLANIX.ModuleManagement
         public void Fill(IFieldElement fieldElement)
         {
             fieldElement[eFieldValueKey.Display] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.Original] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.Entry] = fieldElement[eFieldValueKey.System];
             fieldElement[eFieldValueKey.Validate] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.System];
         }
 
 

@@ -80,7 +80,7 @@ namespace LORLANIX.ModuleManagement
             if (dataRowView != null)
             {
                 CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Display, FieldLookUpLayout.UserCodeColumn);
-                CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Original, FieldLookUpLayout.UserCodeColumn);
+                CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Entry, FieldLookUpLayout.UserCodeColumn);
                 CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Description, FieldLookUpLayout.UserDescriptionColumn);
                 // When the layout has no separate validate column, the user code column is used
                 // instead, so ValidateCode is never left blank merely for lack of a column.
@@ -88,10 +88,10 @@ namespace LORLANIX.ModuleManagement
                     CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Validate, FieldLookUpLayout.UserCodeColumn);
                 if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.ValidDesc, FieldLookUpLayout.ValidateDescriptionColumn))
                     CheckColumnName(dataRowView, fieldElement, eFieldValueKey.ValidDesc, FieldLookUpLayout.UserDescriptionColumn);
-                // Without an interface-out column, Reconcile falls back to the validate code
+                // Without an interface-out column, InterfaceOut falls back to the validate code
                 // already set above, so this must run after the ValidateCode step.
-                if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.System, FieldLookUpLayout.InterfaceOutColumn))
-                    fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.Validate];
+                if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.InterfaceOut, FieldLookUpLayout.InterfaceOutColumn))
+                    fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.Validate];
             }
         }
 

@@ -66,7 +66,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // code fields
                 fieldElement[eFieldValueKey.Display] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.Original] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Entry] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
 
                 // validate code field
                 fieldElement[eFieldValueKey.Validate] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();

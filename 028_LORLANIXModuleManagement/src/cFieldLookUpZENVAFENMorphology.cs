@@ -47,7 +47,7 @@ namespace LORLANIX.ModuleManagement
                 // These read the first row of the table, not the matched rowView. The key query
                 // filters on a single RecordID, so both refer to the same row.
                 fieldElement[eFieldValueKey.Input] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.Original] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Entry] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
                 fieldElement[eFieldValueKey.Validate] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
                 fieldElement[eFieldValueKey.InterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
                 fieldElement[eFieldValueKey.Description] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();

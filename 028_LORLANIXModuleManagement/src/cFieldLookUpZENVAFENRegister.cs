@@ -44,7 +44,7 @@ namespace LORLANIX.ModuleManagement
             if (rowView != null)
             {
                 fieldElement[eFieldValueKey.Input] = rowView[FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.Original] = rowView[FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Entry] = rowView[FieldLookUpLayout.UserCodeColumn].ToString();
                 fieldElement[eFieldValueKey.Validate] = rowView[FieldLookUpLayout.ValidateCodeColumn].ToString();
                 fieldElement[eFieldValueKey.Description] = rowView[FieldLookUpLayout.UserDescriptionColumn].ToString();
                 fieldElement[eFieldValueKey.ValidDesc] = rowView[FieldLookUpLayout.ValidateDescriptionColumn].ToString();

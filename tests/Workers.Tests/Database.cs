@@ -1,3 +1,4 @@
+using System.Linq;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 using Microsoft.Data.SqlClient;
@@ -41,6 +42,29 @@ namespace Workers.Tests
                 return System.Convert.ToString(command.ExecuteScalar());
             }
         }
+
+        /// <summary>A module's field definitions for one user (FLD_Fields + FLD_UsersFields, in this order).</summary>
+        internal static void Fields(int userId, int appId, params (int id, string table, string column, int mainType, int type)[] fields)
+        {
+            Execute($"delete from fld_usersfields where userid = {userId} and appid = {appId}; " + string.Concat(fields.Select((f, i) =>
+                $"delete from fld_fields where fieldid = {f.id}; insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype) values ({f.id}, '{f.table}', '{f.column}', {f.mainType}, {f.type}); " +
+                $"insert into fld_usersfields (appid, userid, fieldid, sortorder) values ({appId}, {userId}, {f.id}, {i + 1}); ")));
+        }
+
+        /// <summary>Number fields kept on the record only (no table), added to the module's field list.</summary>
+        internal static void Fields(int userId, int appId, int[] ids) => Execute(string.Concat(ids.Select(id =>
+            $"delete from fld_fields where fieldid = {id}; insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype) values ({id}, '', '', 1, 10); " +
+            $"delete from fld_usersfields where userid = {userId} and fieldid = {id}; insert into fld_usersfields (appid, userid, fieldid, sortorder) values ({appId}, {userId}, {id}, {id}); ")));
+
+        /// <summary>The visit history module's fields (2050000) its own code and edit rules use: the chart link (the patient's
+        /// record key), user code, module, region/hospital links on VH_Record, institution and visit date on VH_Visit, the rest kept
+        /// on the record only.</summary>
+        internal static void VisitHistoryFields(int userId) => Fields(userId, 2050000, (2050001, "", "", 1, 1), (2050106, "VH_Record", "PatientID", 1, 10),
+            (2050110, "VH_Record", "UserCode", 2, 11), (2050002, "VH_Record", "AppID", 1, 10), (2050102, "", "", 1, 10),
+            (2050004, "VH_Record", "IsUserSave", 1, 10), (2050104, "VH_Record", "RegionID", 1, 10), (2050105, "VH_Record", "HospitalID", 1, 10),
+            (2050202, "VH_Visit", "InstitutionNumber", 2, 11), (2050203, "VH_Visit", "VisitDate", 3, 30), (2050005, "", "", 2, 11), (2050103, "", "", 1, 10),
+            (2050107, "", "", 2, 11), (2050109, "", "", 1, 10), (2050111, "", "", 2, 11), (2050502, "", "", 1, 10), (2050503, "", "", 1, 10), (2050506, "", "", 1, 10),
+            (2050113, "", "", 2, 11), (2050114, "", "", 2, 11), (2050115, "", "", 2, 11));
 
         internal static void Execute(string sql)
         {

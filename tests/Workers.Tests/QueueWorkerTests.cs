@@ -16,6 +16,38 @@ namespace Workers.Tests
         [Fact]
         public void Queued_A01_reaches_the_record_save_through_its_layout_and_the_unlicensed_save_is_refused_and_audited()
         {
+            string charts = Database.Scalar("select count(*) from cpi_record");
+            var worker = QueuedA01(out _);
+
+            worker.Execute();
+
+            Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
+            Assert.Equal(charts, Database.Scalar("select count(*) from cpi_record"));
+            Assert.StartsWith("A01|A01|Save operation is not valid for the User account (RecordID: 0; ModuleID: CentralPatientIndex)",
+                Database.Scalar("select hl7event || '|' || processevent || '|' || notes from hl7_audit"));
+        }
+
+        /// <summary>
+        /// The same A01 behind the licence check (the module operations a granting licence hands on): the chart layout creates
+        /// the patient index record from PID-3 and the visit layout the visit history record linked to it.
+        /// </summary>
+        [Fact]
+        public void Queued_A01_behind_the_licence_check_creates_the_chart_and_its_visit()
+        {
+            Database.Execute("delete from cpi_record where chartnumber = '12345'");
+            var worker = QueuedA01(out QueueInitializer initializer);
+            BehindTheLicence.Grant(initializer.Api);
+
+            worker.Execute();
+
+            Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
+            Assert.Equal("W1", Database.Scalar("select v.usercode from cpi_record c join vh_record v on v.patientid = c.recordid where c.chartnumber = '12345'"));
+            Assert.Equal("A01|A01|Processed [CPI]: None on DataBase(" + Database.Name + ") \nProcessed [VHIST]: None on DataBase(" + Database.Name + ") ",
+                Database.Scalar("select hl7event || '|' || processevent || '|' || notes from hl7_audit"));
+        }
+
+        private static QueueWorker QueuedA01(out QueueInitializer initializer)
+        {
             Database.Execute(
                 "delete from hl7_audit; delete from hl7_queue; delete from hl7_eventlist where eventid = 'A01'; " +
                 "insert into hl7_eventlist values (0, 0, 'A01', 'Admit', 'A01', 'None'); " +
@@ -26,28 +58,24 @@ namespace Workers.Tests
                 "insert into bat_layoutlist (recordid, hospitalid, layouttype, layoutname, moduleid, chartlayoutid, allowcreate, allowupdate) values " +
                 " (9300, 0, 11, 'ADT charts', 1, 0, 1, 1), (9301, 0, 12, 'ADT visits', 2050000, 9300, 1, 1); " +
                 "insert into bat_layout (recordid, indexkey, fieldkey, occurrence, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) values " +
-                " (9300, 'chart', 'FK1016', 1, 'PID', 1, 3, 1, 1, 1, 0); " +
-                // the modules' title fields: chart number (patient index), merge case id (visit history)
-                "delete from fld_lookuplayout where recordid = 9104; delete from fld_fields where fieldid in (1016, 2050106); delete from fld_usersfields where userid = 6; " +
-                "insert into fld_lookuplayout (recordid, lookuptablename) values (9104, ''); " +
-                "insert into fld_fields (fieldid, tablename, columnname) values (1016, 'CPI_Record', 'ChartNumber'), (2050106, 'VH_Record', 'MergeCaseID'); " +
-                "insert into fld_usersfields (appid, userid, fieldid, sortorder) values (1, 6, 1016, 1), (2050000, 6, 2050106, 1)");
+                " (9300, 'chart', 'FK1016', 1, 'PID', 1, 3, 1, 1, 1, 0), (9301, 'ward', 'FK2050110', 1, 'PV1', 1, 3, 1, 1, 1, 0); " +
+                // the lookup layout of the visit's gender / HCN province lookups (main lookup table); the modules' fields follow
+                "delete from fld_lookuplayout where recordid = 9104; insert into fld_lookuplayout (recordid, lookuptablename, regiontablename, hospitaltablename) values (9104, 'LU_LookUps', 'LU_LookUps', 'LU_LookUps')");
+            Database.Fields(6, 1, (1016, "CPI_Record", "ChartNumber", 2, 11), (1001, "", "", 1, 1), (1012, "CPI_Record", "RegionID", 1, 10),
+                (1013, "CPI_Record", "HospitalID", 1, 10), (1003, "", "", 1, 10), (1005, "", "", 2, 11), (1014, "", "", 2, 11), (1017, "", "", 2, 11),
+                (1022, "", "", 1, 10), (1027, "", "", 2, 11));
+            Database.Fields(6, 1, new[] { 1502, 1515, 1602, 1617, 1702, 1709, 1802, 1804, 1902, 1905, 2002, 2007, 2102, 2109, 2202, 2207, 2302, 2311, 2402, 2409, 2502, 2505, 1103, 1104, 1105, 1106, 1109, 1113, 1202, 1203, 1204, 1509 }); // occurrence groups and counts, patient details the visit takes over
+            Database.VisitHistoryFields(6);
+            Database.Fields(6, 2050000, new[] { 2050108, 2050302, 2050303, 2050304, 2050305, 2050306, 2050307, 2050308, 2050309, 2050310, 2050311,
+                2050204, 2050205, 2050206, 2050207, 2050208, 2050312, 2050402, 2050403, 2050404, 2050405, 2050406, 2050407, 2050408, 2050409, 2050410, 2050411, 2050412 }); // patient details from the chart, visit fields its edits read
+            Database.Execute("update fld_fields set maindatatype = 5, fielddatatype = 50, lookuplayout = 9104 where fieldid in (2050304, 2050305)"); // gender, HCN province: lookups
             Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20240105101500||ADT^A01|MSG0001|P|2.3\r" +
                              "EVN|A01|20240105101500\rPID|1||12345^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1\r");
 
-            string charts = Database.Scalar("select count(*) from cpi_record");
-
-            var initializer = new QueueInitializer(eDataSource.MSSQL, "localhost", Database.Name, Log.GetLogger());
+            initializer = new QueueInitializer(eDataSource.MSSQL, "localhost", Database.Name, Log.GetLogger());
             initializer.Initialize();
-            var worker = new QueueWorker(initializer.Api, new QueueWorkerContext(), initializer.MapFieldList, initializer.ProcessEventAndRecodeGetter,
+            return new QueueWorker(initializer.Api, new QueueWorkerContext(), initializer.MapFieldList, initializer.ProcessEventAndRecodeGetter,
                 initializer.InterchangeLayoutFactory, initializer.MappingListFactory.CreateMappings(), initializer.ClientProfile);
-
-            worker.Execute();
-
-            Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
-            Assert.Equal(charts, Database.Scalar("select count(*) from cpi_record"));
-            Assert.StartsWith("A01|A01|Save operation is not valid for the User account (RecordID: 0; ModuleID: CentralPatientIndex)",
-                Database.Scalar("select hl7event || '|' || processevent || '|' || notes from hl7_audit"));
         }
 
         /// <summary>
