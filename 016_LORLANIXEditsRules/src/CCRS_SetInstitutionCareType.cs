@@ -11,13 +11,13 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Stores the enum's integer, not its name, in ComplKeyValue at occurrence 1, whatever
+        /// Stores the enum's integer, not its name, in the Extra value at occurrence 1, whatever
         /// module type is loaded.
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
             //set the care type to InpatientManagement
-            Module.Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.CCRS).ToString();
+            Module.Fields["FK200140"].FieldElements[1][eFieldValueKey.Extra] = ((int)eModuleType.CCRS).ToString();
         }
     }
 }

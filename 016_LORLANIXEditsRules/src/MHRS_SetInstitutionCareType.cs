@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
 
 		public override void Execute(int occurrenceNumber)
 		{
-			Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.MHRS).ToString();
+			Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.Extra] = ((int)eModuleType.Birth).ToString();
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace EditsRules.Tests
     /// <summary>
     /// Test double for the 007 interfaces (a real module needs 028's cModuleFactory and a database, and 028's module
     /// classes are not buildable yet): getters, methods and indexers answer from the given values (by
-    /// member name, "Name:firstArgument" when given, or by the indexer argument's text); setters store the value under the property name, and a void method records that it ran (name -> true).
+    /// member name, "Name:firstArgument" when given, or by the indexer argument's text; "*" answers any other member of its type); setters store the value under the property name, and a void method records that it ran (name -> true).
     /// </summary>
     internal sealed class Fake<T> : RealProxy where T : class
     {
@@ -35,7 +35,7 @@ namespace EditsRules.Tests
             if (key == "Item" && call.ArgCount == 1) key = call.Args[0].ToString();
             else if (call.ArgCount > 0 && call.Args[0] != null && Values.ContainsKey(key + ":" + call.Args[0])) key = key + ":" + call.Args[0];
             object result;
-            if (!Values.TryGetValue(key, out result))
+            if (!Values.TryGetValue(key, out result) && !(Values.TryGetValue("*", out result) && method.ReturnType.IsInstanceOfType(result)))
             {
                 Type type = method.ReturnType;
                 result = type == typeof(string) ? "" : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;

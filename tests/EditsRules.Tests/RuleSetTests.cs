@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 using LORLANIX.EditsRules;
@@ -23,12 +24,21 @@ namespace EditsRules.Tests
         {
             cDataAccessFactory.Create(false, eDataSource.MSSQL, "localhost", Db);
             using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Db))
-            using (SqlCommand command = new SqlCommand("delete from msg_messagelist where messagekey = @key; " +
-                "insert into msg_messagelist (messagekey, apptype, messagetype, messagenumber, messagetext) values (@key, 'DAD', 'Error', '010805', 'Coder number is required')", connection))
             {
-                command.Parameters.AddWithValue("@key", "01 08 05");
                 connection.Open();
-                command.ExecuteNonQuery();
+                foreach (string[] row in new[] { new[] { "01 08 05", "DAD", "010805", "Coder number is required" },
+                                                 new[] { "MB04 13 16", "DAD", "041316", "Date patient left ED is required for entry code E" },
+                                                 new[] { "03 02 06", "CPI", "030206", "Postal code must have a digit in positions 2, 4 and 6" },
+                                                 new[] { "03 02 11", "CPI", "030211", "Postal code must be letter, digit, letter, digit, letter, digit" } })
+                    using (SqlCommand command = new SqlCommand("delete from msg_messagelist where messagekey = @key; " +
+                        "insert into msg_messagelist (messagekey, apptype, messagetype, messagenumber, messagetext) values (@key, @app, 'Error', @number, @text)", connection))
+                    {
+                        command.Parameters.AddWithValue("@key", row[0]);
+                        command.Parameters.AddWithValue("@app", row[1]);
+                        command.Parameters.AddWithValue("@number", row[2]);
+                        command.Parameters.AddWithValue("@text", row[3]);
+                        command.ExecuteNonQuery();
+                    }
             }
         }
 
@@ -113,6 +123,96 @@ namespace EditsRules.Tests
             IModule module = Record(eModuleID.None, 2014, "FK2070202", chartNumber, recordState: recordState, element: Fake<IFieldElement>.With(element));
             RuleSet(new DEF_RuleSetFactory(), module, "FK2070202").Validate(new cMessages(), eVerifyLevel.Full, eEditLibrary.Both, 1, true);
             Assert.Equal(expected, element["FieldEnabled"]);
+        }
+            /// <summary>The rule set's own edits or states once it has built them for its field (cRuleSet builds them lazily, on first use).</summary>
+        private static IEnumerable<object> Built(cRuleSet ruleSet, string set)
+        {
+            typeof(cRuleSet).GetMethod("Build", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ruleSet, null);
+            object rules = typeof(cRuleSet).GetField(set, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ruleSet);
+            return rules == null ? Enumerable.Empty<object>() : ((System.Collections.IEnumerable)rules).Cast<object>();
+        }
+
+        [Fact]
+        public void EachFamilyFactoryGivesAFieldThatFamilysEditsAndStates()
+        {
+            var families = new (IRuleSetFactory Factory, eModuleID Module, string Field, Type Edit, Type State)[]
+            {
+                (new DAD_RuleSetFactory(), eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber, typeof(DAD_ChartNumber_01_09_16), typeof(DAD_ChartNumber)),
+                (new SDS_RuleSetFactory(), eModuleID.CurrentSDS, "FK20020", typeof(SDS_ChartNumber_01_09_16), typeof(SDS_ChartNumber)),
+                (new NACRS_RuleSetFactory(), eModuleID.CurrentNACRS3, "FK30015", typeof(NACRS_InstitutionReportLevel_00001), typeof(NACRS_ReportingFacilityState)),
+                (new CCRS_RuleSetFactory(), eModuleID.CurrentCCRS_0A, FieldKeysCCRS.ChartNumber, typeof(CcrsEdit), typeof(CCRS_ChartNumber)),
+                (new MHRS_RuleSetFactory(), eModuleID.CurrentMHRSA, "FK300103", typeof(MHRS_CorrespondingAssessment), typeof(MHRS_ChartNumber)),
+                (new IRRS_RuleSetFactory(), eModuleID.CurrentIRRS_01, "FK700110", typeof(Irrs_LTC_Edit), typeof(IRRS_LTC_AssessmentType)),
+                (new OCAN_RuleSetFactory(), eModuleID.CurrentOCAN_Full, "FK600112", typeof(OCANEdit), typeof(OCANState)),
+                (new CJRRH_RuleSetFactory(), eModuleID.CurrentCJRRH, "FK40114", typeof(CJRRH_AuthorityIssuingHCN_A), typeof(CJRRH_HealthCardNumberState)),
+                (new CJRRK_RuleSetFactory(), eModuleID.CurrentCJRRK, "FK50001", typeof(CJRRK_RecordID_A), typeof(CJRRK_RecordIDState)),
+                (new VALREFEN_RuleSetFactory(), eModuleID.CurrentVALREFEN_Admit, FieldKeysVALREFEN.InstitutionNumber, typeof(VALREFENEdit), typeof(VALREFEN_InstitutionNumber)),
+                (new DEF_RuleSetFactory(), eModuleID.None, "FK2070405", typeof(DEF_DetailStarEndDate_Check), typeof(DEF_DetailStartDateState)),
+                (new LOC_RuleSetFactory(), eModuleID.None, "FK2060002", typeof(LOC_Check_Blank), typeof(LOC_TransactionType)),
+                (new ROI_RuleSetFactory(), eModuleID.None, "FK2080302", typeof(ROI_RequesterID_CheckBlank), typeof(ROI_RequesterID)),
+                (new ZENVAFEN_RuleSetFactory(), eModuleID.CurrentZENVAFEN_Register, "FK400020", null, typeof(ZENVAFEN_ChartNumber)),
+                (new VHST_RuleSetFactory(), eModuleID.None, "FK2050102", null, typeof(VH_VolumeNumber)),
+                (new VOL_RuleSetFactory(), eModuleID.None, "FK2040104", null, typeof(VOL_ChartNumber)),
+            };
+            foreach (var family in families)
+            {
+                cRuleSet ruleSet = RuleSet(family.Factory, Record(family.Module, 2018, family.Field, ""), family.Field);
+                List<Type> edits = Built(ruleSet, "edits").Select(e => e.GetType()).ToList();
+                List<Type> states = Built(ruleSet, "states").Select(s => s.GetType()).ToList();
+                if (family.Edit == null) Assert.Empty(edits); else Assert.Contains(family.Edit, edits);
+                Assert.Contains(family.State, states);
+            }
+        }
+
+        /// <summary>A CPI record (fiscal year 2013) whose postal code FK1509 holds one value, read as the rules read it (left, right, single characters).</summary>
+        private static IModule CpiPostalCode(string postalCode)
+        {
+            var values = new Dictionary<string, object> { ["FieldKey"] = "FK1509", ["ValidateValue"] = postalCode, ["OccurrenceNumber"] = 1,
+                                                          ["Left:1"] = postalCode.Substring(0, 1), ["Right:1"] = postalCode.Substring(postalCode.Length - 1) };
+            for (int i = 0; i < postalCode.Length; i++)
+                values["SubString:" + i] = postalCode.Substring(i, 1);
+            IField field = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdits"] = new List<IFieldEdit> { Fake<IFieldEdit>.With(values) } });
+            IModuleElement moduleElement = Fake<IModuleElement>.With(new Dictionary<string, object> {
+                ["RecordElement"] = Fake<IRecordElement>.With(new Dictionary<string, object> { ["FiscalYear"] = 2013 }) });
+            return Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = Fake<IFields>.With(new Dictionary<string, object> { ["FK1509"] = field }),
+                                                                       ["ModuleElement"] = moduleElement });
+        }
+
+        [Theory]
+        [InlineData("K1A0B1", new string[0])]
+        [InlineData("K1AOB1", new[] { "03 02 06", "03 02 11" })]
+        [InlineData("W1A0B1", new[] { "03 02 11" })]
+        public void CpiPostalCodeRulesCatchALetterOForZeroAndABannedFirstLetter(string postalCode, string[] expected)
+        {
+            cMessages messages = new cMessages();
+            new CPI_PostalCode_Edits(CpiPostalCode(postalCode)).Validate(1, messages);
+            Assert.Equal(expected, messages.Select(m => m.MessageKey).OrderBy(k => k).ToArray());
+        }
+            private static IField DadField(string value) =>
+            Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = Fake<IFieldEdit>.With(new Dictionary<string, object> {
+                ["ValidateValue"] = value, ["DisplayValue"] = value, ["SystemValue"] = value, ["OccurrenceNumber"] = 1, ["Left:1"] = value.Length > 0 ? value.Substring(0, 1) : "" }) });
+
+        [Theory]
+        [InlineData("", true)]
+        [InlineData("20150401", false)]
+        public void DadManitobaRuleWantsTheDateAnEmergencyPatientLeft(string dateLeft, bool reported)
+        {
+            // A 2015 Manitoba record (institution 6xxxx, institution type 1) entered through the emergency department (entry code E);
+            // every other field of the record is blank.
+            IField blank = DadField("");
+            blank = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = blank.FieldEdit(1), ["FieldEdits"] = new List<IFieldEdit> { blank.FieldEdit(1) } });
+            IFields fields = Fake<IFields>.With(new Dictionary<string, object> { [FieldKeysDAD.InstitutionNumber] = DadField("60001"), [FieldKeysDAD.EntryCode] = DadField("E"),
+                                                                                  [FieldKeysDAD.DatePatientLeftED] = DadField(dateLeft), ["*"] = blank });
+            IRecordElement record = Fake<IRecordElement>.With(new Dictionary<string, object> { ["FiscalYear"] = 2015, ["RecordState"] = eRecordState.Edit,
+                                                                                            [eRecordSettingKey.IgnoreEdit_04_13_01_AndOr_04_15_16.ToString()] = "1" });
+            IModule module = Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = fields, ["ModuleOwner"] = eModuleOwner.Module,
+                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = record, ["ModuleID"] = eModuleID.CurrentDAD,
+                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
+                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
+                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
+            cMessages messages = new cMessages();
+            RuleSet(new DAD_RuleSetFactory(), module, FieldKeysDAD.DatePatientLeftED).Validate(messages, eVerifyLevel.Full, eEditLibrary.System, 1, true);
+            Assert.Equal(reported, messages.Any(m => m.MessageKey == "MB04 13 16"));
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Workers.Tests
         [Fact]
         public void Queued_A01_behind_the_licence_check_creates_the_chart_and_its_visit()
         {
-            Database.Execute("delete from cpi_record where chartnumber = '12345'");
+            Database.Execute("delete from vh_record where patientid in (select recordid from cpi_record where chartnumber = '12345'); delete from cpi_record where chartnumber = '12345'");
             var worker = QueuedA01(out QueueInitializer initializer);
             BehindTheLicence.Grant(initializer.Api);
 
@@ -58,9 +58,7 @@ namespace Workers.Tests
                 "insert into bat_layoutlist (recordid, hospitalid, layouttype, layoutname, moduleid, chartlayoutid, allowcreate, allowupdate) values " +
                 " (9300, 0, 11, 'ADT charts', 1, 0, 1, 1), (9301, 0, 12, 'ADT visits', 2050000, 9300, 1, 1); " +
                 "insert into bat_layout (recordid, indexkey, fieldkey, occurrence, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) values " +
-                " (9300, 'chart', 'FK1016', 1, 'PID', 1, 3, 1, 1, 1, 0), (9301, 'ward', 'FK2050110', 1, 'PV1', 1, 3, 1, 1, 1, 0); " +
-                // the lookup layout of the visit's gender / HCN province lookups (main lookup table); the modules' fields follow
-                "delete from fld_lookuplayout where recordid = 9104; insert into fld_lookuplayout (recordid, lookuptablename, regiontablename, hospitaltablename) values (9104, 'LU_LookUps', 'LU_LookUps', 'LU_LookUps')");
+                " (9300, 'chart', 'FK1016', 1, 'PID', 1, 3, 1, 1, 1, 0), (9301, 'ward', 'FK2050110', 1, 'PV1', 1, 3, 1, 1, 1, 0)");
             Database.Fields(6, 1, (1016, "CPI_Record", "ChartNumber", 2, 11), (1001, "", "", 1, 1), (1012, "CPI_Record", "RegionID", 1, 10),
                 (1013, "CPI_Record", "HospitalID", 1, 10), (1003, "", "", 1, 10), (1005, "", "", 2, 11), (1014, "", "", 2, 11), (1017, "", "", 2, 11),
                 (1022, "", "", 1, 10), (1027, "", "", 2, 11));
@@ -68,7 +66,7 @@ namespace Workers.Tests
             Database.VisitHistoryFields(6);
             Database.Fields(6, 2050000, new[] { 2050108, 2050302, 2050303, 2050304, 2050305, 2050306, 2050307, 2050308, 2050309, 2050310, 2050311,
                 2050204, 2050205, 2050206, 2050207, 2050208, 2050312, 2050402, 2050403, 2050404, 2050405, 2050406, 2050407, 2050408, 2050409, 2050410, 2050411, 2050412 }); // patient details from the chart, visit fields its edits read
-            Database.Execute("update fld_fields set maindatatype = 5, fielddatatype = 50, lookuplayout = 9104 where fieldid in (2050304, 2050305)"); // gender, HCN province: lookups
+            Database.Execute("update fld_fields set maindatatype = 5, fielddatatype = 50, lookuplayout = 1 where fieldid in (2050304, 2050305)"); // gender, HCN province: lookups in the schema's main lookup layout (layouts are read once per process)
             Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20240105101500||ADT^A01|MSG0001|P|2.3\r" +
                              "EVN|A01|20240105101500\rPID|1||12345^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1\r");
 
