@@ -666,6 +666,60 @@ namespace LORLANIX.ClassInterfaces {
         [StringValue("RAReportFolder")]
         RAReportFolder,
         [StringValue("WR3PrimaryReportFolder")]
-        WR3PrimaryReportFolder
+        WR3PrimaryReportFolder,
+        [StringValue("ReportFunctions")]
+        ReportFunctions,
+        [StringValue("ClinicalObjectsMaintenance")]
+        ClinicalObjectsMaintenance,
+        [StringValue("Abstract_IsMultiAbstracting")]
+        Abstract_IsMultiAbstracting,
+        [StringValue("Abstract_NumberOfRecords")]
+        Abstract_NumberOfRecords,
+        [StringValue("AllowFileCorrection")]
+        AllowFileCorrection,
+        [StringValue("AutoCategorization")]
+        AutoCategorization,
+        [StringValue("DataEnforcement")]
+        DataEnforcement,
+        [StringValue("EditRecord")]
+        EditRecord,
+        [StringValue("EnableAutoSave")]
+        EnableAutoSave,
+        [StringValue("DatasetModeOnRecordFillOverride")]
+        DatasetModeOnRecordFillOverride,
+        [StringValue("AutoMatchOutOfFacility")]
+        AutoMatchOutOfFacility,
+        [StringValue("B63_WinRecs_Parameter_upgrade")]
+        B63_WinRecs_Parameter_upgrade,
+        [StringValue("CodeFinderDADVisitNumXMLFrom")]
+        CodeFinderDADVisitNumXMLFrom,
+        [StringValue("CodeFinderDADVisitNumYearMonth")]
+        CodeFinderDADVisitNumYearMonth,
+        [StringValue("ConvertSlashesToHyphens")]
+        ConvertSlashesToHyphens,
+        [StringValue("ErroneousData")]
+        ErroneousData,
+        [StringValue("Org_id")]
+        Org_id,
+        [StringValue("INTERVENTIONSMULTIOCCURRENCETIMESHEETS")]
+        INTERVENTIONSMULTIOCCURRENCETIMESHEETS,
+        [StringValue("UseInterventionDateAndTime")]
+        UseInterventionDateAndTime,
+        [StringValue("DataEntryType")]
+        DataEntryType,
+        [StringValue("FLAG_UserEmail")]
+        FLAG_UserEmail,
+        [StringValue("ForceDefaultService")]
+        ForceDefaultService,
+        [StringValue("PSMeditechImportStatus")]
+        PSMeditechImportStatus,
+        [StringValue("RecordPanelRecordSortOrder")]
+        RecordPanelRecordSortOrder,
+        [StringValue("ShowFindButton")]
+        ShowFindButton,
+        [StringValue("ShowLiteRecords")]
+        ShowLiteRecords,
+        [StringValue("Show_CACS_ON_Permission")]
+        Show_CACS_ON_Permission
     }
 }

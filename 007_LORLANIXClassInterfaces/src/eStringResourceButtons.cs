@@ -13,6 +13,8 @@ namespace LORLANIX.ClassInterfaces {
         OK = 10006,
         AddReport = 10007,
         SaveChanges = 10008,
-        FieldName = 10009
+        FieldName = 10009,
+        ButtonSqlAccountCtrl = 10010
+
     }
 }

@@ -47,5 +47,7 @@ namespace LORLANIX.ClassInterfaces {
         ZENVAFENRegistion = 136,
         AssessmentLink = 137,
         FieldDefinition = 138,
+        SetViewPermission = 139
+
     }
 }

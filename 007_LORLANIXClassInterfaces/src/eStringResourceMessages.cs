@@ -129,4 +129,14 @@ public enum eStringResourceMessages
     NoReportEmailList = 15120,
     NoReportPrinter = 15121,
     MergeHL7InsufficientInfo = 15200,
+    // Another version's messages that 031's record actions show.
+    AUTOCODE_SUCCESS = 15201,
+    CanNotReSetFileCreate = 15202,
+    CanNotSetFileCorrect = 15203,
+    RecordPendingDeletion = 15204,
+    RecordNoDeletePending = 15205,
+    RecordNotFound = 15206,
+    ECE_ENHHNCEDCLIENTERROR = 15207,
+    TargetChartMergeInvalid = 15208
+
 }
