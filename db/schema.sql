@@ -843,3 +843,6 @@ INSERT INTO fld_lookuplayout (recordid, lookuptablename, regiontablename, hospit
   userdescriptioncolumn, validatecodecolumn, validatedescriptioncolumn, lookupnotecolumn, validfromcolumn, validtocolumn, interfaceoutcolumn)
   VALUES (1, 'LU_LookUps', 'LU_LookUps', 'LU_LookUps', 'RecordID', 'UserCode', 'UserDescription', 'ValidateCode', 'ValidateDescription',
   'LookUpNote', 'ValidFrom', 'ValidTo', 'InterfaceOut');
+
+-- The record search (009 cRecordSearcher) filters every base search table by its delete flag (IsDelete).
+ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS isdelete integer NOT NULL DEFAULT 0;

@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
             InitializeComponent();
 
             CoreController = null;
-            ModuleType = eModuleType.Undetermined;
+            ModuleType = eModuleType.None;
             Module = null;
 
             // Name editing and saving stay disabled until a record is created or selected.
@@ -153,40 +153,40 @@ namespace LORLANIX.WinRecs
         {
             switch(moduleType)
             {
-                case eModuleType.Region:
-                    return eModuleID.Region;
-                case eModuleType.Hospital:
-                    return eModuleID.Hospital;
-                case eModuleType.Site:
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
+                case eModuleType.SDS:
+                    return eModuleID.CurrentSDS;
+                case eModuleType.NACRS:
                     // A Site maps to the first variant the user may save, checked in the order
                     // Trauma, ALS, Stroke, STEMI. If none is allowed, control falls through to
                     // Undetermined.
-                    if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteTrauma][eOperation.Save] == eOperationAccess.Yes)
+                    if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Save] == eOperationAccess.Yes)
                     {
-                        return eModuleID.SiteTrauma;
+                        return eModuleID.CurrentNACRS3;
                     }
-                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteALS][eOperation.Save] == eOperationAccess.Yes)
+                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Save] == eOperationAccess.Yes)
                     {
-                        return eModuleID.SiteALS;
+                        return eModuleID.CurrentNACRS1;
                     }
-                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteStroke][eOperation.Save] == eOperationAccess.Yes)
+                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Save] == eOperationAccess.Yes)
                     {
-                        return eModuleID.SiteStroke;
+                        return eModuleID.CurrentNACRS2;
                     }
-                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteSTEMI][eOperation.Save] == eOperationAccess.Yes)
+                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Save] == eOperationAccess.Yes)
                     {
-                        return eModuleID.SiteSTEMI;
+                        return eModuleID.CurrentNACRS0;
                     }
                     break;
-                case eModuleType.User:
-                    return eModuleID.User;
-                case eModuleType.Provider:
-                    return eModuleID.Provider;
+                case eModuleType.CJRRH:
+                    return eModuleID.CurrentCJRRH;
+                case eModuleType.CJRRK:
+                    return eModuleID.CurrentCJRRK;
             }
 
             // Reached for types without a case here, including Agency, and for a Site the user
             // cannot save.
-            return eModuleID.Undetermined;
+            return eModuleID.None;
         }
 
         /// <summary>
@@ -202,17 +202,17 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.Region:
+                case eModuleType.DAD:
                     return Module.Fields["FK19996"].FieldElements[1][eFieldValueKey.System];
-                case eModuleType.Hospital:
+                case eModuleType.SDS:
                     return Module.Fields["FK29996"].FieldElements[1][eFieldValueKey.System];
-                case eModuleType.Site:
+                case eModuleType.NACRS:
                     return Module.Fields["FK39996"].FieldElements[1][eFieldValueKey.System];
-                case eModuleType.User:
+                case eModuleType.CJRRH:
                     return Module.Fields["FK49996"].FieldElements[1][eFieldValueKey.System];
-                case eModuleType.Provider:
+                case eModuleType.CJRRK:
                     return Module.Fields["FK59996"].FieldElements[1][eFieldValueKey.System];
-                case eModuleType.Agency:
+                case eModuleType.ZENVAFEN:
                     return Module.Fields["FK409996"].FieldElements[1][eFieldValueKey.System];
                 default:
                     return "";
@@ -232,29 +232,29 @@ namespace LORLANIX.WinRecs
 
             if (string.IsNullOrWhiteSpace(txtProfileName.Text))
             {
-                cShowMessageWindow.Execute(eMessageType.Missing, "This record cannot be saved because the profile name is system required and has not been entered");
+                cShowMessageWindow.Execute(eMessageType.Warning, "This record cannot be saved because the profile name is system required and has not been entered");
                 
                 return false;
             }
 
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.Region:
+                case eModuleType.DAD:
                     Module.Fields["FK19996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
-                case eModuleType.Hospital:
+                case eModuleType.SDS:
                     Module.Fields["FK29996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
-                case eModuleType.Site:
+                case eModuleType.NACRS:
                     Module.Fields["FK39996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
-                case eModuleType.User:
+                case eModuleType.CJRRH:
                     Module.Fields["FK49996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
-                case eModuleType.Provider:
+                case eModuleType.CJRRK:
                     Module.Fields["FK59996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
-                case eModuleType.Agency:
+                case eModuleType.ZENVAFEN:
                     Module.Fields["FK409996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
             }

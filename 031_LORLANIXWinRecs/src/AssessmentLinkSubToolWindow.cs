@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
             FontStyle fontStyle = FontStyle.Regular;
 
             if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                eProfileElement.PLINKS_FORMSETTINGS_FONTS_BOLD)))
+                eProfileElement.BoldGrid)))
             {
                 fontStyle = FontStyle.Bold;
             }
@@ -108,10 +108,10 @@ namespace LORLANIX.WinRecs
 
             // The grid has already been cleared and hidden here, so with no link key or no open
             // record the panel stays empty and hidden.
-            if (dataSet == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.psNone) return;
+            if (dataSet == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
             SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                eProfileElement.PLINKS_FORMSETTINGS_FONTS_SIZE)));
+                eProfileElement.FontSize)));
             // Set before the grid is filled so that height changes raised while rows are added and
             // resized do not trigger ChangeRowHeight again; cleared at the end of BuildGridH.
             changingRowHeight = true;
@@ -166,15 +166,15 @@ namespace LORLANIX.WinRecs
             AddColumnH("ModuleID", "Module ID", 0, 0, 0);
 
             // 5307  Visit Date
-            AddColumnH("VisitTime", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.COMMON_VISIT].ToString(), 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["assessLinkTool_ColWVD_"
+            AddColumnH("VisitTime", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VisitTime].ToString(), 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["assessLinkTool_ColWVD_"
                 + Module.ModuleElement.ModuleID.ToString()], 100));
 
             // 5332  Type
-            AddColumnH("AssessType", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.COMMON_ASSESS_TYPE].ToString(), 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["assessLinkTool_ColWAT_"
+            AddColumnH("AssessType", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Type].ToString(), 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["assessLinkTool_ColWAT_"
                + Module.ModuleElement.ModuleID.ToString()], 50));
 
             // 5337  Description
-            AddColumnH("AssessDesc", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.COMMON_ASSESS_DESC].ToString(), 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["assessLinkTool_ColWAD_"
+            AddColumnH("AssessDesc", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Description].ToString(), 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["assessLinkTool_ColWAD_"
                + Module.ModuleElement.ModuleID.ToString()], 50));
 
             gridControl.Columns[0].Visible = false;
@@ -253,7 +253,7 @@ namespace LORLANIX.WinRecs
 
         private eModuleID CheckModuleID(eModuleID moduleID)
         {
-            bool flag = CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Modify];
+            bool flag = CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Edit];
             return moduleID;
         }
 
@@ -478,7 +478,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command(ICoreController coreController, long linkID)
         {
-            string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PREFERENCES_RECORDS_FORMATS_DATES));
+            string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             StringBuilder sB = new StringBuilder();
             // dateFormat is placed directly into the SQL text, so it must be a valid argument for

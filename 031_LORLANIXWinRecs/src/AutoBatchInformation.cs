@@ -359,20 +359,20 @@ namespace LORLANIX.WinRecs
             // at a time.
             if (string.IsNullOrWhiteSpace(FrequencyTime))
             {
-                cShowMessageWindow.Execute(eMessageType.Show, "\"Schedule Time\" cannot be blank.");
+                cShowMessageWindow.Execute(eMessageType.Warning, "\"Schedule Time\" cannot be blank.");
                 return false;
             }
 
             // The text must parse as a TimeSpan; for example, "14:30" passes.
             if (!TimeSpan.TryParse(FrequencyTime, out _))
             {
-                cShowMessageWindow.Execute(eMessageType.Show, "\"Schedule Time\" must be a valid time.");
+                cShowMessageWindow.Execute(eMessageType.Warning, "\"Schedule Time\" must be a valid time.");
                 return false;
             }
 
             if (FrequencySchedule == FrequencyScheduleType.None)
             {
-                cShowMessageWindow.Execute(eMessageType.Show, "\"Frequency Schedule\" cannot be blank.");
+                cShowMessageWindow.Execute(eMessageType.Warning, "\"Frequency Schedule\" cannot be blank.");
                 return false;
             }
 
@@ -380,13 +380,13 @@ namespace LORLANIX.WinRecs
             // A daily schedule needs neither.
             if (FrequencySchedule == FrequencyScheduleType.Weekly && FrequencyDayOfWeek == FrequencyDayOfWeekType.None)
             {
-                cShowMessageWindow.Execute(eMessageType.Show, "\"Day of Week\" cannot be blank when \"Frequency Schedule\" is set to Weekly.");
+                cShowMessageWindow.Execute(eMessageType.Warning, "\"Day of Week\" cannot be blank when \"Frequency Schedule\" is set to Weekly.");
                 return false;
             }
 
             if (FrequencySchedule == FrequencyScheduleType.Monthly && FrequencyDayOfMonth == FrequencyDayOfMonthType.None)
             {
-                cShowMessageWindow.Execute(eMessageType.Show, "\"Day of Month\" cannot be blank when \"Frequency Schedule\" is set to Monthly.");
+                cShowMessageWindow.Execute(eMessageType.Warning, "\"Day of Month\" cannot be blank when \"Frequency Schedule\" is set to Monthly.");
                 return false;
             }
 

@@ -105,9 +105,9 @@ namespace LORLANIX.WinRecs
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.NA) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordListGrid_BaseFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // Height changes raised while the grid is being set up are ignored.
             changingRowHeight = true;
@@ -120,13 +120,13 @@ namespace LORLANIX.WinRecs
           // Each module type reads its diagnoses from a different field group number.
           switch (Module.ModuleElement.ModuleType)
           {
-               case eModuleType.Encounter:
+               case eModuleType.DAD:
                   fieldGroup = 18001;
                 break;
-               case eModuleType.Worker:
+               case eModuleType.SDS:
                   fieldGroup = 28051;
                 break;
-               case eModuleType.Patient:
+               case eModuleType.NACRS:
                   fieldGroup = 38001;
                 break;
            }
@@ -153,7 +153,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields at access level 3 get a column. Other fields are left out entirely, not
             // just hidden.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Access_Level_3)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
                 return;
 
             Column column = new Column(field.FieldDetail.FieldKey);

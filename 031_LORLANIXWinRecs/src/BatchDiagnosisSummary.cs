@@ -114,9 +114,9 @@ namespace LORLANIX.WinRecs
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.NA) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordListGrid_BaseFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             changingRowHeight = true;
 
@@ -134,13 +134,13 @@ namespace LORLANIX.WinRecs
             // group number.
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.WorkerSelectEncounter:
+                case eModuleID.CurrentSDS:
                     FieldGroup = Module.Fields.GetFieldGroup((long)Module.Fields["FK21102"].FieldDetail.GroupID);
                     break;
-                case eModuleID.PatientSelectEncounter:
-                case eModuleID.PatientSelectEncounter_PatientCOTreatment:
-                case eModuleID.PatientSelectEncounter_PatientNonCOTreatment:
-                case eModuleID.PatientSelectEncounter_PatientNoTreatment:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     FieldGroup = Module.Fields.GetFieldGroup((long)Module.Fields["FK30704"].FieldDetail.GroupID);
                     break;
 

@@ -104,7 +104,7 @@ namespace LORLANIX.WinRecs
 			this.mibStoreOptimizedData.Build(this.MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Check));
 			this.mibPurgeOptimizedAfter.Build(this.MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.ComboSystem, eMaintenanceComboDisplay.UserDescription, 30, "LU_Maintenance", "PurgeOptimize", ""));
 			this.mibPurgeOptimizedAfter.Visible = false;
-			this.mibStoreOptimizedData.InputText = this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DisableBatchOptimizedForm);
+			this.mibStoreOptimizedData.InputText = this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.StoreOptimizeData);
 			// Syncs the purge label and combo with the stored-data checkbox, since no handler is
 			// attached yet.
 			this.MaintenanceInputValueChanged_EventHandler(this.mibStoreOptimizedData.InputText);
@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
 
 				if (cCommonMethods.DateDiffCompare(this.mibDateTo.InputText, startOfFiscalYear) > 0 || cCommonMethods.DateDiffCompare(this.mibDateTo.InputText, endOfFiscalYear) < 0)
 				{
-					cShowMessageWindow.Execute(eMessageType.Error, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.DateToFiscalPeriod2]);
+					cShowMessageWindow.Execute(eMessageType.Error, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupBadDate]);
 					return false;
 				}
 			}
@@ -183,7 +183,7 @@ namespace LORLANIX.WinRecs
 		/// </summary>
 		private void CheckLockDownDate(MaintenanceInputBox mibDate)
 		{
-			string lockDownDate = this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AbstractLockDownDate);
+			string lockDownDate = this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LockDownDate);
 
 			if (!cCommonMethods.IsDate(lockDownDate))
 			{
@@ -232,7 +232,7 @@ namespace LORLANIX.WinRecs
 				|| !cCommonMethods.IsDate(this.mibDateFrom.InputText)
 				|| !cCommonMethods.IsDate(this.mibDateTo.InputText))
 			{
-				cShowMessageWindow.Execute(eMessageType.Error, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RerunInstitution]);
+				cShowMessageWindow.Execute(eMessageType.Error, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupMissingFields]);
 				return false;
 			}
 
@@ -256,7 +256,7 @@ namespace LORLANIX.WinRecs
 			this.mibDateFrom.InputText = "";
 			this.mibDateTo.InputText = "";
 			this.mibOnlyValid.InputText = "0";
-			this.mibStoreOptimizedData.InputText = this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DisableBatchOptimizedForm);
+			this.mibStoreOptimizedData.InputText = this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.StoreOptimizeData);
 			this.mibPurgeOptimizedAfter.Text = "";
 			this.mibFlagForCorrection.InputText = "0";
 			this.mibDateFrom.Select();
@@ -360,7 +360,7 @@ namespace LORLANIX.WinRecs
 				return;
 			}
 
-			IModule module = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.Utilities, eModuleID.WinRecs);
+			IModule module = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.Utilities, eModuleID.CurrentDAD);
 			// The module is flagged for batch verify only while the grouper runs, and the flag is
 			// reset before the module is closed.
 			module.IsBatchVerify = true;

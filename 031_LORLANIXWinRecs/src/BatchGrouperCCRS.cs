@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
                 // batch year.
                 if (cCommonMethods.DateDiffCompare(mibDateTo.InputText, startDate) > 0 || cCommonMethods.DateDiffCompare(mibDateTo.InputText, endDate) < 0)
                 {
-                    cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidRangE]);
+                    cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupBadDate]);
                     return false;
                 }
             }
@@ -156,7 +156,7 @@ namespace LORLANIX.WinRecs
 
         private void CheckLockDownDate(MaintenanceInputBox mibDate)
         {
-            string attribute = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.VALREFENInstitutionLockDate);
+            string attribute = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LockDownDate);
             // With no valid lock-down date in the profile, the dates are left as typed.
             if (!cCommonMethods.IsDate(attribute))
                 return;
@@ -210,7 +210,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidFile]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupMissingFields]);
                 return false;
             }
 
@@ -248,7 +248,7 @@ namespace LORLANIX.WinRecs
         #region Batch Settings
         private void FillBatchSettings()
         {
-            settings[eBatchGrouperSetting.ModuleID] = ((int)eModuleID.BatchGrouper).ToString();
+            settings[eBatchGrouperSetting.ModuleID] = ((int)eModuleID.CurrentCCRS_0A).ToString();
             settings[eBatchGrouperSetting.InstitutionSystem] = mibInstitutionNumber.InputText;
             settings[eBatchGrouperSetting.InstitutionDisplay] = mibInstitutionNumber.DisplayText;
             settings[eBatchGrouperSetting.BatchYear] = mibBatchYear.InputText;
@@ -311,7 +311,7 @@ namespace LORLANIX.WinRecs
             
             if (!CheckFileSettings()) return;
 
-            IModule _ClassModule = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.System, eModuleID.BatchGrouper);
+            IModule _ClassModule = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentCCRS_0A);
             // The module is flagged for batch verification while the batch runs. The flag is
             // cleared and the module closed once Execute returns.
             _ClassModule.IsBatchVerify = true;

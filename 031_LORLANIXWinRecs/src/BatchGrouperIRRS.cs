@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
             if (cCommonMethods.DateDiffCompare(mibDateTo.InputText, startDate) > 0 
                 || cCommonMethods.DateDiffCompare(mibDateTo.InputText, endDate) < 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.Message15013]);
+                cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupBadDate]);
                 return false;
             }
             return true;
@@ -233,7 +233,7 @@ namespace LORLANIX.WinRecs
             if ((cCommonMethods.ParseLong(mibInstitutionNumber.InputText) <= 0) ||
                 !cCommonMethods.IsDate(mibDateFrom.InputText) || !cCommonMethods.IsDate(mibDateTo.InputText))
             {
-                cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.Message15014]);
+                cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupMissingFields]);
                 return false;
             }
 

@@ -172,7 +172,7 @@ public class BatchGrouperMHRS : MaintenanceWorkAreaUserControl,IMaintenanceWorkA
 			// to March 31 of the next year. For batch year 2016 that is 2016/04/01 to 2017/03/31.
 			if (cCommonMethods.DateDiffCompare(mibDateTo.InputText, yearStart) > 0 || cCommonMethods.DateDiffCompare(mibDateTo.InputText, yearEnd) < 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.StrBatchAM15013]);
+				cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupBadDate]);
 				return false;
 			}
 		}
@@ -187,7 +187,7 @@ public class BatchGrouperMHRS : MaintenanceWorkAreaUserControl,IMaintenanceWorkA
 	/// </summary>
 	private void CheckLockDownDate(MaintenanceInputBox mibDate)
 	{
-		string lockDate = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LockDateForRecords);
+		string lockDate = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LockDownDate);
 
 		if (cCommonMethods.IsDate(lockDate) == false) { return; }
 
@@ -233,7 +233,7 @@ public class BatchGrouperMHRS : MaintenanceWorkAreaUserControl,IMaintenanceWorkA
 		// The institution must parse to a number above zero, and both dates must be valid.
 		if (cCommonMethods.ParseLong(mibInstitutionNumber.InputText) <= 0 || cCommonMethods.IsDate(mibDateFrom.InputText) == false || cCommonMethods.IsDate(mibDateTo.InputText) == false)
 		{
-			cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.StrBatchAM15014]);
+			cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupMissingFields]);
 			return false;
 		}
 
@@ -330,7 +330,7 @@ public class BatchGrouperMHRS : MaintenanceWorkAreaUserControl,IMaintenanceWorkA
 		}
 
 		// IsBatchVerify is set for the duration of the run and reset before the module is closed.
-		IModule grouperModule = MaintenanceElements.CoreController.GetModule(eModuleOwner.FileCreateBatch, eModuleID.BatchGrouper);
+		IModule grouperModule = MaintenanceElements.CoreController.GetModule(eModuleOwner.FileCreateBatch, eModuleID.CurrentMHRSA);
 		grouperModule.IsBatchVerify = true;
 		FillBatchSettings();
 

@@ -138,7 +138,7 @@ namespace LORLANIX.WinRecs
 			// First check that from and to dates are in the correct order
 			if (cCommonMethods.DateDiffCompare(this.mibDateFrom.InputText, this.mibDateTo.InputText) == -1)
 			{
-				cShowMessageWindow.Execute(eMessageType.Exclamation, "The batch Date From is after the batch Date To");
+				cShowMessageWindow.Execute(eMessageType.Warning, "The batch Date From is after the batch Date To");
 				return false;
 			}
 			return true;
@@ -159,7 +159,7 @@ namespace LORLANIX.WinRecs
 			if (cCommonMethods.DateDiffCompare(this.mibDateTo.InputText, thisFiscalYearStart) > 0 ||
 				cCommonMethods.DateDiffCompare(this.mibDateTo.InputText, thisFiscalYearEnd) < 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.Exclamation, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.DateToIsNotInFiscalYear]);
+				cShowMessageWindow.Execute(eMessageType.Warning, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupBadDate]);
 				return false;
 			}
             return true;
@@ -200,7 +200,7 @@ namespace LORLANIX.WinRecs
 			// Only years of 2014 or later pass, since 2013 itself is rejected.
 			if (cCommonMethods.ParseInteger(batchYear) <= 2013) // batch grouper does not work from before batch interchange system was set up
 			{
-				cShowMessageWindow.Execute(eMessageType.Exclamation, "The Batch Grouper is not available for abstracts coded prior to 2013");
+				cShowMessageWindow.Execute(eMessageType.Warning, "The Batch Grouper is not available for abstracts coded prior to 2013");
 				return false;
 			}
 			return true;
@@ -210,7 +210,7 @@ namespace LORLANIX.WinRecs
 		{
 			if (cCommonMethods.ParseLong(this.mibInstitutionNumber.InputText) <= 0 || !cCommonMethods.IsDate(this.mibDateFrom.InputText) || !cCommonMethods.IsDate(this.mibDateTo.InputText))
 			{
-				cShowMessageWindow.Execute(eMessageType.Exclamation, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.IncompleteSettings]);
+				cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupMissingFields]);
 				return false;
 			}
 			return true;
@@ -317,21 +317,21 @@ namespace LORLANIX.WinRecs
 		/// </summary>
 		private eModuleID GetModuleID()
 		{
-			if (this.CheckModuleAccess(eModuleID.CCP_Abstract))
-				return eModuleID.CCP_Abstract;
-			else if (this.CheckModuleAccess(eModuleID.CCP_Admin))
-				return eModuleID.CCP_Admin;
-			else if (this.CheckModuleAccess(eModuleID.CCP_Client))
-				return eModuleID.CCP_Client;
-			else if (this.CheckModuleAccess(eModuleID.CCP_Worksheet))
-				return eModuleID.CCP_Worksheet;
+			if (this.CheckModuleAccess(eModuleID.CurrentNACRS3))
+				return eModuleID.CurrentNACRS3;
+			else if (this.CheckModuleAccess(eModuleID.CurrentNACRS1))
+				return eModuleID.CurrentNACRS1;
+			else if (this.CheckModuleAccess(eModuleID.CurrentNACRS2))
+				return eModuleID.CurrentNACRS2;
+			else if (this.CheckModuleAccess(eModuleID.CurrentNACRS0))
+				return eModuleID.CurrentNACRS0;
 			else
 				return 0;
 		}
 
 		private bool CheckModuleAccess(eModuleID moduleID)
 		{
-			return this.MaintenanceElements.CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Update] == eOperationAccess.Yes;
+			return this.MaintenanceElements.CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Edit] == eOperationAccess.Yes;
 		}
 
 		public override bool ExecuteAction(eMaintenanceAction maintenanceAction)

@@ -158,7 +158,7 @@ namespace LORLANIX.WinRecs
 			if (cCommonMethods.DateDiffCompare(mibDateTo.InputText, beginDate) > 0 ||
 				cCommonMethods.DateDiffCompare(mibDateTo.InputText, endDate) < 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.NotAfiscalDateRange]);
+				cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupBadDate]);
 				return false;
 			}
 			return true;
@@ -167,7 +167,7 @@ namespace LORLANIX.WinRecs
 		private void CheckLockDownDate(MaintenanceInputBox mibDate)
 		{
 			string strLockDate;
-			strLockDate = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LockDate);
+			strLockDate = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LockDownDate);
 
 			// If the profile has no lock date, both date boxes are accepted as entered.
 			if (!cCommonMethods.IsDate(strLockDate))
@@ -219,7 +219,7 @@ namespace LORLANIX.WinRecs
 				cCommonMethods.IsDate(mibDateFrom.InputText) == false ||
 				cCommonMethods.IsDate(mibDateTo.InputText) == false)
 			{
-				cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ValuesAreMissing]);
+				cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupMissingFields]);
 				return false;
 			}
 			return true;
@@ -286,7 +286,7 @@ namespace LORLANIX.WinRecs
 				return;
 			}
 
-			IModule module = MaintenanceElements.CoreController.GetModule(eModuleOwner.DRARITEC, eModuleID.WinRecs);
+			IModule module = MaintenanceElements.CoreController.GetModule(eModuleOwner.DRARITEC, eModuleID.CurrentSDS);
 			// IsBatchVerify stays set for the whole grouper run and is cleared before the module
 			// is closed.
 			module.IsBatchVerify = true;

@@ -79,7 +79,7 @@ namespace LORLANIX.WinRecs
 			gridControl.DataRows.Clear();
 			gridControl.Columns.Clear();
 			// An unavailable record leaves the grid empty.
-			if( eRecordState.NotAvailable == Module.ModuleElement.RecordElement.RecordState )
+			if( eRecordState.Idle == Module.ModuleElement.RecordElement.RecordState )
 			  return;
 			SetFontSize (cCommonMethods.ParseInteger (Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.FontSize)));
 			
@@ -96,14 +96,14 @@ namespace LORLANIX.WinRecs
 			
 			switch (Module.ModuleElement.ModuleType)
 			{
-				case eModuleType.Macro:
+				case eModuleType.DAD:
 					
 					BuildCMG();
 					
 					break;
 				
-				case eModuleType.Analysis:
-				case eModuleType.Counter:
+				case eModuleType.NACRS:
+				case eModuleType.SDS:
 					
 					BuildCACS();
 					
@@ -126,7 +126,7 @@ namespace LORLANIX.WinRecs
 		void AddColumn(IField field)
 		{
 			// Check Managment Level here. Exit if not HID.
-			if( eAccessLevel.Hidden != field.FieldDetail.AccessLevel )
+			if( eAccessLevel.None != field.FieldDetail.AccessLevel )
 			    return;
 
 			Xceed.Grid.Column c = new Xceed.Grid.Column(field.FieldDetail.FieldKey);
@@ -215,7 +215,7 @@ namespace LORLANIX.WinRecs
 			// sets the row count below.
 			switch (Module.ModuleElement.ModuleType)
 			{
-				case eModuleType.Analysis:
+				case eModuleType.NACRS:
 					
 					fieldGroup = 28051;
 					foreach (IField f in Module.Fields.GetFieldGroup(fieldGroup))
@@ -226,7 +226,7 @@ namespace LORLANIX.WinRecs
 					
 					break;
 					
-				case eModuleType.Counter:
+				case eModuleType.SDS:
 					
 					fieldGroup =38001;
 					foreach (IField f in Module.Fields.GetFieldGroup(fieldGroup))

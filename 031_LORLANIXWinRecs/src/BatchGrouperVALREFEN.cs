@@ -213,7 +213,7 @@ namespace LORLANIX.WinRecs
 			   cCommonMethods.DateDiffCompare(this.mibDateTo.InputText, yearEnd) < 0))
 			{
 				//wrong date to
-				cShowMessageWindow.Execute(eMessageType.Warning, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MedicalData_52]);
+				cShowMessageWindow.Execute(eMessageType.Warning, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupBadDate]);
 
 				return false;
 			}
@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
 		private void CheckLockDownDate(MaintenanceInputBox mibDate)
 		{
 			// Check profile LockDownIndicator
-			string lockDownIndicator = this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EncoderLockDownDate);
+			string lockDownIndicator = this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LockDownDate);
 			// If the profile holds no valid lock-down date, no date is adjusted.
 			if (!cCommonMethods.IsDate(lockDownIndicator))
 			{
@@ -292,7 +292,7 @@ namespace LORLANIX.WinRecs
 				!cCommonMethods.IsDate(this.mibDateTo.InputText))
 			{
 				//file settings are empty
-				cShowMessageWindow.Execute(eMessageType.Warning, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MedicalData_53]);
+				cShowMessageWindow.Execute(eMessageType.Warning, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.BatchGroupMissingFields]);
 
 				return false;
 			}
@@ -557,7 +557,7 @@ namespace LORLANIX.WinRecs
 		{
 			//
 			// Update form MaintenaceLabel
-			this.MaintenanceElements.MaintenanceWorkType.UpdateLabel(this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Processing_1] + value.ToString() + this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Of_1] + this.BatchRecordCount.ToString());
+			this.MaintenanceElements.MaintenanceWorkType.UpdateLabel(this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Processing] + value.ToString() + this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Of_1] + this.BatchRecordCount.ToString());
 
 			//
 			// Upate the progess bar

@@ -87,9 +87,9 @@ namespace LORLANIX.WinRecs
 		{
 			switch (Module.ModuleElement.ModuleType)
 			{
-				case eModuleType.Macro:    return "FK11309";
-				case eModuleType.Analysis: return "FK21309";
-				case eModuleType.Counter:  return "FK30806";
+				case eModuleType.DAD:    return "FK11309";
+				case eModuleType.NACRS: return "FK21309";
+				case eModuleType.SDS:  return "FK30806";
 				default:
 						return "";
 			}
@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
 			gridControl.DataRows.Clear();
 			gridControl.Columns.Clear();
 
-			if( eRecordState.NotAvailable == Module.ModuleElement.RecordElement.RecordState )
+			if( eRecordState.Idle == Module.ModuleElement.RecordElement.RecordState )
 			  return;
 			
 			SetFontSize (cCommonMethods.ParseInteger (Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.FontSize)));

@@ -308,7 +308,7 @@ namespace LORLANIX.WinRecs
             }
             // The current folder is kept unless the institution has a reciprocal billing folder
             // set.
-            string reciprocalfolder = institution.InstitutionElements[eProfileElement.ReciprocalBillingFolder];
+            string reciprocalfolder = institution.InstitutionElements[eProfileElement.RBillingDirectory];
             if (!string.IsNullOrEmpty(reciprocalfolder))
             {
 
@@ -374,41 +374,41 @@ namespace LORLANIX.WinRecs
                 //batch file exort layout can be used to the process all type of records for ACRS and NCBB
                 //CIHI need to be done at the same level, so only needs to check the SMDB and NACRS updating priviledge
 
-                case eModuleID.Abstract:
-                case eModuleID.OCAbstract:
-                    layout.ModuleId = eModuleID.Abstract;
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
+                    layout.ModuleId = eModuleID.CurrentDAD;
                     var valueDate = layout.LayoutElements["FK10402"]?.GetValue(transmission);//FK10402 = Transmission Date
 
                     var hospField = layout.LayoutElements["FK10013"];
                     var instField = layout.LayoutElements["FK10014"];
-                    if (!(valueDate != null && cCommonMethods.IsDate(valueDate)) && CheckModuleAccess(hospField, instField, eModuleID.OCAbstract))
+                    if (!(valueDate != null && cCommonMethods.IsDate(valueDate)) && CheckModuleAccess(hospField, instField, eModuleID.CurrentCCR))
                     {
-                        layout.ModuleId = eModuleID.OCAbstract;
+                        layout.ModuleId = eModuleID.CurrentCCR;
                     }
                     break;
 
 
-                case eModuleID.NacrsHospVisit:
-                case eModuleID.NacrsInstVisit:
-                case eModuleID.NacrsNoshow:
-                case eModuleID.NacrsLabVisit:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     var hospField2 = layout.LayoutElements["FK30013"];
                     var instField2 = layout.LayoutElements["FK30015"];
-                    if (CheckModuleAccess(hospField2, instField2, eModuleID.NacrsHospVisit))
+                    if (CheckModuleAccess(hospField2, instField2, eModuleID.CurrentNACRS3))
                     {
-                        layout.ModuleId = eModuleID.NacrsHospVisit;
+                        layout.ModuleId = eModuleID.CurrentNACRS3;
                     }
-                    else if (CheckModuleAccess(hospField2, instField2, eModuleID.NacrsNoshow))
+                    else if (CheckModuleAccess(hospField2, instField2, eModuleID.CurrentNACRS2))
                     {
-                        layout.ModuleId = eModuleID.NacrsNoshow;
+                        layout.ModuleId = eModuleID.CurrentNACRS2;
                     }
-                    else if (CheckModuleAccess(hospField2, instField2, eModuleID.NacrsInstVisit))
+                    else if (CheckModuleAccess(hospField2, instField2, eModuleID.CurrentNACRS1))
                     {
-                        layout.ModuleId = eModuleID.NacrsInstVisit;
+                        layout.ModuleId = eModuleID.CurrentNACRS1;
                     }
-                    else if (CheckModuleAccess(hospField2, instField2, eModuleID.NacrsLabVisit))
+                    else if (CheckModuleAccess(hospField2, instField2, eModuleID.CurrentNACRS0))
                     {
-                        layout.ModuleId = eModuleID.NacrsLabVisit;
+                        layout.ModuleId = eModuleID.CurrentNACRS0;
                     }
                     break;
 
@@ -420,7 +420,7 @@ namespace LORLANIX.WinRecs
         private bool CheckModuleAccess(ILayoutElement hosp, ILayoutElement inst, eModuleID moduleID)
         {
             // The result depends only on the user's update right for moduleID.
-            return coreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Update] == eOperationAccess.Yes;
+            return coreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Edit] == eOperationAccess.Yes;
         }
 
         private void SetUpInputBox(MaintenanceInputBox inputBox, IField field)

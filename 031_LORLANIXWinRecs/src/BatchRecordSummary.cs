@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
 
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FIELD_WINVIEW_DEFAULT_FONT_SIZE)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
             // This is held true for the whole build so that height events raised while rows are
             // added and resized do not trigger a resize.
             changingRowHeight = true;
@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
         {
             gridControl.Columns.Clear();
             AddColumn("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.L_FIELD_STATUS_CODE], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[this.Name + "_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
-            AddColumn("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.L_FIELD_STATUS_DESCRIPTION], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[this.Name + "_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumn("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[this.Name + "_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
             // This overrides the ButtonFace set in AddColumn. Each cell is painted ButtonFace
             // again in AddRow, so this color shows only outside the cells.
             gridControl.Columns[0].BackColor = SystemColors.ControlDark;
@@ -154,7 +154,7 @@ namespace LORLANIX.WinRecs
         {
             gridControl.DataRows.Clear();
             // With no record, the grid keeps its two columns but has no rows.
-            if (Module.ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.NO_RECORD) return;
+            if (Module.ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.Idle) return;
 
 
             List<string> headers = GetColumnHeaders();
@@ -195,8 +195,8 @@ namespace LORLANIX.WinRecs
             {
                 // Acute and chart abstract records share these headers. Their values come from
                 // different field keys in GetColumnValues, which must follow this same order.
-                case eModuleID.ACUTE_RECORD_380:
-                case eModuleID.CHART_ABSTRACT:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     headers.Add("Reporting Prov/Institution Number");
                     headers.Add("Chart Number");
                     headers.Add("Encounter Number");
@@ -213,7 +213,7 @@ namespace LORLANIX.WinRecs
                     headers.Add("Institution From");
                     headers.Add("Institution To");                    
                     break;
-                case eModuleID.AMB_RECORD:
+                case eModuleID.CurrentNACRS3:
                     headers.Add("Institution Number");
                     headers.Add("Chart Number");
                     headers.Add("Ambulatory Registration Number");
@@ -240,7 +240,7 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleID)
             {                
-                case eModuleID.ACUTE_RECORD_380:
+                case eModuleID.CurrentDAD:
                     values.Add(GetData(Module,"FK10014"));
                     values.Add(GetData(Module,"FK10020"));
                     values.Add(GetData(Module,"FK10507"));
@@ -257,7 +257,7 @@ namespace LORLANIX.WinRecs
                     values.Add(GetData(Module,"FK10304"));
                     values.Add(GetData(Module,"FK10404"));
                     break;
-                case eModuleID.AMB_RECORD:
+                case eModuleID.CurrentNACRS3:
                     values.Add(GetData(Module, "FK30015"));
                     values.Add(GetData(Module, "FK30022"));
                     values.Add(GetData(Module, "FK30403"));
@@ -274,7 +274,7 @@ namespace LORLANIX.WinRecs
                     values.Add(GetData(Module, "FK30213"));
                     values.Add(GetData(Module, "FK30303"));
                     break;
-                case eModuleID.CHART_ABSTRACT:
+                case eModuleID.CurrentCCR:
                     values.Add(GetData(Module,"FK20014"));
                     values.Add(GetData(Module,"FK20020"));
                     values.Add(GetData(Module,"FK20507"));

@@ -110,15 +110,15 @@ namespace LORLANIX.WinRecs
         {
             switch (this.Module.ModuleElement.ModuleType)
             {
-                case eModuleType.FSREC:
+                case eModuleType.DAD:
                     Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "2431";
                     break;
 
-                case eModuleType.HIPREC:
+                case eModuleType.SDS:
                     Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "16591";
                     break;
 
-                case eModuleType.KNEEREC:
+                case eModuleType.NACRS:
                     Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "4561";
                     break;
                 default:
@@ -133,15 +133,15 @@ namespace LORLANIX.WinRecs
         {
             switch (this.Module.ModuleElement.ModuleType)
             {
-                case eModuleType.FSREC:
+                case eModuleType.DAD:
                     Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "2432";
                     break;
 
-                case eModuleType.HIPREC:
+                case eModuleType.SDS:
                     Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "16592";
                     break;
 
-                case eModuleType.KNEEREC:
+                case eModuleType.NACRS:
                     Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "4562";
                     break;
                 default:
@@ -154,15 +154,15 @@ namespace LORLANIX.WinRecs
         {
             switch (this.Module.ModuleElement.ModuleType)
             {
-                case eModuleType.FSREC:
+                case eModuleType.DAD:
                     Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "";
                     break;
 
-                case eModuleType.HIPREC:
+                case eModuleType.SDS:
                     Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "";
                     break;
 
-                case eModuleType.KNEEREC:
+                case eModuleType.NACRS:
                     Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "";
                     break;
                 default:

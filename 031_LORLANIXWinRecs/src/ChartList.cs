@@ -89,9 +89,9 @@ namespace LORLANIX.WinRecs
 
             //  Need to show this here, because changing patients temporarily changes the chart
             //  numbers before we switch to the new patient.
-            if (Module.ModuleElement.ModuleType == eModuleType.PatientRegistration)
+            if (Module.ModuleElement.ModuleType == eModuleType.CPI)
             {
-                cShowMessageWindow.Execute(eMessageType.Critical, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.DuplicateChartNumber]);
+                cShowMessageWindow.Execute(eMessageType.Critical, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartDuplicated]);
             }
         }
 
@@ -111,9 +111,9 @@ namespace LORLANIX.WinRecs
 
             //  Need to show this here, because changing patients temporarily changes the chart
             //  numbers before we switch to the new patient.
-            if (Module.ModuleElement.ModuleType == eModuleType.PatientRegistration)
+            if (Module.ModuleElement.ModuleType == eModuleType.CPI)
             {
-                cShowMessageWindow.Execute(eMessageType.ViewInformation, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.DuplicateHealthCareNumber]);
+                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.HealthNumberDuplicated]);
             }
         }
 
@@ -133,9 +133,9 @@ namespace LORLANIX.WinRecs
 
             //  Need to show this here, because changing patients temporarily changes the chart
             //  numbers before we switch to the new patient.
-            if (Module.ModuleElement.ModuleType == eModuleType.PatientRegistration)
+            if (Module.ModuleElement.ModuleType == eModuleType.CPI)
             {
-                cShowMessageWindow.Execute(eMessageType.ViewInformation, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.DuplicatePatientName]);
+                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.PatientNameDuplicated]);
             }
         }
 
@@ -181,35 +181,35 @@ namespace LORLANIX.WinRecs
         private void SetUpParentNodes()
         {
             // Duplicates Records
-            nodeDuplicate = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AppDup], 0);
+            nodeDuplicate = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PotentialDuplicates], 0);
             nodeDuplicate.Key = "K1";
             nodeDuplicate.Tag = 0;
             nodeDuplicate.Visible = false;
             stvChartList.Items.Add(nodeDuplicate);
 
             //  Chart duplicates
-            nodeDupChart = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AppChart], 1);
+            nodeDupChart = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DuplicateChartNumber], 1);
             nodeDupChart.Key = "KC";
             nodeDupChart.Tag = 0;
             nodeDupChart.Visible = false;
             nodeDuplicate.Items.Add(nodeDupChart);
 
             // HealthCare Number Duplicates
-            nodeDupHCN = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AppHealthCareNum], 2);
+            nodeDupHCN = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DuplicateHCNNumber], 2);
             nodeDupHCN.Key = "KH";
             nodeDupHCN.Tag = 0;
             nodeDupHCN.Visible = false;
             nodeDuplicate.Items.Add(nodeDupHCN);
 
             //  Names
-            nodeDupName = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AppName], 3);
+            nodeDupName = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DuplicateName], 3);
             nodeDupName.Key = "KN";
             nodeDupName.Tag = 0;
             nodeDupName.Visible = false;
             nodeDuplicate.Items.Add(nodeDupName);
 
             //  Chart Links or Ancestry
-            nodeAncestry = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AppLinks], 5);
+            nodeAncestry = new Xceed.SmartUI.Controls.TreeView.Node(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ChartAncestry], 5);
             nodeAncestry.Key = "K0";
             nodeAncestry.Tag = 0;
             nodeAncestry.Visible = false;

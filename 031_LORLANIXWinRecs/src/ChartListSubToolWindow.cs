@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.WinRecs

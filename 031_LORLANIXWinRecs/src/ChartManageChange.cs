@@ -75,49 +75,49 @@ namespace LORLANIX.WinRecs
             if (!ChartManage.HasValidSourceChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartChangeInvalidSourceChart]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeNoSource]);
                 return;
             }
             if (!ChartManage.HasValidTargetChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartChangeInvalidTargetChart]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeHasTarget]);
                 return;
             }
             if (!ChartManage.HasUserAccess())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ManagementRestricted]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageNoUserAccess]);
                 return;
             }
             if (ChartManage.HasMergeSourceChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartChangeSourceChartMerged]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeHasMerge]);
                 return;
             }
             if (ChartManage.HasLockSourceChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartIsLocked]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeHasLocked]);
                     return;
             }
             // The hospital link check is given the signed-in user from the core controller.
             if (ChartManage.HasInvalidVisitHospitalLink(MaintenanceElements.CoreController.CoreControlDetail.User))
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartChangeInvalidVisitHospital]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeInvalidHospital]);
                 return;
             }
             if (ChartManage.HasVisitDuplicates())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartChangeVisitsDuplicated]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeDuplicateEntry]);
                 return;
             }
             if (ChartManage.HasVisitFileCreate())
                 if (cShowMessageWindow.Execute(eMessageType.Question,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartChangeConfirmCreatingBatchAttachmentFiles])
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeReviewRecordConfirm])
                     == eMessageResponse.Yes)
                 {
                     return;
@@ -125,18 +125,18 @@ namespace LORLANIX.WinRecs
             // The change runs only on Yes. Execute's bool result picks the completed or failed
             // message, and any other answer leaves both charts as they were.
             if (cShowMessageWindow.Execute(eMessageType.Question,
-                MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ConfirmChangeChartNumber])
+                MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeConfirm])
                 == eMessageResponse.Yes)
             {
                 if (ChartManage.Execute())
                 {
                     cShowMessageWindow.Execute(eMessageType.Information,
-                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartChangeOperationCompleted]);
+                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeSuccess]);
                 }
                 else
                 {
                     cShowMessageWindow.Execute(eMessageType.Error,
-                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartChangeOperationFailed]);
+                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChangeFail]);
                 }
             }
 		}

@@ -76,68 +76,68 @@ namespace LORLANIX.WinRecs
             if (!ChartManage.HasValidSourceChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidSourceChart]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeNoSource]);
                 return;
             }
             if (!ChartManage.HasValidTargetChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidTargetChart]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeNoTarget]);
                 return;
             }
             if (!ChartManage.HasUserAccess())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ManagementRestricted]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageNoUserAccess]);
                 return;
             }
             // Merging a chart into itself is refused before any merge or lock state is looked at.
             if (ChartManage.HasSameChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SourceChartTargetChartSame]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeSameCharts]);
                 return;
             }
             if (ChartManage.HasMergeSourceChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SourceChartMerged]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeSourceMerged]);
                 return;
             }
             if (ChartManage.HasMergeTargetChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.TargetChartMerged]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeTargetMerged]);
                 return;
             }
             if (ChartManage.HasLockSourceChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SourceChartLocked]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeSourceLocked]);
                 return;
             }
             if (ChartManage.HasLockTargetChart())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.TargetChartLocked]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeTargetLocked]);
                 return;
             }
             // The hospital link check is given the signed-in user from the core controller.
             if (ChartManage.HasInvalidVisitHospitalLink(MaintenanceElements.CoreController.CoreControlDetail.User))
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidVisitHospital]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeInvalidHospital]);
                 return;
             }            
             if (ChartManage.HasVisitDuplicates())
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.VisitsDuplicated]);
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeDuplicateEntry]);
                 return;
             }
             if (ChartManage.HasVisitFileCreate())
                 if (cShowMessageWindow.Execute(eMessageType.Question,
-                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ConfirmCreatingBatchAttachmentFiles])
+                    MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeReviewRecordsConfirm])
                     == eMessageResponse.Yes)
                 {
                     return;
@@ -145,18 +145,18 @@ namespace LORLANIX.WinRecs
             // The merge runs only on Yes. Execute's bool result picks the completed or failed
             // message, and any other answer leaves both charts as they were.
             if (cShowMessageWindow.Execute(eMessageType.Question,
-                MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ConfirmMergeCharts])
+                MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeConfirm])
                 == eMessageResponse.Yes)
             {
                 if (ChartManage.Execute())
                 {
                     cShowMessageWindow.Execute(eMessageType.Information,
-                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.OperationCompleted]);
+                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeSuccess]);
                 }
                 else
                 {
                     cShowMessageWindow.Execute(eMessageType.Error,
-                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.OperationFailed]);
+                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MergeFail]);
                 }
             }
 		}

@@ -67,76 +67,76 @@ namespace LORLANIX.WinRecs
         {
             if (!ChartManage.HasValidSourceChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidSourceChart]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateNoSource]);
                 return;
             }
             if (!ChartManage.HasValidTargetChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidTargetChart]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateNoTarget]);
                 return;
             }
             if (!ChartManage.HasUserAccess())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidRelocateAccess]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageNoUserAccess]);
                 return;
             }
             if (ChartManage.HasSameChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidRelocateSameChart]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateSameCharts]);
                 return;
             }
             if (ChartManage.HasMergeSourceChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SourceChartMergeInvalid]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateHasMerge]);
                 return;
             }
             if (ChartManage.HasMergeTargetChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.TargetChartMergeInvalid]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.TargetChartMergeInvalid]);
                 return;
             }
             if (ChartManage.HasLockSourceChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SourceChartLockedInvalid]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateSourceLocked]);
                 return;
 
             }
             if (ChartManage.HasLockTargetChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.TargetChartLockedInvalid]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateTargetLocked]);
                 return;
             }
             if (!ChartManage.HasSourceVisits())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidRelocateNoVisit]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateNoVisits]);
                 return;
             }
             // The hospital link check is the only one that is given the current user.
             if (ChartManage.HasInvalidVisitHospitalLink(MaintenanceElements.CoreController.CoreControlDetail.User))
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.VisitHospitalLinkInvalid]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateInvalidHospital]);
                 return;
             }
             if (ChartManage.HasVisitDuplicates())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.VisitDuplicatesFound]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateDuplicateEntry]);
                 return;
             }
             // Answering Yes to this question stops the relocation. Only No goes on to the final
             // confirmation.
             if (ChartManage.HasVisitFileCreate())
             {
-                if (cShowMessageWindow.Execute(eMessageType.Question_NoYes, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.VisitFileCreateExists]) == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateReviewRecordConfirm]) == eMessageResponse.Yes)
                     return;
             }
             // Only a Yes here calls ChartManage.Execute. Its result picks the success or failure
             // message.
-            if (cShowMessageWindow.Execute(eMessageType.Question_NoYes, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageRelocateVisitQuestion]) == eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateConfirm]) == eMessageResponse.Yes)
             {
                 if (ChartManage.Execute())
-                    cShowMessageWindow.Execute(eMessageType.OK_Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageRelocateVisitSuccess]);
+                    cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateSuccess]);
                 else
-                    cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageRelocateVisitFailure]);
+                    cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RelocateFail]);
             }
         }
 

@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
             // throws on an empty string.
             if (unMergeList.AuditID.Length == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidMergeNoSelected]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UnMergeNoMergeChart]);
                 return;
             }
             // This screen never calls SetTargetChart, so every check below runs with the source
@@ -74,37 +74,37 @@ namespace LORLANIX.WinRecs
             ChartManage.SetMergeAudit(new Guid(unMergeList.AuditID));
             if (!ChartManage.HasValidSourceChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidUnMergeSourceChart]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UnMergeNoSource]);
                 return;
             }
             if (!ChartManage.HasValidTargetChart())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidUnMergeTargetChart]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UnMergeNoTarget]);
                 return;
             }
             if (!ChartManage.HasUserAccess())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidRelocateAccess]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageNoUserAccess]);
                 return;
             }
             if (ChartManage.HasInvalidUnMergeUndo())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidUnMergeUndo]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UnMergeAlreadyProcess]);
                 return;
             }
             // A failed file check reports the InvalidUnMergeAudit message.
             if (ChartManage.HasInvalidUnMergeFile())
             {
-                cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidUnMergeAudit]);
+                cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UnMergeHasFileCreate]);
                 return;
             }
             // Only a Yes calls ChartManage.Execute, whose progress events drive the progress bar.
-            if (cShowMessageWindow.Execute(eMessageType.Question_NoYes, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageUnMergeQuestion]) == eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UnMergeConfirm]) == eMessageResponse.Yes)
             {
                 if (ChartManage.Execute())
-                    cShowMessageWindow.Execute(eMessageType.OK_Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageUnMergeSuccess]);
+                    cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UnMergeSuccess]);
                 else
-                    cShowMessageWindow.Execute(eMessageType.OK_Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ChartManageUnMergeFailure]);
+                    cShowMessageWindow.Execute(eMessageType.Warning, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UnMergeFail]);
             }
         }
 

@@ -146,7 +146,7 @@ namespace LORLANIX.WinRecs
             }
 
             var _FontStyle = FontStyle.Regular;
-            if (LORLANIX.Common.cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, LORLANIX.ClassInterfaces.eProfileElement.DiagnosisIdBold)))
+            if (LORLANIX.Common.cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, LORLANIX.ClassInterfaces.eProfileElement.BoldGrid)))
             {
                 _FontStyle = FontStyle.Bold;
             }
@@ -181,7 +181,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            SetFontSize(LORLANIX.Common.cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, LORLANIX.ClassInterfaces.eProfileElement.DiagnosisIdFontSize)));
+            SetFontSize(LORLANIX.Common.cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, LORLANIX.ClassInterfaces.eProfileElement.FontSize)));
 
             // Stays true for the whole build, because adding rows and applying the saved height
             // would otherwise trigger HeightChanged on each row.
@@ -214,9 +214,9 @@ namespace LORLANIX.WinRecs
         private void SetUpColumnsH()
         {
             AddColumnH("VID", "Volume ID", 0, 0, 0);
-            AddColumnH("Hospital Link", CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceLabels.HospitalLinkId], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ActiveSubTool_ColWH_Hospital"], 100));
+            AddColumnH("Hospital Link", CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceLabels.HospitalLink], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ActiveSubTool_ColWH_Hospital"], 100));
             AddColumnH("Transaction Type", CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceLabels.TransactionType], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ActiveSubTool_ColWH_TransactionType"], 100));
-            AddColumnH("Location", CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceLabels.CurrentActivityLocation], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ActiveSubTool_ColWH_Location"], 100));
+            AddColumnH("Location", CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceLabels.TransactionLocation], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ActiveSubTool_ColWH_Location"], 100));
             AddColumnH("Date From", CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceLabels.DateFrom], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ActiveSubTool_ColWH_DateFrom"], 100));
             AddColumnH("Date To", CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceLabels.DateTo], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ActiveSubTool_ColWH_DateTo"], 100));
 
@@ -461,52 +461,52 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleType)
             {
-                case LORLANIX.ClassInterfaces.eModuleType.Patient:
+                case LORLANIX.ClassInterfaces.eModuleType.CPI:
                     _PatientIDFieldKey = "FK1001";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PrenatalOB:
+                case LORLANIX.ClassInterfaces.eModuleType.VOL:
                     _PatientIDFieldKey = "FK2040104";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PrenatalGYN:
+                case LORLANIX.ClassInterfaces.eModuleType.DEF:
                     _PatientIDFieldKey = "FK2070202";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PrenatalNOB:
+                case LORLANIX.ClassInterfaces.eModuleType.ROI:
                     _PatientIDFieldKey = "FK2080202";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PrenatalART:
+                case LORLANIX.ClassInterfaces.eModuleType.VHIST:
                     _PatientIDFieldKey = "FK2050106";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.DRCEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.DAD:
                     _PatientIDFieldKey = "FK10020";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.RADEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.SDS:
                     _PatientIDFieldKey = "FK20020";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.RTEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.NACRS:
                     _PatientIDFieldKey = "FK30022";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.MHP:
+                case LORLANIX.ClassInterfaces.eModuleType.VALREFEN:
                     _PatientIDFieldKey = "FK100107";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.MHPayor:
+                case LORLANIX.ClassInterfaces.eModuleType.CCRS:
                     _PatientIDFieldKey = "FK200211";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.CHRPayor:
+                case LORLANIX.ClassInterfaces.eModuleType.IRRS:
                     _PatientIDFieldKey = "FK700305";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.RehabEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.MHRS:
                     _PatientIDFieldKey = "FK300103";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PASS:
+                case LORLANIX.ClassInterfaces.eModuleType.ZENVAFEN:
                     _PatientIDFieldKey = "FK400020";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.CHR:
+                case LORLANIX.ClassInterfaces.eModuleType.OCAN:
                     _PatientIDFieldKey = "FK600106";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PTEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.CJRRH:
                     _PatientIDFieldKey = "FK40121";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.OTEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.CJRRK:
                     _PatientIDFieldKey = "FK50121";
                     break;
 
@@ -539,52 +539,52 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleType)
             {
-                case LORLANIX.ClassInterfaces.eModuleType.Patient:
+                case LORLANIX.ClassInterfaces.eModuleType.CPI:
                     ChartNumberFieldKey = "FK1016";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PrenatalOB:
+                case LORLANIX.ClassInterfaces.eModuleType.VOL:
                     ChartNumberFieldKey = "FK2040104";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PrenatalGYN:
+                case LORLANIX.ClassInterfaces.eModuleType.DEF:
                     ChartNumberFieldKey = "FK2070202";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PrenatalNOB:
+                case LORLANIX.ClassInterfaces.eModuleType.ROI:
                     ChartNumberFieldKey = "FK2080202";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PrenatalART:
+                case LORLANIX.ClassInterfaces.eModuleType.VHIST:
                     ChartNumberFieldKey = "FK2050106";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.DRCEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.DAD:
                     ChartNumberFieldKey = "FK10020";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.RADEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.SDS:
                     ChartNumberFieldKey = "FK20020";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.RTEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.NACRS:
                     ChartNumberFieldKey = "FK30022";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.MHP:
+                case LORLANIX.ClassInterfaces.eModuleType.VALREFEN:
                     ChartNumberFieldKey = "FK100107";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.MHPayor:
+                case LORLANIX.ClassInterfaces.eModuleType.CCRS:
                     ChartNumberFieldKey = "FK200211";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.CHRPayor:
+                case LORLANIX.ClassInterfaces.eModuleType.IRRS:
                     ChartNumberFieldKey = "FK700305";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.RehabEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.MHRS:
                     ChartNumberFieldKey = "FK300103";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PASS:
+                case LORLANIX.ClassInterfaces.eModuleType.ZENVAFEN:
                     ChartNumberFieldKey = "FK400020";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.CHR:
+                case LORLANIX.ClassInterfaces.eModuleType.OCAN:
                     ChartNumberFieldKey = "FK600106";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.PTEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.CJRRH:
                     ChartNumberFieldKey = "FK40121";
                     break;
-                case LORLANIX.ClassInterfaces.eModuleType.OTEnc:
+                case LORLANIX.ClassInterfaces.eModuleType.CJRRK:
                     ChartNumberFieldKey = "FK50121";
                     break;
             }

@@ -137,7 +137,7 @@ public class ChartVolumeSubToolWindow : UserControl
     if (font < 8)
       font = 8;
     FontStyle fontStyle = FontStyle.Regular;
-    if (cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.VolumeSubToolLinkBold)))
+    if (cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
       fontStyle = FontStyle.Bold;
     this.gridControl.Font = new Font(this.gridControl.Font.FontFamily, (float) font, fontStyle);
   }
@@ -146,9 +146,9 @@ public class ChartVolumeSubToolWindow : UserControl
   {
     this.gridControl.DataRows.Clear();
     this.gridControl.Columns.Clear();
-    if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.NotFilled)
+    if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
       return;
-    this.SetFontSize(cCommonMethods.ParseInteger(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.VolumeSubToolBaseFontSize)));
+    this.SetFontSize(cCommonMethods.ParseInteger(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
     // Stays true for the whole build so that height events raised while rows are created do not
     // start a resize of their own.
     this.changingRowHeight = true;
@@ -174,10 +174,10 @@ public class ChartVolumeSubToolWindow : UserControl
     // The setting keys here are paired crosswise: the Type column reads the "Volume" width and the
     // Number column reads "Type". KeepSettings saves them by position, so each stored width still
     // returns to the same column.
-    this.AddColumnH("Volume Type", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ArchivedClinicalTypeOfVolume], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_Volume"], 100));
-    this.AddColumnH("Volume Number", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ArchivedClinicalVolumeNumber], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_Type"], 100));
+    this.AddColumnH("Volume Type", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VolumeType], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_Volume"], 100));
+    this.AddColumnH("Volume Number", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VolumeNumber], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_Type"], 100));
     this.AddColumnH("Current Location", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ArchivedClinicalVolumeLastLoanedTo], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_Current"], 100));
-    this.AddColumnH("Permanent Location", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ArchivedClinicalVolumeCurrentLocation], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_Permanent"], 100));
+    this.AddColumnH("Permanent Location", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CurrentLocation], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_Permanent"], 100));
     this.AddColumnH("Digital", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Digital], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_Digital"], 100));
     this.AddColumnH("Valid From", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValidFrom], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_ValidFrom"], 100));
     this.AddColumnH("Valid To", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValidTo], 20, 0, cCheckUserSizeSetting.Execute(this.Module.CoreController.CoreControlDetail.User.UserSettings["VolumeSubTool_ColWH_ValidTo"], 100));
@@ -365,7 +365,7 @@ public class ChartVolumeSubToolWindow : UserControl
     // A double-click always reports the chart volume tool's module ID, while a highlight reports
     // the hosting module's ID.
     if (this.VolumeSelected != null)
-      this.VolumeSelected(new cSelectRecord(eModuleID.ChartVolumeTool, num));
+      this.VolumeSelected(new cSelectRecord(eModuleID.Volumes, num));
   }
 
   private void OnVolumeHighLight(string selectRecord)

@@ -118,9 +118,9 @@ namespace LORLANIX.WinRecs
 				return null;
 			}
 
-			if (field.AccessLevel == eAccessLevel.Hidden ||
-				field.AccessLevel == eAccessLevel.Hidden_Ignore ||
-				field.AccessLevel == eAccessLevel.Ignore)
+			if (field.AccessLevel == eAccessLevel.None ||
+				field.AccessLevel == eAccessLevel.AltVisible ||
+				field.AccessLevel == eAccessLevel.Grouper)
 			{
 				return null;
 			}

@@ -110,8 +110,8 @@ namespace LORLANIX.WinRecs
 
 			// The Enabled value of CIHI and Provincial fields is not editable here.
 			// UpdateEnableStatus also forces it to Disabled.
-			if (Field.AccessLevel == eAccessLevel.CIHI ||
-				Field.AccessLevel == eAccessLevel.Provincial)
+			if (Field.AccessLevel == eAccessLevel.Grouper ||
+				Field.AccessLevel == eAccessLevel.Alternate)
 			{
 				mibEnabled.EnableControl(false);
 			}
@@ -322,8 +322,8 @@ namespace LORLANIX.WinRecs
 
                         // Note: The UUD will determine which is disabled to false
                         //       by checking the Control File none NULL level
-                        if (field.AccessLevel == eAccessLevel.CIHI ||
-                            field.AccessLevel == eAccessLevel.Provincial)
+                        if (field.AccessLevel == eAccessLevel.Grouper ||
+                            field.AccessLevel == eAccessLevel.Alternate)
                         {
                             field.OriginalFieldEnabled = eFieldEnabled.Disable;
                         }
@@ -344,7 +344,7 @@ namespace LORLANIX.WinRecs
 
                         // Fields at System level always end up Hidden, even when the group is
                         // being made visible.
-                        if (field.AccessLevel == eAccessLevel.System)
+                        if (field.AccessLevel == eAccessLevel.Grouper)
                         {
                             field.FieldVisible = eFieldVisible.Hidden;
                         }
@@ -568,16 +568,16 @@ namespace LORLANIX.WinRecs
 			switch (field.Field.FieldDetail.MainDataType)
 			{
 				case eMainDataType.stringType:
-					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MenuString]);
+					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.String]);
 				case eMainDataType.dateType:
-					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MenuDate]);
+					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Date]);
 				case eMainDataType.numericType:
-					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MenuNumeric]);
+					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Numeric]);
 				case eMainDataType.timeType:
-					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MenuTime]);
+					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Time]);
 				case eMainDataType.codeType:
 				{
-					return (CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MenuCode]);
+					return (CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Code]);
 				}
 				case eMainDataType.booleanType:
 					return (CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MenuBoolean]);
@@ -635,7 +635,7 @@ namespace LORLANIX.WinRecs
             cSaveControlFileAudit.Execute(Fields.UserID, ModuleID, Field, 0, CoreController.CoreControlDetail.User.UserID);
 			FillAuditView();
 			OnControlFileFieldSettingSaveAll();
-            cShowMessageWindow.Execute(eMessageType.Success, "Save Field successful");
+            cShowMessageWindow.Execute(eMessageType.Information, "Save Field successful");
 		}
 
 		private void wbtnSaveAll_Click(object sender, EventArgs e)
@@ -655,7 +655,7 @@ namespace LORLANIX.WinRecs
             cSaveControlFileAudit.Execute(Fields.UserID, ModuleID, Field, 1, CoreController.CoreControlDetail.User.UserID);
 			FillAuditView();
 			OnControlFileFieldSettingSaveAll();
-            cShowMessageWindow.Execute(eMessageType.Success, "Save All successful");
+            cShowMessageWindow.Execute(eMessageType.Information, "Save All successful");
 		}
 
 		private void Control_Resize(object o,

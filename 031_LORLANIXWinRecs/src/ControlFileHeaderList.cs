@@ -94,8 +94,8 @@ namespace LORLANIX.WinRecs
             // not match collection indexes, and neighbouring rows may not be neighbouring fields.
             if (field.GroupType == eGroupType.Top ||
                 field.AccessLevel == eAccessLevel.Visible ||
-                field.AccessLevel == eAccessLevel.Protected ||
-                field.AccessLevel == eAccessLevel.System)
+                field.AccessLevel == eAccessLevel.AltVisible ||
+                field.AccessLevel == eAccessLevel.Grouper)
             {
                 return;
             }

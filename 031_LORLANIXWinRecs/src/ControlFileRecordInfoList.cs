@@ -113,9 +113,9 @@ namespace LORLANIX.WinRecs
             // Grouped fields and fixed access levels are never listed, so they cannot be reordered
             // or removed here.
             if(field.GroupType != eGroupType.NONE ||
-                field.AccessLevel == eAccessLevel.FixedHidden ||
-                field.AccessLevel == eAccessLevel.FixedPersistentHidden ||
-                field.AccessLevel == eAccessLevel.FixedPersistent)
+                field.AccessLevel == eAccessLevel.None ||
+                field.AccessLevel == eAccessLevel.AltVisible ||
+                field.AccessLevel == eAccessLevel.Alternate)
                 { 
                 return null;
             }

@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Grouped fields and fields with Read, Security or WriteSecure access never get a row,
 			// so Supress and Reload cannot show them later.
-			if (field.GroupType != eGroupType.NONE || field.AccessLevel == eAccessLevel.Read || field.AccessLevel == eAccessLevel.Security || field.AccessLevel == eAccessLevel.WriteSecure)
+			if (field.GroupType != eGroupType.NONE || field.AccessLevel == eAccessLevel.Visible || field.AccessLevel == eAccessLevel.Grouper || field.AccessLevel == eAccessLevel.Alternate)
 			{
 				return;
 			}

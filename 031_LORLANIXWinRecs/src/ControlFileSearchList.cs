@@ -93,9 +93,9 @@ namespace LORLANIX.WinRecs
 		{
 			if (field.SearchField <= 0 ||
 				field.GroupType != eGroupType.NONE ||
-				field.AccessLevel == eAccessLevel.System ||
-				field.AccessLevel == eAccessLevel.Setup ||
-				field.AccessLevel == eAccessLevel.SecondTier)
+				field.AccessLevel == eAccessLevel.Grouper ||
+				field.AccessLevel == eAccessLevel.Alternate ||
+				field.AccessLevel == eAccessLevel.AltVisible)
 			{
 				return null;
 			}

@@ -98,8 +98,8 @@ namespace LORLANIX.WinRecs
 		{
 			// At this level we need to do filtering of what we don't allow to be added?
 
-            if ((field.GroupType != eGroupType.Data) || (field.AccessLevel == eAccessLevel.AccessDenied) ||
-                (field.AccessLevel == eAccessLevel.ColumnAccessDenied) || (field.AccessLevel == eAccessLevel.ViewAccessDenied))
+            if ((field.GroupType != eGroupType.Data) || (field.AccessLevel == eAccessLevel.None) ||
+                (field.AccessLevel == eAccessLevel.AltVisible) || (field.AccessLevel == eAccessLevel.Grouper))
             {
                 return;
             }

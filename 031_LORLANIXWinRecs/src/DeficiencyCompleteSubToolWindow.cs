@@ -60,19 +60,19 @@ namespace LORLANIX.WinRecs
 
 
 
-            cmdProviderDetail.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cDeficiencyCompleteProviderDetailCommand];
+            cmdProviderDetail.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DeficiencyProviderDetail];
             cmdProviderDetail.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             cmdProviderDetail.Click += new EventHandler(cmdProviderDetail_Click);
             cmdProviderDetail.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             cmdProviderDetail.Margins = new Margins(5, 0, 1, 0);
 
-            cmdComplete.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cDeficiencyCompleteCompleteCommand];
+            cmdComplete.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DeficiencyComplete];
             cmdComplete.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             cmdComplete.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             cmdComplete.Margins = new Margins(5, 0, 1, 0);
             cmdComplete.Click += new EventHandler(cmdComplete_Click);
 
-            cmdCompleteAll.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cDeficiencyCompleteAllCompleteCommand];
+            cmdCompleteAll.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DeficiencyCompleteAll];
             cmdCompleteAll.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             cmdCompleteAll.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             cmdCompleteAll.Margins = new Margins(5, 0, 1, 0);
@@ -153,7 +153,7 @@ namespace LORLANIX.WinRecs
             System.Drawing.FontStyle fs = System.Drawing.FontStyle.Regular;
             // The bold profile setting only changes the style. The font family is kept from the
             // current grid font.
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DeficiencyCompleteBold)) == true)
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)) == true)
             {
                 fs = System.Drawing.FontStyle.Bold;
             }
@@ -191,7 +191,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            int font = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DeficiencyCompleteFont));
+            int font = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize));
             SetFontSize(font);
 
             // Suppresses HeightChanged while rows are added and resized. ChangeRowHeight clears
@@ -223,9 +223,9 @@ namespace LORLANIX.WinRecs
             // The Occ column holds the occurrence number that links a grid row back to the field
             // elements. It is hidden, but cell_Click reads it.
             AddColumnH("Occ", "Occ ID", 0, 0, 0);
-            AddColumnH("Def. Code", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cDeficiencyCompleteDeficiencyColHeaderDefCode], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["deficiencyComplete_ColWH_Code_" + Module.ModuleElement.ModuleID.ToString()], 100));
-            AddColumnH("Detail Number", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cDeficiencyCompleteDeficiencyColHeaderDetail], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["deficiencyComplete_ColWH_Number_" + Module.ModuleElement.ModuleID.ToString()], 100));
-            AddColumnH("Status", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cDeficiencyCompleteDeficiencyColHeaderStatus], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["deficiencyComplete_ColWH_Status_" + Module.ModuleElement.ModuleID.ToString()], 100));
+            AddColumnH("Def. Code", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DeficiencyCode], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["deficiencyComplete_ColWH_Code_" + Module.ModuleElement.ModuleID.ToString()], 100));
+            AddColumnH("Detail Number", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DeficiencyDetailNumber], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["deficiencyComplete_ColWH_Number_" + Module.ModuleElement.ModuleID.ToString()], 100));
+            AddColumnH("Status", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DeficiencyDetailStatus], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["deficiencyComplete_ColWH_Status_" + Module.ModuleElement.ModuleID.ToString()], 100));
 
             this.gridControl.Columns[COL_OCC].Visible = false;
         }
@@ -424,11 +424,11 @@ namespace LORLANIX.WinRecs
         private void OnDeficiencyCompletedSelected(string selectModule, string selectRecord, bool IsAll)
         {
             // A module name that does not parse falls back to Core, which is then rejected below.
-            eModuleID module = cCommonMethods.ParseEnum<eModuleID>(selectModule, eModuleID.Core);
+            eModuleID module = cCommonMethods.ParseEnum<eModuleID>(selectModule, eModuleID.None);
             Int64 record = cCommonMethods.ParseLong(selectRecord);
 
             // No event is raised unless both the module and a nonzero record number are valid.
-            if ((module == eModuleID.Core) || (record == 0))
+            if ((module == eModuleID.None) || (record == 0))
             {
                 return;
             }

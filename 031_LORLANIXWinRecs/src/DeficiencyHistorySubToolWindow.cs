@@ -84,16 +84,16 @@ namespace LORLANIX.WinRecs {
 
 			if (Module != null) {
 				switch (Module.ModuleElement.ModuleType) {
-					case eModuleType.ModuleTypeHeader:
-					case eModuleType.ModuleTypeInfoBlock:
+					case eModuleType.CPI:
+					case eModuleType.VOL:
 						break;
-					case eModuleType.Req:
+					case eModuleType.ROI:
 						break;
-					case eModuleType.Dep:
+					case eModuleType.LOC:
 						break;
-					case eModuleType.Response:
+					case eModuleType.VHIST:
 						break;
-					case eModuleType.Staff:
+					case eModuleType.DEF:
 						try {
 							// Staff modules take the key from the second element (index 1) of
 							// field FK2070206 rather than the record key; any parse or index
@@ -143,7 +143,7 @@ namespace LORLANIX.WinRecs {
 			}
 			FontStyle fontStyle = FontStyle.Regular;
 			if (Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-				eProfileElement.FontBoldStyle).ParseBoolean()) {
+				eProfileElement.BoldGrid).ParseBoolean()) {
 				fontStyle = FontStyle.Bold;
 			}
 			this.gridControl.Font = new Font(this.gridControl.Font.FontFamily, font, fontStyle);

@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
 
       ClearGrid();   
 
-      SetFontSize(cCommonMethods.ParseInteger(CoreControlDetail.Profile.GetProfileElement(eProfileElement.ChartFontSize)));
+      SetFontSize(cCommonMethods.ParseInteger(CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize)));
 
       DataView resultsGrid = GetLookUpDataTable();
       if ((resultsGrid == null) || (resultsGrid.Count == 0))
@@ -228,25 +228,25 @@ namespace LORLANIX.WinRecs
     private void SetColumnHeaders()
     {
       grdData.Columns[0].Title =
-        CoreControlDetail.StringResource[eStringResourceLabels.eselButLoc];
+        CoreControlDetail.StringResource[eStringResourceLabels.UserCode];
      
      grdData.Columns[1].Title =
-       CoreControlDetail.StringResource[eStringResourceLabels.eselLabRoom];
+       CoreControlDetail.StringResource[eStringResourceLabels.UserDescription];
      
      grdData.Columns[2].Title =
-     CoreControlDetail.StringResource[eStringResourceLabels.eselButDep]; 
+     CoreControlDetail.StringResource[eStringResourceLabels.ValidateCode]; 
 
       grdData.Columns[3].Title =
-        CoreControlDetail.StringResource[eStringResourceLabels.eselButNr];
+        CoreControlDetail.StringResource[eStringResourceLabels.ValidateDescription];
 
       grdData.Columns[4].Title =
-        CoreControlDetail.StringResource[eStringResourceLabels.eselOtxHrPhone];
+        CoreControlDetail.StringResource[eStringResourceLabels.LookUpNote];
 
       grdData.Columns[5].Title =
-        CoreControlDetail.StringResource[eStringResourceLabels.eselOtxPhone];
+        CoreControlDetail.StringResource[eStringResourceLabels.ValidFrom];
 
       grdData.Columns[6].Title =
-        CoreControlDetail.StringResource[eStringResourceLabels.eselOtxFax];
+        CoreControlDetail.StringResource[eStringResourceLabels.ValidTo];
     }
 
     /// <summary>

@@ -151,8 +151,8 @@ namespace LORLANIX.WinRecs
             // Modules not named here keep every field that passed AddField.
             switch (ModuleID)
             {
-                case eModuleID.ICR:
-                case eModuleID.ICI:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     if (field.FieldDetail.MultipleIndex == (Int32)eIcrMultipleFieldIndex.MappingGrouper)
                     {
                         // Mapping grouper fields are never listed for ICR or ICI, whatever the
@@ -164,7 +164,7 @@ namespace LORLANIX.WinRecs
                     // is Show, and kept for any other value.
                     if ((field.FieldDetail.MultipleIndex == (Int32)eIcrMultipleFieldIndex.CMGroup) || (field.FieldDetail.MultipleIndex == (Int32)eIcrMultipleFieldIndex.CMGroup2))
                     {
-                        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.Show)
+                        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.FULL)
                         {
                             return result = false;
                         }
@@ -172,13 +172,13 @@ namespace LORLANIX.WinRecs
 
                     // DRG group fields are hidden only when both CMG_Grouper and HIG_Grouper are
                     // Show; either one alone keeps them listed.
-                    if ((field.FieldDetail.MultipleIndex == (Int32)eIcrMultipleFieldIndex.DRGGroup) && ((CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.Show) && (CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper == eCDKeyPermission.Show)))
+                    if ((field.FieldDetail.MultipleIndex == (Int32)eIcrMultipleFieldIndex.DRGGroup) && ((CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.FULL) && (CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper == eCDKeyPermission.FULL)))
                     {
                         return result = false;
                     }
 
                     break;
-                case eModuleID.OCR:
+                case eModuleID.CurrentSDS:
                     if (field.FieldDetail.MultipleIndex == (Int32)eOcrMultipleFieldIndex.APCGroupPrice)
                     {
                         return result = false;
@@ -186,17 +186,17 @@ namespace LORLANIX.WinRecs
 
                     if ((field.FieldDetail.MultipleIndex == (Int32)eOcrMultipleFieldIndex.APCGroupWeight) || (field.FieldDetail.MultipleIndex == (Int32)eOcrMultipleFieldIndex.APCGroupWeight2))
                     {
-                        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper == eCDKeyPermission.Show)
+                        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper == eCDKeyPermission.FULL)
                         {
                             return result = false;
                         }
                     }
 
                     break;
-                case eModuleID.PCR:
+                case eModuleID.CurrentNACRS3:
                     if ((field.FieldDetail.MultipleIndex == (Int32)ePcrMultipleFieldIndex.MupGroup) || (field.FieldDetail.MultipleIndex == (Int32)ePcrMultipleFieldIndex.MupGroup2))
                     {
-                        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.Show)
+                        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.FULL)
                         {
                             return result = false;
                         }

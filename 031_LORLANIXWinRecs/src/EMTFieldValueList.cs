@@ -80,7 +80,7 @@ namespace LORLANIX.WinRecs
 
 			// The host is only told the record is active when there is at least one value.
 			if (FieldValues.Count > 0)  {
-				OnEEngineConditionStateChangedEvent(eRecordState.ActiveRecord);
+				OnEEngineConditionStateChangedEvent(eRecordState.Read);
 			}
 		}
 
@@ -268,7 +268,7 @@ namespace LORLANIX.WinRecs
 			
 			AssignInput(RowIndex);
 			IsUpdateValue = true;
-			OnEEngineConditionStateChangedEvent(eRecordState.EditRecord);
+			OnEEngineConditionStateChangedEvent(eRecordState.Edit);
         }
 
 		/// <summary>
@@ -295,7 +295,7 @@ namespace LORLANIX.WinRecs
 
                     IsUpdateValue = true;
                     ResetInput();
-                    OnEEngineConditionStateChangedEvent(eRecordState.ActiveRecord);
+                    OnEEngineConditionStateChangedEvent(eRecordState.Read);
                 }
             }
             else  {
@@ -310,7 +310,7 @@ namespace LORLANIX.WinRecs
 
         private void CancelRow() {
             ResetInput();
-            OnEEngineConditionStateChangedEvent(eRecordState.ActiveRecord);
+            OnEEngineConditionStateChangedEvent(eRecordState.Read);
         }
 
         private void RemoveRow(int occurrenceNumber) {
@@ -325,7 +325,7 @@ namespace LORLANIX.WinRecs
             RowIndex = -1;
             ResetInput();
             IsUpdateValue = true;
-            OnEEngineConditionStateChangedEvent(eRecordState.InactiveRecord);
+            OnEEngineConditionStateChangedEvent(eRecordState.Deleted);
         }
 
         /// <summary>

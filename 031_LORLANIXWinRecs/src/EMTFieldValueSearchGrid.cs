@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
             changingRowHeight = true;
             ClearGrid();
                 
-            SetFontSize(cCommonMethods.ParseInteger(CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize_LookUpFind)));
+            SetFontSize(cCommonMethods.ParseInteger(CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize)));
             DataView dataView = GetLookUpDataTable();
 
             if (dataView == null || dataView.Count == 0)

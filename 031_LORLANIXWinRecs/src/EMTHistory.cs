@@ -82,7 +82,7 @@ namespace LORLANIX.WinRecs
             if (font < 8)
                 font = 8;
             FontStyle newStyle = FontStyle.Regular;
-            if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UseBoldFont)))
+            if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BoldGrid)))
                 newStyle = FontStyle.Bold;
             gridControl.Font = new Font(gridControl.Font.FontFamily, font, newStyle);
         }
@@ -138,7 +138,7 @@ namespace LORLANIX.WinRecs
 
         private void SetUpColumnsH()
         {
-            AddColumnH("UserID", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.User], 0,
+            AddColumnH("UserID", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Coder], 0,
                 cCheckUserSizeSetting.Execute(
                 CoreController.CoreControlDetail.User.UserSettings["EMTHistoryTool_ColWHU_" + ((int)RuleType).ToString()], 150));
             AddColumnH("DateChng", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Date], 0,

@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
 
             // Active is only raised when the rule already has conditions.
             if (RuleValues.Count > 0)
-                OnEEngineConditionStateChangedEvent(eRecordState.Active);
+                OnEEngineConditionStateChangedEvent(eRecordState.Read);
         }
 
         public void HideValueInput()
@@ -291,7 +291,7 @@ namespace LORLANIX.WinRecs
             AssignInput(RowIndex);
 
             IsUpdateValue = true;
-            OnEEngineConditionStateChangedEvent(eRecordState.Inserted);
+            OnEEngineConditionStateChangedEvent(eRecordState.New);
         }
 
         private void EditRow()
@@ -340,7 +340,7 @@ namespace LORLANIX.WinRecs
 
                     ResetInput();
                     
-                    OnEEngineConditionStateChangedEvent(eRecordState.Active);
+                    OnEEngineConditionStateChangedEvent(eRecordState.Read);
                 }
             }
             else
@@ -356,7 +356,7 @@ namespace LORLANIX.WinRecs
         {
             ResetInput();
 
-            OnEEngineConditionStateChangedEvent(eRecordState.Active);
+            OnEEngineConditionStateChangedEvent(eRecordState.Read);
         }
 
         private void RemoveRow(int occurrenceNumber)

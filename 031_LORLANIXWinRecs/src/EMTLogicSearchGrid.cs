@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
 
             ClearGrid();
 
-            SetFontSize(cCommonMethods.ParseInteger(CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchKeyFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize)));
 
             var dataView = GetLookUpDataTable();
             // With no field or no rows from either lookup, this returns -1 before BeginInit,

@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs {
             this.pnlLogical = new System.Windows.Forms.Panel();
             this.eEngineLogical1 = new LORLANIX.WinRecs.EditEngineControls.EEngineLogical();
             this.pnlField = new System.Windows.Forms.Panel();
-            this.eEngineField1 = new LORLANIX.WinRecs.EEngineField();
+            this.eEngineField1 = new LORLANIX.WinRecs.EditEngineControls.EEngineField();
             this.pnlHistory = new System.Windows.Forms.Panel();
             this.editEngineHistory = new LORLANIX.WinRecs.EditEngineControls.EditEngineHistory();
             this.pnlWorkArea = new System.Windows.Forms.Panel();

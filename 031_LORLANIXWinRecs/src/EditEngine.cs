@@ -13,6 +13,8 @@ namespace LORLANIX.WinRecs {
 
     public partial class EditEngine : UserControl {
         public event EditEngineShowUserLockListEvent EditEngineShowUserLockList;
+        public event EditEngineShowFieldEditorEvent EditEngineShowFieldEditor;
+        public event EditEngineShowLogicalEditorEvent EditEngineShowLogicalEditor;
         
         public EditEngine() {
             InitializeComponent();
@@ -44,6 +46,10 @@ namespace LORLANIX.WinRecs {
 
             // New field list from New condition is saved.
             eEngineField1.EMTNewFieldList += new EMTNewFieldListEvent(eEngineField1_EMTNewFieldList);
+
+            // The logical condition's Field/Logical Editor buttons are handed on to the host window.
+            eEngineLogical1.EditEngineShowFieldEditor += (moduleID, recordID) => EditEngineShowFieldEditor?.Invoke(moduleID, recordID);
+            eEngineLogical1.EditEngineShowLogicalEditor += (moduleID, recordID) => EditEngineShowLogicalEditor?.Invoke(moduleID, recordID);
 
             // Conditions.
             optField.CheckedChanged += new EventHandler(optField_CheckedChanged);
@@ -173,7 +179,7 @@ namespace LORLANIX.WinRecs {
         /// of only spaces counts as a change, while the message is trimmed.
         /// </summary>
         public bool IsNewChanged() {
-            if (EditValues.RecordState != eRecordState.Add)
+            if (EditValues.RecordState != eRecordState.New)
                 return false;
 
             bool isChecked = false;
@@ -271,9 +277,9 @@ namespace LORLANIX.WinRecs {
 
             // On update the name is written only when the trimmed text differs, so an unchanged
             // name leaves the stored value alone.
-            if (EditValues.RecordState == eRecordState.Add)
+            if (EditValues.RecordState == eRecordState.New)
                 EditValues["EditName"] = txtEditName.Text.Trim();
-            else if (EditValues.RecordState == eRecordState.Update
+            else if (EditValues.RecordState == eRecordState.Edit
                 && txtEditName.Text.Trim() != EditValues["EditName"].Trim())
                 EditValues["EditName"] = txtEditName.Text.Trim();
 
@@ -453,12 +459,12 @@ namespace LORLANIX.WinRecs {
             // check edit name is not blank.
             if (EditValues["EditName"].Trim().Length == 0) {
                 IMessage message
-                = new cMessage(eMessageType.Validation, "Edit name is blank and must have a value");
+                = new cMessage(eMessageType.Error, "Edit name is blank and must have a value");
                 messages.Include(message);
             }
 
             // Check edit name is not the same as the current edit name and already exists!.
-            if (EditValues.RecordState == eRecordState.Update && IsEditUpdateValue
+            if (EditValues.RecordState == eRecordState.Edit && IsEditUpdateValue
                 && EditValues["EditName"].Trim().Length > 0
                 && CurrentEditName != EditValues["EditName"].ToString()) {
                 // On update the name is checked against the database only when it differs from the
@@ -467,19 +473,19 @@ namespace LORLANIX.WinRecs {
                 if (cCheckConditionNameExists.IsNameInUse(EditValues["EditName"].Trim().ToString(),
                     ((int)ModuleID).ToString(), "ENGN_Edit")) {
                     IMessage message
-                    = new cMessage(eMessageType.Validation, "Duplicate Edit name");
+                    = new cMessage(eMessageType.Error, "Duplicate Edit name");
                     messages.Include(message);
                 }
             }
 
             // Check edit name is not the same as an existing one.
-            if (EditValues.RecordState == eRecordState.Add
+            if (EditValues.RecordState == eRecordState.New
                 && EditValues["EditName"].Trim().Length > 0) {
                 // New edit name must not exist in data base.
                 if (cCheckConditionNameExists.IsNameInUse(EditValues["EditName"].Trim().ToString(),
                     ((int)ModuleID).ToString(), "ENGN_Edit")) {
                     IMessage message
-                    = new cMessage(eMessageType.Validation, "Duplicate Edit name");
+                    = new cMessage(eMessageType.Error, "Duplicate Edit name");
                     messages.Include(message);
                 }
             }
@@ -487,14 +493,14 @@ namespace LORLANIX.WinRecs {
             // check message content is not blank.
             if (EditValues["MessageText"].Trim().Length == 0) {
                 IMessage message
-                = new cMessage(eMessageType.Validation, "Message content is blank and must have a value");
+                = new cMessage(eMessageType.Error, "Message content is blank and must have a value");
                 messages.Include(message);
             }
 
             // check edit severity radio buttons selected.
             if (EditValues["EditType"].ToString() == "0" || EditValues["EditType"].Trim().Length == 0) {
                 IMessage message
-                    = new cMessage(eMessageType.Validation, "Edit rule severity has not been selected");
+                    = new cMessage(eMessageType.Error, "Edit rule severity has not been selected");
                 messages.Include(message);
             }
 
@@ -504,14 +510,14 @@ namespace LORLANIX.WinRecs {
             // check Condition type selected.
             if (EditValues["RuleType"] == "0" || EditValues["RuleType"].Trim().Length == 0) {
                 IMessage message
-                    = new cMessage(eMessageType.Validation, "Condition type to evaluate edit has not been selected");
+                    = new cMessage(eMessageType.Error, "Condition type to evaluate edit has not been selected");
                 messages.Include(message);
             }
 
             // Check condition rule type has been set up.
             if (EditValues["RuleID"] == "0" || EditValues["RuleID"].Trim().Length == 0) {
                 IMessage message
-                    = new cMessage(eMessageType.Validation, "Condition has not been set up");
+                    = new cMessage(eMessageType.Error, "Condition has not been set up");
                 messages.Include(message);
             }
 
@@ -533,14 +539,14 @@ namespace LORLANIX.WinRecs {
 
             if (!cCommonMethods.IsDate(from)) {
                 IMessage message
-                    = new cMessage(eMessageType.Validation,
+                    = new cMessage(eMessageType.Error,
                     "Valid from is not a valid date");
                 messages.Include(message);
             }
 
             if (!cCommonMethods.IsDate(to)) {
                 IMessage message
-                    = new cMessage(eMessageType.Validation, "Valid to is not a valid date");
+                    = new cMessage(eMessageType.Error, "Valid to is not a valid date");
                 messages.Include(message);
             }
 
@@ -549,7 +555,7 @@ namespace LORLANIX.WinRecs {
             if (cCommonMethods.IsDate(from) && cCommonMethods.IsDate(to)
                 && !CheckValidDateRange(from, to)) {
                 IMessage message
-                    = new cMessage(eMessageType.Validation,
+                    = new cMessage(eMessageType.Error,
                     "Invalid date range. Valid from and Valid to dates are between 1950/01/01 and 2099/03/31");
                 messages.Include(message);
             }
@@ -559,7 +565,7 @@ namespace LORLANIX.WinRecs {
             if (cCommonMethods.IsDate(from) && cCommonMethods.IsDate(to)
                 && cCommonMethods.DateDiffCompare(to, from) == 1) {
                 IMessage message
-                    = new cMessage(eMessageType.Validation,
+                    = new cMessage(eMessageType.Error,
                     "Valid to is before Valid from date");
                 messages.Include(message);
             }
@@ -757,16 +763,16 @@ namespace LORLANIX.WinRecs {
             // Control values are pushed into EditValues first, so IsUpdateValue reflects what is
             // on screen before the user is asked about unsaved changes.
             if (EditValues != null) {
-                if (EditValues.RecordState == eRecordState.Update && IsFirstSelectionEdit) {
+                if (EditValues.RecordState == eRecordState.Edit && IsFirstSelectionEdit) {
                     SyncControls();
                 }
-                else if (EditValues.RecordState == eRecordState.Add
+                else if (EditValues.RecordState == eRecordState.New
                     && IsFirstSelectionEdit && IsNewChanged()) {
                     SyncControls();
                 }
 
                 if (EditValues.RecordState != eRecordState.Idle && IsUpdateValue) {
-                    if (EditValues.RecordState == eRecordState.Update) {
+                    if (EditValues.RecordState == eRecordState.Edit) {
                         DialogResult result
                             = MessageBox.Show("The Edit has changed. Would you like to return to save the changes?",
                             "Cancel Selection", MessageBoxButtons.YesNo,
@@ -786,7 +792,7 @@ namespace LORLANIX.WinRecs {
                                 break;
                         }
                     }
-                    else if (EditValues.RecordState == eRecordState.Add) {
+                    else if (EditValues.RecordState == eRecordState.New) {
                         DialogResult result
                             = MessageBox.Show("The Edit has changed. Would you like to return to save the changes?",
                             "Cancel Selection", MessageBoxButtons.YesNo,
@@ -956,13 +962,13 @@ namespace LORLANIX.WinRecs {
             // it.
             int test = -1;
 
-            if (EditValues.RecordState == eRecordState.Update)
+            if (EditValues.RecordState == eRecordState.Edit)
                 // test == -1 tests failed
                 // test == 1 Valid data. 
             {
                 test = SyncControls();
             }
-            else if (EditValues.RecordState == eRecordState.Add && IsNewChanged())
+            else if (EditValues.RecordState == eRecordState.New && IsNewChanged())
                 test = SyncControls();
 
             // store current record id.
@@ -973,7 +979,7 @@ namespace LORLANIX.WinRecs {
             // prompts default to No, and undo prompts default to Yes.
             if (IsUpdateValue
                 && EditValues.RecordID == SelectedRecordID
-                && EditValues.RecordState != eRecordState.Add && test == 1) {
+                && EditValues.RecordState != eRecordState.New && test == 1) {
                 DialogResult result
                     = MessageBox.Show("Changes were made to the edit. Would you like to save?",
                     "Question", MessageBoxButtons.YesNo,
@@ -992,7 +998,7 @@ namespace LORLANIX.WinRecs {
             }
             else if (IsUpdateValue
                 && EditValues.RecordID == SelectedRecordID
-                && EditValues.RecordState != eRecordState.Add && test == -1) {
+                && EditValues.RecordState != eRecordState.New && test == -1) {
                 DialogResult result
                     = MessageBox.Show("Changes were made to the edit. Would you like to undo the changes?",
                     "Question", MessageBoxButtons.YesNo,
@@ -1007,7 +1013,7 @@ namespace LORLANIX.WinRecs {
                         break;
                 }
             }
-            else if (IsUpdateValue && EditValues.RecordState == eRecordState.Update && test == 1) {
+            else if (IsUpdateValue && EditValues.RecordState == eRecordState.Edit && test == 1) {
                 DialogResult result
                     = MessageBox.Show("Changes were made to the edit. Would you like to save?",
                     "Question", MessageBoxButtons.YesNo,
@@ -1024,7 +1030,7 @@ namespace LORLANIX.WinRecs {
                         break;
                 }
             }
-            else if (IsUpdateValue && EditValues.RecordState == eRecordState.Update && test == -1) {
+            else if (IsUpdateValue && EditValues.RecordState == eRecordState.Edit && test == -1) {
                 DialogResult result
                     = MessageBox.Show("Changes were made to the edit. Would you like to undo the changes?",
                     "Question", MessageBoxButtons.YesNo,
@@ -1039,7 +1045,7 @@ namespace LORLANIX.WinRecs {
                         break;
                 }
             }
-            else if (EditValues.RecordState == eRecordState.Add && test == 1) {
+            else if (EditValues.RecordState == eRecordState.New && test == 1) {
                 // A valid new edit is saved without a prompt, then reloaded so the list, controls
                 // and history show the stored record.
                 Save();

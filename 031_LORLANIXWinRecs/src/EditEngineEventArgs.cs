@@ -22,6 +22,7 @@ namespace LORLANIX.WinRecs
     {
         public EditEngineSelectEventArgs(long recordKey) { RecordKey = recordKey; }
         public long RecordKey { get; private set; }
+        public bool Cancel { get; set; }
     }
 
     public class EMTListEventArgs : EventArgs

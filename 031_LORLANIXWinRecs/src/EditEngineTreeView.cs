@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
             if (item != null && item.Tag is cEditEngineComponent)
             {
                 // An Undefined type counts as a group node, not a selectable component.
-                if (((cEditEngineComponent)item.Tag).MaintenanceWorkAreaType != eMaintenanceWorkAreaType.Undefined)
+                if (((cEditEngineComponent)item.Tag).MaintenanceWorkAreaType != eMaintenanceWorkAreaType.None)
                     return true;
             }
 

@@ -289,7 +289,7 @@ namespace LORLANIX.WinRecs
         {
             CoreController = coreController;
             ValidateElements = new cFileContactValidateCCRS(CoreController);
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.MSAccessRecords);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.CCRS);
 
             FillInstitution();
 
@@ -454,7 +454,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.DropDownHeight = 500;
             cboInstNum.Items.Clear();
 
-            DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.MSAccessRecords).ToString(), CoreController);
+            DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.CCRS).ToString(), CoreController);
             using (ds)
             {
                 if (ds == null || ds.Tables[0].Rows.Count == 0) return;
@@ -483,7 +483,7 @@ namespace LORLANIX.WinRecs
         {
             if (cGetWinRecsComboBoxKey.Execute(cboInstNum) <= 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Validation, "Cannot create CIHI MDS (CCRS) Contact Information file without Institution Number");
+                cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI MDS (CCRS) Contact Information file without Institution Number");
                 return false;
             }
 
@@ -703,7 +703,7 @@ namespace LORLANIX.WinRecs
             //End create Validation
             if (isInvalid)
             {
-                if (showMessage) cShowMessageWindow.Execute(eMessageType.Validation, "Cannot create CIHI MDS (CCRS) Contact Information file until all errors have been corrected ");
+                if (showMessage) cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI MDS (CCRS) Contact Information file until all errors have been corrected ");
                 return false;
             }
 

@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
             this.CoreController = coreController;
             // A new settings object is always created. The one passed in is only read into the
             // controls and is never kept.
-            this.BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.FileManagement);
+            this.BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.CCRS);
 
             this.FillInstitution();
             this.FillBatchPeriod();
@@ -178,7 +178,7 @@ namespace LORLANIX.WinRecs
             this.cboInstNum.DropDownHeight = 500;
             this.cboInstNum.Items.Clear();
 
-            using (DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileManagement).ToString(), this.CoreController))
+            using (DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.CCRS).ToString(), this.CoreController))
             {
                 // An empty or missing lookup leaves the list empty, so no institution can pass
                 // CheckFileSettings.
@@ -245,7 +245,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SetBatchDates()
         {
-            cFileCreateBatchDatesQ query = new cFileCreateBatchDatesQ( this.CoreController.CoreControlDetail.Profile.GetProfileElement( eProfileElement.CCRS_BatchDatesQ ),
+            cFileCreateBatchDatesQ query = new cFileCreateBatchDatesQ( this.CoreController.CoreControlDetail.Profile.GetProfileElement( eProfileElement.ProvinceNumber ),
                                                                        this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
             query.SetBatchPeriodDates();
             // The text boxes can be edited, but the Period copies keep the full period as the

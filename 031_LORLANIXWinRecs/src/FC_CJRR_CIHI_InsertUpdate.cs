@@ -56,8 +56,8 @@ namespace LORLANIX.WinRecs
 		{
 			CoreController = coreController;
 
-			BatchFileSettingsH = new cBatchFileSettings(coreController, eModuleType.CJRR_CIHI_Submission);
-			BatchFileSettingsK = new cBatchFileSettings(coreController, eModuleType.CJRR_CIHI_Submission_Dummy);
+			BatchFileSettingsH = new cBatchFileSettings(coreController, eModuleType.CJRRH);
+			BatchFileSettingsK = new cBatchFileSettings(coreController, eModuleType.CJRRK);
 
 			FillInstitution();
             FillBatchPeriod();
@@ -191,7 +191,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.DropDownHeight = 500;
             cboInstNum.Items.Clear();
 
-            using (var _dataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.CJRR).ToString(), ((int)eModuleType.INST).ToString(), CoreController))
+            using (var _dataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.CJRRH).ToString(), ((int)eModuleType.Inst).ToString(), CoreController))
             {
                 if (_dataSet != null && _dataSet.Tables[0].Rows.Count > 0)
                 {
@@ -242,7 +242,7 @@ namespace LORLANIX.WinRecs
 
 		private void SetBatchDates()
 		{
-			cFileCreateBatchDates _fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Jan1), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
+			cFileCreateBatchDates _fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
 			_fileCreateBatchDates.SetBatchPeriodDates();
             txtDateTo.Text = _fileCreateBatchDates.BatchDateTo;
             txtDateFrom.Text = _fileCreateBatchDates.BatchDateFrom;
@@ -265,7 +265,7 @@ namespace LORLANIX.WinRecs
         {
             if (cGetWinRecsComboBoxKey.Execute(cboInstNum) <= 0 || txtBatchYear.Text.Trim().Length == 0 || cGetWinRecsComboBoxValue.Execute(cboBatchPeriod).Trim().Length == 0 || !cCommonMethods.IsDate(txtDateFrom.Text) || !cCommonMethods.IsDate(txtDateTo.Text))
             {
-                cShowMessageWindow.Execute(eMessageType.ErrorOK, "Cannot create CIHI CJRR Insert/Update submission file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI CJRR Insert/Update submission file without Institution Number, Batch Year, or Batch Period");
                 return false;
             }
 
@@ -274,14 +274,14 @@ namespace LORLANIX.WinRecs
             // batch year is shorter than 4 characters, which fails here.
             if (!cCommonMethods.IsDate(PeriodDateFrom) || !cCommonMethods.IsDate(PeriodDateTo) || cCommonMethods.DateDiffCompare(txtDateFrom.Text, PeriodDateFrom) > 0 || cCommonMethods.DateDiffCompare(PeriodDateTo, txtDateTo.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.ErrorOK, "The selected date range must be within the batch year and period");
+                cShowMessageWindow.Execute(eMessageType.Error, "The selected date range must be within the batch year and period");
                 return false;
             }
 
             // Runs after the period check, so both dates are already known to be valid.
             if (cCommonMethods.DateDiffCompare(txtDateTo.Text, txtDateFrom.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.ErrorOK, "The Date From must be prior or equal to Date To");
+                cShowMessageWindow.Execute(eMessageType.Error, "The Date From must be prior or equal to Date To");
                 return false;
             }
 

@@ -286,7 +286,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         // file names are blank.
         if (fileFolder.Trim().Length > 0)
         {
-            messageBuilder.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Message_FileCreateLocation]);
+            messageBuilder.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
             if (fileH.Trim().Length > 0)
             {
                 messageBuilder.AppendLine(fileH);

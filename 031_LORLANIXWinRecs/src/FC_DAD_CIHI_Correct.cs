@@ -273,13 +273,13 @@ namespace LORLANIX.WinRecs
             {
                 // A future year only warns; the period is left blank.
                 case 1: //after current fiscal year
-                    cShowMessageWindow.Execute(eMessageType.Exclamation, "The selected batch year is after the current batch year");
+                    cShowMessageWindow.Execute(eMessageType.Warning, "The selected batch year is after the current batch year");
                     break;
                 case -1: //before current fiscal year
                     // A past year defaults to its last period: 13 when the province code is "BC"
                     // or "9", otherwise 12.
-                    if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AdminProvinceCode) == "BC" ||
-                        CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AdminProvinceCode) == "9")
+                    if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "BC" ||
+                        CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "9")
                     {
                         batchPeriod = "13";
                     }
@@ -300,7 +300,7 @@ namespace LORLANIX.WinRecs
                     }
                     else
                     {
-                        cShowMessageWindow.Execute(eMessageType.Exclamation, "The system can not determine the current batch period. Please select the last batch period run for the fiscal year");
+                        cShowMessageWindow.Execute(eMessageType.Warning, "The system can not determine the current batch period. Please select the last batch period run for the fiscal year");
                         cboBatchPeriod.Enabled = true;
                     }
                     break;
@@ -317,7 +317,7 @@ namespace LORLANIX.WinRecs
         private void SetBatchDates()
         {
             cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(
-                CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AdminProvinceCode), txtBatchYear.Text,
+                CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), txtBatchYear.Text,
                 cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
 
             fileCreateBatchDates.SetCorrectionPeriodDates();
@@ -379,7 +379,7 @@ namespace LORLANIX.WinRecs
                 !cCommonMethods.IsDate(txtDateFrom.Text) ||
                 !cCommonMethods.IsDate(txtDateTo.Text))
             {
-                cShowMessageWindow.Execute(eMessageType.Exclamation, "Cannot create CIHI DAD correction file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Warning, "Cannot create CIHI DAD correction file without Institution Number, Batch Year, or Batch Period");
                 return false;
             }
 
@@ -389,12 +389,12 @@ namespace LORLANIX.WinRecs
                 || cCommonMethods.DateDiffCompare(txtDateFrom.Text, PeriodDateFrom) > 0
                 || cCommonMethods.DateDiffCompare(PeriodDateTo, txtDateTo.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Exclamation, "The selected date range must be within the batch year and period");
+                cShowMessageWindow.Execute(eMessageType.Warning, "The selected date range must be within the batch year and period");
                 return false;
             }
             else if (cCommonMethods.DateDiffCompare(txtDateTo.Text, txtDateFrom.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Exclamation, "The Date From must be prior or equal to Date To");
+                cShowMessageWindow.Execute(eMessageType.Warning, "The Date From must be prior or equal to Date To");
                 return false;
             }
 

@@ -79,7 +79,7 @@ namespace LORLANIX.WinRecs {
 			this.SetBatchRecordList();
 
 			// Lock the Date Range
-			cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, LORLANIX.ClassInterfaces.eModuleType.Discharge, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+			cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, LORLANIX.ClassInterfaces.eModuleType.DAD, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
 
 			// Order matters here. The current count reads BatchDataSet, and the total uses the
 			// current count to work out how many remain.
@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs {
 			this.CreateMADE = false;
 			// CreateMADE is cleared on every load and set again only when the profile check
 			// passes. The MADE labels are shown in the same place.
-			if (cCheckMADE.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.eGetMADEFile))) {
+			if (cCheckMADE.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ProvinceNumber))) {
 				this.CreateMADE = true;
 				this.lblFileDescMADE.Visible = true;
 				this.lblFileLocationMADE.Visible = true;
@@ -179,7 +179,7 @@ namespace LORLANIX.WinRecs {
 
 			StringBuilder sb = new StringBuilder();
 			if (fileFolder.Trim().Length > 0) {
-				sb.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Generate_FileLoc]);
+				sb.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
 				sb.AppendLine(fileCIHI);
 				sb.AppendLine(fileMADE);
 				cShowMessageWindow.Execute(eMessageType.Information, sb.ToString());
@@ -195,7 +195,7 @@ namespace LORLANIX.WinRecs {
 		public void Reset() {
 			if (this.BatchLoaded) {
 				this.ClearFileCreateRecordList();
-				cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, LORLANIX.ClassInterfaces.eModuleType.Discharge, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+				cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, LORLANIX.ClassInterfaces.eModuleType.DAD, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
 			}
 			// The drop runs even when nothing was loaded. With an empty table name it does
 			// nothing.

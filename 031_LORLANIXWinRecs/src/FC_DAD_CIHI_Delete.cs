@@ -228,7 +228,7 @@ namespace LORLANIX.WinRecs
 					{
 						// A past year takes its last period: "13" for province "BC" or "9", "12"
 						// for all others.
-						if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ProvinceOfCoverage) == "BC" || this.CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ProvinceOfCoverage) == "9")
+						if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ProvinceNumber) == "BC" || this.CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ProvinceNumber) == "9")
 						{
                             batchPeriod = "13";
 						}
@@ -272,7 +272,7 @@ namespace LORLANIX.WinRecs
 
 		private void SetBatchDates()
 		{
-			cFileCreateBatchDates batchDates = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ProvinceOfCoverage), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
+			cFileCreateBatchDates batchDates = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ProvinceNumber), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
             batchDates.SetCorrectionPeriodDates();
 			this.txtDateTo.Text = batchDates.BatchDateTo;
 			this.txtDateFrom.Text = batchDates.BatchDateFrom;

@@ -133,7 +133,7 @@ namespace LORLANIX.WinRecs
 			this.SetBatchRecordList();
 
 			cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID
-				, eModuleType.GBA
+				, eModuleType.DAD
 				, BatchFileSettings.CareType
 				, BatchFileSettings.InstitutionSystem
 				, BatchFileSettings.DateFrom
@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs
 			//Check if we need a MADE file (and hence need to show 2 SAVE locations)
 			CreateMADE = false;
 			// Once shown, the MADE labels are not hidden again by Initialize or Reset.
-			if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FileCreateRetentionException)))
+			if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
 			{
 				CreateMADE = true;
 				lblFileDescMADE.Visible = true;
@@ -213,11 +213,11 @@ namespace LORLANIX.WinRecs
 			// was given.
 			if (fileFolder.Trim().Length > 0)
 			{
-				message.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FC_File_Created]);
+				message.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
 				message.AppendLine(fileCIHI);
 				// An empty MADE name still adds a blank line to the message.
 				message.AppendLine(fileMADE);
-				cShowMessageWindow.Execute(eMessageType.information, message.ToString());
+				cShowMessageWindow.Execute(eMessageType.Information, message.ToString());
 				ShowFileExplorer(fileFolder);
 			}
 		}
@@ -230,7 +230,7 @@ namespace LORLANIX.WinRecs
 				// The lock is removed with the current BatchFileSettings, so these must match the
 				// values used at insert; SyncBatchData can replace them in between.
 				cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID
-				, eModuleType.GBA
+				, eModuleType.DAD
 				, BatchFileSettings.CareType
 				, BatchFileSettings.InstitutionSystem
 				, BatchFileSettings.DateFrom
@@ -324,7 +324,7 @@ namespace LORLANIX.WinRecs
 
 			// This is a warning only; loading continues, and it fires at a total of 1000 or more.
 			if(this.CountCompleteBatch > 999)
-				cShowMessageWindow.Execute(eMessageType.exclamation, "There are more than the 999 maximun allowed records in this batch. This will require a re-run, after this batch is complete, to collect the remaining records.");
+				cShowMessageWindow.Execute(eMessageType.Warning, "There are more than the 999 maximun allowed records in this batch. This will require a re-run, after this batch is complete, to collect the remaining records.");
 		}
 
 		private eLoadFile CheckBatchRecordCount()
@@ -334,7 +334,7 @@ namespace LORLANIX.WinRecs
 				return(eLoadFile.Fail);
 			else if(this.CountCurrentBatch == 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.information, "There are no records that match the selected criteria");
+				cShowMessageWindow.Execute(eMessageType.Information, "There are no records that match the selected criteria");
 				return(eLoadFile.No);
 			}
 			else

@@ -136,7 +136,7 @@ namespace LORLANIX.WinRecs {
             // selected below. That selection runs Fill and the edits, and both use these objects.
             this.CoreController = coreController;
             this.ValidateElements = new cFileInstitutionValidateDAD(this.CoreController);
-            this.BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.FileDAD);
+            this.BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.DAD);
             // All three lookup lists are filled before the saved institution is restored, so Fill
             // can set the province and peer group combos by value.
             FillInstitution();
@@ -329,7 +329,7 @@ namespace LORLANIX.WinRecs {
             cboInstNum.DropDownHeight = 500;
             // Clearing first means a second fill does not duplicate items.
             cboInstNum.Items.Clear();
-            using DataSet PrimaryDataSet = cGetLookUpTable.Execute("INST_LookUp", ((Int32)eModuleType.FileDAD).ToString(), this.CoreController);
+            using DataSet PrimaryDataSet = cGetLookUpTable.Execute("INST_LookUp", ((Int32)eModuleType.DAD).ToString(), this.CoreController);
             // An empty or missing lookup leaves the combo empty. No institution can then be
             // chosen, and CheckFileSettings blocks every file.
             if (PrimaryDataSet == null || PrimaryDataSet.Tables[0].Rows.Count == 0) {

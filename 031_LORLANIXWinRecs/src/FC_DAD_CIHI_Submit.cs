@@ -129,7 +129,7 @@ namespace LORLANIX.WinRecs
                 int intEditLib = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcEditLibDADS"]);
 				// The default library is used when none was saved or the edit engine profile
 				// element is not "Y".
-				if (intEditLib == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EditEngine).ToUpper() != "Y")
+				if (intEditLib == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
 					intEditLib = (int)eEditLibrary.MIS_Dec_03;
 				cSetWinRecsComboBoxKey.Execute(this.cboEditLibrary, intEditLib);
 
@@ -287,7 +287,7 @@ namespace LORLANIX.WinRecs
 			}
 
 			// lock the combo box if edit engine is off
-			if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.License)
+			if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.FULL)
 				this.cboEditLibrary.Enabled = false;
 		}
         private void FillInstitution()
@@ -353,7 +353,7 @@ namespace LORLANIX.WinRecs
 			// Dates come from the profile start year, the typed batch year and the selected
 			// period. The result seeds both the editable range and the fixed bounds used for
 			// validation.
-			cFileCreateBatchDates from_to_date = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FCStartYear), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
+			cFileCreateBatchDates from_to_date = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
 			from_to_date.SetBatchPeriodDates();
 			this.txtDateTo.Text = from_to_date.BatchDateTo;
 			this.txtDateFrom.Text = from_to_date.BatchDateFrom;
@@ -440,7 +440,7 @@ namespace LORLANIX.WinRecs
 			EnableSettingControls(true);
 
 			// lock the combo box if edit engine is off
-			if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.License)
+			if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.FULL)
 				this.cboEditLibrary.Enabled = false;
 
 			OnFileSettingsReset();

@@ -87,7 +87,7 @@ namespace LORLANIX.WinRecs
             SetBatchRecordList();
 
             cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID,
-                              eModuleType.FuturesCalc,
+                              eModuleType.DAD,
                               BatchFileSettings.CareType,
                               Convert.ToInt64(BatchFileSettings.InstitutionSystem),
                               BatchFileSettings.DateFrom,
@@ -104,7 +104,7 @@ namespace LORLANIX.WinRecs
             // load. The MADE labels are only ever shown here and are not hidden again by Reset.
             CreateMADE = false;
 
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FCE_Checkbox_CR_Make)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 CreateMADE = true;
                 lblFileDescMADE.Visible = true;
@@ -232,7 +232,7 @@ namespace LORLANIX.WinRecs
 
             if (fileFolder.Trim().Length > 0)
             {
-                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FilesCreatedSuccess]);
+                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 sb.AppendLine(fileCIHI);
                 sb.AppendLine(fileMADE);
 
@@ -252,7 +252,7 @@ namespace LORLANIX.WinRecs
             {
                 ClearFileCreateRecordList();
                 cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID,
-                                  eModuleType.FuturesCalc,
+                                  eModuleType.DAD,
                                   BatchFileSettings.CareType,
                                   Convert.ToInt64(BatchFileSettings.InstitutionSystem),
                                   BatchFileSettings.DateFrom,
@@ -424,7 +424,7 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchSummaryGrouper()
         {
-            if(CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.No)
+            if(CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.NONE)
             {
                 // -1 marks "not applicable". CheckBatchRecordCount only prompts when the count is
                 // above 0, so users without the grouper permission are never asked about grouping.

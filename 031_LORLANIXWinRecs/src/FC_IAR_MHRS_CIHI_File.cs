@@ -54,7 +54,7 @@ namespace LORLANIX.WinRecs
             CoreController = coreController;
             // A fresh settings object is always created; the batchFileSettings argument only seeds
             // the controls below and is never stored.
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.WinRecs);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.MHRS);
             FillInstitution();
             FillBatchPeriod();
 
@@ -164,7 +164,7 @@ namespace LORLANIX.WinRecs
         {
             cboInstNum.DropDownHeight = 500;
             cboInstNum.Items.Clear();
-            DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.WinRecs).ToString(), CoreController);
+            DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.MHRS).ToString(), CoreController);
             using (ds)
             {
                 // A using block on a null DataSet disposes nothing, so the null check is still
@@ -227,7 +227,7 @@ namespace LORLANIX.WinRecs
         private void SetBatchDates()
         {
             //Get batch date from / to
-            cFileCreateBatchDatesQ DatesQ = new cFileCreateBatchDatesQ(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FiscalYearSettings), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
+            cFileCreateBatchDatesQ DatesQ = new cFileCreateBatchDatesQ(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
             DatesQ.SetBatchPeriodDates();
             txtDateTo.Text = DatesQ.BatchDateTo;
             txtDateFrom.Text = DatesQ.BatchDateFrom;
@@ -275,7 +275,7 @@ namespace LORLANIX.WinRecs
                 !cCommonMethods.IsDate(txtDateFrom.Text) ||
                 !cCommonMethods.IsDate(txtDateTo.Text))
             {
-                cShowMessageWindow.Execute(eMessageType.OK, "Cannot create CIHI IAR MHRS submission file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Information, "Cannot create CIHI IAR MHRS submission file without Institution Number, Batch Year, or Batch Period");
                 return false;
             }
             // Empty period bounds fail here. They are cleared when the batch year is shorter than
@@ -285,13 +285,13 @@ namespace LORLANIX.WinRecs
                 cCommonMethods.DateDiffCompare(txtDateFrom.Text, PeriodDateFrom) > 0 ||
                 cCommonMethods.DateDiffCompare(PeriodDateTo, txtDateTo.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.OK, "The selected date range must be within the batch year and period");
+                cShowMessageWindow.Execute(eMessageType.Information, "The selected date range must be within the batch year and period");
                 return false;
             }
             // Equal From and To dates are accepted.
             if (cCommonMethods.DateDiffCompare(txtDateTo.Text, txtDateFrom.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.OK, "The Date From must be prior or equal to Date To");
+                cShowMessageWindow.Execute(eMessageType.Information, "The Date From must be prior or equal to Date To");
                 return false;
             }
 

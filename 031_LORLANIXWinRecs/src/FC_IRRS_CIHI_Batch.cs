@@ -42,7 +42,7 @@ namespace LORLANIX.WinRecs
             CoreController = coreController;
             // A fresh settings object is always created here. The one passed in is only read to
             // restore the control values below.
-            BatchFileSettings = new cBatchFileSettings(coreController, ClassInterfaces.eModuleType.POStat);
+            BatchFileSettings = new cBatchFileSettings(coreController, ClassInterfaces.eModuleType.IRRS);
 
             FillInstitution();
 
@@ -172,7 +172,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.DropDownHeight = 500;
             cboInstNum.Items.Clear();
 
-            ds = cGetLookUpTable.Execute("INST_LookUp", ((int)ClassInterfaces.eModuleType.POStat).ToString(), CoreController);
+            ds = cGetLookUpTable.Execute("INST_LookUp", ((int)ClassInterfaces.eModuleType.IRRS).ToString(), CoreController);
 
             using (ds)
             {

@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
             SetBatchRecordListSC();
             // The lock is taken only after the load call returns. Reset removes it with the same
             // argument list, read from BatchFileSettings.
-            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateIRRS, this.BatchFileSettings.CareType, Convert.ToInt64(this.BatchFileSettings.InstitutionSystem), this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.IRRS, this.BatchFileSettings.CareType, Convert.ToInt64(this.BatchFileSettings.InstitutionSystem), this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
 
             SetBatchSummaryCurrent();
             SetBatchCount01();
@@ -203,7 +203,7 @@ namespace LORLANIX.WinRecs
         {
             if (BatchLoaded)
             {
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateIRRS, this.BatchFileSettings.CareType, Convert.ToInt64(this.BatchFileSettings.InstitutionSystem), this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.IRRS, this.BatchFileSettings.CareType, Convert.ToInt64(this.BatchFileSettings.InstitutionSystem), this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
             }
 
             // This runs even when nothing was loaded. An empty table name yields no SQL, so the
@@ -546,7 +546,7 @@ namespace LORLANIX.WinRecs
             }
             else if (CountCurrentBatchAll == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Default, "There are no records that match the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no records that match the selected criteria");
                 return eLoadFile.No;
             }
 

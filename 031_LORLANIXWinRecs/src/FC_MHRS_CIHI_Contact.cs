@@ -167,7 +167,7 @@ public class FC_MHRS_CIHI_Contact : UserControl
         this.CoreController = coreController;
         this.ValidateElements = new cFileContactValidateMHRS(CoreController);
 
-        this.BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.DAD_MHRS);
+        this.BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.MHRS);
 
         this.FillInstitution();
         this.FillProvince();
@@ -389,7 +389,7 @@ public class FC_MHRS_CIHI_Contact : UserControl
         // is measured in pixels, so the number of visible rows depends on the item height.
         this.cboInstNum.Items.Clear();
 
-        var ds = cGetLookUpTable.Execute("INST_LookUp", eModuleType.DAD_MHRS.ToString(), this.CoreController);
+        var ds = cGetLookUpTable.Execute("INST_LookUp", eModuleType.MHRS.ToString(), this.CoreController);
         using (ds)
         {
             // A missing data set, or a first table with no rows, leaves the combo empty. A using
@@ -553,7 +553,7 @@ public class FC_MHRS_CIHI_Contact : UserControl
     {
         if (cGetWinRecsComboBoxKey.Execute(this.cboInstNum) <= 0)
         {
-            cShowMessageWindow.Execute(eMessageType.ErrorOk, "Cannot create CIHI MHRS Contact Information file without Institution Number");
+            cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI MHRS Contact Information file without Institution Number");
             return false;
         }
 
@@ -1220,7 +1220,7 @@ public class FC_MHRS_CIHI_Contact : UserControl
         {
             if (showMessage)
             {
-                cShowMessageWindow.Execute(eMessageType.ErrorOk, "Cannot create CIHI MHRS Contact Information file until all errors have been corrected ");
+                cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI MHRS Contact Information file until all errors have been corrected ");
             }
 
             return false;

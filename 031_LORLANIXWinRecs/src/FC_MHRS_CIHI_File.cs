@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
             CoreController = coreController;
             // A fresh settings object is always created. The batchFileSettings argument is only
             // used to refill the controls.
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.BatchInterchange_LCM_CIHI_File_Create);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.MHRS);
 
             FillInstitution();
             FillBatchPeriod();
@@ -161,7 +161,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.Items.Clear();
 
             var dataSet = cGetLookUpTable.Execute("INST_LookUp", 
-            ((int)eModuleType.BatchInterchange_LCM_CIHI_File_Create).ToString(), CoreController);
+            ((int)eModuleType.MHRS).ToString(), CoreController);
 
             // The data set is disposed when the method ends; a null data set is allowed here.
             using var _ = dataSet;
@@ -230,7 +230,7 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchDates()
         {
-            var dates = new cFileCreateBatchDatesQ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LCM_QIPI_Branch_Code)), 
+            var dates = new cFileCreateBatchDatesQ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)), 
                 txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
 
             dates.SetBatchPeriodDates();

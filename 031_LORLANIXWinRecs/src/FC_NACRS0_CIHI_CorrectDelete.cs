@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs
             CoreController = coreController;
             // A new settings object is always created. The one passed in is only read to restore
             // the controls and is not kept.
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.FileCreate);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS);
 
             FillCareType();
             FillInstitution();
@@ -232,7 +232,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.DropDownHeight = 500;
             //--- Institution
             cboInstNum.Items.Clear();
-            DataSet dataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileCreate).ToString(), CoreController);
+            DataSet dataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), CoreController);
             using (dataSet)
             {
                 if (dataSet is null || dataSet.Tables[0].Rows.Count == 0)
@@ -298,7 +298,7 @@ namespace LORLANIX.WinRecs
         {
             // The shown dates and the period bounds start out equal. The user may narrow the shown
             // dates, but the bounds stay fixed for validation.
-            var cBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.NACRSSchema), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
+            var cBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
             cBatchDates.SetBatchPeriodDates();
             txtDateTo.Text = cBatchDates.BatchDateTo;
             txtDateFrom.Text = cBatchDates.BatchDateFrom;

@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
             SetBatchRecordListD();
 
             // insert Batch Lock
-            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.Wr3FileCreateCIHI, BatchFileSettings.CareType, (long)BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, (long)BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
             // This must follow both loads because it counts the first table of each data set. It
             // must also precede SyncBatchSummary, which derives CountVerify and CountSkip from
             // CountCorrect.
@@ -192,7 +192,7 @@ namespace LORLANIX.WinRecs
             // only when a folder was given.
             if (fileFolder.Trim().Length > 0)
             {
-                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CreatedBatch]);
+                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 sb.AppendLine(fileCIHI);
 
                 cShowMessageWindow.Execute(eMessageType.Information, sb.ToString());
@@ -208,7 +208,7 @@ namespace LORLANIX.WinRecs
             if (BatchLoaded)
             {
                 ClearFileCreateRecordList();
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.Wr3FileCreateCIHI, BatchFileSettings.CareType, (long)BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, (long)BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
             }
             // This runs even when not loaded. An empty name makes DropBatchDataTableSQL return "",
             // so the call does nothing.

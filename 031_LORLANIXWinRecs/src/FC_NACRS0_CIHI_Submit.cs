@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
             this.CoreController = coreController;
             // A new settings object is always created here; a passed-in batchFileSettings only
             // supplies the control values restored below and is not kept.
-            this.BatchFileSettings = new cBatchFileSettings(this.CoreController, eModuleType.UserInterface);
+            this.BatchFileSettings = new cBatchFileSettings(this.CoreController, eModuleType.NACRS);
 
 
             this.FillCareType();
@@ -202,7 +202,7 @@ namespace LORLANIX.WinRecs
         {
             this.cboInstNum.DropDownHeight = 500;
             this.cboInstNum.Items.Clear();
-            using (DataSet ds = cGetLookUpTable.Execute(nameof(eLookUpTable.INST_LookUp), ((int)eModuleType.UserInterface).ToString(), CoreController))
+            using (DataSet ds = cGetLookUpTable.Execute(nameof(eLookUpTable.INST_LookUp), ((int)eModuleType.NACRS).ToString(), CoreController))
             {
                 if (ds == null || ds.Tables[0].Rows.Count == 0) { return; }
                 foreach (DataRow dr in ds.Tables[0].Rows)
@@ -246,7 +246,7 @@ namespace LORLANIX.WinRecs
         {
             // Period dates depend on the fiscal-year start from the profile, the year text and the
             // selected period value.
-            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PAFybegin), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
+            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
             fileCreateBatchDates.SetBatchPeriodDates();
             this.txtDateTo.Text = fileCreateBatchDates.BatchDateTo;
             this.txtDateFrom.Text = fileCreateBatchDates.BatchDateFrom;

@@ -89,7 +89,7 @@ namespace LORLANIX.WinRecs
 
             // The lock uses the same six values that Reset passes to cBatchLock.Delete. Changing
             // the settings before Reset changes which lock Delete targets.
-            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NAC_NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
 
             // Reads BatchDataSet, so it must follow SetBatchRecordList.
             SetBatchSummaryCurrent();
@@ -224,10 +224,10 @@ namespace LORLANIX.WinRecs
 
             if (fileFolder.Trim().Length > 0)
             {
-                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FilesSuccess]);
+                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 sb.AppendLine(fileCIHI);
 
-                cShowMessageWindow.Execute(eMessageType.OK, sb.ToString());
+                cShowMessageWindow.Execute(eMessageType.Information, sb.ToString());
 
                 /* show */
                 ShowFileExplorer(fileFolder);
@@ -250,7 +250,7 @@ namespace LORLANIX.WinRecs
                 /* remove the batch from the file create list table */
                 ClearFileCreateRecordList();
 
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NAC_NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
             }
             DropBatchTempTableName();
             Initialize();
@@ -446,7 +446,7 @@ namespace LORLANIX.WinRecs
             }
             else if (CountCurrentBatch == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.OK, "There are no records that match the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no records that match the selected criteria");
 
                 return eLoadFile.No;
             }

@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
 
             // A fresh settings object is always created here. The batchFileSettings argument is
             // only read below to refill the controls and is never kept.
-            this.BatchFileSettings = new cBatchFileSettings(this.CoreController, eModuleType.NACRS1);
+            this.BatchFileSettings = new cBatchFileSettings(this.CoreController, eModuleType.NACRS);
             this.FillCareType();
             this.FillInstitution();
             this.FillBatchPeriod();
@@ -207,7 +207,7 @@ namespace LORLANIX.WinRecs
             // PeriodDateFrom and PeriodDateTo keep the computed period bounds. The text boxes may
             // be edited afterwards, and CheckFileSettings validates the edits against these
             // bounds.
-            cFileCreateBatchDates FileCreateBatchDates = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.NACRS1),
+            cFileCreateBatchDates FileCreateBatchDates = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
                                           this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
             FileCreateBatchDates.SetBatchPeriodDates();
             this.txtDateTo.Text = FileCreateBatchDates.BatchDateTo;

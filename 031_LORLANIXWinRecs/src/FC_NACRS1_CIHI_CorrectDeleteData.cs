@@ -86,7 +86,7 @@ namespace LORLANIX.WinRecs
 
             // The lock is taken only after both loads return, and Reset releases it with the same
             // six values. If a load throws, no lock is taken and BatchLoaded stays false.
-            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreate, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
 
             SetBatchSummaryCurrent();
             // This must be set before SyncBatchSummary, which returns Fail while BatchLoaded is
@@ -179,9 +179,9 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             if (fileFolder.Trim().Length > 0)
             {
-                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreateCompleteMsg]);
+                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 sb.AppendLine(fileCIHI);
-                cShowMessageWindow.Execute(eMessageType.Default, sb.ToString());
+                cShowMessageWindow.Execute(eMessageType.Information, sb.ToString());
                 ShowFileExplorer(fileFolder);
             }
         }
@@ -193,7 +193,7 @@ namespace LORLANIX.WinRecs
             if (BatchLoaded)
             {
                 ClearFileCreateRecordList();
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreate, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
             }
             DropBatchTempTableName(BatchTempTableNameC);
             DropBatchTempTableName(BatchTempTableNameD);
@@ -316,7 +316,7 @@ namespace LORLANIX.WinRecs
             }
             else if (CountCorrect == 0 && CountDelete == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Default, "There are no records that match the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no records that match the selected criteria");
                 return eLoadFile.No;
             }
             return eLoadFile.Yes;

@@ -33,7 +33,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
 
         // A fresh settings object is always created here. The batchFileSettings argument is only
         // read below to refill the controls and is never kept.
-        BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS1_CIHI_L1_Submit);
+        BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS);
 
         FillCareType();
 
@@ -67,7 +67,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
             var editLibraryID = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings[eUserSettingsKey.fcEditLibNACRS1S.ToString()]);
             // Library 720 is forced when none was saved, or when the EditEngine profile element is
             // not "Y" in any letter case.
-            if (editLibraryID == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EditEngine).ToUpper() != "Y")
+            if (editLibraryID == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
             {
                 editLibraryID = 720;
             }
@@ -181,7 +181,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
 
         // The first call with re-verify checked only sets the flag. Later calls for the same batch
         // ask whether to turn it off. Clear resets the flag.
-        if (AlreadyReverify && cShowMessageWindow.Execute(eMessageType.QuestionYesNo, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
+        if (AlreadyReverify && cShowMessageWindow.Execute(eMessageType.Question, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
         {
             chkReVerify.Checked = false;
             return;
@@ -230,7 +230,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
         }
 
         // EnableSettingControls(true) re-enables this combo, so btnClear_Click repeats the check.
-        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.NoAccess)
+        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.NONE)
         {
             cboEditLibrary.Enabled = false;
         }
@@ -239,7 +239,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
     {
         cboInstNum.DropDownHeight = 500;
         cboInstNum.Items.Clear();
-        DataSet dsCareType = cGetLookUpTable.Execute("INST_LookUp", eModuleType.NACRS1_CIHI_L1_Submit.ToString(), CoreController);
+        DataSet dsCareType = cGetLookUpTable.Execute("INST_LookUp", eModuleType.NACRS.ToString(), CoreController);
 
         using (dsCareType)
         {
@@ -293,7 +293,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
     }
     private void SetBatchDates()
     {
-        var batchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.NACRS1FiscalYearStartMonth), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
+        var batchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
         batchDates.SetBatchPeriodDates();
         txtDateTo.Text = batchDates.BatchDateTo;
         txtDateFrom.Text = batchDates.BatchDateFrom;
@@ -318,7 +318,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
     {
         if (cGetWinRecsComboBoxValue.Execute(cboEditLibrary).Trim().Length == 0)
         {
-            cShowMessageWindow.Execute(eMessageType.OK, "Please select the Edit Library you wish to use");
+            cShowMessageWindow.Execute(eMessageType.Information, "Please select the Edit Library you wish to use");
             return false;
         }
 
@@ -327,7 +327,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
         // and period.
         if (cGetWinRecsComboBoxKey.Execute(cboInstNum) <= 0 || txtBatchYear.Text.Trim().Length == 0 || cGetWinRecsComboBoxValue.Execute(cboBatchPeriod).Trim().Length == 0 || !cCommonMethods.IsDate(txtDateFrom.Text) || !cCommonMethods.IsDate(txtDateTo.Text))
         {
-            cShowMessageWindow.Execute(eMessageType.OK, "Cannot create CIHI NACRS Level 1 submission file without Institution Number, Batch Year, or Batch Period");
+            cShowMessageWindow.Execute(eMessageType.Information, "Cannot create CIHI NACRS Level 1 submission file without Institution Number, Batch Year, or Batch Period");
             return false;
         }
 
@@ -336,13 +336,13 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
         // 2024-06-30, a Date From of 2024-03-15 is rejected.
         if (!cCommonMethods.IsDate(PeriodDateFrom) || !cCommonMethods.IsDate(PeriodDateTo) || (cCommonMethods.DateDiffCompare(txtDateFrom.Text, PeriodDateFrom)) > 0 || (cCommonMethods.DateDiffCompare(PeriodDateTo, txtDateTo.Text)) > 0)
         {
-            cShowMessageWindow.Execute(eMessageType.OK, "The selected date range must be within the batch year and period");
+            cShowMessageWindow.Execute(eMessageType.Information, "The selected date range must be within the batch year and period");
             return false;
         }
 
         if (cCommonMethods.DateDiffCompare(txtDateTo.Text, txtDateFrom.Text) > 0)
         {
-            cShowMessageWindow.Execute(eMessageType.OK, "The Date From must be prior or equal to Date To");
+            cShowMessageWindow.Execute(eMessageType.Information, "The Date From must be prior or equal to Date To");
             return false;
         }
 
@@ -369,7 +369,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
         // Confirmation is asked only when settings are loaded. Otherwise the reset runs at once.
         if (BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded)
         {
-            if (cShowMessageWindow.Execute(eMessageType.QuestionYesNo, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
             {
                 return;
             }
@@ -381,7 +381,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
 
         EnableSettingControls(true);
 
-        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.NoAccess)
+        if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.NONE)
         {
             cboEditLibrary.Enabled = false;
         }

@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
 
             // The lock key (user, module, care type, institution, DateFrom, DateTo) must match the
             // one Reset passes to cBatchLock.Delete, or the lock is never released.
-            cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, eModuleType.Nacrs, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+            cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
 
             this.SetBatchSummaryCurrent();
             this.SetBatchSummaryTotal();
@@ -206,7 +206,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             if (fileFolder.Trim().Length > 0)
             {
-                sb.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.File_Created_Message]);
+                sb.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 sb.AppendLine(fileCIHI);
                 cShowMessageWindow.Execute(eMessageType.Information, sb.ToString());
 
@@ -225,7 +225,7 @@ namespace LORLANIX.WinRecs
             {
                 this.ClearFileCreateRecordList();
 
-                cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.Nacrs, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+                cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
             }
 
             this.DropBatchTempTableName();

@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
             this.CoreController = coreController;
             // BatchFileSettings always gets a fresh instance here; a passed-in batchFileSettings
             // is only used to refill the controls below.
-            this.BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.FileCreate);
+            this.BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS);
 
             this.FillCareType();
             this.FillInstitution();
@@ -136,7 +136,7 @@ namespace LORLANIX.WinRecs
             if (!this.chkReVerify.Checked) { return; }
             // A second checked call offers to turn the option off. Declining leaves
             // AlreadyReverify true.
-            if (AlreadyReverify && cShowMessageWindow.Execute(eMessageType.YesNoWarning, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes) 
+            if (AlreadyReverify && cShowMessageWindow.Execute(eMessageType.Question, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes) 
             { 
                 this.chkReVerify.Checked = false;
                 return;
@@ -172,7 +172,7 @@ namespace LORLANIX.WinRecs
             this.cboInstNum.DropDownHeight = 500;
             this.cboInstNum.Items.Clear();
 
-            using (DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileCreate).ToString(), this.CoreController))
+            using (DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), this.CoreController))
             {
                 if (ds == null || ds.Tables[0].Rows.Count == 0) { return; }
 
@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchDates()
         {
-            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProfileElementFYStart), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
+            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
             fileCreateBatchDates.SetBatchPeriodDates();
 
             this.txtDateTo.Text = fileCreateBatchDates.BatchDateTo;
@@ -253,7 +253,7 @@ namespace LORLANIX.WinRecs
                 !cCommonMethods.IsDate(this.txtDateTo.Text))
             {
                 // This branch also rejects a Date From or Date To that does not parse.
-                cShowMessageWindow.Execute(eMessageType.ValidationWarning, "Cannot create CIHI NACRS Level 2 correction/delete file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Warning, "Cannot create CIHI NACRS Level 2 correction/delete file without Institution Number, Batch Year, or Batch Period");
 
                 return false;
             }
@@ -264,7 +264,7 @@ namespace LORLANIX.WinRecs
                 cCommonMethods.DateDiffCompare(this.txtDateFrom.Text, this.PeriodDateFrom) <= 0 &&
                 cCommonMethods.DateDiffCompare(this.PeriodDateTo, this.txtDateTo.Text) <= 0))
             {
-                cShowMessageWindow.Execute(eMessageType.ValidationWarning, "The selected date range must be within the batch year and period");
+                cShowMessageWindow.Execute(eMessageType.Warning, "The selected date range must be within the batch year and period");
 
                 return false;
             }
@@ -272,7 +272,7 @@ namespace LORLANIX.WinRecs
             // DateDiffCompare(a, b) is positive when b is later than a.
             if (cCommonMethods.DateDiffCompare(this.txtDateTo.Text, this.txtDateFrom.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.ValidationWarning, "The Date From must be prior or equal to Date To");
+                cShowMessageWindow.Execute(eMessageType.Warning, "The Date From must be prior or equal to Date To");
 
                 return false;
             }
@@ -306,7 +306,7 @@ namespace LORLANIX.WinRecs
             // prompt.
             if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNoWarning, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
                 {
                     return;
                 }

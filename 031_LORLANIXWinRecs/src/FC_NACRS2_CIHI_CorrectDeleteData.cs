@@ -102,7 +102,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         // ----------------------
         cBatchLock.Insert(
             this.CoreController.CoreControlDetail.User.UserID,
-            eModuleType.FileCreate,
+            eModuleType.NACRS,
             this.BatchFileSettings.CareType,
             this.BatchFileSettings.InstitutionSystem,
             this.BatchFileSettings.DateFrom,
@@ -164,7 +164,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         // This passes 0 to the procedure when the profile grants CACS_Grouper, and 1 otherwise.
         var useGrouper = 1;
 
-        if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.Grant)
+        if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.FULL)
         {
             useGrouper = 0;
         }
@@ -225,10 +225,10 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         // shown.
         if (fileFolder.Trim().Length > 0)
         {
-            sb.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FCFilesCreatedAt]);
+            sb.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
             sb.AppendLine(fileCIHI);
 
-            cShowMessageWindow.Execute(eMessageType.Success, sb.ToString());
+            cShowMessageWindow.Execute(eMessageType.Information, sb.ToString());
             this.ShowFileExplorer(fileFolder);
         }
     }
@@ -243,7 +243,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
 
             cBatchLock.Delete(
                 this.CoreController.CoreControlDetail.User.UserID,
-                eModuleType.FileCreate,
+                eModuleType.NACRS,
                 this.BatchFileSettings.CareType,
                 this.BatchFileSettings.InstitutionSystem,
                 this.BatchFileSettings.DateFrom,
@@ -407,7 +407,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         // returns Yes.
         if (this.CountCorrect == 0 && this.CountDelete == 0)
         {
-            cShowMessageWindow.Execute(eMessageType.Success, "There are no records that match the selected criteria");
+            cShowMessageWindow.Execute(eMessageType.Information, "There are no records that match the selected criteria");
             return eLoadFile.No;
         }
 
@@ -572,7 +572,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         // audit rows.
         sb.Append(Guid.NewGuid());
         sb.Append("',");
-        sb.Append((int)eModuleType.FileCreate);
+        sb.Append((int)eModuleType.NACRS);
         sb.Append(",");
         sb.Append(138);
         sb.Append(",'',0,");

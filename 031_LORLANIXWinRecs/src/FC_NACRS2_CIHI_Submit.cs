@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
             CoreController = coreController;
             // The control always works on its own new instance. A passed-in batchFileSettings is
             // only read to fill the controls below.
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS2);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS);
 
             FillCareType();
             FillEditLibrary();
@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs
                 // The saved edit library is kept only when the profile element
                 // DisableEditDevelopment is "Y"; otherwise 720 replaces it, even when a non-zero
                 // choice was saved.
-                if (fileEdit == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DisableEditDevelopment).ToUpper() != "Y")
+                if (fileEdit == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
                     // Default Edit Library
                     fileEdit = 720;
 
@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Read the data and enable/disable the edit library combox control
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.Service)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.FULL)
                 cboEditLibrary.Enabled = false;
         }
 
@@ -234,7 +234,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.Items.Clear();
 
             // First CIHI Number, Second Personal number. We prefer the personal numbers so we get the values and set it in the combo boxes ourselves
-            DataSet dataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS2).ToString(), CoreController);
+            DataSet dataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), CoreController);
 
             using (dataSet)
             {
@@ -293,7 +293,7 @@ namespace LORLANIX.WinRecs
         // Set the dates calculated based off of the first set date
         private void SetBatchDates()
         {
-            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchPeriodStartMonth), 
+            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), 
                                                                                    txtBatchYear.Text,
                                                                                    cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
 
@@ -388,7 +388,7 @@ namespace LORLANIX.WinRecs
             EnableSettingControls(true);
 
             // Read the data and enable/disable the edit library combox control
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.Service)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.FULL)
                 cboEditLibrary.Enabled = false;
 
             OnFileSettingsReset();

@@ -83,7 +83,7 @@ namespace LORLANIX.WinRecs
             this.SetBatchRecordList();
             // The lock is taken only after the record list exists. Reset removes it using the same
             // six values, so BatchFileSettings must not change between load and reset.
-            cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, eModuleType.BatchFile, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+            cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
             // Current must be set before the summary sync, because the verify and skip counts and
             // the record-count check all derive from CountCurrentBatch.
             this.SetBatchSummaryCurrent();
@@ -139,7 +139,7 @@ namespace LORLANIX.WinRecs
             // The flag is inverted. It is 0 when the CACS_Grouper permission is active and 1
             // otherwise.
             int useGrouper = 1;
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.IsActive)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.FULL)
             {
                 useGrouper = 0;
             }
@@ -196,7 +196,7 @@ namespace LORLANIX.WinRecs
             // skipped. The label still shows the given name.
             if (fileFolder.Trim().Length > 0)
             {
-                message.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CreateFileOnly]);
+                message.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 message.AppendLine(fileCIHI);
                 cShowMessageWindow.Execute(eMessageType.Warning, message.ToString());
                 this.ShowFileExplorer(fileFolder);
@@ -210,7 +210,7 @@ namespace LORLANIX.WinRecs
             if (this.BatchLoaded == true)
             {
                 this.ClearFileCreateRecordList();
-                cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.BatchFile, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+                cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
             }
             // Dropping comes before Initialize because Initialize clears the table name. The drop
             // SQL is a no-op on an empty name.

@@ -40,7 +40,7 @@ namespace LORLANIX.WinRecs
 			CoreController = coreController;
 			// A new settings object is always created here; the batchFileSettings argument only
 			// supplies values to show in the controls.
-			BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.BatchSubmissionVerification);
+			BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS);
 
 			//fill combos
 			FillCareType();
@@ -209,7 +209,7 @@ namespace LORLANIX.WinRecs
 			cboInstNum.DropDownHeight = 500;
 			cboInstNum.Items.Clear();
 
-			DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.BatchSubmissionVerification).ToString(), CoreController);
+			DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), CoreController);
 
 			using(ds)
 			{
@@ -274,7 +274,7 @@ namespace LORLANIX.WinRecs
 		{
 			cFileCreateBatchDates batchDates = new cFileCreateBatchDates
 				(
-				CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.HospitalsIntegratedResourcePlanning),
+				CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
 				txtBatchYear.Text,
 				cGetWinRecsComboBoxValue.Execute(cboBatchPeriod)
 				);
@@ -308,7 +308,7 @@ namespace LORLANIX.WinRecs
 				|| !cCommonMethods.IsDate(txtDateFrom.Text)
 				|| !cCommonMethods.IsDate(txtDateTo.Text))
 			{
-				cShowMessageWindow.Execute(eMessageType.OK, "Cannot create CIHI NACRS Level 3 correction/deletion file without Institution Number, Batch Year, or Batch Period");
+				cShowMessageWindow.Execute(eMessageType.Information, "Cannot create CIHI NACRS Level 3 correction/deletion file without Institution Number, Batch Year, or Batch Period");
 				return false;
 			}
 			else
@@ -320,13 +320,13 @@ namespace LORLANIX.WinRecs
 					|| cCommonMethods.DateDiffCompare(txtDateFrom.Text, PeriodDateFrom) > 0
 					|| cCommonMethods.DateDiffCompare(PeriodDateTo, txtDateTo.Text) > 0)
 				{
-					cShowMessageWindow.Execute(eMessageType.OK, "The selected date range must be within the batch year and period");
+					cShowMessageWindow.Execute(eMessageType.Information, "The selected date range must be within the batch year and period");
 					return false;
 				}
 
 				if(cCommonMethods.DateDiffCompare(txtDateTo.Text, txtDateFrom.Text) > 0)
 				{
-					cShowMessageWindow.Execute(eMessageType.OK, "The Date From must be prior or equal to Date To");
+					cShowMessageWindow.Execute(eMessageType.Information, "The Date From must be prior or equal to Date To");
 					return false;
 				}
 			}

@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs {
 
 			// Reset deletes this lock with the same six values, and only when BatchLoaded is true.
 			// The arguments here and in Reset must stay identical.
-			cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.BasedOnAppType, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem
+			cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem
 							, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
 
 			// Must run first: it sets CountCorrect, which SyncBatchSummary uses for CountVerify
@@ -271,7 +271,7 @@ namespace LORLANIX.WinRecs {
 
 			StringBuilder sbMessage = new StringBuilder();
 			if (fileFolder.Trim().Length > 0) {
-				sbMessage.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mnuCreateFiles]);
+				sbMessage.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
 				sbMessage.AppendLine(fileCIHI);
 				if (fileCJRRC.Trim().Length > 0) {
 					sbMessage.AppendLine(fileCJRRC);
@@ -279,7 +279,7 @@ namespace LORLANIX.WinRecs {
 				if (fileCJRRD.Trim().Length > 0) {
 					sbMessage.AppendLine(fileCJRRD);
 				}
-				cShowMessageWindow.Execute(eMessageType.Validation, sbMessage.ToString());
+				cShowMessageWindow.Execute(eMessageType.Error, sbMessage.ToString());
 				this.ShowFileExplorer(fileFolder);
 			}
 		}
@@ -292,7 +292,7 @@ namespace LORLANIX.WinRecs {
 
 			if (this.BatchLoaded) {
 				this.ClearFileCreateRecordList();
-				cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.BasedOnAppType, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem
+				cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem
 							, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
 			}
 
@@ -519,7 +519,7 @@ namespace LORLANIX.WinRecs {
 			}
 
 			if (this.CountCorrect == 0 && this.CountDelete == 0) {
-				cShowMessageWindow.Execute(eMessageType.Validation, "There are no records that match the selected criteria");
+				cShowMessageWindow.Execute(eMessageType.Error, "There are no records that match the selected criteria");
 				return eLoadFile.No;
 			}
 

@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
             // A fresh settings object is always built here; the batchFileSettings argument is only
             // read further down to refill the controls, and the new object stays unloaded until
             // SyncSettings builds it.
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS_2006_2008);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS);
 
             FillCareType();
             FillEditLibrary();
@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
                 int selectedEditLibrary = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcEditLibNACRS3S"]);
                 // A saved edit library is used only when the profile grants edit library access.
                 // Otherwise, or when nothing was saved, it falls back to Full.
-                if (selectedEditLibrary == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Edit_Library_Access).ToUpper() != "Y")
+                if (selectedEditLibrary == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
                     selectedEditLibrary = (int)eEditLibrary.Full;
                 cSetWinRecsComboBoxKey.Execute(cboEditLibrary, selectedEditLibrary);
 
@@ -190,7 +190,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.DropDownHeight = 500;
             cboInstNum.Items.Clear();
 
-            using (DataSet dsLookUp = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS_2006_2008).ToString(), CoreController))
+            using (DataSet dsLookUp = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), CoreController))
             {
                 if (dsLookUp == null || dsLookUp.Tables[0].Rows.Count == 0)
                     return;
@@ -238,7 +238,7 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchDates()
         {
-            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Form_AM_fiscal_yr_range_type),
+            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
                 txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
             fileCreateBatchDates.SetBatchPeriodDates();
 

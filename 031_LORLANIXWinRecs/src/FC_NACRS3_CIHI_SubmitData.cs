@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
             SetBatchRecordList();
             // Reset deletes this lock with the same user, module, care type, institution and
             // dates, but only while BatchLoaded is true.
-            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateNACRS3, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
             // CountCurrentBatch must be set before SyncBatchSummary, which derives the grouper and
             // verify counts from it.
             SetBatchSummaryCurrent();
@@ -234,7 +234,7 @@ namespace LORLANIX.WinRecs
             // appears.
             if (fileFolder.Trim().Length > 0)
             {
-                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FCNACRS3Message2]);
+                sb.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 sb.AppendLine(fileCIHI);
                 sb.AppendLine(fileCJRR);
                 cShowMessageWindow.Execute(eMessageType.Information, sb.ToString());
@@ -249,7 +249,7 @@ namespace LORLANIX.WinRecs
                 // Runs only for a loaded batch, whether or not the submission commands ran. The
                 // list is cleared before the lock is released.
                 ClearFileCreateRecordList();
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateNACRS3, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
             }
             // Runs even when no batch was loaded. With an empty table name it does nothing, and
             // the existence check lets it run more than once.
@@ -805,7 +805,7 @@ namespace LORLANIX.WinRecs
             sql.Append("@auditID,");
             // AppType receives the module enum value and FileType the layout 139. CareType is
             // always empty and IsReSet is always 0.
-            sql.Append((Int32)eModuleType.FileCreateNACRS3);
+            sql.Append((Int32)eModuleType.NACRS);
             sql.Append(",");
             sql.Append(139);
             sql.Append(",'',0,");
@@ -868,7 +868,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sql = new StringBuilder();
             sql.Append("insert into\tAUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber],[RecordCount]) values(");
             sql.Append("@auditID,");
-            sql.Append((Int32)eModuleType.FileCreateNACRS3);
+            sql.Append((Int32)eModuleType.NACRS);
             sql.Append(",");
             sql.Append(159);
             sql.Append(",'',0,");

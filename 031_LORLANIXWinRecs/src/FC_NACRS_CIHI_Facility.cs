@@ -194,7 +194,7 @@ public class FC_NACRS_CIHI_Facility : UserControl
     {
         CoreController = coreController;
         ValidateElements = new cFileFacilityValidateNACRS(CoreController);
-        BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.Maintenance);
+        BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.NACRS);
         FillInstitution();
         FillProvince();
         FillReportLevel();

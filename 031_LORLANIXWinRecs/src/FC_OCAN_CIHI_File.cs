@@ -48,7 +48,7 @@ namespace LORLANIX.WinRecs
             CoreController = coreController;
             // A fresh settings object is always created. The passed-in batchFileSettings only
             // seeds the controls below and is not kept.
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.OCAN_File);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.OCAN);
 
             this.FillInstitution();
             this.FillBatchPeriod();
@@ -184,7 +184,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.DropDownHeight = 500;
             cboInstNum.Items.Clear();
 
-            using DataSet lookUpDataSet = cGetLookUpTable.Execute("INST_LookUp", eModuleType.OCAN_File.ToString(), CoreController);
+            using DataSet lookUpDataSet = cGetLookUpTable.Execute("INST_LookUp", eModuleType.OCAN.ToString(), CoreController);
 
             // A null result or no rows leaves the list empty. CheckFileSettings then rejects it,
             // because the institution key stays at or below zero.
@@ -244,7 +244,7 @@ namespace LORLANIX.WinRecs
             // The text boxes and the period bounds get the same values here. The user may then
             // narrow the text boxes, but PeriodDateFrom/To stay the limits CheckFileSettings
             // enforces.
-            cFileCreateBatchDatesQ createBatch = new cFileCreateBatchDatesQ(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.OCAN_SetupBatchNamingConventionT),
+            cFileCreateBatchDatesQ createBatch = new cFileCreateBatchDatesQ(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
                 txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
             createBatch.SetBatchPeriodDates();
             this.txtDateTo.Text = createBatch.BatchDateTo;

@@ -55,7 +55,7 @@ namespace LORLANIX.WinRecs
 			CoreController = coreController;
 			// Always a new instance; the batchFileSettings argument only supplies the initial
 			// field values below.
-			BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.FileCreate);
+			BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.SDS);
 			FillCareType();
 			FillInstitution();
 			FillBatchPeriod();
@@ -181,7 +181,7 @@ namespace LORLANIX.WinRecs
 		{
 			cboInstNum.DropDownHeight = 500;
 			cboInstNum.Items.Clear();
-			DataSet dataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileCreate).ToString(), CoreController);
+			DataSet dataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), CoreController);
 			using (dataSet)
 			{
 				if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
@@ -270,7 +270,7 @@ namespace LORLANIX.WinRecs
 				case -1:
 					// For an earlier year the last period is chosen: 13 for health region "BC" or
 					// "9", otherwise 12.
-					if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.HealthRegion) == "BC" || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.HealthRegion) == "9")
+					if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "BC" || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "9")
 						currentBatchPeriod = "13";
 					else
 						currentBatchPeriod = "12";
@@ -286,7 +286,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Both the text boxes and PeriodDateFrom/To get the derived dates, so later edits to
 			// the text boxes are checked against these bounds.
-			cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.HealthRegion), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
+			cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
 			fileCreateBatchDates.SetCorrectionPeriodDates();
 			txtDateTo.Text = fileCreateBatchDates.BatchDateTo;
 			txtDateFrom.Text = fileCreateBatchDates.BatchDateFrom;

@@ -167,7 +167,7 @@ namespace LORLANIX.WinRecs
 			SetBatchRecordList();
 			// Reset deletes this lock with the same user, module and settings values, and only
 			// while BatchLoaded is true.
-			Utility.cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateSDS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+			Utility.cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
 			// SetBatchSummaryTotal reads CountCurrentBatch, so the current count must be set
 			// first, and that count needs BatchDataSet from SetBatchRecordList.
 			SetBatchSummaryCurrent();
@@ -176,7 +176,7 @@ namespace LORLANIX.WinRecs
 			BatchLoaded = true;
 			// Cleared on every load so a previous batch's setting does not carry over.
 			CreateMADE = false;
-			if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CIHIToMADE)))
+			if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
 			{
 				CreateMADE = true;
 				lblFileDescMADE.Visible = true;
@@ -262,10 +262,10 @@ namespace LORLANIX.WinRecs
 			// folder.
 			if (fileFolder.Trim().Length > 0)
 			{
-				stringBuilder.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreatedInFolder]);
+				stringBuilder.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
 				stringBuilder.AppendLine(fileCIHI);
 				stringBuilder.AppendLine(fileMADE);
-				cShowMessageWindow.Execute(eMessageType.ResultSummary, stringBuilder.ToString());
+				cShowMessageWindow.Execute(eMessageType.Information, stringBuilder.ToString());
 				ShowFileExplorer(fileFolder);
 			}
 		}
@@ -277,7 +277,7 @@ namespace LORLANIX.WinRecs
 				// The history, audit and status commands read this list, so it must be cleared
 				// only after they have run.
 				ClearFileCreateRecordList();
-				Utility.cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateSDS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+				Utility.cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
 			}
 			// This runs before Initialize because Initialize blanks BatchTempTableName, and a
 			// blank name makes the drop SQL empty. It also runs when no batch is loaded, and the
@@ -435,7 +435,7 @@ namespace LORLANIX.WinRecs
 			}
 			if (CountCurrentBatch == 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.ResultSummary, "There are no records that match the selected criteria");
+				cShowMessageWindow.Execute(eMessageType.Information, "There are no records that match the selected criteria");
 				return eLoadFile.No;
 			}
 			return eLoadFile.Yes;

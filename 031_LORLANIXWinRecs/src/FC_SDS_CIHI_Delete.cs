@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs
             CoreController = coreController;
             // Initialize must run before SyncSettings, Reset or the clear button, because they all
             // use BatchFileSettings.
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.FileCreate);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.SDS);
             FillCareType();
             FillInstitution();
             FillBatchPeriod();
@@ -173,7 +173,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.DropDownHeight = 500;
             cboInstNum.Items.Clear();
 
-            DataSet lookupTable = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileCreate).ToString(), CoreController);
+            DataSet lookupTable = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), CoreController);
             using (lookupTable)
             {
                 if (lookupTable == null || lookupTable.Tables[0].Rows.Count == 0)
@@ -259,8 +259,8 @@ namespace LORLANIX.WinRecs
                     //case where the user selects a prior fiscal year
                     case -1:
                         //if last run is last month, Shared SDS processor requires month = '13' in batch period - hard coded here as this is only for shared processor
-                        if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CurrentDatabase) == "BC" 
-                            || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CurrentDatabase) == "9")
+                        if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "BC" 
+                            || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "9")
                             bp = "13";
                         else bp = "12";
                         break;
@@ -297,7 +297,7 @@ namespace LORLANIX.WinRecs
             // The text boxes and the period bounds get the same values, so at first the user range
             // equals the allowed range.
             cFileCreateBatchDates BatchDates = new cFileCreateBatchDates(
-                                                   CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CurrentDatabase),
+                                                   CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
                                                    txtBatchYear.Text,
                                                    cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
             //get the dates for the batch 

@@ -97,7 +97,7 @@ namespace LORLANIX.WinRecs
             // remainder.
             SetBatchRecordList();
 
-            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreate,
+            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS,
                               BatchFileSettings.CareType,               //Care Type X  S   H      'IN', 'IO', 'VU', 'WR', 'WRDC'
                               BatchFileSettings.InstitutionSystem,      //System Inst number 
                               BatchFileSettings.DateFrom,               //Discharge Date From
@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
 
             // This is cleared on every load, so the license is checked again each time.
             CreateMADE = false;
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.License_MADE_File)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 CreateMADE = true;
                 lblFileDescMADE.Visible = true;
@@ -215,11 +215,11 @@ namespace LORLANIX.WinRecs
             // Trim is called on it.
             if (fileFolder.Trim().Length > 0)
             {
-                msg.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreatedMsg]);
+                msg.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 msg.AppendLine(fileCIHI);
                 msg.AppendLine(fileMADE);
 
-                cShowMessageWindow.Execute(eMessageType.Tell, msg.ToString());
+                cShowMessageWindow.Execute(eMessageType.Information, msg.ToString());
 
                 ShowFileExplorer(fileFolder);
             }
@@ -231,7 +231,7 @@ namespace LORLANIX.WinRecs
             // load, these are the settings it was given.
             if (BatchLoaded)
             {
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreate,
+                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS,
                                   BatchFileSettings.CareType,               //Care Type      'IN', 'IO', 'VU', 'WR', 'WRDC'
                                   BatchFileSettings.InstitutionSystem,      //System Inst number
                                   BatchFileSettings.DateFrom,               //From date
@@ -352,7 +352,7 @@ namespace LORLANIX.WinRecs
             // without a message.
             if (CountCurrentBatch == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Tell, "There are no records that match the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no records that match the selected criteria");
                 return eLoadFile.No;
             }
 
@@ -397,7 +397,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" [AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber],[RecordCount]");
             sql.Append(") values(");
             sql.Append("'" + Guid.NewGuid().ToString() + "',");
-            sql.Append((int)eModuleType.FileCreate + ",");                                                                                              //App Type
+            sql.Append((int)eModuleType.SDS + ",");                                                                                              //App Type
             sql.Append(164 + ",");                                                                         //File Type
             sql.Append("'" + "',");                                                                                                               //Care Type
             sql.Append(0 + ",");                                                                                                                   //Is ReSet
@@ -427,7 +427,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" [AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber],[RecordCount]");
             sql.Append(") values(");
             sql.Append("'" + Guid.NewGuid().ToString() + "',");
-            sql.Append((int)eModuleType.FileCreate + ",");                                                                                              //App Type
+            sql.Append((int)eModuleType.SDS + ",");                                                                                              //App Type
             sql.Append(184 + ",");                                                                         //File Type
             sql.Append("'" + "',");                                                                                                               //Care Type
             sql.Append(0 + ",");                                                                                                                   //Is ReSet

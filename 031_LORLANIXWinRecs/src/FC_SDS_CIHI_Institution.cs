@@ -106,7 +106,7 @@ namespace LORLANIX.WinRecs
         {
             CoreController = coreController;
             ValidateElements = new cFileInstitutionValidateDAD(CoreController);
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.SDSF);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.SDS);
 
             FillInstitution();
             FillProvinces();
@@ -291,7 +291,7 @@ namespace LORLANIX.WinRecs
             // Column 0 is the key. Columns 3 and 4 are the preferred names, and columns 1 and 2
             // are used when either of those is blank. A null or empty result leaves the combo with
             // no items.
-            using (DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDSF).ToString(), CoreController))
+            using (DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), CoreController))
             {
                 if ((ds == null) || (ds.Tables[0].Rows.Count == 0))
                 {
@@ -367,7 +367,7 @@ namespace LORLANIX.WinRecs
         {
             if (cGetWinRecsComboBoxKey.Execute(cboInstNum) <= 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Success, "Cannot create CIHI SDS institution file without Institution Number");
+                cShowMessageWindow.Execute(eMessageType.Information, "Cannot create CIHI SDS institution file without Institution Number");
                 return false;
             }
 
@@ -714,7 +714,7 @@ namespace LORLANIX.WinRecs
             {
                 if (showMessage)
                 {
-                    cShowMessageWindow.Execute(eMessageType.Success, "Cannot create CIHI SDS institution file until all errors have been corrected ");
+                    cShowMessageWindow.Execute(eMessageType.Information, "Cannot create CIHI SDS institution file until all errors have been corrected ");
                 }
                 return false;
             }

@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs {
             CoreController = coreController;
             // The public BatchFileSettings is always a fresh MR instance; the batchFileSettings
             // argument is only read to fill the controls below.
-            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.MR);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.SDS);
 
             FillCareType();
             FillEditLibrary();
@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs {
                 Int32 editLibrary = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcEditLibSDSS"]);
                 // A saved edit library is only honoured when the profile element is "Y"; otherwise
                 // 720 is always used.
-                if (editLibrary == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UserCDKeyEditLibraryExcessive).ToUpper() != "Y")
+                if (editLibrary == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
                     editLibrary = 720;
                 cSetWinRecsComboBoxKey.Execute(this.cboEditLibrary, editLibrary);
 
@@ -194,7 +194,7 @@ namespace LORLANIX.WinRecs {
             this.cboInstNum.DropDownHeight = 500;
             this.cboInstNum.Items.Clear();
 
-            DataSet lookUp = cGetLookUpTable.Execute("INST_LookUp", ((Int32)eModuleType.MR).ToString(), CoreController);
+            DataSet lookUp = cGetLookUpTable.Execute("INST_LookUp", ((Int32)eModuleType.SDS).ToString(), CoreController);
 
             using (lookUp) {
                 if (lookUp != null && lookUp.Tables[0].Rows.Count > 0)
@@ -241,7 +241,7 @@ namespace LORLANIX.WinRecs {
         private void SetBatchDates() {
             // Sets both the editable date boxes and the period bounds that CheckFileSettings
             // measures them against.
-            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.SDSEncPrefix), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
+            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
 
             fileCreateBatchDates.SetBatchPeriodDates();
 

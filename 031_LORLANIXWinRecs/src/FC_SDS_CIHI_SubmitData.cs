@@ -171,7 +171,7 @@ namespace LORLANIX.WinRecs
             // this is so that if another worker attempts to work
             // on the same discharge date range and care type
             // they will receive a warning
-            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.AB, BatchFileSettings.CareType,
+            cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, BatchFileSettings.CareType,
                               BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
 
             // Reads BatchDataSet, so it must follow SetBatchRecordList. The grouper, verify and
@@ -191,7 +191,7 @@ namespace LORLANIX.WinRecs
             // Once the MADE labels are shown, Initialize does not hide them again.
             CreateMADE = false;
 
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CIHI_MADEFILE)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 CreateMADE = true;
                 lblFileDescMADE.Visible = true;
@@ -328,7 +328,7 @@ namespace LORLANIX.WinRecs
             // message or Explorer window appears.
             if (fileFolder.Trim().Length > 0)
             {
-                messageResult.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SAVED_TO]);
+                messageResult.AppendLine(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreated]);
                 messageResult.AppendLine(fileCIHI);
                 // The MADE name is listed even when no MADE file was made; an empty name adds a
                 // blank line.
@@ -353,7 +353,7 @@ namespace LORLANIX.WinRecs
                ClearFileCreateRecordList();
 
                // release the batch lock
-               cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.AB, BatchFileSettings.CareType,
+               cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, BatchFileSettings.CareType,
                               BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
             }
 
@@ -526,7 +526,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SetBatchSummaryGrouper()
         {
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.Granted)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.FULL)
             {
                 CountGrouper = -1;
                 lblCountGrouper.Text = "n/a";
@@ -756,7 +756,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" select count(r.RecordID) ");
             sb.Append(" from VH_Record r with (nolock) inner join VH_Status s with (nolock) on r.RecordID = s.RecordID inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
             sb.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = ");
-            sb.Append((int)eModuleType.AB);
+            sb.Append((int)eModuleType.SDS);
             sb.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
             // 16082 is the value CommandStatus writes when a file is created. This therefore
             // counts records stamped by an earlier file, and the two values have to stay in step.
@@ -778,7 +778,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" select count(r.RecordID) ");
             sb.Append(" from VH_Record r with (nolock) inner join VH_Status s with (nolock) on r.RecordID = s.RecordID inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
             sb.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = ");
-            sb.Append((int)eModuleType.AB);
+            sb.Append((int)eModuleType.SDS);
             sb.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
             sb.Append(" and v.InstitutionNumber = @institution and v.DischargeDate between @batFrom and @batTo ");
 
@@ -961,7 +961,7 @@ namespace LORLANIX.WinRecs
             sb.Append("insert into\tAUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber],[RecordCount]) values('");
             sb.Append(System.Guid.NewGuid());
             sb.Append("',");
-            sb.Append((int)eModuleType.AB);
+            sb.Append((int)eModuleType.SDS);
             sb.Append(",");
             sb.Append((int)eRecordType.DataBatchHeaderSDS);
             sb.Append(",'',0,");
@@ -1026,7 +1026,7 @@ namespace LORLANIX.WinRecs
             sb.Append("insert into\tAUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber],[RecordCount]) values('");
             sb.Append(System.Guid.NewGuid());
             sb.Append("',");
-            sb.Append((int)eModuleType.AB);
+            sb.Append((int)eModuleType.SDS);
             sb.Append(",");
             sb.Append((int)eRecordType.DataBatchHeaderMADE);
             sb.Append(",'',0,");

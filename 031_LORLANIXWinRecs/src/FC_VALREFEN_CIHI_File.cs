@@ -43,7 +43,7 @@ namespace LORLANIX.WinRecs
             // A new settings object is always created. The batchFileSettings argument is only read
             // to fill the controls and is not kept.
             BatchFileSettings = new cBatchFileSettings(coreController,
-                eModuleType.FileManagement);
+                eModuleType.VALREFEN);
 
             FillInstitution();
             FillBatchPeriod();
@@ -158,7 +158,7 @@ namespace LORLANIX.WinRecs
             // it off.
             if (this.AlreadyReverify)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNoChoice, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
                 {
                     this.chkReVerify.Checked = false;
                 }
@@ -230,7 +230,7 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchDates()
         {
-            cFileCreateBatchDatesQ dates = new cFileCreateBatchDatesQ(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ValrefenCycle)
+            cFileCreateBatchDatesQ dates = new cFileCreateBatchDatesQ(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)
                 , this.txtBatchYear.Text
                 , cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
 
@@ -275,7 +275,7 @@ namespace LORLANIX.WinRecs
                 (!cCommonMethods.IsDate(this.txtDateFrom.Text)) ||
                 (!cCommonMethods.IsDate(this.txtDateTo.Text)))
             {
-                cShowMessageWindow.Execute(eMessageType.Validation, "Cannot create CIHI VALREFEN submission file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI VALREFEN submission file without Institution Number, Batch Year, or Batch Period");
                 return false;
             }
 
@@ -283,13 +283,13 @@ namespace LORLANIX.WinRecs
             // period end.
             if ((!cCommonMethods.IsDate(this.PeriodDateFrom)) || (!cCommonMethods.IsDate(this.PeriodDateTo)) || (cCommonMethods.DateDiffCompare(this.txtDateFrom.Text, this.PeriodDateFrom) > 0) || (cCommonMethods.DateDiffCompare(this.PeriodDateTo, this.txtDateTo.Text) > 0))
             {
-                cShowMessageWindow.Execute(eMessageType.Validation, "The selected date range must be within the batch year and period");
+                cShowMessageWindow.Execute(eMessageType.Error, "The selected date range must be within the batch year and period");
                 return false;
             }
 
             if (cCommonMethods.DateDiffCompare(this.txtDateTo.Text, this.txtDateFrom.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Validation, "The Date From must be prior or equal to Date To");
+                cShowMessageWindow.Execute(eMessageType.Error, "The Date From must be prior or equal to Date To");
                 return false;
             }
 
@@ -314,7 +314,7 @@ namespace LORLANIX.WinRecs
         {
             // Only Loaded settings ask for confirmation. Any other status resets without a prompt.
             if ((this.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded) 
-                && (cShowMessageWindow.Execute(eMessageType.YesNoChoice, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO))
+                && (cShowMessageWindow.Execute(eMessageType.Question, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO))
             {
                 return;
             }

@@ -132,7 +132,7 @@ namespace LORLANIX.WinRecs
 
       FontStyle style = new FontStyle();
       if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-            Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Bold)))
+            Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
         style = FontStyle.Bold;
       else
         style = FontStyle.Regular;
@@ -190,19 +190,19 @@ namespace LORLANIX.WinRecs
     /// </summary>
     private void SetUpColumnsH()
     {
-      AddColumnH(VIEW_COL_USER, CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TitleUser], 0,
+      AddColumnH(VIEW_COL_USER, CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Coder], 0,
         cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[
           "fieldAuditTool_ColWHU_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()],
           150));
-      AddColumnH("DateChng", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TitleDate], 0,
+      AddColumnH("DateChng", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UpdateDate], 0,
         cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[
           "fieldAuditTool_ColWHD_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()],
           150));
-      AddColumnH("OldV", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TitleOldValue], 0,
+      AddColumnH("OldV", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OldValue], 0,
         cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[
           "fieldAuditTool_ColWHO_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()],
           150));
-      AddColumnH("NewV", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TitleNewValue], 0,
+      AddColumnH("NewV", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NewValue], 0,
         cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[
           "fieldAuditTool_ColWHN_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()],
           150));

@@ -175,7 +175,7 @@ namespace LORLANIX.WinRecs
 
             var style = FontStyle.Regular;
 
-            if (LORLANIX.Common.cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UseBoldFontDisplayInsteadOfColours)))
+            if (LORLANIX.Common.cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
                 style = FontStyle.Bold;
             gridControl.Font = new Font(gridControl.Font.FontFamily, font, style);
         }
@@ -187,10 +187,10 @@ namespace LORLANIX.WinRecs
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
 
-            if ((view == null) || (Module.ModuleElement.RecordElement.RecordState == eRecordState.Unavailable))
+            if ((view == null) || (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle))
                 return;
 
-            SetFontSize(LORLANIX.Common.cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSizeDisplay)));
+            SetFontSize(LORLANIX.Common.cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // Row height events are suppressed while rows are added and the saved height is
             // applied.
@@ -221,9 +221,9 @@ namespace LORLANIX.WinRecs
         {
             // The header titles come from string resources, except the last column, whose title is
             // its column name. Each saved width falls back to 150.
-            AddColumnH(VIEW_COL_USER, CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CoderNumber], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHU_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()], defaultColWidth));
+            AddColumnH(VIEW_COL_USER, CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Coder], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHU_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()], defaultColWidth));
             AddColumnH("DateChng", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Date], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHD_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()], defaultColWidth));
-            AddColumnH("OldV", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PreviousValue], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHO_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()], defaultColWidth));
+            AddColumnH("OldV", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OldValue], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHO_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()], defaultColWidth));
             AddColumnH("NewV", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NewValue], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHN_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()], defaultColWidth));
             AddColumnH(VIEW_COL_OWNER, VIEW_COL_OWNER, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHOW_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID.ToString()], defaultColWidth));
         }

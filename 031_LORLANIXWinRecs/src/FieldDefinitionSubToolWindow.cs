@@ -130,7 +130,7 @@ namespace LORLANIX.WinRecs
 
             var style = FontStyle.Regular;
 
-            if (LORLANIX.Common.cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UseBoldFontDisplayInsteadOfColours)))
+            if (LORLANIX.Common.cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
                 style = FontStyle.Bold;
 
             txtValue.Font = new Font(txtValue.Font.FontFamily, font, style);

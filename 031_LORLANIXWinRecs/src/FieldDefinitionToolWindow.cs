@@ -80,7 +80,7 @@ namespace LORLANIX.WinRecs
             Controls.Add(subTool);
             // The starting size comes from the module's profile setting for the large data
             // dictionary font, parsed as an integer, and is not passed through the minimum of 8.
-            subTool.SetFontSize(cCommonMethods.ParseInteger(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DataDictLargeFont)));
+            subTool.SetFontSize(cCommonMethods.ParseInteger(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
         }
 
         /// <summary>

@@ -108,9 +108,9 @@ namespace LORLANIX.WinRecs
                 return;
 
             // do not add label, static or button field
-            if (field.FieldDetail.AccessLevel == eAccessLevel.LabelOnly ||
-                field.FieldDetail.AccessLevel == eAccessLevel.Static ||
-                field.FieldDetail.AccessLevel == eAccessLevel.Button)
+            if (field.FieldDetail.AccessLevel == eAccessLevel.Visible ||
+                field.FieldDetail.AccessLevel == eAccessLevel.AltVisible ||
+                field.FieldDetail.AccessLevel == eAccessLevel.Alternate)
                 return;
 
             // Group fields are left out here; GroupList turns them into toolbar buttons.

@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
             wbtnClearLocks.Click += new System.EventHandler(this.wbtnClearLocks_Click);
 
             //Enable for all IT Admin
-            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 ||  maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CCC_Reports) == "1")
+            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 ||  maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
             {
                 // Clear Locks starts disabled in the designer. It is enabled only for user IDs 2
                 // and below, or when the CCC_Reports profile element is exactly "1".
@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
             // Build Maintenance Area 
-            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileCIHI_CCRS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.CCRS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
             cFillWinComboBox.Execute(wcboBatchPeriod,       cGetLookUpList.Execute("BatchPeriodQ", ""), false, true, 40, false);
 
             this.mibClinicYear.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Numeric));
@@ -97,7 +97,7 @@ namespace LORLANIX.WinRecs
         private void SetBatchDates()
         {
             // Batch Dates
-            cFileCreateBatchDatesQ co = new cFileCreateBatchDatesQ(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchExportFormat), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+            cFileCreateBatchDatesQ co = new cFileCreateBatchDatesQ(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
             
             co.SetBatchPeriodDates();
 
@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs
             if (fileSettings == null)
                 return null;
 
-            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileCCRS_CIHI_InsertUpdate, fileSettings), eModuleType.FileCIHI_CCRS, true);
+            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileCCRS_CIHI_InsertUpdate, fileSettings), eModuleType.CCRS, true);
             fileCreates.Include(new cFileCreate(MaintenanceElements.CoreController, fileSettings));
 
             return fileCreates;
@@ -159,16 +159,16 @@ namespace LORLANIX.WinRecs
             // Every setting is stored as a string, including the enum and boolean values.
             fileSettings[eFileSetting.eBatchType] = ((int)eBatchExportType.FileCIHI_CCRS_InsertUpdate).ToString();
             fileSettings[eFileSetting.eBatchCIHI]               = false.ToString();
-            fileSettings[eFileSetting.eBatchVerifyOnly]         = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.eModuleType]              = ((int)eModuleType.FileCIHI_CCRS).ToString();
+            fileSettings[eFileSetting.BatchVerifyOnly]         = batchVerifyOnly.ToString();
+            fileSettings[eFileSetting.eModuleType]              = ((int)eModuleType.CCRS).ToString();
             fileSettings[eFileSetting.eBatchCompleteReverify]   = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
             fileSettings[eFileSetting.eBatchFacilityID]         = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.eBatchFacility]           = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.eBatchClinicYear]         = mibClinicYear.InputText;
-            fileSettings[eFileSetting.eBatchYear]               = wtxtBatchYear.Text;
+            fileSettings[eFileSetting.BatchYear]               = wtxtBatchYear.Text;
             // The period is stored as the quarter code from cGetQuarterForClinic, not the combo's
             // display value.
-            fileSettings[eFileSetting.eBatchPeriod]             = cGetQuarterForClinic.Execute(cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+            fileSettings[eFileSetting.BatchPeriod]             = cGetQuarterForClinic.Execute(cGetWinComboBoxValue.Execute(wcboBatchPeriod));
             fileSettings[eFileSetting.eBatchDateFrom]           = mibDateFrom.InputText;
             fileSettings[eFileSetting.eBatchDateTo]             = mibDateTo.InputText;
 
@@ -234,7 +234,7 @@ namespace LORLANIX.WinRecs
                     if (cCheckReSetFileCIHI_CCRS.Execute(fileSettings))
                     {
                         cReSetFileCIHI_CCRS.Execute(fileSettings);
-                        cShowMessageWindow.Execute(eMessageType.Informational, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MaintenanceWindows_ReSetDone]);
+                        cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
                     }
                     return true;
             }

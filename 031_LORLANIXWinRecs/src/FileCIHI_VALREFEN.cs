@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
 
             // The designer creates Clear Locks disabled. It is enabled only for user IDs of 2 or
             // less, or when the profile's record-lock override element is exactly "1".
-            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CanOverrideRecordLock) == "1")
+            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
             {
                 wbtnClearLocks.Enabled = true;
             }
@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
             // The date range comes from the profile's file start month, the batch year text and
             // the selected period. The date boxes are disabled in the designer, so only this code
             // fills them.
-            cFileCreateBatchDatesQ batchPeriodDatesLT = new cFileCreateBatchDatesQ(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FileStartMonth), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+            cFileCreateBatchDatesQ batchPeriodDatesLT = new cFileCreateBatchDatesQ(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
 
             batchPeriodDatesLT.SetBatchPeriodDates();
 
@@ -104,7 +104,7 @@ namespace LORLANIX.WinRecs
             // either date that does not parse. The same message is shown for all of these.
             if(cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber) <= 0 || wtxtBatchYear.Text.Length == 0 || cGetWinComboBoxValue.Execute(wcboBatchPeriod).Length == 0 || !cCommonMethods.IsDate(mibDateFrom.InputText) ||  !cCommonMethods.IsDate(mibDateTo.InputText))
             {
-                cShowMessageWindow.Execute(eMessageType.Exclamation, "Cannot create CIHI VALREFEN submission file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Warning, "Cannot create CIHI VALREFEN submission file without Institution Number, Batch Year, or Batch Period");
                 return false;
             }
 
@@ -119,7 +119,7 @@ namespace LORLANIX.WinRecs
                 return null;
             }
 
-            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileVALREFEN_CIHI_InsertUpdate, fileSettings), eModuleType.CIHI_VALREFEN, true);
+            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileVALREFEN_CIHI_InsertUpdate, fileSettings), eModuleType.VALREFEN, true);
 
             fileCreates.Include(new cFileCreate(MaintenanceElements.CoreController, fileSettings));
 
@@ -137,7 +137,7 @@ namespace LORLANIX.WinRecs
             fileSettings[eFileSetting.OutputTypeCreated] = 192.ToString();
             fileSettings[eFileSetting.DupCheckYearOnly] = false.ToString();
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.File2ModuleType] = ((int)eModuleType.CIHI_VALREFEN).ToString();
+            fileSettings[eFileSetting.File2ModuleType] = ((int)eModuleType.VALREFEN).ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
             fileSettings[eFileSetting.File2InstitutionNumber] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.File2InstitutionCode] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
@@ -220,7 +220,7 @@ namespace LORLANIX.WinRecs
                 {
                     cReSetFileCIHI_VALREFEN.Execute(refFileSettings);
 
-                    cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CIHIArchiveResetMessage]);
+                    cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
                 }
                 return true;
             }

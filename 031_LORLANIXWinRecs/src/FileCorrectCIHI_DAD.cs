@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
             // Clear Locks starts disabled in the designer and is enabled only for user IDs up to 2
             // or when the AccountingDatabaseInterface profile element is "1".
             if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2
-                || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccountingDatabaseInterface) == "1")
+                || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
             {
                 this.wbtnClearLocks.Enabled = true;
             }
@@ -131,7 +131,7 @@ namespace LORLANIX.WinRecs
                     cShowMessageWindow.Execute(eMessageType.Information, "The selected batch year is after the current batch year");
                     break;
                 case -1:
-                    if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultProvinceCode) == "BC" || MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultProvinceCode) == "9")
+                    if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "BC" || MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "9")
                     {
                         batchPeriod = "13";  // December is ("13");
                     }
@@ -171,7 +171,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SetBatchDates()
         {
-            cFileCreateBatchDates batchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultProvinceCode), this.wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
+            cFileCreateBatchDates batchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), this.wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
             batchDates.SetCorrectionPeriodDates();
             this.BatchDateTo = batchDates.BatchDateTo;
             this.mibDateTo.InputText = batchDates.BatchDateTo;
@@ -239,10 +239,10 @@ namespace LORLANIX.WinRecs
             {
                 return null;
             }
-            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileDAD_CIHI_Correct, fileSettings), eModuleType.BatchInterchange);
+            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileDAD_CIHI_Correct, fileSettings), eModuleType.DAD);
             fileCreates.Include(GetFileCreateDAD(fileSettings));  // This function is in this class and not in either super class.  It is needed to add specific properties to an DAD File Create.
             // Include MADE records next
-            string provCode = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultProvinceCode);
+            string provCode = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
             if (provCode == "6" || provCode == "MB") 
                {
                fileCreates.Include(GetFileCreateMADE(fileSettings));  // This function is in this class and not in either super class.  It is needed to add specific properties to an DAD File Create.
@@ -258,7 +258,7 @@ namespace LORLANIX.WinRecs
                 return null;
             }
             IFileSettings fileSettings = new cFileSettings();
-            fileSettings[eFileSetting.Mode] = ((int)eModuleType.BatchInterchange).ToString();
+            fileSettings[eFileSetting.Mode] = ((int)eModuleType.DAD).ToString();
             // Stored as the text "True" or "False".
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(this.wchkCompleteReVerify);

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
             // of 2 or lower or when this profile element is "1". Check Locks stays available to
             // everyone.
             if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2
-                || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.System_DeveloperProfilePassword) == "1")
+                || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
             {
                 wbtnClearLocks.Enabled = true;
             }
@@ -54,7 +54,7 @@ namespace LORLANIX.WinRecs
             this.MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);
             this.MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
-            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACR_CIHI).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
 
             cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40, false);
             cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("SDSCareType", ""), false, true, 40, false);
@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
                 // A year earlier than the last batch year defaults to that year's final period:
                 // "13" for center codes "BC" or "9", otherwise "12".
                 case -1: // Fiscal Year #1 < Fiscal Year #2
-                    if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Report_CenterCode) == "BC" || MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Report_CenterCode) == "9")
+                    if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "BC" || MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "9")
                     {
                         defaultBatchPeriod = "13";
                     }
@@ -163,7 +163,7 @@ namespace LORLANIX.WinRecs
         {
 
             cFileCreateBatchDates batchDates = new cFileCreateBatchDates(
-                MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Report_CenterCode),
+                MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
                 wtxtBatchYear.TextBoxArea.Text,
                 cGetWinComboBoxValue.Execute(wcboBatchPeriod));
             batchDates.SetCorrectionPeriodDates();
@@ -250,14 +250,14 @@ namespace LORLANIX.WinRecs
             cFileCreates fileCreates = new cFileCreates(
                 MaintenanceElements.CoreController,
                 new cMaintenanceSettings(eMaintenanceWorkAreaType.FileSDS_CIHI_Correct, fileSettings),
-                eModuleType.NACR_CIHI,
+                eModuleType.SDS,
                 true);
 
             // SDS is always included, first. Both calls write FileType into the same fileSettings
             // instance, so the MADE call replaces the value stored there by the SDS call.
             fileCreates.Include(GetFileCreateSDS(fileSettings));
 
-            string jurisdiction = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Report_CenterCode);
+            string jurisdiction = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
             if (jurisdiction == "6" || jurisdiction == "MB") // Manitoba
             {
                 fileCreates.Include(GetFileCreateMADE(fileSettings));
@@ -276,7 +276,7 @@ namespace LORLANIX.WinRecs
 
             // All settings are strings, so the flag is stored as bool.ToString() output, "True" or
             // "False".
-            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.NACR_CIHI).ToString();
+            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.SDS).ToString();
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
             fileSettings[eFileSetting.InstitutionRecordID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();

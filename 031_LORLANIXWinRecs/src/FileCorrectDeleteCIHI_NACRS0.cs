@@ -65,7 +65,7 @@ namespace LORLANIX.WinRecs
 			// Clear Locks starts disabled in the designer and is enabled only for user IDs of 2 or
 			// below, or when the ResetRecordLocks0 profile element is "1".
 			if(((maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2)) ||
-				(maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ResetRecordLocks0) == "1"))
+				(maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1"))
 			{
 				wbtnClearLocks.Enabled = true;
 			}
@@ -95,7 +95,7 @@ namespace LORLANIX.WinRecs
 			MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports,true);
 
 			cFillWinComboBox.Execute(wcboInstitutionNumber,cGetLookUpTable.Execute(
-				"INST_LookUp",((long)eModuleType.NACRS0).ToString(),MaintenanceElements.CoreController),false,true,60,false);
+				"INST_LookUp",((long)eModuleType.NACRS).ToString(),MaintenanceElements.CoreController),false,true,60,false);
 			cFillWinComboBox.Execute(wcboBatchPeriod,cGetLookUpList.Execute("BatchPeriod",""),false,true,40,false);
 			cFillWinComboBox.Execute(wcboCareType,cGetLookUpList.Execute("AmCareTypeL1",""),false,true,40,false);
 
@@ -132,7 +132,7 @@ namespace LORLANIX.WinRecs
 			// The date range comes from the FileBatchLengthList3 profile element, the batch year
 			// and the selected period code.
 			cFileCreateBatchDates batchDates = new cFileCreateBatchDates(
-				MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FileBatchLengthList3),
+				MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
 				wtxtBatchYear.TextBoxArea.Text,
 				cGetWinComboBoxValue.Execute(wcboBatchPeriod));
 
@@ -175,7 +175,7 @@ namespace LORLANIX.WinRecs
             fileSettings[eFileSetting.BatchVerify] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.ModuleType] = 30003.ToString();
             // The check box is stored as its numeric form rather than true/false.
-            fileSettings[eFileSetting.CompleteReverify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
+            fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
             fileSettings[eFileSetting.InstitutionID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.Submitter] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
@@ -189,7 +189,7 @@ namespace LORLANIX.WinRecs
 
             cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController,
                 new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS0_CIHI_CorrectDelete, fileSettings),
-                eModuleType.NACRS0, true);
+                eModuleType.NACRS, true);
             fileCreates.Include(new cFileCreate(MaintenanceElements.CoreController, fileSettings));
             return fileCreates;
         }

@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
             // IDs up to 2 or when the profile's AllowResetLocks element is "1".
             this.wbtnClearLocks.Click += new EventHandler(wbtnClearLocks_Click);
             //limit rights for user to reset locks
-            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowResetLocks) == "1")
+            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
             { this.wbtnClearLocks.Enabled = true; }
         }
 
@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
         private void SetBatchDates()
         {
             LORLANIX.FileCreate.cFileCreateBatchDates theFileCreateBatchDates = new LORLANIX.FileCreate.cFileCreateBatchDates(
-                this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FileCreatePeriodType),
+                this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
                 this.wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
             theFileCreateBatchDates.SetBatchPeriodDates();
             this.mibDateTo.InputText = theFileCreateBatchDates.BatchDateTo;
@@ -138,7 +138,7 @@ namespace LORLANIX.WinRecs
                 !LORLANIX.Common.cCommonMethods.IsDate(this.mibDateFrom.InputText) || 
                 !LORLANIX.Common.cCommonMethods.IsDate(this.mibDateTo.InputText))
             {
-                cShowMessageWindow.Execute(eMessageType.PleaseEnter, "Cannot create CIHI NACRS submission file without " +
+                cShowMessageWindow.Execute(eMessageType.Information, "Cannot create CIHI NACRS submission file without " +
                     "Institution Number, Batch Year, or Batch Period");
                 return false;
             }
@@ -179,7 +179,7 @@ namespace LORLANIX.WinRecs
             theFileSettings[eFileSetting.BatchType] = "0";
             cFileCreates theFileCreates = new cFileCreates(this.MaintenanceElements.CoreController,
                 new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS1_CIHI_CorrectDelete, theFileSettings),
-                eModuleType.NACRSSubmissionFiles, true);
+                eModuleType.NACRS, true);
             //add the file create object to the batch
             theFileCreates.Include(new cFileCreate(this.MaintenanceElements.CoreController, theFileSettings));
             return theFileCreates;

@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
 			fileSettings[eFileSetting.RecSubGroupCode] = "2";
 			fileSettings[eFileSetting.CorrectionMode] = "0";
 
-			cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS2_CIHI_CorrectDelete, fileSettings), eModuleType.mtNACRS2, true);
+			cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS2_CIHI_CorrectDelete, fileSettings), eModuleType.NACRS, true);
 			fileCreates.Include(new cFileCreate(MaintenanceElements.CoreController, fileSettings));
 
 			return fileCreates;

@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
 
 			// Clear Locks is disabled in the designer. It is enabled only for users with ID 2 or
 			// lower, or whose profile has CleanupModeAuth set to "1".
-			if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CleanupModeAuth) == "1")
+			if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
 			{
 				wbtnClearLocks.Enabled = true;
 			}
@@ -91,7 +91,7 @@ namespace LORLANIX.WinRecs
 		{
 			// The range depends on the profile's BatchPeriodDateYear setting as well as the year
 			// and period shown.
-			cFileCreateBatchDates dates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchPeriodDateYear), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+			cFileCreateBatchDates dates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
 			dates.SetBatchPeriodDates();
 
             mibDateTo.InputText = dates.BatchDateTo;

@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
             this.wbtnClearLocks.Click += new EventHandler(this.wbtnClearLocks_Click);
 
             //Only allow admin users to clear locks
-            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowRecordLockClear) == "1")
+            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
                 this.wbtnClearLocks.Enabled = true;
         }
 
@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
             this.MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Verify, true);
             this.MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);
             this.MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
-            cFillWinComboBox.Execute(this.wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.CIHiAmbulatory).ToString(), this.MaintenanceElements.CoreController), false, true, 60, false);
+            cFillWinComboBox.Execute(this.wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), this.MaintenanceElements.CoreController), false, true, 60, false);
             cFillWinComboBox.Execute(this.wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40, false);
             cFillWinComboBox.Execute(this.wcboCareType, cGetLookUpList.Execute("AmCareType", ""), false, true, 40, false);
 
@@ -101,7 +101,7 @@ namespace LORLANIX.WinRecs
         {
             // Dates come from the profile's batch period definition together with the current year
             // text and period value.
-            IFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchPeriodDefinition), this.wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
+            IFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), this.wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
             fileCreateBatchDates.SetBatchPeriodDates();
             this.mibDateTo.InputText = fileCreateBatchDates.BatchDateTo;
             this.mibDateFrom.InputText = fileCreateBatchDates.BatchDateFrom;
@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
                 !cCommonMethods.IsDate(this.mibDateFrom.InputText) ||
                 !cCommonMethods.IsDate(this.mibDateTo.InputText))
             {
-                cShowMessageWindow.Execute(eMessageType.Validation, "Cannot create CIHI NACRS submission file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI NACRS submission file without Institution Number, Batch Year, or Batch Period");
                 return false;
             }
 
@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
 
             cFileCreates fileCreates = new cFileCreates(
                 this.MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS3_CIHI_CorrectDelete, fileSettings),
-                eModuleType.CIHiAmbulatory, true);
+                eModuleType.NACRS, true);
             // Both file creates receive the same settings object; each getter writes its own
             // FileTypeNo into it just before constructing.
             fileCreates.Include(GetFileCreateNACRS(fileSettings));
@@ -158,7 +158,7 @@ namespace LORLANIX.WinRecs
             IFileSettings fileSettings = new cFileSettings();
             // This screen always builds correction and deletion batches.
             fileSettings[eFileSetting.CorrectDelete] = true.ToString();
-            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.CIHiAmbulatory).ToString();
+            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.NACRS).ToString();
             // The same settings serve both Verify, with true, and FileCreate, with false.
             fileSettings[eFileSetting.VerifyOnly] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(this.wchkCompleteReVerify);

@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
 
 			bool boldText;
 
-			boldText = cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.WinAutoQuestionBoldType));
+			boldText = cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid));
 
 			if (boldText == true)
 			{
@@ -132,13 +132,13 @@ namespace LORLANIX.WinRecs
 			this.gridControl.Columns.Clear();
 
 			// A queued record or a missing data set leaves the grid with no columns and no rows.
-			if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Queued || dataSet == null)
+			if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || dataSet == null)
 			{
 				// Do Nothing.
 			}
 			else
 			{
-				string profileFontSize = this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.WinAutoQuestionFontSize);
+				string profileFontSize = this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize);
 				int profileFontSizeInt = cCommonMethods.ParseInteger(profileFontSize);
 
 				this.SetFontSize(profileFontSizeInt);
@@ -180,10 +180,10 @@ namespace LORLANIX.WinRecs
 		{
 			// Each width comes from the user's stored setting for this module, or 150 when none is
 			// usable.
-			this.AddColumnH("Type", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreateHistory_ChangeType], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fileCreateHistoryTool_ColWHTy_" + Module.ModuleElement.ModuleID.ToString()], 150));
-			this.AddColumnH("DateChng", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreateHistory_ChangeDate], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fileCreateHistoryTool_ColWHD_" + Module.ModuleElement.ModuleID.ToString()], 150));
-			this.AddColumnH("TimeChng", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreateHistory_ChangeTime], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fileCreateHistoryTool_ColWHT_" + Module.ModuleElement.ModuleID.ToString()], 150));
-			this.AddColumnH("UserID", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreateHistory_UserID], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fileCreateHistoryTool_ColWHU_" + Module.ModuleElement.ModuleID.ToString()], 150));
+			this.AddColumnH("Type", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Type], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fileCreateHistoryTool_ColWHTy_" + Module.ModuleElement.ModuleID.ToString()], 150));
+			this.AddColumnH("DateChng", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UpdateDate], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fileCreateHistoryTool_ColWHD_" + Module.ModuleElement.ModuleID.ToString()], 150));
+			this.AddColumnH("TimeChng", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UpdateTime], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fileCreateHistoryTool_ColWHT_" + Module.ModuleElement.ModuleID.ToString()], 150));
+			this.AddColumnH("UserID", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Coder], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["fileCreateHistoryTool_ColWHU_" + Module.ModuleElement.ModuleID.ToString()], 150));
 		}
 
 		void AddColumnH(string columnName, string title, int maxWidth, int colWidth)

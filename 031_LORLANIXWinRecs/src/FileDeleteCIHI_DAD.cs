@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
             // Clear Locks starts disabled in the designer. It is enabled only for user IDs up to 2
             // or when the ServerProgramFiles profile element is "1".
             if ((maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2) ||
-                (maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ServerProgramFiles) == "1"))
+                (maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1"))
             {
                 wbtnClearLocks.Enabled = true;
             }
@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
 
             // --- combo box lookup lists  ---
 
-            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileDAD_CIHI).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.DAD).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
             cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40, false);
             cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("DADCareType", ""), false, true, 40, false);
 
@@ -187,8 +187,8 @@ namespace LORLANIX.WinRecs
                     }
                 case -1:		// ..active year is less ..
                     {   
-                        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.InstitutionProvince) == "BC" ||
-                            MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.InstitutionProvince) == "9")
+                        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "BC" ||
+                            MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "9")
                         {
                             // Jurisdictions BC and "9" end the year at period 13; all others end
                             // it at 12.
@@ -232,7 +232,7 @@ namespace LORLANIX.WinRecs
         private void SetBatchDates()
         {
 
-            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.InstitutionProvince), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
             // Dates come from jurisdiction, year text and period value. They overwrite both the
             // bounds and the date boxes.
             fileCreateBatchDates.SetCorrectionPeriodDates();
@@ -314,10 +314,10 @@ namespace LORLANIX.WinRecs
 
             // Both file creates receive this same settings object. Each GetFileCreate call writes
             // FileID into it before constructing.
-            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileDAD_CIHI_Delete, fileSettings), eModuleType.FileDAD_CIHI, true);
+            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileDAD_CIHI_Delete, fileSettings), eModuleType.DAD, true);
             fileCreates.Include(GetFileCreateDAD(fileSettings));
 
-            string jurisdiction = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.InstitutionProvince);
+            string jurisdiction = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
             // Only jurisdictions "6" and "MB" add the MADE deletion file.
             if (jurisdiction == "6" || jurisdiction == "MB")
             {
@@ -336,7 +336,7 @@ namespace LORLANIX.WinRecs
             IFileSettings fileSettings = new cFileSettings();
             // Stored as "True" or "False".
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.Module] = ((int)eModuleType.FileDAD_CIHI).ToString();
+            fileSettings[eFileSetting.Module] = ((int)eModuleType.DAD).ToString();
             fileSettings[eFileSetting.InstitutionNumberDB] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;

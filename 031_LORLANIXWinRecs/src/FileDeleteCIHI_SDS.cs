@@ -63,7 +63,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         // Clear Locks starts disabled in the designer. It is enabled only for user IDs up to 2 or
         // when the ModifyClaimsData profile element is "1".
         if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 ||
-            maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ModifyClaimsData) ==
+            maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) ==
             "1"
            )
         {
@@ -92,7 +92,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports,    true);
 
         cFillWinComboBox.Execute(wcboInstitutionNumber,
-                                 cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.ClaimsProcessing).ToString(),
+                                 cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(),
                                                          MaintenanceElements.CoreController
                                                         ), false, true, 60, false);
         cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute(eLookUpList.BatchPeriod.ToString(), ""), false, true, 40, false);
@@ -150,9 +150,9 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
             case -1:
                 // The last period of an earlier year is 13 when the BatchProcessFile profile is
                 // "BC" or "9", and 12 otherwise.
-                if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchProcessFile)
+                if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)
                                        == "BC" ||
-                    MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchProcessFile)
+                    MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)
                                        == "9"
                    )
                 {
@@ -300,7 +300,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         cFileCreates fileCreates = new(
                                        MaintenanceElements.CoreController,
                                        new cMaintenanceSettings(eMaintenanceWorkAreaType.FileSDS_CIHI_Delete, fileSettings),
-                                       eModuleType.ClaimsProcessing,
+                                       eModuleType.SDS,
                                        true
                                       );
 
@@ -308,7 +308,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         fileCreates.Include(GetFileCreateSDS(fileSettings));
 
         // add MADE if required
-        string profileValue = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchProcessFile);
+        string profileValue = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
 
         // The MADE variance deletion is added only for BatchProcessFile "6" or "MB".
         if (profileValue == "6" || profileValue == "MB")
@@ -330,7 +330,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
 
         // Stored as the string "True" or "False".
         fileSettings[eFileSetting.BatchOperationFileVerifyMode] = batchVerifyOnly.ToString();
-        fileSettings[eFileSetting.ModuleID]                     = ((int)eModuleType.ClaimsProcessing).ToString();
+        fileSettings[eFileSetting.ModuleID]                     = ((int)eModuleType.SDS).ToString();
         fileSettings[eFileSetting.FacilityID]     = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
         fileSettings[eFileSetting.FacilityNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
         fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;

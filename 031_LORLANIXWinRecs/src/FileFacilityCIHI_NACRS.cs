@@ -154,7 +154,7 @@ namespace LORLANIX.WinRecs
 
 			// The institution list comes from the INST_LookUp table, filtered by the
 			// FileInstitution module number.
-			cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileInstitution).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+			cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
 
 			// Province and reporting level are combo boxes checked against the LU_Maintenance
 			// entries named here. The six flags are check boxes, and every other field is a plain
@@ -214,7 +214,7 @@ namespace LORLANIX.WinRecs
 	
 			// Set after the institution elements are built and before Validation below, because
 			// every rule takes this value as its first argument.
-			MaintenanceElements["FilterLink"] = ((int)eModuleType.FileInstitution).ToString();
+			MaintenanceElements["FilterLink"] = ((int)eModuleType.NACRS).ToString();
 			// The batch year comes from the FiscalYear element that the build call has just
 			// loaded.
 			wtxtBatchYear.TextBoxArea.Text = MaintenanceElements["FiscalYear"];
@@ -311,7 +311,7 @@ namespace LORLANIX.WinRecs
 			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileBatchFiscalYear] = wtxtBatchYear.Text;
 			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileVersion] = "FI";
 
-			cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS_CIHI_Facility, fileSettings), eModuleType.FileInstitution, true);
+			cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS_CIHI_Facility, fileSettings), eModuleType.NACRS, true);
 			fileCreates.Include(new cFileCreate(MaintenanceElements.CoreController, fileSettings));
 
 			return fileCreates;
@@ -685,7 +685,7 @@ namespace LORLANIX.WinRecs
 			{
 				if (showMessage)
 				{
-					cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Validation, "Cannot create CIHI NACRS facility file until all errors have been corrected ");
+					cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Error, "Cannot create CIHI NACRS facility file until all errors have been corrected ");
 				}
 				return false;
 			}
@@ -700,7 +700,7 @@ namespace LORLANIX.WinRecs
 		{
 			if (cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber) <= 0)
 			{
-				cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Validation, "Cannot create CIHI NACRS facility file without Institution Number");
+				cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Error, "Cannot create CIHI NACRS facility file without Institution Number");
 				return false;
 			}
 			return true;

@@ -99,7 +99,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		this.MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
 		//Build common element
-		Common.cFillWinComboBox.Execute(this.wcboInstitutionNumber, Common.cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.BatchInterchange).ToString(), this.MaintenanceElements.CoreController) , false, true, 60, false);
+		Common.cFillWinComboBox.Execute(this.wcboInstitutionNumber, Common.cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), this.MaintenanceElements.CoreController) , false, true, 60, false);
 
 		//Bulid specific elements		
 		this.mibReportingFacilityProvinceTerritory.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.ComboValidation, eMaintenanceComboDisplay.UserCodeDescription, 40, "LU_Maintenance", "ReportingProvince"));
@@ -177,7 +177,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// of Fill. It is set after the element build, so the module value used here is the one the
 		// validators see. This is the same module type that filters the institution lookup in
 		// Build.
-		this.MaintenanceElements["FilterLink"] = ((int)eModuleType.BatchInterchange).ToString();
+		this.MaintenanceElements["FilterLink"] = ((int)eModuleType.SDS).ToString();
 		
 		this.mibReportingFacilityProvinceTerritory.InputText = this.MaintenanceElements["DFI_ReportingFacilityProvince"];
 		// The SDS institution number always starts empty on load. Nothing is read from the
@@ -275,7 +275,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 		// The file set is created for the batch interchange module and holds this single file
 		// create, built from the same settings.
-		cFileCreates FileCreates = new cFileCreates(this.MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileSDS_CIHI_Institution, FileSettingsLocal), eModuleType.BatchInterchange, true);
+		cFileCreates FileCreates = new cFileCreates(this.MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileSDS_CIHI_Institution, FileSettingsLocal), eModuleType.SDS, true);
 		FileCreates.Include(new cFileCreate(this.MaintenanceElements.CoreController, FileSettingsLocal));
 
 		return FileCreates;
@@ -374,7 +374,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 			case eMaintenanceAction.Print:
 				// The report selection receives the institution ID parsed as a long, plus its
 				// display text.
-				Common.cLaunchReportSelect.Execute(this.MaintenanceElements.CoreController, null, LORLANIX.Common.cCommonMethods.ParseLong(Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString()), Common.cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber), "File", null);
+				cLaunchReportSelect.Execute(this.MaintenanceElements.CoreController, null, LORLANIX.Common.cCommonMethods.ParseLong(Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString()), Common.cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber), "File", null);
 				break;
 			case eMaintenanceAction.Verify:
 				return Verify();

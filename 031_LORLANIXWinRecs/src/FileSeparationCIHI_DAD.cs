@@ -52,7 +52,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
-            cFillWinComboBox.Execute(this.wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NationalReportingGeneral).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+            cFillWinComboBox.Execute(this.wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.DAD).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
             cFillWinComboBox.Execute(this.wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40, false);
         }
 
@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
         {
             // The date range depends on the profile jurisdiction as well as the year and period,
             // so the same year and period can give different dates.
-            cFileCreateBatchDates dates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Jurisdiction), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
+            cFileCreateBatchDates dates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
 
             dates.SetBatchPeriodDates();
             this.wtxtDateFrom.TextBoxArea.Text = dates.BatchDateFrom;
@@ -101,7 +101,7 @@ namespace LORLANIX.WinRecs
             // Null means CheckFileSettings failed and has already shown its message.
             if (fileSettings == null) return null;
 
-        cFileCreates result = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileDAD_CIHI_Separation, fileSettings), eModuleType.NationalReportingGeneral, true);
+        cFileCreates result = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileDAD_CIHI_Separation, fileSettings), eModuleType.DAD, true);
 
       // The DAD file is always included. The ambulatory file is added after it, but only for the
       // two jurisdiction values below.
@@ -109,7 +109,7 @@ namespace LORLANIX.WinRecs
 
         const string Alberta = "6";
         const string Manitoba = "MB";
-        string jurisdiction = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Jurisdiction);
+        string jurisdiction = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
         // Jurisdiction is compared as a string with these exact values, one numeric and one
         // alphabetic.
         if (jurisdiction == Alberta || jurisdiction == Manitoba)
@@ -130,7 +130,7 @@ namespace LORLANIX.WinRecs
             // Stored through bool.ToString(), so the value is "True" or "False".
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             // Module type is stored as its integer value in text form.
-            fileSettings[eFileSetting.BucketOrder] = ((int)eModuleType.NationalReportingGeneral).ToString();
+            fileSettings[eFileSetting.BucketOrder] = ((int)eModuleType.DAD).ToString();
             fileSettings[eFileSetting.InstitutionID] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = this.wtxtBatchYear.Text;

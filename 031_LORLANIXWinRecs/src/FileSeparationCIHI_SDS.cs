@@ -52,7 +52,7 @@ namespace LORLANIX.WinRecs {
 
 			// Fill Exceed WinComboBoxes --------------------------------------
 
-			cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((long)eModuleType.FileSDS_CIHI).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+			cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((long)eModuleType.SDS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
 			cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40, false);
 		}
 		private void SetBatchYear() {
@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs {
 		private void SetBatchDates() {
 			// The date range depends on the user library profile element as well as the year and
 			// period text.
-			cFileCreateBatchDates fileDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.USER_LIBRARY),
+			cFileCreateBatchDates fileDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
 																		wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
 			fileDates.SetBatchPeriodDates();
 			wtxtDateFrom.TextBoxArea.Text = fileDates.BatchDateFrom;
@@ -88,10 +88,10 @@ namespace LORLANIX.WinRecs {
 				return null;
 
 			cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileSDS_CIHI_Separation, settings),
-																eModuleType.FileSDS_CIHI, true);
+																eModuleType.SDS, true);
 
 			fileCreates.Include(GetFileCreateSDS(settings));
-			string processingSite = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.USER_LIBRARY);
+			string processingSite = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
 			// Only processing site "6" or "MB" adds the companion file. Both file creates receive
 			// the same settings instance.
 			if (processingSite == "6" || processingSite == "MB") {
@@ -107,7 +107,7 @@ namespace LORLANIX.WinRecs {
 			IFileSettings fileSettings = new cFileSettings();
 			// bool.ToString stores "True" or "False".
 			fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-			fileSettings[eFileSetting.ModuleType] = ((long)eModuleType.FileSDS_CIHI).ToString();
+			fileSettings[eFileSetting.ModuleType] = ((long)eModuleType.SDS).ToString();
 			fileSettings[eFileSetting.InstitutionCode] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
 			fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
 			fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;

@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs {
 
             // Clear Locks starts disabled in the designer and is enabled only for user IDs up to 2
             // or when the administrator profile element is "1".
-            if ( ( maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 ) || ( maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement( eProfileElement.ModeThisUsAdminstrator ) == "1" ) ) {
+            if ( ( maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 ) || ( maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement( eProfileElement.ClearRecordLock ) == "1" ) ) {
                 wbtnClearLocks.Enabled = true;
             }
         }
@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs {
         private void SetBatchDates() {
             // The bounds derive from the profile's NACRS minimum date, the year text and the
             // selected period.
-            cFileCreateBatchDates _fileCreateBatchedates = new cFileCreateBatchDates( MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement( eProfileElement.NACRSMinimumDate ), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute( wcboBatchPeriod ) );
+            cFileCreateBatchDates _fileCreateBatchedates = new cFileCreateBatchDates( MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement( eProfileElement.ProvinceNumber ), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute( wcboBatchPeriod ) );
 
             _fileCreateBatchedates.SetBatchPeriodDates();
 
@@ -95,12 +95,12 @@ namespace LORLANIX.WinRecs {
             // Date validity is checked here too, although the message names only institution, year
             // and period.
             if ( ( cGetWinComboBoxRecordID.Execute( wcboInstitutionNumber ) <= 0 ) || ( wtxtBatchYear.Text.Length == 0 ) || ( cGetWinComboBoxValue.Execute( wcboBatchPeriod ).Length == 0 ) || !cCommonMethods.IsDate( mibDateFrom.InputText ) || !cCommonMethods.IsDate( mibDateTo.InputText ) ) {
-                cShowMessageWindow.Execute( eMessageType.Expected, "Cannot create CIHI NACRS submission file without Institution Number, Batch Year, or Batch Period" );
+                cShowMessageWindow.Execute( eMessageType.Information, "Cannot create CIHI NACRS submission file without Institution Number, Batch Year, or Batch Period" );
                 return false;
             }
 
             if ( cGetWinComboBoxValue.Execute( wcboEditLibrary ).Length == 0 ) {
-                cShowMessageWindow.Execute( eMessageType.Expected, "Please select the Edit Library you wish to use" );
+                cShowMessageWindow.Execute( eMessageType.Information, "Please select the Edit Library you wish to use" );
                 return false;
             }
 
@@ -108,12 +108,12 @@ namespace LORLANIX.WinRecs {
             // rejects a Date From earlier than the computed batch start, or a Date To later than
             // the computed batch end.
             if ( !cCommonMethods.IsDate( BatchDateFrom ) || !cCommonMethods.IsDate( BatchDateTo ) || ( cCommonMethods.DateDiffCompare( mibDateFrom.InputText, BatchDateFrom ) > 0 ) || ( cCommonMethods.DateDiffCompare( BatchDateTo, mibDateTo.InputText ) > 0 ) ) {
-                cShowMessageWindow.Execute( eMessageType.Expected, "The selected date range must be within the batch year and period" );
+                cShowMessageWindow.Execute( eMessageType.Information, "The selected date range must be within the batch year and period" );
                 return false;
             }
 
             if ( cCommonMethods.DateDiffCompare( mibDateTo.InputText, mibDateFrom.InputText ) > 0 ) {
-                cShowMessageWindow.Execute( eMessageType.Expected, "The Date From must be prior or equal to Date To" );
+                cShowMessageWindow.Execute( eMessageType.Information, "The Date From must be prior or equal to Date To" );
                 return false;
             }
 
@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs {
             // between Verify and FileCreate.
             _FileSettings[eFileSetting.VerifyOnly] = true.ToString();
             _FileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            _FileSettings[eFileSetting.FileModuleId] = ( (int)eModuleType.NACRS_Submit ).ToString();
+            _FileSettings[eFileSetting.FileModuleId] = ( (int)eModuleType.NACRS ).ToString();
             _FileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute( wchkCompleteReVerify );
             _FileSettings[eFileSetting.InstitutionId] = cGetWinComboBoxRecordID.Execute( wcboInstitutionNumber ).ToString();
             _FileSettings[eFileSetting.Institution] = cGetWinComboBoxValue.Execute( wcboInstitutionNumber );
@@ -218,7 +218,7 @@ namespace LORLANIX.WinRecs {
 
                         if ( cCheckReSetFileSubmitCIHI_NACRS0.Execute( _FileSettings ) ) {
                             cReSetFileSubmitCIHI_NACRS0.Execute( _FileSettings );
-                            cShowMessageWindow.Execute( eMessageType.Success, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ResetStatus] );
+                            cShowMessageWindow.Execute( eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete] );
                         }
                         // True means the menu item was handled, even when the reset check
                         // declined.

@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
             // Clear Locks starts disabled in the designer and is enabled only for user IDs of 2 or
             // less or when the debug-mode profile element is "1".
             if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2
-                || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsDebugModeVisible) == "1")
+                || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
             {
                 wbtnClearLocks.Enabled = true;
             }
@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
             wcboEditLibrary.SelectedIndex = 2;
 
             // The default library selection still applies when the combo is disabled.
-            if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UseEditLibrary).ToUpper() != "Y")
+            if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
             {
                 wcboEditLibrary.Enabled = false;
             }
@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
         {
             // Batch dates derive from the profile's first NACRS submission date, the batch year
             // text and the period value.
-            var fileCreateBatchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FirstNACRSSubmissionDate), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+            var fileCreateBatchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
             fileCreateBatchDates.SetBatchPeriodDates();
             BatchDateTo = fileCreateBatchDates.BatchDateTo;
             mibDateTo.InputText = fileCreateBatchDates.BatchDateTo;
@@ -133,13 +133,13 @@ namespace LORLANIX.WinRecs
                 || !cCommonMethods.IsDate(mibDateFrom.InputText)
                 || !cCommonMethods.IsDate(mibDateTo.InputText))
             {
-                cShowMessageWindow.Execute(eMessageType.Message, "Cannot create CIHI NACRS submission file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Information, "Cannot create CIHI NACRS submission file without Institution Number, Batch Year, or Batch Period");
                 return false;
             }
 
             if (cGetWinComboBoxValue.Execute(wcboEditLibrary).Length == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Message, "Please select the Edit Library you wish to use");
+                cShowMessageWindow.Execute(eMessageType.Information, "Please select the Edit Library you wish to use");
                 return false;
             }
             
@@ -150,13 +150,13 @@ namespace LORLANIX.WinRecs
                 || cCommonMethods.DateDiffCompare(mibDateFrom.InputText, BatchDateFrom) > 0
                 || cCommonMethods.DateDiffCompare(BatchDateTo, mibDateTo.InputText) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Message, "The selected date range must be within the batch year and period");
+                cShowMessageWindow.Execute(eMessageType.Information, "The selected date range must be within the batch year and period");
                 return false;
             }
 
             if (cCommonMethods.DateDiffCompare(mibDateTo.InputText, mibDateFrom.InputText) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Message, "The Date From must be prior or equal to Date To");
+                cShowMessageWindow.Execute(eMessageType.Information, "The Date From must be prior or equal to Date To");
                 return false;
             }
 
@@ -164,7 +164,7 @@ namespace LORLANIX.WinRecs
             // file in that period blocks Level 1 creation.
             if (cCheckHasSubmitNACRS3_FC.Execute(cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber), BatchDateFrom, BatchDateTo))
             {
-                cShowMessageWindow.Execute(eMessageType.Message, "A Level 3 submission file has been created. You cannot proceed with Level 1 submission file creation");
+                cShowMessageWindow.Execute(eMessageType.Information, "A Level 3 submission file has been created. You cannot proceed with Level 1 submission file creation");
                 return false;
             }
 
@@ -316,7 +316,7 @@ namespace LORLANIX.WinRecs
                     if (cCheckReSetFileSubmitCIHI_NACRS1.Execute(fileSettings))
                     {
                         cReSetFileSubmitCIHI_NACRS1.Execute(fileSettings);
-                        cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.Maintenance_MSG_ReSetSuccess]);
+                        cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
                     }
                     return true;
 

@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
             // below, or when profile element B26 is exactly "1".
             if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 ||
                 maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement
-                    (eProfileElement.B26_WinRecs_UnlockRecords) == "1")
+                    (eProfileElement.ClearRecordLock) == "1")
             {
                 wbtnClearLocks.Enabled = true;
             }
@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate);
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports);
 
-            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.FileNACRS2_CIHI_Submit).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
             cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false);
             cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("AmcareTypeL1", ""), false);
             cFillWinComboBox.Execute(wcboEditLibrary, cGetLookUpList.Execute("EditLibrary", ""), false);
@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
             // The period bounds come from the coding year start date in the profile, the batch
             // year text and the batch period value.
             cFileCreateBatchDates batchDate = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement
-                                     (eProfileElement.B38_WinRecs_Coding_Year_Start_Date), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+                                     (eProfileElement.ProvinceNumber), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
             batchDate.SetBatchPeriodDates();
             BatchDateTo = batchDate.BatchDateTo;
             mibDateTo.InputText = batchDate.BatchDateTo;
@@ -178,7 +178,7 @@ namespace LORLANIX.WinRecs
             {
                 cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController,
                   new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS2_CIHI_Submit, fileSettings),
-                  eModuleType.FileNACRS2_CIHI_Submit, true);
+                  eModuleType.NACRS, true);
 
                 fileCreates.Include(new cFileCreate(MaintenanceElements.CoreController, fileSettings));
 
@@ -196,7 +196,7 @@ namespace LORLANIX.WinRecs
             fileSettings[eFileSetting.ExtractType] = ((int)eExtractType.Request).ToString();
             fileSettings[eFileSetting.BatchVerifyRequest] = true.ToString();
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.ExtractModule] = ((int)eModuleType.NACRS2).ToString();
+            fileSettings[eFileSetting.ExtractModule] = ((int)eModuleType.NACRS).ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
             fileSettings[eFileSetting.InstitutionRecordID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
                 {
                     cReSetFileSubmitCIHI_NACRS2.Execute(fileSettings);
                     cShowMessageWindow.Execute(eMessageType.Information, 
-                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.Info15109]);
+                        MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
                 }
 
                 return true;

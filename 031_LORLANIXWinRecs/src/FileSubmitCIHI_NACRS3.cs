@@ -62,7 +62,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
         // The designer leaves Clear Locks disabled. It is enabled only for user IDs up to 2 or
         // when the RecordLockEdit profile element is "1".
         if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 ||
-            maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RecordLockEdit) == "1") wbtnClearLocks.Enabled = true;
+            maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1") wbtnClearLocks.Enabled = true;
     }
 
     #region Private Properties
@@ -87,7 +87,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
         MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);
         MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
-        cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.Abstract2020).ToString(), MaintenanceElements.CoreController), false, true, 70);
+        cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), MaintenanceElements.CoreController), false, true, 70);
         cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod"), false, true, 40);
         cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("AmCareType"), false, true, 40);
         cFillWinComboBox.Execute(wcboEditLibrary, cGetLookUpList.Execute("EditLibrary"), false, true, 40);
@@ -95,7 +95,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
 
         // Without "Y" (any case) in ViewTestEditLibrary, the user cannot change the edit library
         // and keeps the default set above.
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ViewTestEditLibrary).ToUpper() != "Y")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
             wcboEditLibrary.Enabled = false;
 
         mibDateFrom.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Date));
@@ -124,7 +124,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
     {
         // The period dates come from the profile's date format, the batch year text and the
         // selected period value.
-        cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchPeriodDateFormat), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+        cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(wcboBatchPeriod));
         fileCreateBatchDates.SetBatchPeriodDates();
         BatchDateTo = fileCreateBatchDates.BatchDateTo;
         mibDateTo.InputText = fileCreateBatchDates.BatchDateTo;
@@ -190,7 +190,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
         if (fileSettings == null) return null;
 
         cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController,
-            new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS3_CIHI_Submit, fileSettings), eModuleType.Abstract2020, true);
+            new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS3_CIHI_Submit, fileSettings), eModuleType.NACRS, true);
 
         fileCreates.Include(GetFileCreateNACRS(fileSettings));
 
@@ -210,7 +210,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
         if (!CheckFileSettings()) return null; 
         cFileSettings fileSettings = new cFileSettings();
         fileSettings[eFileSetting.TransferControlPerformanceData] = true.ToString();
-        fileSettings[eFileSetting.Library] = ((int)eModuleType.Abstract2020).ToString();
+        fileSettings[eFileSetting.Library] = ((int)eModuleType.NACRS).ToString();
         fileSettings[eFileSetting.EditLibrary] = ((int)cGetEditLibraryValue.Execute(wcboEditLibrary)).ToString();
         // The same settings feed both Verify and File Create. This flag is what tells them apart.
         fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
@@ -302,7 +302,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
                 if (cCheckReSetFileSubmitCIHI_NACRS3.Execute(fileSettings))
                 {
                     cReSetFileSubmitCIHI_NACRS3.Execute(fileSettings);
-                    cShowMessageWindow.Execute(eMessageType.Validation, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileReSetStatus]);
+                    cShowMessageWindow.Execute(eMessageType.Error, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
                 }
                 return true;
         }

@@ -42,7 +42,7 @@ namespace LORLANIX.WinRecs
 
             // Clear Locks starts disabled in the designer. It is enabled only for user IDs of 2 or
             // below, or when the ProfileFileSubmitCls profile element is "1".
-            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProfileFileSubmitCls) == "1")
+            if (maintenanceElements.CoreController.CoreControlDetail.User.UserID <= 2 || maintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")
             {
                 wbtnClearLocks.Enabled = true;
             }
@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
             // The institution list is filtered by the CIHI_SDS module type ID.
-            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.CIHI_SDS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+            cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
             cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40, false);
             cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("SDSCareType", ""), false, true, 40, false);
 
@@ -80,7 +80,7 @@ namespace LORLANIX.WinRecs
             // selection does not change the FileCreate tool visibility set above.
             wcboEditLibrary.SelectedIndex = 2;
 
-            if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FileSubmitShowEditLibrary).ToUpper() != "Y")
+            if (MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
             {
                 wcboEditLibrary.Enabled = false;
             }
@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SetBatchDates()
         {
-            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FileProvince),
+            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
                                                                                    wtxtBatchYear.TextBoxArea.Text,
                                                                                    cGetWinComboBoxValue.Execute(wcboBatchPeriod));
 
@@ -182,11 +182,11 @@ namespace LORLANIX.WinRecs
 
             // The SDS file is always included first. The MADE file is added only for province "6"
             // or "MB".
-            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileSDS_CIHI_Submit, fileSettings), eModuleType.CIHI_SDS, true);
+            cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileSDS_CIHI_Submit, fileSettings), eModuleType.SDS, true);
 
             fileCreates.Include(GetFileCreateSDS(fileSettings));
 
-            string fileProvince = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FileProvince);
+            string fileProvince = MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
 
             if (fileProvince == "6" || fileProvince == "MB")
             {
@@ -207,7 +207,7 @@ namespace LORLANIX.WinRecs
 
             // All settings are stored as strings. Enums are stored as their integer value, e.g.
             // "5" for a value of 5, and booleans as "True" or "False".
-            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.CIHI_SDS).ToString();
+            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.SDS).ToString();
             fileSettings[eFileSetting.EditLibrary] = ((int)cGetEditLibraryValue.Execute(wcboEditLibrary)).ToString();
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs
                 {
                     cReSetFileSubmitCIHI_SDS.Execute(fileSettings);
 
-                    cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ResetFileStatus_100]);
+                    cShowMessageWindow.Execute(eMessageType.Information, MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
                 }
 
                 return true;

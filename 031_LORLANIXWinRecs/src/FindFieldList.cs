@@ -33,7 +33,7 @@ namespace LORLANIX.WinRecs
             // a vertical scroll bar.
             lvFieldList.Columns.Add("", lvFieldList.Width - 20);
             // The first item carries no Tag and stands for choosing no field.
-            lvFieldList.Items.Add(module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LabelNone]);
+            lvFieldList.Items.Add(module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.None]);
             foreach (IField field in module.Fields)
             {
                 AddField(field);
@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields that are stored in a table, not grouped, and not System, Resource or
             // Denied access are offered.
-            if ((field.FieldDetail.TableName.Length > 0) && (field.FieldDetail.AccessLevel != eAccessLevel.System) && (field.FieldDetail.AccessLevel != eAccessLevel.Resource) && (field.FieldDetail.AccessLevel != eAccessLevel.Denied) && (field.FieldDetail.GroupType == eGroupType.NONE))
+            if ((field.FieldDetail.TableName.Length > 0) && (field.FieldDetail.AccessLevel != eAccessLevel.Grouper) && (field.FieldDetail.AccessLevel != eAccessLevel.Alternate) && (field.FieldDetail.AccessLevel != eAccessLevel.None) && (field.FieldDetail.GroupType == eGroupType.NONE))
             {
                 AddFieldListItem(field);
             }

@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
         private void SelectField(IField field)
         {
             // move cursor to field only if record is filled
-            if (Module.ModuleElement.RecordElement.RecordState != eRecordState.Blank)
+            if (Module.ModuleElement.RecordElement.RecordState != eRecordState.Idle)
                 cFieldNavigate.Move(Module.Fields, field, field.FieldDetail.MultipleIndex, Occurrence);
         }
 
@@ -110,8 +110,8 @@ namespace LORLANIX.WinRecs
                 return;
 
             // do not add label or static field
-            if (field.FieldDetail.AccessLevel == eAccessLevel.LabelOnly ||
-                field.FieldDetail.AccessLevel == eAccessLevel.Static)
+            if (field.FieldDetail.AccessLevel == eAccessLevel.Visible ||
+                field.FieldDetail.AccessLevel == eAccessLevel.AltVisible)
                 return;
 
             // Header fields are not matched here; their buttons go when the toolbar items are
@@ -138,8 +138,8 @@ namespace LORLANIX.WinRecs
                 return;
 
             // do not add label or static field
-            if (field.FieldDetail.AccessLevel == eAccessLevel.LabelOnly ||
-                field.FieldDetail.AccessLevel == eAccessLevel.Static)
+            if (field.FieldDetail.AccessLevel == eAccessLevel.Visible ||
+                field.FieldDetail.AccessLevel == eAccessLevel.AltVisible)
                 return;
 
             // Any other group type, including None, gets no button.

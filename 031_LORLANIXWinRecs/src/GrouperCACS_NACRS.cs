@@ -150,7 +150,7 @@ namespace LORLANIX.WinRecs
             FontStyle fontStyle = new FontStyle();
             // Bold is taken from the profile's edit-font setting, even though the size comes from
             // the non-edit setting.
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontBoldEdit)))
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
             {
                 fontStyle = FontStyle.Bold;
             }
@@ -166,7 +166,7 @@ namespace LORLANIX.WinRecs
             // When no record is loaded, the grid is left empty after clearing.
             if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSizeNonEdit)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // Set before the rows are created, so that their initial heights are not spread to the
             // other rows.
@@ -199,7 +199,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields with Write access get a column. Any other access level leaves the field
             // out entirely.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Write) return;
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full) return;
 
             Column column = new Column(field.FieldDetail.FieldKey);
             column.Title = field.FieldDetail.UserHeader;
@@ -260,7 +260,7 @@ namespace LORLANIX.WinRecs
 
             if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSizeNonEdit)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             changingRowHeight = true; gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
 
             // Both columns default to a width of 150 when no saved width exists.
             AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HeaderTitle], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperCACS_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
-            AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValueTitle], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperCACS_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperCACS_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }
 
         private void AddColumnV(string columnName, string title, int colWidth)
@@ -321,8 +321,8 @@ namespace LORLANIX.WinRecs
                 // group 38001 are always passed on to AddRowV.
                 if (field.FieldDetail.FieldID == cFieldNACRS.F38009_CedLicnc)
                 {
-                    if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACSON_Grouper != eCDKeyPermission.Override &&
-                        (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ImplementationName) == "ON" || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ImplementationName) == "5"))
+                    if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACSON_Grouper != eCDKeyPermission.FULL &&
+                        (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "ON" || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "5"))
                     {
                         AddRowV(field);
                     }
@@ -343,7 +343,7 @@ namespace LORLANIX.WinRecs
         private void AddRowV(IField field)
         {
             // Same rule as the horizontal layout: only fields with Write access get a row.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Write) return;
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full) return;
 
             IFieldElement fieldElement = field.FieldElements[1];
 

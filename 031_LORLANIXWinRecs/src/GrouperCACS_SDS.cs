@@ -161,7 +161,7 @@ namespace LORLANIX.WinRecs
                 font = 8;
             }
             FontStyle bold = FontStyle.Regular;
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperHeaderBold)))
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
             {
                 bold = FontStyle.Bold;
             }
@@ -172,12 +172,12 @@ namespace LORLANIX.WinRecs
         {
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Absent)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
 
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // Set before the rows are added so that height events raised while the grid is being
             // built do not spread a height through ChangeRowHeight; it is cleared only after
@@ -217,7 +217,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields with ReadWriteVerify access get a column, and AddRowV filters the same
             // way, so both layouts show the same set of fields.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.ReadWriteVerify)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
             {
                 return;
             }
@@ -274,12 +274,12 @@ namespace LORLANIX.WinRecs
         {
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Absent)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
 
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             changingRowHeight = true;
             gridControl.RowSelectorPane.Visible = true;
@@ -328,7 +328,7 @@ namespace LORLANIX.WinRecs
         private void FillV()
         {
             gridControl.DataRows.Clear();
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Absent)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -346,7 +346,7 @@ namespace LORLANIX.WinRecs
 
         private void AddRowV(IField field)
         {
-            if (field.FieldDetail.AccessLevel != eAccessLevel.ReadWriteVerify)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
             {
                 return;
             }

@@ -69,8 +69,8 @@ namespace LORLANIX.WinRecs
             // if the user doesnt have the HIG CD key or the profile element is not on 
             // hide the HIG radio button
             if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper == eCDKeyPermission.NONE
-                || (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) != "ON" &&
-                this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) != "5"))
+                || (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) != "ON" &&
+                this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) != "5"))
             {
                 this.panel1.Visible = false;
                 this.gridControlHIG.Visible = false;
@@ -229,7 +229,7 @@ namespace LORLANIX.WinRecs
             }
 
             FontStyle jFontStyle = FontStyle.Regular;
-            if (cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.cGrouper_BoldText)))
+            if (cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
             {
                 jFontStyle = FontStyle.Bold;
             }
@@ -258,7 +258,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            int font = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.cGrouper_MedicareHCC_Value_FontSize));
+            int font = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize));
             this.SetFontSize(font);
 
             // The flag is held for the whole rebuild, so setting up the header row and adding rows
@@ -293,8 +293,8 @@ namespace LORLANIX.WinRecs
 
             // If user dont have the HIG cd key and if user profile is not turned on, will stay in the original function
             if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.NONE  
-                && (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) == "ON" ||
-                this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) == "5"))
+                && (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "ON" ||
+                this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "5"))
             {
                 foreach (IField field in Module.Fields.GetFieldGroup(18151L))
                 {
@@ -455,7 +455,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            int font = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.cGrouper_MedicareHCC_Value_FontSize));
+            int font = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize));
             this.SetFontSize(font);
 
             this.changingRowHeight = true;
@@ -495,7 +495,7 @@ namespace LORLANIX.WinRecs
 
 
             this.AddColumnV("Value",
-                this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cREC_GrouperValue],
+                this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value],
                 cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperCMG_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }
 
@@ -571,8 +571,8 @@ namespace LORLANIX.WinRecs
             }
 
             if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.NONE
-                && (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) == "ON" ||
-                    this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) == "5"))
+                && (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "ON" ||
+                    this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "5"))
             {
                 foreach (IField field in Module.Fields.GetFieldGroup(18151L))
                 {

@@ -135,7 +135,7 @@ namespace LORLANIX.WinRecs
 				font = 8;
 			System.Drawing.FontStyle style = System.Drawing.FontStyle.Regular;
 			if(cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-					Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GridFontBold)))
+					Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
 				style = System.Drawing.FontStyle.Bold;
 			gridControl.Font = new System.Drawing.Font(gridControl.Font.FontFamily, (float)font, style);
 		}
@@ -154,11 +154,11 @@ namespace LORLANIX.WinRecs
 			gridControl.Columns.Clear();	//remove all columns
 			
 			//If the record does not contain relevent data, exit.
-			if(Module.ModuleElement.RecordElement.RecordState == eRecordState.NoData)
+			if(Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
 				return;
 				
 			SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-					Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GridFontSize)));
+					Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
 			// Kept on through the whole rebuild so that the heights set while rows are added are
 			// not read as a user resize.
@@ -192,7 +192,7 @@ namespace LORLANIX.WinRecs
 		private void AddColumnH(IField field)
 		{
 			//Only add full-access fields
-			if(field.FieldDetail.AccessLevel != eAccessLevel.FullAccess)
+			if(field.FieldDetail.AccessLevel != eAccessLevel.Full)
 				return;
 
 			Column col = new Column(field.FieldDetail.FieldKey);
@@ -263,11 +263,11 @@ namespace LORLANIX.WinRecs
 			gridControl.Columns.Clear();	//remove all columns
 			
 			//If the record does not contain relevent data, exit.
-			if(Module.ModuleElement.RecordElement.RecordState == eRecordState.NoData)
+			if(Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
 				return;
 				
 			SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-					Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GridFontSize)));
+					Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
 			changingRowHeight = true;
 			gridControl.RowSelectorPane.Visible = true;
@@ -295,7 +295,7 @@ namespace LORLANIX.WinRecs
 					cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIM_ColWVH_" + Module.ModuleElement.ModuleID.ToString()],
 					150));
 			this.AddColumnV("Value",
-					this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.GrouperValue]
+					this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value]
 					, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIM_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
 		}
 
@@ -336,7 +336,7 @@ namespace LORLANIX.WinRecs
 			gridControl.DataRows.Clear();
 
 			//If the record does not contain relevent data, exit
-			if(Module.ModuleElement.RecordElement.RecordState == eRecordState.NoData)
+			if(Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
 				return;
 
 			//Add rows from the fields collection
@@ -351,7 +351,7 @@ namespace LORLANIX.WinRecs
 		private void AddRowV(IField field)
 		{
 			//Only add full-access fields
-			if(field.FieldDetail.AccessLevel != eAccessLevel.FullAccess)
+			if(field.FieldDetail.AccessLevel != eAccessLevel.Full)
 				return;
 
 			IFieldElement fieldElement = field.FieldElements[1];

@@ -149,7 +149,7 @@ namespace LORLANIX.WinRecs
             if (font < 8) { font = 8; }
 
             FontStyle fStyle = FontStyle.Regular;
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperCMG_DataBold)))
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
             { fStyle = FontStyle.Bold; }
 
             gridControl.Font = new Font(gridControl.Font.FontFamily, font, fStyle);
@@ -167,11 +167,11 @@ namespace LORLANIX.WinRecs
         {
             this.gridControl.DataRows.Clear();
             this.gridControl.Columns.Clear();
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.BlankNoAccess)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             { return; }
 
             //Set font size
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperCMG_DataTextSize)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // do not record any changes to row heights
             changingRowHeight = true;
@@ -209,7 +209,7 @@ namespace LORLANIX.WinRecs
         {
             // Fields that are not Editable get no column, so they are also left out of the widths
             // saved for the horizontal layout.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Editable)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
             { return; }
 
             Column column = new Column(field.FieldDetail.FieldKey);
@@ -280,11 +280,11 @@ namespace LORLANIX.WinRecs
         {
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.BlankNoAccess)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             { return; }
 
             //Set font size
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperCMG_DataTextSize)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // do not record any changes to row heights
             changingRowHeight = true;
@@ -319,7 +319,7 @@ namespace LORLANIX.WinRecs
             gridControl.Columns.Clear();
 
             AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.GrouperFIMD_Header], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMD_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
-            AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.GrouperFIMD_Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMD_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMD_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }
 
         // create one column
@@ -356,7 +356,7 @@ namespace LORLANIX.WinRecs
             gridControl.DataRows.Clear();
             // FillV repeats the BlankNoAccess check made in BuildGridV, so it also works when
             // called on its own.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.BlankNoAccess)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             { return; }
 
             IFields grouperFields = Module.Fields.GetFieldGroup(118001L);
@@ -369,7 +369,7 @@ namespace LORLANIX.WinRecs
         // add on a row for one field
         private void AddRowV(IField field)
         {
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Editable)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
             { return; }
 
             // get second field element (use that as lookup)

@@ -131,7 +131,7 @@ namespace LORLANIX.WinRecs
 
             FontStyle st = FontStyle.Regular;
             // Bold comes from the record detail profile setting and is applied to the grouper too.
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordDetailBold))) st = FontStyle.Bold;
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid))) st = FontStyle.Bold;
             this.gridControl.Font = new System.Drawing.Font(this.gridControl.Font.FontFamily, font, st);
         }
 
@@ -147,9 +147,9 @@ namespace LORLANIX.WinRecs
             this.gridControl.Columns.Clear();
 
             // In the StartUp state the grid is left cleared, with no columns and no rows.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.StartUp) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
-            SetFontSize(LORLANIX.Common.cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperFontSize)));
+            SetFontSize(LORLANIX.Common.cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // The flag stays set for the whole build, so the heights set while rows are added and
             // restored do not spread to other rows. ChangeRowHeight clears it, and it is cleared
@@ -181,7 +181,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields with the Included access level get a column, so hidden fields never
             // appear in the grid.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Included) return;
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full) return;
 
             Column col = new Column(field.FieldDetail.FieldKey);
             col.Title = field.FieldDetail.UserHeader;
@@ -239,9 +239,9 @@ namespace LORLANIX.WinRecs
             this.gridControl.DataRows.Clear();
             this.gridControl.Columns.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.StartUp) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
-            SetFontSize(LORLANIX.Common.cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperFontSize)));
+            SetFontSize(LORLANIX.Common.cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // The flag stays set for the whole build, so the fixed 20 set on each new row and the
             // restored height do not spread through the resize handler.
@@ -269,7 +269,7 @@ namespace LORLANIX.WinRecs
         {
             this.gridControl.Columns.Clear();
             AddColumnV("Header", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mExHeaderLabel], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMF_ColWVH_" + this.Module.ModuleElement.ModuleID.ToString()], 150));
-            AddColumnV("Value", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mExValueLabel], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMF_ColWVV_" + this.Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumnV("Value", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMF_ColWVV_" + this.Module.ModuleElement.ModuleID.ToString()], 150));
         }
 
         void AddColumnV(string columnName, string title, int colWidth)
@@ -294,7 +294,7 @@ namespace LORLANIX.WinRecs
         {
             this.gridControl.DataRows.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.StartUp) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
             foreach (IField fld in Module.Fields.GetFieldGroup(128001))
             {
@@ -305,7 +305,7 @@ namespace LORLANIX.WinRecs
         void AddRowV(IField field)
         {
             // Fields that are not Included get no row, which matches the horizontal column rule.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Included) return;
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full) return;
 
             IFieldElement el = field.FieldElements[1];
 

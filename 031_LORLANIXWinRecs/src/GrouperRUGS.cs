@@ -176,7 +176,7 @@ namespace LORLANIX.WinRecs
 
       // The profile setting only switches between bold and regular; other styles are never
       // applied.
-      if(cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperIsBold)))
+      if(cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
       {
         fnt = FontStyle.Bold;
       }
@@ -196,12 +196,12 @@ namespace LORLANIX.WinRecs
 
       // With no record loaded, both grids are left with no rows or columns, and KeepSettings will
       // then skip saving.
-      if(Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecordLoaded)
+      if(Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
       {
         return;
       }
 
-      int intrhh = cCommonMethods.ParseInteger(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperTextFontSize));
+      int intrhh = cCommonMethods.ParseInteger(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize));
       SetFontSize(intrhh);
       // Set before the layout is built so height changes made while the rows are added are not
       // taken as user resizes.
@@ -247,7 +247,7 @@ namespace LORLANIX.WinRecs
     private void AddColumnH(IField field)
     {
       // Fields without full access get no column in either grid.
-      if(field.FieldDetail.AccessLevel != eAccessLevel.FullAccess)
+      if(field.FieldDetail.AccessLevel != eAccessLevel.Full)
       {
         return;
       }
@@ -351,12 +351,12 @@ namespace LORLANIX.WinRecs
       gridControlRUG34.DataRows.Clear();
       gridControlRUG34.Columns.Clear();
 
-      if(Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecordLoaded)
+      if(Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
       {
         return;
       }
 
-      int intrhh = cCommonMethods.ParseInteger(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperTextFontSize));
+      int intrhh = cCommonMethods.ParseInteger(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize));
       SetFontSize(intrhh);
       this.changingRowHeight = true;
 
@@ -384,7 +384,7 @@ namespace LORLANIX.WinRecs
       // Widths default to 150 when no vertical setting is stored. The keys match the ones
       // KeepSettings writes in vertical mode.
       AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HeaderColumn], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUG44_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
-      AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValueColumn], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUG44_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
+      AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUG44_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
     }
 
     private void AddColumnV(string columnName, string title, int colWidth)
@@ -427,7 +427,7 @@ namespace LORLANIX.WinRecs
     {
       gridControlRUG44.DataRows.Clear();
 
-      if(Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecordLoaded)
+      if(Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
       {
         return;
       }
@@ -456,7 +456,7 @@ namespace LORLANIX.WinRecs
 
     private void AddRowV(IField field)
     {
-      if(field.FieldDetail.AccessLevel != eAccessLevel.FullAccess)
+      if(field.FieldDetail.AccessLevel != eAccessLevel.Full)
       {
         return;
       }
@@ -498,7 +498,7 @@ namespace LORLANIX.WinRecs
 
     private void AddRowV_RUG34(IField field)
     {
-      if(field.FieldDetail.AccessLevel != eAccessLevel.FullAccess)
+      if(field.FieldDetail.AccessLevel != eAccessLevel.Full)
       {
         return;
       }
@@ -600,7 +600,7 @@ namespace LORLANIX.WinRecs
     {
       eModuleID mID = this.Module.ModuleElement.ModuleID;
       // Only these modules open the detail dialog; double-clicks elsewhere do nothing.
-      if(mID == eModuleID.FormACF11 || mID == eModuleID.FormACF21 || mID == eModuleID.FormACF31 || mID == eModuleID.CaseReport)
+      if(mID == eModuleID.CurrentCCRS_0A || mID == eModuleID.CurrentCCRS_09 || mID == eModuleID.CurrentCCRS_17 || mID == eModuleID.CurrentCCRS_05)
       {
         // Tells the dialog which version is showing: 44 or 34, or 0 if neither toggle is checked.
         int radio = 0;

@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
                 font = 8;
             }
             FontStyle fontstyle = FontStyle.Regular;
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Custom1)))
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
             {
                 fontstyle = FontStyle.Bold;
             }
@@ -200,7 +200,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields whose access level is Edit get a column. All other fields are left out
             // entirely, not just hidden.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Edit) { return; }
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full) { return; }
             Column column = new Column(field.FieldDetail.FieldKey);
             column.Title = field.FieldDetail.UserHeader;
             column.Tag = field;
@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
             gridControlRUG44.Columns.Clear();
             // Both columns default to a width of 150 when no setting is saved.
             AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HeaderColumn], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUGIRRS_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
-            AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValueColumn], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUGIRRS_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUGIRRS_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }
 
         private void AddColumnV(String columnName, String title, int colWidth)
@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void AddRowV(IField field)
         {
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Edit)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
             {
                 return;
             }

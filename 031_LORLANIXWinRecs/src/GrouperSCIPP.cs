@@ -180,7 +180,7 @@ namespace LORLANIX.WinRecs
 
             FontStyle fs = 0;
             if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-               Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperBold)))
+               Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
                 fs = FontStyle.Bold;
             gridControl.Font = new Font(gridControl.Font.FontFamily, (float)font, fs);
         }
@@ -196,13 +196,13 @@ namespace LORLANIX.WinRecs
             gridControl.Columns.Clear();
 
             // A blank record leaves the grid empty, with no columns and no rows.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Blank)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             SetFontSize(
               cCommonMethods.ParseInteger(
                  Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-                     Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperSize)));
+                     Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // The flag stays set for the whole build, so heights assigned while rows are created
             // are not taken as user resizing.
@@ -242,7 +242,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields with Write access get a column. All others are left out of the grid
             // entirely.
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Write)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
                 return;
 
             //Add the column and store the field in the tag.
@@ -303,13 +303,13 @@ namespace LORLANIX.WinRecs
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Blank)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             SetFontSize(
               cCommonMethods.ParseInteger(
                  Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-                     Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperSize)));
+                     Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             changingRowHeight = true;
 
@@ -381,7 +381,7 @@ namespace LORLANIX.WinRecs
         {
             gridControl.DataRows.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Blank)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             foreach (IField field in Module.Fields.GetFieldGroup(303700L))
@@ -391,7 +391,7 @@ namespace LORLANIX.WinRecs
         // add a row to the grid using the specified field 
         private void AddRowV(IField field)
         {
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Write)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
                 return;
 
             // Uses the same index 1 element as the horizontal layout.

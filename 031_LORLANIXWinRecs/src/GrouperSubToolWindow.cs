@@ -42,48 +42,48 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Fill()
         {
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchGrouper == eCDKeyPermission.Enabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchGrouper == eCDKeyPermission.FULL)
                 return;
 
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.CMG:
+                case eModuleType.DAD:
                     {
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper != eCDKeyPermission.Enabled)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper != eCDKeyPermission.FULL)
                         {
                             Grouper = new GrouperCMG(eGrouperOrientation.Vertical, CoreController, Module);
                         }
                         break;
                     }
-                case eModuleType.DPG:
+                case eModuleType.SDS:
                     {
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper != eCDKeyPermission.Enabled)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper != eCDKeyPermission.FULL)
                         {
                             Grouper = new GrouperCACS_SDS(eGrouperOrientation.Vertical, CoreController, Module);
                         }
                         break;
                     }
-                case eModuleType.CACS:
+                case eModuleType.NACRS:
 
-                    if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper != eCDKeyPermission.Enabled)
+                    if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper != eCDKeyPermission.FULL)
                     {
                         // Within CACS, only the CACS and CACS_CCC module IDs get a grouper.
-                        if (Module.ModuleElement.ModuleID == eModuleID.CACS || Module.ModuleElement.ModuleID == eModuleID.CACS_CCC)
+                        if (Module.ModuleElement.ModuleID == eModuleID.CurrentNACRS3 || Module.ModuleElement.ModuleID == eModuleID.CurrentNACRS1)
                             Grouper = new GrouperCACS_NACRS(eGrouperOrientation.Vertical, CoreController, Module);
                     }
                     break;
 
-                case eModuleType.FIM:
+                case eModuleType.VALREFEN:
                     {
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.VALREFEN_Grouper != eCDKeyPermission.Enabled)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.VALREFEN_Grouper != eCDKeyPermission.FULL)
                         {
                             Grouper = new GrouperFIM(eGrouperOrientation.Vertical, CoreController, Module);
                         }
                         break;
                     }
-                case eModuleType.MDS:
+                case eModuleType.CCRS:
                     {
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.Enabled)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.FULL)
                         {
                             Grouper = new GrouperRUGS(eGrouperOrientation.Vertical, CoreController, Module);
                         }
@@ -93,17 +93,17 @@ namespace LORLANIX.WinRecs
                     case eModuleType.IRRS:
                         {
                             // IRRS is checked against the MDS_Grouper permission.
-                            if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.Enabled)
+                            if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.FULL)
                             {
                                 Grouper = new GrouperRUGS_IRRS(eGrouperOrientation.Vertical, CoreController, Module);
                             }
                             break;
                         }
 
-                case eModuleType.SCIPP:
+                case eModuleType.MHRS:
                     {
                         // SCIPP is checked against the MHRS_Grouper permission.
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MHRS_Grouper != eCDKeyPermission.Enabled)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MHRS_Grouper != eCDKeyPermission.FULL)
                         {
                             Grouper = new GrouperSCIPP(eGrouperOrientation.Vertical, CoreController, Module);
                         }

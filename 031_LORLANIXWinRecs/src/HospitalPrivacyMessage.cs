@@ -120,10 +120,10 @@ namespace LORLANIX.WinRecs
 
         protected override bool ProcessKeyPreview(ref Message m)
         {
-            if (m.Msg == cApi.WM_KEYDOWN)
+            if (m.Msg == 0x0100)
             {
                 // Enter moves focus forward to the next control, as Tab would.
-                if ((int)m.WParam == cApi.VK_RETURN)
+                if ((int)m.WParam == (int)Keys.Return)
                 { 
                     ProcessTabKey(true);
                 }

@@ -1,3 +1,5 @@
+using LORLANIX.WinRecs.EditEngineControls;
+
 namespace LORLANIX.WinRecs;
 
 /// <summary>

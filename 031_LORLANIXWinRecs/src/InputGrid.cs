@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
         {
             if(font < 8) { font = 8; }
             FontStyle fontStyle = FontStyle.Regular;
-            if(cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FieldBoldFont)))
+            if(cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
             {
                 fontStyle = FontStyle.Bold;
             }
@@ -165,7 +165,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public string GetInputGridText()
         {
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Inactive || FieldElement == null)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || FieldElement == null)
             {
                 return "";
             }
@@ -181,7 +181,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public void SetInputGridText(string value)
         {
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Inactive || FieldElement == null)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || FieldElement == null)
             {
                 return;
             }
@@ -531,7 +531,7 @@ namespace LORLANIX.WinRecs
                         break;
                 }
             }
-            else if (field.FieldDetail.AccessLevel == eAccessLevel.Launch || field.FieldDetail.AccessLevel == eAccessLevel.LaunchAndXML)
+            else if (field.FieldDetail.AccessLevel == eAccessLevel.Alternate || field.FieldDetail.AccessLevel == eAccessLevel.AltVisible)
             {
                 // Launch fields are matched on MultipleIndex, not on FieldID as form groups are.
                 switch (field.FieldDetail.MultipleIndex)
@@ -803,7 +803,7 @@ namespace LORLANIX.WinRecs
         {
             switch (recordState)
             {
-                case eRecordState.Inactive:
+                case eRecordState.Idle:
                     ClearValues();
                     break;
                 default:
@@ -1004,7 +1004,7 @@ namespace LORLANIX.WinRecs
             }
             DeselectDataRow();
             if (field == null) { return; }
-            if (field.FieldDetail.GroupType == eGroupType.FormGroup || field.FieldDetail.AccessLevel == eAccessLevel.Launch || field.FieldDetail.AccessLevel == eAccessLevel.LaunchAndXML)
+            if (field.FieldDetail.GroupType == eGroupType.FormGroup || field.FieldDetail.AccessLevel == eAccessLevel.Alternate || field.FieldDetail.AccessLevel == eAccessLevel.AltVisible)
             {
                 SelectLaunchDataRow(field, next);
                 return;
@@ -1149,7 +1149,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void gridControl_DataCell_MouseDown(object sender, MouseEventArgs e)
         {
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Inactive || (sender is Cell == false) || (((Cell)sender).ParentRow.Tag is IField == false) || RightClickMenu == null) { return; }
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || (sender is Cell == false) || (((Cell)sender).ParentRow.Tag is IField == false) || RightClickMenu == null) { return; }
             DataCellSelect((IField)((Cell)sender).ParentRow.Tag);
 
             if (e.Button == MouseButtons.Right)
@@ -1295,7 +1295,7 @@ namespace LORLANIX.WinRecs
             Module.RecordSaved += new RecordSavedEventHandler(Module_RecordSavedHandler);
             // Module must already be assigned here, because SetFontSize reads the bold setting
             // through it.
-            SetFontSize(cCommonMethods.ParseInteger(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FieldFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // Build the Grid
             this.gridControl.BeginInit();
@@ -1443,7 +1443,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void AddRow_Multi(IField field)
         {
-            if (field.FieldDetail.AccessLevel == eAccessLevel.NoAccess || field.FieldDetail.AccessLevel == eAccessLevel.Hide || field.FieldDetail.AccessLevel == eAccessLevel.Launch) { return; }
+            if (field.FieldDetail.AccessLevel == eAccessLevel.None || field.FieldDetail.AccessLevel == eAccessLevel.Grouper || field.FieldDetail.AccessLevel == eAccessLevel.Alternate) { return; }
 
             DataRow dataRow = gridControl.DataRows.AddNew();
             foreach (DataCell cell in dataRow.Cells)
@@ -1463,7 +1463,7 @@ namespace LORLANIX.WinRecs
             // Rows are added for fields of this grid's MultipleIndex, and group headers are added
             // to every grid.
             if (field.FieldDetail.MultipleIndex != MultipleIndex && field.FieldDetail.FieldDataType != eFieldDataType.FieldGroup) { return; }
-            if (field.FieldDetail.AccessLevel == eAccessLevel.NoAccess || field.FieldDetail.AccessLevel == eAccessLevel.Hide || field.FieldDetail.AccessLevel == eAccessLevel.Launch) { return; }
+            if (field.FieldDetail.AccessLevel == eAccessLevel.None || field.FieldDetail.AccessLevel == eAccessLevel.Grouper || field.FieldDetail.AccessLevel == eAccessLevel.Alternate) { return; }
 
             DataRow dataRow = gridControl.DataRows.AddNew();
             foreach (DataCell cell in dataRow.Cells)
@@ -1623,7 +1623,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void TrappedKeyDown(KeyEventArgs e)
         {
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Inactive) { return; }
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return; }
             if (e.KeyCode == Keys.Escape)
             {
                 if (WhenKeyEscape())
@@ -1680,7 +1680,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void TrappedKeyUp(KeyEventArgs e)
         {
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Inactive) { return; }
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return; }
             if (e.KeyCode == Keys.Up)
             {
                 if (WhenKeyUp())

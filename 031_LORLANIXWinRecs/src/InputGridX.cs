@@ -124,15 +124,15 @@ namespace LORLANIX.WinRecs
             AddColumn("Trigger", "", true, true, 20, 20);
 
             //Header
-            AddColumn("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FIELD_HEADER], true, true, 0,
+            AddColumn("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Field], true, true, 0,
                       cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["inputGrid_ColWH_" + Module.ModuleElement.ModuleID.ToString()], 150));
             
             //Value
-            AddColumn("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FIELD_VALUE], true, false, 0,
+            AddColumn("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], true, false, 0,
                       cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["inputGrid_ColWV_" + Module.ModuleElement.ModuleID.ToString()], 150));
                        
             //Description
-            AddColumn("Desc", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FIELD_DESCRIPTION], true, true, 0,
+            AddColumn("Desc", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Description], true, true, 0,
                       cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["inputGrid_ColWD_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }
         
@@ -193,7 +193,7 @@ namespace LORLANIX.WinRecs
             if (field.FieldDetail.MultipleIndex != MultipleIndex && field.FieldDetail.FieldDataType != eFieldDataType.Title)
                 return;
 
-            if (field.FieldDetail.AccessLevel == eAccessLevel.NoAccess || field.FieldDetail.AccessLevel == eAccessLevel.Visible || field.FieldDetail.AccessLevel == eAccessLevel.WriteOnly)
+            if (field.FieldDetail.AccessLevel == eAccessLevel.None || field.FieldDetail.AccessLevel == eAccessLevel.Visible || field.FieldDetail.AccessLevel == eAccessLevel.Alternate)
                 return;
             
             int index = gridControl.Rows.Add();
@@ -305,7 +305,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public string GetInputGridText()
         {
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed || FieldElement == null)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || FieldElement == null)
                 return "";
 
             if (FieldInputBox1 != null)
@@ -320,7 +320,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public void SetInputGridText(string value)
         {
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed || FieldElement == null)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || FieldElement == null)
                 return;
 
             if (FieldElement.FieldEnabled == eFieldEnabled.Enable)
@@ -504,7 +504,7 @@ namespace LORLANIX.WinRecs
                                 popService.Execute();
 
                                 if (popService.HasNegativeDays)
-                                    cShowMessageWindow.Execute(eMessageType.Validation, "Some patient service day has negative value");
+                                    cShowMessageWindow.Execute(eMessageType.Error, "Some patient service day has negative value");
 
                                 cGALNEVIK_PopulateSCU popSCU = new cGALNEVIK_PopulateSCU(Module);
                                 popSCU.Execute();
@@ -555,7 +555,7 @@ namespace LORLANIX.WinRecs
                         break;
                 }
             }
-            else if (field.FieldDetail.AccessLevel == eAccessLevel.WriteOnly || field.FieldDetail.AccessLevel == eAccessLevel.ReadWrite)
+            else if (field.FieldDetail.AccessLevel == eAccessLevel.Alternate || field.FieldDetail.AccessLevel == eAccessLevel.Full)
             {
                 switch (field.FieldDetail.MultipleIndex)
                 {
@@ -802,12 +802,12 @@ namespace LORLANIX.WinRecs
         {            
             switch (recordState)
             { 
-                case eRecordState.Closed:
+                case eRecordState.Idle:
                     ClearValues();
                     break;
-                case eRecordState.Open:
-                case eRecordState.Base:
-                case eRecordState.Upload:
+                case eRecordState.Read:
+                case eRecordState.New:
+                case eRecordState.Edit:
                     break;
             }
         }
@@ -995,7 +995,7 @@ namespace LORLANIX.WinRecs
             if (field == null)
                 return;
 
-            if (field.FieldDetail.GroupType == eGroupType.Launch || field.FieldDetail.AccessLevel == eAccessLevel.WriteOnly || field.FieldDetail.AccessLevel == eAccessLevel.ReadWrite)
+            if (field.FieldDetail.GroupType == eGroupType.Launch || field.FieldDetail.AccessLevel == eAccessLevel.Alternate || field.FieldDetail.AccessLevel == eAccessLevel.Full)
                 SelectLaunchDataRow(field, next);
             else if (MultipleIndex == 0 && field.FieldDetail.MultipleIndex > 0)
                 SelectMultipleOccurrenceDataRow(field);                
@@ -1139,7 +1139,7 @@ namespace LORLANIX.WinRecs
             Module.UpdateSelected += Module_UpdateSelectedHandler;
             Module.RecordSaved += Module_RecordSavedHandler;
 
-            SetFontSize(cCommonMethods.ParseInteger(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordInputBox_FontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
                         
             SetUpDataGridView();
             CreateColumns();
@@ -1244,7 +1244,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void TrappedKeyDown(KeyEventArgs e)
         {            
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
             
             if (e.KeyCode == Keys.Escape)
@@ -1302,7 +1302,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void TrappedKeyUp(KeyEventArgs e)
         {
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
             
             if (e.KeyCode == Keys.Up)

@@ -781,7 +781,7 @@ namespace LORLANIX.WinRecs
         {
             // FilterLink is parsed as eModuleType, and default(eModuleType) is passed as the
             // second argument.
-            if (cCommonMethods.ParseEnum(MaintenanceElements["FilterLink"], default(eModuleType)) == eModuleType.InstitutionSDS)
+            if (cCommonMethods.ParseEnum(MaintenanceElements["FilterLink"], default(eModuleType)) == eModuleType.DAD)
             {
                 mibNACRSDSIndicator.InputText = "0";
                 mibNACRSDSIndicator.EnableControl(false);

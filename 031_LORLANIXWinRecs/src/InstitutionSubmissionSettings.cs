@@ -123,7 +123,7 @@ namespace LORLANIX.WinRecs
             // eModuleType, with NoModuleType passed as the fallback.
             mibSubmissionDate.InputText = LORLANIX.Common.cCommonMethods.GetClinicSubmitDate(
                 cCommonMethods.ParseEnum<eModuleType>(
-                    MaintenanceElements["FilterLink"], eModuleType.NoModuleType));
+                    MaintenanceElements["FilterLink"], eModuleType.None));
             mibVALREFENSubTogether.InputText = MaintenanceElements["VALREFENMultiSubmission"];
             mibOrganizationID.InputText = MaintenanceElements["OrganizationID"];
             mibOrganizationName.InputText = MaintenanceElements["OrganizationName"];
@@ -140,7 +140,7 @@ namespace LORLANIX.WinRecs
             // When the profile key grants IAR submission, the organization ID and name are locked
             // in this view.
             if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR
-                == eCDKeyPermission.YES)
+                == eCDKeyPermission.FULL)
             {
                 mibOrganizationID.EnableControl(false);
                 mibOrganizationName.EnableControl(false);

@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
         {
             if (font < 8) font = 8;
             FontStyle fontStyle = FontStyle.Regular;
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModToolsUseBoldFonts)))
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
             {
                 fontStyle = FontStyle.Bold;
             }
@@ -133,13 +133,13 @@ namespace LORLANIX.WinRecs
 
             // A record not yet saved, or an unsaved key that returns no set, leaves the grid empty
             // with no columns, so KeepSettings then stores nothing.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.SystemNew || dataSet == null)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || dataSet == null)
             {
                 return;
             }
 
             // Format Fonts
-            this.SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModToolsFontSize)));
+            this.SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // Set Up Overall attributes
             this.changingRowHeight = true; // turn off row height events
@@ -198,12 +198,12 @@ namespace LORLANIX.WinRecs
                 cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["interchangeHistoryTool_ColWHT_" + Module.ModuleElement.ModuleID.ToString()], 150));
 
             AddColumnH("UserID",
-                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UserID],
+                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Coder],
                 0,
                 cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["interchangeHistoryTool_ColWHU_" + Module.ModuleElement.ModuleID.ToString()], 150));
 
             AddColumnH("State",
-                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.State],
+                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Status],
                 0,
                 cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["interchangeHistoryTool_ColWHS_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }

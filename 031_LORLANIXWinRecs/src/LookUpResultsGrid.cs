@@ -104,7 +104,7 @@ namespace LORLANIX.WinRecs
             changingRowHeight = true;
             ClearGrid();
             // The font size comes from the profile. SetFontSize raises anything under 8 to 8.
-            SetFontSize(cCommonMethods.ParseInteger(CoreControlDetail.Profile.GetProfileElement(field.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ResultsFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(CoreControlDetail.Profile.GetProfileElement(field.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             var dataView = GetLookUpDataTable();
 
@@ -227,7 +227,7 @@ namespace LORLANIX.WinRecs
         {
             // Titles assume column 0 is the unique ID, and HideColumns hides that column. Layout
             // columns are titled only when their name is non-empty.
-            grdData.Columns[0].Title = CoreControlDetail.StringResource[eStringResourceLabels.UniqueID];
+            grdData.Columns[0].Title = CoreControlDetail.StringResource[eStringResourceLabels.RecordID];
             if (Field.FieldDetail.FieldLookUp.FieldDetail.FieldKey == "FK2070206")
             {
                 grdData.Columns[1].Title = CoreControlDetail.StringResource[eStringResourceLabels.DisplayCode];
@@ -452,7 +452,7 @@ namespace LORLANIX.WinRecs
 
         private string FormatDate(DateTime dt)
         {
-            return cCommonMethods.FormatDateInput(CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormatInput), cCommonMethods.GetDateFormatWithBackSlash(dt));
+            return cCommonMethods.FormatDateInput(CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat), cCommonMethods.GetDateFormatWithBackSlash(dt));
         }
 
         private void ChangeRowHeight(int height)

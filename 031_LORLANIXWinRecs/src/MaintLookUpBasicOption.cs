@@ -241,7 +241,7 @@ namespace LORLANIX.WinRecs
         {
             // Enter moves focus to the next control as Tab does. The message is still passed on to
             // the base class.
-            if (m.Msg == (int)Messages.WM_KEYDOWN && (int)m.WParam == (int)Keys.Enter)
+            if (m.Msg == 0x0100 && (int)m.WParam == (int)Keys.Enter)
             {
                 ProcessTabKey(true);
             }

@@ -349,7 +349,7 @@ namespace LORLANIX.WinRecs
 
         private void wbtnProfileLinks_Click(object sender, EventArgs e)
         {
-            LORLANIX.ClientInterfaces.cShowMaintenanceProfileLinks.Execute(MaintenanceElements);
+            cShowMaintenanceProfileLinks.Execute(MaintenanceElements);
         }
 
         /// <summary> 

@@ -91,7 +91,7 @@ namespace LORLANIX.WinRecs
 			this.Build();
 			// Build() runs before the layout fetch and before the handlers are attached, so
 			// configuring the inputs marks nothing as updated.
-			this.cFetchLookUpLayout.Execute(101L, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes);
+			cFetchLookUpLayout.Execute(101L, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes);
 			this.mibUserDisplayCode.MaintenanceInputFocus += new MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
 			this.mibValidationCode.MaintenanceInputFocus += new MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
 			this.mibUserDescription.MaintenanceInputFocus += new MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
@@ -176,7 +176,7 @@ namespace LORLANIX.WinRecs
 
 		private void Fill()
 		{
-			this.cClearXceedControls.Execute(base.Controls);
+			cClearXceedControls.Execute(base.Controls);
 			// Non-coders get the validation code as a plain 5-character text box again when
 			// viewing or editing a stored record, because New() may have turned it into a combo
 			// over LU_Institutions.
@@ -201,7 +201,7 @@ namespace LORLANIX.WinRecs
 			this.FillInterfaceValue();
 			// Fields are editable only in Edit or New state; in any other state the form is
 			// read-only.
-			this.cSetXceedControlsRecordState.Execute(base.Controls, this.MaintenanceElements.RecordState == eMaintRecordState.Edit || this.MaintenanceElements.RecordState == eMaintRecordState.New);
+			cSetXceedControlsRecordState.Execute(base.Controls, this.MaintenanceElements.RecordState == eMaintRecordState.Edit || this.MaintenanceElements.RecordState == eMaintRecordState.New);
 			bool flag2 = this.MaintenanceElements.RecordState != eMaintRecordState.New && !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
 			// Non-coders may not change the validation code or default description of a stored
 			// record.
@@ -220,12 +220,12 @@ namespace LORLANIX.WinRecs
 
 		private void New()
 		{
-			this.cClearXceedControls.Execute(base.Controls);
+			cClearXceedControls.Execute(base.Controls);
 			// The interchange list is emptied and enabled so a new record starts with no interface
 			// values.
 			this.maintenanceInterchange1.Clear();
 			this.maintenanceInterchange1.EnableControl(true);
-			this.cSetXceedControlsRecordState.Execute(base.Controls, true);
+			cSetXceedControlsRecordState.Execute(base.Controls, true);
 			bool flag = !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
 			if (flag)
 			{
@@ -239,7 +239,7 @@ namespace LORLANIX.WinRecs
 		{
 			this.maintenanceInterchange1.EnableControl(true);
 			this.maintenanceInterchange1.EnableValue(true);
-			this.cSetXceedControlsRecordState.Execute(base.Controls, true);
+			cSetXceedControlsRecordState.Execute(base.Controls, true);
 			bool flag = !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
 			if (flag)
 			{
@@ -270,7 +270,7 @@ namespace LORLANIX.WinRecs
 			// Default interface values are generated only for a new record, keyed on the user
 			// display code just stored; the interchange is rebuilt only when that call returns
 			// true, so it shows the new defaults.
-			bool flag = this.MaintenanceElements.RecordState == eMaintRecordState.New && this.cDefaultInterfaceValue.Execute(this.MaintenanceElements, this.mibUserDisplayCode.InputText);
+			bool flag = this.MaintenanceElements.RecordState == eMaintRecordState.New && cDefaultInterfaceValue.Execute(this.MaintenanceElements, this.mibUserDisplayCode.InputText);
 			if (flag)
 			{
 				this.maintenanceInterchange1.Build(this.MaintenanceElements);
@@ -312,7 +312,7 @@ namespace LORLANIX.WinRecs
 			case eMaintenanceAction.Print:
 				// The report is picked by the table name in the work area attributes and the
 				// current record ID.
-				this.cLaunchReportSelect.Execute(this.MaintenanceElements.CoreController, null, this.MaintenanceElements.RecordID, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "LookUp", null);
+				cLaunchReportSelect.Execute(this.MaintenanceElements.CoreController, null, this.MaintenanceElements.RecordID, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "LookUp", null);
 				break;
 			case eMaintenanceAction.Verify:
 				return true;
@@ -403,7 +403,7 @@ namespace LORLANIX.WinRecs
 		private void btnProfileLinks_Click(object sender, EventArgs e)
 		{
 			// Profile links are shown for the whole current record, not for a single field.
-			this.cShowMaintenanceProfileLinks.Execute(this.MaintenanceElements);
+			cShowMaintenanceProfileLinks.Execute(this.MaintenanceElements);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -50,25 +50,25 @@ namespace LORLANIX.WinRecs
 			// each field's column.
 			LORLANIX.WinRecs.cFetchLookUpLayout.Execute(252, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes);
 
-			this.mibUserDisplayCode.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-			this.mibValidationCode.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-			this.mibUserDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-			this.mibDefaultDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-			this.mibLookUpNote.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-			this.mibValidFrom.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-			this.mibValidTo.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibInterfaceOut.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+			this.mibUserDisplayCode.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+			this.mibValidationCode.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+			this.mibUserDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+			this.mibDefaultDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+			this.mibLookUpNote.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+			this.mibValidFrom.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+			this.mibValidTo.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibInterfaceOut.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
 
 			// These three fields have their own handlers; the others share the general change
 			// handler. Every one of these handlers marks the screen as updated.
-			this.mibUserDisplayCode.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.mibUserDisplayCode_MaintenanceInputValueChanged);
-			this.mibValidationCode.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.mibValidationCode_MaintenanceInputValueChanged);
-			this.mibUserDescription.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.mibUserDescription_MaintenanceInputValueChanged);
-			this.mibDefaultDescription.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
-			this.mibLookUpNote.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
-			this.mibValidFrom.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
-			this.mibValidTo.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
-            this.mibInterfaceOut.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+			this.mibUserDisplayCode.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.mibUserDisplayCode_MaintenanceInputValueChanged);
+			this.mibValidationCode.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.mibValidationCode_MaintenanceInputValueChanged);
+			this.mibUserDescription.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.mibUserDescription_MaintenanceInputValueChanged);
+			this.mibDefaultDescription.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+			this.mibLookUpNote.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+			this.mibValidFrom.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+			this.mibValidTo.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+            this.mibInterfaceOut.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
 
             // Changes to the interface mapping list count as edits just like changes to the input
             // boxes.

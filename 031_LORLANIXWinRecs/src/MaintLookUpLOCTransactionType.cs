@@ -230,7 +230,7 @@ namespace LORLANIX.WinRecs
     {
       // Enter moves focus forward as Tab would. The message still goes to the base, so Enter is
       // not consumed here.
-      if (m.Msg == c_WM_KEYDOWN)
+      if (m.Msg == 0x0100)
         if ((int)(m.WParam) == (int)System.Windows.Forms.Keys.Enter)
           ProcessTabKey(true);
 

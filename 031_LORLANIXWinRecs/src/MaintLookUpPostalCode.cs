@@ -66,15 +66,15 @@ namespace LORLANIX.WinRecs
 
             // Build Events
 
-            this.mibUserDisplayCode.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibValidationCode.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibUserDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibDefaultDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibLookUpNote.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibValidFrom.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibValidTo.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibDefaultResidenceCode.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-            this.mibInterfaceOut.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibUserDisplayCode.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibValidationCode.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibUserDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibDefaultDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibLookUpNote.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibValidFrom.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibValidTo.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibDefaultResidenceCode.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+            this.mibInterfaceOut.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
 
             this.mibUserDisplayCode.MaintenanceInputValueChanged += new MaintenanceInputValueChangedEvent(mibUserDisplayCode_MaintenanceInputValueChanged);
             this.mibValidationCode.MaintenanceInputValueChanged += new MaintenanceInputValueChangedEvent(mibValidationCode_MaintenanceInputValueChanged);

@@ -335,7 +335,7 @@ namespace LORLANIX.WinRecs
 			IsUpdated = true;
 		}
 
-		private void MaintenanceInputFocus_EventHandler(ClientInterfaces.MaintenanceInputBox maintenanceInputBox)
+		private void MaintenanceInputFocus_EventHandler(MaintenanceInputBox maintenanceInputBox)
 		{
 			OnMaintenanceFieldFocus(maintenanceInputBox);
 		}

@@ -276,9 +276,9 @@ namespace LORLANIX.WinRecs
 		/// </summary>
 		protected override bool ProcessKeyPreview(ref Message m)
 		{
-			if (m.Msg == cUserInterfaceConstants.WM_KEYDOWN)
+			if (m.Msg == 0x0100)
 			{
-				if ((int)m.WParam == cUserInterfaceConstants.VK_RETURN)
+				if ((int)m.WParam == (int)Keys.Return)
 				{
 					ProcessTabKey(true);
 				}

@@ -50,7 +50,7 @@ namespace LORLANIX.WinRecs
             // This must be set before Build, which reads CoreController from it.
             this.MaintenanceElements = maintenanceElements;
             this.Build();
-            this.cFetchLookUpLayout.Execute(111, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes);
+            cFetchLookUpLayout.Execute(111, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes);
             this.mibUserDisplayCode.MaintenanceInputFocus += new MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
             this.mibValidationCode.MaintenanceInputFocus += new MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
             this.mibUserDescription.MaintenanceInputFocus += new MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
@@ -122,7 +122,7 @@ namespace LORLANIX.WinRecs
         {
             // Clears every box first, so a column with no value does not keep text from the
             // previous record.
-            this.cClearXceedControls.Execute(this.Controls);
+            cClearXceedControls.Execute(this.Controls);
             // For non-coders on an existing entry, the validation code box is rebuilt as plain
             // text before any values load. This replaces the list box that New may have left on
             // it, and MaxLength is set again to match Build.
@@ -144,7 +144,7 @@ namespace LORLANIX.WinRecs
             this.FillInterfaceValue();
             // Controls are enabled only while the record is in Edit or New state; otherwise the
             // filled record is read-only.
-            this.cSetXceedControlsRecordState.Execute(this.Controls, ((this.MaintenanceElements.RecordState == eMaintRecordState.Edit)
+            cSetXceedControlsRecordState.Execute(this.Controls, ((this.MaintenanceElements.RecordState == eMaintRecordState.Edit)
                 || (this.MaintenanceElements.RecordState == eMaintRecordState.New)));
             // This runs after the record-state call above so that call cannot re-enable these two
             // fields. Non-coders may view, but not change, the validation code and default
@@ -162,11 +162,11 @@ namespace LORLANIX.WinRecs
 
         private void New()
         {
-            this.cClearXceedControls.Execute(this.Controls);
+            cClearXceedControls.Execute(this.Controls);
             // Clears mappings left over from the previously shown record.
             this.maintenanceInterchange1.Clear();
             this.maintenanceInterchange1.EnableControl(true);
-            this.cSetXceedControlsRecordState.Execute(this.Controls, true);
+            cSetXceedControlsRecordState.Execute(this.Controls, true);
             if (!this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
             {
                 // Non-coders creating an entry pick the validation code from the LU_SCUCodes list
@@ -179,7 +179,7 @@ namespace LORLANIX.WinRecs
         {
             this.maintenanceInterchange1.EnableControl(true);
             this.maintenanceInterchange1.EnableValue(true);
-            this.cSetXceedControlsRecordState.Execute(this.Controls, true);
+            cSetXceedControlsRecordState.Execute(this.Controls, true);
             // These two fields are locked again after the blanket enable above, for the same
             // coder-only rule as in Fill.
             if (!this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
@@ -205,7 +205,7 @@ namespace LORLANIX.WinRecs
             // list rebuilt from the elements. That happens before KeepInterfaceValue stores the
             // list.
             if ((this.MaintenanceElements.RecordState == eMaintRecordState.New) 
-                && this.cDefaultInterfaceValue.Execute(this.MaintenanceElements,this.mibUserDisplayCode.InputText))
+                && cDefaultInterfaceValue.Execute(this.MaintenanceElements,this.mibUserDisplayCode.InputText))
             {
                 this.maintenanceInterchange1.Build(this.MaintenanceElements);
             }
@@ -248,7 +248,7 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceAction.Print:
                     // Opens report selection for the current record ID under the table named by
                     // the LookUpTableName attribute.
-                    this.cLaunchReportSelect.Execute(this.MaintenanceElements.CoreController, null, this.MaintenanceElements.RecordID, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "LookUp", null);
+                    cLaunchReportSelect.Execute(this.MaintenanceElements.CoreController, null, this.MaintenanceElements.RecordID, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "LookUp", null);
                     break;
                 case eMaintenanceAction.Verify:
                     return true;
@@ -313,7 +313,7 @@ namespace LORLANIX.WinRecs
 
         private void wbtnProfileLinks_Click(object sender, EventArgs e)
         {
-            this.cShowMaintenanceProfileLinks.Execute(this.MaintenanceElements);
+            cShowMaintenanceProfileLinks.Execute(this.MaintenanceElements);
         }
 
         private MaintenanceInputBox mibInterfaceOut;

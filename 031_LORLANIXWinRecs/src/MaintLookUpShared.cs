@@ -56,23 +56,23 @@ namespace LORLANIX.WinRecs
       // table names from.
       cFetchLookUpLayout.Execute(lookupLayout, MaintenanceElements.MaintenanceWorkAreaTypeAttributes);
 
-      mibUserDisplayCode.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-      mibValidationCode.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-      mibUserDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-      mibDefaultDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-      mibLookUpNote.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-      mibValidFrom.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-      mibValidTo.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
-      mibInterfaceOut.MaintenanceInputFocus += new LORLANIX.WinRecs.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+      mibUserDisplayCode.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+      mibValidationCode.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+      mibUserDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+      mibDefaultDescription.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+      mibLookUpNote.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+      mibValidFrom.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+      mibValidTo.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
+      mibInterfaceOut.MaintenanceInputFocus += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputFocusEvent(this.MaintenanceInputFocus_EventHandler);
 
-      mibUserDisplayCode.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.mibUserDisplayCode_MaintenanceInputValueChanged);
-      mibValidationCode.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.mibValidationCode_MaintenanceInputValueChanged);
-      mibUserDescription.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.mibUserDescription_MaintenanceInputValueChanged);
-      mibDefaultDescription.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
-      mibLookUpNote.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
-      mibValidFrom.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
-      mibValidTo.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
-      mibInterfaceOut.MaintenanceInputValueChanged += new LORLANIX.WinRecs.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+      mibUserDisplayCode.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.mibUserDisplayCode_MaintenanceInputValueChanged);
+      mibValidationCode.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.mibValidationCode_MaintenanceInputValueChanged);
+      mibUserDescription.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.mibUserDescription_MaintenanceInputValueChanged);
+      mibDefaultDescription.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+      mibLookUpNote.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+      mibValidFrom.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+      mibValidTo.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
+      mibInterfaceOut.MaintenanceInputValueChanged += new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputValueChangedEvent(this.MaintenanceInputValueChanged_EventHandler);
 
       maintenanceInterchange1.MaintenanceMultipleListChanged += new LORLANIX.WinRecs.MaintenanceMultipleListChangedEvent(maintenanceInterchange1_MaintenanceMultipleListChanged);
       wbtnProfileLinks.Click += wbtnProfileLinks_Click;

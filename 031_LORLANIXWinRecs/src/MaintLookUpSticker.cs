@@ -243,7 +243,7 @@ namespace LORLANIX.WinRecs
                     break;
                 case eMaintenanceAction.Print:
                     // Display report for queue
-                    Tools.cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, MaintenanceElements.RecordID,
+                    cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, MaintenanceElements.RecordID,
                         MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "LookUp", null);
                     break;
                 case eMaintenanceAction.Verify:

@@ -42,6 +42,11 @@ namespace LORLANIX.WinRecs.EditEngineControls
             get { return Text; }
         }
         public string TagText { get; set; }
+        public int MaxLength
+        {
+            get { return inputValue.MaxLength; }
+            set { inputValue.MaxLength = value; }
+        }
         public override Color BackColor
         {
             get { return this.inputValue.BackColor; }

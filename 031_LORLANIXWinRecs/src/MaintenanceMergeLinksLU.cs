@@ -214,7 +214,7 @@ namespace LORLANIX.WinRecs
              CoreController = coreController;
 
 
-			SetFontSize(cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FONTSIZE)));
+			SetFontSize(cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize)));
 
 			changingRowHeight = true;
 			gridControl.BeginInit();
@@ -252,7 +252,7 @@ namespace LORLANIX.WinRecs
 		   font = 8;
 		  }
 		 System.Drawing.FontStyle style = System.Drawing.FontStyle.Regular;
-		 if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BOLDFACE)))
+		 if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BoldGrid)))
 		  {
 		   style = System.Drawing.FontStyle.Bold;
 		  }

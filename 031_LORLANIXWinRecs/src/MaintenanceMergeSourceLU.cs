@@ -266,7 +266,7 @@ namespace LORLANIX.WinRecs
 
             // Needs CoreController, so it must come after the assignments above.
             SetFontSize(cCommonMethods.ParseInteger(
-                CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UserFontSize)));
+                CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize)));
 
             changingRowHeight = true;
             gridControl.BeginInit();
@@ -308,7 +308,7 @@ namespace LORLANIX.WinRecs
 
             FontStyle fStyle = FontStyle.Regular;
             if (cCommonMethods.ParseBoolean(
-                CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UserBoldFont)))
+                CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BoldGrid)))
             {
                 fStyle = FontStyle.Bold;
             }

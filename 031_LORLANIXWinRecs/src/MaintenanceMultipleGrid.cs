@@ -324,7 +324,7 @@ namespace LORLANIX.WinRecs {
       User = maintenanceMultipleGridFields.CoreController.CoreControlDetail.User;
       Profile = maintenanceMultipleGridFields.CoreController.CoreControlDetail.Profile;
       // Profile must be assigned before this call, because SetFontSize reads it.
-      SetFontSize(cCommonMethods.ParseInteger(Profile.GetProfileElement(eProfileElement.RecordsEntryListFont)));
+      SetFontSize(cCommonMethods.ParseInteger(Profile.GetProfileElement(eProfileElement.FontSize)));
 
       // Start With The Grid
       changingRowHeight = true;
@@ -488,7 +488,7 @@ namespace LORLANIX.WinRecs {
       // Get Font Boldness
       FontStyle fs = FontStyle.Regular;
 
-      if (cCommonMethods.ParseBoolean(Profile.GetProfileElement(eProfileElement.RecordsEntryListFontBold))) {
+      if (cCommonMethods.ParseBoolean(Profile.GetProfileElement(eProfileElement.BoldGrid))) {
         fs = FontStyle.Bold;
       }
 

@@ -146,63 +146,63 @@ namespace LORLANIX.WinRecs
             //[5906] EMT (Case Study)
             //[5907] EMT (Explorational)
             //[5921] Executive Reports
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MISSIONS_1][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5902_Missions], GRAPE, eModuleType.Missions);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCPI], GRAPE, eModuleType.CPI);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_DISP_2040000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Volumes][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5903_Prior_Submission_Display], GRAPE, eModuleType.VisitDisplay);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVOL], GRAPE, eModuleType.VOL);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_OVERSIGHT_2050000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VisitHistory][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5904_Oversight_Module], GREEN, eModuleType.Oversight);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVH], GREEN, eModuleType.VHIST);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_2060000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5905_EMT], YELLOW, eModuleType.EMT);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleLOC], YELLOW, eModuleType.LOC);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_YEARAVE_2070000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5906_EMT_Case_Study], BLUE, eModuleType.EMTYearAverage);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDEF], BLUE, eModuleType.DEF);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_EMT_2080000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5907_EMT_Explorational], BLUE, eModuleType.SubmissionEMT);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleROI], BLUE, eModuleType.ROI);
             }
             // A single Executive Reports entry stands for four report modules. It appears if the
             // user can view any one of them. The ID list shows each of these modules as its own
             // entry.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_EXEC_SUMMARY_30003][eOperation.View] != eOperationAccess.No
-                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.No
-                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.No
-                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Read] != eOperationAccess.No
+                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Read] != eOperationAccess.No
+                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Read] != eOperationAccess.No
+                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5921_Executive_Reports], YELLOW, eModuleType.Executive);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS], YELLOW, eModuleType.NACRS);
             }
             // One SqlQEngine entry covers both engine modules and appears if either is viewable.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.No
-                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCR][eOperation.Read] != eOperationAccess.No
+                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5926_SqlQEngine_2], GREEN, eModuleType.SqlQEngine);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDAD], GREEN, eModuleType.DAD);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5927_Records], RED, eModuleType.Records);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleSDS], RED, eModuleType.SDS);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.INVESTIGATOR_40000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRH][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5929_Investigator], GRAPE, eModuleType.Investigator);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCJRRH], GRAPE, eModuleType.CJRRH);
             }
             //[5930] Edits
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EDITS_50000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5930_Edits], GRAPE, eModuleType.Edits);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCJRRK], GRAPE, eModuleType.CJRRK);
             }
             //[5980] Mass Change
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MASSCHANGE_400000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5980_MassChange], YELLOW, eModuleID.MASSCHANGE_400000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleZENVAFEN], YELLOW, eModuleID.CurrentZENVAFEN_Register);
             }
         }
 
@@ -212,71 +212,71 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void BuildModuleListByID()
         {
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MISSIONS_1][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5902_Missions], GRAPE, eModuleID.MISSIONS_1);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCPI], GRAPE, eModuleID.CentralPatientIndex);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_DISP_2040000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Volumes][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5903_Prior_Submission_Display], GRAPE, eModuleID.VISIT_DISP_2040000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVOL], GRAPE, eModuleID.Volumes);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_OVERSIGHT_2050000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VisitHistory][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5904_Oversight_Module], GREEN, eModuleID.SUBMISSION_OVERSIGHT_2050000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVH], GREEN, eModuleID.VisitHistory);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_2060000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5905_EMT], YELLOW, eModuleID.VISIT_EMT_2060000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleLOC], YELLOW, eModuleID.ChartLocator);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_YEARAVE_2070000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5906_EMT_Case_Study], BLUE, eModuleID.VISIT_EMT_YEARAVE_2070000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDEF], BLUE, eModuleID.ChartDeficiency);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_EMT_2080000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5907_EMT_Explorational], BLUE, eModuleID.SUBMISSION_EMT_2080000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleROI], BLUE, eModuleID.ReleaseInformation);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_EXEC_SUMMARY_30003][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5931_Executive_Summary_Report], YELLOW, eModuleID.REPORTS_EXEC_SUMMARY_30003);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS0], YELLOW, eModuleID.CurrentNACRS0);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5922_Financial_Reports], YELLOW, eModuleID.REPORTS_FINANCIAL_30001);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS1], YELLOW, eModuleID.CurrentNACRS1);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5923_Utilization_Reports], YELLOW, eModuleID.REPORTS_UTILIZATION_30002);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS2], YELLOW, eModuleID.CurrentNACRS2);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5924_Executive_Summary], YELLOW, eModuleID.EXEC_REPORTS_30000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS3], YELLOW, eModuleID.CurrentNACRS3);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCR][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5925_SqlQEngine_1], BLUE, eModuleID.SQLQENGINE_1_10001);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCR], BLUE, eModuleID.CurrentCCR);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5926_SqlQEngine_2], GREEN, eModuleID.SQLQENGINE_2_10000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDAD], GREEN, eModuleID.CurrentDAD);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5927_Records], RED, eModuleID.RECORDS_20000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleSDS], RED, eModuleID.CurrentSDS);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.INVESTIGATOR_40000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRH][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5929_Investigator], GRAPE, eModuleID.INVESTIGATOR_40000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCJRRH], GRAPE, eModuleID.CurrentCJRRH);
             }
             //[5930] Edits
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EDITS_50000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5930_Edits], GRAPE, eModuleID.EDITS_50000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCJRRK], GRAPE, eModuleID.CurrentCJRRK);
             }
             //[5980] Mass Change
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MASSCHANGE_400000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5980_MassChange], YELLOW, eModuleID.MASSCHANGE_400000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleZENVAFEN], YELLOW, eModuleID.CurrentZENVAFEN_Register);
             }
         }
 
@@ -285,36 +285,36 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void BuildEMTModuleList(bool includeNone)
         {
-            // In export mode the None entry goes first, at index 0, tagged eModuleID.NA. Choosing
+            // In export mode the None entry goes first, at index 0, tagged eModuleID.None. Choosing
             // it raises ModuleComboSelectID with NA, as with any other module.
             if (includeNone)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5004_None], NONE, eModuleID.NA);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.None], NONE, eModuleID.None);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5922_Financial_Reports], YELLOW, eModuleID.REPORTS_FINANCIAL_30001);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS1], YELLOW, eModuleID.CurrentNACRS1);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5923_Utilization_Reports], YELLOW, eModuleID.REPORTS_UTILIZATION_30002);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS2], YELLOW, eModuleID.CurrentNACRS2);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5924_Executive_Summary], YELLOW, eModuleID.EXEC_REPORTS_30000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS3], YELLOW, eModuleID.CurrentNACRS3);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCR][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5925_SqlQEngine_1], BLUE, eModuleID.SQLQENGINE_1_10001);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCR], BLUE, eModuleID.CurrentCCR);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5926_SqlQEngine_2], GREEN, eModuleID.SQLQENGINE_2_10000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDAD], GREEN, eModuleID.CurrentDAD);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Read] != eOperationAccess.No)
             {
-                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5927_Records], RED, eModuleID.RECORDS_20000);
+                AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleSDS], RED, eModuleID.CurrentSDS);
             }
         }
 

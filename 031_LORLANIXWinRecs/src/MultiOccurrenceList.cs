@@ -75,7 +75,7 @@ namespace LORLANIX.WinRecs
 			if (font < 8) font = 8;
 			FontStyle style = FontStyle.Regular;
 			// Labels are bold when the FindLabels profile element parses as true.
-			if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FindLabels)))
+			if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
 			{
 				style = FontStyle.Bold;
 			}

@@ -524,7 +524,7 @@ public class ProjectDataField : MaintenanceWorkAreaUserControl, IMaintenanceWork
     /// </summary>
     protected override Boolean ProcessKeyPreview(ref System.Windows.Forms.Message m)
     {
-        if (m.Msg == cProcessKeyboardData.WM_KEYDOWN) 
+        if (m.Msg == 0x0100) 
         {
             if ((int)m.WParam == (int)System.Windows.Forms.Keys.Enter)
             {

@@ -166,7 +166,7 @@ namespace LORLANIX.WinRecs
     {
       // Clearing first means a field with no element value does not keep text from the previous
       // record.
-      LORLANIX.Utils.Functions.cClearXceedControls.Execute( Controls );
+      cClearXceedControls.Execute( Controls );
 
       mibModuleLink.InputText = MaintenanceElements["FilterLink"];
       mibUserDisplayCode.InputText = MaintenanceElements["UserCode"];
@@ -182,7 +182,7 @@ namespace LORLANIX.WinRecs
       FillInterfaceValue();
 
       // Controls are editable only in Edit or New state. Any other state fills them read-only.
-      LORLANIX.Utils.Functions.cSetXceedControlsRecordState.Execute(
+      cSetXceedControlsRecordState.Execute(
         Controls,
         (MaintenanceElements.RecordState == eMaintRecordState.Edit ||
                   MaintenanceElements.RecordState == eMaintRecordState.New) );
@@ -198,12 +198,12 @@ namespace LORLANIX.WinRecs
     
     {
       // New does not run Validation, so no messages show until values are typed.
-      LORLANIX.Utils.Functions.cClearXceedControls.Execute( Controls );
+      cClearXceedControls.Execute( Controls );
 
       maintenanceInterchange1.Clear();  // Clear the selected and available lists.
       maintenanceInterchange1.EnableControl( true ); // Enable the available and selected lists.
 
-      LORLANIX.Utils.Functions.cSetXceedControlsRecordState.Execute( Controls, true );
+      cSetXceedControlsRecordState.Execute( Controls, true );
     }
 
 
@@ -211,7 +211,7 @@ namespace LORLANIX.WinRecs
     {
       maintenanceInterchange1.EnableControl( true );
 
-      LORLANIX.Utils.Functions.cSetXceedControlsRecordState.Execute( Controls, true );
+      cSetXceedControlsRecordState.Execute( Controls, true );
 
       Validation();
     }
@@ -391,7 +391,7 @@ namespace LORLANIX.WinRecs
 
     private void wbtnProfileLinks_Click( object sender, System.EventArgs e )
     {
-      LORLANIX.Utils.Functions.cShowMaintenanceProfileLinks.Execute( MaintenanceElements );
+      cShowMaintenanceProfileLinks.Execute( MaintenanceElements );
     }
 
     #endregion

@@ -332,7 +332,7 @@ public partial class PurgeRecoverCCMR : UserControl, IPurgeRecoverType
                 // to that point. Sub-items 2 to 23 are passed in order; sub-item 1 (user ID) is
                 // not, and the record ID goes as the Tag.
                 cAuditPurgeZENVAFEN.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AuditDeletedZENVAFEN),
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat),
                     CoreController.CoreControlDetail.User.UserID,
                     CoreController.CoreControlDetail.User.UserProfile.CoderNumber,
                     (long)lvRecords.Items[i].Tag, 

@@ -195,9 +195,9 @@ namespace LORLANIX.WinRecs
                     {
                         // The audit entry is written before cRecoverCPI runs. If that call throws,
                         // the entry stays, the row stays listed, and the loop stops.
-                        cOperationAuditPurgeChrtMng.Execute(CoreController.CoreControlDetail, eModuleType.Chart,
-                            eModuleID.Surgical, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()),
-                            eOperation.Delete_DAD);
+                        cOperationAuditPurgeChrtMng.Execute(CoreController.CoreControlDetail, eModuleType.CPI,
+                            eModuleID.CentralPatientIndex, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()),
+                            eOperation.Delete);
                         cRecoverCPI.Execute((long) lvRecords.Items[i].Tag);
                         lvRecords.Items.RemoveAt(i);
                     }
@@ -222,9 +222,9 @@ namespace LORLANIX.WinRecs
                             lvRecords.Items[i].SubItems[4].Text, lvRecords.Items[i].SubItems[5].Text,
                             lvRecords.Items[i].SubItems[6].Text, lvRecords.Items[i].SubItems[7].Text,
                             lvRecords.Items[i].SubItems[8].Text);
-                        cOperationAuditPurgeChrtMng.Execute(CoreController.CoreControlDetail, eModuleType.Chart,
-                            eModuleID.Surgical, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()),
-                            eOperation.Purge_DAD);
+                        cOperationAuditPurgeChrtMng.Execute(CoreController.CoreControlDetail, eModuleType.CPI,
+                            eModuleID.CentralPatientIndex, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()),
+                            eOperation.Purge);
                         // The purge runs only after both audit calls succeed. A throw from either
                         // leaves the record and the row in place and ends the loop.
                         cPurgeCPI.Execute((long) lvRecords.Items[i].Tag);

@@ -319,7 +319,7 @@ namespace LORLANIX.WinRecs
                         // The audit entry is written before cRecoverVisit runs. If that call
                         // throws, the entry stays, the row stays listed, and the loop stops.
                         cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail,
-                            cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Delete_DAD);
+                            cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Delete);
                         cRecoverVisit.Execute((long) lvRecords.Items[i].Tag);
                         lvRecords.Items.RemoveAt(i);
                     }
@@ -338,7 +338,7 @@ namespace LORLANIX.WinRecs
                         // 2 to 23, 22 values matching dataRow[2] to [23]; column 1 (PostingOrder)
                         // is not passed.
                         cAuditPurgeDAD.Execute(
-                            CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DatabaseLocation),
+                            CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat),
                             CoreController.CoreControlDetail.User.UserID,
                             CoreController.CoreControlDetail.User.UserProfile.CoderNumber,
                             (long) lvRecords.Items[i].Tag,
@@ -355,7 +355,7 @@ namespace LORLANIX.WinRecs
                             lvRecords.Items[i].SubItems[22].Text, lvRecords.Items[i].SubItems[23].Text
                         );
                         cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail,
-                            cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Purge_DAD);
+                            cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Purge);
                         // The purge runs only after both audit calls succeed. A throw from either
                         // leaves the record and the row in place and ends the loop.
                         cPurgeDAD.Execute((long) lvRecords.Items[i].Tag);

@@ -235,11 +235,11 @@ namespace LORLANIX.WinRecs
 
                     cOperationAuditPurgeChrtMng.Execute(
                         CoreController.CoreControlDetail,
-                        eModuleType.RecoverPurgePoint,
-                        eModuleID.RecoverPurgePoint,
+                        eModuleType.DEF,
+                        eModuleID.ChartDeficiency,
                         cCommonMethods.ParseLong(
                             lvRecords.Items[i].Tag.ToString()),
-                        eOperation.RecoverPoint);
+                        eOperation.Recover);
 
                     // This runs only after the audit entry is written. If either call throws, the
                     // loop stops: rows already handled are gone and the rest stay checked.
@@ -263,7 +263,7 @@ namespace LORLANIX.WinRecs
                     // 45 - System Transcation Management Center
                     cAuditPurgeDEF.Execute(
                         CoreController.CoreControlDetail.Profile.
-                            GetProfileElement(eProfileElement.Delete),
+                            GetProfileElement(eProfileElement.DateFormat),
                         CoreController.CoreControlDetail.User.UserID,
                         CoreController.CoreControlDetail.User.UserProfile.CoderNumber,
                         (long)(lvRecords.Items[i].Tag),
@@ -279,11 +279,11 @@ namespace LORLANIX.WinRecs
                     // 7 - the operation of purge
                     cOperationAuditPurgeChrtMng.Execute(
                         CoreController.CoreControlDetail,
-                        eModuleType.RecoverPurgePoint,
-                        eModuleID.RecoverPurgePoint,
+                        eModuleType.DEF,
+                        eModuleID.ChartDeficiency,
                         cCommonMethods.ParseLong(
                             lvRecords.Items[i].Tag.ToString()),
-                        eOperation.PurgePoint);
+                        eOperation.Purge);
 
                     // Both audit writes above read this row's Tag and sub-item texts, so RemoveAt
                     // must stay after them.

@@ -381,7 +381,7 @@ namespace LORLANIX.WinRecs
                         cOperationAuditPurgeVisit.Execute(
                             CoreController.CoreControlDetail,
                             ids[1],
-                            eOperation.RecoverVisit);
+                            eOperation.Recover);
 
                         // The audit entry is written before the recover. If either call throws,
                         // the loop stops: rows already handled are gone and the rest stay in the
@@ -416,7 +416,7 @@ namespace LORLANIX.WinRecs
                         // 45 - System Transcation Manage Center
                         cAuditPurgeIRRS.Execute(
                             CoreController.CoreControlDetail.Profile.
-                                GetProfileElement(eProfileElement.Delete),
+                                GetProfileElement(eProfileElement.DateFormat),
                             CoreController.CoreControlDetail.User.UserID,
                             CoreController.CoreControlDetail.User.UserProfile.CoderNumber,
                             ids[0],
@@ -446,7 +446,7 @@ namespace LORLANIX.WinRecs
                         cOperationAuditPurgeVisit.Execute(
                             CoreController.CoreControlDetail,
                             ids[1],
-                            eOperation.PurgeVisit);
+                            eOperation.Purge);
 
                         // Both audit writes above read this row's ids and sub-item texts, so the
                         // purge and RemoveAt come last. If any of these calls throws, the loop

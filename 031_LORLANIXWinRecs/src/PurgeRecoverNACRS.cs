@@ -276,7 +276,7 @@ public class PurgeRecoverNACRS : UserControl, IPurgeRecoverType
                 {
                     // The operation audit is recorded before the visit and CJRR recovery run, and
                     // the item is removed only after both.
-                    cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, tag[1], eOperation.Recovering);
+                    cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, tag[1], eOperation.Recover);
                     cRecoverVisit.Execute(tag[1]); // PINUPDATEPK
                     cRecoverCJRR.Execute(tag[1]);  // PINUPDATEPK        
                     lvRecords.Items.RemoveAt(i);
@@ -301,7 +301,7 @@ public class PurgeRecoverNACRS : UserControl, IPurgeRecoverType
                     // before the item is removed, because the sub-item text read here exists only
                     // while the item is still in the list. SubItems[1], the NACRS ID, is not
                     // passed; the record is identified by tag[0] and tag[1].
-                    cAuditPurgeNACRS.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PurgeResponsesNACRSRecords), CoreController.CoreControlDetail.User.UserID, CoreController.CoreControlDetail.User.UserProfile.CoderNumber,
+                    cAuditPurgeNACRS.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat), CoreController.CoreControlDetail.User.UserID, CoreController.CoreControlDetail.User.UserProfile.CoderNumber,
                         tag[0], tag[1],
                         lvRecords.Items[i].SubItems[2].Text, // FAC
                         lvRecords.Items[i].SubItems[3].Text, // VT
@@ -325,7 +325,7 @@ public class PurgeRecoverNACRS : UserControl, IPurgeRecoverType
                         lvRecords.Items[i].SubItems[21].Text, // PLF
                         lvRecords.Items[i].SubItems[22].Text // RP
                     );
-                    cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, tag[1], eOperation.Purging);
+                    cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, tag[1], eOperation.Purge);
                     cPurgeNACRS.Execute(tag[1]);     // PINUPDATEPK   
                     lvRecords.Items.RemoveAt(i);
                 }

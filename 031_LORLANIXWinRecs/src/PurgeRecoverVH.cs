@@ -230,7 +230,7 @@ namespace LORLANIX.WinRecs
                 if (lvRecords.Items[i].Checked && lvRecords.Items[i].Tag is long && cCheckRecoverStatus.Execute((long)lvRecords.Items[i].Tag))
                 {
                     // The audit is written before the recovery, in the same order as Purge.
-                    cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.RecoverVH);
+                    cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Recover);
                     cRecoverVisit.Execute((long)lvRecords.Items[i].Tag);// recover visit head
                     lvRecords.Items.RemoveAt(i);
                 }
@@ -253,7 +253,7 @@ namespace LORLANIX.WinRecs
                     // before cPurgeVH and RemoveAt. After those calls the row and the record are
                     // gone. SubItems[n] holds the text of dataRow[n] (see AddRecordItem), so these
                     // values are the loaded query columns 2 and up.
-                    cAuditPurgeVH.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Domains), CoreController.CoreControlDetail.User.UserID, CoreController.CoreControlDetail.User.UserProfile.CoderNumber, (long)lvRecords.Items[i].Tag,
+                    cAuditPurgeVH.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat), CoreController.CoreControlDetail.User.UserID, CoreController.CoreControlDetail.User.UserProfile.CoderNumber, (long)lvRecords.Items[i].Tag,
                         lvRecords.Items[i].SubItems[2].Text, lvRecords.Items[i].SubItems[3].Text, lvRecords.Items[i].SubItems[4].Text,
                         lvRecords.Items[i].SubItems[5].Text, lvRecords.Items[i].SubItems[6].Text, lvRecords.Items[i].SubItems[7].Text,
                         lvRecords.Items[i].SubItems[8].Text, lvRecords.Items[i].SubItems[9].Text, lvRecords.Items[i].SubItems[10].Text,
@@ -261,7 +261,7 @@ namespace LORLANIX.WinRecs
                         lvRecords.Items[i].SubItems[14].Text, lvRecords.Items[i].SubItems[15].Text, lvRecords.Items[i].SubItems[15].Text);
                     // The operation audit is written before the purge itself. If cPurgeVH throws,
                     // an audit entry already exists for a record that was not purged.
-                    cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.PurgeVH);
+                    cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Purge);
                     cPurgeVH.Execute((long)lvRecords.Items[i].Tag);//purge visit header record
                     lvRecords.Items.RemoveAt(i);
                 }

@@ -239,7 +239,7 @@ namespace LORLANIX.WinRecs
             Clear();
 
             //set form font
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FormDefaultFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize)));
 
             //build grid controls
             changingRowHeight = true;
@@ -298,7 +298,7 @@ namespace LORLANIX.WinRecs
             //code
             FontStyle fontStyle = FontStyle.Regular;
             // The bold flag is read from the profile elements linked to this module's record.
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FormFontBold))) fontStyle = FontStyle.Bold;
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid))) fontStyle = FontStyle.Bold;
             gridControl.Font = new System.Drawing.Font(gridControl.Font.FontFamily, font, fontStyle);
         }
         public List<long> GetList()

@@ -151,7 +151,7 @@ namespace LORLANIX.WinRecs
           FontStyle fs = new FontStyle();
           // The bold style follows the same profile element group as the automated exam page font
           // size used by BuildGridH.
-          if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ExamPageAutomatedFont)))
+          if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
           {
               fs = FontStyle.Bold;
           }
@@ -172,12 +172,12 @@ namespace LORLANIX.WinRecs
          gridControl.Columns.Clear();
          
          // safety valve
-         if (Module.ModuleElement.RecordElement.RecordState == eRecordState.NotFilled || dataSet == null)
+         if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || dataSet == null)
          {
             return;
          }
 
-         SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ExamPageAutomatedFontSize)));
+         SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
          // Set before columns and rows are added, so the heights applied during the build do not
          // trigger ChangeRowHeight.
@@ -235,8 +235,8 @@ namespace LORLANIX.WinRecs
       private void SetUpColumnsH()
       {
          // Each width falls back to 150 when the user has no saved value for this module.
-         AddColumnH("UserID", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CurrentUserColumn], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["recordHistoryTool_ColWHU_" + Module.ModuleElement.ModuleID.ToString()], 150));
-         AddColumnH("DateChng", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DateEnteredColumn], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["recordHistoryTool_ColWHD_" + Module.ModuleElement.ModuleID.ToString()], 150));
+         AddColumnH("UserID", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Coder], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["recordHistoryTool_ColWHU_" + Module.ModuleElement.ModuleID.ToString()], 150));
+         AddColumnH("DateChng", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UpdateDate], 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["recordHistoryTool_ColWHD_" + Module.ModuleElement.ModuleID.ToString()], 150));
          AddColumnH("Executed", "Executed", 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["recordHistoryTool_ColWHO_" + Module.ModuleElement.ModuleID.ToString()], 150));
       }
 

@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
         {
             // Clears every control first so that no value from the previous record survives a key
             // that is missing or empty.
-            Xceed.Grid.Common.cClearXceedControls.Execute(Controls);
+            cClearXceedControls.Execute(Controls);
             
             mibCmdDAD.InputText = MaintenanceElements["ThreeM_CMD_DAD"];
             mibPayDAD.InputText = MaintenanceElements["ThreeM_PAY_DAD"];
@@ -130,7 +130,7 @@ namespace LORLANIX.WinRecs
             mibCalculate.InputText = MaintenanceElements["ThreeM_System"];
             // Fields are editable only when the record state is Edit or New; in any other state
             // they load read-only.
-            Xceed.Grid.Common.cSetXceedControlsRecordState.Execute(this.Controls, (MaintenanceElements.RecordState == eMaintRecordState.Edit) || (MaintenanceElements.RecordState == eMaintRecordState.New));
+            cSetXceedControlsRecordState.Execute(this.Controls, (MaintenanceElements.RecordState == eMaintRecordState.Edit) || (MaintenanceElements.RecordState == eMaintRecordState.New));
             // Reset after loading so that change events raised by the assignments above don't
             // leave the panel marked as edited.
             IsUpdated = false;
@@ -139,7 +139,7 @@ namespace LORLANIX.WinRecs
         private void Edit()
         {
             // Unlocks every control whatever the record state, unlike Fill.
-            Xceed.Grid.Common.cSetXceedControlsRecordState.Execute(this.Controls, true);
+            cSetXceedControlsRecordState.Execute(this.Controls, true);
         }
 
         private bool Keep()

@@ -354,7 +354,7 @@ namespace LORLANIX.WinRecs
         {
             // Enter moves focus to the next control as Tab would. The message is still passed to
             // the base afterwards, so it is not consumed.
-            if (m.Msg == (int)Native.Messages.WM_KEYDOWN && (int)m.WParam == (int)Native.VirtualKeys.VK_RETURN)
+            if (m.Msg == 0x0100 && (int)m.WParam == (int)Keys.Return)
             {
                 this.ProcessTabKey(true);
             }

@@ -135,7 +135,7 @@ namespace LORLANIX.WinRecs
 		/// </summary>
 		protected override bool ProcessKeyPreview(ref Message m)
 		{
-			if (m.Msg == (int)Window.Message.WM_KEYDOWN &&
+			if (m.Msg == 0x0100 &&
 				(int)m.WParam == (int)ConsoleKey.Enter)
 			{
 				this.ProcessTabKey(true);

@@ -162,9 +162,9 @@ namespace LORLANIX.WinRecs
     {
       // Enter on key-down moves focus forward as Tab would. The message still goes to the base
       // handler, so Enter is not swallowed.
-      if (m.Msg == cConstantsHook.WM_KEYDOWN)
+      if (m.Msg == 0x0100)
       {
-        if ((int)m.WParam == cConstantsHook.VK_RETURN)
+        if ((int)m.WParam == (int)Keys.Return)
           this.ProcessTabKey(true);
       }
 

@@ -177,9 +177,9 @@ namespace LORLANIX.WinRecs
     protected override bool ProcessKeyPreview(ref Message m)
     {
       // Enter on key-down tabs forward and is still passed to the base handler.
-      if (m.Msg == cConstantsHook.WM_KEYDOWN)
+      if (m.Msg == 0x0100)
       {
-        if ((int)m.WParam == cConstantsHook.VK_RETURN)
+        if ((int)m.WParam == (int)Keys.Return)
           this.ProcessTabKey(true);
       }
 

@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
         protected override bool ProcessKeyPreview(ref Message m)
         {
             //for key press enter in any of the controls
-            if (m.Msg == cGlobalConstants.WM_KEYDOWN && (int)m.WParam == (char)Keys.Enter)
+            if (m.Msg == 0x0100 && (int)m.WParam == (char)Keys.Enter)
             {
                 // Enter moves focus to the next control like Tab. The message still reaches the
                 // base handler.

@@ -107,7 +107,7 @@ namespace LORLANIX.WinRecs
     {
         // Enter moves focus to the next control as Tab would, and the key still passes to the base
         // handler.
-        if (m.Msg == (int)Win.WM_KEYDOWN && (int)m.WParam == (int)Keys.Return)
+        if (m.Msg == 0x0100 && (int)m.WParam == (int)Keys.Return)
             ProcessTabKey(true);
 
         return base.ProcessKeyPreview(ref m);

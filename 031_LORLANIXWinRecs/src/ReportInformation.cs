@@ -396,58 +396,58 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
     private bool CheckModule()
     {
         var flag = false;
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module2050000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "850")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.VisitHistory] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "850")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module10000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "851")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentDAD] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "851")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module20000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "852")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentSDS] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "852")
         {
             flag = true;
         }
         // Code "853" is blocked if any one of the four modules is not licensed, and "854" is
         // blocked if either of its two is not. A profile needs every listed module to pass.
-        if ((MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module30003] !=
-             eCDKeyPermission.OK ||
-             MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module30001] !=
-             eCDKeyPermission.OK ||
-             MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module30002] !=
-             eCDKeyPermission.OK ||
-             MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module30000] !=
-             eCDKeyPermission.OK) && mibModule.InputText == "853")
+        if ((MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS0] !=
+             eCDKeyPermission.FULL ||
+             MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS1] !=
+             eCDKeyPermission.FULL ||
+             MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS2] !=
+             eCDKeyPermission.FULL ||
+             MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS3] !=
+             eCDKeyPermission.FULL) && mibModule.InputText == "853")
         {
             flag = true;
         }
-        if ((MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module40000] !=
-             eCDKeyPermission.OK ||
-             MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module50000] !=
-             eCDKeyPermission.OK) && mibModule.InputText == "854")
+        if ((MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCJRRH] !=
+             eCDKeyPermission.FULL ||
+             MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCJRRK] !=
+             eCDKeyPermission.FULL) && mibModule.InputText == "854")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module400000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "856")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentZENVAFEN_Register] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "856")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module100000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "857")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentVALREFEN_Admit] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "857")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module200000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "858")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCRS_0A] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "858")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module300000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "859")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentMHRSA] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "859")
         {
             flag = true;
         }
@@ -457,23 +457,23 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
         {
             return flag;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module2040000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "860")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "860")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module2060000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "861")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartLocator] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "861")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module2070000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "862")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "862")
         {
             flag = true;
         }
-        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Module2080000] !=
-            eCDKeyPermission.OK && mibModule.InputText == "863")
+        if (MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ReleaseInformation] !=
+            eCDKeyPermission.FULL && mibModule.InputText == "863")
         {
             flag = true;
         }

@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs {
 
             if (coreController != null) {
                 this.Text = CoreController.CoreControlDetail
-                    .StringResource[eStringResourceCaptions.WinRecsReportManager];
+                    .StringResource[eStringResourceCaptions.ReportManager];
                 tbReportLabel.Text =
                     CoreController.CoreControlDetail.
                         StringResource[eStringResourceLabels.WinRecsReportManagerQueryName];
@@ -304,7 +304,7 @@ namespace LORLANIX.WinRecs {
                         crystalReportViewer1.Refresh();
 
                         try {
-                            this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.WinRecsReportManager] +
+                            this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ReportManager] +
                                 doc.SummaryInfo.ReportTitle;
                         } catch { }
                         SaveLog(reportPath, doc, "View", "Screen");
@@ -313,8 +313,8 @@ namespace LORLANIX.WinRecs {
                         // prints of this document go to that printer. An empty or blank profile
                         // value leaves the printer unchanged.
                         if (IsBatchVolume) {
-                            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.WinRecsBatchVolumePrinter).Trim().Length > 0) {
-                                doc.PrintOptions.PrinterName = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.WinRecsBatchVolumePrinter).Trim(); ;
+                            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchVolumePrinter).Trim().Length > 0) {
+                                doc.PrintOptions.PrinterName = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchVolumePrinter).Trim(); ;
                             }
                         }
                         // Set only after the report is loaded and shown. Any earlier return or
@@ -683,13 +683,13 @@ namespace LORLANIX.WinRecs {
 
             // The title is reset first, so a previous module's title does not stay when the new
             // module is null or of unknown type.
-            this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.WinRecsReportManager];
+            this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ReportManager];
 
             if (Module == null) return;
 
-            if (Module.ModuleElement.ModuleType == eModuleType.Unknown) return;
+            if (Module.ModuleElement.ModuleType == eModuleType.None) return;
 
-            this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.WinRecsReportManager] + module.ModuleElement.ModuleTitle;
+            this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ReportManager] + module.ModuleElement.ModuleTitle;
         }
 
         /// <summary>
@@ -920,8 +920,8 @@ namespace LORLANIX.WinRecs {
 
         private void SaveLog(string ReportName, ReportDocument doc, string ActionType, string ActionLocation) {
             // Auditing is skipped when the function code profile element is "None" or empty.
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AuditLogFunctionCode) == "None" ||
-                CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AuditLogFunctionCode) == "") {
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EnableReportAudit) == "None" ||
+                CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EnableReportAudit) == "") {
                 return;
             }
 
@@ -1134,7 +1134,7 @@ namespace LORLANIX.WinRecs {
 
                 crystalReportViewer1.Refresh();
 
-                this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.WinRecsReportManager] +
+                this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ReportManager] +
                     doc.SummaryInfo.ReportTitle;
             }
         }

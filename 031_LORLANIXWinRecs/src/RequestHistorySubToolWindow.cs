@@ -145,7 +145,7 @@ public class RequestHistorySubToolWindow : UserControl
     {
         if (font < 8) font = 8;
         FontStyle style = FontStyle.Regular;
-        if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GridFontBold))) style = FontStyle.Bold;
+        if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid))) style = FontStyle.Bold;
         gridControl.Font = new Font(gridControl.Font.FontFamily, (float)font, style);
 
     }
@@ -159,10 +159,10 @@ public class RequestHistorySubToolWindow : UserControl
         gridControl.DataRows.Clear();
         gridControl.Columns.Clear();
 
-        if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Unlocked || dataSet == null)
+        if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || dataSet == null)
             return;
 
-        SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GridFontSize)));
+        SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
         // Set before any row exists, so HeightChanged events raised while building are ignored by
         // gridControl_DataRow_HeightChanged.
@@ -251,19 +251,19 @@ public class RequestHistorySubToolWindow : UserControl
         // the keys that double-click and FindCurrentRow read.
         AddColumnH(columnName: "RecordID", title: "Record ID", minWidth: 0, maxWidth: 0, colWidth: 0);
         AddColumnH(columnName: "ModuleID", title: "Module ID", minWidth: 0, maxWidth: 0, colWidth: 0);
-        AddColumnH(columnName: "HospitalID", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HospitalIDTableName_Singular], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWHI_" + Module.ModuleElement.ModuleID.ToString()], 100));
+        AddColumnH(columnName: "HospitalID", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HospitalID], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWHI_" + Module.ModuleElement.ModuleID.ToString()], 100));
 
-        AddColumnH(columnName: "RequestNumber", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequestsLabel], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWDC_" + Module.ModuleElement.ModuleID.ToString()], 100));
+        AddColumnH(columnName: "RequestNumber", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ReqNo], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWDC_" + Module.ModuleElement.ModuleID.ToString()], 100));
 
         AddColumnH(columnName: "Date", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequestDateLabel_Singular], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWVD_" + Module.ModuleElement.ModuleID.ToString()], 100));
 
-        AddColumnH(columnName: "RequestType", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequestTypeLabel_Plural], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWVT_" + Module.ModuleElement.ModuleID.ToString()], 100));
+        AddColumnH(columnName: "RequestType", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RType], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWVT_" + Module.ModuleElement.ModuleID.ToString()], 100));
 
         AddColumnH(columnName: "RequesterID", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequesterLabel_Singular], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWIV_" + Module.ModuleElement.ModuleID.ToString()], 150));
 
         AddColumnH(columnName: "RequesterType", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequesterTypeLabel_Singular], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWPT_" + Module.ModuleElement.ModuleID.ToString()], 100));
 
-        AddColumnH(columnName: "Status", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StatusLabel_Singular], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWIN_" + Module.ModuleElement.ModuleID.ToString()], 50));
+        AddColumnH(columnName: "Status", title: CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Status], minWidth: 20, maxWidth: 0, colWidth: cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["RequestHistoryTool_ColWIN_" + Module.ModuleElement.ModuleID.ToString()], 50));
 
         gridControl.Columns[COL_RECORD_ID].Visible = false; //-- record id, hidden
         gridControl.Columns[COL_MODULE_ID].Visible = false; //-- module id, hidden
@@ -308,7 +308,7 @@ public class RequestHistorySubToolWindow : UserControl
         row.Cells[COL_MODULE_ID].Value = record[1].ToString(); //moduleid
         row.Cells[COL_HOSPITAL_ID].Value = record[2].ToString(); //-- hosp id
         row.Cells[COL_REQUEST_NUM].Value = record[3].ToString(); //-- req #
-        row.Cells[COL_REQUEST_DATE].Value = cCommonMethods.FormatDateInput(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GridDateFormat), record[4].ToString()); //-- date
+        row.Cells[COL_REQUEST_DATE].Value = cCommonMethods.FormatDateInput(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), record[4].ToString()); //-- date
         row.Cells[COL_REQUEST_TYPE].Value = record[5].ToString(); //-- q type
         row.Cells[COL_REQUESTER_ID].Value = record[6].ToString(); //-- id...requester
         row.Cells[COL_REQUESTER_TYPE].Value = record[7].ToString(); //-- r type

@@ -157,7 +157,7 @@ namespace LORLANIX.WinRecs
 
             // A row is shown for any permission except NoAccess. The VH row is gated by the
             // Surgery module, not by a module of its own name.
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Surgery] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CentralPatientIndex] != eCDKeyPermission.NONE)
             {
                 lblReportVH.Visible = true;
                 mibReportVH.Visible = true;
@@ -168,7 +168,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
             {
                 lblReportDEF.Visible = true;
                 mibReportDEF.Visible = true;
@@ -179,7 +179,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartLocator] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartLocator] != eCDKeyPermission.NONE)
             {
                 lblReportLOC.Visible = true;
                 mibReportLOC.Visible = true;
@@ -190,7 +190,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ReleaseInformation] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ReleaseInformation] != eCDKeyPermission.NONE)
             {
                 lblReportROI.Visible = true;
                 mibReportROI.Visible = true;
@@ -203,8 +203,8 @@ namespace LORLANIX.WinRecs
 
             // DAD is shown if either InPatient or Discharge is allowed. With only CPI and one of
             // these allowed, DAD lands at 135.
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.InPatient] != eCDKeyPermission.NoAccess
-                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Discharge] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentDAD] != eCDKeyPermission.NONE
+                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCR] != eCDKeyPermission.NONE)
             {
                 lblReportDAD.Visible = true;
                 mibReportDAD.Visible = true;
@@ -215,7 +215,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentSDS] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentSDS] != eCDKeyPermission.NONE)
             {
                 lblReportSDS.Visible = true;
                 mibReportSDS.Visible = true;
@@ -227,10 +227,10 @@ namespace LORLANIX.WinRecs
             }
 
             // NACRS is shown if any of the four NACRS-related modules is allowed.
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS3] != eCDKeyPermission.NoAccess
-                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRSCIHI] != eCDKeyPermission.NoAccess 
-                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRSTQIP] != eCDKeyPermission.NoAccess 
-                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS_Checker] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS3] != eCDKeyPermission.NONE
+                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS1] != eCDKeyPermission.NONE 
+                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS2] != eCDKeyPermission.NONE 
+                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS0] != eCDKeyPermission.NONE)
             {
                 lblReportNACRS.Visible = true;
                 mibReportNACRS.Visible = true;
@@ -243,8 +243,8 @@ namespace LORLANIX.WinRecs
 
             // ZENVAFEN is shown if either of its two modules is allowed. It is placed right after
             // NACRS, wherever the designer put it.
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS_ZENVAFEN] != eCDKeyPermission.NoAccess 
-                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS_ZENVAFEN_CCLIP] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentZENVAFEN_Register] != eCDKeyPermission.NONE 
+                || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentZENVAFEN_NDFP] != eCDKeyPermission.NONE)
             {
                 lblReportZENVAFEN.Visible = true;
                 mibReportZENVAFEN.Visible = true;
@@ -255,7 +255,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentVALREFEN_Admit] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentVALREFEN_Admit] != eCDKeyPermission.NONE)
             {
                 lblReportVALREFEN.Visible = true;
                 mibReportVALREFEN.Visible = true;
@@ -266,7 +266,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCRS_0A] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCRS_0A] != eCDKeyPermission.NONE)
             {
                 lblReportCCRS.Visible = true;
                 mibReportCCRS.Visible = true;
@@ -278,7 +278,7 @@ namespace LORLANIX.WinRecs
             }
 
             // IRRS is placed before MHRS and OCAN here, unlike the designer order.
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentIRRS_01] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentIRRS_01] != eCDKeyPermission.NONE)
             {
                 lblReportIRRS.Visible = true;
                 mibReportIRRS.Visible = true;
@@ -289,7 +289,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentMHRSA] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentMHRSA] != eCDKeyPermission.NONE)
             {
                 lblReportMHRS.Visible = true;
                 mibReportMHRS.Visible = true;
@@ -300,7 +300,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentOCAN_Core] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentOCAN_Core] != eCDKeyPermission.NONE)
             {
                 lblReportOCAN.Visible = true;
                 mibReportOCAN.Visible = true;

@@ -225,11 +225,11 @@ namespace LORLANIX.WinRecs
             this.lblAccessUserProfile = new System.Windows.Forms.Label();
             this.lblAccessInstitutionProfile = new System.Windows.Forms.Label();
             this.lblAccessControlFile = new System.Windows.Forms.Label();
-            this.mibAccessControlFile = new LORLANIX.Controls.MaintenanceInputBox();
-            this.mibAccessUserProfile = new LORLANIX.Controls.MaintenanceInputBox();
-            this.mibAccessInstitutionProfile = new LORLANIX.Controls.MaintenanceInputBox();
-            this.mibAccessHospitalProfile = new LORLANIX.Controls.MaintenanceInputBox();
-            this.mibAccessRegionalProfile = new LORLANIX.Controls.MaintenanceInputBox();
+            this.mibAccessControlFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessUserProfile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessInstitutionProfile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessHospitalProfile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessRegionalProfile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.SuspendLayout();
             // 
             // lblAccessRegionalProfile

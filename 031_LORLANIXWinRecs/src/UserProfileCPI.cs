@@ -244,7 +244,7 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceAction.Print:
                     // The report picker is opened for the current record, with the work area's
                     // LookUpTableName attribute and "User".
-                    LORLANIX.Common.cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, MaintenanceElements.RecordID, MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "User", null);
+                    cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, MaintenanceElements.RecordID, MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "User", null);
                     break;
 
                 case eMaintenanceAction.Verify:

@@ -165,7 +165,7 @@ namespace LORLANIX.WinRecs
 
         private void Fill()
         {
-            LORLANIX.Tools.cClearXceedControls.Execute(Controls);
+            cClearXceedControls.Execute(Controls);
 
             mibSelectAll.InputText = MaintenanceElements[10000.ToString() + "SelectAll"];
             // Operation keys are built as "ModuleOperation" + "10000" + name; for example, Read
@@ -202,7 +202,7 @@ namespace LORLANIX.WinRecs
 
         private void New()
         {
-            LORLANIX.Tools.cClearXceedControls.Execute(Controls);
+            cClearXceedControls.Execute(Controls);
             // All boxes start cleared and enabled without the read check, unless a role locks
             // them.
             SetControlsRecordState(true);
@@ -263,7 +263,7 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceAction.Keep: return Keep();
                 case eMaintenanceAction.Cancel: Cancel(); break;
                 case eMaintenanceAction.Print:
-                    LORLANIX.Tools.cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, MaintenanceElements.RecordID, MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "User", null);
+                    cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, MaintenanceElements.RecordID, MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "User", null);
                     break;
                 // Verify accepts any combination of ticks; no rule is checked here.
                 case eMaintenanceAction.Verify: return true;

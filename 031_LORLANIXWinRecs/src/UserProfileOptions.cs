@@ -318,7 +318,7 @@ namespace LORLANIX.WinRecs
         /// <returns></returns>
         protected override bool ProcessKeyPreview(ref Message m)
         {
-            if (m.Msg == WinApi.WM_KEYDOWN)
+            if (m.Msg == 0x0100)
             {
                 // Check that the keydown event was Enter or Return.
                 String keyValue = ((int)m.WParam).ToString();

@@ -78,8 +78,8 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private eModuleID checkModuleID(eModuleID moduleID)
         {
-            if (CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.AddRecord] ==
-                eOperationAccess.Allowed)
+            if (CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.New] ==
+                eOperationAccess.Yes)
             {
                 return moduleID;
             }
@@ -90,26 +90,26 @@ namespace LORLANIX.WinRecs
                 moduleID == (eModuleID) 30003 
                 )
             {
-                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30000][eOperation.AddRecord] ==
-                    eOperationAccess.Allowed)
+                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30000][eOperation.New] ==
+                    eOperationAccess.Yes)
                 {
                     return (eModuleID) 30000;
                 }
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30002][eOperation.AddRecord] ==
-                    eOperationAccess.Allowed)
+                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30002][eOperation.New] ==
+                    eOperationAccess.Yes)
                 {
                     return (eModuleID) 30002;
                 }
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30001][eOperation.AddRecord] ==
-                    eOperationAccess.Allowed)
+                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30001][eOperation.New] ==
+                    eOperationAccess.Yes)
                 {
                     return (eModuleID) 30001;
                 }
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30003][eOperation.AddRecord] ==
-                    eOperationAccess.Allowed)
+                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30003][eOperation.New] ==
+                    eOperationAccess.Yes)
                 {
                     return (eModuleID) 30003;
                 }
@@ -191,7 +191,7 @@ namespace LORLANIX.WinRecs
             if (
                 cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
                                                 Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                                                eProfileElement.LargeFontStyle)))
+                                                eProfileElement.BoldGrid)))
             {
                 fontStyle = FontStyle.Bold;
             }
@@ -209,7 +209,7 @@ namespace LORLANIX.WinRecs
 
             // Rows and columns are cleared before this check, so an unavailable record or a
             // missing DataSet leaves an empty grid.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.NotAvailable || dataSet == null)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || dataSet == null)
             {
                 return;
             }
@@ -365,7 +365,7 @@ namespace LORLANIX.WinRecs
                 // Unknown and are left to setUpRows.
                 foreach (System.Data.DataRow row in dataSet.Tables[0].Rows)
                 {
-                    if (cCommonMethods.ParseEnum<eModuleID>(row[1].ToString(), eModuleID.None) == eModuleID.CCRPt)
+                    if (cCommonMethods.ParseEnum<eModuleID>(row[1].ToString(), eModuleID.None) == eModuleID.CurrentCCR)
                     {
                         AddRowH(row);
                     }
@@ -385,7 +385,7 @@ namespace LORLANIX.WinRecs
                 foreach (System.Data.DataRow row in dataSet.Tables[0].Rows)
                 {
                     if (cCommonMethods.ParseEnum<eModuleID>(row[1].ToString(), eModuleID.None) !=
-                        eModuleID.CCRPt)
+                        eModuleID.CurrentCCR)
                     {
                         AddRowH(row);
                     }

@@ -142,39 +142,39 @@ gridControl.Columns.Add(iconCol);
             // Each visible column takes its width from a user setting keyed by list type plus
             // "VisitGrid_ColW_" plus a name. KeepSettings must write the same keys. The minimum
             // width is COL_IS_FILE (20), and the default width is 100.
-            AddColumn("Chart",                ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblChart],                   COL_IS_FILE, 0,
+            AddColumn("Chart",                ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.Chart],                   COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_Chart"], 100));
-            AddColumn("Hospital",             ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblHospital],                COL_IS_FILE, 0,
+            AddColumn("Hospital",             ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.Hospital],                COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_Hospital"], 100));
-            AddColumn("ModuleLink",           ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblModuleLink],             COL_IS_FILE, 0,
+            AddColumn("ModuleLink",           ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.Module],             COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_ModuleLink"], 100));
-            AddColumn("Inst",                 ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblInst],                   COL_IS_FILE, 0,
+            AddColumn("Inst",                 ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.Institution],                   COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_Inst"], 100));
-            AddColumn("VisitDate",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblVisitDate],              COL_IS_FILE, 0,
+            AddColumn("VisitDate",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.VisitDate],              COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_VisitDate"], 100));
-            AddColumn("VisitTime",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblVisitTime],              COL_IS_FILE, 0,
+            AddColumn("VisitTime",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.VisitTime],              COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_VisitTime"], 100));
-            AddColumn("AdmitDate",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblAdmitDate],              COL_IS_FILE, 0,
+            AddColumn("AdmitDate",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.AdmitDate],              COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_AdmitDate"], 100));
-            AddColumn("AdmitTime",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblAdmitTime],              COL_IS_FILE, 0,
+            AddColumn("AdmitTime",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.AdmitTime],              COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_AdmitTime"], 100));
-            AddColumn("DischDate",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblDischDate],              COL_IS_FILE, 0,
+            AddColumn("DischDate",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.DischDate],              COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_DischDate"], 100));
-            AddColumn("DischTime",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblDischTime],              COL_IS_FILE, 0,
+            AddColumn("DischTime",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.DischTime],              COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_DischTime"], 100));
-            AddColumn("EncNo",                ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblEncNo],                  COL_IS_FILE, 0,
+            AddColumn("EncNo",                ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.Encounter],                  COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_EncNo"], 100));
-            AddColumn("EncSeq",               ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblEncSeq],                 COL_IS_FILE, 0,
+            AddColumn("EncSeq",               ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.Sequence],                 COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_EncSeq"], 100));
-            AddColumn("Valid",                ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblValid],                 COL_IS_FILE, 0,
+            AddColumn("Valid",                ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.Valid],                 COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_Valid"], 100));
-            AddColumn("File",                 ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblFile],                   COL_IS_FILE, 0,
+            AddColumn("File",                 ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.File],                   COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_File"], 100));
-            AddColumn("FileDate",             ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblFileDate],               COL_IS_FILE, 0,
+            AddColumn("FileDate",             ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.FileDate],               COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_FileDate"], 100));
-            AddColumn("BatchYear",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblBatchYear],             COL_IS_FILE, 0,
+            AddColumn("BatchYear",            ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.BatchYear],             COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_BatchYear"], 100));
-            AddColumn("BatchPeriod",          ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.lblBatchPeriod],           COL_IS_FILE, 0,
+            AddColumn("BatchPeriod",          ChartManage.CoreController.CoreControlDetail.StringResource[INTF.eStringResourceLabels.BatchPeriod],           COL_IS_FILE, 0,
                       cCheckUserSizeSetting.Execute(ChartManage.CoreController.CoreControlDetail.User.UserSettings[VisitHistoryListType.ToString() + "VisitGrid_ColW_BatchPeriod"], 100));
 
                 // These columns hold identifiers used by the selection logic and are not shown.
@@ -552,7 +552,7 @@ gridControl.Columns.Add(iconCol);
             this.ChartManage = chartManage;
 
             Clear();
-            SetFontSize(cCommonMethods.ParseInteger(ChartManage.CoreController.CoreControlDetail.Profile.GetProfileElement(INTF.eProfileElement.ChartManageVisitListSize)));
+            SetFontSize(cCommonMethods.ParseInteger(ChartManage.CoreController.CoreControlDetail.Profile.GetProfileElement(INTF.eProfileElement.FontSize)));
             // Held true while rows are built so their HeightChanged handlers do not start resizes
             // before the saved height is applied.
             this.changingRowHeight = true;
@@ -607,7 +607,7 @@ gridControl.Columns.Add(iconCol);
             if (font < 8) font = 8;
 
             FontStyle fontStyle = FontStyle.Regular;
-            if (COMMON.ParseBoolean(ChartManage.CoreController.CoreControlDetail.Profile.GetProfileElement(INTF.eProfileElement.ChartManageVisitListBold)))
+            if (COMMON.ParseBoolean(ChartManage.CoreController.CoreControlDetail.Profile.GetProfileElement(INTF.eProfileElement.BoldGrid)))
             {
                 fontStyle = FontStyle.Bold;
             }

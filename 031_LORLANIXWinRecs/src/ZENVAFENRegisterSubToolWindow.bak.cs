@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
         {
             // Without access to the registration module, the grid is neither saved nor rebuilt,
             // and it keeps whatever it showed before.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleZENVAFENRegister][eOperation.FrmAccess] == eOperationAccess.NoPrivilege)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.Read] == eOperationAccess.No)
             {
                 return;
             }
@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
             if (font < 8)
                 font = 8;
             FontStyle fs = FontStyle.Regular;
-            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BOLD)))
+            if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BoldGrid)))
             {
                 fs = FontStyle.Bold;
             }
@@ -147,11 +147,11 @@ namespace LORLANIX.WinRecs
             this.gridControl.DataRows.Clear();
             this.gridControl.Columns.Clear();
 
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.FreshModuleForNoHeader)
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
-            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FONT)));
+            SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 
             // Raised so that HeightChanged events fired while the columns, rows and stored row
             // height are applied are ignored by gridControl_DataRow_HeightChanged. It is cleared
@@ -183,9 +183,9 @@ namespace LORLANIX.WinRecs
             // width applies only to positive widths.
             AddColumnH("CCMID", "", 0, 0, 0);
             AddColumnH("Sequence", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Sequence], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_SEQ"], 100));
-            AddColumnH("Register Date", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RegisterDate], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_DATE"], 100));
-            AddColumnH("Problem", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Problem], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_PROBLEM"], 100));
-            AddColumnH("HCP Number", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HCPNumber], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_HCPNumber"], 100));
+            AddColumnH("Register Date", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleZENVAFEN_Register_Date], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_DATE"], 100));
+            AddColumnH("Problem", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleZENVAFEN_Problem], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_PROBLEM"], 100));
+            AddColumnH("HCP Number", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleZENVAFEN_HCP_Number], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_HCPNumber"], 100));
             AddColumnH("Chart", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ChartNumber], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_Chart"], 100));
             AddColumnH("Cancer Centre", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ZENVAFENCentre], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_ZENVAFEN_Centre"], 100));
             AddColumnH("Hospital Link", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HospitalLink], 20, 0, cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["ZENVAFENSubTool_ColWH_Hospital"], 100));
@@ -266,7 +266,7 @@ namespace LORLANIX.WinRecs
             // Otherwise the last parsed filter values are reused as they stand.
             if (this.isFresh == false)
             {
-                if (Module.ModuleElement.ModuleType != eModuleType.SubTool)
+                if (Module.ModuleElement.ModuleType != eModuleType.ZENVAFEN)
                 {
                     return;
                 }
@@ -466,7 +466,7 @@ namespace LORLANIX.WinRecs
             //GoTo Selection
             if (ZENVAFENSelected != null)
             {
-                ZENVAFENSelected(new cSelectRecord(eModuleID.ModuleZENVAFENRegister, uid));
+                ZENVAFENSelected(new cSelectRecord(eModuleID.CurrentZENVAFEN_Register, uid));
             }
         }
         #endregion

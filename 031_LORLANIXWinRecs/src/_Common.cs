@@ -15,13 +15,10 @@ public delegate void LookUpFindResultsSelectedEvent(string searchResult, bool Do
 
 //maintenance common 
 public delegate void MaintenanceActionClickEvent(eMaintenanceAction maintenanceAction);
-public delegate void MaintenanceInputFocusEvent(MaintenanceInputBox maintenanceInputBox);
 /// <summary>
 /// Same event as MaintenanceInputFocusEvent, but for the MaintenanceInputBoxZ control.
 /// </summary>
 public delegate void MaintenanceInputFocusEventZ(MaintenanceInputBoxZ maintenanceInputBox);
-public delegate void MaintenanceInputClickEvent();
-public delegate void MaintenanceInputValueChangedEvent(string value);
 public delegate void MaintenanceMenuClickEvent(eMaintenanceMenu maintenanceMenu);
 public delegate void MaintenanceMessageViewSelectEvent(MaintenanceInputBox maintenanceInputControl);
 public delegate void MaintenanceMultipleActionClickEvent(eMaintenanceMultipleAction maintenanceMultipleAction);

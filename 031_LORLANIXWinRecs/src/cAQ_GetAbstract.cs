@@ -33,7 +33,7 @@ internal static class cAQ_GetAbstract
     {
         // The date format is spliced into the SQL text, so it must be a valid style argument for
         // dbo.ConvertToDateString.
-        string dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.System_Report_DateFormat));
+        string dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
         StringBuilder commandText = new StringBuilder();
 
         long numberToShow = cCommonMethods.ParseInteger(coreControlDetail.Profile.GetProfileElement(eProfileElement.Abstract_NumberOfRecords));
@@ -55,7 +55,7 @@ internal static class cAQ_GetAbstract
         // see the same column layout.
         commandText.AppendLine($"select top {numberToShow} r.RecordID, h.UserCode as Institution, cpi.ChartNumber, isnull(v.EncounterNumber, ''), ");
         
-        if (moduleType == eModuleType.MRP)
+        if (moduleType == eModuleType.NACRS)
         {
             commandText.Append("isnull(m.UserCode, ''), ");
         }
@@ -69,7 +69,7 @@ internal static class cAQ_GetAbstract
         commandText.AppendLine("isnull(l.UserCode, '') as Location, ");
         commandText.AppendLine("dispositioncode = d.UserCode, ");
 
-        if (moduleType == eModuleType.MRP)
+        if (moduleType == eModuleType.NACRS)
         {
             commandText.AppendLine("DischargeNurseArea = '', ");
         }
@@ -101,7 +101,7 @@ internal static class cAQ_GetAbstract
         
         // Alias names m, d, p and PRVDR_LookUp must be defined in both branches because the select
         // list and filters below refer to them.
-        if (moduleType == eModuleType.MRP)
+        if (moduleType == eModuleType.NACRS)
         {
             commandText.AppendLine("left join LU_MISCodes m with (nolock) on m.RecordID = v.miscode ");
             commandText.AppendLine("left join NACRS_Discharge with (nolock) on r.RecordID = NACRS_Discharge.RecordID ");
@@ -113,7 +113,7 @@ internal static class cAQ_GetAbstract
         {
             string moduleName;
             // Any module other than ACR reads the DAD tables.
-            if (moduleType == eModuleType.ACR)
+            if (moduleType == eModuleType.SDS)
                 moduleName = "SDS";
             else
                 moduleName = "DAD";
@@ -157,7 +157,7 @@ internal static class cAQ_GetAbstract
 
         // The AmCare group filter applies only to MRP, since alias m joins LU_MISCodes only in
         // that branch.
-        if (amCareGroup.Length > 0 && moduleType == eModuleType.MRP)
+        if (amCareGroup.Length > 0 && moduleType == eModuleType.NACRS)
         {
             commandText.AppendLine($" and m.AmcareGroup = '{amCareGroup.Replace("'", "''")}'");
         }
@@ -179,7 +179,7 @@ internal static class cAQ_GetAbstract
         if (nurseArea.Trim().Length > 0)
         {
             // NODASH has no discharge nurse area
-            if (moduleType == eModuleType.ACR || moduleType == eModuleType.DAD)
+            if (moduleType == eModuleType.SDS || moduleType == eModuleType.DAD)
             {
                 // Nurse-area and provider lists pass through IdList, so only numeric ids reach the
                 // SQL text.

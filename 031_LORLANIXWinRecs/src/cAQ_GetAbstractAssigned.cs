@@ -18,7 +18,7 @@ internal static class cAQ_GetAbstractAssigned
 
     private static ICommand Command(ICoreControlDetail coreControlDetail, long coder)
     {
-        string dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.System_Report_DateFormat));
+        string dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
         StringBuilder commandText = new StringBuilder();
 
         long numberToShow = cCommonMethods.ParseInteger(coreControlDetail.Profile.GetProfileElement(eProfileElement.Abstract_NumberOfRecords));

@@ -233,8 +233,8 @@ public class cBatchFileSettings
             return;
         }
 
-        var clinicYear = cCommonMethods.ParseInteger(institution.InstitutionElements[eProfileElement.ClinicYear]);
-        var clinicPeriod = cCommonMethods.ParseInteger(institution.InstitutionElements[eProfileElement.ClinicPeriod]);
+        var clinicYear = cCommonMethods.ParseInteger(institution.InstitutionElements[eProfileElement.CIHIYear]);
+        var clinicPeriod = cCommonMethods.ParseInteger(institution.InstitutionElements[eProfileElement.CIHIPeriod]);
         var batchYear = cCommonMethods.ParseInteger(BatchYear);
         var batchPeriod = cCommonMethods.ParseInteger(BatchPeriod);
         // A batch that lies before the profile's current period leaves the stored period
@@ -261,7 +261,7 @@ public class cBatchFileSettings
     public void UpdateAbstractNumber() {
         // Only NACR modules store an abstract number; the key must match the one GetAbstractNumber
         // reads.
-        if (ModuleType == eModuleType.NACR) {
+        if (ModuleType == eModuleType.NACRS) {
             var key = "NACRS_Abstract_Number_" + BatchYear + BatchPeriod;
             cDeleteInstitutionSetting.Execute(InstitutionSystem, key);
             cSaveInstitutionSetting.Execute(InstitutionSystem, key, AbstractNumber.ToString());
@@ -284,7 +284,7 @@ public class cBatchFileSettings
     }
 
     private string GetInstitutionLevelCode(int institutionSystem) {
-        if (ModuleType != eModuleType.NACR || institutionSystem == 0) {
+        if (ModuleType != eModuleType.NACRS || institutionSystem == 0) {
             return "";
         }
 
@@ -292,7 +292,7 @@ public class cBatchFileSettings
     }
 
     private string GetInstitutionIARSubmissionID(int institutionSystem) {
-        if (ModuleType != eModuleType.IAR || institutionSystem == 0) {
+        if (ModuleType != eModuleType.MHRS || institutionSystem == 0) {
             return "";
         }
 
@@ -304,7 +304,7 @@ public class cBatchFileSettings
     }
 
     private string GetInstitutionOrganizationID(int institutionSystem) {
-        if (ModuleType != eModuleType.IAR || institutionSystem == 0) {
+        if (ModuleType != eModuleType.MHRS || institutionSystem == 0) {
             return "";
         }
 
@@ -312,7 +312,7 @@ public class cBatchFileSettings
     }
 
     private string GetInstitutionOrganizationName(int institutionSystem) {
-        if (ModuleType != eModuleType.IAR || institutionSystem == 0) {
+        if (ModuleType != eModuleType.MHRS || institutionSystem == 0) {
             return "";
         }
 
@@ -320,7 +320,7 @@ public class cBatchFileSettings
     }
 
     private int GetAbstractNumber(int institutionSystem) {
-        if (ModuleType != eModuleType.NACR || institutionSystem == 0) {
+        if (ModuleType != eModuleType.NACRS || institutionSystem == 0) {
             return 0;
         }
 

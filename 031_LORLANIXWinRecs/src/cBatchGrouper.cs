@@ -83,10 +83,10 @@ namespace LORLANIX.WinRecs {
 
                 // These module types load each row into its own module chosen by AppID, so the
                 // list query must return both AppID and RecordID columns for them.
-                if (Module.ModuleElement.ModuleType == eModuleType.TypeAbstractingClinical ||
-                    Module.ModuleElement.ModuleType == eModuleType.TypeAbstractingMR ||
-                    Module.ModuleElement.ModuleType == eModuleType.TypeAbstractingSupportFile ||
-                    Module.ModuleElement.ModuleType == eModuleType.TypeAdmin) {
+                if (Module.ModuleElement.ModuleType == eModuleType.DAD ||
+                    Module.ModuleElement.ModuleType == eModuleType.SDS ||
+                    Module.ModuleElement.ModuleType == eModuleType.NACRS ||
+                    Module.ModuleElement.ModuleType == eModuleType.CCRS) {
                     // An AppID that is not a valid number ends up as 0, and 0 is then cast to a
                     // module ID in ExecuteRecordClinic.
                     appID = cCommonMethods.ParseLong(dataRow["AppID"].ToString());
@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs {
         /// </summary>
         private void DeleteOptimizedData() {
 
-            if (Module.ModuleElement.ModuleID != eModuleID.CoreAbstracting) {
+            if (Module.ModuleElement.ModuleID != eModuleID.CurrentDAD) {
                 return;
             }
 
@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs {
 
             // Storing all grouper versions depends on the StoreOptimizedData setting and applies
             // only to core abstracting; every other case stores just the current version.
-            if (Module.ModuleElement.ModuleID == eModuleID.CoreAbstracting
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentDAD
                  && cCommonMethods.ParseBoolean(Settings[eBatchGrouperSetting.StoreOptimizedData])) {
 
                 //Store all versions of the grouper
@@ -222,18 +222,18 @@ namespace LORLANIX.WinRecs {
             // Any module ID not listed leaves fieldGroup null, so this is only safe for the four
             // listed modules.
             switch (module.ModuleElement.ModuleID) {
-                case eModuleID.CoreAbstracting:
+                case eModuleID.CurrentDAD:
                     // The field group is resolved from the shared Module, not the parameter; the
                     // two are the same object only when called from ExecuteRecord.
                     fieldGroup = Module.Fields.GetFieldGroup((long)Module.Fields["FK18002"].FieldDetail.GroupID);
                     fieldTag = "FK18026";
                     break;
-                case eModuleID.LTCAbstracting:
+                case eModuleID.CurrentSDS:
                     fieldGroup = Module.Fields.GetFieldGroup((long)Module.Fields["FK28052"].FieldDetail.GroupID);
                     fieldTag = "FK28068";
                     break;
-                case eModuleID.ChargeAbstracting:
-                case eModuleID.NacrsDischarge:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
                     fieldGroup = Module.Fields.GetFieldGroup((long)Module.Fields["FK38002"].FieldDetail.GroupID);
                     fieldTag = "FK38018";
                     break;
@@ -250,16 +250,16 @@ namespace LORLANIX.WinRecs {
             String fieldTag = "";
 
             switch (module.ModuleElement.ModuleID) {
-                case eModuleID.CoreAbstracting:
+                case eModuleID.CurrentDAD:
                     fieldGroup = Module.Fields.GetFieldGroup((long)Module.Fields["FK18002"].FieldDetail.GroupID);
                     fieldTag = "FK18030";
                     break;
-                case eModuleID.LTCAbstracting:
+                case eModuleID.CurrentSDS:
                     fieldGroup = Module.Fields.GetFieldGroup((long)Module.Fields["FK28052"].FieldDetail.GroupID);
                     fieldTag = "FK28070";
                     break;
-                case eModuleID.ChargeAbstracting:
-                case eModuleID.NacrsDischarge:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
                     fieldGroup = Module.Fields.GetFieldGroup((long)Module.Fields["FK38002"].FieldDetail.GroupID);
                     fieldTag = "FK38020";
                     break;
@@ -291,14 +291,14 @@ namespace LORLANIX.WinRecs {
 
             // A module not listed here still reaches the update with the flag "0".
             switch (module.ModuleElement.ModuleID) {
-                case eModuleID.CoreAbstracting:
+                case eModuleID.CurrentDAD:
                     if (Module.Fields["FK12604"].FieldElements[1][eFieldValueKey.Original] == "2081" ||
                         Module.Fields["FK12605"].FieldElements[1][eFieldValueKey.Original] == "2092") {
                         return null;
                     }
                     isCorrectFlag = "2092";
                     break;
-                case eModuleID.LTCAbstracting:
+                case eModuleID.CurrentSDS:
                     if (Module.Fields["FK22604"].FieldElements[1][eFieldValueKey.Original] == "16081" ||
                         Module.Fields["FK22605"].FieldElements[1][eFieldValueKey.Original] == "16092") {
                         return null;
@@ -307,14 +307,14 @@ namespace LORLANIX.WinRecs {
                     break;
                 // These two cases are reversed compared with the ones above: a record is flagged
                 // only when the first field holds the given code.
-                case eModuleID.NacrsDischarge:
+                case eModuleID.CurrentNACRS1:
                     if (Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Original] != "4003" ||
                         Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Original] == "4015") {
                         return null;
                     }
                     isCorrectFlag = "4015";
                     break;
-                case eModuleID.ChargeAbstracting:
+                case eModuleID.CurrentNACRS3:
                     if (Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Original] != "4002" ||
                         Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Original] == "4012") {
                         return null;

@@ -32,39 +32,39 @@ namespace LORLANIX.WinRecs
             SmartItem abstractingNode = null;
 
             // The parent node is created without a work area so it acts only as a heading.
-            abstractingNode = cCreateMaintenanceSmartItem.Execute(null, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.XferBCA], eMaintenanceWorkAreaType.None);
+            abstractingNode = cCreateMaintenanceSmartItem.Execute(null, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleAbstract], eMaintenanceWorkAreaType.None);
 
             // Each child appears only when the user's MaintenanceAdd access on that module is
             // anything other than none.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CoreAbstracting][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone) {
-                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileDAD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.XferBCADAD], eMaintenanceWorkAreaType.CtrlFileDAD);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.New] != eOperationAccess.No) {
+                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileDAD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDAD], eMaintenanceWorkAreaType.CtrlFileDAD);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.LTCAbstracting][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone) {
-                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileSDS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.XferBCASDS], eMaintenanceWorkAreaType.CtrlFileSDS);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.New] != eOperationAccess.No) {
+                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileSDS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleSDS], eMaintenanceWorkAreaType.CtrlFileSDS);
             }
 
             // The NACRS entry appears when any one of the three NACRS modules grants add access.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRSAbstracting][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone ||
-                    CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NacrsDischarge][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone ||
-                    CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NacrsTransfer][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone) {
-                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileNACRS3.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.XferBCANAC], eMaintenanceWorkAreaType.CtrlFileNACRS3);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.New] != eOperationAccess.No ||
+                    CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.New] != eOperationAccess.No ||
+                    CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.New] != eOperationAccess.No) {
+                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileNACRS3.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS], eMaintenanceWorkAreaType.CtrlFileNACRS3);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VALREFENAbstracting][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone) {
-                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileNRSA.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.XferBCANRS], eMaintenanceWorkAreaType.CtrlFileNRSA);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Admit][eOperation.New] != eOperationAccess.No) {
+                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileNRSA.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVALREFEN], eMaintenanceWorkAreaType.CtrlFileNRSA);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MDS20Abstracting][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone) {
-                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileCCRS0A.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.XferBCACCR], eMaintenanceWorkAreaType.CtrlFileCCRS0A);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCRS_0A][eOperation.New] != eOperationAccess.No) {
+                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileCCRS0A.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCRS], eMaintenanceWorkAreaType.CtrlFileCCRS0A);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.IRRSAbstracting][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone) {
-                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileIRRS01.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.XferBCAIRR], eMaintenanceWorkAreaType.CtrlFileIRRS01);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_01][eOperation.New] != eOperationAccess.No) {
+                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileIRRS01.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS], eMaintenanceWorkAreaType.CtrlFileIRRS01);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MHAbstracting][eOperation.MaintenanceAdd] != eOperationAccess.OperationAccessNone) {
-                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileMHRSA.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.XferBCAMHRS], eMaintenanceWorkAreaType.CtrlFileMHRSA);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentMHRSA][eOperation.New] != eOperationAccess.No) {
+                cCreateMaintenanceSmartItem.Execute(abstractingNode, eMaintenanceWorkAreaType.CtrlFileMHRSA.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleMhrs], eMaintenanceWorkAreaType.CtrlFileMHRSA);
             }
 
             // With no permitted children the node is null, and the list returned by

@@ -24,10 +24,10 @@ namespace LORLANIX.WinRecs
             StringBuilder sRes = new StringBuilder();
 
             //command
-            sRes.AppendLine("CMD:" + module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CodeFinderDADCommand));
+            sRes.AppendLine("CMD:" + module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_CMD_DAD));
 
             //payload type (check value only)
-            sRes.AppendLine("PAY:" + module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CodeFinderDADPayload));
+            sRes.AppendLine("PAY:" + module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_PAY_DAD));
 
             //PatientID
             sRes.AppendLine("PID:" + cCommonMethods.ParseDateTime(GetData(module, "FK10302")).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
                                        GetData(module, "FK10117") + " ");
 
             //system name
-            string sCFSystemName = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CodeFinderDADSystemName);
+            string sCFSystemName = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_System);
             // A blank or whitespace-only system name is sent as "0" rather than as an empty value.
             sRes.AppendLine("SYS:" + ((sCFSystemName.Trim().Length == 0) ? "0" : sCFSystemName));
 

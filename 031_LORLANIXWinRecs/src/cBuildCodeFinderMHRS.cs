@@ -36,8 +36,8 @@ namespace LORLANIX.WinRecs
             {
                 // Only these two modules hold the birth and admission dates used for AGE. Every
                 // other module sends -1.
-                case eModuleID.MIS300000:
-                case eModuleID.MIS300001:
+                case eModuleID.CurrentMHRSA:
+                case eModuleID.CurrentMHRSS:
                     if (cCommonMethods.IsDate(GetData(module, "FK300601")) && cCommonMethods.IsDate(GetData(module, "FK300303")))
                     {
                         sRes.AppendLine("AGE:" + cCommonMethods.ParseDateTime(GetData(module, "FK300303")).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + " " +

@@ -23,10 +23,10 @@ internal static class cBuildCodeFinderNACRS
 
       // Command line
       sb.AppendLine("CMD:" +
-         module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Encoder_CommandLine_NACRS));
+         module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_CMD_NACRS));
       // Payer control file
       sb.AppendLine("PAY:" +
-         module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Encoder_PayerControlDefinition_NACRS));
+         module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_PAY_NACRS));
 
       // PID: ssssyyyymmddhhmm PROV POSTALCODE, CITY
       sb.AppendLine("PID:" +
@@ -35,7 +35,7 @@ internal static class cBuildCodeFinderNACRS
          GetData(module, "FK30022") + " " + GetData(module, "FK30117") + ", " + GetData(module, "FK30119") + " ");
 
       // System
-      string Sys = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Encoder_System);
+      string Sys = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_System);
       // A blank system setting is sent as "0" rather than an empty value.
       sb.AppendLine("SYS:" + (Sys.Trim().Length == 0 ? "0" : Sys));
       
@@ -290,7 +290,7 @@ internal static class cBuildCodeFinderNACRS
 
       // Get the WinRecs field from the profile value
       line = module.CoreController.CoreControlDetail.Profile.
-         GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EncounterNumber);
+         GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_AltEncNo);
       // The profile setting chooses which field carries the encounter number; unknown or blank
       // settings keep the value of FK30403.
       switch (line)

@@ -24,10 +24,10 @@ internal static class cBuildCodeFinderSDS
 
       // Command line
       sb.AppendLine("CMD:" +
-         module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Encoder_CommandLine));
+         module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_CMD_SDS));
       // Payer control file
       sb.AppendLine("PAY:" +
-         module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Encoder_PayerControlDefinition));
+         module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_PAY_SDS));
 
       // PID: ssssyyyymmddhhmm PROV POSTALCODE, CITY
       sb.AppendLine("PID:" +
@@ -36,7 +36,7 @@ internal static class cBuildCodeFinderSDS
          GetData(module, "FK20020") + " " + GetData(module, "FK20115") + ", " + GetData(module, "FK20117") + " ");
 
       // System
-      string Sys = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Encoder_System);
+      string Sys = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_System);
       sb.AppendLine("SYS:" + (Sys.Trim().Length == 0 ? "0" : Sys));
       
       // AGE:yyyymmdd yyyymmdd
@@ -342,7 +342,7 @@ internal static class cBuildCodeFinderSDS
 
       // Get the WinRecs field from the profile value
       line = module.CoreController.CoreControlDetail.Profile.
-         GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EncounterNumber);
+         GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_AltEncNo);
       // The profile setting names the source field for the encounter number; any unknown setting
       // keeps FK20507.
       switch (line)

@@ -513,15 +513,15 @@ namespace LORLANIX.WinRecs
             // caller must check for that before running it.
             switch (moduleID)
             {
-                case eModuleID.IRRS_Admission:
+                case eModuleID.CurrentIRRS_01:
                     return CommandVisitDate01(moduleID, recordID);
-                case (eModuleID.IRRS_DischargeAssessment):
-                case (eModuleID.IRRS_Track):
+                case (eModuleID.CurrentIRRS_05):
+                case (eModuleID.CurrentIRRS_06):
                     return CommandVisitDate02(moduleID, recordID);
-                case eModuleID.IRRS_Transfer:
+                case eModuleID.CurrentIRRS_03:
                     return CommandVisitDate03(moduleID, recordID);
-                case (eModuleID.IRRS_TransferEnd):
-                case (eModuleID.IRRS_PassEnd):
+                case (eModuleID.CurrentIRRS_04):
+                case (eModuleID.CurrentIRRS_02):
                     return CommandVisitDate05(moduleID, recordID);
             }
             return null;

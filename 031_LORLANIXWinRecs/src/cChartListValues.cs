@@ -71,16 +71,16 @@ namespace LORLANIX.WinRecs
             // out of this switch falls to default and yields "", not an error.
             switch (Module.ModuleElement.ModuleID)
             {
-                case ClassInterfaces.eModuleID.NewBorn: fieldElementName = "FK1202"; break;
-                case ClassInterfaces.eModuleID.OBHistoryAndPhysical: fieldElementName = "FK10102"; break;
+                case ClassInterfaces.eModuleID.CentralPatientIndex: fieldElementName = "FK1202"; break;
+                case ClassInterfaces.eModuleID.CurrentDAD: fieldElementName = "FK10102"; break;
                 // The four operative record types share one form layout, so they share one key.
-                case ClassInterfaces.eModuleID.OperativeRecord:
-                case ClassInterfaces.eModuleID.OperativeRecordAnesthesia:
-                case ClassInterfaces.eModuleID.OperativeRecordCath:
-                case ClassInterfaces.eModuleID.OperativeRecordFluoroscopy: fieldElementName = "FK30102"; break;
-                case ClassInterfaces.eModuleID.HistoryAndExamination: fieldElementName = "FK50115"; break;
-                case ClassInterfaces.eModuleID.OBLabor: fieldElementName = "FK40115"; break;
-                case ClassInterfaces.eModuleID.InitialServicesProfCare: fieldElementName = "FK400118"; break;
+                case ClassInterfaces.eModuleID.CurrentNACRS3:
+                case ClassInterfaces.eModuleID.CurrentNACRS1:
+                case ClassInterfaces.eModuleID.CurrentNACRS2:
+                case ClassInterfaces.eModuleID.CurrentNACRS0: fieldElementName = "FK30102"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRK: fieldElementName = "FK50115"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRH: fieldElementName = "FK40115"; break;
+                case ClassInterfaces.eModuleID.CurrentZENVAFEN_Register: fieldElementName = "FK400118"; break;
                 default: return "";
             }
             if (fieldElementName.Length == 0)
@@ -98,15 +98,15 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleID)
             {
-                case ClassInterfaces.eModuleID.NewBorn: fieldElementName = "FK1105"; break;
-                case ClassInterfaces.eModuleID.OBHistoryAndPhysical: fieldElementName = "FK10117"; break;
-                case ClassInterfaces.eModuleID.OperativeRecord:
-                case ClassInterfaces.eModuleID.OperativeRecordAnesthesia:
-                case ClassInterfaces.eModuleID.OperativeRecordCath:
-                case ClassInterfaces.eModuleID.OperativeRecordFluoroscopy: fieldElementName = "FK30119"; break;
-                case ClassInterfaces.eModuleID.HistoryAndExamination: fieldElementName = "FK50110"; break;
-                case ClassInterfaces.eModuleID.OBLabor: fieldElementName = "FK40110"; break;
-                case ClassInterfaces.eModuleID.InitialServicesProfCare: fieldElementName = "FK400104"; break;
+                case ClassInterfaces.eModuleID.CentralPatientIndex: fieldElementName = "FK1105"; break;
+                case ClassInterfaces.eModuleID.CurrentDAD: fieldElementName = "FK10117"; break;
+                case ClassInterfaces.eModuleID.CurrentNACRS3:
+                case ClassInterfaces.eModuleID.CurrentNACRS1:
+                case ClassInterfaces.eModuleID.CurrentNACRS2:
+                case ClassInterfaces.eModuleID.CurrentNACRS0: fieldElementName = "FK30119"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRK: fieldElementName = "FK50110"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRH: fieldElementName = "FK40110"; break;
+                case ClassInterfaces.eModuleID.CurrentZENVAFEN_Register: fieldElementName = "FK400104"; break;
                 default: return "";
             }
             if (fieldElementName.Length == 0)
@@ -122,15 +122,15 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleID)
             {
-                case ClassInterfaces.eModuleID.NewBorn: fieldElementName = "FK1103"; break;
-                case ClassInterfaces.eModuleID.OBHistoryAndPhysical: fieldElementName = "FK10115"; break;
-                case ClassInterfaces.eModuleID.OperativeRecord:
-                case ClassInterfaces.eModuleID.OperativeRecordAnesthesia:
-                case ClassInterfaces.eModuleID.OperativeRecordCath:
-                case ClassInterfaces.eModuleID.OperativeRecordFluoroscopy: fieldElementName = "FK30117"; break;
-                case ClassInterfaces.eModuleID.HistoryAndExamination: fieldElementName = "FK50112"; break;
-                case ClassInterfaces.eModuleID.OBLabor: fieldElementName = "FK40112"; break;
-                case ClassInterfaces.eModuleID.InitialServicesProfCare: fieldElementName = "FK400102"; break;
+                case ClassInterfaces.eModuleID.CentralPatientIndex: fieldElementName = "FK1103"; break;
+                case ClassInterfaces.eModuleID.CurrentDAD: fieldElementName = "FK10115"; break;
+                case ClassInterfaces.eModuleID.CurrentNACRS3:
+                case ClassInterfaces.eModuleID.CurrentNACRS1:
+                case ClassInterfaces.eModuleID.CurrentNACRS2:
+                case ClassInterfaces.eModuleID.CurrentNACRS0: fieldElementName = "FK30117"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRK: fieldElementName = "FK50112"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRH: fieldElementName = "FK40112"; break;
+                case ClassInterfaces.eModuleID.CurrentZENVAFEN_Register: fieldElementName = "FK400102"; break;
                 default: return "";
             }
             if (fieldElementName.Length == 0)
@@ -146,15 +146,15 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleID)
             {
-                case ClassInterfaces.eModuleID.NewBorn: fieldElementName = "FK1113"; break;
-                case ClassInterfaces.eModuleID.OBHistoryAndPhysical: fieldElementName = "FK10106"; break;
-                case ClassInterfaces.eModuleID.OperativeRecord:
-                case ClassInterfaces.eModuleID.OperativeRecordAnesthesia:
-                case ClassInterfaces.eModuleID.OperativeRecordCath:
-                case ClassInterfaces.eModuleID.OperativeRecordFluoroscopy: fieldElementName = "FK30108"; break;
-                case ClassInterfaces.eModuleID.HistoryAndExamination: fieldElementName = "FK50118"; break;
-                case ClassInterfaces.eModuleID.OBLabor: fieldElementName = "FK40118"; break;
-                case ClassInterfaces.eModuleID.InitialServicesProfCare: fieldElementName = "FK400106"; break;
+                case ClassInterfaces.eModuleID.CentralPatientIndex: fieldElementName = "FK1113"; break;
+                case ClassInterfaces.eModuleID.CurrentDAD: fieldElementName = "FK10106"; break;
+                case ClassInterfaces.eModuleID.CurrentNACRS3:
+                case ClassInterfaces.eModuleID.CurrentNACRS1:
+                case ClassInterfaces.eModuleID.CurrentNACRS2:
+                case ClassInterfaces.eModuleID.CurrentNACRS0: fieldElementName = "FK30108"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRK: fieldElementName = "FK50118"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRH: fieldElementName = "FK40118"; break;
+                case ClassInterfaces.eModuleID.CurrentZENVAFEN_Register: fieldElementName = "FK400106"; break;
                 default: return "";
             }
             if (fieldElementName.Length == 0)
@@ -172,16 +172,16 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleID)
             {
-                case ClassInterfaces.eModuleID.NewBorn: fieldElementName = "FK1109"; break;
-                case ClassInterfaces.eModuleID.OBHistoryAndPhysical: fieldElementName = "FK10109"; break;
-                case ClassInterfaces.eModuleID.OperativeRecord:
-                case ClassInterfaces.eModuleID.OperativeRecordAnesthesia:
-                case ClassInterfaces.eModuleID.OperativeRecordCath:
-                case ClassInterfaces.eModuleID.OperativeRecordFluoroscopy:
+                case ClassInterfaces.eModuleID.CentralPatientIndex: fieldElementName = "FK1109"; break;
+                case ClassInterfaces.eModuleID.CurrentDAD: fieldElementName = "FK10109"; break;
+                case ClassInterfaces.eModuleID.CurrentNACRS3:
+                case ClassInterfaces.eModuleID.CurrentNACRS1:
+                case ClassInterfaces.eModuleID.CurrentNACRS2:
+                case ClassInterfaces.eModuleID.CurrentNACRS0:
                     fieldElementName = "FK30109"; break;
-                case ClassInterfaces.eModuleID.HistoryAndExamination: fieldElementName = "FK50117"; break;
-                case ClassInterfaces.eModuleID.OBLabor: fieldElementName = "FK40117"; break;
-                case ClassInterfaces.eModuleID.InitialServicesProfCare: fieldElementName = "FK400109"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRK: fieldElementName = "FK50117"; break;
+                case ClassInterfaces.eModuleID.CurrentCJRRH: fieldElementName = "FK40117"; break;
+                case ClassInterfaces.eModuleID.CurrentZENVAFEN_Register: fieldElementName = "FK400109"; break;
                 default: return "";
             }
             if (fieldElementName.Length == 0)

@@ -161,47 +161,47 @@ namespace LORLANIX.WinRecs
         {
             switch (module.ModuleElement.ModuleID)
             {
-                case eModuleID.Abstracts:
-                case eModuleID.Clinics: { return "FK10014"; }
-                case eModuleID.Volume: { return "FK20014"; }
-                case eModuleID.CommunicableDisease:
-                case eModuleID.HospitalOutbreak:
-                case eModuleID.Travel:
-                case eModuleID.LongTermCareOutbreak: { return "FK30015"; }
-                case eModuleID.Immunization: { return "FK40120"; }
-                case eModuleID.Biopsy: { return "FK50120"; }
-                case eModuleID.BelnoVexGenetics:
-                case eModuleID.BelnoVexSocialWorker:
-                case eModuleID.BelnoVexPOBGenetics:
-                case eModuleID.BelnoVexPWH:
-                case eModuleID.BelnoVexBCSR: { return "FK100104"; }
-                case eModuleID.PHOHIV:
-                case eModuleID.PHOImmunizationConsent:
-                case eModuleID.STDHIV01:
-                case eModuleID.STDHIV02:
-                case eModuleID.STDHIV03:
-                case eModuleID.STDHIV04:
-                case eModuleID.STDHIV05:
-                case eModuleID.STDHIV06:
-                case eModuleID.STDHIV07:
-                case eModuleID.STDHIV08: { return "FK200140"; }
-                case eModuleID.MHIP:
-                case eModuleID.SWIFT:
-                case eModuleID.MVLPS:
-                case eModuleID.MHCMH:
-                case eModuleID.MHCMA: { return "FK300211"; }
-                case eModuleID.Access: { return "FK400203"; }
-                case eModuleID.GENHOSP:
-                case eModuleID.MHAHOSP:
-                case eModuleID.HCCHOSP: { return "FK600105"; }
-                case eModuleID.TBActive:
-                case eModuleID.TBIW:
-                case eModuleID.TBContact:
-                case eModuleID.TBLTBI:
-                case eModuleID.TBAdverseEvent:
-                case eModuleID.TBIWFollowUp:
-                case eModuleID.TBBCTS: { return "FK700111"; }
-                case eModuleID.ClientBiopsy: { return "FK2050202"; }
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR: { return "FK10014"; }
+                case eModuleID.CurrentSDS: { return "FK20014"; }
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0: { return "FK30015"; }
+                case eModuleID.CurrentCJRRH: { return "FK40120"; }
+                case eModuleID.CurrentCJRRK: { return "FK50120"; }
+                case eModuleID.CurrentVALREFEN_Admit:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Interim:
+                case eModuleID.CurrentVALREFEN_Post: { return "FK100104"; }
+                case eModuleID.CurrentCCRS_0A:
+                case eModuleID.CurrentCCRS_09:
+                case eModuleID.CurrentCCRS_17:
+                case eModuleID.CurrentCCRS_05:
+                case eModuleID.CurrentCCRS_01:
+                case eModuleID.CurrentCCRS_02:
+                case eModuleID.CurrentCCRS_03:
+                case eModuleID.CurrentCCRS_06:
+                case eModuleID.CurrentCCRS_07:
+                case eModuleID.CurrentCCRS_08: { return "FK200140"; }
+                case eModuleID.CurrentMHRSA:
+                case eModuleID.CurrentMHRSS:
+                case eModuleID.CurrentMHRSC:
+                case eModuleID.CurrentMHRSQ:
+                case eModuleID.CurrentMHRSD: { return "FK300211"; }
+                case eModuleID.CurrentZENVAFEN_Register: { return "FK400203"; }
+                case eModuleID.CurrentOCAN_Core:
+                case eModuleID.CurrentOCAN_Self:
+                case eModuleID.CurrentOCAN_Full: { return "FK600105"; }
+                case eModuleID.CurrentIRRS_01:
+                case eModuleID.CurrentIRRS_02:
+                case eModuleID.CurrentIRRS_03:
+                case eModuleID.CurrentIRRS_04:
+                case eModuleID.CurrentIRRS_05:
+                case eModuleID.CurrentIRRS_06:
+                case eModuleID.CurrentIRRS_0R: { return "FK700111"; }
+                case eModuleID.VisitHistory: { return "FK2050202"; }
                 default: { return string.Empty; }
             }
         }

@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(IModule module)
         {
-            if (module.ModuleElement.ModuleType == eModuleID.ClientVolume)
+            if (module.ModuleElement.ModuleType == eModuleID.Volumes)
             {
                 cPromptSaveRecordChanges.Execute(module);
                 return true;

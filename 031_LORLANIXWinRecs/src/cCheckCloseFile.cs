@@ -19,16 +19,16 @@ namespace LORLANIX.WinRecs
         {
             switch (fileCreates.ModuleType)
             {
-                case eModuleType.IP_DAD:
+                case eModuleType.DAD:
                 case eModuleType.IP_Statistics:
-                    if (cShowMessageWindow.Execute(eMessageType.WarningQuestion, "There are zero discharges in the selected batch period. Would you like to create a No Separation File?") == eMessageResponse.Yes)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are zero discharges in the selected batch period. Would you like to create a No Separation File?") == eMessageResponse.Yes)
                     {
                         return true;
                     }
 
                     break;
-                case eModuleType.IP_CIHI_SDS:
-                    if (cShowMessageWindow.Execute(eMessageType.WarningQuestion, "There are no records to submit for the selected period. Would you like to create a period closure file?") == eMessageResponse.Yes)
+                case eModuleType.SDS:
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are no records to submit for the selected period. Would you like to create a period closure file?") == eMessageResponse.Yes)
                     {
                         return true;
                     }

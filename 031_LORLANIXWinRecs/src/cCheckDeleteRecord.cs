@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(IModule module)
         {
-            if (module.ModuleElement != null && module.ModuleElement.ModuleID == eModuleID.ClientClinic)
+            if (module.ModuleElement != null && module.ModuleElement.ModuleID == eModuleID.Volumes)
             {
                 if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you would like to purge this volume and activities? If the volume is purged, you cannot recover it.") == eMessageResponse.Yes)
                 {

@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
                 return false;
 
             // check locked
-            if (cRecordLockEMT.CheckRecord(coreController.CoreControlDetail.User, recordID, ruleType) == eRecordState.InUse)
+            if (cRecordLockEMT.CheckRecord(coreController.CoreControlDetail.User, recordID, ruleType) == eRecordState.Edit)
             {
                 // Lets the user see who holds the lock before the caller aborts.
                 new fEMTRecordLockList(coreController, ruleType, recordID).ShowDialog();

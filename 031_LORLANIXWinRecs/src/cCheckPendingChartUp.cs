@@ -7,7 +7,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(LORLANIX.ClassInterfaces.IModule module)
         {
-            if (module.CoreController.CoreControlDetail.UserModuleOperations[LORLANIX.ClassInterfaces.eModuleID.Territory][LORLANIX.ClassInterfaces.eOperation.Update] != LORLANIX.ClassInterfaces.eOperationAccess.NoAccess)
+            if (module.CoreController.CoreControlDetail.UserModuleOperations[LORLANIX.ClassInterfaces.eModuleID.Territory][LORLANIX.ClassInterfaces.eOperation.Edit] != LORLANIX.ClassInterfaces.eOperationAccess.No)
             {
                 if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question, "The case record number has been updated, it must be submitted before the assessment can be edited. Is this record ready to send for update?") == eMessageResponse.Yes)
                 {

@@ -9,10 +9,10 @@ namespace LORLANIX.WinRecs
     {
         public static int Execute(IModule module)
         {
-            if (module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Territory][eOperation.Update] == eOperationAccess.NoAccess)
+            if (module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Territory][eOperation.Edit] == eOperationAccess.No)
                 return 0;
 
-            switch (cShowMessageWindow.Execute(eMessageType.UpdateCorrect, "There are changes to fields that can be updated or corrected. Is this assessment ready to be updated or corrected? "))
+            switch (cShowMessageWindow.Execute(eMessageType.SubmitUpdateCorrect, "There are changes to fields that can be updated or corrected. Is this assessment ready to be updated or corrected? "))
             {
                 case eMessageResponse.Update: { return 1; }
                 case eMessageResponse.Correct: { return 2; }

@@ -18,7 +18,7 @@ namespace LORLANIX.WinRecs
 			{
 				if (coreController.CoreControlDetail.User.IsLORLANIXCoder)
 				{
-					if (cShowMessageWindow.Execute(eMessageType.QuestionNo, "This record has been deleted as a result of a chart modification. If it is purged before a correction file is created, CIHI will not be notified about the record status. Continue to Purge anyway?") == eMessageResponse.NO)
+					if (cShowMessageWindow.Execute(eMessageType.Question, "This record has been deleted as a result of a chart modification. If it is purged before a correction file is created, CIHI will not be notified about the record status. Continue to Purge anyway?") == eMessageResponse.NO)
 					{
 						return false;
 					}
@@ -27,14 +27,14 @@ namespace LORLANIX.WinRecs
 				else
 				{
 					//Curren user cannot purge the record
-					cShowMessageWindow.Execute(eMessageType.OK, "This record has been deleted as a result of a chart modification and cannot be purged until a correction file is created");
+					cShowMessageWindow.Execute(eMessageType.Information, "This record has been deleted as a result of a chart modification and cannot be purged until a correction file is created");
 					return false;
 				}
 			}
 
 			if (cGetVisitFileCreateStatus.Execute(recordID) == "Y")
 			{
-				if (cShowMessageWindow.Execute(eMessageType.QuestionNo, "This record was processed during file create. If it is purged before a correction file is created, CIHI will not be notified about the record status. Continue to Purge anyway?") == eMessageResponse.NO)
+				if (cShowMessageWindow.Execute(eMessageType.Question, "This record was processed during file create. If it is purged before a correction file is created, CIHI will not be notified about the record status. Continue to Purge anyway?") == eMessageResponse.NO)
 				{
 					return false;
 				}

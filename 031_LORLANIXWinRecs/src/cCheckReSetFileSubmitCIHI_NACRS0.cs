@@ -24,7 +24,7 @@ namespace LORLANIX.WinRecs
             {
                 if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
                 {
-                    cShowMessageWindow.Execute(eMessageType.ExclamationOK,
+                    cShowMessageWindow.Execute(eMessageType.Warning,
                         "There are no records to re-set in this batch period");
                     return false;
                 }

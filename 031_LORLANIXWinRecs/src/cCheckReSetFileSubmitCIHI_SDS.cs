@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
                 // An empty result is the only case that shows a message to the user.
                 if (ds == null || ds.Tables[0].Rows.Count == 0)
                 {
-                    cShowMessageWindow.Execute(eMessageType.Failure, "There are no records to re-set in this batch period");
+                    cShowMessageWindow.Execute(eMessageType.Error, "There are no records to re-set in this batch period");
 
                     return false;
                 }

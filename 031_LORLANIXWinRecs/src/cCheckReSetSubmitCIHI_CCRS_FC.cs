@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs
 			{
 				if( ds == null || ds.Tables[ 0 ].Rows.Count == 0 )
 				{
-					cShowMessageWindow.Execute( eMessageType.Issue, @"There are no records to re-set in this batch period" );
+					cShowMessageWindow.Execute( eMessageType.Information, @"There are no records to re-set in this batch period" );
 					return false;
 				}
 				else return true;

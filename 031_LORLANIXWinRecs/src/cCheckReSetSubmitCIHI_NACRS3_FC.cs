@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
 				// This assumes the query returns a first table whenever the DataSet is not null.
 				if (ds == null || ds.Tables[0].Rows.Count == 0)
 				{
-					cShowMessageWindow.Execute(eMessageType.Validation, "There are no records to re-set in this batch period");
+					cShowMessageWindow.Execute(eMessageType.Error, "There are no records to re-set in this batch period");
 					return false;
 				}
 

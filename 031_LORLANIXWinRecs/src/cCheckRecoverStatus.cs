@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
 		{
 			if (cGetVisitDeleteStatus.Execute(recordID) == 3)
 			{
-				cShowMessageWindow.Execute(eMessageType.OK, "This record has been deleted as a result of a chart modification and cannot be recovered");
+				cShowMessageWindow.Execute(eMessageType.Information, "This record has been deleted as a result of a chart modification and cannot be recovered");
 				return false;
 			}
 			return true;

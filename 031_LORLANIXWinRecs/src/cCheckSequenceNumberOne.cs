@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
         {
             if (cCommonMethods.ParseInteger(fileCreates[0].SequenceNumber) > 1)
             {
-                return cShowMessageWindow.Execute(eMessageType.YesNoCancel, "You are about to create a file with sequence #: " + fileCreates[0].SequenceNumber + ". Do you want to proceed? \n Yes    - Proceed \n No     - Save the settings without creating file \n Cancel - Cancel action");
+                return cShowMessageWindow.Execute(eMessageType.QuestionCancel, "You are about to create a file with sequence #: " + fileCreates[0].SequenceNumber + ". Do you want to proceed? \n Yes    - Proceed \n No     - Save the settings without creating file \n Cancel - Cancel action");
             }
 
             return eMessageResponse.Yes;

@@ -14,24 +14,24 @@ namespace LORLANIX.WinRecs
         {
             if (InstitutionNumber <= 0 || !cCommonMethods.IsDate(DateFrom) || !cCommonMethods.IsDate(DateTo))
             {
-                cShowMessageWindow.Execute(eMessageType.Warning, coreController.CoreControlDetail.StringResource[eStringResourceMessages.DataSelectionCriteriaNotSet]);
+                cShowMessageWindow.Execute(eMessageType.Warning, coreController.CoreControlDetail.StringResource[eStringResourceMessages.ClearRecordLockWarningt]);
 
                 return;
             }
 
             // Only an explicit Yes continues; any other response leaves the locks in place.
-            if (cShowMessageWindow.Execute(eMessageType.WarningQuestion, coreController.CoreControlDetail.StringResource[eStringResourceMessages.ThisWillPermanentlyClearAllRecordLocks]) != eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question, coreController.CoreControlDetail.StringResource[eStringResourceMessages.ClearRecordLockConfirm]) != eMessageResponse.Yes)
             {
                 return;
             }
 
             if (cClearRecordLock.Execute(InstitutionNumber, DateFrom, DateTo))
             {
-                cShowMessageWindow.Execute(eMessageType.Information, coreController.CoreControlDetail.StringResource[eStringResourceMessages.RecordLocksClearedSuccessfully]);
+                cShowMessageWindow.Execute(eMessageType.Information, coreController.CoreControlDetail.StringResource[eStringResourceMessages.ClearRecordLockSucceed]);
             }
             else
             {
-                cShowMessageWindow.Execute(eMessageType.Failure, coreController.CoreControlDetail.StringResource[eStringResourceMessages.RecordLocksCouldNotBeCleared]);
+                cShowMessageWindow.Execute(eMessageType.Error, coreController.CoreControlDetail.StringResource[eStringResourceMessages.ClearRecordLockFail]);
             }
         }
     }

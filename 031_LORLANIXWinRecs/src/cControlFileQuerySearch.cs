@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
 
         public ICommand Command(int searchType)
         {
-            string strDateFormat = cCommonMethods.GetSQLDateFormat(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ListSaveDateFormat));
+            string strDateFormat = cCommonMethods.GetSQLDateFormat(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
             StringBuilder sel = new StringBuilder();
             StringBuilder from = new StringBuilder();
             StringBuilder ordr = new StringBuilder();

@@ -18,7 +18,7 @@ namespace LORLANIX.WinRecs
 		{
             // The date format comes from the user's profile and is passed to
             // dbo.ConvertToDateString, so displayed dates follow each user's setting.
-            string sqlDateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Date));
+            string sqlDateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
             StringBuilder strSQL = new StringBuilder();
             strSQL.AppendLine("select ");
             strSQL.AppendLine("    Def.RecordID, ");

@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
         {
             // a missing control detail, a missing user or an unknown rule type writes no row and
             // returns false; any other input is written and returns true
-            if (coreControlDetail == null || coreControlDetail.User == null || ruleType == eEngineRuleType.Unknown)
+            if (coreControlDetail == null || coreControlDetail.User == null || ruleType == eEngineRuleType.None)
             {
                 return false;
             }

@@ -161,7 +161,7 @@ namespace LORLANIX.WinRecs
             // FillTable may overwrite RecordID with the value read back from the row.
             FillTable();
 
-            RecordState = eRecordState.Existing;
+            RecordState = eRecordState.Edit;
             // The lock is taken only after loading, and is skipped when RecordID is 0 or negative.
             SetEditRecordLock();
             return true;
@@ -172,7 +172,7 @@ namespace LORLANIX.WinRecs
             if (RecordID > 0)
             {
                 cRecordLockEMT.Insert(CoreController.CoreControlDetail.User, eEngineRuleType.Edit, RecordID,
-                    eRecordState.Existing);
+                    eRecordState.Edit);
             }
         }
 
@@ -207,7 +207,7 @@ namespace LORLANIX.WinRecs
             // IsUpdateValue still reports the record as changed.
             cDataAccess.GetInstance().ExecuteStatements(commands);
             SyncOriginalValues();
-            RecordState = eRecordState.Existing;
+            RecordState = eRecordState.Edit;
         }
         /// <summary>
         /// Grants every access check without looking at accessCheck.

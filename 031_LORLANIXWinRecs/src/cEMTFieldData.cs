@@ -202,7 +202,7 @@ namespace LORLANIX.WinRecs
                 // Values are loaded even when no condition row is found, and the state is still
                 // set to Existing.
                 FieldValues.Fill(recordID);
-                RecordState = eRecordState.Existing;
+                RecordState = eRecordState.Edit;
                 return true;
             }
 
@@ -214,7 +214,7 @@ namespace LORLANIX.WinRecs
             if (RecordID > 0)
             {
                 cRecordLockEMT.Insert(CoreController.CoreControlDetail.User, eEngineRuleType.Field, RecordID,
-                    eRecordState.Existing);
+                    eRecordState.Edit);
             }
         }
 
@@ -244,7 +244,7 @@ namespace LORLANIX.WinRecs
             // Also syncs the value list's originals, so IsUpdateValue returns false after a save
             // that succeeds.
             SyncOriginalValues();
-            RecordState = eRecordState.Existing;
+            RecordState = eRecordState.Edit;
         }
         /// <summary>
         /// Grants every access check without looking at accessCheck.

@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs
     }
     public bool IsUpdateValue()
     {
-      if ((RecordState == eRecordState.Editing) ||
+      if ((RecordState == eRecordState.New) ||
           (LogicValues.IsUpdateValue()) ||
           (ConditionNameOriginal != ConditionName) ||
           (OperatorTypeOriginal != OperatorType) ||
@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
       ModuleID = moduleID;
       RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
       LogicValues.New(RecordID);
-      RecordState = eRecordState.Editing;
+      RecordState = eRecordState.New;
     }
     public bool Fill(long recordID)
     {

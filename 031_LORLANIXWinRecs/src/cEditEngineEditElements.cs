@@ -129,25 +129,25 @@ namespace LORLANIX.WinRecs
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Edit";
                     return new EditEngineEdit(this);
                 case eMaintenanceWorkAreaType.EngineEditNACRS1:
-                    ModuleID = eModuleID.NACRS_L1;
+                    ModuleID = eModuleID.CurrentNACRS1;
                     Label = " NACRS-L1 Edit Engine - Edit Rules ";
                     MaintenanceWorkAreaTypeAttributes!["ModuleID"] = ((int)ModuleID).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Edit";
                     return new EditEngineEdit(this);
                 case eMaintenanceWorkAreaType.EngineEditNACRS3:
-                    ModuleID = eModuleID.NACRS_L3;
+                    ModuleID = eModuleID.CurrentNACRS3;
                     Label = " NACRS-L3 Edit Engine - Edit Rules ";
                     MaintenanceWorkAreaTypeAttributes!["ModuleID"] = ((int)ModuleID).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Edit";
                     return new EditEngineEdit(this);
                 case eMaintenanceWorkAreaType.EngineEditCJRRH:
-                    ModuleID = eModuleID.CJRR_H;
+                    ModuleID = eModuleID.CurrentCJRRH;
                     Label = " CJRR-Hip Edit Engine - Edit Rules ";
                     MaintenanceWorkAreaTypeAttributes!["ModuleID"] = ((int)ModuleID).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Edit";
                     return new EditEngineEdit(this);
                 case eMaintenanceWorkAreaType.EngineEditCJRRK:
-                    ModuleID = eModuleID.CJRR_K;
+                    ModuleID = eModuleID.CurrentCJRRK;
                     Label = " CJRR-Knee Edit Engine - Edit Rules ";
                     MaintenanceWorkAreaTypeAttributes!["ModuleID"] = ((int)ModuleID).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Edit";

@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
         {
             CoreController = coreController;
             // BadModule and 0 mark that no record is loaded.
-            ModuleID = eModuleID.BadModule;
+            ModuleID = eModuleID.None;
             EditID = 0;
             // The list must exist before RecordState is set, because the setter enumerates it.
             EditEngineElementList = new cEditEngineElementList(coreController);
@@ -106,7 +106,7 @@ namespace LORLANIX.WinRecs
 
         public void Clear()
         {
-            this.ModuleID = eModuleID.BadModule;
+            this.ModuleID = eModuleID.None;
             this.EditID = 0;
 
             EditEngineElementList.Clear();

@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
 
             // Only NoAccess hides the children. Any other access level, even a limited one, shows
             // all three nodes, and edit rights are not checked here.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Cpi][eOperation.View] != eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Read] != eOperationAccess.No)
             {
                 // The return value is discarded. The Items.Count check below only works if Execute
                 // attaches the new node to the parent passed in. The key is the enum member's
@@ -86,7 +86,7 @@ namespace LORLANIX.WinRecs
         {
             var tAddingSmartItem = cCreateMaintenanceSmartItem.Execute(null, "DAD", "DAD", eMaintenanceWorkAreaType.None);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Dad][eOperation.View] != eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Read] != eOperationAccess.No)
             {
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineExpressionDAD.ToString(), "Expression Conditions", eMaintenanceWorkAreaType.EngineExpressionDAD);
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineLogicalDAD.ToString(), "Logical Conditions", eMaintenanceWorkAreaType.EngineLogicalDAD);
@@ -105,7 +105,7 @@ namespace LORLANIX.WinRecs
         {
             var tAddingSmartItem = cCreateMaintenanceSmartItem.Execute(null, "SDS", "SDS", eMaintenanceWorkAreaType.None);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Sds][eOperation.View] != eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Read] != eOperationAccess.No)
             {
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineExpressionSDS.ToString(), "Expression Conditions", eMaintenanceWorkAreaType.EngineExpressionSDS);
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineLogicalSDS.ToString(), "Logical Conditions", eMaintenanceWorkAreaType.EngineLogicalSDS);
@@ -171,7 +171,7 @@ namespace LORLANIX.WinRecs
 
             // Level 1 uses the Nacrs1 module permission, separately from Level 3, so a user may
             // see one level without the other.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Nacrs1][eOperation.View] != eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Read] != eOperationAccess.No)
             {
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineExpressionNACRS1.ToString(), "Expression Conditions", eMaintenanceWorkAreaType.EngineExpressionNACRS1);
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineLogicalNACRS1.ToString(), "Logical Conditions", eMaintenanceWorkAreaType.EngineLogicalNACRS1);
@@ -191,7 +191,7 @@ namespace LORLANIX.WinRecs
         {
             var tAddingSmartItem = cCreateMaintenanceSmartItem.Execute(null, "NACRS3", "Level 3", eMaintenanceWorkAreaType.None);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Nacrs3][eOperation.View] != eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Read] != eOperationAccess.No)
             {
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineExpressionNACRS3.ToString(), "Expression Conditions", eMaintenanceWorkAreaType.EngineExpressionNACRS3);
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineLogicalNACRS3.ToString(), "Logical Conditions", eMaintenanceWorkAreaType.EngineLogicalNACRS3);
@@ -218,7 +218,7 @@ namespace LORLANIX.WinRecs
             var tAddingSmartItem = cCreateMaintenanceSmartItem.Execute(null, "CJRRH", "Hip", eMaintenanceWorkAreaType.None);
 
             // Hip and Knee are checked against separate modules, Cjrrh and Cjrrk.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Cjrrh][eOperation.View] != eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRH][eOperation.Read] != eOperationAccess.No)
             {
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineExpressionCJRRH.ToString(), "Expression Conditions", eMaintenanceWorkAreaType.EngineExpressionCJRRH);
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineLogicalCJRRH.ToString(), "Logical Conditions", eMaintenanceWorkAreaType.EngineLogicalCJRRH);
@@ -237,7 +237,7 @@ namespace LORLANIX.WinRecs
         {
             var tAddingSmartItem = cCreateMaintenanceSmartItem.Execute(null, "CJRRK", "Knee", eMaintenanceWorkAreaType.None);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Cjrrk][eOperation.View] != eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.Read] != eOperationAccess.No)
             {
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineExpressionCJRRK.ToString(), "Expression Conditions", eMaintenanceWorkAreaType.EngineExpressionCJRRK);
                 cCreateMaintenanceSmartItem.Execute(tAddingSmartItem, eMaintenanceWorkAreaType.EngineLogicalCJRRK.ToString(), "Logical Conditions", eMaintenanceWorkAreaType.EngineLogicalCJRRK);

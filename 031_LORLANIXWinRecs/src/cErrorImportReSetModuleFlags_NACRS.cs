@@ -45,16 +45,16 @@ namespace LORLANIX.WinRecs
             // closed, but no field is changed.
             switch (module.ModuleElement.ModuleID)
             {
-                case eModuleID.eml2020NACRSAbstractL0:
+                case eModuleID.CurrentNACRS0:
                     SetModuleFlagsL0(module, fileImport);
                     break;
-                case eModuleID.eml2020NACRSAbstractL1:
+                case eModuleID.CurrentNACRS1:
                     SetModuleFlagsL1(module, fileImport);
                     break;
-                case eModuleID.eml2020NACRSAbstractL2:
+                case eModuleID.CurrentNACRS2:
                     SetModuleFlagsL2(module, fileImport);
                     break;
-                case eModuleID.eml2020NACRSAbstractL3:
+                case eModuleID.CurrentNACRS3:
                     SetModuleFlagsL3(module, fileImport);
                     break;
                 default:

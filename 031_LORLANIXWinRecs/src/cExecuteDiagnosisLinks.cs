@@ -93,9 +93,9 @@ namespace LORLANIX.WinRecs
             // valid", so no links qualify.
             return moduleType switch
             {
-                eModuleType.cmDADModule => "FK11104",
-                eModuleType.cmCCRSModule => "FK21104",
-                eModuleType.cmMHRSModule => "FK30704",
+                eModuleType.DAD => "FK11104",
+                eModuleType.CCRS => "FK21104",
+                eModuleType.MHRS => "FK30704",
                 _ => "",
             };
         }

@@ -90,9 +90,9 @@ namespace LORLANIX.WinRecs
             // Other module types give an empty key, and the lookup check then rejects every link.
             return moduleType switch
             {
-                eModuleType.cmDADModule => "FK11309",
-                eModuleType.cmCCRSModule => "FK21309",
-                eModuleType.cmMHRSModule => "FK30806",
+                eModuleType.DAD => "FK11309",
+                eModuleType.CCRS => "FK21309",
+                eModuleType.MHRS => "FK30806",
                 _ => "",
             };
         }

@@ -89,9 +89,9 @@ namespace LORLANIX.WinRecs
             // false for every link.
             return moduleType switch
             {
-                eModuleType.cmDADModule => "FK11703",
-                eModuleType.cmCCRSModule => "FK21703",
-                eModuleType.cmMHRSModule => "FK31203",
+                eModuleType.DAD => "FK11703",
+                eModuleType.CCRS => "FK21703",
+                eModuleType.MHRS => "FK31203",
                 _ => "",
             };
         }

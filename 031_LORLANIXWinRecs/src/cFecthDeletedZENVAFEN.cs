@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
 		/// ------------------------------------------------------------------------------------------
 		private static ICommand Command(ICoreController coreController)
 		{
-			string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DatabaseDate));
+			string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
 			StringBuilder sb = new StringBuilder();
 

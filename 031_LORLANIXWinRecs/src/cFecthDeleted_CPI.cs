@@ -19,7 +19,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command(ICoreController coreController)
 		{
-            string datefomat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormatValidateCode));
+            string datefomat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
             StringBuilder sqlStr = new StringBuilder();
 			sqlStr.Append(" select r.RecordID, rl.ValidateCode, h.ValidateCode, r.ChartNumber ");
             sqlStr.Append(" , ISNULL(d.LastName, '') + ', ' + ISNULL(d.FirstName, '') + ' ' + ISNULL(d.MiddleName, '') ");

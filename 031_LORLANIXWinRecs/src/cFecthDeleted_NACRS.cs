@@ -19,7 +19,7 @@ namespace LORLANIX.WinRecs
 
         private static LORLANIX.ClassInterfaces.ICommand Command(LORLANIX.ClassInterfaces.ICoreController coreController)
         {
-            string format = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.SystemDateFormat));
+            string format = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.DateFormat));
 
             StringBuilder sb = new StringBuilder();
 

@@ -26,7 +26,7 @@ namespace LORLANIX.WinRecs
         /// <param name="coreController">all user's info</param>
         private static ICommand Command(ICoreController coreController)
         {
-            string sqlFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.GlobalDateFormat));
+            string sqlFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
             StringBuilder sb = new StringBuilder();
             //get the latest delete record from AUD_OperationAudit per RecordID
             sb.Append(" select r.AppID, r.RecordID, rl.ValidateCode, h.ValidateCode, i.ValidateCode, c.ChartNumber, lu6.UserCode ");

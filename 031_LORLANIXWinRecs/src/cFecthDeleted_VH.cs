@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
       {
          // The date format from the user's profile is inserted into the SQL, so visit and deletion
          // dates follow that setting.
-         string date = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ShowDates));
+         string date = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
          StringBuilder stb = new StringBuilder();
          stb.Append(" select r.RecordID, rl.ValidateCode, h.ValidateCode, i.ValidateCode, c.ChartNumber ");
          stb.Append(" , ISNULL(d.LastName, '') + ', ' + ISNULL(d.FirstName, '') + ' ' + ISNULL(d.MiddleName, ''), v.EncounterNumber ");

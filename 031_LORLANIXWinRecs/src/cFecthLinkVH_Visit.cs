@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
         /// <summary>Command</summary>
         private static ICommand Command(IModule module)
         {
-            string format = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MED_DateFormat));
+            string format = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
             StringBuilder strsql = new StringBuilder();
             strsql.Append(" select r.LinkID, r.RecordID, lu1.ValidateCode, rl.ValidateCode, h.ValidateCode, i.ValidateCode ");
             // The date format comes from the user profile so that VisitDate is returned as text in
@@ -79,7 +79,7 @@ namespace LORLANIX.WinRecs
         /// <summary>Command</summary>
         private static ICommand Command(IModule module)
         {
-            string format = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MED_DateFormat));
+            string format = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
             StringBuilder strsql = new StringBuilder();
             strsql.Append(" select r.RecordID, lu1.ValidateCode ");
             strsql.Append($", dbo.ConvertToDateString(v.VisitDate, {format}) as VisitDate, v.VisitTime, lu2.ValidateCode ");

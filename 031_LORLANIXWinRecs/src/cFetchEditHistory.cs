@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs
             // only rows written with successful = 1 and the validation-failed-overridden operation
             // are returned
             sb.Append("where a.Successful = 1 and a.Operation = ");
-            sb.Append((int)eOperation.ValidationFailedOverridden);
+            sb.Append((int)eOperation.Save);
             sb.Append(" and a.EngineRuleType = ");
             sb.Append((int)engineRuleType);
             sb.Append(" and a.RecordID = ");

@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
                 // A missing layout row is an error here, unlike the other fetches, which return
                 // null or empty results.
                 if (ds == null || ds.Tables[0].Rows.Count == 0)
-                    throw new WinRecsException(eWinRecsExceptionType.Maintenance, "Could not find record to load look up table layouts");
+                    throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record to load look up table layouts");
                 
                 DataRow dr = ds.Tables[0].Rows[0];
                     

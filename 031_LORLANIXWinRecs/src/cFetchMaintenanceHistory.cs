@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs
             // Only successful updates are listed, newest first, with the user ID replaced by that
             // user's profile description.
             stringBuilder.Append("select (select l.UserDescription from USER_Profile l  with(nolock) where l.RecordID = a.UserID) as UserID, a.OperationTime from AUD_MaintenanceAudit a  with(nolock) where a.Successful = 1 and a.Operation = ");
-            stringBuilder.Append((int)eOperation.Update);
+            stringBuilder.Append((int)eOperation.Save);
             stringBuilder.Append(" and a.MaintID = ");
             stringBuilder.Append((int)workType);
             stringBuilder.Append(" and a.RecordID = ");

@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
 
 			//--------------------------------------------------------------------------
 			// add extra luTables for ACHBC
-			if ( moduleID == eModuleID.ACHBCCoding )
+			if ( moduleID == eModuleID.CurrentDAD )
 			{
 				sql.AppendLine( "if exists (select * from information_schema.tables where table_name = 'DAD_GALNEVIK_AdmittingService') " );
 				// The union text is appended inside a new literal. Its column names and order must

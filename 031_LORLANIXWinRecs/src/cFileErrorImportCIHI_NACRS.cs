@@ -117,13 +117,13 @@ namespace LORLANIX.WinRecs
             switch (cCommonMethods.ParseIntegerNegative(cCommonMethods.SubString(FileName, 16, 1)))
             {
                 case 0://acute
-                    return CoreController.GetModule(eModuleOwner.System, eModuleID.NACRS_Acute);
+                    return CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS0);
                 case 1://sds
-                    return CoreController.GetModule(eModuleOwner.System, eModuleID.NACRS_SDS);
+                    return CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS1);
                 case 2://complex continuing care
-                    return CoreController.GetModule(eModuleOwner.System, eModuleID.NACRS_CCC);
+                    return CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS2);
                 case 3://motor vehicle
-                    return CoreController.GetModule(eModuleOwner.System, eModuleID.NACRS_MVO);
+                    return CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS3);
                 default:
                     return null;
             }

@@ -174,7 +174,7 @@ namespace LORLANIX.WinRecs
 
       }
 
-      cShowMessageWindow.Execute( eMessageType.Message, "Finished processing file: " + File );
+      cShowMessageWindow.Execute( eMessageType.Information, "Finished processing file: " + File );
 
     }
 

@@ -25,7 +25,7 @@ namespace LORLANIX.WinRecs
 
             if (inst != null)
             {
-                if (inst.InstitutionElements[LORLANIX.ClassInterfaces.eProfileElement.InstType] == "1")
+                if (inst.InstitutionElements[LORLANIX.ClassInterfaces.eProfileElement.InstitutionType] == "1")
                 {
                     return true;
                 }

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
             )
         {
 
-            string DateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Date));
+            string DateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             long volumeRecordID;
             // A non-numeric ID leaves volumeRecordID at 0, so only rows with VolumeID 0 are

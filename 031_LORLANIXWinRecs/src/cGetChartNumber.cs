@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
 
             // A base record is itself the chart, so its own record key is the patient ID rather
             // than a foreign key field.
-            if(module.ModuleElement.ModuleID == eModuleID.BaseRecord)
+            if(module.ModuleElement.ModuleID == eModuleID.CentralPatientIndex)
             {
                 returnValue = module.ModuleDataAccess.RecordKey;
             }
@@ -113,81 +113,81 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.BaseRecord:
+                case eModuleID.CentralPatientIndex:
                     return "FK1016";
 
-                case eModuleID.BaseRecordSTATIC:
+                case eModuleID.Volumes:
                     return "FK2040104";
 
-                case eModuleID.CCRSRecord:
+                case eModuleID.ChartDeficiency:
                     return "FK2070202";
 
-                case eModuleID.CCRSReview:
+                case eModuleID.ReleaseInformation:
                     return "FK2080202";
 
-                case eModuleID.ClinicRecord:
+                case eModuleID.VisitHistory:
                     return "FK2050106";
 
-                case eModuleID.SNSServiceVisit:
-                case eModuleID.SNSServiceVisitAPR:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     return "FK10020";
 
-                case eModuleID.RAIHCAA1Record:
+                case eModuleID.CurrentSDS:
                     return "FK20020";
 
-                case eModuleID.RAIHCAProfile:
-                case eModuleID.RAIHCAProfileAPR:
-                case eModuleID.RAIHCAProfileInterim:
-                case eModuleID.RAIHCAProfileLOA:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     return "FK30022";
 
-                case eModuleID.SCCLogSheet:
+                case eModuleID.CurrentCJRRH:
                     return "FK40121";
 
-                case eModuleID.SCCService:
+                case eModuleID.CurrentCJRRK:
                     return "FK50121";
 
-                case eModuleID.eMAIL:
-                case eModuleID.eMAILAPR:
-                case eModuleID.eMAILEntHost:
-                case eModuleID.eMAILService:
-                case eModuleID.eMAILStart:
+                case eModuleID.CurrentVALREFEN_Admit:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Interim:
+                case eModuleID.CurrentVALREFEN_Post:
                     return "FK100107";
 
-                case eModuleID.SNSCHCRecord:
-                case eModuleID.SNSECRecord:
-                case eModuleID.SNSKCCASA1Record:
-                case eModuleID.SNSKCCASA2Record:
-                case eModuleID.SNSKCCASA3Record:
-                case eModuleID.SNSKCCASAF1Record:
-                case eModuleID.SNSKCCASR1Record:
-                case eModuleID.SNSMTRecord:
-                case eModuleID.SNSSPALMSNSECRecord:
-                case eModuleID.SNSSPALMSRecord:
+                case eModuleID.CurrentCCRS_0A:
+                case eModuleID.CurrentCCRS_09:
+                case eModuleID.CurrentCCRS_17:
+                case eModuleID.CurrentCCRS_05:
+                case eModuleID.CurrentCCRS_01:
+                case eModuleID.CurrentCCRS_02:
+                case eModuleID.CurrentCCRS_03:
+                case eModuleID.CurrentCCRS_06:
+                case eModuleID.CurrentCCRS_07:
+                case eModuleID.CurrentCCRS_08:
                     return "FK200211";
 
-                case eModuleID.ISARHCCRecord:
-                case eModuleID.ISARHCCRecord55:
-                case eModuleID.ISARHCEntry55:
-                case eModuleID.ISARHCInitial55:
-                case eModuleID.ISARHCLink55:
-                case eModuleID.ISARHCLockDown55:
-                case eModuleID.ISARHCRollUP55:
+                case eModuleID.CurrentIRRS_01:
+                case eModuleID.CurrentIRRS_02:
+                case eModuleID.CurrentIRRS_03:
+                case eModuleID.CurrentIRRS_04:
+                case eModuleID.CurrentIRRS_05:
+                case eModuleID.CurrentIRRS_06:
+                case eModuleID.CurrentIRRS_0R:
                     return "FK700305";
 
-                case eModuleID.CHCARecord:
-                case eModuleID.CHCASPRecord:
-                case eModuleID.CHCAUPRecord:
-                case eModuleID.CHCBBARecord:
-                case eModuleID.CHCJARecord:
+                case eModuleID.CurrentMHRSA:
+                case eModuleID.CurrentMHRSS:
+                case eModuleID.CurrentMHRSC:
+                case eModuleID.CurrentMHRSQ:
+                case eModuleID.CurrentMHRSD:
                     return "FK300103";
 
-                case eModuleID.eRAP2Record:
-                case eModuleID.eRAP2Download:
-                case eModuleID.eRAP2Maint:
+                case eModuleID.CurrentOCAN_Core:
+                case eModuleID.CurrentOCAN_Self:
+                case eModuleID.CurrentOCAN_Full:
                     return "FK600106";
                   
-                case eModuleID.eMARSCoordCaseRecord:
+                case eModuleID.CurrentZENVAFEN_Register:
                     return "FK400020";
 
                 // Unmapped module IDs give an empty key; callers must check for it before indexing
@@ -205,39 +205,39 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.eMAIL:
-                case eModuleID.eMAILAPR:
-                case eModuleID.eMAILEntHost:
-                case eModuleID.eMAILService:
-                case eModuleID.eMAILStart:
+                case eModuleID.CurrentVALREFEN_Admit:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Interim:
+                case eModuleID.CurrentVALREFEN_Post:
                     return "FK100006";
 
-                case eModuleID.SNSCHCRecord:
-                case eModuleID.SNSECRecord:
-                case eModuleID.SNSKCCASA1Record:
-                case eModuleID.SNSKCCASA2Record:
-                case eModuleID.SNSKCCASA3Record:
-                case eModuleID.SNSKCCASAF1Record:
-                case eModuleID.SNSKCCASR1Record:
-                case eModuleID.SNSMTRecord:
-                case eModuleID.SNSSPALMSNSECRecord:
-                case eModuleID.SNSSPALMSRecord:
+                case eModuleID.CurrentCCRS_0A:
+                case eModuleID.CurrentCCRS_09:
+                case eModuleID.CurrentCCRS_17:
+                case eModuleID.CurrentCCRS_05:
+                case eModuleID.CurrentCCRS_01:
+                case eModuleID.CurrentCCRS_02:
+                case eModuleID.CurrentCCRS_03:
+                case eModuleID.CurrentCCRS_06:
+                case eModuleID.CurrentCCRS_07:
+                case eModuleID.CurrentCCRS_08:
                     return "FK200006";
 
-                case eModuleID.ISARHCCRecord:
-                case eModuleID.ISARHCCRecord55:
-                case eModuleID.ISARHCEntry55:
-                case eModuleID.ISARHCInitial55:
-                case eModuleID.ISARHCLink55:
-                case eModuleID.ISARHCLockDown55:
-                case eModuleID.ISARHCRollUP55:
+                case eModuleID.CurrentIRRS_01:
+                case eModuleID.CurrentIRRS_02:
+                case eModuleID.CurrentIRRS_03:
+                case eModuleID.CurrentIRRS_04:
+                case eModuleID.CurrentIRRS_05:
+                case eModuleID.CurrentIRRS_06:
+                case eModuleID.CurrentIRRS_0R:
                     return "FK700103";
 
-                case eModuleID.CHCARecord:
-                case eModuleID.CHCASPRecord:
-                case eModuleID.CHCAUPRecord:
-                case eModuleID.CHCBBARecord:
-                case eModuleID.CHCJARecord:
+                case eModuleID.CurrentMHRSA:
+                case eModuleID.CurrentMHRSS:
+                case eModuleID.CurrentMHRSC:
+                case eModuleID.CurrentMHRSQ:
+                case eModuleID.CurrentMHRSD:
                     return "FK300006";
 
                 // An empty key tells GetLinkID to return 0.
@@ -252,13 +252,13 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.ISARHCCRecord:
-                case eModuleID.ISARHCCRecord55:
-                case eModuleID.ISARHCEntry55:
-                case eModuleID.ISARHCInitial55:
-                case eModuleID.ISARHCLink55:
-                case eModuleID.ISARHCLockDown55:
-                case eModuleID.ISARHCRollUP55:
+                case eModuleID.CurrentIRRS_01:
+                case eModuleID.CurrentIRRS_02:
+                case eModuleID.CurrentIRRS_03:
+                case eModuleID.CurrentIRRS_04:
+                case eModuleID.CurrentIRRS_05:
+                case eModuleID.CurrentIRRS_06:
+                case eModuleID.CurrentIRRS_0R:
                 return "FK700108";
 
                 default:

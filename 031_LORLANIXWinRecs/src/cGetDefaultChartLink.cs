@@ -32,20 +32,20 @@ namespace LORLANIX.WinRecs
         {
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.eMAIL:
-                    return eModuleID.eMAIL;
+                case eModuleType.VALREFEN:
+                    return eModuleID.CurrentVALREFEN_Admit;
 
-                case eModuleType.SNSPALMS:
-                    return eModuleID.SNSSPALMSRecord;
+                case eModuleType.CCRS:
+                    return eModuleID.CurrentCCRS_08;
 
-                case eModuleType.ISARHC:
-                    return eModuleID.ISARHCCRecord;
+                case eModuleType.IRRS:
+                    return eModuleID.CurrentIRRS_01;
 
-                case eModuleType.CHCA:
-                    return eModuleID.CHCARecord;
+                case eModuleType.MHRS:
+                    return eModuleID.CurrentMHRSA;
 
                 default:
-                    return eModuleID.NullValue;
+                    return eModuleID.None;
             }
         }
     }

@@ -16,7 +16,7 @@ namespace LORLANIX.WinRecs
             // "0" is passed for both link and encounter key names, since a chart search has
             // neither.
             fFind window = new fFind(coreController, module.ModuleDataAccess.JoinSearchTableF5, "0", "0", module.ModuleDataAccess.ExtraSearchCriteriaF5, module.ModuleDataAccess.CanCreateNewChartF5);
-            window.OnlyModuleID = eModuleID.BaseRecord;
+            window.OnlyModuleID = eModuleID.CentralPatientIndex;
 
             window.ShowDialog();
 

@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
         {
             // The user's date mask is turned into a SQL date format, so the visit date comes back
             // as text in that format and sorts as text in the ORDER BY.
-            string dateformat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateMask));
+            string dateformat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
             StringBuilder builder = new StringBuilder();
             builder.Append("select ");
             builder.Append("LU_DEF_Status.UserCode AS [Status], ");

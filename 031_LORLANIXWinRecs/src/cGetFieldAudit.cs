@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
         {
             // The date format code comes from the profile and is passed as an integer, so the
             // procedure can format the dates it returns.
-            var dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DatabaseStorageCodingDateFormat));
+            var dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             var c = new cCommand(eCommandType.StoredProcedure, "[AUD_GetFieldAudit]", "FieldAudit");
             c.Parameters.Include(new cParameter("@ModuleType", ParameterDirection.Input, DbType.Int32, 0, (int)moduleType));

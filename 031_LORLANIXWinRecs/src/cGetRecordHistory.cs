@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
          // The record ID is sent as Int32, so this parameter is declared for values in the 32-bit
          // range only.
          command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, recordID));
-         command.Parameters.Include(new cParameter("@operation", DbType.Int32, 0, (int)eOperation.RecordSave));
+         command.Parameters.Include(new cParameter("@operation", DbType.Int32, 0, (int)eOperation.Save));
          return command;
       }
    }

@@ -20,13 +20,13 @@ internal static class cGetRequestHistory
   
         // The date format comes from the same profile element the grid uses, so the SQL string
         // conversion matches the display format.
-        var sDateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.GridDateFormat));
+        var sDateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
         var cSF = new System.Text.StringBuilder();
 
         // The module ID is sent back as a constant column, so every row opens as ROI_General on
         // double-click.
-        cSF.AppendLine("select ROI_Record.RecordID as [ROIID], " + ((int)eModuleID.ROI_General) + " as AppID, ");
+        cSF.AppendLine("select ROI_Record.RecordID as [ROIID], " + ((int)eModuleID.ReleaseInformation) + " as AppID, ");
         cSF.AppendLine("    (select top 1 UserCode from HOSP_LookUp with(nolock) where isnull(RecordID, 0) = isnull(ROI_Record.HospitalID, 0)) as [Hosp ID], ");
 	    cSF.AppendLine("    RequestNumber as [Req #], ");
 

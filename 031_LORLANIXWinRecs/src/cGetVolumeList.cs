@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command(ICoreController coreController, string patientID)
         {
-            string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LocaleDateFormat));
+            string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, "", "");
             StringBuilder sql = new StringBuilder();

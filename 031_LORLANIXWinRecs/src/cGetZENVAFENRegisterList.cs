@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
         {
             // The regional date convention decides how RegisterDate is formatted in the final
             // select. This format string goes into the SQL text as it stands.
-            String dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RegionalDateConvention));
+            String dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             StringBuilder commandStr = new StringBuilder();
             commandStr.AppendLine("declare ");

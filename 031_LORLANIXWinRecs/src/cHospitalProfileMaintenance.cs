@@ -277,7 +277,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public bool CheckAccess(eAccessCheck accessCheck)
         {
-            return CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UserProfile_SystemFreeHospital).ToUpper() == "F";
+            return CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessHospitalProfile).ToUpper() == "F";
         }
 
         public IQuerySearch GetQuerySearch()
@@ -328,7 +328,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMultipleGridFields fields = new cMaintenanceMultipleGridFields(CoreController);
 
-            fields.Include(new cMaintenanceMultipleGridField("InterchangeIn", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hospital_Interchange]));
+            fields.Include(new cMaintenanceMultipleGridField("InterchangeIn", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterfaceValue]));
 
             MaintenanceMultipleList.Include(0, fields);
         }
@@ -617,7 +617,7 @@ values (@RecordID, @KeyCode, @KeyValue)", "");
             smartItems.Add(BuildModuleElementNode());
             smartItems.Add(cCreateMaintenanceSmartItem.Execute(null, eMaintenanceWorkAreaType.HospitalElementAccount.ToString(), "User Account Access", eMaintenanceWorkAreaType.HospitalElementAccount));
 
-            if (CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.Admin)
+            if (CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.YES)
             {
                 smartItems.Add(cCreateMaintenanceSmartItem.Execute(null, eMaintenanceWorkAreaType.HospitalPrivacyMessage.ToString(), "Privacy Message", eMaintenanceWorkAreaType.HospitalPrivacyMessage));
             }
@@ -634,34 +634,34 @@ values (@RecordID, @KeyCode, @KeyValue)", "");
         {
             SmartItem smartItem = cCreateMaintenanceSmartItem.Execute(null, "Module", "Module Options", eMaintenanceWorkAreaType.None);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ProviderInformation][eOperation.View] != 0)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Read] != 0)
             {
-                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementCPI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hospital_CPI_Menu], eMaintenanceWorkAreaType.HospitalElementCPI);
+                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementCPI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCPI], eMaintenanceWorkAreaType.HospitalElementCPI);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VitalOrganOrientation][eOperation.View] != 0)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Volumes][eOperation.Read] != 0)
             {
-                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementVOL.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hospital_VOL_Menu], eMaintenanceWorkAreaType.HospitalElementVOL);
+                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementVOL.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVOL], eMaintenanceWorkAreaType.HospitalElementVOL);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.LastOfCount][eOperation.View] != 0)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] != 0)
             {
-                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementLOC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hospital_LOC_Menu], eMaintenanceWorkAreaType.HospitalElementLOC);
+                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementLOC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleLOC], eMaintenanceWorkAreaType.HospitalElementLOC);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DuplicateEventFinder][eOperation.View] != 0)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] != 0)
             {
-                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementDEF.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hospital_DEF_Menu], eMaintenanceWorkAreaType.HospitalElementDEF);
+                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementDEF.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDEF], eMaintenanceWorkAreaType.HospitalElementDEF);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RecordsofInterest][eOperation.View] != 0)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] != 0)
             {
-                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementROI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hospital_ROI_Menu], eMaintenanceWorkAreaType.HospitalElementROI);
+                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementROI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleROI], eMaintenanceWorkAreaType.HospitalElementROI);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClearCoder][eOperation.View] != 0)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.Read] != 0)
             {
-                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementZENVAFEN.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hospital_ZENVAFEN_Menu], eMaintenanceWorkAreaType.HospitalElementZENVAFEN);
+                cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementZENVAFEN.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleZENVAFEN], eMaintenanceWorkAreaType.HospitalElementZENVAFEN);
             }
 
             if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CodeFinder3M != eCDKeyPermission.NONE)
@@ -747,7 +747,7 @@ values (@RecordID, @KeyCode, @KeyValue)", "");
         {
             int conditions = 0;
 
-            string CoreDbStandardFormat = cCommonMethods.GetSQLDateFormat(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.SystemDateFormat));
+            string CoreDbStandardFormat = cCommonMethods.GetSQLDateFormat(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             StringBuilder sqlCommand = new StringBuilder();
             sqlCommand.Append("select h.RecordID, 0 ");

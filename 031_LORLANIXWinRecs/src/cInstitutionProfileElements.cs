@@ -198,7 +198,7 @@ namespace LORLANIX.WinRecs
         {
             // Access hinges only on the InstitutionOption profile element being "F" in any case;
             // the accessCheck argument is not used.
-            return CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.InstitutionOption).ToUpper() == "F";
+            return CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessInstitutionProfile).ToUpper() == "F";
         }
 
         public IQuerySearch GetQuerySearch()
@@ -239,7 +239,7 @@ namespace LORLANIX.WinRecs
         private void SetUpInterchange()
         {
             cMaintenanceMultipleGridFields gridFields = new cMaintenanceMultipleGridFields(CoreController);
-            gridFields.Include(new cMaintenanceMultipleGridField("InterchangeIn", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.EvolveInterchangeInterchangeIn]));
+            gridFields.Include(new cMaintenanceMultipleGridField("InterchangeIn", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterfaceValue]));
             MaintenanceMultipleList.Include(0, gridFields);
         }
 

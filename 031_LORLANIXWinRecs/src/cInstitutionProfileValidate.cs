@@ -140,7 +140,7 @@ namespace LORLANIX.WinRecs
 
             // DAD rules apply only when careType equals the DAD data source name. Any other care
             // type returns the message with ShowMessage left unset.
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // This is an exact, case-sensitive match on the thirteen two-letter codes. An
                 // empty value or a lowercase "on" is flagged, and so is a padded "ON ". This check
@@ -185,7 +185,7 @@ namespace LORLANIX.WinRecs
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibReportingFacilityProvinceTerritory", "vProvince_Inst",  "Facility province/territory code is incorrect for facility DAD institution number");
 
             // An early return is used here, where the other rules nest the check in an if.
-            if (careType != cConstants.DataSourceType.DAD.ToString())
+            if (careType != "DAD")
             {
                 return oMaintenanceMessage;
             }
@@ -233,7 +233,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSiteStreetAddress1", "50 04 16", "Site street address 1 must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // The blank checks compare Length with zero and do not trim, so a value of only
                 // spaces counts as coded. A null argument throws NullReferenceException instead of
@@ -261,7 +261,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSiteCity", "50 06 16", "Site city must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (siteCity.Length == 0 )
                 {
@@ -286,7 +286,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSiteProvince", "50 07 05", "Site province must be NU, NT, YT, NL, PE, NS, NB, QC, ON, MB, SK, AB or BC");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (siteProvince != "NU"
                     && siteProvince != "NT"
@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSiteProvince", "50 07 16", "Site province must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (siteProvince.Length == 0)
                 {
@@ -353,7 +353,7 @@ namespace LORLANIX.WinRecs
             // space. IgnoreCase lets lowercase letters through.
             Regex SitePostalExpression = new Regex("^[ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9]", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // An empty postal code is skipped here. Blank is reported by the separate 50-08-16
                 // rule, so the two rules never both fire for the same value.
@@ -383,7 +383,7 @@ namespace LORLANIX.WinRecs
 
             Regex SitePostalCodeFirstDigit = new Regex("^[ABCEGHJKLMNPRSTVXY][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9]", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // The first character is compared with uppercase letters only, so a lowercase
                 // first letter such as "d" is not flagged by this rule. An empty code gives an
@@ -419,7 +419,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSitePostalCode", "50 08 16", "Site postal code must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (sitePostalCode.Length == 0)
                 {
@@ -444,7 +444,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSiteStreetAddress1", "50 09 16", "Mailing street address 1 must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (mailingStreetAddress1.Length == 0)
                 {
@@ -469,7 +469,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibMailingCity", "50 11 16", "Mailing city must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (mailingCity.Length == 0)
                 {
@@ -494,7 +494,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibMailingProvince", "50 12 05", "Mailing province must be NU, NT, YT, NL, PE, NS, NB, QC, ON, MB, SK, AB or BC");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (mailingProvince != "NU"
                     && mailingProvince != "NT"
@@ -531,7 +531,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibMailingProvince", "50 12 16", "Mailing province must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (mailingProvince.Length == 0)
                 {
@@ -558,7 +558,7 @@ namespace LORLANIX.WinRecs
 
             Regex SitePostalExpression = new Regex("^[ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9]", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // The mailing postal code follows the site postal code rules. Format is checked
                 // only when a value is present, and an empty value is left to 50-13-16.
@@ -588,7 +588,7 @@ namespace LORLANIX.WinRecs
 
             Regex SitePostalCodeFirstDigit = new Regex("^[ABCEGHJKLMNPRSTVXY][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9]", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // As for the site postal code, only the uppercase forms of the listed letters are
                 // caught.
@@ -623,7 +623,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibMailingPostalCode", "50 13 16", "Mailing postal code must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (mailingPostalCode.Length == 0)
                 {
@@ -648,7 +648,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibPrimaryContactName", "50 14 16", "Primary contact name must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (primaryContactName.Length == 0)
                 {
@@ -674,7 +674,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibPrimaryContactPhoneNumber", "50 15 06", "Primary contact phone number must be 10 numerics");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // An empty phone number is skipped here so that blank is reported only by
                 // 50-15-16. A coded number must be exactly 10 characters and pass IsNumber. For
@@ -706,7 +706,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibPrimaryContactPhoneNumber", "50 15 16", "Primary contact phone number must not be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (primaryContactPhoneNumber.Length == 0)
                 {
@@ -736,7 +736,7 @@ namespace LORLANIX.WinRecs
                   "@((([\\-\\w]+\\.)+[a-zA-Z]{2,4})|(([0-9]{1,3}\\.){3}[0-9]{1,3}))\\z",
                   RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // Only a coded email is validated. An empty value passes this rule.
                 if (primaryContactEmailAddress.Length > 0
@@ -770,7 +770,7 @@ namespace LORLANIX.WinRecs
             // when that field is blank. When all three are blank, none of them fires.
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondaryContactName", "50 17 16", "If secondary contact phone number or secondary contact email is coded, secondary contact name must be coded");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (secondaryContactName.Length == 0)
                 {
@@ -799,7 +799,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondaryContactPhoneNumber", "50 18 06", "If secondary contact phone number is coded it must be 10 numerics");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // The secondary phone is optional, so only a coded value must be 10 characters and
                 // pass IsNumber.
@@ -833,7 +833,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondaryContactPhoneNumber", "50 18 16", "If secondary contact name or secondary contact email is coded, secondary contact phone number must be coded");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (secondaryContactPhoneNumber.Length == 0)
                 {
@@ -865,7 +865,7 @@ namespace LORLANIX.WinRecs
                                          ("@((([\\-\\w]+\\.)+[a-zA-Z]{2,4})|(([0-9]{1,3}\\.){3}[0-9]{1,3}))\\z"),
                                             RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (secondaryContactEmailAddress.Length != 0 && !emailRegex.IsMatch(secondaryContactEmailAddress))
                 {
@@ -894,7 +894,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondaryContactEmailAddress", "50 19 16", "If secondary contact name or secondary contact phone number is coded, secondary contact email must be coded");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (secondaryContactEmailAddress.Length == 0)
                 {
@@ -922,7 +922,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibBedSize", "50 22 06", "Bed size must be numeric and cannot be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // Blank and non-numeric both give the same message. The Length > 0 part is already
                 // implied once the Length == 0 test has failed.
@@ -949,7 +949,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibPrimaryContactExt", "50 25 06", "If primary contact phone extension is coded it must be numeric");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // The extensions have no length limit here, only the IsNumber test, and only when
                 // coded.
@@ -976,7 +976,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondaryContactPhoneExt", "50 26 06", "If secondary contact phone extension is coded it must be numeric");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 if (secondaryContactPhoneExt.Length > 0 && cCommonMethods.IsNumber(secondaryContactPhoneExt) == false)
                 {
@@ -1001,7 +1001,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibeCHAPPeerGroup", "50 27 05", "CHAP peer group must be 0 - 6 or blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // A single space counts as blank, as does an empty string, so both pass. Any other
                 // value must be exactly one of the digits "0" to "6". For example, "7" and "06"
@@ -1036,7 +1036,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSDSinstitutionNumber", "50 28 03", "If institution type (CIHI controlled) is not acute (1), DAD day surgery institution number must be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // Acute status is looked up from MaintenanceElements["ValidateCode"], not from a
                 // parameter, so this rule depends on the element values being loaded. An empty
@@ -1070,7 +1070,7 @@ namespace LORLANIX.WinRecs
             // and "1".
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSDSinstitutionNumber", "50 28 21", "If institution type (CIHI controlled) is acute (1) and NACRS DS indicator is N, the DAD day surgery institution number must be a valid submitting institution number with an institution type of day surgery (A) or blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // This applies only to an acute institution (type "1") with the DS indicator "0".
                 if (CheckForAcute(MaintenanceElements["ValidateCode"]) == "1"
@@ -1105,7 +1105,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSDSinstitutionNumber", "50 28 22", "If institution type (CIHI controlled) is acute (1) and NACRS DS indicator is Y, the DAD day surgery institution number must be blank");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // Rules 50-28-21 and 50-28-22 split acute institutions by the indicator. When it
                 // is "1", any coded day surgery number is flagged.
@@ -1136,7 +1136,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibNACRSDSIndicator", "50 29 03", "If NACRS DS indicator is Y, institution type must be acute");
 
-            if (careType == cConstants.DataSourceType.DAD.ToString())
+            if (careType == "DAD")
             {
                 // A DS indicator of "1" requires an acute type. An unknown validate code looks up
                 // as "" and is therefore flagged.
@@ -1242,7 +1242,7 @@ namespace LORLANIX.WinRecs
 
             // NACRS rules apply only when careType equals the Acute data source name, not the
             // NACRS name, so a profile with the DAD type never triggers them.
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (reportingFacilityProvince.Length == 0)
                 {
@@ -1267,7 +1267,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibReportingFacilityProvince", "FIA02",  "Reporting Facility Province/Territory Code is invalid");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 // Blank is excluded here because FIA01 reports it. Both rules together cover the
                 // empty and the invalid cases without firing twice.
@@ -1309,7 +1309,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibAcuteCareNumber", "FIC01", "Reporting Facility Acute Care Number is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (acuteCareNumber.Length == 0)
                 {
@@ -1334,7 +1334,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibAcuteCareNumber", "FIC03", "Reporting Facility Acute Care Number is invalid");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 // Only the length is tested. Any five characters pass, letters included, while
                 // "1234" and "123456" are flagged.
@@ -1366,7 +1366,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFacilityName", "FID01", "Facility Name is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (facilityName.Length == 0)
                 {
@@ -1396,7 +1396,7 @@ namespace LORLANIX.WinRecs
             // space also matches here and is left to the left-justified rule FID03.
             Regex emailRegex = new Regex(@"^[a-zA-Z\s]+",RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (facilityName.Length > 0
                     && !emailRegex.IsMatch(facilityName))
@@ -1422,7 +1422,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFacilityName", "FID03", "Facility Name must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 // The left-justified rules look only at the first character being a single space.
                 // A leading tab is not caught, and an empty value gives "" and passes.
@@ -1455,7 +1455,7 @@ namespace LORLANIX.WinRecs
 
             Regex emailRegex = new Regex(@"^[a-zA-Z\s]+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (facilitySiteName.Length > 0
                     && !emailRegex.IsMatch(facilitySiteName))
@@ -1481,7 +1481,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFacilitySiteName", "FIE03", "Facility Site Name must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(facilitySiteName, 1) == " ")
                 {
@@ -1510,7 +1510,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibStreet", "FIF01", "Street is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (street.Length == 0)
                 {
@@ -1535,7 +1535,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibStreet", "FIF03", "Street must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(street, 1) == " ")
                 {
@@ -1564,7 +1564,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSiteCity", "FIG01", "City is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (siteCity.Length == 0)
                 {
@@ -1589,7 +1589,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSiteCity", "FIG03", "City must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(siteCity, 1) == " ")
                 {
@@ -1618,7 +1618,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibPostalCode", "FIH01", "Postal Code is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (postalCode.Length == 0)
                 {
@@ -1648,7 +1648,7 @@ namespace LORLANIX.WinRecs
             // trailing characters are not checked.
             Regex PostalCodeExpression = new Regex("^[ABCEFGHJKLMNPRSTVXY][0-9][ABCEFGHJKLMNPRSTVWXYZ][0-9][ABCEFGHJKLMNPRSTVWXYZ][0-9]", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (postalCode.Length > 0
                     && !PostalCodeExpression.IsMatch(postalCode))
@@ -1678,7 +1678,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFirstContactName", "FII01", "1st Ambulatory Care Contact Name is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (firstContactName.Length == 0)
                 {
@@ -1705,7 +1705,7 @@ namespace LORLANIX.WinRecs
 
             Regex emailRegex = new Regex(@"^[a-zA-Z\s]+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (firstContactName.Length > 0
                     && !emailRegex.IsMatch(firstContactName))
@@ -1731,7 +1731,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFirstContactName", "FII03", "1st Ambulatory Care Contact Name must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(firstContactName, 1) == " ")
                 {
@@ -1760,7 +1760,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFirstContactNumber", "FIJ01", "1st Ambulatory Care Contact Telephone Number is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (firstContactNumber.Length == 0)
                 {
@@ -1785,7 +1785,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFirstContactNumber", "FIJ_Valid", "1st Ambulatory Care Contact Telephone Number must be 10 digit");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (firstContactNumber.Length != 0)
                 {
@@ -1815,7 +1815,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFirstContactNumber", "FIJ03", "1st Ambulatory Care Contact Telephone Number must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(firstContactNumber, 1) == " ")
                 {
@@ -1844,7 +1844,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFirstContactExt", "FIK03", "1st Ambulatory Care Contact Telephone Extension must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(firstContactExt, 1) == " ")
                 {
@@ -1873,7 +1873,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFirstContactEmail", "FIL01", "1st Ambulatory Care Email Address is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (firstContactEmail.Length == 0)
                 {
@@ -1902,7 +1902,7 @@ namespace LORLANIX.WinRecs
                                         ("@((([\\-\\w]+\\.)+[a-zA-Z]{2,4})|(([0-9]{1,3}\\.){3}[0-9]{1,3}))\\z"),
                                             RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (firstContactEmail.Length > 0
                     && !emailRegex.IsMatch(firstContactEmail))
@@ -1928,7 +1928,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibFirstContactEmail", "FIL03", "1st Ambulatory Care Email Address must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(firstContactEmail, 1) == " ")
                 {
@@ -1959,7 +1959,7 @@ namespace LORLANIX.WinRecs
 
             Regex emailRegex = new Regex(@"^[a-zA-Z\s]+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (secondContactName.Length > 0
                     && !emailRegex.IsMatch(secondContactName))
@@ -1986,7 +1986,7 @@ namespace LORLANIX.WinRecs
             // The message code here is "FII03", while the method and region refer to FIM03.
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondContactName", "FII03", "2nd Ambulatory Care Contact Name must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(secondContactName, 1) == " ")
                 {
@@ -2015,7 +2015,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondContactNumber", "FIN_Valid", "2nd Ambulatory Care Contact Telephone Number must be 10 digit");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (secondContactNumber.Length != 0)
                 {
@@ -2044,7 +2044,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondContactNumber", "FIN03", "2nd Ambulatory Care Contact Telephone Number must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(secondContactNumber, 1) == " ")
                 {
@@ -2073,7 +2073,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondContactExt", "FIO03", "2nd Ambulatory Care Contact Telephone Extension must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(secondContactExt, 1) == " ")
                 {
@@ -2106,7 +2106,7 @@ namespace LORLANIX.WinRecs
                                  ("@((([\\-\\w]+\\.)+[a-zA-Z]{2,4})|(([0-9]{1,3}\\.){3}[0-9]{1,3}))\\z"),
                                             RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (secondContactEmail.Length > 0
                     && !emailRegex.IsMatch(secondContactEmail))
@@ -2132,7 +2132,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibSecondContactEmail", "FIP03", "2nd Ambulatory Care Email Address must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(secondContactEmail, 1) == " ")
                 {
@@ -2161,7 +2161,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibCareFaxNumber", "FIQ01", "Ambulatory Care Contact Fax Number is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (careFaxNumber.Length == 0)
                 {
@@ -2186,7 +2186,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibCareFaxNumber", "FIQ_Valid", "Ambulatory Care Contact Fax Number must be 10 digit");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 // Blank fax numbers are left to FIQ01, and a coded fax number must be 10
                 // characters that pass IsNumber.
@@ -2216,7 +2216,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibCareFaxNumber", "FIQ03", "Ambulatory Care Contact Fax Number must be left justified");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (cCommonMethods.Left(careFaxNumber, 1) == " ")
                 {
@@ -2252,7 +2252,7 @@ namespace LORLANIX.WinRecs
             // take part in the check.
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibEmergencyFlag", "FIT04", "At least one type of submission records must be coded Y");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 // Only the first character of each flag is compared with "1". The rule fires when
                 // none of the six flags starts with "1", and that includes all of them being
@@ -2289,7 +2289,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibReportingLevelCode", "FIY01", "Reporting Level Code is mandatory");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 if (reportingLevelCode.Length == 0)
                 {
@@ -2314,7 +2314,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibReportingLevelCode", "FIY02", "Reporting Level Code is invalid");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 // The reporting level code must be exactly one uppercase letter from "A" to "E".
                 // Blank is left to FIY01.
@@ -2349,7 +2349,7 @@ namespace LORLANIX.WinRecs
         {
             cMaintenanceMessage oMaintenanceMessage = new cMaintenanceMessage("mibReportingLevelCode", "FIY05", "Reporting Level Code is invalid");
 
-            if (careType == cConstants.DataSourceType.Acute.ToString())
+            if (careType == "Acute")
             {
                 // Reporting level "D" is required for Ontario, and only when the province is
                 // exactly "ON". A blank code is flagged here as well as by FIY01, and a lowercase

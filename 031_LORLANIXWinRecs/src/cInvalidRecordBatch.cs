@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
         {
             // The profile value is read as a boolean; anything that does not parse as true falls
             // back to the plain message.
-            if(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordLockUserList)))
+            if(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowMultipleUserAccessList)))
             {
                 fRecordLockUserList window = new fRecordLockUserList(eRecordLockListType.BatchLock, module, null);
 

@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
         public static void Execute(IModule module)
         {
             // Callers still allow the operation afterwards; this is a warning only, not a block.
-            if(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordLockUserList)))
+            if(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowMultipleUserAccessList)))
             {
                 fRecordLockUserList window = new fRecordLockUserList(eRecordLockListType.SameRecord, module, null);
 
@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                cShowMessageWindow.Execute(eMessageType.Exclamation, "This record has been loaded by another User, your changes may be over-written");
+                cShowMessageWindow.Execute(eMessageType.Warning, "This record has been loaded by another User, your changes may be over-written");
             }
         }
     }

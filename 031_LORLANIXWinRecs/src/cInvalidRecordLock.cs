@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
         public static void Execute(IModule module)
         {
             // The list uses the same-record lock type, as the hold warning does.
-            if(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordLockUserList)))
+            if(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowMultipleUserAccessList)))
             {
                 fRecordLockUserList window = new fRecordLockUserList(eRecordLockListType.SameRecord, module, null);
 

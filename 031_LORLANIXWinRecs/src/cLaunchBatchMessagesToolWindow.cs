@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs
             if (!CheckIsCustomEditLibrary(fileCreates) && verify)
             {
                 // Only an explicit No stops here; any other response continues to verification.
-                if (cShowMessageWindow.Execute(eMessageType.WarningQuestion, "This will verify the batch without creating the file. Do you wish to continue? (to verify and create the file click the 'Create File' button)") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "This will verify the batch without creating the file. Do you wish to continue? (to verify and create the file click the 'Create File' button)") == eMessageResponse.NO)
                 {
                     return false;
                 }
@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs
                     return false;
                 case eFileLoad.PartialGrouper:
                     // Declining closes fileCreates before returning false.
-                    if (cShowMessageWindow.Execute(eMessageType.WarningQuestion, "The batch contains abstracts that do not have grouper data. Would you like to proceed anyway?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "The batch contains abstracts that do not have grouper data. Would you like to proceed anyway?") == eMessageResponse.NO)
                     {
                         fileCreates.Close();
                         return false;

@@ -26,21 +26,21 @@ namespace LORLANIX.WinRecs
       {
          switch (module.ModuleElement.ModuleID)
          {
-            case eModuleID.DAD_AccountingCare:
-            case eModuleID.DAD_CareOnly:
+            case eModuleID.CurrentDAD:
+            case eModuleID.CurrentCCR:
                return new cLaunchCodeFinderDAD(module, bridgeFileName);
             case eModuleID.CurrentSDS:
                return new cLaunchCodeFinderSDS(module, bridgeFileName);
             case eModuleID.CurrentNACRS3:
-            case eModuleID.NACRS_AccountingOnly:
-            case eModuleID.NACRS_CareOnly:
-            case eModuleID.NACRS_Lite:
+            case eModuleID.CurrentNACRS1:
+            case eModuleID.CurrentNACRS2:
+            case eModuleID.CurrentNACRS0:
                return new cLaunchCodeFinderNACRS(module, bridgeFileName);
             case eModuleID.CurrentMHRSA:
-            case eModuleID.MHRS_AccountingCare:
-            case eModuleID.MHRS_AccountingOnly:
-            case eModuleID.MHRS_CareOnly:
-            case eModuleID.MHRS_Lite:
+            case eModuleID.CurrentMHRSS:
+            case eModuleID.CurrentMHRSC:
+            case eModuleID.CurrentMHRSQ:
+            case eModuleID.CurrentMHRSD:
                return new cLaunchCodeFinderMHRS(module, bridgeFileName);
             default:
                // Modules not listed here get no launcher; callers must handle null.

@@ -18,7 +18,7 @@ internal static class cLaunchDeficiency
 
 	private static IModule NewRecord(ICoreController coreController)
 	{
-		IModule AC_Mod = cModuleCreate.Execute(coreController, eModuleID.idmDEF);
+		IModule AC_Mod = cModuleCreate.Execute(coreController, eModuleID.ChartDeficiency);
 
 		cRecordNew.Execute(coreController, AC_Mod, false, 0L, 0L, 0L);
 
@@ -33,10 +33,10 @@ internal static class cLaunchDeficiency
 		// must have that field.
 		switch (moduleSource.ModuleElement.ModuleID)
 		{
-			case eModuleID.idmOPL:
+			case eModuleID.CurrentDAD:
 				SourceUniqueIDFieldName = "FK10020";
 				break;
-			case eModuleID.idmOPR:
+			case eModuleID.CurrentSDS:
 				SourceUniqueIDFieldName = "FK20020";
 				break;
 			default:

@@ -14,18 +14,18 @@ namespace LORLANIX.WinRecs
 
             return module.ModuleElement.ModuleID switch
             {
-                eModuleID.RecordsDAD or
-                eModuleID.RecordsDADAbstracting => new cLaunchFolioDAD(module, folioPath),
-                eModuleID.RecordsSDS => new cLaunchFolioSDS(module, folioPath),
-                eModuleID.RecordsNACRS or
-                eModuleID.RecordsNACRSAbstracting or
-                eModuleID.RecordsNACRSTriage or
-                eModuleID.RecordsNACRSRegistration => new cLaunchFolioNACRS(module, folioPath),
-                eModuleID.RecordsLegalAccess or
-                eModuleID.RecordsLegalIndexing or
-                eModuleID.RecordsLegalImaging or
-                eModuleID.RecordsLegalCensus or
-                eModuleID.RecordsLegalClinical => new cLaunchFolioMHRS(module, folioPath),
+                eModuleID.CurrentDAD or
+                eModuleID.CurrentCCR => new cLaunchFolioDAD(module, folioPath),
+                eModuleID.CurrentSDS => new cLaunchFolioSDS(module, folioPath),
+                eModuleID.CurrentNACRS3 or
+                eModuleID.CurrentNACRS1 or
+                eModuleID.CurrentNACRS2 or
+                eModuleID.CurrentNACRS0 => new cLaunchFolioNACRS(module, folioPath),
+                eModuleID.CurrentMHRSA or
+                eModuleID.CurrentMHRSS or
+                eModuleID.CurrentMHRSC or
+                eModuleID.CurrentMHRSQ or
+                eModuleID.CurrentMHRSD => new cLaunchFolioMHRS(module, folioPath),
                 _ => null
             };
 

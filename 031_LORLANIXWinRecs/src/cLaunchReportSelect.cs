@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
 		/// Opens the report selection dialog modally. Any exception from building or showing it is
 		/// swallowed, so the caller gets no sign of failure.
 		/// </summary>
-		public static void Execute (ICoreController coreController, IModule module, long recordKey, string searchString, string careType, DataSet dataSet)
+		public static void Execute (ICoreController coreController, IModule module, long recordKey, string searchString, string careType, DataSet dataSet = null)
 		{
 			try
 			{

@@ -393,23 +393,15 @@ namespace LORLANIX.WinRecs
         // Schedule Report
         private static void ExecuteScheduleReport(LORLANIX.ClassInterfaces.ICoreController coreController)
         {
-            // Arguments are built as switches: server /s, database /d, user /u, then optional /t,
-            // /n and /m.
+            // Arguments are built as switches: server /s, database /d, user /u, then optional /m.
             System.Text.StringBuilder sArgument = new System.Text.StringBuilder();
 
             sArgument.Append(" /s " + LORLANIX.DataAccess.cDataAccess.GetInstance().ServerName);
             sArgument.Append(" /d " + LORLANIX.DataAccess.cDataAccess.GetInstance().DatabaseName);
             sArgument.Append(" /u " + coreController.CoreControlDetail.User.UserName);
 
-            if (coreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.InstallationDatabaseUsr).Length > 0)
-            {
-                sArgument.Append(" /t " + coreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.InstallationDatabaseUsr));
-            }
-
-            if (coreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.InstallationDatabasePwd).Length > 0)
-            {
-                sArgument.Append(" /n " + coreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.InstallationDatabasePwd));
-            }
+            // No /t /n here: the scheduler reads /t and /n as the SMTP server and port (without /t it
+            // takes them from the hospital elements), and it takes no database user or password.
 
             // A failed e-mail look-up, for example with no directory account, is swallowed and /m
             // is left out.

@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
         private void SetUpInterchange()
         {
             cMaintenanceMultipleGridFields columns = new cMaintenanceMultipleGridFields(CoreController);
-            columns.Include(new cMaintenanceMultipleGridField("InterchangeIn", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sInterchangeIn]));
+            columns.Include(new cMaintenanceMultipleGridField("InterchangeIn", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterfaceValue]));
             MaintenanceMultipleList.Include(0, columns);
         }
 
@@ -207,12 +207,12 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceWorkAreaType.LookUpResidenceCodes:         { return new MaintLookUpFHAOROutcome(this); }
                 case eMaintenanceWorkAreaType.LookUpLanguage:               { return new MaintLookUpFHAORPCATSDiagnosis(this); }
                 case eMaintenanceWorkAreaType.LookUpMISCodes:               { return new MaintLookUpFHAORProcedureMapping(this); }
-                case eMaintenanceWorkAreaType.LookUpSCUCodes:               { return new MaintLookUpBasicOption(this, eModuleType.Rehab); }
-                case eMaintenanceWorkAreaType.LookUpPatientServices:        { return new MaintLookUpBasicOption(this, eModuleType.GALNEVIK); }
-                case eMaintenanceWorkAreaType.LookUpProviderServices:       { return new MaintLookUpBasicOption(this, eModuleType.OR); }
-                case eMaintenanceWorkAreaType.LookUpBasicOptionVALREFEN:         { return new MaintLookUpBasicOption(this, eModuleType.CCRS); }
-                case eMaintenanceWorkAreaType.LookUpBasicOptionCCRS:        { return new MaintLookUpBasicOption(this, eModuleType.BCRS); }
-                case eMaintenanceWorkAreaType.LookUpBasicOptionMHRS:        { return new MaintLookUpBasicOption(this, eModuleType.EMR); }
+                case eMaintenanceWorkAreaType.LookUpSCUCodes:               { return new MaintLookUpBasicOption(this, eModuleType.DAD); }
+                case eMaintenanceWorkAreaType.LookUpPatientServices:        { return new MaintLookUpBasicOption(this, eModuleType.SDS); }
+                case eMaintenanceWorkAreaType.LookUpProviderServices:       { return new MaintLookUpBasicOption(this, eModuleType.NACRS); }
+                case eMaintenanceWorkAreaType.LookUpBasicOptionVALREFEN:         { return new MaintLookUpBasicOption(this, eModuleType.VALREFEN); }
+                case eMaintenanceWorkAreaType.LookUpBasicOptionCCRS:        { return new MaintLookUpBasicOption(this, eModuleType.CCRS); }
+                case eMaintenanceWorkAreaType.LookUpBasicOptionMHRS:        { return new MaintLookUpBasicOption(this, eModuleType.MHRS); }
 
                 case eMaintenanceWorkAreaType.LookUpPresComplaint:          { return new MaintLookUpShared(this, 317); }
                 case eMaintenanceWorkAreaType.LookUpDiagnosis10:            { return new MaintLookUpShared(this, 318); }
@@ -236,61 +236,61 @@ namespace LORLANIX.WinRecs
 
             switch (maintenanceWorkAreaType)
             {
-                case eMaintenanceWorkAreaType.LookUpSensitivityLevel:       { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sSensitivityLevel];
+                case eMaintenanceWorkAreaType.LookUpSensitivityLevel:       { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpSensitvityLevel];
                                                                               return new MaintLookUpSensitivityLevel(this); }
-                case eMaintenanceWorkAreaType.LookUpSites:                  { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sSite];
+                case eMaintenanceWorkAreaType.LookUpSites:                  { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpSite];
                                                                               return new MaintLookUpSites(this); }
-                case eMaintenanceWorkAreaType.LookUpInstitutions:           { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sInstitution];
+                case eMaintenanceWorkAreaType.LookUpInstitutions:           { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpInstitution];
                                                                               return new MaintLookUpInstitution(this); }
-                case eMaintenanceWorkAreaType.LookUpMBTransferFacilities:   { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sTransferFacilities];
+                case eMaintenanceWorkAreaType.LookUpMBTransferFacilities:   { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpMBFacility];
                                                                               return new MaintLookUpMBTransferFacilities(this); }
-                case eMaintenanceWorkAreaType.LookUpNurseAreas:             { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sNurseArea];
+                case eMaintenanceWorkAreaType.LookUpNurseAreas:             { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpNursingArea];
                                                                               return new MaintLookUpNurseAreas(this); }
-                case eMaintenanceWorkAreaType.LookUpPostalCodes:            { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sPostalCode];
+                case eMaintenanceWorkAreaType.LookUpPostalCodes:            { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpPostal];
                                                                               return new MaintLookUpPostalCode(this); }
-                case eMaintenanceWorkAreaType.LookUpLanguage:               { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sPrimaryLanguageSpoken];
+                case eMaintenanceWorkAreaType.LookUpLanguage:               { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpLanguageIRRS];
                                                                               return new MaintLookUpLanguage(this); }
-                case eMaintenanceWorkAreaType.LookUpLanguageIRRS:           { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sPrimaryLanguage];
+                case eMaintenanceWorkAreaType.LookUpLanguageIRRS:           { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpLanguage];
                                                                               return new MaintLookUpLanguageIRRS(this); }
-                case eMaintenanceWorkAreaType.LookUpMISCodes:               { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sMISMHA];
+                case eMaintenanceWorkAreaType.LookUpMISCodes:               { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpMIS];
                                                                               return new MaintLookUpMIS(this); }
-                case eMaintenanceWorkAreaType.LookUpResidenceCodes:         { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sResidenceCode];
+                case eMaintenanceWorkAreaType.LookUpResidenceCodes:         { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpResidence];
                                                                               return new MaintLookUpResidenceCode(this); }
-                case eMaintenanceWorkAreaType.LookUpSCUCodes:               { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sScuType];
+                case eMaintenanceWorkAreaType.LookUpSCUCodes:               { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpSCU];
                                                                               return new MaintLookUpSCUCodes(this); }
-                case eMaintenanceWorkAreaType.LookUpPatientServices:        { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sPatientService];
+                case eMaintenanceWorkAreaType.LookUpPatientServices:        { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpPatServ];
                                                                               return new MaintLookUpPatService(this); }
-                case eMaintenanceWorkAreaType.LookUpProviderServices:       { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sProviderService];
+                case eMaintenanceWorkAreaType.LookUpProviderServices:       { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpProvServ];
                                                                               return new MaintLookUpProviderServices(this); }
 
-                case eMaintenanceWorkAreaType.LookUpPresComplaint:          { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sPresComplaint];
+                case eMaintenanceWorkAreaType.LookUpPresComplaint:          { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpPresComplaint];
                                                                               return new MaintLookUpPresentComplaint(this); }
-                case eMaintenanceWorkAreaType.LookUpDiagnosisED:            { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sDiagnosisED];
+                case eMaintenanceWorkAreaType.LookUpDiagnosisED:            { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpDiagnosisED];
                                                                               // Only the ED diagnosis editor sets ExtraCriteria.
                                                                               // The other diagnosis case shares the same editor
                                                                               // class without it.
                                                                               MaintenanceWorkAreaTypeAttributes["ExtraCriteria"] = "1";
                                                                               return new MaintLookUpDiagnosis(this); }
-                case eMaintenanceWorkAreaType.LookUpDiagnosis10:            { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sDiagnosis];
+                case eMaintenanceWorkAreaType.LookUpDiagnosis10:            { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpDiagCode];
                                                                               return new MaintLookUpDiagnosis(this); }
-                case eMaintenanceWorkAreaType.LookUpInterventions10:        { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sIntervention];
+                case eMaintenanceWorkAreaType.LookUpInterventions10:        { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpIntervCode];
                                                                               return new MaintLookUpIntervention(this); }
-                case eMaintenanceWorkAreaType.LookUpIntervAttributeExtent:  { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sIntervAttributeExtent];
+                case eMaintenanceWorkAreaType.LookUpIntervAttributeExtent:  { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpIntervAttExtent];
                                                                               return new MaintLookUpIntervAttributeExtent(this); }
-                case eMaintenanceWorkAreaType.LookUpIntervAttributeLocation: { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sIntervAttributeLocation];
+                case eMaintenanceWorkAreaType.LookUpIntervAttributeLocation: { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpIntervAttLocation];
                                                                               return new MaintLookUpIntervAttributeLocation(this); }
-                case eMaintenanceWorkAreaType.LookUpIntervAttributeStatus:  { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sIntervAttributeStatus];
+                case eMaintenanceWorkAreaType.LookUpIntervAttributeStatus:  { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpIntervAttStatus];
                                                                               return new MaintLookUpIntervAttributeStatus(this); }
 
                 case eMaintenanceWorkAreaType.LookUpBasicOptionVALREFEN:         { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sProgram];
                                                                               return new MaintLookUpRehabClientGroup(this); }
-                case eMaintenanceWorkAreaType.LookUpBasicOptionCCRS:        { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sDiagnosisIpkpValrefen];
+                case eMaintenanceWorkAreaType.LookUpBasicOptionCCRS:        { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpDiagnosisVALREFEN];
                                                                               return new MaintLookUpDiagnosisVALREFEN(this); }
-                case eMaintenanceWorkAreaType.LookUpBasicOptionMHRS:        { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sInterventionIpkpValrefen];
+                case eMaintenanceWorkAreaType.LookUpBasicOptionMHRS:        { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpInterventionVALREFEN];
                                                                               return new MaintLookUpInterventionVALREFEN(this); }
-                case eMaintenanceWorkAreaType.LookUpEDInterventionValueSet: { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sEDIntValueSet];
+                case eMaintenanceWorkAreaType.LookUpEDInterventionValueSet: { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpEDInterventionValueSet];
                                                                               return new MaintLookUpEDInterventionValueSet(this); }
-                case eMaintenanceWorkAreaType.LookUpICDDSMFiveMHRS:         { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.sICDDSMFiveCodeMapping];
+                case eMaintenanceWorkAreaType.LookUpICDDSMFiveMHRS:         { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpICDDSMFiveMHRS];
                                                                               return new MaintLookUpICDDSMFiveMHRS(this); }
                 default:                                                    { return null; }
             }
@@ -389,7 +389,7 @@ namespace LORLANIX.WinRecs
         {
             // Access depends only on the GroupLookUp profile element being "F", ignoring case. The
             // accessCheck argument is not used.
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.GroupLookUp).ToUpper() == @"F")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessLookUpMaintenance).ToUpper() == @"F")
             { }
             else
             { return false; }

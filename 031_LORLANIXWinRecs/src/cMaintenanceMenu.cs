@@ -50,7 +50,7 @@ namespace LORLANIX.WinRecs
         {
             // Either R or F, in any case, shows the menu; any other value, including empty, hides
             // it.
-            if (Profile.GetProfileElement(eProfileElement.LookUpSecurity).ToUpper() == "R" || Profile.GetProfileElement(eProfileElement.LookUpSecurity).ToUpper() == "F")
+            if (Profile.GetProfileElement(eProfileElement.AccessLookUpMaintenance).ToUpper() == "R" || Profile.GetProfileElement(eProfileElement.AccessLookUpMaintenance).ToUpper() == "F")
             {
                 return CreateMenu("Look Up Code Maintenance", eMaintenanceWorkType.LookUp);
             }
@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildProviderMaintenanceMenu()
         {
-            if (Profile.GetProfileElement(eProfileElement.ProviderSecurity).ToUpper() == "R" || Profile.GetProfileElement(eProfileElement.ProviderSecurity).ToUpper() == "F")
+            if (Profile.GetProfileElement(eProfileElement.AccessProviderMaintenance).ToUpper() == "R" || Profile.GetProfileElement(eProfileElement.AccessProviderMaintenance).ToUpper() == "F")
             {
                 return CreateMenu("Provider Maintenance", eMaintenanceWorkType.Provider);
             }
@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildProjectMaintenanceMenu()
         {
-            if (Profile.GetProfileElement(eProfileElement.ProjectSecurity).ToUpper() == "R" || Profile.GetProfileElement(eProfileElement.ProjectSecurity).ToUpper() == "F")
+            if (Profile.GetProfileElement(eProfileElement.AccessProjectMaintenance).ToUpper() == "R" || Profile.GetProfileElement(eProfileElement.AccessProjectMaintenance).ToUpper() == "F")
             {
                 return CreateMenu("Project Maintenance", eMaintenanceWorkType.Project);
             }
@@ -80,7 +80,7 @@ namespace LORLANIX.WinRecs
             // Needs both report functions set to Y and lookup security of R or F.
             if (Profile.GetProfileElement(eProfileElement.ReportFunctions).ToUpper() == "Y")
             {
-                if (Profile.GetProfileElement(eProfileElement.LookUpSecurity).ToUpper() == "R" || Profile.GetProfileElement(eProfileElement.LookUpSecurity).ToUpper() == "F")
+                if (Profile.GetProfileElement(eProfileElement.AccessLookUpMaintenance).ToUpper() == "R" || Profile.GetProfileElement(eProfileElement.AccessLookUpMaintenance).ToUpper() == "F")
                 {
                     return CreateMenu("Report Maintenance", eMaintenanceWorkType.Reports);
                 }

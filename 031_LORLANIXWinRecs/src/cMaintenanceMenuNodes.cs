@@ -151,33 +151,33 @@ namespace LORLANIX.WinRecs
         {
             // The section node is always created. It is dropped at the end only if it gets no
             // children.
-            SmartItem rootItem = cCreateMaintenanceSmartItem.Execute(null, "General", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWGENERAL], eMaintenanceWorkAreaType.None);
+            SmartItem rootItem = cCreateMaintenanceSmartItem.Execute(null, "General", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpGeneral], eMaintenanceWorkAreaType.None);
 
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_SensitvityLevel", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWSENSITIVITYLEVEL], eMaintenanceWorkAreaType.LookUpSensitivityLevel);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_Sites", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWSITE], eMaintenanceWorkAreaType.LookUpSites);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_Institutions", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWINSTITUTIONS], eMaintenanceWorkAreaType.LookUpInstitutions);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_MBTransferFacilities", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWMBTRANSFERFACIL], eMaintenanceWorkAreaType.LookUpMBTransferFacilities);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_NurseAreas", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWNURSEAREAS], eMaintenanceWorkAreaType.LookUpNurseAreas);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_PostalCodes", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWPOSTALCODES], eMaintenanceWorkAreaType.LookUpPostalCodes);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_ResidenceCodes", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWRESIDENCECODES], eMaintenanceWorkAreaType.LookUpResidenceCodes);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_Languages", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWLANGUAGES], eMaintenanceWorkAreaType.LookUpLanguage);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_LanguageIRRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWLANGUAGEIRRS], eMaintenanceWorkAreaType.LookUpLanguageIRRS);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_MISCodes", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWMISCODES], eMaintenanceWorkAreaType.LookUpMISCodes);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_SCUCodes", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWSCUCODES], eMaintenanceWorkAreaType.LookUpSCUCodes);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_PatientServices", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWPATIENTSERVICES], eMaintenanceWorkAreaType.LookUpPatientServices);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_ProviderServices", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWPROVIDERSERVICES], eMaintenanceWorkAreaType.LookUpProviderServices);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_EDPresentingComplaints", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWPRESENTINGCOMPLAINT], eMaintenanceWorkAreaType.LookUpPresComplaint);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_DiagnosisED", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWDIAGNOSISED], eMaintenanceWorkAreaType.LookUpDiagnosisED);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_Diagnosis10", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWDIAGNOSTIC], eMaintenanceWorkAreaType.LookUpDiagnosis10);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_Interventions10", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWINTERVENTION], eMaintenanceWorkAreaType.LookUpInterventions10);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_IntervAttributeStatus", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWITVATTRIBUTESTATUS], eMaintenanceWorkAreaType.LookUpIntervAttributeStatus);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_IntervAttributeLocation", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWITVATTRIBUTELOCATION], eMaintenanceWorkAreaType.LookUpIntervAttributeLocation);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_IntervAttributeExtent", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWITVATTRIBUTEEXTENT], eMaintenanceWorkAreaType.LookUpIntervAttributeExtent);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_Rehab_Client_Group", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLIENTGROUP], eMaintenanceWorkAreaType.LookUpBasicOptionVALREFEN);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_DiagnosisVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWDIAGNOSTICNRS], eMaintenanceWorkAreaType.LookUpBasicOptionCCRS);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_InterventionsVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWINTERVENTIONNRS], eMaintenanceWorkAreaType.LookUpBasicOptionMHRS);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_EDInterventionValueSet", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWEDINTERVENTIONVALUESET], eMaintenanceWorkAreaType.LookUpEDInterventionValueSet);
-            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_DSMFiveMHRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWDSM5], eMaintenanceWorkAreaType.LookUpICDDSMFiveMHRS);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_SensitvityLevel", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpSensitvityLevel], eMaintenanceWorkAreaType.LookUpSensitivityLevel);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_Sites", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpSite], eMaintenanceWorkAreaType.LookUpSites);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_Institutions", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpInstitution], eMaintenanceWorkAreaType.LookUpInstitutions);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_MBTransferFacilities", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpMBFacility], eMaintenanceWorkAreaType.LookUpMBTransferFacilities);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_NurseAreas", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpNursingArea], eMaintenanceWorkAreaType.LookUpNurseAreas);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_PostalCodes", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpPostal], eMaintenanceWorkAreaType.LookUpPostalCodes);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_ResidenceCodes", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpResidence], eMaintenanceWorkAreaType.LookUpResidenceCodes);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_Languages", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpLanguage], eMaintenanceWorkAreaType.LookUpLanguage);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_LanguageIRRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpLanguageIRRS], eMaintenanceWorkAreaType.LookUpLanguageIRRS);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_MISCodes", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpMIS], eMaintenanceWorkAreaType.LookUpMISCodes);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_SCUCodes", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpSCU], eMaintenanceWorkAreaType.LookUpSCUCodes);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_PatientServices", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpPatServ], eMaintenanceWorkAreaType.LookUpPatientServices);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_ProviderServices", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpProvServ], eMaintenanceWorkAreaType.LookUpProviderServices);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_EDPresentingComplaints", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpPresComplaint], eMaintenanceWorkAreaType.LookUpPresComplaint);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_DiagnosisED", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpDiagnosisED], eMaintenanceWorkAreaType.LookUpDiagnosisED);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_Diagnosis10", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpDiagCode], eMaintenanceWorkAreaType.LookUpDiagnosis10);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_Interventions10", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpIntervCode], eMaintenanceWorkAreaType.LookUpInterventions10);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_IntervAttributeStatus", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpIntervAttStatus], eMaintenanceWorkAreaType.LookUpIntervAttributeStatus);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_IntervAttributeLocation", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpIntervAttLocation], eMaintenanceWorkAreaType.LookUpIntervAttributeLocation);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_IntervAttributeExtent", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpIntervAttExtent], eMaintenanceWorkAreaType.LookUpIntervAttributeExtent);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "LU_Rehab_Client_Group", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpRehabClientGroup], eMaintenanceWorkAreaType.LookUpBasicOptionVALREFEN);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_DiagnosisVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpDiagnosisVALREFEN], eMaintenanceWorkAreaType.LookUpBasicOptionCCRS);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_InterventionsVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpInterventionVALREFEN], eMaintenanceWorkAreaType.LookUpBasicOptionMHRS);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_EDInterventionValueSet", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpEDInterventionValueSet], eMaintenanceWorkAreaType.LookUpEDInterventionValueSet);
+            cCreateMaintenanceSmartItem.Execute(rootItem, "ICD_DSMFiveMHRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpICDDSMFiveMHRS], eMaintenanceWorkAreaType.LookUpICDDSMFiveMHRS);
 
             // An empty section returns null instead of an empty header, and the caller stores that
             // null as is.
@@ -192,12 +192,12 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private SmartItem BuildChartMaintNode()
         {
-            SmartItem rootItem = cCreateMaintenanceSmartItem.Execute(null, "ChartMaint", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCHARTMAINT], eMaintenanceWorkAreaType.None);
+            SmartItem rootItem = cCreateMaintenanceSmartItem.Execute(null, "ChartMaint", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleChartMaint], eMaintenanceWorkAreaType.None);
             // Any access other than No counts as enabled, so partial or read-only access still
             // shows the node.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileCPI][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Read] != eOperationAccess.No)
             {
-                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileCPI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCHARTMAINTCPI], eMaintenanceWorkAreaType.CtrlFileCPI);
+                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.CentralPatientIndex.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCPI], eMaintenanceWorkAreaType.CtrlFileCPI);
                 // The node is collapsed before the expand handler is attached. Setting this state
                 // therefore never triggers a lookup load.
                 node1.Expanded = false;
@@ -210,47 +210,47 @@ namespace LORLANIX.WinRecs
                 // A lone placeholder child gives the node an expand arrow before any data is
                 // fetched. node_ExpandedChanging loads data only while this is the only child and
                 // is tagged LookUpDummyNode.
-                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.ctrlFileCPI.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.CentralPatientIndex.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileVOL][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Volumes][eOperation.Read] != eOperationAccess.No)
             {
-                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileVOL.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCHARTMAINTVOL], eMaintenanceWorkAreaType.CtrlFileVOL);
+                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.Volumes.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVOL], eMaintenanceWorkAreaType.CtrlFileVOL);
                 node2.Expanded = false;
                 node2.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node2.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.ctrlFileVOL.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.Volumes.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileVHST][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VisitHistory][eOperation.Read] != eOperationAccess.No)
             {
-                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileVHST.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCHARTMAINTVHST], eMaintenanceWorkAreaType.CtrlFileVHST);
+                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.VisitHistory.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVH], eMaintenanceWorkAreaType.CtrlFileVHST);
                 node3.Expanded = false;
                 node3.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node3.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.ctrlFileVHST.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.VisitHistory.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileLOC][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] != eOperationAccess.No)
             {
-                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileLOC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCHARTMAINTLOC], eMaintenanceWorkAreaType.CtrlFileLOC);
+                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ChartLocator.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleLOC], eMaintenanceWorkAreaType.CtrlFileLOC);
                 node4.Expanded = false;
                 node4.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node4.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.ctrlFileCPI.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.CentralPatientIndex.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileDEF][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] != eOperationAccess.No)
             {
-                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileDEF.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCHARTMAINTDEF], eMaintenanceWorkAreaType.CtrlFileDEF);
+                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ChartDeficiency.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDEF], eMaintenanceWorkAreaType.CtrlFileDEF);
                 node5.Expanded = false;
                 node5.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node5.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.ctrlFileCPI.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.CentralPatientIndex.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileROI][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] != eOperationAccess.No)
             {
-                Node node6 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileROI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCHARTMAINTROI], eMaintenanceWorkAreaType.CtrlFileROI);
+                Node node6 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ReleaseInformation.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleROI], eMaintenanceWorkAreaType.CtrlFileROI);
                 node6.Expanded = false;
                 node6.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node6.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node6, "D" + eModuleID.ctrlFileCPI.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node6, "D" + eModuleID.CentralPatientIndex.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
 
             // With no permitted chart-maintenance module, the whole section is left out of the
@@ -266,67 +266,67 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private SmartItem BuildAbstractingNode()
         {
-            SmartItem rootItem = cCreateMaintenanceSmartItem.Execute(null, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWABSTRACTING], eMaintenanceWorkAreaType.None);
+            SmartItem rootItem = cCreateMaintenanceSmartItem.Execute(null, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleAbstract], eMaintenanceWorkAreaType.None);
             // A single NACRS leaf stands for all four NACRS variants. It is shown if any one of
             // them is enabled, and the exact variant is chosen in FillLookUpList.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileNACRS3][eOperation.Enabled] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileNACRS1][eOperation.Enabled] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileNACRS2][eOperation.Enabled] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileNACRS0][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Read] != eOperationAccess.No)
             {
                 // The leaf is named after ctrlFileNACRS0 but carries the CtrlFileNACRS3 work-area
                 // type. node_ExpandedChanging maps that type back to ctrlFileNACRS0, which is the
                 // value FillLookUpList checks for.
-                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileNACRS0.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWABSTRACTINGNACRS], eMaintenanceWorkAreaType.CtrlFileNACRS3);
+                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.CurrentNACRS0.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS0], eMaintenanceWorkAreaType.CtrlFileNACRS3);
                 node1.Expanded = false;
                 node1.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node1.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.ctrlFileNACRS0.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.CurrentNACRS0.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
             // DAD and CCR share one leaf that is keyed and loaded as DAD. It appears when either
             // module is enabled.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileDAD][eOperation.Enabled] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileCCR][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCR][eOperation.Read] != eOperationAccess.No)
             {
-                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileDAD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWABSTRACTINGDAD], eMaintenanceWorkAreaType.CtrlFileDAD);
+                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.CurrentDAD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDAD], eMaintenanceWorkAreaType.CtrlFileDAD);
                 node2.Expanded = false;
                 node2.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node2.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.ctrlFileDAD.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.CurrentDAD.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
             // This leaf gets an expand handler but no click handler. Only the expand arrow loads
             // its fields here.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileSDS][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Read] != eOperationAccess.No)
             {
-                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileSDS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWABSTRACTINGSDS], eMaintenanceWorkAreaType.CtrlFileSDS);
+                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.CurrentSDS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleSDS], eMaintenanceWorkAreaType.CtrlFileSDS);
                 node3.Expanded = false;
                 node3.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
-                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.ctrlFileSDS.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.CurrentSDS.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileCJRRH][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRH][eOperation.Read] != eOperationAccess.No)
             {
-                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileCJRRH.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWABSTRACTINGCJRRH], eMaintenanceWorkAreaType.CtrlFileCJRRH);
+                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.CurrentCJRRH.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCJRRH], eMaintenanceWorkAreaType.CtrlFileCJRRH);
                 node4.Expanded = false;
                 node4.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node4.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.ctrlFileCJRRH.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.CurrentCJRRH.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileCJRRK][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.Read] != eOperationAccess.No)
             {
-                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileCJRRK.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWABSTRACTINGCJRRK], eMaintenanceWorkAreaType.CtrlFileCJRRK);
+                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.CurrentCJRRK.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCJRRK], eMaintenanceWorkAreaType.CtrlFileCJRRK);
                 node5.Expanded = false;
                 node5.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node5.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.ctrlFileCJRRK.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.CurrentCJRRK.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
             // Like SDS, only the expand arrow opens this leaf, because no click handler is
             // attached.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileCCMR][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CCMv2017][eOperation.Read] != eOperationAccess.No)
             {
-                Node node = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.ctrlFileCCMR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWABSTRACTINGCCMR], eMaintenanceWorkAreaType.CtrlFileCCMR);
+                Node node = (Node)cCreateMaintenanceSmartItem.Execute(rootItem, eModuleID.CCMv2017.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWABSTRACTINGCCMR], eMaintenanceWorkAreaType.CtrlFileCCMR);
                 node.Expanded = false;
                 node.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
-                cCreateMaintenanceSmartItem.Execute(node, "D" + eModuleID.ctrlFileCCMR.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node, "D" + eModuleID.CCMv2017.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
             // An empty abstracting section is returned as null.
             if (rootItem.Items.Count > 0)
@@ -340,153 +340,153 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private SmartItem BuildClinicNode()
         {
-            SmartItem rootItem = cCreateMaintenanceSmartItem.Execute(null, "Clinic", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINIC], eMaintenanceWorkAreaType.None);
+            SmartItem rootItem = cCreateMaintenanceSmartItem.Execute(null, "Clinic", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleClinical], eMaintenanceWorkAreaType.None);
             // The VALREFEN group shows all three of its leaves when ctrlFileVALREFEN alone is enabled. The
             // Dis and Pric modules are not checked on their own.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileVALREFEN][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Admit][eOperation.Read] != eOperationAccess.No)
             {
                 // This is a plain grouping node with work-area type None. It has no placeholder
                 // and no handlers, so expanding it never touches the database.
-                SmartItem VALREFEN = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICNRS], eMaintenanceWorkAreaType.None);
-                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(VALREFEN, eModuleID.ctrlFileVALREFEN.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICNRSL1], eMaintenanceWorkAreaType.CtrlFileNRSA);
+                SmartItem VALREFEN = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVALREFEN], eMaintenanceWorkAreaType.None);
+                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(VALREFEN, eModuleID.CurrentVALREFEN_Admit.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNRSA], eMaintenanceWorkAreaType.CtrlFileNRSA);
                 node1.Expanded = false;
                 node1.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node1.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.ctrlFileVALREFEN.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(VALREFEN, eModuleID.ctrlFileVALREFENDis.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICNRSNRSDIS],  eMaintenanceWorkAreaType.CtrlFileNRSD);
+                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.CurrentVALREFEN_Admit.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(VALREFEN, eModuleID.CurrentVALREFEN_Disch.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNRSD],  eMaintenanceWorkAreaType.CtrlFileNRSD);
                 node2.Expanded = false;
                 node2.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node2.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.ctrlFileVALREFENDis.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(VALREFEN, eModuleID.ctrlFileVALREFENPric.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICNRSNRSPRICE], eMaintenanceWorkAreaType.CtrlFileNRSF);
+                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.CurrentVALREFEN_Disch.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(VALREFEN, eModuleID.CurrentVALREFEN_Follow.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNRSF], eMaintenanceWorkAreaType.CtrlFileNRSF);
                 node3.Expanded = false;
                 node3.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node3.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.ctrlFileVALREFENPric.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.CurrentVALREFEN_Follow.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
             // All five CCRS leaves hang on the single ctrlFileCCRS permission.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileCCRS][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCRS_0A][eOperation.Read] != eOperationAccess.No)
             {
-                SmartItem CCRS = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicCCRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICCCRS], eMaintenanceWorkAreaType.None);
-                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.ctrlFileCCRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICCCRSL1], eMaintenanceWorkAreaType.CtrlFileCCRS0A);
+                SmartItem CCRS = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicCCRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCRS], eMaintenanceWorkAreaType.None);
+                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.CurrentCCRS_0A.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCRS0A], eMaintenanceWorkAreaType.CtrlFileCCRS0A);
                 node1.Expanded = false;
                 node1.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node1.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.ctrlFileCCRS.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.ctrlFileCCRSDG.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICCCRSCCRSDG], eMaintenanceWorkAreaType.CtrlFileCCRS01);
+                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.CurrentCCRS_0A.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.CurrentCCRS_09.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCRS09], eMaintenanceWorkAreaType.CtrlFileCCRS01);
                 node2.Expanded = false;
                 node2.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node2.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.ctrlFileCCRSDG.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.ctrlFileCCRSDI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICCCRSCCRSDI], eMaintenanceWorkAreaType.CtrlFileCCRS05);
+                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.CurrentCCRS_09.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.CurrentCCRS_17.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCRS17], eMaintenanceWorkAreaType.CtrlFileCCRS05);
                 node3.Expanded = false;
                 node3.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node3.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.ctrlFileCCRSDI.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.ctrlFileCCRSFOR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICCCRSCCRSFOR], eMaintenanceWorkAreaType.CtrlFileCCRS06);
+                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.CurrentCCRS_17.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.CurrentCCRS_05.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCRS05], eMaintenanceWorkAreaType.CtrlFileCCRS06);
                 node4.Expanded = false;
                 node4.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node4.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.ctrlFileCCRSFOR.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.ctrlFileCCRSPric.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICCCRSCCRSPRICE], eMaintenanceWorkAreaType.CtrlFileCCRS17);
+                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.CurrentCCRS_05.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(CCRS, eModuleID.CurrentCCRS_01.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCRS01], eMaintenanceWorkAreaType.CtrlFileCCRS17);
                 node5.Expanded = false;
                 node5.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node5.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.ctrlFileCCRSPric.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.CurrentCCRS_01.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
             // All seven IRRS leaves hang on the single ctrlFileIRRS permission.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileIRRS][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_01][eOperation.Read] != eOperationAccess.No)
             {
-                SmartItem IRRS = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicIRRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICIRRS], eMaintenanceWorkAreaType.None);
-                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.ctrlFileIRRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICIRRSIRRSL1], eMaintenanceWorkAreaType.CtrlFileIRRS01);
+                SmartItem IRRS = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicIRRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS], eMaintenanceWorkAreaType.None);
+                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.CurrentIRRS_01.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS1], eMaintenanceWorkAreaType.CtrlFileIRRS01);
                 node1.Expanded = false;
                 node1.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node1.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.ctrlFileIRRS.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.ctrlFileIRRSDG.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICIRRSIRRSDG], eMaintenanceWorkAreaType.CtrlFileIRRS02);
+                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.CurrentIRRS_01.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.CurrentIRRS_02.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS2], eMaintenanceWorkAreaType.CtrlFileIRRS02);
                 node2.Expanded = false;
                 node2.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node2.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.ctrlFileIRRSDG.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.ctrlFileIRRSDI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICIRRSIRRSDI], eMaintenanceWorkAreaType.CtrlFileIRRS03);
+                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.CurrentIRRS_02.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.CurrentIRRS_03.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS3], eMaintenanceWorkAreaType.CtrlFileIRRS03);
                 node3.Expanded = false;
                 node3.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node3.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.ctrlFileIRRSDI.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.ctrlFileIRRSFOR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICIRRSIRRSFOR], eMaintenanceWorkAreaType.CtrlFileIRRS04);
+                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.CurrentIRRS_03.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.CurrentIRRS_04.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS4], eMaintenanceWorkAreaType.CtrlFileIRRS04);
                 node4.Expanded = false;
                 node4.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node4.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.ctrlFileIRRSFOR.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.ctrlFileIRRSPric.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICIRRSIRRSPRICE], eMaintenanceWorkAreaType.CtrlFileIRRS05);
+                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.CurrentIRRS_04.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.CurrentIRRS_05.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS5], eMaintenanceWorkAreaType.CtrlFileIRRS05);
                 node5.Expanded = false;
                 node5.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node5.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.ctrlFileIRRSPric.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node6 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.ctrlFileIRRSRU.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICIRRSIRRSREGULATERU], eMaintenanceWorkAreaType.CtrlFileIRRS06);
+                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.CurrentIRRS_05.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node6 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.CurrentIRRS_06.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS6], eMaintenanceWorkAreaType.CtrlFileIRRS06);
                 node6.Expanded = false;
                 node6.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node6.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node6, "D" + eModuleID.ctrlFileIRRSRU.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node7 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.ctrlFileIRRSCON.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICIRRSIRRSCONTACT], eMaintenanceWorkAreaType.CtrlFileIRRS0R);
+                cCreateMaintenanceSmartItem.Execute(node6, "D" + eModuleID.CurrentIRRS_06.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node7 = (Node)cCreateMaintenanceSmartItem.Execute(IRRS, eModuleID.CurrentIRRS_0R.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRSR], eMaintenanceWorkAreaType.CtrlFileIRRS0R);
                 node7.Expanded = false;
                 node7.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node7.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node7, "D" + eModuleID.ctrlFileIRRSCON.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node7, "D" + eModuleID.CurrentIRRS_0R.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
             // All five MHRS leaves hang on the single ctrlFileMHRS permission.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileMHRS][eOperation.Enabled] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentMHRSA][eOperation.Read] != eOperationAccess.No)
             {
-                SmartItem MHRS = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicMHRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICMHRS], eMaintenanceWorkAreaType.None);
-                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.ctrlFileMHRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICMHRSMHRSL1], eMaintenanceWorkAreaType.CtrlFileMHRSA);
+                SmartItem MHRS = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicMHRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleMhrs], eMaintenanceWorkAreaType.None);
+                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.CurrentMHRSA.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleMhrsAdmission], eMaintenanceWorkAreaType.CtrlFileMHRSA);
                 node1.Expanded = false;
                 node1.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node1.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.ctrlFileMHRS.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.ctrlFileMHRSSS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICMHRSMHRSS], eMaintenanceWorkAreaType.CtrlFileMHRSS);
+                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.CurrentMHRSA.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.CurrentMHRSS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleMhrsShortStay], eMaintenanceWorkAreaType.CtrlFileMHRSS);
                 node2.Expanded = false;
                 node2.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node2.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.ctrlFileMHRSSS.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.ctrlFileMHRSPric.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICMHRSMHRSPRICE], eMaintenanceWorkAreaType.CtrlFileMHRSQ);
+                cCreateMaintenanceSmartItem.Execute(node2, "D" + eModuleID.CurrentMHRSS.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.CurrentMHRSC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleMhrsChange], eMaintenanceWorkAreaType.CtrlFileMHRSQ);
                 node3.Expanded = false;
                 node3.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node3.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.ctrlFileMHRSPric.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.ctrlFileMHRSFee.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICMHRSMHRSFEES], eMaintenanceWorkAreaType.CtrlFileMHRSC);
+                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.CurrentMHRSC.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node4 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.CurrentMHRSQ.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleMhrsQuarterly], eMaintenanceWorkAreaType.CtrlFileMHRSC);
                 node4.Expanded = false;
                 node4.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node4.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.ctrlFileMHRSFee.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.ctrlFileMHRSRU.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICMHRSMHRSREGULATORYUNIT], eMaintenanceWorkAreaType.CtrlFileMHRSD);
+                cCreateMaintenanceSmartItem.Execute(node4, "D" + eModuleID.CurrentMHRSQ.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node5 = (Node)cCreateMaintenanceSmartItem.Execute(MHRS, eModuleID.CurrentMHRSD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleMhrsDisch], eMaintenanceWorkAreaType.CtrlFileMHRSD);
                 node5.Expanded = false;
                 node5.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node5.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.ctrlFileMHRSRU.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node5, "D" + eModuleID.CurrentMHRSD.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
            // The OCAN group and all three of its leaves appear when any one of the three OCAN
            // modules is enabled. Each leaf can therefore be shown even when its own module is not
            // enabled.
-           if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileOCANC][eOperation.Enabled] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileOCANS][eOperation.Enabled] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileOCANF][eOperation.Enabled] != eOperationAccess.No)
+           if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Core][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Self][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Full][eOperation.Read] != eOperationAccess.No)
             {
-                SmartItem OCAN = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicOCAN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICOCAN], eMaintenanceWorkAreaType.None);
-                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(OCAN, eModuleID.ctrlFileOCANC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICOCANOCANC], eMaintenanceWorkAreaType.CtrlFileOCANC);
+                SmartItem OCAN = cCreateMaintenanceSmartItem.Execute(rootItem, "ClinicOCAN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleOCAN], eMaintenanceWorkAreaType.None);
+                Node node1 = (Node)cCreateMaintenanceSmartItem.Execute(OCAN, eModuleID.CurrentOCAN_Core.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleOCANC], eMaintenanceWorkAreaType.CtrlFileOCANC);
                 node1.Expanded = false;
                 node1.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node1.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.ctrlFileOCANC.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(OCAN, eModuleID.ctrlFileOCANS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICOCANOCANS], eMaintenanceWorkAreaType.CtrlFileOCANS);
+                cCreateMaintenanceSmartItem.Execute(node1, "D" + eModuleID.CurrentOCAN_Core.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node2 = (Node)cCreateMaintenanceSmartItem.Execute(OCAN, eModuleID.CurrentOCAN_Self.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleOCANS], eMaintenanceWorkAreaType.CtrlFileOCANS);
                 node2.Expanded = false;
                 node2.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node2.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node2,"D" + eModuleID.ctrlFileOCANS.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
-                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(OCAN, eModuleID.ctrlFileOCANF.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.slPREVIEWCLINICOCANOCANF], eMaintenanceWorkAreaType.CtrlFileOCANF);
+                cCreateMaintenanceSmartItem.Execute(node2,"D" + eModuleID.CurrentOCAN_Self.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                Node node3 = (Node)cCreateMaintenanceSmartItem.Execute(OCAN, eModuleID.CurrentOCAN_Full.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleOCANF], eMaintenanceWorkAreaType.CtrlFileOCANF);
                 node3.Expanded = false;
                 node3.ExpandedChanging += new CancelEventHandler(node_ExpandedChanging);
                 node3.Click += new Xceed.SmartUI.SmartItemClickEventHandler(node_ItemClick);
-                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.ctrlFileOCANF.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
+                cCreateMaintenanceSmartItem.Execute(node3, "D" + eModuleID.CurrentOCAN_Full.ToString(), "D", eMaintenanceWorkAreaType.LookUpDummyNode);
             }
 
             // Returns null when no clinic group was added.
@@ -503,23 +503,23 @@ namespace LORLANIX.WinRecs
         private void FillLookUpList(eModuleID moduleID, SmartItem parentItem)
         {
             // Only NACRS is remapped, because its one menu leaf covers four modules.
-            if (moduleID == eModuleID.ctrlFileNACRS0)
+            if (moduleID == eModuleID.CurrentNACRS0)
             {
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileNACRS0][eOperation.Enabled] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Read] != eOperationAccess.No)
                 {
-                    moduleID = eModuleID.ctrlFileNACRS0;
+                    moduleID = eModuleID.CurrentNACRS0;
                 }
-                else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileNACRS1][eOperation.Enabled] != eOperationAccess.No)
+                else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Read] != eOperationAccess.No)
                 {
-                    moduleID = eModuleID.ctrlFileNACRS1;
+                    moduleID = eModuleID.CurrentNACRS1;
                 }
-                else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileNACRS2][eOperation.Enabled] != eOperationAccess.No)
+                else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Read] != eOperationAccess.No)
                 {
-                    moduleID = eModuleID.ctrlFileNACRS2;
+                    moduleID = eModuleID.CurrentNACRS2;
                 }
-                else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ctrlFileNACRS3][eOperation.Enabled] != eOperationAccess.No)
+                else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Read] != eOperationAccess.No)
                 {
-                    moduleID = eModuleID.ctrlFileNACRS3;
+                    moduleID = eModuleID.CurrentNACRS3;
                 }
             }
             // Clearing first removes the placeholder and any earlier load, so repeated calls never
@@ -576,214 +576,214 @@ namespace LORLANIX.WinRecs
             {
                 case eMaintenanceWorkAreaType.CtrlFileCPI:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCPI;
+                        selectedModuleID = eModuleID.CentralPatientIndex;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileVOL:
                     {
-                        selectedModuleID = eModuleID.ctrlFileVOL;
+                        selectedModuleID = eModuleID.Volumes;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileVHST:
                     {
-                        selectedModuleID = eModuleID.ctrlFileVHST;
+                        selectedModuleID = eModuleID.VisitHistory;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileLOC:
                     {
-                        selectedModuleID = eModuleID.ctrlFileLOC;
+                        selectedModuleID = eModuleID.ChartLocator;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileDEF:
                     {
-                        selectedModuleID = eModuleID.ctrlFileDEF;
+                        selectedModuleID = eModuleID.ChartDeficiency;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileROI:
                     {
-                        selectedModuleID = eModuleID.ctrlFileROI;
+                        selectedModuleID = eModuleID.ReleaseInformation;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileDAD:
                     {
-                        selectedModuleID = eModuleID.ctrlFileDAD;
+                        selectedModuleID = eModuleID.CurrentDAD;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileSDS:
                     {
-                        selectedModuleID = eModuleID.ctrlFileSDS;
+                        selectedModuleID = eModuleID.CurrentSDS;
                         break;
                     }
                 // The NACRS leaf is tagged NACRS3 but loads as ctrlFileNACRS0. FillLookUpList then
                 // narrows that to the first enabled variant.
                 case eMaintenanceWorkAreaType.CtrlFileNACRS3:
                     {
-                        selectedModuleID = eModuleID.ctrlFileNACRS0;
+                        selectedModuleID = eModuleID.CurrentNACRS0;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCJRRH:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCJRRH;
+                        selectedModuleID = eModuleID.CurrentCJRRH;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCJRRK:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCJRRK;
+                        selectedModuleID = eModuleID.CurrentCJRRK;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileNRSA:
                     {
-                        selectedModuleID = eModuleID.ctrlFileVALREFEN;
+                        selectedModuleID = eModuleID.CurrentVALREFEN_Admit;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileNRSI:
                     {
-                        selectedModuleID = eModuleID.ctrlFileVALREFENIns;
+                        selectedModuleID = eModuleID.CurrentVALREFEN_Interim;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileNRSD:
                     {
-                        selectedModuleID = eModuleID.ctrlFileVALREFENDis;
+                        selectedModuleID = eModuleID.CurrentVALREFEN_Disch;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileNRSP:
                     {
-                        selectedModuleID = eModuleID.ctrlFileVALREFENProg;
+                        selectedModuleID = eModuleID.CurrentVALREFEN_Post;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileNRSF:
                     {
-                        selectedModuleID = eModuleID.ctrlFileVALREFENPric;
+                        selectedModuleID = eModuleID.CurrentVALREFEN_Follow;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS0A:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRS;
+                        selectedModuleID = eModuleID.CurrentCCRS_0A;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS01:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSDG;
+                        selectedModuleID = eModuleID.CurrentCCRS_09;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS02:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSNACRSCCIH;
+                        selectedModuleID = eModuleID.CurrentCCRS_02;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS03:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSNACRSCCP;
+                        selectedModuleID = eModuleID.CurrentCCRS_03;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS05:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSDI;
+                        selectedModuleID = eModuleID.CurrentCCRS_17;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS06:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSFOR;
+                        selectedModuleID = eModuleID.CurrentCCRS_05;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS07:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSRG;
+                        selectedModuleID = eModuleID.CurrentCCRS_06;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS08:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSRU;
+                        selectedModuleID = eModuleID.CurrentCCRS_07;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS09:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSCON;
+                        selectedModuleID = eModuleID.CurrentCCRS_08;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCRS17:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCRSPric;
+                        selectedModuleID = eModuleID.CurrentCCRS_01;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileMHRSA:
                     {
-                        selectedModuleID = eModuleID.ctrlFileMHRS;
+                        selectedModuleID = eModuleID.CurrentMHRSA;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileMHRSS:
                     {
-                        selectedModuleID = eModuleID.ctrlFileMHRSSS;
+                        selectedModuleID = eModuleID.CurrentMHRSS;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileMHRSQ:
                     {
-                        selectedModuleID = eModuleID.ctrlFileMHRSPric;
+                        selectedModuleID = eModuleID.CurrentMHRSC;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileMHRSC:
                     {
-                        selectedModuleID = eModuleID.ctrlFileMHRSFee;
+                        selectedModuleID = eModuleID.CurrentMHRSQ;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileMHRSD:
                     {
-                        selectedModuleID = eModuleID.ctrlFileMHRSRU;
+                        selectedModuleID = eModuleID.CurrentMHRSD;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileOCANF:
                     {
-                        selectedModuleID = eModuleID.ctrlFileOCANF;
+                        selectedModuleID = eModuleID.CurrentOCAN_Full;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileOCANS:
                     {
-                        selectedModuleID = eModuleID.ctrlFileOCANS;
+                        selectedModuleID = eModuleID.CurrentOCAN_Self;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileOCANC:
                     {
-                        selectedModuleID = eModuleID.ctrlFileOCANC;
+                        selectedModuleID = eModuleID.CurrentOCAN_Core;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileCCMR:
                     {
-                        selectedModuleID = eModuleID.ctrlFileCCMR;
+                        selectedModuleID = eModuleID.CCMv2017;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileIRRS01:
                     {
-                        selectedModuleID = eModuleID.ctrlFileIRRS;
+                        selectedModuleID = eModuleID.CurrentIRRS_01;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileIRRS02:
                     {
-                        selectedModuleID = eModuleID.ctrlFileIRRSDG;
+                        selectedModuleID = eModuleID.CurrentIRRS_02;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileIRRS03:
                     {
-                        selectedModuleID = eModuleID.ctrlFileIRRSDI;
+                        selectedModuleID = eModuleID.CurrentIRRS_03;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileIRRS04:
                     {
-                        selectedModuleID = eModuleID.ctrlFileIRRSFOR;
+                        selectedModuleID = eModuleID.CurrentIRRS_04;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileIRRS05:
                     {
-                        selectedModuleID = eModuleID.ctrlFileIRRSPric;
+                        selectedModuleID = eModuleID.CurrentIRRS_05;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileIRRS06:
                     {
-                        selectedModuleID = eModuleID.ctrlFileIRRSRU;
+                        selectedModuleID = eModuleID.CurrentIRRS_06;
                         break;
                     }
                 case eMaintenanceWorkAreaType.CtrlFileIRRS0R:
                     {
-                        selectedModuleID = eModuleID.ctrlFileIRRSCON;
+                        selectedModuleID = eModuleID.CurrentIRRS_0R;
                         break;
                     }
                 // These work-area types deliberately map to no module, so expanding them does not

@@ -157,7 +157,7 @@ namespace LORLANIX.WinRecs
                 new cMaintenanceMultipleGridField(
                     "InterchangeIn",
                     CoreController.CoreControlDetail.StringResource
-                       [LORLANIX.ClassInterfaces.eStringResourceLabels.fldInterfaceInId]
+                       [LORLANIX.ClassInterfaces.eStringResourceLabels.InterfaceValue]
                     ));
             subGrids.Include(0, subGrid);
                         

@@ -72,9 +72,9 @@ namespace LORLANIX.WinRecs
             mnuReSetSaveStatus.Visible = true;
 
             // Change assessment type
-            if ((eModuleID)Module.ModuleElement.ModuleID == eModuleID.CCRSFullEditor
-                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CCRSFullEditorAccess
-                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CCRSInterRAIEditor)
+            if ((eModuleID)Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_09
+                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_17
+                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
             {
                 // 
                 // mnuChgAssessment
@@ -82,7 +82,7 @@ namespace LORLANIX.WinRecs
                 mnuChgAssessType.Name = "mnuChgAssessType";
                 // Only the full editor, full editor access and interRAI editor modules offer a
                 // type change. CCRSNew and plain CCRS do not.
-                mnuChgAssessType.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ChangeAssessmentType];
+                mnuChgAssessType.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ChangeAssessType];
                 mnuChgAssessType.Click += new Xceed.SmartUI.SmartItemClickEventHandler(mnuChgAssessType_Click);
                 mnuChgAssessType.Visible = true;
 
@@ -97,7 +97,7 @@ namespace LORLANIX.WinRecs
                 // 
                 mnuChgAssessLink.Name = "mnuChgAssessLink";
                 // Every module ID except plain CCRS gets the link item.
-                mnuChgAssessLink.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ChangeAssessmentLink];
+                mnuChgAssessLink.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ChangeAssessLink];
                 mnuChgAssessLink.Click += new Xceed.SmartUI.SmartItemClickEventHandler(mnuChgAssessLink_Click);
                 mnuChgAssessLink.Visible = true;
 
@@ -105,10 +105,10 @@ namespace LORLANIX.WinRecs
             }
 
             // Default Assessment
-            if ((eModuleID)Module.ModuleElement.ModuleID == eModuleID.CCRSNew
-                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CCRSFullEditor
-                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CCRSFullEditorAccess
-                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CCRSInterRAIEditor)
+            if ((eModuleID)Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01
+                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_09
+                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_17
+                || (eModuleID)Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
             {
                 // 
                 // mnuDefaultAssessment
@@ -153,26 +153,26 @@ namespace LORLANIX.WinRecs
             eModuleID preModuleID = Module.ModuleElement.ModuleID;
             long originalRecordKey = Module.ModuleDataAccess.RecordKey;
 
-            eModuleID newModuleID = eModuleID.Zero;
+            eModuleID newModuleID = eModuleID.None;
             // Both switches use the dialog's ModuleID. Cancelling or choosing any other ID falls
             // to default and returns with nothing changed.
             fSelectAssessmentCCRS f = new fSelectAssessmentCCRS(Module);
             f.ShowDialog();
             switch (f.ModuleID)
             {
-                case eModuleID.CCRSFullEditor:
-                    newModuleID = eModuleID.CCRSFullEditor;
+                case eModuleID.CurrentCCRS_09:
+                    newModuleID = eModuleID.CurrentCCRS_09;
                     // FK200003 holds the module ID as text, i.e. ((int)CCRSFullEditor).ToString().
                     // These writes go to the old module and reach storage through the save below,
                     // before the new module fills from the same key.
-                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CCRSFullEditor).ToString();
+                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentCCRS_09).ToString();
                     // The full editor and its access variant both use 26002. The interRAI editor
                     // uses 26003.
                     Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26002";
 
                     break;
 
-                case eModuleID.CCRSFullEditorAccess:
+                case eModuleID.CurrentCCRS_17:
                     // Check previous assessment
                     if (!cCheckPreviousFullCCRS.Execute(Module))
                     {
@@ -180,15 +180,15 @@ namespace LORLANIX.WinRecs
                         return;
                     }
 
-                    newModuleID = eModuleID.CCRSFullEditorAccess;
-                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CCRSFullEditorAccess).ToString();
+                    newModuleID = eModuleID.CurrentCCRS_17;
+                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentCCRS_17).ToString();
                     Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26002";
 
                     break;
 
-                case eModuleID.CCRSInterRAIEditor:
-                    newModuleID = eModuleID.CCRSInterRAIEditor;
-                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CCRSInterRAIEditor).ToString();
+                case eModuleID.CurrentCCRS_05:
+                    newModuleID = eModuleID.CurrentCCRS_05;
+                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentCCRS_05).ToString();
                     Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26003";
 
                     break;
@@ -227,11 +227,11 @@ namespace LORLANIX.WinRecs
             // editor and its access variant copies nothing.
             switch (f.ModuleID)
             {
-                case eModuleID.CCRSFullEditor:
+                case eModuleID.CurrentCCRS_09:
                     // Accomplishment and late response
                     newModule.Fields["FK200151"].FieldElements[1][eFieldValueKey.System] = "26044";
 
-                    if (preModuleID == eModuleID.CCRSInterRAIEditor)
+                    if (preModuleID == eModuleID.CurrentCCRS_05)
                     {
                         // The values are read from the old module's fields, so these calls must
                         // stay ahead of cRecordClose.
@@ -247,11 +247,11 @@ namespace LORLANIX.WinRecs
 
                     break;
 
-                case eModuleID.CCRSFullEditorAccess:
+                case eModuleID.CurrentCCRS_17:
                     // Accomplishment and late response
                     newModule.Fields["FK200151"].FieldElements[1][eFieldValueKey.System] = "26045";
 
-                    if (preModuleID == eModuleID.CCRSInterRAIEditor)
+                    if (preModuleID == eModuleID.CurrentCCRS_05)
                     {
                         // Same field set as the full editor branch, because both full types share
                         // the layout.
@@ -267,11 +267,11 @@ namespace LORLANIX.WinRecs
 
                     break;
 
-                case eModuleID.CCRSInterRAIEditor:
+                case eModuleID.CurrentCCRS_05:
                     // Screening Completed
                     newModule.Fields["FK200158"].FieldElements[1][eFieldValueKey.System] = "26047";
 
-                    if (preModuleID == eModuleID.CCRSFullEditor || preModuleID == eModuleID.CCRSFullEditorAccess)
+                    if (preModuleID == eModuleID.CurrentCCRS_09 || preModuleID == eModuleID.CurrentCCRS_17)
                     {
                         // The reverse direction uses a different field set from the one moved into
                         // the full types.

@@ -92,18 +92,18 @@ namespace LORLANIX.WinRecs
             // Returns with no message when there is no module, no record is loaded, or the user is
             // denied ADD_EDIT on CJRRK.
             if (Module == null ||
-                Module.ModuleElement.RecordElement.RecordState == eRecordState.NULL ||
-                Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.ADD_EDIT] == eOperationAccess.DENIED)
+                Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle ||
+                Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.Edit] == eOperationAccess.No)
             {
                 return;
             }
 
             // The link step below uses ModuleDataAccess.RecordKey, so a new or copied record is
             // saved first. Answering No stops the whole action.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.ADD ||
-                Module.ModuleElement.RecordElement.RecordState == eRecordState.COPY)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.New ||
+                Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit)
             {
-                if (cShowMessageWindow.Execute(eMessageType.QUESTION_YN, "Before the CJRR can be linked to an abstract the record must be saved. Do you wish to save this record?") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Before the CJRR can be linked to an abstract the record must be saved. Do you wish to save this record?") == eMessageResponse.NO)
                 {
                     return;
                 }
@@ -111,13 +111,13 @@ namespace LORLANIX.WinRecs
                 cRecordSave.Execute(Module);
             }
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.UPDATE)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Read)
             {
                 // Unsaved changes outside edit mode are saved only after the user agrees. Edit
                 // mode is entered first with its messages skipped, and then the save runs.
                 if (Module.IsUpdateValue)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.QUESTION_YN, "Before the CJRR can be linked to an abstract the record must be saved. Changes were made to the record, but you are not currently in edit mode. Would you like to save anyway?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "Before the CJRR can be linked to an abstract the record must be saved. Changes were made to the record, but you are not currently in edit mode. Would you like to save anyway?") == eMessageResponse.NO)
                     {
                         return;
                     }
@@ -131,7 +131,7 @@ namespace LORLANIX.WinRecs
             // is a hard stop, unlike the checks that follow.
             if (cCommonMethods.ParseLong(Module.Fields["FK50121"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.OK, "The CJRR to Abstract linking requires the Chart Number field to syncronize");
+                cShowMessageWindow.Execute(eMessageType.Information, "The CJRR to Abstract linking requires the Chart Number field to syncronize");
                 return;
             }
 
@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs
                 cCommonMethods.ParseLong(Module.Fields["FK50124"].FieldElements[1][eFieldValueKey.System]) == 0 ||
                 cCommonMethods.ParseLong(Module.Fields["FK50123"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
-                if (cShowMessageWindow.Execute(eMessageType.QUESTION_YN, "The CJRR to Abstract linking uses the fields: Abstract Institution Number, Admit Date, Admit Time, Type of Replacement, and Side(location). One (or more) of these values has not been entered, this could impact the systems ability to syncronize. Would you like to proceed anyway?") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "The CJRR to Abstract linking uses the fields: Abstract Institution Number, Admit Date, Admit Time, Type of Replacement, and Side(location). One (or more) of these values has not been entered, this could impact the systems ability to syncronize. Would you like to proceed anyway?") == eMessageResponse.NO)
                     return;
             }
 
@@ -157,7 +157,7 @@ namespace LORLANIX.WinRecs
 
             if (selectedRecID == 0) //sync was cleared
             {
-                if (cShowMessageWindow.Execute(eMessageType.QUESTION_YN, "The CJRR to Abstract link will be cleared. Would you like to proceed?") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "The CJRR to Abstract link will be cleared. Would you like to proceed?") == eMessageResponse.NO)
                     return;
 
                 // Clearing the link sets all three link fields to "0" together.
@@ -188,7 +188,7 @@ namespace LORLANIX.WinRecs
             // failed Build with a valid intervention shows nothing here.
             if (!cjrr.Build(selectedRecID, Module.ModuleDataAccess.RecordKey) && !cjrr.ValidInterventionCJRR)
             {
-                cShowMessageWindow.Execute(eMessageType.OK, "The abstract visit selected can not be linked because it does not have valid CJRR intervention code");
+                cShowMessageWindow.Execute(eMessageType.Information, "The abstract visit selected can not be linked because it does not have valid CJRR intervention code");
             }
 
             // The link window opens only when Build reports a change, whatever Build returned.

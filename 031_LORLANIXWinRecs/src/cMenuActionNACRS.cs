@@ -101,12 +101,12 @@ internal class cMenuActionNACRS:IDisposable
     this.mnuAction.Text="Actions";
     
     //Change to Clinic Lite
-    if((int)Module.ModuleElement.ModuleID==(int)eModuleID.RecordNACRS3)
+    if((int)Module.ModuleElement.ModuleID==(int)eModuleID.CurrentNACRS3)
     {
       // Reached only for a Level 3 record. The item offers the move to the other level, Clinic
       // Lite.
       this.mnuChangToClinicLite.Name="mnuChangToClinicLite";
-      this.mnuChangToClinicLite.Text=Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.NACRSChangToClinicLite];
+      this.mnuChangToClinicLite.Text=Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ChangeNACRSClinkcLite];
       this.mnuChangToClinicLite.Click+=new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuChangToClinicLite_Click);
       this.mnuChangToClinicLite.Visible=true;
 
@@ -114,12 +114,12 @@ internal class cMenuActionNACRS:IDisposable
     }
 
     //Change to Level 3
-    if((int)Module.ModuleElement.ModuleID==(int)eModuleID.RecordNACRSClinicLite)
+    if((int)Module.ModuleElement.ModuleID==(int)eModuleID.CurrentNACRS0)
     {
       // Reached only for a Clinic Lite record. Both items are always created, so Dispose can
       // unsubscribe whichever one was wired.
       this.mnuChangToLevel3.Name="mnuChangToLevel3";
-      this.mnuChangToLevel3.Text=Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.NACRSChangToLevel3];
+      this.mnuChangToLevel3.Text=Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ChangeNACRSCLevel3];
       this.mnuChangToLevel3.Click+=new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuChangToLevel3_Click);
       this.mnuChangToLevel3.Visible=true;
 
@@ -127,7 +127,7 @@ internal class cMenuActionNACRS:IDisposable
     }
 
     // For every other module the group stays hidden, so an empty Actions group never shows.
-    if((int)Module.ModuleElement.ModuleID==(int)eModuleID.RecordNACRS3||(int)Module.ModuleElement.ModuleID==(int)eModuleID.RecordNACRSClinicLite)
+    if((int)Module.ModuleElement.ModuleID==(int)eModuleID.CurrentNACRS3||(int)Module.ModuleElement.ModuleID==(int)eModuleID.CurrentNACRS0)
       this.mnuAction.Visible=true;
     else
       this.mnuAction.Visible=false;
@@ -181,34 +181,34 @@ internal class cMenuActionNACRS:IDisposable
     // as submitted.
     if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] != "N")
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBox,"This record has been submitted, the NACRS Level can not be changed");
+      cShowMessageWindow.Execute(eMessageType.Information,"This record has been submitted, the NACRS Level can not be changed");
       return;
     }
 
     //Check the MIS CODES Clinic Lite flag, if not isClinicLite then  not allow 
     if(!CheckMISCodeClinicLite())
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBox,"This record MIS Code's \"Submit Clinic Lite\" flag is not enabled. You cannot change to NACRS Clinic Lite.");
+      cShowMessageWindow.Execute(eMessageType.Information,"This record MIS Code's \"Submit Clinic Lite\" flag is not enabled. You cannot change to NACRS Clinic Lite.");
       return;
     }
     // The confirmation comes before the module check. A non-Level 3 module is refused only after
     // the user answers yes.
-    if(cShowMessageWindow.Execute(eMessageType.MessageDialogYN,"Would you like to change the NACRS Clinic Lite?")!=eMessageResponse.Yes)
+    if(cShowMessageWindow.Execute(eMessageType.Question,"Would you like to change the NACRS Clinic Lite?")!=eMessageResponse.Yes)
       return;
-    else if(Module.ModuleElement.ModuleID!=eModuleID.RecordNACRS3)
+    else if(Module.ModuleElement.ModuleID!=eModuleID.CurrentNACRS3)
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBox,"This record is not NACRS Level 3. You cannot change to NACRS Clinic Lite.");
+      cShowMessageWindow.Execute(eMessageType.Information,"This record is not NACRS Level 3. You cannot change to NACRS Clinic Lite.");
       return;
     }
 
     // Captured before the close so that the same record can be loaded by key into the new module.
     long recordKey = Module.ModuleDataAccess.RecordKey;
-    eModuleID moduleIDNew = eModuleID.InitializeValueModuleMenu;
-    moduleIDNew=eModuleID.RecordNACRSClinicLite;
+    eModuleID moduleIDNew = eModuleID.None;
+    moduleIDNew=eModuleID.CurrentNACRS0;
 
     // The new module id and this pair of level codes are written before the save, so the record is
     // stored under Clinic Lite. The Level 3 click writes its own pair into the same fields.
-    Module.Fields["FK30003"].FieldElements[1][eFieldValueKey.System]=Convert.ToString((int)eModuleID.RecordNACRSClinicLite);
+    Module.Fields["FK30003"].FieldElements[1][eFieldValueKey.System]=Convert.ToString((int)eModuleID.CurrentNACRS0);
     Module.Fields["FK30004"].FieldElements[1][eFieldValueKey.System]="7004";
     Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System]="4550";
 
@@ -273,7 +273,7 @@ internal class cMenuActionNACRS:IDisposable
     cDockWindowManager.GetInstance().CloseModuleToolWindow(Module);
 
     // Shown only after the fill, verify, edit, save and restore have all run.
-    cShowMessageWindow.Execute(eMessageType.MessageBox,"The record has been changed to NACRS Clinic Lite");
+    cShowMessageWindow.Execute(eMessageType.Information,"The record has been changed to NACRS Clinic Lite");
   }
   
   /// <summary>
@@ -287,7 +287,7 @@ internal class cMenuActionNACRS:IDisposable
     // Lite direction tests FK32304 against "N" instead.
     if(Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "Y")
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBox,"This record has been submitted, the NACRS Level can not be changed");
+      cShowMessageWindow.Execute(eMessageType.Information,"This record has been submitted, the NACRS Level can not be changed");
       return;
     }
 
@@ -296,23 +296,23 @@ internal class cMenuActionNACRS:IDisposable
     {
       // This is the reverse of the Clinic Lite rule: a record whose MIS code qualifies for Clinic
       // Lite may not go to Level 3.
-      cShowMessageWindow.Execute(eMessageType.MessageBox,"This record MIS Code's \"Submit Clinic Lite\" flag is enabled. You cannot change to NACRS Level 3.");
+      cShowMessageWindow.Execute(eMessageType.Information,"This record MIS Code's \"Submit Clinic Lite\" flag is enabled. You cannot change to NACRS Level 3.");
       return;
     }
-    if(cShowMessageWindow.Execute(eMessageType.MessageDialogYN,"Would you like to change the NACRS Level 3?")!=eMessageResponse.Yes)
+    if(cShowMessageWindow.Execute(eMessageType.Question,"Would you like to change the NACRS Level 3?")!=eMessageResponse.Yes)
       return;
-    else if(Module.ModuleElement.ModuleID!=eModuleID.RecordNACRSClinicLite)
+    else if(Module.ModuleElement.ModuleID!=eModuleID.CurrentNACRS0)
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBox,"This record is not NACRS Clinic Lite. You cannot change to NACRS Level 3.");
+      cShowMessageWindow.Execute(eMessageType.Information,"This record is not NACRS Clinic Lite. You cannot change to NACRS Level 3.");
       return;
     }
 
     long recordKey = Module.ModuleDataAccess.RecordKey;
-    eModuleID moduleIDNew = eModuleID.InitializeValueModuleMenu;
-    moduleIDNew = eModuleID.RecordNACRS3;
+    eModuleID moduleIDNew = eModuleID.None;
+    moduleIDNew = eModuleID.CurrentNACRS3;
             
     // Mirrors the Clinic Lite change, with the Level 3 module id and its own pair of codes.
-    Module.Fields["FK30003"].FieldElements[1][eFieldValueKey.System]=Convert.ToString((int)eModuleID.RecordNACRS3);
+    Module.Fields["FK30003"].FieldElements[1][eFieldValueKey.System]=Convert.ToString((int)eModuleID.CurrentNACRS3);
     Module.Fields["FK30004"].FieldElements[1][eFieldValueKey.System]="7009";
     Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System]="4552";
 
@@ -367,7 +367,7 @@ internal class cMenuActionNACRS:IDisposable
     //close old record 
     cDockWindowManager.GetInstance().CloseModuleToolWindow(Module);
 
-    cShowMessageWindow.Execute(eMessageType.MessageBox,"The record has been changed to NACRS Level 3");
+    cShowMessageWindow.Execute(eMessageType.Information,"The record has been changed to NACRS Level 3");
   }
   #endregion
 

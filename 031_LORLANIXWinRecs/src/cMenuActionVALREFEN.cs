@@ -81,10 +81,10 @@ namespace LORLANIX.WinRecs
             mnuReSetSaveStatus.Visible = true;
 
             // Roster search is offered only to these three roster module IDs.
-            if (Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterMGH || Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterRUH || Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterSUN)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Admit || Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Disch || Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Follow)
             {                              
                 mnuRosterListSearch.Name = "mnuRosterListSearch";                
-                mnuRosterListSearch.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.Tools_Search_List];
+                mnuRosterListSearch.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.PatientRosterVALREFEN];
                 mnuRosterListSearch.Click += mnuRosterListSearch_Click;
                 mnuRosterListSearch.Visible = true;
                 mnuAction.Items.AddRange(new SmartItem[] { mnuRosterListSearch });
@@ -92,10 +92,10 @@ namespace LORLANIX.WinRecs
 
             // Change assessment link is offered to every module except VALREFENRosterMGH, including
             // non-roster modules.
-            if (Module.ModuleElement.ModuleID != eModuleID.VALREFENRosterMGH)
+            if (Module.ModuleElement.ModuleID != eModuleID.CurrentVALREFEN_Admit)
             {
                 mnuChgAssessLink.Name = "mnuChgAssessLink";
-                mnuChgAssessLink.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.Actions_Change_Assessment_Link];
+                mnuChgAssessLink.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ChangeAssessLink];
                 mnuChgAssessLink.Click += mnuChgAssessLink_Click;
                 mnuChgAssessLink.Visible = true;
                 mnuAction.Items.AddRange(new SmartItem[] { mnuChgAssessLink });
@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
 
             // Defaulting from the previous assessment is offered only to these four roster module
             // IDs.
-            if (Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterRUH || Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterSUN || Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterAWH || Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterST)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Disch || Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Follow || Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Interim || Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Post)
             {
                 mnuDefaultAssessment.Name = "mnuDefaultAssessment";
                 mnuDefaultAssessment.Text = "Default Values From Previous Assessment";
@@ -159,7 +159,7 @@ namespace LORLANIX.WinRecs
                 if (cRecordFill.Execute(CoreController, foundItem, searchRecordKey))
                 {
                     // Only records the user has saved get this suspend level during verification.
-                    if (foundItem.GetUserSaved() == eUserSavedStatus.Saved)
+                    if (foundItem.GetUserSaved() == eUserSavedStatus.User)
                     {
                         foundItem.Fields.SuspendStateDisableClear = eSuspendLevel.Fields_PtLkup_ClientClick;
                     }
@@ -180,13 +180,13 @@ namespace LORLANIX.WinRecs
         private void mnuChgAssessLink_Click(object sender, EventArgs e) 
         {
             // Nothing happens without a module or when the record has no fields.
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields ) return;
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle ) return;
 
             // The link can change only while the first element of FK102404 has the value code "N".
             // Any other code is reported as submitted.
             if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] != "N")
             {
-                cShowMessageWindow.Execute(eMessageType.ClientInformation, "This record has been submitted, the assessment link can not be changed");
+                cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted, the assessment link can not be changed");
                 return;
             };
             // Pending changes must be resolved first. If the prompt returns false, the link dialog
@@ -200,7 +200,7 @@ namespace LORLANIX.WinRecs
             if (frmLinkAssessmentVALREFEN.LinkID > 0)
             {
                 cRecordLoad.Execute(Module, Module.ModuleDataAccess.RecordKey); 
-                cShowMessageWindow.Execute(eMessageType.ClientInformation, "The assessment link has been changed");
+                cShowMessageWindow.Execute(eMessageType.Information, "The assessment link has been changed");
             }
         }
 
@@ -212,16 +212,16 @@ namespace LORLANIX.WinRecs
         private void mnuReSetSaveStatus_Click(object sender, EventArgs e)
         {
             // Unlike the link change, this also refuses a record in the EmptyAddNew state.
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] != "N")
             {
-                cShowMessageWindow.Execute(eMessageType.ClientInformation, "This record has been submitted, the update status can not be changed");
+                cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted, the update status can not be changed");
                 return;
             };
             // Only an explicit NO cancels. Any other response goes on to re-set the status.
-            if (cShowMessageWindow.Execute(eMessageType.ConfirmYesNo, "This will set the record update status to accept changes made via Interface. Do you wish to continue? ") == eMessageResponse.NO) return; 
+            if (cShowMessageWindow.Execute(eMessageType.Question, "This will set the record update status to accept changes made via Interface. Do you wish to continue? ") == eMessageResponse.NO) return; 
             cReSetRecordSaveStatusSystem.Execute(Module.ModuleDataAccess.RecordKey);
-            cShowMessageWindow.Execute(eMessageType.ClientInformation, "The record update status has been changed");
+            cShowMessageWindow.Execute(eMessageType.Information, "The record update status has been changed");
         }	
 
         /// <summary>
@@ -231,18 +231,18 @@ namespace LORLANIX.WinRecs
         /// <param name="e">EventArgs</param>
         private void mnuDefaultAssessment_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields) return;
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
             // This test uses the value ID "9972", while the link and status actions test the value
             // code "N".
             if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9972")
             {
-                cShowMessageWindow.Execute(eMessageType.ClientInformation, "This record has been submitted, the assessment can no longer be defaulted");
+                cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted, the assessment can no longer be defaulted");
                 return;
             };
             // The previous assessment is picked by the parsed value ID of FK100006. "Y" is passed
             // through as given.
             cDefaultAssessmentVALREFEN.Execute(Module, cCommonMethods.ParseLong(Module.Fields["FK100006"].FieldElements[1][eFieldValueKey.System]), "Y");
-            cShowMessageWindow.Execute(eMessageType.ClientInformation, "The current assessment has been updated with the defaults from the previous assessment");
+            cShowMessageWindow.Execute(eMessageType.Information, "The current assessment has been updated with the defaults from the previous assessment");
         }
 
         #region IDisposable

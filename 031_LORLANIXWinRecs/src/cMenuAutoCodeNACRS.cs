@@ -97,25 +97,25 @@ internal class cMenuAutoCodeNACRS:IDisposable
     
     // mnuAutoCode
     this.mnuAutoCode.Name="mnuAutoCode";
-    this.mnuAutoCode.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.AutoCode];
+    this.mnuAutoCode.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.AbstractAutoCode];
     this.mnuAutoCode.Items.AddRange(new Xceed.SmartUI.SmartItem[] { this.mnuProfile,this.mnuClone });
 
     //mnuProfile 
     this.mnuProfile.Name="mnuProfile";
-    this.mnuProfile.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.AutoCodeProfile];
+    this.mnuProfile.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ProfileRecord];
     this.mnuProfile.Click+=new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuProfile_Click);
     // Shown only for a record that is not itself a profile and whose linked profile marks it
     // Profilable. The stored string is parsed as a boolean.
     this.mnuProfile.Visible=!Module.ModuleElement.IsProfile&&
-      cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Profilable));
+      cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordProfileNACRS));
 
     //mnuClone
     this.mnuClone.Name="mnuClone";
-    this.mnuClone.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.AutoCodeClone];
+    this.mnuClone.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.CloneRecord];
     this.mnuClone.Click+=new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuClone_Click);
     // Same rule as the profile item, using the Cloneable element.
     this.mnuClone.Visible=!Module.ModuleElement.IsProfile&&
-      cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Cloneable));
+      cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordCloneNACRS));
     // The group is hidden whenever both children are hidden.
     this.mnuAutoCode.Visible=this.mnuProfile.Visible||this.mnuClone.Visible;
 
@@ -129,7 +129,7 @@ internal class cMenuAutoCodeNACRS:IDisposable
   private void mnuProfile_Click(Object sender,System.EventArgs e)
   {
     // Clicks are ignored when there is no module or no open record.
-    if((Module== null) || (Module.ModuleElement.RecordElement.RecordState== eRecordState.NotOpen))
+    if((Module== null) || (Module.ModuleElement.RecordElement.RecordState== eRecordState.Idle))
       return;
 
     // Candidate profiles are fetched before the dialog opens, filtered by module type and by the
@@ -152,7 +152,7 @@ internal class cMenuAutoCodeNACRS:IDisposable
      searchResult=null;
       
      // A result carrying InitializeValueModuleMenu has no usable record, so nothing is coded.
-     if(recordModuleID==eModuleID.InitializeValueModuleMenu)
+     if(recordModuleID==eModuleID.None)
        return;
       
      //Auto-code the visit from the selected profile record
@@ -170,7 +170,7 @@ internal class cMenuAutoCodeNACRS:IDisposable
   /// <param name="e">EventArgs</param>
   private void mnuClone_Click(Object sender,System.EventArgs e)
   {
-    if((Module== null)||(Module.ModuleElement.RecordElement.RecordState== eRecordState.NotOpen))
+    if((Module== null)||(Module.ModuleElement.RecordElement.RecordState== eRecordState.Idle))
       return;
    
     // Clone candidates are fetched by the current record key, the client id, the module type and
@@ -192,7 +192,7 @@ internal class cMenuAutoCodeNACRS:IDisposable
     searchResult.Dispose();
     searchResult=null;
       
-    if(recordModuleID==eModuleID.InitializeValueModuleMenu)
+    if(recordModuleID==eModuleID.None)
       return;
     
     cAutoCodeVisit autoCodeVisit=new cAutoCodeVisit(Module);
@@ -200,7 +200,7 @@ internal class cMenuAutoCodeNACRS:IDisposable
     // does not change the cursor.
     bool hasCodesCopied=autoCodeVisit.Execute(recordKey);
     if(hasCodesCopied)
-      cShowMessageWindow.Execute(eMessageType.MessageBox,CoreController.CoreControlDetail.StringResource[eStringResourceMessages.AutoCodeCloneMessage]);
+      cShowMessageWindow.Execute(eMessageType.Information,CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CloneSuccess]);
   }
 
   #endregion

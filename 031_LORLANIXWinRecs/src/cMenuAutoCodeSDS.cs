@@ -79,20 +79,20 @@ namespace LORLANIX.WinRecs
       mnuProfile = new MenuItem();
 
       mnuAutoCode.Name = "mnuAutoCode";
-      mnuAutoCode.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ADLAutoCode];
+      mnuAutoCode.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.AbstractAutoCode];
       mnuAutoCode.Items.AddRange(new SmartItem[]{mnuProfile, mnuClone});
 
       mnuProfile.Name = "mnuProfile";
-      mnuProfile.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ADLAutoCodeProfile];
+      mnuProfile.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ProfileRecord];
       mnuProfile.Click += new SmartItemClickEventHandler(mnuProfile_Click);
       // The profile item is hidden on profile records. Otherwise it shows only when the linked
       // AutoCodeProfile profile element parses as true.
-      mnuProfile.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoCodeProfile));
+      mnuProfile.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordProfileSDS));
 
       mnuClone.Name = "mnuClone";
-      mnuClone.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ADLAutoCodeClone];
+      mnuClone.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.CloneRecord];
       mnuClone.Click += new SmartItemClickEventHandler(mnuClone_Click);
-      mnuClone.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoCodeClone));
+      mnuClone.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordCloneSDS));
 
       // The parent menu shows only when at least one child is visible, so an empty Auto Code menu
       // never appears.
@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs
     {
       // Module is null after Dispose, and an InvalidFetch state means there is no loaded record,
       // so the click does nothing in either case.
-      if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.InvalidFetch)
+      if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
         return;
 
       long userID = cCommonMethods.ParseLong(Module.GetFieldElement("FK20013", 1).SystemValue);
@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs
     /// <param name="e"></param>
     private void mnuClone_Click(object sender, EventArgs e)
     {
-      if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.InvalidFetch)
+      if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
         return;
 
       // The clone list is fetched for the current record key and the parsed system value of the
@@ -172,7 +172,7 @@ namespace LORLANIX.WinRecs
       Utility.cAutoCodeVisit autoCode = new Utility.cAutoCodeVisit(Module);
       // The success message appears only when Execute returns true. A false result is silent.
       if (autoCode.Execute(recordKey))
-        cShowMessageWindow.Execute(eMessageType.INFORMATION, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.AUTOCODE_SUCCESS]);
+        cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.AUTOCODE_SUCCESS]);
     }
 
     #region cleanup

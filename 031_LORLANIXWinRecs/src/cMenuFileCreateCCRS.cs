@@ -54,7 +54,7 @@ namespace LORLANIX.WinRecs
             // mnuFile
             // 
             mnuFileSettings.Name = "mnuFileSettings";
-            mnuFileSettings.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.MenuFile];
+            mnuFileSettings.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.File];
             // The items are attached before they are configured. The code below only sets their
             // properties.
             mnuFileSettings.Items.AddRange(new SmartItem[] { mnuReSetFileCreate, mnuSetFileCorrect, mnuReSetFileCorrect });
@@ -63,21 +63,21 @@ namespace LORLANIX.WinRecs
             // mnuReSetFileCreate
             // 
             mnuReSetFileCreate.Name = "mnuReSetFileCreate";
-            mnuReSetFileCreate.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ReSetFileCreate];
+            mnuReSetFileCreate.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ReSetFileStatus];
             mnuReSetFileCreate.Click += new SmartItemClickEventHandler(mnuReSetFileCreate_Click);
             // Hidden for profile modules, and also unless the ShowFileCreateMenuButton profile
             // value parses to true.
-            mnuReSetFileCreate.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowFileCreateMenuButton));
+            mnuReSetFileCreate.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CanResetSubmissionCCRS));
 
             // Set
-            String menuSet = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.MenuButtonSet);
+            String menuSet = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SetCorrectCCRS);
 
             // Correction
             // 
             // mnuSetFileCorrect
             // 
             mnuSetFileCorrect.Name = "mnuSetFileCorrect";
-            mnuSetFileCorrect.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.SetFileCorrection];
+            mnuSetFileCorrect.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.SetCorrectionPending];
             mnuSetFileCorrect.Click += new SmartItemClickEventHandler(mnuSetFileCorrect_Click);
             // Shown only when the MenuButtonSet profile value is exactly "M". Any other value,
             // including empty, hides it.
@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
             mnuReSetFileCorrect.Text = " Re-set File Correct Status ";
             mnuReSetFileCorrect.Click += new SmartItemClickEventHandler(mnuReSetFileCorrect_Click);
             // Uses the same visibility rule as re-set file create.
-            mnuReSetFileCorrect.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowFileCreateMenuButton));
+            mnuReSetFileCorrect.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CanResetSubmissionCCRS));
 
             // The parent is hidden when all three items are hidden, so an empty File menu never
             // shows.
@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Only an explicit NO cancels before cReSetFileCreateCCRS runs.
-            if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ReSetFileCreate]) == eMessageResponse.NO)
+            if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ReSetFileStatusConfirm]) == eMessageResponse.NO)
                 return;
 
             cReSetFileCreateCCRS.Execute(Module);
@@ -131,7 +131,7 @@ namespace LORLANIX.WinRecs
 
             if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
-                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SetFileCorrection]);
+                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotSetFileCorrect]);
                 return;
             }
 

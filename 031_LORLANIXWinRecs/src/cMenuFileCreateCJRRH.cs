@@ -81,7 +81,7 @@ namespace LORLANIX.WinRecs
             // Hidden when the module is a profile, and shown only when the ALLOW_FILE_CREATE_RESET
             // profile element parses as true.
             mnuReSetFileCreate.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-                Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ALLOW_FILE_CREATE_RESET));
+                Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CanResetSubmissionCJRR));
 
             // The parent takes the child's visibility, so File Settings is hidden whenever the
             // reset item is.
@@ -95,8 +95,8 @@ namespace LORLANIX.WinRecs
         {
             // Records that are empty or still being added return with no message.
             if (Module == null ||
-                Module.ModuleElement.RecordElement.RecordState == eRecordState.NULL ||
-                Module.ModuleElement.RecordElement.RecordState == eRecordState.ADD)
+                Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle ||
+                Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
             {
                 return;
             }
@@ -105,11 +105,11 @@ namespace LORLANIX.WinRecs
             // must be changed together.
             if (Module.Fields["FK40205"].FieldElements[1][eFieldValueKey.System] == "5151")
             {
-                cShowMessageWindow.Execute(eMessageType.OK, "This record status is already set to no file created");
+                cShowMessageWindow.Execute(eMessageType.Information, "This record status is already set to no file created");
                 return;
             }
 
-            if (cShowMessageWindow.Execute(eMessageType.QUESTION_YN, "This will reset the file create status so it can be recreated. This should only be done if the record was not accepted by CIHI. Do you wish to continue?") == eMessageResponse.NO)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "This will reset the file create status so it can be recreated. This should only be done if the record was not accepted by CIHI. Do you wish to continue?") == eMessageResponse.NO)
             {
                 return;
             }

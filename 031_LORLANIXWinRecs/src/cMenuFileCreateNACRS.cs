@@ -102,18 +102,18 @@ internal class cMenuFileCreateNACRS:IDisposable
         
     //mnuReSetFileCreate 
     this.mnuReSetFileCreate.Name="mnuReSetFileCreate";
-    this.mnuReSetFileCreate.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ReSetFileCreate];
+    this.mnuReSetFileCreate.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ReSetFileStatus];
     this.mnuReSetFileCreate.Click+=new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuReSetFileCreate_Click);
     // Re-set File Create and Re-set File Correct share one rule: the record is not a profile and
     // FileOverdueWarn parses as true.
     this.mnuReSetFileCreate.Visible=!Module.ModuleElement.IsProfile&&cCommonMethods.ParseBoolean(
-      Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FileOverdueWarn));
+      Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CanResetSubmissionNACRS));
     // FileCredit is read once and used only by the Set File Correct visibility test.
-    string sysFileCredit=Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.FileCredit);
+    string sysFileCredit=Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.SetCorrect);
 
     //mnuSetFileCorrect 
     this.mnuSetFileCorrect.Name="mnuSetFileCorrect";
-    this.mnuSetFileCorrect.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.SetFileCorrect];
+    this.mnuSetFileCorrect.Text=CoreController.CoreControlDetail.StringResource[eStringResourceMenus.SetCorrectionPending];
     this.mnuSetFileCorrect.Click+=new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuSetFileCorrect_Click);
     // Only the exact value "M" shows the item. Any other value, including empty, hides it.
     this.mnuSetFileCorrect.Visible=!Module.ModuleElement.IsProfile&&sysFileCredit== "M";// "Manual"
@@ -124,7 +124,7 @@ internal class cMenuFileCreateNACRS:IDisposable
     this.mnuReSetFileCorrect.Text=" Re-set File Correct Status ";
     this.mnuReSetFileCorrect.Click+=new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuReSetFileCorrect_Click);
     this.mnuReSetFileCorrect.Visible=!Module.ModuleElement.IsProfile&&cCommonMethods.ParseBoolean(
-    Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FileOverdueWarn));
+    Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CanResetSubmissionNACRS));
     // The group is hidden when all three children are hidden.
     this.mnuFileSettings.Visible=this.mnuReSetFileCreate.Visible||this.mnuSetFileCorrect.Visible||this.mnuReSetFileCorrect.Visible;
   }
@@ -137,20 +137,20 @@ internal class cMenuFileCreateNACRS:IDisposable
   private void mnuReSetFileCreate_Click(Object sender,System.EventArgs e)
   {       
     // Records that are not open and records that are closed are both ignored.
-    if((Module==null)||(Module.ModuleElement.RecordElement.RecordState==eRecordState.NotOpen)||
-      (Module.ModuleElement.RecordElement.RecordState==eRecordState.Closed))
+    if((Module==null)||(Module.ModuleElement.RecordElement.RecordState==eRecordState.Idle)||
+      (Module.ModuleElement.RecordElement.RecordState==eRecordState.Deleted))
       return;
 
     // This FK32304 value blocks re-setting file creation. The same value also blocks Set File
     // Correct and the later Re-set File Correct test.
     if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System]== "4001")
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBoxWarning,this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotReSetFileCreate]);
+      cShowMessageWindow.Execute(eMessageType.Warning,this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotReSetFileCreate]);
       return;
     }
 
     // Only an explicit NO cancels. Any other response goes ahead with the re-set.
-    if(cShowMessageWindow.Execute(eMessageType.MessageDialogYN, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.AreYouSureReSetFileCreate])== eMessageResponse.NO)
+    if(cShowMessageWindow.Execute(eMessageType.Question, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ReSetFileStatusConfirm])== eMessageResponse.NO)
     {       
       return;
     }
@@ -164,13 +164,13 @@ internal class cMenuFileCreateNACRS:IDisposable
   /// <param name="e">EventArgs</param>
   private void mnuSetFileCorrect_Click(Object sender,System.EventArgs e)
   {       
-    if((Module==null)||(Module.ModuleElement.RecordElement.RecordState==eRecordState.NotOpen)||
-      (Module.ModuleElement.RecordElement.RecordState==eRecordState.Closed))
+    if((Module==null)||(Module.ModuleElement.RecordElement.RecordState==eRecordState.Idle)||
+      (Module.ModuleElement.RecordElement.RecordState==eRecordState.Deleted))
       return;
 
     if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System]== "4001")
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBoxWarning, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotSetFileCorrect]);
+      cShowMessageWindow.Execute(eMessageType.Warning, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotSetFileCorrect]);
       return;
     }
 
@@ -191,24 +191,24 @@ internal class cMenuFileCreateNACRS:IDisposable
   /// <param name="e">EventArgs</param>
   private void mnuReSetFileCorrect_Click(Object sender,System.EventArgs e)
   {
-    if((Module == null) || (Module.ModuleElement.RecordElement.RecordState == eRecordState.NotOpen) || (Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed))
+    if((Module == null) || (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) || (Module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted))
       return;
 
     // When FK32305 already holds this value, nothing is reset.
     if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4011")
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBoxWarning, " This correction status is already set to no ");
+      cShowMessageWindow.Execute(eMessageType.Warning, " This correction status is already set to no ");
       return;
     }
     // For Level 1 or 2 modules "4012" triggers the extra prompt; for any other module "4015" does.
     // A yes resets at once, with no save prompt, reload or final message, and either answer
     // returns.
-    if (Module.ModuleElement.ModuleID == eModuleID.RecordNACRS1 ||
-        Module.ModuleElement.ModuleID == eModuleID.RecordNACRS2)
+    if (Module.ModuleElement.ModuleID == eModuleID.CurrentNACRS1 ||
+        Module.ModuleElement.ModuleID == eModuleID.CurrentNACRS2)
     {
       if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4012")
       {
-        if (cShowMessageWindow.Execute(eMessageType.MessageDialogYN, " The correction status is set for Level 3, do you want to reset it anyway? ") == eMessageResponse.Yes)
+        if (cShowMessageWindow.Execute(eMessageType.Question, " The correction status is set for Level 3, do you want to reset it anyway? ") == eMessageResponse.Yes)
         {
           cReSetFileCorrectNACRS.Execute(Module);
         }
@@ -219,7 +219,7 @@ internal class cMenuFileCreateNACRS:IDisposable
     {
       if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4015")
       {
-        if (cShowMessageWindow.Execute(eMessageType.MessageDialogYN, " The correction status is not set for Level 3, do you want to reset it anyway? ") == eMessageResponse.Yes)
+        if (cShowMessageWindow.Execute(eMessageType.Question, " The correction status is not set for Level 3, do you want to reset it anyway? ") == eMessageResponse.Yes)
         {
           cReSetFileCorrectNACRS.Execute(Module);
         }
@@ -234,7 +234,7 @@ internal class cMenuFileCreateNACRS:IDisposable
       ((Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System]!= "4012")&&
         (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System]!= "4015")))
     {
-      cShowMessageWindow.Execute(eMessageType.MessageBoxWarning," The correction status can not be re-set to no if it is not pending ");
+      cShowMessageWindow.Execute(eMessageType.Warning," The correction status can not be re-set to no if it is not pending ");
       return;
     }
     // Pending changes are settled first, since the record is reloaded by key after the reset.
@@ -243,7 +243,7 @@ internal class cMenuFileCreateNACRS:IDisposable
       return;
     }
     // Only an explicit NO cancels.
-    if (cShowMessageWindow.Execute(eMessageType.MessageDialogYN, " This will re-set the file correction status to No. The changes to this record will not be sent to CIHI. Do you wish to continue? ") == eMessageResponse.NO)
+    if (cShowMessageWindow.Execute(eMessageType.Question, " This will re-set the file correction status to No. The changes to this record will not be sent to CIHI. Do you wish to continue? ") == eMessageResponse.NO)
     {
       return;
     }
@@ -253,7 +253,7 @@ internal class cMenuFileCreateNACRS:IDisposable
     //Load records
     cRecordLoad.Execute(Module, Module.ModuleDataAccess.RecordKey);
     // Shown after the reset and reload, on the main path only.
-    cShowMessageWindow.Execute(eMessageType.MessageBox, " The file correction has been re-set to No");
+    cShowMessageWindow.Execute(eMessageType.Information, " The file correction has been re-set to No");
  }
  #endregion
 

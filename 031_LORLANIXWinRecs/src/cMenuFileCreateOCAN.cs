@@ -65,15 +65,15 @@ namespace LORLANIX.WinRecs
             mnuSetFileCorrect = new MenuItem();
 
             mnuFileSettings.Name = "mnuFileSettings";
-            mnuFileSettings.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.FileSet];
+            mnuFileSettings.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.FileSettings];
             mnuFileSettings.Items.AddRange(new SmartItem[] { mnuReSetFileCreate, mnuSetFileCorrect });
 
             mnuReSetFileCreate.Name = "mnuReSetFileCreate";
-            mnuReSetFileCreate.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.FileAuditReset];
+            mnuReSetFileCreate.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ReSetFileStatus];
             mnuReSetFileCreate.Click += mnuReSetFileCreate_Click;
             // OCAN reads the AllowReset profile element, not AllowResetVALREFEN. The item is shown only
             // for non-profile modules where that element parses as true.
-            mnuReSetFileCreate.Visible = (!Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowReset)));
+            mnuReSetFileCreate.Visible = (!Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CanResetSubmissionOCAN)));
 
             // The parent is hidden when no child is visible, so an empty File Settings menu never
             // appears.
@@ -88,16 +88,16 @@ namespace LORLANIX.WinRecs
         /// <param name="e">EventArgs</param>
         private void mnuReSetFileCreate_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             // The reset is refused when FK607906 has value ID "321340", and the refusal is shown
             // as a server error.
             if (Module.Fields["FK607906"].FieldElements[1][eFieldValueKey.System] == "321340")
             {
-                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreate2]);
+                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotReSetFileCreate]);
                 return;
             };
             // Only an explicit NO cancels the reset.
-            if (cShowMessageWindow.Execute(eMessageType.ConfirmYesNo, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreateReset]) == eMessageResponse.NO) return; 
+            if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ReSetFileStatusConfirm]) == eMessageResponse.NO) return; 
             cReSetFileCreateOCAN.Execute(Module);
         }
       

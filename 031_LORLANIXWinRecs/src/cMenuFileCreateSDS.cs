@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
       mnuReSetFileCorrect.Click += new SmartItemClickEventHandler(mnuReSetFileCorrect_Click);
       // The item is hidden on profile records. Otherwise it shows only when the
       // SDSFileReSetFileCorrect profile element parses as true.
-      mnuReSetFileCorrect.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, ClassInt.eProfileElement.SDSFileReSetFileCorrect));
+      mnuReSetFileCorrect.Visible = !Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, ClassInt.eProfileElement.CanResetSubmissionSDS));
 
       // The parent menu has only this item, so its visibility simply follows that item.
       mnuFileSettings.Visible = mnuReSetFileCorrect.Visible;
@@ -98,7 +98,7 @@ namespace LORLANIX.WinRecs
       {
         // This check runs first so a record already set to No gets this message rather than the
         // "not pending" one below.
-        cShowMessageWindow.Execute(ClassInt.eMessageType.WARNING, " This correction status is already set to no ");
+        cShowMessageWindow.Execute(ClassInt.eMessageType.Warning, " This correction status is already set to no ");
         return;
       }
 
@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs
          Module.Fields["FK22605"].FieldElements[1][ClassInt.eFieldValueKey.SystemValue] != "16092")
       {
         // A reset goes ahead only when FK22605 holds Yes and FK22604 is not N/A.
-        cShowMessageWindow.Execute(ClassInt.eMessageType.WARNING, " The correction status can not be re-set to no if it is not pending ");
+        cShowMessageWindow.Execute(ClassInt.eMessageType.Warning, " The correction status can not be re-set to no if it is not pending ");
         return;
       }
 
@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
         return;
 
       // prompt user
-      if (cShowMessageWindow.Execute(ClassInt.eMessageType.QUESTION, " This will re-set the file correction status to No. The changes to this record will not be sent to CIHI. Do you wish to continue? ") == eMessageResponse.NO)
+      if (cShowMessageWindow.Execute(ClassInt.eMessageType.Question, " This will re-set the file correction status to No. The changes to this record will not be sent to CIHI. Do you wish to continue? ") == eMessageResponse.NO)
         return;
 
       // The reset runs before the reload so that the reloaded fields show the new status.
@@ -125,7 +125,7 @@ namespace LORLANIX.WinRecs
       // refresh current record
       cRecordLoad.Execute(Module, Module.ModuleDataAccess.RecordKey);
       // This message is shown once the reset and reload calls have returned, whatever they did.
-      cShowMessageWindow.Execute(ClassInt.eMessageType.INFORMATION, " The file correction has been re-set to No");
+      cShowMessageWindow.Execute(ClassInt.eMessageType.Information, " The file correction has been re-set to No");
     }
 
     #region cleanup

@@ -68,23 +68,23 @@ namespace LORLANIX.WinRecs
             mnuReSetFileCorrect = new MenuItem();
 
             mnuFileSettings.Name = "mnuFileSettings";
-            mnuFileSettings.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.FileSet];
+            mnuFileSettings.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.FileSettings];
             // The children are attached before they are configured. Their visibility is decided
             // below.
             mnuFileSettings.Items.AddRange(new SmartItem[] { mnuReSetFileCreate, mnuSetFileCorrect, mnuReSetFileCorrect });
 
             mnuReSetFileCreate.Name = "mnuReSetFileCreate";
-            mnuReSetFileCreate.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.FileAuditReset];
+            mnuReSetFileCreate.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ReSetFileStatus];
             mnuReSetFileCreate.Click += mnuReSetFileCreate_Click;
             // Shown only for non-profile modules whose AllowResetVALREFEN profile element parses as
             // true.
-            mnuReSetFileCreate.Visible = (!Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowResetVALREFEN)));
+            mnuReSetFileCreate.Visible = (!Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CanResetSubmissionVALREFEN)));
 
             // UserCreateStatus is read once and used only for the set-correction rule below.
-            string userCreateStatus = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UserCreateStatus);   // get user create status
+            string userCreateStatus = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SetCorrectVALREFEN);   // get user create status
            
             mnuSetFileCorrect.Name = "mnuSetFileCorrect";
-            mnuSetFileCorrect.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.FileCorrectionMonthSet];
+            mnuSetFileCorrect.Text = CoreController.CoreControlDetail.StringResource[eStringResourceMenus.SetCorrectionPending];
             mnuSetFileCorrect.Click += mnuSetFileCorrect_Click;
             // Set-correction is shown only for non-profile modules whose create status is exactly
             // "M".
@@ -94,7 +94,7 @@ namespace LORLANIX.WinRecs
             mnuReSetFileCorrect.Text = " Re-set File Correct Status ";   
             mnuReSetFileCorrect.Click += mnuReSetFileCorrect_Click; 
             // This follows the same visibility rule as re-set file create.
-            mnuReSetFileCorrect.Visible = (!Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowResetVALREFEN)));
+            mnuReSetFileCorrect.Visible = (!Module.ModuleElement.IsProfile && cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CanResetSubmissionVALREFEN)));
 
             // The parent is hidden when no child is visible, so an empty File Settings menu never
             // appears.
@@ -109,16 +109,16 @@ namespace LORLANIX.WinRecs
         /// <param name="e">EventArgs</param>
         private void mnuReSetFileCreate_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             // The reset is refused when FK102404 has value ID "9971", and the refusal is shown as
             // a server error.
             if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
             {
-                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreate2]);
+                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotReSetFileCreate]);
                 return;
             };
             // Only an explicit NO cancels the reset.
-            if (cShowMessageWindow.Execute(eMessageType.ConfirmYesNo, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreateReset]) == eMessageResponse.NO) return; 
+            if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ReSetFileStatusConfirm]) == eMessageResponse.NO) return; 
             cReSetFileCreateVALREFEN.Execute(Module);
         }
 
@@ -129,11 +129,11 @@ namespace LORLANIX.WinRecs
         /// <param name="e">EventArgs</param>
         private void mnuSetFileCorrect_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             // Set-correction is refused in the same FK102404 state as re-set file create.
             if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
             {
-                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ServerErrorFileCorrect]);
+                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotSetFileCorrect]);
                 return;
             };  
             // cCheckFileCorrect can veto. When it returns false, the correction is not set.
@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs
         /// <param name="e">EventArgs</param>
         private void mnuReSetFileCorrect_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             // This "already no" check runs first, so value ID "9981" gets its own message before
             // the pending test.
             if (Module.Fields["FK102405"].FieldElements[1][eFieldValueKey.System] == "9981")
@@ -166,12 +166,12 @@ namespace LORLANIX.WinRecs
             // Pending changes are resolved before confirming. If the save prompt returns false,
             // the handler stops before asking.
             if (!cPromptSaveRecordChanges.Execute(Module)) return;
-            if (cShowMessageWindow.Execute(eMessageType.ConfirmYesNo, " This will re-set the file correction status to No. The changes to this record will not be sent to CIHI. Do you wish to continue? ") == eMessageResponse.NO) return;
+            if (cShowMessageWindow.Execute(eMessageType.Question, " This will re-set the file correction status to No. The changes to this record will not be sent to CIHI. Do you wish to continue? ") == eMessageResponse.NO) return;
             cReSetFileCorrectVALREFEN.Execute(Module);
             // The record is reloaded by its key so the module shows the re-set status.
             cRecordLoad.Execute(Module, Module.ModuleDataAccess.RecordKey);
 
-            cShowMessageWindow.Execute(eMessageType.ClientInformation, " The file correction has been re-set to No");
+            cShowMessageWindow.Execute(eMessageType.Information, " The file correction has been re-set to No");
         }
 
         #region IDisposable

@@ -81,7 +81,7 @@ namespace LORLANIX.WinRecs
 
             // The file settings menu goes only to the same three roster IDs that get roster
             // search. Other modules get only the Actions menu.
-            if (Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterMGH || Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterRUH || Module.ModuleElement.ModuleID == eModuleID.VALREFENRosterSUN)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Admit || Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Disch || Module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Follow)
             {
                 menuBar.Items.AddRange(new SmartItem[] { MenuAction.GetMenu(), MenuFileCreate.GetMenu() });
             }

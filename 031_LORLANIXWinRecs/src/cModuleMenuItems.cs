@@ -214,7 +214,7 @@ namespace LORLANIX.WinRecs
                 AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_05.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModelDevelopment], BLUE, eModuleID.CurrentCCRS_05);
                 AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_01.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ReviewPerformance], BLUE, eModuleID.CurrentCCRS_01);
                 AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_02.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModelManagement], BLUE, eModuleID.CurrentCCRS_02);
-                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_03.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Lookup], BLUE, eModuleID.CurrentCCRS_03);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_03.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUp], BLUE, eModuleID.CurrentCCRS_03);
                 AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_06.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataAggregation], BLUE, eModuleID.CurrentCCRS_06);
                 AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_07.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PerformReview], BLUE, eModuleID.CurrentCCRS_07);
                 AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_08.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SetsMaintenance], BLUE, eModuleID.CurrentCCRS_08);

@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs
         public static IModule Execute(ICoreController coreController)
         {
             eModuleID moduleID = cModuleListSelect.Execute(coreController);
-            if(moduleID != eModuleID.NullValue)
+            if(moduleID != eModuleID.None)
             {
                 return cModuleCreate.Execute(coreController, moduleID);
             }

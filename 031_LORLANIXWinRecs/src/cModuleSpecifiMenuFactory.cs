@@ -31,52 +31,52 @@ namespace LORLANIX.WinRecs
                 case eModuleID.CurrentNACRS3:
                 // Each NACRS version listed here uses the same menu; a new version ID has to be
                 // added explicitly, or it falls through to the default.
-                case eModuleID.NACRS2008_1:
-                case eModuleID.NACRS2008_2:
-                case eModuleID.NACRS2008_3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     return new cMenuNACRS(coreController, module);
-                case eModuleID.CJRRHRecord:
+                case eModuleID.CurrentCJRRH:
                     return new cMenuCJRRH(coreController, module);
-                case eModuleID.CJRRKRecord:
+                case eModuleID.CurrentCJRRK:
                     return new cMenuCJRRK(coreController, module);
                 case eModuleID.CurrentZENVAFEN_Register:
                     return new cMenuZENVAFEN(coreController, module);
                 case eModuleID.CurrentVALREFEN_Admit:
                 // Every VALREFEN version listed maps to one menu class. The same explicit-listing rule
                 // applies to the CCRS, IRRS, MHRS and OCAN groups below.
-                case eModuleID.VALREFEN2012_1:
-                case eModuleID.VALREFEN2014_1:
-                case eModuleID.VALREFEN2014_2:
-                case eModuleID.VALREFEN2014_3:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Interim:
+                case eModuleID.CurrentVALREFEN_Post:
                     return new cMenuVALREFEN(coreController, module);
                 case eModuleID.CurrentCCRS_0A:
-                case eModuleID.CCRS2011_1:
-                case eModuleID.CCRS2009_1:
-                case eModuleID.CCRS2012_1:
-                case eModuleID.CCRS2011_2:
-                case eModuleID.CCRS2009_2:
-                case eModuleID.CCRS2012_2:
-                case eModuleID.CCRS2014_2:
-                case eModuleID.CCRS2014_3:
-                case eModuleID.CCRS2016_1:
+                case eModuleID.CurrentCCRS_09:
+                case eModuleID.CurrentCCRS_17:
+                case eModuleID.CurrentCCRS_05:
+                case eModuleID.CurrentCCRS_01:
+                case eModuleID.CurrentCCRS_02:
+                case eModuleID.CurrentCCRS_03:
+                case eModuleID.CurrentCCRS_06:
+                case eModuleID.CurrentCCRS_07:
+                case eModuleID.CurrentCCRS_08:
                     return new cMenuCCRS(coreController, module);
                 case eModuleID.CurrentIRRS_01:
-                case eModuleID.IRRS2009_1:
-                case eModuleID.IRRS2009_2:
-                case eModuleID.IRRS2014_1:
-                case eModuleID.IRRS2014_2:
-                case eModuleID.IRRS2016_1:
-                case eModuleID.IRRS2018_1:
+                case eModuleID.CurrentIRRS_02:
+                case eModuleID.CurrentIRRS_03:
+                case eModuleID.CurrentIRRS_04:
+                case eModuleID.CurrentIRRS_05:
+                case eModuleID.CurrentIRRS_06:
+                case eModuleID.CurrentIRRS_0R:
                     return new cMenuIRRS(coreController, module);
                 case eModuleID.CurrentMHRSA:
-                case eModuleID.MHRS2014_1:
-                case eModuleID.MHRS2014_2:
-                case eModuleID.MHRS2014_3:
-                case eModuleID.MHRS2014_4:
+                case eModuleID.CurrentMHRSS:
+                case eModuleID.CurrentMHRSC:
+                case eModuleID.CurrentMHRSQ:
+                case eModuleID.CurrentMHRSD:
                     return new cMenuMHRS(coreController, module);
                 case eModuleID.CurrentOCAN_Core:
-                case eModuleID.OCAN2016_1:
-                case eModuleID.OCAN2018_1:
+                case eModuleID.CurrentOCAN_Self:
+                case eModuleID.CurrentOCAN_Full:
                     return new cMenuOCAN(coreController, module);
                 // An unlisted module ID gets no menu and returns null, so callers must handle a
                 // null result.

@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
 
 		public bool Execute(IModule module, eNeedUserResponseType needUserResponseType, int occurrenceNumber)
 		{
-			if (module.ModuleElement.ModuleType == eModuleType.CDI)
+			if (module.ModuleElement.ModuleType == eModuleType.DEF)
 			{
 				SetDefiencyCodeLinks(module, occurrenceNumber);
 			}
@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs
 
 		private string GetKeyIntervention(eModuleType moduleType)
 		{
-			if (moduleType == eModuleType.CDI)
+			if (moduleType == eModuleType.DEF)
 			{
 				return "FK2070408";
 			}

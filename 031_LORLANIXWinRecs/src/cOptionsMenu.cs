@@ -46,9 +46,9 @@ namespace LORLANIX.WinRecs
         {
             // Codes are compared case-insensitively. Only the user profile entry also accepts "A";
             // the other entries accept just "R" or "F".
-            if (Profile.GetProfileElement(eProfileElement.AllowUserEdit).ToUpper() == "R"
-                || Profile.GetProfileElement(eProfileElement.AllowUserEdit).ToUpper() == "A"
-                || Profile.GetProfileElement(eProfileElement.AllowUserEdit).ToUpper() == "F")
+            if (Profile.GetProfileElement(eProfileElement.AccessUserProfile).ToUpper() == "R"
+                || Profile.GetProfileElement(eProfileElement.AccessUserProfile).ToUpper() == "A"
+                || Profile.GetProfileElement(eProfileElement.AccessUserProfile).ToUpper() == "F")
             {
                 return CreateMenu("User Profile", eMaintenanceWorkType.UserProfile);
             }
@@ -58,8 +58,8 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildControlFileMenu()
         {
-            if (Profile.GetProfileElement(eProfileElement.AllowControlEdit).ToUpper() == "R"
-                || Profile.GetProfileElement(eProfileElement.AllowControlEdit).ToUpper() == "F")
+            if (Profile.GetProfileElement(eProfileElement.AccessControlFileMaintenance).ToUpper() == "R"
+                || Profile.GetProfileElement(eProfileElement.AccessControlFileMaintenance).ToUpper() == "F")
             {
                 return CreateMenu("Control File", eMaintenanceWorkType.ControlFile);
             }
@@ -69,8 +69,8 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildRegionalProfileMenu()
         {
-            if (Profile.GetProfileElement(eProfileElement.AllowRegionalEdit).ToUpper() == "R"
-                || Profile.GetProfileElement(eProfileElement.AllowRegionalEdit).ToUpper() == "F")
+            if (Profile.GetProfileElement(eProfileElement.AccessRegionalProfile).ToUpper() == "R"
+                || Profile.GetProfileElement(eProfileElement.AccessRegionalProfile).ToUpper() == "F")
             {
                 return CreateMenu("Regional Profile", eMaintenanceWorkType.RegionProfile);
             }
@@ -80,8 +80,8 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildHospitalProfileMenu()
         {
-            if (Profile.GetProfileElement(eProfileElement.AllowHospitalEdit).ToUpper() == "R"
-                || Profile.GetProfileElement(eProfileElement.AllowHospitalEdit).ToUpper() == "F")
+            if (Profile.GetProfileElement(eProfileElement.AccessHospitalProfile).ToUpper() == "R"
+                || Profile.GetProfileElement(eProfileElement.AccessHospitalProfile).ToUpper() == "F")
             {
                 return CreateMenu("Hospital Profile", eMaintenanceWorkType.HospitalProfile);
             }
@@ -91,8 +91,8 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildInstitutionProfileMenu()
         {
-            if (Profile.GetProfileElement(eProfileElement.AllowInstitutionEdit).ToUpper() == "R"
-                || Profile.GetProfileElement(eProfileElement.AllowInstitutionEdit).ToUpper() == "F")
+            if (Profile.GetProfileElement(eProfileElement.AccessInstitutionProfile).ToUpper() == "R"
+                || Profile.GetProfileElement(eProfileElement.AccessInstitutionProfile).ToUpper() == "F")
             {
                 return CreateMenu("Institution Profile", eMaintenanceWorkType.InstitutionProfile);
             }

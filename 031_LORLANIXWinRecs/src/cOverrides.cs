@@ -24,7 +24,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.PatientHospitalizationRecordSystem ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             // The record key is read once and shared by all three updates, so they all act on the
             // same record.
@@ -79,7 +79,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.PatientHospitalizationRecordSystem ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             //Reset themantic and specific fields.
             module.Fields["FK302704"].FieldElements[1][eFieldValueKey.System] = "312731";
@@ -139,11 +139,11 @@ namespace LORLANIX.WinRecs
                 // No branch here changes the result. The switch only lists the record states.
                 switch (module.ModuleElement.RecordElement.RecordState)
                 {
-                    case eRecordState.BlankRecord:
+                    case eRecordState.Idle:
                         break;
-                    case eRecordState.NewBlankRecord:
+                    case eRecordState.New:
                         break;
-                    case eRecordState.ExistingRecord:
+                    case eRecordState.Read:
                         break;
                 }
             }
@@ -232,7 +232,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.NationalAmbulatoryCareReportingSystem ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             if (module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] != "4002" &&
                 module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] != "4003") return;
@@ -244,7 +244,7 @@ namespace LORLANIX.WinRecs
                 // Answering No clears passed and resets the record to the unsubmitted state. For
                 // categories "D" or "E" at status "4002", it shows the two-level warning and keeps
                 // passed true.
-                if (cShowMessageWindow.Execute(eMessageType.YesOrNo, "Was this record approved by CIHI?") != eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Was this record approved by CIHI?") != eMessageResponse.Yes)
                 {
                     passed = false;
                     if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordCategory] == "D" || module.ModuleElement.RecordElement[eRecordSettingKey.RecordCategory] == "E")
@@ -285,7 +285,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.NationalAmbulatoryCareReportingSystem ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             long recordID = module.ModuleDataAccess.RecordKey;
 
@@ -333,7 +333,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.NationalAmbulatoryCareReportingSystem ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             // The default reset status is "4001". Only category "D" or "E" records with facility
             // "ED" that are at "4002" get "4003" instead.
@@ -397,11 +397,11 @@ namespace LORLANIX.WinRecs
             {
                 switch (module.ModuleElement.RecordElement.RecordState)
                 {
-                    case eRecordState.BlankRecord:
+                    case eRecordState.Idle:
                         break;
-                    case eRecordState.NewBlankRecord:
+                    case eRecordState.New:
                         break;
-                    case eRecordState.ExistingRecord:
+                    case eRecordState.Read:
                         break;
                 }
             }
@@ -425,7 +425,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.NationalRehabilitationReportingSystem ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             cCommand command = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 9981 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
@@ -450,7 +450,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.NationalRehabilitationReportingSystem ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] = "9971";
             module.Fields["FK102405"].FieldElements[1][eFieldValueKey.System] = "9981";
@@ -476,7 +476,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.OntarioCancerAnalysisNetwork ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             module.Fields["FK607906"].FieldElements[1][eFieldValueKey.System] = "321340";
             module.Fields["FK607907"].FieldElements[1][eFieldValueKey.System] = "321350";
@@ -502,7 +502,7 @@ namespace LORLANIX.WinRecs
 
             //Check module and record states.
             if (module == null || module.ModuleElement.ModuleType != eModule.SpecialtyDataSet ||
-               module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
+               module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             cCommand command = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 16091 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));

@@ -24,7 +24,7 @@ namespace LORLANIX.WinRecs
             // callers must check for null.
             if (lines.GetLength(0) == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Post_Information, "3M output file is empty");
+                cShowMessageWindow.Execute(eMessageType.Information, "3M output file is empty");
                 return null;
             }
 

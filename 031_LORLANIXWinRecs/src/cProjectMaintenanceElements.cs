@@ -403,7 +403,7 @@ namespace LORLANIX.WinRecs
         {
             // Access depends only on the SETUPPHF profile element being "F", compared without
             // regard to case. The accessCheck argument does not change the result.
-            return CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.SETUPPHF).ToUpper() == "F";
+            return CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessProjectMaintenance).ToUpper() == "F";
         }
 
         /// <summary>
@@ -476,7 +476,7 @@ namespace LORLANIX.WinRecs
             cMaintenanceMultipleGridFields maintenanceMultipleGridFields = new cMaintenanceMultipleGridFields(CoreController);
             // code
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("InterchangeIn",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.WIZ_LU_INTERCHANGE_IN]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterfaceValue]));
             // The project interchange grid takes slot 0. The data-field grids therefore start at
             // 1, which is why Clear, Fill and Save address slots 0 to 13.
             MaintenanceMultipleList.Include(0, maintenanceMultipleGridFields);
@@ -491,25 +491,25 @@ namespace LORLANIX.WinRecs
             cMaintenanceMultipleGridFields maintenanceMultipleGridFields = new cMaintenanceMultipleGridFields(CoreController);
             // code
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("RecordID",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_RECORDID]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RecordID]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("HospitalID",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_HOSPITALID]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HospitalID]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("UserCode",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_USERCODE]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UserCode]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("ValidateCode",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_VALIDATECODE]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValidateCode]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("UserDescription",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_USERDESCRIPTION]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UserDescription]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("ValidateDescription",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_VALIDATEDESCRIPTION]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValidateDescription]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("LookUpNote",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_LOOKUPNOTE]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpNote]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("ValidFrom",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_VALIDFROM]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValidFrom]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("ValidTo",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_VALIDTO]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValidTo]));
             maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("InterfaceOut",
-                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LU_PROJECTDATAFIELD_INTERFACEOUT]));
+                                                CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterfaceOut]));
             // Each data-field list gets the same ten columns. These names are the keys used by
             // BuildProjectDataField and SaveProjectDataField, so renaming one here means renaming
             // it there too.
@@ -663,14 +663,14 @@ namespace LORLANIX.WinRecs
                         cCommonMethods.FormatDateDataType(dataSet.Tables[0].Rows[row]["ValidFrom"]);
                     MaintenanceMultipleList[index]["ValidFrom"].MaintenanceMultipleGridFieldValues
                         [occurrence][eMaintenanceMultipleGridFieldValue.Display] =
-                        cCommonMethods.FormatDateInput(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DATEFORMAT),
+                        cCommonMethods.FormatDateInput(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat),
                         cCommonMethods.FormatDateDataType(dataSet.Tables[0].Rows[row]["ValidFrom"]));
                     MaintenanceMultipleList[index]["ValidTo"].MaintenanceMultipleGridFieldValues
                         [occurrence][eMaintenanceMultipleGridFieldValue.System] =
                         cCommonMethods.FormatDateDataType(dataSet.Tables[0].Rows[row]["ValidTo"]);
                     MaintenanceMultipleList[index]["ValidTo"].MaintenanceMultipleGridFieldValues
                         [occurrence][eMaintenanceMultipleGridFieldValue.Display] =
-                        cCommonMethods.FormatDateInput(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DATEFORMAT),
+                        cCommonMethods.FormatDateInput(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat),
                         cCommonMethods.FormatDateDataType(dataSet.Tables[0].Rows[row]["ValidTo"]));
                     MaintenanceMultipleList[index]["InterfaceOut"].MaintenanceMultipleGridFieldValues
                         [occurrence][eMaintenanceMultipleGridFieldValue.System] =

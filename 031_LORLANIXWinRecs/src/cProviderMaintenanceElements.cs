@@ -312,7 +312,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public bool CheckAccess(eAccessCheck accessCheck)
         {
-            return this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PrvdrCanMaintain).ToUpper() == "F";
+            return this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessProviderMaintenance).ToUpper() == "F";
         }
 
         public IQuerySearch GetQuerySearch()
@@ -368,7 +368,7 @@ namespace LORLANIX.WinRecs
         private void SetUpInterchange()
         {
             cMaintenanceMultipleGridFields fields = new cMaintenanceMultipleGridFields(this.CoreController);
-            fields.Include(new cMaintenanceMultipleGridField("InterchangeIn", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Interchange]));
+            fields.Include(new cMaintenanceMultipleGridField("InterchangeIn", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterfaceValue]));
             this.MaintenanceMultipleList.Include(0, fields);
         }
 
@@ -378,11 +378,11 @@ namespace LORLANIX.WinRecs
         private void SetUpService()
         {
             cMaintenanceMultipleGridFields fields = new cMaintenanceMultipleGridFields(this.CoreController);
-            fields.Include(new cMaintenanceMultipleGridField("Service", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Service]));
+            fields.Include(new cMaintenanceMultipleGridField("Service", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PrvdrService]));
             fields.Include(new cMaintenanceMultipleGridField("Type", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Type]));
             fields.Include(new cMaintenanceMultipleGridField("ValidFrom", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValidFrom]));
             fields.Include(new cMaintenanceMultipleGridField("ValidTo", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValidTo]));
-            fields.Include(new cMaintenanceMultipleGridField("ModuleType", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleType]));
+            fields.Include(new cMaintenanceMultipleGridField("ModuleType", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Module]));
             this.MaintenanceMultipleList.Include(1, fields);
         }
 

@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
 
             // Any access level other than Deny shows the section. Adding a new access level would
             // make this section visible unless that level is excluded here.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ProviderDeficiency][eOperation.RecordAccess]
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read]
                 != eOperationAccess.No)
             {
                 newMenuItemList.Add(cCreateMaintenanceSmartItem.Execute(null,
@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
             }
             // Gated on the Cancer module's record access, not on a provider-specific module. Any
             // level except Deny shows Cancer Care.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Cancer][eOperation.RecordAccess]
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CancerSurgical][eOperation.Read]
                 != eOperationAccess.No)
             {
                 newMenuItemList.Add(cCreateMaintenanceSmartItem.Execute(null,

@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
             // Counts the WHERE conditions added so far. Zero means the next condition opens with
             // "where", otherwise with "and".
             int conditions = 0;
-            var footBallTypeString = cCommonMethods.GetSQLDateFormat(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.SQLDateFormat));
+            var footBallTypeString = cCommonMethods.GetSQLDateFormat(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             var selectStatement = new StringBuilder();
             var whereStatement = new StringBuilder();

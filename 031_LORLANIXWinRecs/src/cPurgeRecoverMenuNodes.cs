@@ -39,15 +39,15 @@ namespace LORLANIX.WinRecs
             // A row is hidden only when the access is exactly Disabled; any other access level
             // shows it. Some rows test the Available operation and others test Supervise, so
             // change the operation only together with what that screen requires.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleIdSummary][eOperation.Available] != eOperationAccess.Disabled) //Summary
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleIdSummary][eOperation.Read] != eOperationAccess.No) //Summary
                 AddNode(item, eModuleID.ModuleIdSummary.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelDeletedSummaryDetails], eModuleID.ModuleIdSummary);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleIdDeletedEncounters][eOperation.Available] != eOperationAccess.Disabled) //Encounter
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleIdDeletedEncounters][eOperation.Read] != eOperationAccess.No) //Encounter
                 AddNode(item, eModuleID.ModuleIdDeletedEncounters.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelDeletedEncounters], eModuleID.ModuleIdDeletedEncounters);
             // This row is gated on Supervise for PSR monitoring, not Available, and is tagged
             // ModulePSRMonitoring.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModulePSRMonitoring][eOperation.Supervise] != eOperationAccess.Disabled) //Operations Monitor
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModulePSRMonitoring][eOperation.Edit] != eOperationAccess.No) //Operations Monitor
                 AddNode(item, eModuleID.ModuleIdDeletedEncounters.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelViewPSRDetails], eModuleID.ModulePSRMonitoring);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleIdDisclosureItem][eOperation.Available] != eOperationAccess.Disabled) //Disclosed Patient Monitor
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleIdDisclosureItem][eOperation.Read] != eOperationAccess.No) //Disclosed Patient Monitor
                 AddNode(item, eModuleID.ModuleIdDisclosureItem.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelDisclosedPatients], eModuleID.ModuleIdDisclosureItem);
 
             // Returns null rather than an empty header, so a user with no rights here gets no
@@ -57,25 +57,25 @@ namespace LORLANIX.WinRecs
 
         private SmartItem BuildAbstractingNode()
         {
-            SmartItem item = AddNode(null, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelAbstracting], eModuleID.ModuleIdUnknown);
+            SmartItem item = AddNode(null, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Abstracting], eModuleID.ModuleIdUnknown);
 
             // One Timeline Editor row stands for four access flags. It shows if any one of them is
             // not Disabled, and it is always tagged ModuleMaintenanceUtility whichever flag
             // granted it.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleMaintenanceUtilityABSAccess][eOperation.Available] != eOperationAccess.Disabled ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleMaintenanceUtilityUABSAccess][eOperation.Available] != eOperationAccess.Disabled ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleMaintenanceUtilityAgingAccess][eOperation.Available] != eOperationAccess.Disabled ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleMaintenanceUtility][eOperation.Available] != eOperationAccess.Disabled) //ARS
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleMaintenanceUtilityABSAccess][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleMaintenanceUtilityUABSAccess][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleMaintenanceUtilityAgingAccess][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleMaintenanceUtility][eOperation.Read] != eOperationAccess.No) //ARS
                 AddNode(item, eModuleID.ModuleMaintenanceUtility.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelTimelineEditor], eModuleID.ModuleMaintenanceUtility);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleCCE][eOperation.Available] != eOperationAccess.Disabled) //CCE
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleCCE][eOperation.Read] != eOperationAccess.No) //CCE
                 AddNode(item, eModuleID.ModuleCCE.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelCCE], eModuleID.ModuleCCE);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleCDI][eOperation.Available] != eOperationAccess.Disabled) //CDI
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleCDI][eOperation.Read] != eOperationAccess.No) //CDI
                 AddNode(item, eModuleID.ModuleCDI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelCDI], eModuleID.ModuleCDI);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleSTPI][eOperation.Available] != eOperationAccess.Disabled) //STPI
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleSTPI][eOperation.Read] != eOperationAccess.No) //STPI
                 AddNode(item, eModuleID.ModuleSTPI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelSTPI], eModuleID.ModuleSTPI);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleOASAccess][eOperation.Available] != eOperationAccess.Disabled) //OAS
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleOASAccess][eOperation.Read] != eOperationAccess.No) //OAS
                 AddNode(item, eModuleID.ModuleOASAccess.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelOAS], eModuleID.ModuleOASAccess);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleDA][eOperation.Supervise] != eOperationAccess.Disabled) //DA
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleDA][eOperation.Edit] != eOperationAccess.No) //DA
                 AddNode(item, eModuleID.ModuleDA.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelDA], eModuleID.ModuleDA);
 
             // Same rule as the other groups: no allowed module means null, not an empty
@@ -85,21 +85,21 @@ namespace LORLANIX.WinRecs
 
         private SmartItem BuildClinicalNode()
         {
-            SmartItem item = AddNode(null, "Clinic", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelClinical], eModuleID.ModuleIdUnknown);
+            SmartItem item = AddNode(null, "Clinic", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Clinical], eModuleID.ModuleIdUnknown);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleACMPAccess][eOperation.Supervise] != eOperationAccess.Disabled) //ACMP
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleACMPAccess][eOperation.Edit] != eOperationAccess.No) //ACMP
                 AddNode(item, eModuleID.ModuleACMPAccess.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelACMP], eModuleID.ModuleACMPAccess);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleCriteriaAccess][eOperation.Supervise] != eOperationAccess.Disabled) //Criteria
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleCriteriaAccess][eOperation.Edit] != eOperationAccess.No) //Criteria
                 AddNode(item, eModuleID.ModuleCriteriaAccess.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelCriteria], eModuleID.ModuleCriteriaAccess);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleSummary][eOperation.Supervise] != eOperationAccess.Disabled) //Interim Plans
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleSummary][eOperation.Edit] != eOperationAccess.No) //Interim Plans
                 AddNode(item, eModuleID.ModuleSummary.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelInterimPlan], eModuleID.ModuleSummary);
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModulePSR][eOperation.Supervise] != eOperationAccess.Disabled) //PSR
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModulePSR][eOperation.Edit] != eOperationAccess.No) //PSR
                 AddNode(item, eModuleID.ModulePSR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelPSR], eModuleID.ModulePSR);
             // One Recs row covers operations, deductions and alerts. It shows if any of the three
             // allows Supervise, and it is always tagged ModuleRecsOperations.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleRecsOperations][eOperation.Supervise] != eOperationAccess.Disabled ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleRecsDeductions][eOperation.Supervise] != eOperationAccess.Disabled ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleRecsAlerts][eOperation.Supervise] != eOperationAccess.Disabled) //Recs
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleRecsOperations][eOperation.Edit] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleRecsDeductions][eOperation.Edit] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleRecsAlerts][eOperation.Edit] != eOperationAccess.No) //Recs
                 AddNode(item, eModuleID.ModuleRecsOperations.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResourceLabelRecs], eModuleID.ModuleRecsOperations);
 
             // Same rule again: the clinical group is dropped as null when no row was added.

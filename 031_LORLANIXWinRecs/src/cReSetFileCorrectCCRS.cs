@@ -14,7 +14,7 @@ namespace LORLANIX.WinRecs
         public static void Execute(IModule module)
         {
             if (!cCheckLogInStatus.GetInstance().Execute()) return;
-            if (module == null || module.ModuleElement.ModuleType != eModuleType.cmCCRSModule || module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.CCRS || module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             long recordID = module.ModuleDataAccess.RecordKey;
             // The three updates go to the database together in one batch.
             ICommands commands = new cCommands();

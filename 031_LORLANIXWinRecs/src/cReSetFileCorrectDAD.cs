@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
         public static void Execute(IModule module)
         {
             if (!cCheckLogInStatus.GetInstance().Execute()) return;
-            if (module == null || module.ModuleElement.ModuleType != eModuleType.cmDADModule || module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.DAD || module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             ICommand ReSetField = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 2091 where RecordID = @recordID");
             ReSetField.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             cDataAccess.GetInstance().ExecuteStatement(ReSetField);

@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
         public static void Execute(IModule module)
         {
             if (!cCheckLogInStatus.GetInstance().Execute()) return;
-            if (module == null || module.ModuleElement.ModuleType != eModuleType.cmCCRSModule || module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.CCRS || module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
             module.Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
             module.Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";

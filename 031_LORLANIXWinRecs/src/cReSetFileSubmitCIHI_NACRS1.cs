@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             // The institution number is parsed, not quoted, so a non-numeric setting throws here
             // before any SQL runs.
             sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
-            sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]));
+            sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // The comparison is exact and case-sensitive. Any other file type code resets every
             // matching record, not only the diagnosis subset.
@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
                 sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
-                sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]));
+                sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 // This keeps only diagnosis codes whose first four characters are in the list. For
                 // example, 'T401' and 'T4010' both match.
                 sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
@@ -97,7 +97,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sqlStatement.Append(" and m.AmCareGroup = 'ED' ");
             sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
-            sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]));
+            sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // Keep this block identical to the one in VH_Status, or the status and abstract resets
             // will cover different records.
@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
                 sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
-                sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]));
+                sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 sqlStatement.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
@@ -136,11 +136,11 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eFileTypeCode]) + ",");
             sqlStatement.Append("1,");
             sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]) + ",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eBatchYear]) + ",");
-            sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.eBatchPeriod]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]) + ",");
+            sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.BatchPeriod]) + ",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eBatchPeriodCode]) + ",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + ",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + ",");
             // File name is empty because a reset creates no file. The create date comes from the
             // database server clock.
             sqlStatement.Append("'',getdate(),1)");

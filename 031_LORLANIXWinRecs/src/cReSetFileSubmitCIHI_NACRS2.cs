@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" and m.AmCareGroup = 'ED' ");
             // A bad institution number throws during SQL building, so nothing is executed.
             sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
-            sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]));
+            sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // Only the exact code "B-E-O" narrows the reset to the diagnosis subset. Any other
             // value resets all matching records.
@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
                 sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
-                sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]));
+                sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 // The match is on the first four characters, so longer codes such as 'T4040' also
                 // qualify.
                 sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
@@ -91,7 +91,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sqlStatement.Append(" and m.AmCareGroup = 'ED' ");
             sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
-            sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]));
+            sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // Must mirror the block in VH_Status so both updates touch the same records.
             if (fileSettings[eFileSetting.eFileTypeCode] == "B-E-O")
@@ -106,7 +106,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
                 sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
-                sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]));
+                sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 sqlStatement.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
@@ -129,11 +129,11 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eFileTypeCode]) + ",");
             sqlStatement.Append("1,");
             sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]) + ",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eBatchYear]) + ",");
-            sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.eBatchPeriod]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]) + ",");
+            sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.BatchPeriod]) + ",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eBatchPeriodCode]) + ",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateFrom]) + ",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eDateTo]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + ",");
             // Empty file name, server-side timestamp and a fixed last value close the row.
             sqlStatement.Append("'',getdate(),1)");
 

@@ -40,16 +40,16 @@ namespace LORLANIX.WinRecs
         {
             switch (module.ModuleElement.ModuleID)
             {
-                case eModuleID.VH_AbstractL3:
+                case eModuleID.CurrentNACRS3:
                     SetModuleFlagsL3(module, fileImportErrorCIHI);
                     break;
-                case eModuleID.VH_ICDLevel1:
+                case eModuleID.CurrentNACRS1:
                     SetModuleFlagsL1(module, fileImportErrorCIHI);
                     break;
-                case eModuleID.VH_ICDLevel2:
+                case eModuleID.CurrentNACRS2:
                     SetModuleFlagsL2(module, fileImportErrorCIHI);
                     break;
-                case eModuleID.VH_ReasonForVisitLevel0:
+                case eModuleID.CurrentNACRS0:
                     SetModuleFlagsL0(module, fileImportErrorCIHI);
                     break;
                 default:

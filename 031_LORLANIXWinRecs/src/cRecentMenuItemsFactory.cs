@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private static ICommand Command(IUser user)
         {
-            cCommand command = new cCommand(eCommandType.StoredProcedure, "select RecordID,ModuleID,RecordKey,MenuCaption,MenuOrder from USER_RecentMenu with(nolock) where RecordID = @userID order by MenuOrder desc ", "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, "select RecordID,ModuleID,RecordKey,MenuCaption,MenuOrder from USER_RecentMenu with(nolock) where RecordID = @userID order by MenuOrder desc ", "");
             command.Parameters.Include(new cParameter("@userID", System.Data.DbType.Int32, 0, user.UserID));
             return command;
         }

@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand DeleteSQL(IUser user)
         {
-            cCommand command = new cCommand(eCommandType.StoredProcedure, "delete USER_RecentMenu where RecordID = @userID", "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, "delete USER_RecentMenu where RecordID = @userID", "");
             command.Parameters.Include(new cParameter("@userID", System.Data.DbType.Int32, 0, user.UserID));
             return command;
         }
@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
             StringBuilder SQL = new StringBuilder();
             SQL.Append(" insert into USER_RecentMenu (RecordID,ModuleID,RecordKey,MenuCaption,MenuOrder) ");
             SQL.Append(" values (@userID, @moduleID, @recordKey, @menuCaption, @order) ");
-            cCommand command = new cCommand(eCommandType.StoredProcedure, SQL.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, SQL.ToString(), "");
             command.Parameters.Include(new cParameter("@userID", System.Data.DbType.Int32, 0, recentMenuItem.UserID));
             command.Parameters.Include(new cParameter("@moduleID", System.Data.DbType.Int32, 0, (Int32)recentMenuItem.ModuleID));
             // The record key is a long but is sent as Int32, so keys above the Int32 range cannot

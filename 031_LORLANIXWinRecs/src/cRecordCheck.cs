@@ -16,16 +16,16 @@ namespace LORLANIX.WinRecs
 
             switch (moduleID)
             {
-                case eModuleID.NullValue:
+                case eModuleID.None:
                     return false;
 
                 // These module types are accepted without a database lookup.
-                case eModuleID.BaseRecord:
-                case eModuleID.BaseRecordSTATIC:
-                case eModuleID.ClinicRecord:
-                case eModuleID.MRP_Patient:
-                case eModuleID.CCRSRecord:
-                case eModuleID.CCRSReview:
+                case eModuleID.CentralPatientIndex:
+                case eModuleID.Volumes:
+                case eModuleID.VisitHistory:
+                case eModuleID.ChartLocator:
+                case eModuleID.ChartDeficiency:
+                case eModuleID.ReleaseInformation:
                     return true;
 
                 default:

@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
         {
             if(null == module) return false;
 
-            string deleteReasonOption = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DeleteReasonOption);
+            string deleteReasonOption = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptDeleteReason);
 
             // An empty option or "N" means no reason is required.
             if(string.IsNullOrEmpty(deleteReasonOption) || deleteReasonOption == "N")
@@ -27,22 +27,22 @@ namespace LORLANIX.WinRecs
             // return true.
             switch (moduleType)
             {
-                case eModuleType.BaseRecord:
-                case eModuleType.SNSRecord:
-                case eModuleType.RAIHCA:
+                case eModuleType.CPI:
+                case eModuleType.DAD:
+                case eModuleType.SDS:
                 case eModuleType.NACRS:
-                case eModuleType.SCC:
-                case eModuleType.RPM:
-                case eModuleType.eMAIL:
-                case eModuleType.SNSPALMS:
-                case eModuleType.CHCA:
-                case eModuleType.eMARS:
-                case eModuleType.eRAP2:
-                case eModuleType.ISARHC:
-                case eModuleType.ASPHERE:
-                case eModuleType.Clinic:
+                case eModuleType.CJRRH:
+                case eModuleType.CJRRK:
+                case eModuleType.VALREFEN:
+                case eModuleType.DEF:
+                case eModuleType.MHRS:
+                case eModuleType.ZENVAFEN:
+                case eModuleType.OCAN:
+                case eModuleType.IRRS:
+                case eModuleType.VOL:
+                case eModuleType.VHIST:
                 case eModuleType.CCRS:
-                case eModuleType.CCRSReview:
+                case eModuleType.ROI:
                 isRISIVANotNotSubmittedError = true;
                     break;
             }

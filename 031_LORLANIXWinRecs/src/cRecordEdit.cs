@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
             {
                 return false;
             }
-            if(module.ModuleElement.RecordElement.RecordState != eRecordState.Selected)
+            if(module.ModuleElement.RecordElement.RecordState != eRecordState.Read)
             {
                 return false;
             }

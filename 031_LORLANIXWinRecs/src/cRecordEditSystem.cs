@@ -8,7 +8,7 @@ static internal class cRecordEditSystem
     {
         // Records that are checked out or already SaveUpdated are not put through the edit steps
         // again.
-        if (module == null || module.ModuleElement.RecordElement.RecordState is eRecordState.CheckOut or eRecordState.SaveUpdated)
+        if (module == null || module.ModuleElement.RecordElement.RecordState is eRecordState.Edit or eRecordState.New)
         {
             return;
         }

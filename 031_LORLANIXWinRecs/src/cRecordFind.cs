@@ -23,7 +23,7 @@ internal static class cRecordFind
         cSearchResult searchResult = null;
         fFind findWindow = new fFind(coreController, "", "", "", extraSearchTables, false);
         // For the client population module, the search is narrowed to that module alone.
-        if ((module != null) && (module.ModuleElement.ModuleID == eModuleID.CClientPopulation)) { findWindow.OnlyModuleID = eModuleID.CClientPopulation; }
+        if ((module != null) && (module.ModuleElement.ModuleID == eModuleID.CentralPatientIndex)) { findWindow.OnlyModuleID = eModuleID.CentralPatientIndex; }
         findWindow.DefaultModuleID = moduleID;
         findWindow.ShowDialog();
         // The result is read before Dispose, since it comes from the window.

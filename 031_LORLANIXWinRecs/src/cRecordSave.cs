@@ -13,13 +13,13 @@ internal static class cRecordSave
     {
         if (!cCheckLogInStatus.GetInstance().Execute()) { return false; }
         if (module == null) { return false; }
-        if (module.ModuleElement.RecordElement.RecordState == eRecordState.Undefined) { return false; }
+        if (module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return false; }
 
         DateTime start = DateTime.Now;
 
         // The record is marked saved before the pre-check, so the mark stays even if the pre-check
         // or the save fails.
-        module.SetUserSaved(eUserSavedStatus.Saved);
+        module.SetUserSaved(eUserSavedStatus.User);
 
         if (!cRecordSavePre.Execute(module)) { return false; }
 

@@ -12,7 +12,7 @@ internal static class cRecordVerify
     public static IVerifyType Execute(IModule module, eVerifyLevel verifyLevel, eShowMessageStatus historical)
     {
         if (!cCheckLogInStatus.GetInstance().Execute()) { return new cVerifyType(eVerifyType.NA, eVerifyType.NA); }
-        if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Undefined) { return new cVerifyType(eVerifyType.NA, eVerifyType.NA); }
+        if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return new cVerifyType(eVerifyType.NA, eVerifyType.NA); }
         if (!cRecordVerifyPre.Execute(module, historical)) { return new cVerifyType(eVerifyType.NA, eVerifyType.NA); }
 
         IVerifyType verifyType = module.Verify(verifyLevel, eEditLibrary.EMT);

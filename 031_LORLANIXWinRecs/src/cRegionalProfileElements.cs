@@ -138,9 +138,9 @@ namespace LORLANIX.WinRecs
             dictionary.Clear();
             // Resetting RecordID to zero means any Save before Fill writes rows under RecordID
             // zero.
-            RecordID = C80Numbers.ZERO;
+            RecordID = 0;
             OnUpdateRecordState(eMaintRecordState.Idle);
-            MaintenanceMultipleList[C80Numbers.ZERO].ClearValues();
+            MaintenanceMultipleList[0].ClearValues();
         }
         //
         public void New(long selectID)
@@ -229,7 +229,7 @@ namespace LORLANIX.WinRecs
         {
             // The result does not depend on accessCheck. Access is granted only when that profile
             // element equals "F", compared without regard to case.
-            return CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RegionalProfilePOSTALMask).ToUpper() == "F";
+            return CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessRegionalProfile).ToUpper() == "F";
         }
         //
         public IQuerySearch GetQuerySearch()
@@ -258,7 +258,7 @@ namespace LORLANIX.WinRecs
         public bool NeedsInterchangeIn()
         {
             // Reports true when no interchange codes are present.
-            if (MaintenanceMultipleList[C80Numbers.ZERO].Occurrences == 0)
+            if (MaintenanceMultipleList[0].Occurrences == 0)
             {
                 return true;
             }
@@ -276,9 +276,9 @@ namespace LORLANIX.WinRecs
             cMaintenanceMultipleGridFields maintenanceMultipleGridFields = new cMaintenanceMultipleGridFields(CoreController);
             // The grid has a single column, keyed "InterchangeIn". BuildInterchange and
             // SaveInterchangeList look it up by that name.
-            maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("InterchangeIn", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ibDELETERIGHTS]));
+            maintenanceMultipleGridFields.Include(new cMaintenanceMultipleGridField("InterchangeIn", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterfaceValue]));
             //
-            MaintenanceMultipleList.Include(C80Numbers.ZERO, maintenanceMultipleGridFields);
+            MaintenanceMultipleList.Include(0, maintenanceMultipleGridFields);
         }
         //
         private void BuildLookUp()
@@ -293,20 +293,20 @@ namespace LORLANIX.WinRecs
         private void BuildInterchange()
         {
             // Clears first so a repeated load does not append duplicate codes.
-            MaintenanceMultipleList[C80Numbers.ZERO].ClearValues();
+            MaintenanceMultipleList[0].ClearValues();
             DataSet dataSet = GetInterchangeDataSet();
             //
             using (dataSet)
             {
-                for(int i = 0; i < dataSet.Tables[C80Numbers.ZERO].Rows.Count; i++)
+                for(int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
                 {
                     // NewValue returns the slot index for the new row. SaveInterchangeList reads
                     // these slots from 1 up to Occurrences.
-                    int j = (int)MaintenanceMultipleList[C80Numbers.ZERO].NewValue();
+                    int j = (int)MaintenanceMultipleList[0].NewValue();
                     // Column index one of the row is used as both the stored value and the
                     // displayed value.
-                    MaintenanceMultipleList[C80Numbers.ZERO]["InterchangeIn"].MaintenanceMultipleGridFieldValues[j][eMaintenanceMultipleGridFieldValue.System] = dataSet.Tables[C80Numbers.ZERO].Rows[i][C80Numbers.ONE].ToString(); 
-                    MaintenanceMultipleList[C80Numbers.ZERO]["InterchangeIn"].MaintenanceMultipleGridFieldValues[j][eMaintenanceMultipleGridFieldValue.Display] = dataSet.Tables[C80Numbers.ZERO].Rows[i][C80Numbers.ONE].ToString();
+                    MaintenanceMultipleList[0]["InterchangeIn"].MaintenanceMultipleGridFieldValues[j][eMaintenanceMultipleGridFieldValue.System] = dataSet.Tables[0].Rows[i][1].ToString(); 
+                    MaintenanceMultipleList[0]["InterchangeIn"].MaintenanceMultipleGridFieldValues[j][eMaintenanceMultipleGridFieldValue.Display] = dataSet.Tables[0].Rows[i][1].ToString();
                 }
             }
         }
@@ -317,11 +317,11 @@ namespace LORLANIX.WinRecs
             //
             using (dataSet)
             {
-                for(int i = 0; i < dataSet.Tables[C80Numbers.ZERO].Rows.Count; i++)
+                for(int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
                 {
                     // Global rows arrive with ".Global" added to their KeyCode, so they sit beside
                     // regional keys of the same base name without overwriting them.
-                    this[dataSet.Tables[C80Numbers.ZERO].Rows[i]["KeyCode"].ToString()] = dataSet.Tables[C80Numbers.ZERO].Rows[i]["KeyValue"].ToString();
+                    this[dataSet.Tables[0].Rows[i]["KeyCode"].ToString()] = dataSet.Tables[0].Rows[i]["KeyValue"].ToString();
                 }
             }
         }
@@ -334,9 +334,9 @@ namespace LORLANIX.WinRecs
             {
                 // Only the first row is used. With no row, the "PrivacyMessage" key stays unset
                 // and Save inserts whatever FormatVarchar produces for null.
-                if (dataSet.Tables[C80Numbers.ZERO].Rows.Count > 0)
+                if (dataSet.Tables[0].Rows.Count > 0)
                 {
-                    this["PrivacyMessage"] = dataSet.Tables[C80Numbers.ZERO].Rows[C80Numbers.ZERO]["PrivacyMessage"].ToString();
+                    this["PrivacyMessage"] = dataSet.Tables[0].Rows[0]["PrivacyMessage"].ToString();
                 }
             }
         }
@@ -365,7 +365,7 @@ namespace LORLANIX.WinRecs
             // suffix, for example "Theme" becomes "Theme.Global". UNION also removes duplicate
             // rows.
             cCommand command = new cCommand(eCommandType.TextStatement, "\r\nselect RecordID, KeyCode, KeyValue from REGN_Elements  with(nolock) where RecordID = @RecordID\r\nunion\r\nselect RecordID = -1, KeyCode = KeyCode + '.Global', KeyValue from W3_Elements with(nolock);", "");
-            command.Parameters.Include(new cParameter("@RecordID",DbType.Int32,C80Numbers.ZERO, RecordID));
+            command.Parameters.Include(new cParameter("@RecordID",DbType.Int32,0, RecordID));
             return cDataAccess.GetInstance().RetrieveStatement(command);
         }
         //
@@ -422,9 +422,9 @@ namespace LORLANIX.WinRecs
         {
             // Slots run from 1 to Occurrences inclusive. With zero occurrences nothing is
             // inserted, so the delete leaves the region with no interchange codes.
-            for(int i = C80Numbers.ONE; i <= MaintenanceMultipleList[C80Numbers.ZERO].Occurrences; i++)
+            for(int i = 1; i <= MaintenanceMultipleList[0].Occurrences; i++)
             {
-                string value = MaintenanceMultipleList[C80Numbers.ZERO]["InterchangeIn"].MaintenanceMultipleGridFieldValues[i][eMaintenanceMultipleGridFieldValue.System];
+                string value = MaintenanceMultipleList[0]["InterchangeIn"].MaintenanceMultipleGridFieldValues[i][eMaintenanceMultipleGridFieldValue.System];
                 commands.Include(SaveInterchangeValue(value));
             }
         }
@@ -443,7 +443,7 @@ namespace LORLANIX.WinRecs
         private ICommand DeleteElementValue()
         {
             cCommand command = new cCommand(eCommandType.TextStatement, "delete dbo.REGN_Elements where [RecordID] = @RecordID", "");
-            command.Parameters.Include(new cParameter("@RecordID",DbType.Int32, C80Numbers.ZERO, RecordID));
+            command.Parameters.Include(new cParameter("@RecordID",DbType.Int32, 0, RecordID));
             return command;
         }
         //
@@ -460,7 +460,7 @@ namespace LORLANIX.WinRecs
                 return null;
             }
             cCommand command = new cCommand(eCommandType.TextStatement, "\r\ninsert into dbo.REGN_Elements ([RecordID], [KeyCode], [KeyValue]) \r\nvalues (@RecordID, @KeyCode, @KeyValue)", "");
-            command.Parameters.Include(new cParameter("@RecordID",DbType.Int32, C80Numbers.ZERO, RecordID));
+            command.Parameters.Include(new cParameter("@RecordID",DbType.Int32, 0, RecordID));
             command.Parameters.Include(new cParameter("@KeyCode",DbType.String, 50, key));
             command.Parameters.Include(new cParameter("@KeyValue", DbType.String, 1000, value));
             return command;

@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
             items.Add(cCreateMaintenanceSmartItem.Execute(null, eMaintenanceWorkAreaType.RegionElementAccount.ToString(), "User Account Access", eMaintenanceWorkAreaType.RegionElementAccount));
             // The privacy message node is shown only to admin users, although the work area itself
             // can still be created through GetWorkAreaType.
-            if(CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.True)
+            if(CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.YES)
             {
                 items.Add(cCreateMaintenanceSmartItem.Execute(null, eMaintenanceWorkAreaType.RegionPrivacyMessage.ToString(), "Privacy Message", eMaintenanceWorkAreaType.RegionPrivacyMessage));
             }
@@ -43,25 +43,25 @@ namespace LORLANIX.WinRecs
             // added below.
             SmartItem item = cCreateMaintenanceSmartItem.Execute(null, "Module", "Module Options", eMaintenanceWorkAreaType.None);
             // build sub nodes
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ProgressNotes][eOperation.Browse] != eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Read] != eOperationAccess.No)
             {
-                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementCPI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cCREATEINTRUSIVESMARTITEMText], eMaintenanceWorkAreaType.RegionElementCPI);
+                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementCPI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCPI], eMaintenanceWorkAreaType.RegionElementCPI);
             }
-            if(CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ConnectedHealthVOL][eOperation.Browse] != eOperationAccess.NoAccess)
+            if(CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Volumes][eOperation.Read] != eOperationAccess.No)
             {
-                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementVOL.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cCREATEVOLSMARTITEMText], eMaintenanceWorkAreaType.RegionElementVOL);
+                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementVOL.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVOL], eMaintenanceWorkAreaType.RegionElementVOL);
             }
-            if(CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ConnectedHealthLOC][eOperation.Browse] != eOperationAccess.NoAccess)
+            if(CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] != eOperationAccess.No)
             {
-                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementLOC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cCREATELOCLLSMARTITEMText], eMaintenanceWorkAreaType.RegionElementLOC);
+                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementLOC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleLOC], eMaintenanceWorkAreaType.RegionElementLOC);
             }
-            if(CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ConnectedHealthDEF][eOperation.Browse] != eOperationAccess.NoAccess)
+            if(CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] != eOperationAccess.No)
             {
-                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementDEF.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cCREATEDEFSMARTITEMText], eMaintenanceWorkAreaType.RegionElementDEF);
+                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementDEF.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDEF], eMaintenanceWorkAreaType.RegionElementDEF);
             }
-            if(CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ConnectedHealthROI][eOperation.Browse] != eOperationAccess.NoAccess)
+            if(CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] != eOperationAccess.No)
             {
-                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementROI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cCREATEROISMARTITEMText], eMaintenanceWorkAreaType.RegionElementROI);
+                _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementROI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleROI], eMaintenanceWorkAreaType.RegionElementROI);
             }
             // The 3-M node depends on the CD-key permission, not on user module rights.
             if(CoreController.CoreControlDetail.Profile.ProfileCDKey.CodeFinder3M != eCDKeyPermission.NONE)

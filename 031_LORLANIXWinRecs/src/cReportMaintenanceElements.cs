@@ -229,7 +229,7 @@ namespace LORLANIX.WinRecs {
         private void SetUpInterchange() {
             cMaintenanceMultipleGridFields fields = new cMaintenanceMultipleGridFields(this.CoreController);
             // Slot 0 holds a single InterchangeIn column.
-            fields.Include(new cMaintenanceMultipleGridField("InterchangeIn", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterchangeIn]));
+            fields.Include(new cMaintenanceMultipleGridField("InterchangeIn", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.InterfaceValue]));
             this.MaintenanceMultipleList.Include(0, fields);
         }
 
@@ -238,16 +238,16 @@ namespace LORLANIX.WinRecs {
             // BuildSchedule and SaveScheduleList use for each column, so a rename must be made in
             // all three places.
             cMaintenanceMultipleGridFields fields = new cMaintenanceMultipleGridFields(this.CoreController);
-            fields.Include(new cMaintenanceMultipleGridField("HospitalID", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CodeHospital]));
+            fields.Include(new cMaintenanceMultipleGridField("HospitalID", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HospitalID]));
             fields.Include(new cMaintenanceMultipleGridField("EMailAddress", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Email]));
-            fields.Include(new cMaintenanceMultipleGridField("Printers", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Printers]));
-            fields.Include(new cMaintenanceMultipleGridField("PrintCopy", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PrintCopies]));
+            fields.Include(new cMaintenanceMultipleGridField("Printers", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Printer]));
+            fields.Include(new cMaintenanceMultipleGridField("PrintCopy", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Copies]));
             fields.Include(new cMaintenanceMultipleGridField("FrequencySchedule", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Schedule]));
             fields.Include(new cMaintenanceMultipleGridField("FrequencyDayMonth", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DayOfMonth]));
             fields.Include(new cMaintenanceMultipleGridField("FrequencyDayWeek", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DayOfWeek]));
             fields.Include(new cMaintenanceMultipleGridField("FrequencyHourDay", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HourOfDay]));
             fields.Include(new cMaintenanceMultipleGridField("FrequencyTime", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RunTime]));
-            fields.Include(new cMaintenanceMultipleGridField("LastPrintDate", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LastPrintDate]));
+            fields.Include(new cMaintenanceMultipleGridField("LastPrintDate", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LastRunDate]));
             this.MaintenanceMultipleList.Include(1, fields);
         }
 

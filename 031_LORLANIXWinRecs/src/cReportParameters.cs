@@ -8,6 +8,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xceed.Grid;
+using DataRow = System.Data.DataRow;
 using System.IO;
 using System.Xml.Linq;
 
@@ -90,14 +91,14 @@ namespace LORLANIX.WinRecs
       CoderName = coreController.CoreControlDetail.User.UserProfile.CoderNumber;
       UserDescription = coreController.CoreControlDetail.User.UserProfile.UserDescription;
       RoleID = coreController.CoreControlDetail.User.UserProfile.RoleID;
-      Province = coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Province);
+      Province = coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
       HospitalLink = 0;
       HospitalName = "";
       RegionLink = 0;
       RegionName = "";
       // Trimmed so that stray whitespace in the profile does not produce a printer name that fails
       // to match.
-      BatchVolumePrinter = coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchVolumeLaserPrinter).Trim();
+      BatchVolumePrinter = coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BatchVolumePrinter).Trim();
 
       IDataAccess dataAccess = DataAccess.cDataAccess.GetInstance();
       ServerName = dataAccess.ServerName;
@@ -296,7 +297,7 @@ namespace LORLANIX.WinRecs
       }
       catch (Exception ex)
       {
-        cShowMessageWindow.Execute(eMessageType.ERROR, "Fail to generate parameters file to open report\r\nError Message: " + ex.Message);
+        cShowMessageWindow.Execute(eMessageType.Error, "Fail to generate parameters file to open report\r\nError Message: " + ex.Message);
       }
 
       xml = null;
@@ -405,7 +406,7 @@ namespace LORLANIX.WinRecs
       }
       catch (System.Xml.XmlException xmlEx)
       {
-        cShowMessageWindow.Execute(eMessageType.ERROR, xmlEx.Message);
+        cShowMessageWindow.Execute(eMessageType.Error, xmlEx.Message);
       }
 
       return retVal;

@@ -169,26 +169,26 @@ namespace LORLANIX.WinRecs
 
             // Each enabled licence adds a leading comma and a module ID, for example ",862,861";
             // Substring(1) below removes the first comma giving "862,861".
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.eMID_MEDTracReporting] == eCDKeyPermission.eCDKP_Enabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.eMID_MEDTracReporting] == eCDKeyPermission.FULL)
             {
                 sbExcMod.Append(",862");
             }
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.eMID_MEDTracCoding] == eCDKeyPermission.eCDKP_Enabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.eMID_MEDTracCoding] == eCDKeyPermission.FULL)
             {
                 sbExcMod.Append(",861");
             }
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.eMID_MEDTracQuerying] == eCDKeyPermission.eCDKP_Enabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.eMID_MEDTracQuerying] == eCDKeyPermission.FULL)
             {
                 sbExcMod.Append(",863");
             }
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.eMID_MEDTracEDRG_Run] == eCDKeyPermission.eCDKP_Enabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.eMID_MEDTracEDRG_Run] == eCDKeyPermission.FULL)
             {
                 sbExcMod.Append(",860");
             }
 
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.eCDKP_Enabled
-               || CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.eCDKP_Enabled
-               || CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper == eCDKeyPermission.eCDKP_Enabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.FULL
+               || CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.FULL
+               || CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper == eCDKeyPermission.FULL)
             {
                 sbExcMod.Append(",876");
             }

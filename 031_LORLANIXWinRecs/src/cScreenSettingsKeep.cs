@@ -8,7 +8,7 @@ namespace LORLANIX.WinRecs
     /// Saves a form's screen, maximized state, position and size to the user's settings, with keys
     /// built from the form name.
     /// </summary>
-    internal static class cScreenSettingsKeep
+    public static class cScreenSettingsKeep
     {
         public static void Execute(IUser user, System.Windows.Forms.Form form)
         {

@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
     /// with nothing kept stays as designed, or takes the given share of the screen. Written from
     /// its callers (fSplash, fFinalize and the forms' Load handlers).
     /// </summary>
-    internal static class cScreenSettingsSetup
+    public static class cScreenSettingsSetup
     {
         public static void Execute(IUser user, Form form)
         {

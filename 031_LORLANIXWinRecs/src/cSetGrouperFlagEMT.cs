@@ -35,19 +35,19 @@ namespace LORLANIX.WinRecs
 
             switch (moduleID)
             {
-                case eModuleID.DADAbstract:
-                case eModuleID.DADAbstractHIS:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     // The field-key range is compared as text, so "between" depends on string
                     // ordering of the keys.
                     text = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (10000, 10001) and (Field1 between 'FK18001' and 'FK18168' or Field2 between 'FK18001' and 'FK18168') and (IsDelete is null or IsDelete = 0)";
                     break;
-                case eModuleID.SpecialAbstract:
+                case eModuleID.CurrentSDS:
                     text = "select count(RecordID) from ENGN_FieldCondition where ModuleID = 20000 and (Field1 between 'FK28001' and 'FK28124' or Field2 between 'FK28001' and 'FK28124')  and (IsDelete is null or IsDelete = 0)";
                     break;
-                case eModuleID.NACRSAbstract:
-                case eModuleID.NACRSAbstractECL:
-                case eModuleID.OMHRSAbstract:
-                case eModuleID.OMHRSAbstractECL:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     text = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (30000, 30001, 30002, 30003) and (Field1 between 'FK38001' and 'FK38074' or Field2 between 'FK38001' and 'FK38074') and (IsDelete is null or IsDelete = 0)";
                     break;
                 // Other modules yield no command; Execute passes that null straight on to the data
@@ -76,17 +76,17 @@ namespace LORLANIX.WinRecs
 
             switch (moduleID)
             {
-                case eModuleID.DADAbstract:
-                case eModuleID.DADAbstractHIS:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     text = "delete from HOSP_Elements where KeyCode = 'EMTGrouperDAD'";
                     break;
-                case eModuleID.SpecialAbstract:
+                case eModuleID.CurrentSDS:
                     text = "delete from HOSP_Elements where KeyCode = 'EMTGrouperSDS'";
                     break;
-                case eModuleID.NACRSAbstract:
-                case eModuleID.NACRSAbstractECL:
-                case eModuleID.OMHRSAbstract:
-                case eModuleID.OMHRSAbstractECL:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     text = "delete from HOSP_Elements where KeyCode = 'EMTGrouperNACRS'";
                     break;
                 default:
@@ -102,19 +102,19 @@ namespace LORLANIX.WinRecs
 
             switch (moduleID)
             {
-                case eModuleID.DADAbstract:
-                case eModuleID.DADAbstractHIS:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     // One row is inserted for every hospital in HOSP_LookUp; flag is only ever "0"
                     // or "1", which is why it can be concatenated into the SQL.
                     text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperDAD', '" + flag + "' from HOSP_LookUp";
                     break;
-                case eModuleID.SpecialAbstract:
+                case eModuleID.CurrentSDS:
                     text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperSDS', '" + flag + "' from HOSP_LookUp";
                     break;
-                case eModuleID.NACRSAbstract:
-                case eModuleID.NACRSAbstractECL:
-                case eModuleID.OMHRSAbstract:
-                case eModuleID.OMHRSAbstractECL:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperNACRS', '" + flag + "' from HOSP_LookUp";
                     break;
                 default:

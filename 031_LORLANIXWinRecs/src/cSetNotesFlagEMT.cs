@@ -35,17 +35,17 @@ namespace LORLANIX.WinRecs
 
             switch (moduleID)
             {
-                case eModuleID.DADAbstract:
-                case eModuleID.DADAbstractHIS:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     text = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (10000, 10001) and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
                     break;
-                case eModuleID.SpecialAbstract:
+                case eModuleID.CurrentSDS:
                     text = "select count(RecordID) from ENGN_FieldCondition where ModuleID = 20000 and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
                     break;
-                case eModuleID.NACRSAbstract:
-                case eModuleID.NACRSAbstractECL:
-                case eModuleID.OMHRSAbstract:
-                case eModuleID.OMHRSAbstractECL:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     text = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (30000, 30001, 30002, 30003) and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
                     break;
                 // Unhandled modules return null, which Execute hands straight to the data layer.
@@ -73,17 +73,17 @@ namespace LORLANIX.WinRecs
 
             switch (moduleID)
             {
-                case eModuleID.DADAbstract:
-                case eModuleID.DADAbstractHIS:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     text = "delete from HOSP_Elements where KeyCode = 'EMTNotesDAD'";
                     break;
-                case eModuleID.SpecialAbstract:
+                case eModuleID.CurrentSDS:
                     text = "delete from HOSP_Elements where KeyCode = 'EMTNotesSDS'";
                     break;
-                case eModuleID.NACRSAbstract:
-                case eModuleID.NACRSAbstractECL:
-                case eModuleID.OMHRSAbstract:
-                case eModuleID.OMHRSAbstractECL:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     text = "delete from HOSP_Elements where KeyCode = 'EMTNotesNACRS'";
                     break;
                 default:
@@ -99,19 +99,19 @@ namespace LORLANIX.WinRecs
 
             switch (moduleID)
             {
-                case eModuleID.DADAbstract:
-                case eModuleID.DADAbstractHIS:
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
                     // One row is inserted per hospital in HOSP_LookUp; flag is always "0" or "1"
                     // from Execute.
                     text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesDAD', '" + flag + "' from HOSP_LookUp";
                     break;
-                case eModuleID.SpecialAbstract:
+                case eModuleID.CurrentSDS:
                     text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesSDS', '" + flag + "' from HOSP_LookUp";
                     break;
-                case eModuleID.NACRSAbstract:
-                case eModuleID.NACRSAbstractECL:
-                case eModuleID.OMHRSAbstract:
-                case eModuleID.OMHRSAbstractECL:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesNACRS', '" + flag + "' from HOSP_LookUp";
                     break;
                 default:

@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs {
 		// ***********************************************
 		static private void FillFieldValuesHip(ICoreController coreController, IModule module, cCJRR_Record cjrrRecord) {
 			if (cjrrRecord.Action == eCJRR_Action.NoAction) return;
-			if (cjrrRecord.CJRR_ModuleID != eModuleID.HIP) return;
+			if (cjrrRecord.CJRR_ModuleID != eModuleID.CurrentCJRRH) return;
 			// The abstract identifiers, diagnosis and intervention codes are always overwritten,
 			// so the record tracks the visit it is linked to, even when the user has locked the
 			// remaining fields.
@@ -217,7 +217,7 @@ namespace LORLANIX.WinRecs {
 		// ***********************************************
 		static private void FillFieldValuesKnee(ICoreController coreController, IModule module, cCJRR_Record cjrrRecord) {
 			if (cjrrRecord.Action == eCJRR_Action.NoAction) return;
-			if (cjrrRecord.CJRR_ModuleID != eModuleID.KNEE) return;
+			if (cjrrRecord.CJRR_ModuleID != eModuleID.CurrentCJRRK) return;
 			module.Fields["FK50014"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AbstractRecordID.ToString();
 			module.Fields["FK50017"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AbstractInstitutionNumber.ToString();
 			module.Fields["FK50015"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.MainDiagnosisCode.ToString();

@@ -56,7 +56,7 @@ internal static class cShowFolio
         }
         catch
         {
-            cShowMessageWindow.Execute(eMessageType.Error, coreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidFolioPath]);
+            cShowMessageWindow.Execute(eMessageType.Error, coreController.CoreControlDetail.StringResource[eStringResourceMessages.FolioProblem]);
         }
 
         return false;

@@ -56,7 +56,7 @@ internal static class cShowPDFviewer
             catch
             {
                 cShowMessageWindow.Execute(eMessageType.Error,
-                    coreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidAdobePath]);
+                    coreController.CoreControlDetail.StringResource[eStringResourceMessages.PDFViewerProblem]);
             }
         }
 

@@ -31,7 +31,7 @@ internal static class cShowReportRecordLock
         if (isCJRR) { reportPassParameterValue.Append("Y"); }
         else { reportPassParameterValue.Append("N"); }
 
-        String reportDirectory = coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ReportFolder);
+        String reportDirectory = coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ReportPath);
         // A blank report folder falls back to the folder of the running assembly.
         if (reportDirectory.Trim().Length == 0) { reportDirectory = AssemblyDirectory; }
 

@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs
 			{
 				// Any start failure, such as a missing file or no PDF viewer, is shown as an error
 				// message and not rethrown.
-				String strMessage = coreController.CoreControlDetail.StringResource[eStringResourceMessages.FileNotFoundLoadError];
+				String strMessage = coreController.CoreControlDetail.StringResource[eStringResourceMessages.UserGuideProblem];
 				strMessage = strMessage + Environment.NewLine + "Cannot find file: " + strPath + " \n " + e.Message;
 				cShowMessageWindow.Execute(eMessageType.Error, strMessage);
 			}

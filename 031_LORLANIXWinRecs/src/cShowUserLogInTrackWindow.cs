@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
 		{
 			// The window opens only when the PreventSameUserLogin profile element parses as true.
 			// Otherwise the command does nothing. It is modal, so Execute returns after it closes.
-			if (cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PreventSameUserLogin)))
+			if (cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ViewLogInUsers)))
 			{
 				fUserLogInTrack frmUserLogInTrack = new fUserLogInTrack(coreController);
 				frmUserLogInTrack.ShowDialog();

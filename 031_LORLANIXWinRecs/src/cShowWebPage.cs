@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
 			catch (Exception ex) 
 			{
 				// Failures are reported in a message window, not rethrown.
-				String strMessage = coreController.CoreControlDetail.StringResource[eStringResourceMessages.OpenWebpageLoadError] + url + "\nError: " + ex.Message;
+				String strMessage = coreController.CoreControlDetail.StringResource[eStringResourceMessages.WebSiteProblem] + url + "\nError: " + ex.Message;
 				cShowMessageWindow.Execute(eMessageType.Error, strMessage);
 			}
 		}

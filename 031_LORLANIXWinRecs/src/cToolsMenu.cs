@@ -52,9 +52,9 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildFileCreateMenu()
         {
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ElementFileCreate).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessFileCreate).ToUpper() == "Y")
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smFileCreate], eMaintenanceWorkType.FileManagement);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolFileManagement], eMaintenanceWorkType.FileManagement);
             }
 
             return null;
@@ -64,9 +64,9 @@ namespace LORLANIX.WinRecs
         {
             // The CD key licence must allow BatchGrouper and the profile element must be "Y".
             // Either one missing hides the entry.
-            if (CheckElementAccess(eProfileElement.ElementBatchGrouper, CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchGrouper) != eCDKeyPermission.kCDKeyNone)
+            if (CheckElementAccess(eProfileElement.AccessBatchGrouper, CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchGrouper) != eCDKeyPermission.NONE)
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smBatchGrouper], eMaintenanceWorkType.BatchGrouper);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolBatchGrouper], eMaintenanceWorkType.BatchGrouper);
             }
 
             return null;
@@ -74,9 +74,9 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildBatchInterchangeMenu()
         {
-            if (CheckElementAccess(eProfileElement.ElementBatchInterchange, CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchInterface) != eCDKeyPermission.kCDKeyNone)
+            if (CheckElementAccess(eProfileElement.AccessBatchInterface, CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchInterface) != eCDKeyPermission.NONE)
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smBatchInterchange], eMaintenanceWorkType.BatchInterchange);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolBatchInterface], eMaintenanceWorkType.BatchInterchange);
             }
 
             return null;
@@ -84,9 +84,9 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildPurgeRecoverMenu()
         {
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ElementPurge).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessPurgeRecover).ToUpper() == "Y")
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smPurgeRecover], eMaintenanceWorkType.PurgeRecover);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolPurgeRecover], eMaintenanceWorkType.PurgeRecover);
             }
 
             return null;
@@ -94,9 +94,9 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildEditEngineMenu()
         {
-            if (CheckElementAccess(eProfileElement.ElementEditEngine, CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine) != eCDKeyPermission.kCDKeyNone)
+            if (CheckElementAccess(eProfileElement.AccessEditsEngine, CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine) != eCDKeyPermission.NONE)
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smEditEngine], eMaintenanceWorkType.EditEngine);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolEditsManagement], eMaintenanceWorkType.EditEngine);
             }
 
             return null;
@@ -104,9 +104,9 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildAbstractProfileMenu()
         {
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ElementAbstractProfile).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessAbstractProfile).ToUpper() == "Y")
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smAbstractProfile], eMaintenanceWorkType.AbstractProfile);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolAbstractProfile], eMaintenanceWorkType.AbstractProfile);
             }
 
             return null;
@@ -114,9 +114,9 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildWinRecsPatchMenu()
         {
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ElementWinRecsPatch).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessWinRecsPatchWRP).ToUpper() == "Y")
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smWinRecsPatchWRP], eMaintenanceWorkType.WinRecsPatchWRP);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolWinRecsPatch], eMaintenanceWorkType.WinRecsPatchWRP);
             }
 
             return null;
@@ -124,9 +124,9 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildDatabaseUpdateMenu()
         {
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ElementDBUpdate).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessDatabaseUpdate).ToUpper() == "Y")
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smDBUpdate], eMaintenanceWorkType.DatabaseUpdate);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolDatabaseUpdate], eMaintenanceWorkType.DatabaseUpdate);
             }
 
             return null;
@@ -134,9 +134,9 @@ namespace LORLANIX.WinRecs
 
         private MenuItem BuildScheduleReportMenu()
         {
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.eElementScheduleReport).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessScheduler).ToUpper() == "Y")
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smScheduleReport], eMaintenanceWorkType.ScheduleReport);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolSchedule], eMaintenanceWorkType.ScheduleReport);
             }
 
             return null;
@@ -146,9 +146,9 @@ namespace LORLANIX.WinRecs
         {
             // A coder account sees this entry whatever its profile says. Otherwise the user
             // profile must be flagged admin.
-            if (CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.True)
+            if (CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.YES)
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smSetViewPermission], eMaintenanceWorkType.SetViewPermission);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolViewPermission], eMaintenanceWorkType.SetViewPermission);
             }
 
             return null;
@@ -158,9 +158,9 @@ namespace LORLANIX.WinRecs
         {
             // A coder account bypasses the HDIU profile element. All other users need it set to
             // "Y".
-            if (CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.eElementHDIU).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessHDIU).ToUpper() == "Y")
             {
-                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smHDIU], eMaintenanceWorkType.HDIU);
+                return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolHDIU], eMaintenanceWorkType.HDIU);
             }
 
             return null;
@@ -172,12 +172,12 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private MenuItem BuildCreateFileMenu()
         {
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ElementFileCreate).ToUpper() != "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessFileCreate).ToUpper() != "Y")
             {
                 return null;
             }
 
-            MenuItem menu = CreateParenteMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.smFileCreate]);
+            MenuItem menu = CreateParenteMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolFileManagement]);
             BuildCreateFileMenuItems(menu);
             menu.Visible = true;
             return menu;
@@ -250,14 +250,14 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("DAD");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileDAD_CIHI_Submit));
             }
 
             // Correction and deletion share one right, FileGenCIHIReplaceDelete, so both appear or
             // neither does.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Correct] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction File", eMaintenanceWorkType.FileDAD_CIHI_Correct));
                 submenu.Items.Add(CreateMenu("CIHI Deletion File", eMaintenanceWorkType.FileDAD_CIHI_Delete));
@@ -265,7 +265,7 @@ namespace LORLANIX.WinRecs
 
             // Institution and error files are gated on the submit right, not the replace/delete
             // right. They are added after the correction items to keep this menu order.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Institution File", eMaintenanceWorkType.FileDAD_CIHI_Institution));
                 submenu.Items.Add(CreateMenu("CIHI Detailed Error File", eMaintenanceWorkType.FileDAD_CIHI_Error));
@@ -285,18 +285,18 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("SDS");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileSDS_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Correct] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction File", eMaintenanceWorkType.FileSDS_CIHI_Correct));
                 submenu.Items.Add(CreateMenu("CIHI Deletion File", eMaintenanceWorkType.FileSDS_CIHI_Delete));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Institution File", eMaintenanceWorkType.FileSDS_CIHI_Institution));
                 submenu.Items.Add(CreateMenu("CIHI Detailed Error File", eMaintenanceWorkType.FileSDS_CIHI_Error));
@@ -362,12 +362,12 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("NACRS Level 0 (Clinic Lite)");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level0_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileNACRS0_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level0_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Correct] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction/Deletion File", eMaintenanceWorkType.FileNACRS0_CIHI_CorrectDelete));
             }
@@ -384,12 +384,12 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("NACRS Level 1");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level1_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileNACRS1_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level1_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Correct] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction/Deletion File", eMaintenanceWorkType.FileNACRS1_CIHI_CorrectDelete));
             }
@@ -406,12 +406,12 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("NACRS Level 2");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level2_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileNACRS2_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level2_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Correct] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction/Deletion File", eMaintenanceWorkType.FileNACRS2_CIHI_CorrectDelete));
             }
@@ -428,12 +428,12 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("NACRS Level 3");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level3_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileNACRS3_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level3_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Correct] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction/Deletion File", eMaintenanceWorkType.FileNACRS3_CIHI_CorrectDelete));
             }
@@ -450,7 +450,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("CJRR");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CJRR_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRH][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Insert/Update Data Submission File", eMaintenanceWorkType.FileCJRR_CIHI_InsertUpdate));
             }
@@ -467,7 +467,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("VALREFEN");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VALREFEN_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Admit][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Insert/Update Data Submission File", eMaintenanceWorkType.FileVALREFEN_CIHI_InsertUpdate));
                 submenu.Items.Add(CreateMenu("CIHI Contact Information File", eMaintenanceWorkType.FileVALREFEN_CIHI_Contact));
@@ -485,7 +485,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("MDS (CCRS)");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CCRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCRS_0A][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Insert/Update Data Submission File", eMaintenanceWorkType.FileCCRS_CIHI_InsertUpdate));
                 submenu.Items.Add(CreateMenu("CIHI Contact Information File", eMaintenanceWorkType.FileCCRS_CIHI_Contact));
@@ -503,7 +503,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("IRRS");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.IRRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_01][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission Service Controller", eMaintenanceWorkType.FileIRRS_CIHI_Controller));
             }
@@ -520,7 +520,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("MHRS");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MHRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentMHRSA][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Insert/Update Data Submission File", eMaintenanceWorkType.FileMHRS_CIHI_InsertUpdate));
                 submenu.Items.Add(CreateMenu("CIHI Contact Information File", eMaintenanceWorkType.FileMHRS_CIHI_Contact));
@@ -541,8 +541,8 @@ namespace LORLANIX.WinRecs
             // Both conditions must hold: the MHRS submit right and the SubmitIAR CD key set
             // exactly to Enabled. Any other key value hides the entry even when the submit right
             // is granted.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MHRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No &&
-                CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR == eCDKeyPermission.kCDKeyEnabled)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentMHRSA][eOperation.Submit] != eOperationAccess.No &&
+                CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR == eCDKeyPermission.FULL)
             {
                 submenu.Items.Add(CreateMenu("MHRS IAR Insert/Update Data Submission File", eMaintenanceWorkType.FileMHRS_IAR_InsertUpdate));
             }
@@ -561,9 +561,9 @@ namespace LORLANIX.WinRecs
             SmartItem submenu = CreateParenteMenu("OCAN");
 
             // OCAN IAR InsertUpdate
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCAN_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCANSDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCANNACRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Core][eOperation.Submit] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Self][eOperation.Submit] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Full][eOperation.Submit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("OACAN IAR Insert/Update Data Submission File", eMaintenanceWorkType.FileOCAN_IAR_InsertUpdate));
             }
@@ -605,17 +605,17 @@ namespace LORLANIX.WinRecs
         {
             // If CD Key permission is not enabled return out CD Key permission, regardless of profile
             // If CD Key permission is enabled then check profile - if profile does NOT allow access return that, otherwise return full edit as default
-            if (cdKeyPermission == eCDKeyPermission.kCDKeyNone)
+            if (cdKeyPermission == eCDKeyPermission.NONE)
             {
-                return eCDKeyPermission.kCDKeyNone;
+                return eCDKeyPermission.NONE;
             }
             // Any profile value other than "y" or "Y", including an empty string, denies access.
             if (CoreController.CoreControlDetail.Profile.GetProfileElement(profileElement).ToUpper() == "Y")
             {
-                return eCDKeyPermission.kCDKeyEnabled;
+                return eCDKeyPermission.FULL;
             }
 
-            return eCDKeyPermission.kCDKeyNone;
+            return eCDKeyPermission.NONE;
         }
     }
 }

@@ -295,63 +295,63 @@ namespace LORLANIX.WinRecs
             commands.Include(SaveUserAuthenticateRecord());
             commands.Include(SaveUserRoleChangeLink());
 
-            commands.Include(SaveModuleOperations(eModuleID.ICProfile)); // 1
-            commands.Include(SaveModuleOperations(eModuleID.ReportCreation)); // 2080000
-            commands.Include(SaveModuleOperations(eModuleID.ReportExport)); // 2070000
-            commands.Include(SaveModuleOperations(eModuleID.ReportScheduler)); // 2060000
-            commands.Include(SaveModuleOperations(eModuleID.ReportApprove)); // 2040000
-            commands.Include(SaveModuleOperations(eModuleID.ReportPurge)); // 2050000
+            commands.Include(SaveModuleOperations(eModuleID.CentralPatientIndex)); // 1
+            commands.Include(SaveModuleOperations(eModuleID.ReleaseInformation)); // 2080000
+            commands.Include(SaveModuleOperations(eModuleID.ChartDeficiency)); // 2070000
+            commands.Include(SaveModuleOperations(eModuleID.ChartLocator)); // 2060000
+            commands.Include(SaveModuleOperations(eModuleID.Volumes)); // 2040000
+            commands.Include(SaveModuleOperations(eModuleID.VisitHistory)); // 2050000
 
-            commands.Include(SaveModuleOperations(eModuleID.VRMaintenance)); // 10001
-            commands.Include(SaveModuleOperations(eModuleID.VRProfile)); // 10000
-            commands.Include(SaveModuleOperations(eModuleID.ChartDeficiency)); // 20000
-            commands.Include(SaveModuleOperations(eModuleID.BatchEncoder)); // 30003
-            commands.Include(SaveModuleOperations(eModuleID.BatchApproval)); // 30001
-            commands.Include(SaveModuleOperations(eModuleID.BatchExport)); // 30002
-            commands.Include(SaveModuleOperations(eModuleID.BatchAdministration)); // 30000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCR)); // 10001
+            commands.Include(SaveModuleOperations(eModuleID.CurrentDAD)); // 10000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentSDS)); // 20000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentNACRS0)); // 30003
+            commands.Include(SaveModuleOperations(eModuleID.CurrentNACRS1)); // 30001
+            commands.Include(SaveModuleOperations(eModuleID.CurrentNACRS2)); // 30002
+            commands.Include(SaveModuleOperations(eModuleID.CurrentNACRS3)); // 30000
 
-            commands.Include(SaveModuleOperations(eModuleID.SearchApproval)); // 40000
-            commands.Include(SaveModuleOperations(eModuleID.WorkDashboard)); // 50000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCJRRH)); // 40000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCJRRK)); // 50000
 
-            commands.Include(SaveModuleOperations(eModuleID.Abstract)); // 100000
-            commands.Include(SaveModuleOperations(eModuleID.Coding)); // 100003
-            commands.Include(SaveModuleOperations(eModuleID.EditChecks)); // 100001
-            commands.Include(SaveModuleOperations(eModuleID.Logon)); // 100004
-            commands.Include(SaveModuleOperations(eModuleID.LOSDeduct)); // 100002
+            commands.Include(SaveModuleOperations(eModuleID.CurrentVALREFEN_Admit)); // 100000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentVALREFEN_Interim)); // 100003
+            commands.Include(SaveModuleOperations(eModuleID.CurrentVALREFEN_Disch)); // 100001
+            commands.Include(SaveModuleOperations(eModuleID.CurrentVALREFEN_Post)); // 100004
+            commands.Include(SaveModuleOperations(eModuleID.CurrentVALREFEN_Follow)); // 100002
 
-            commands.Include(SaveModuleOperations(eModuleID.CurrentDAD)); // 200000
-            commands.Include(SaveModuleOperations(eModuleID.CurrentNACRS3)); // 200005
-            commands.Include(SaveModuleOperations(eModuleID.CMG)); // 200006
-            commands.Include(SaveModuleOperations(eModuleID.Bridge)); // 200007
-            commands.Include(SaveModuleOperations(eModuleID.QRIS)); // 200003
-            commands.Include(SaveModuleOperations(eModuleID.PlugIn)); // 200009
-            commands.Include(SaveModuleOperations(eModuleID.Parts3)); // 200010
-            commands.Include(SaveModuleOperations(eModuleID.Connector)); // 200011
-            commands.Include(SaveModuleOperations(eModuleID.Extension)); // 200001
-            commands.Include(SaveModuleOperations(eModuleID.Schedule)); // 200002
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_0A)); // 200000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_01)); // 200005
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_02)); // 200006
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_03)); // 200007
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_05)); // 200003
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_06)); // 200009
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_07)); // 200010
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_08)); // 200011
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_09)); // 200001
+            commands.Include(SaveModuleOperations(eModuleID.CurrentCCRS_17)); // 200002
 
-            commands.Include(SaveModuleOperations(eModuleID.Inventory)); // 700000
-            commands.Include(SaveModuleOperations(eModuleID.Cost)); // 700001
+            commands.Include(SaveModuleOperations(eModuleID.CurrentIRRS_01)); // 700000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentIRRS_02)); // 700001
 
-            commands.Include(SaveModuleOperations(eModuleID.QueryLibrary)); // 700002
-            commands.Include(SaveModuleOperations(eModuleID.RuleLibrary)); // 700003
+            commands.Include(SaveModuleOperations(eModuleID.CurrentIRRS_03)); // 700002
+            commands.Include(SaveModuleOperations(eModuleID.CurrentIRRS_04)); // 700003
 
-            commands.Include(SaveModuleOperations(eModuleID.StatsDashboard)); // 700004
-            commands.Include(SaveModuleOperations(eModuleID.ChartDashboard)); // 700005
+            commands.Include(SaveModuleOperations(eModuleID.CurrentIRRS_05)); // 700004
+            commands.Include(SaveModuleOperations(eModuleID.CurrentIRRS_06)); // 700005
 
-            commands.Include(SaveModuleOperations(eModuleID.ChartAbstracting)); // 700015
+            commands.Include(SaveModuleOperations(eModuleID.CurrentIRRS_0R)); // 700015
 
-            commands.Include(SaveModuleOperations(eModuleID.CodeUpdate)); // 300003
-            commands.Include(SaveModuleOperations(eModuleID.BackClientUpdate)); // 300000
-            commands.Include(SaveModuleOperations(eModuleID.Purge)); //300001
-            commands.Include(SaveModuleOperations(eModuleID.Extract)); // 300004
-            commands.Include(SaveModuleOperations(eModuleID.Rollback)); // 300002
+            commands.Include(SaveModuleOperations(eModuleID.CurrentMHRSQ)); // 300003
+            commands.Include(SaveModuleOperations(eModuleID.CurrentMHRSA)); // 300000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentMHRSS)); //300001
+            commands.Include(SaveModuleOperations(eModuleID.CurrentMHRSD)); // 300004
+            commands.Include(SaveModuleOperations(eModuleID.CurrentMHRSC)); // 300002
 
-            commands.Include(SaveModuleOperations(eModuleID.Software)); // 600002 ( FileInUse)
-            commands.Include(SaveModuleOperations(eModuleID.Administration)); // 600001
-            commands.Include(SaveModuleOperations(eModuleID.Statistics)); // 600000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentOCAN_Full)); // 600002 ( FileInUse)
+            commands.Include(SaveModuleOperations(eModuleID.CurrentOCAN_Self)); // 600001
+            commands.Include(SaveModuleOperations(eModuleID.CurrentOCAN_Core)); // 600000
 
-            commands.Include(SaveModuleOperations(eModuleID.AMR)); // 400000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentZENVAFEN_Register)); // 400000
 
             commands.Include(SaveCacheStatus());
 
@@ -449,7 +449,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public bool CheckAccess(eAccessCheck accessCheck)
         {
-            string accessLevel = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUsers).ToUpper();
+            string accessLevel = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUserProfile).ToUpper();
 
             if (accessCheck == eAccessCheck.New)
                 return accessLevel == "A" ? true : accessLevel == "F" ? true : false;

@@ -30,13 +30,13 @@ namespace LORLANIX.WinRecs
             // resources.
             List<SmartItem> list = new List<SmartItem>
             {
-                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserLookUp}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mGRUPROF], eMaintenanceWorkAreaType.UserLookUp),
-                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserOptions}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mGRUOPTIONS], eMaintenanceWorkAreaType.UserOptions),
-                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserAccessTools}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mGRUATOOLS], eMaintenanceWorkAreaType.UserAccessTools),
-                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserAccessOptions}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mGRUAOPTIONS], eMaintenanceWorkAreaType.UserAccessOptions),
-                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserAccessMaint}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mGRUAOPTGEN], eMaintenanceWorkAreaType.UserAccessMaint),
-                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserFilePath}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mGRUFILEPATH], eMaintenanceWorkAreaType.UserFilePath),
-                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserNTAuth}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mGRUNTAUTH], eMaintenanceWorkAreaType.UserNTAuth),
+                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserLookUp}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Profile], eMaintenanceWorkAreaType.UserLookUp),
+                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserOptions}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SettingsOptions], eMaintenanceWorkAreaType.UserOptions),
+                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserAccessTools}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AccessTools], eMaintenanceWorkAreaType.UserAccessTools),
+                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserAccessOptions}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AccessOptions], eMaintenanceWorkAreaType.UserAccessOptions),
+                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserAccessMaint}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AccessMaint], eMaintenanceWorkAreaType.UserAccessMaint),
+                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserFilePath}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileFolderPath], eMaintenanceWorkAreaType.UserFilePath),
+                cCreateMaintenanceSmartItem.Execute(null, $"{eMaintenanceWorkAreaType.UserNTAuth}", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DomainAuthentication], eMaintenanceWorkAreaType.UserNTAuth),
                 this.BuildModuleSettingsNode()
             };
             return list;
@@ -49,94 +49,94 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private SmartItem BuildModuleSettingsNode()
         {
-            SmartItem result = cCreateMaintenanceSmartItem.Execute(null, "Module", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUSET], eMaintenanceWorkAreaType.None);
+            SmartItem result = cCreateMaintenanceSmartItem.Execute(null, "Module", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleSettings], eMaintenanceWorkAreaType.None);
             // CPI is added without any permission check.
-            cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserCPI.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUCPI], eMaintenanceWorkAreaType.UserCPI);
+            cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserCPI.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCPI], eMaintenanceWorkAreaType.UserCPI);
             // Each guarded entry is shown only when its module's key is anything other than
             // Custom201.
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Data] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserVOL.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUVOL], eMaintenanceWorkAreaType.UserVOL);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserVOL.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVOL], eMaintenanceWorkAreaType.UserVOL);
             }
             // VHST is added without any permission check, like CPI.
-            cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserVHST.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUVHST], eMaintenanceWorkAreaType.UserVHST);
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Hospital] != eCDKeyPermission.Custom201)
+            cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserVHST.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVH], eMaintenanceWorkAreaType.UserVHST);
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartLocator] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserLOC.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODULOC], eMaintenanceWorkAreaType.UserLOC);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserLOC.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleLOC], eMaintenanceWorkAreaType.UserLOC);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.MCC] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserDEF.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUDEF], eMaintenanceWorkAreaType.UserDEF);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserDEF.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDEF], eMaintenanceWorkAreaType.UserDEF);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentZENVAFEN_Register] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentZENVAFEN_Register] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserROI.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUROI], eMaintenanceWorkAreaType.UserROI);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserROI.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleROI], eMaintenanceWorkAreaType.UserROI);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCR] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCR] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserCCR.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUCCR], eMaintenanceWorkAreaType.UserCCR);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserCCR.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCR], eMaintenanceWorkAreaType.UserCCR);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentDAD] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentDAD] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserDAD.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUDAD], eMaintenanceWorkAreaType.UserDAD);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserDAD.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleDAD], eMaintenanceWorkAreaType.UserDAD);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentSDS] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentSDS] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserSDS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUSDS], eMaintenanceWorkAreaType.UserSDS);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserSDS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleSDS], eMaintenanceWorkAreaType.UserSDS);
             }
             // The shared NACRS entry is shown if any one of the four NACRS-related keys allows it.
             // The four numbered NACRS entries that follow each depend on their own single key.
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRSMR] != eCDKeyPermission.Custom201 || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRSMS] != eCDKeyPermission.Custom201 || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NRCRSANP] != eCDKeyPermission.Custom201 || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NRCRSED] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS0] != eCDKeyPermission.NONE || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS1] != eCDKeyPermission.NONE || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS2] != eCDKeyPermission.NONE || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS3] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUNACRS], eMaintenanceWorkAreaType.UserNACRS);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS], eMaintenanceWorkAreaType.UserNACRS);
             }
             // NACRS0 through NACRS3 map one-to-one onto NACRSMR, NACRSMS, NRCRSANP and NRCRSED, in
             // that order.
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRSMR] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS0] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS0.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUNACRS0], eMaintenanceWorkAreaType.UserNACRS0);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS0.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS0], eMaintenanceWorkAreaType.UserNACRS0);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRSMS] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS1] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS1.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUNACRS1], eMaintenanceWorkAreaType.UserNACRS1);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS1.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS1], eMaintenanceWorkAreaType.UserNACRS1);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NRCRSANP] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS2] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS2.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUNACRS2], eMaintenanceWorkAreaType.UserNACRS2);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS2.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS2], eMaintenanceWorkAreaType.UserNACRS2);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NRCRSED] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS3] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS3.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUNACRS3], eMaintenanceWorkAreaType.UserNACRS3);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserNACRS3.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleNACRS3], eMaintenanceWorkAreaType.UserNACRS3);
             }
             // CJRR is shown when either the CJRH or the CJRP key allows it.
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CJRH] != eCDKeyPermission.Custom201 || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CJRP] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCJRRH] != eCDKeyPermission.NONE || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCJRRK] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserCJRR.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUCJRR], eMaintenanceWorkAreaType.UserCJRR);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserCJRR.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCJRR], eMaintenanceWorkAreaType.UserCJRR);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NRSRAD] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentVALREFEN_Admit] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserVALREFEN.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUNRS], eMaintenanceWorkAreaType.UserVALREFEN);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserVALREFEN.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleVALREFEN], eMaintenanceWorkAreaType.UserVALREFEN);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.MDS] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCRS_0A] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserMDS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUMDS], eMaintenanceWorkAreaType.UserMDS);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserMDS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleCCRS], eMaintenanceWorkAreaType.UserMDS);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NIRSAD] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentIRRS_01] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserIRRS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUIRRS], eMaintenanceWorkAreaType.UserIRRS);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserIRRS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleIRRS], eMaintenanceWorkAreaType.UserIRRS);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.MHRSRM] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentMHRSA] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserMHRS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUMHRS], eMaintenanceWorkAreaType.UserMHRS);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserMHRS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleMhrs], eMaintenanceWorkAreaType.UserMHRS);
             }
             // OCAN is shown when any of the three OCAN keys allows it.
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.OCANTAA] != eCDKeyPermission.Custom201 || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.OCANKDA] != eCDKeyPermission.Custom201 || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.OCANBC] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentOCAN_Core] != eCDKeyPermission.NONE || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentOCAN_Self] != eCDKeyPermission.NONE || this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentOCAN_Full] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserOCAN.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUOCAN], eMaintenanceWorkAreaType.UserOCAN);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserOCAN.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleOCAN], eMaintenanceWorkAreaType.UserOCAN);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CCMRS] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CCMv2017] != eCDKeyPermission.NONE)
             {
-                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserZENVAFEN.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUCCM], eMaintenanceWorkAreaType.UserZENVAFEN);
+                cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserZENVAFEN.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModuleZENVAFEN], eMaintenanceWorkAreaType.UserZENVAFEN);
             }
             // An empty module node is dropped by returning null, so no empty parent is displayed.
             if (result.Items.Count > 0)

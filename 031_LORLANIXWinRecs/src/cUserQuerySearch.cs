@@ -25,7 +25,7 @@ namespace LORLANIX.WinRecs
             var where = new StringBuilder();
             var order = new StringBuilder();
 
-            var fmt = cCommonMethods.GetSQLDateFormat(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UseCoderDateFormat));
+            var fmt = cCommonMethods.GetSQLDateFormat(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             // The constant 0 occupies the second result column ahead of the display columns.
             sb.Append(" select distinct p.RecordID, 0 ");

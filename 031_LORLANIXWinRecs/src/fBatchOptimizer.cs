@@ -177,10 +177,10 @@ namespace LORLANIX.WinRecs
             int multipleIndex = 0;
             switch (Module.ModuleElement.ModuleType)
             {
-                case (eModuleType.CMG):
+                case (eModuleType.DAD):
                     multipleIndex = 11101;
                     break;
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                     multipleIndex = 21101;
                     break;
                 case eModuleType.NACRS:
@@ -198,10 +198,10 @@ namespace LORLANIX.WinRecs
             int multipleIndex = 0;
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.CMG:
+                case eModuleType.DAD:
                     multipleIndex = 11301;
                     break;
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                     multipleIndex = 21301;
                     break;
                 case eModuleType.NACRS:
@@ -290,14 +290,14 @@ namespace LORLANIX.WinRecs
             FillRecordSummary();
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.CMG:
+                case eModuleID.CurrentDAD:
                     FillInterventions();
                     break;
-                case (eModuleID.CACS_SDS):
+                case (eModuleID.CurrentSDS):
                 case (eModuleID.CurrentNACRS3):
-                case (eModuleID.NACRS_APPS):
-                case (eModuleID.NACRS_Submit):
-                case (eModuleID.NACRS_Verify):
+                case (eModuleID.CurrentNACRS1):
+                case (eModuleID.CurrentNACRS2):
+                case (eModuleID.CurrentNACRS0):
                     FillDiagnosis();
                     break;
             }
@@ -361,14 +361,14 @@ namespace LORLANIX.WinRecs
         {
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.CMG:
+                case eModuleID.CurrentDAD:
                     ReFillInterventions();
                     break;
-                case (eModuleID.CACS_SDS):
+                case (eModuleID.CurrentSDS):
                 case (eModuleID.CurrentNACRS3):
-                case (eModuleID.NACRS_APPS):
-                case (eModuleID.NACRS_Submit):
-                case (eModuleID.NACRS_Verify):
+                case (eModuleID.CurrentNACRS1):
+                case (eModuleID.CurrentNACRS2):
+                case (eModuleID.CurrentNACRS0):
                     ReFillDiagnosis();
                     break;
             }
@@ -462,10 +462,10 @@ namespace LORLANIX.WinRecs
         {
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.CMG:
+                case eModuleType.DAD:
                     str = "CMG";
                     break;
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                 case eModuleType.NACRS:
                     str = "CACS";
                     break;
@@ -497,7 +497,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private string GetDiagnosisOccurrenceFieldKey()
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NotYetCreated)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return "";
             }
@@ -506,19 +506,19 @@ namespace LORLANIX.WinRecs
                 string key = "";
                 switch (Module.ModuleElement.ModuleID)
                 {
-                    case eModuleID.CMG:
-                    case eModuleID.CMG_Verify:
+                    case eModuleID.CurrentDAD:
+                    case eModuleID.CurrentCCR:
                         key = "FK11102";
                         break;
-                    case eModuleID.CACS_SDS:
+                    case eModuleID.CurrentSDS:
                         key = "FK21102";
                         break;
                     case eModuleID.CurrentNACRS3:
                         key = "FK30702";
                         break;
-                    case eModuleID.NACRS_APPS:
-                    case eModuleID.NACRS_Submit:
-                    case eModuleID.NACRS_Verify:
+                    case eModuleID.CurrentNACRS1:
+                    case eModuleID.CurrentNACRS2:
+                    case eModuleID.CurrentNACRS0:
                         key = "FK30702";
                         break;
                     default:
@@ -538,7 +538,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private string GetInterventionOccurrenceFieldKey()
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NotYetCreated)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return "";
             }
@@ -547,19 +547,19 @@ namespace LORLANIX.WinRecs
                 string key = "";
                 switch (Module.ModuleElement.ModuleID)
                 {
-                    case eModuleID.CMG:
-                    case eModuleID.CMG_Verify:
+                    case eModuleID.CurrentDAD:
+                    case eModuleID.CurrentCCR:
                         key = "FK11302";
                         break;
-                    case eModuleID.CACS_SDS:
+                    case eModuleID.CurrentSDS:
                         key = "FK21302";
                         break;
                     case eModuleID.CurrentNACRS3:
                         key = "FK30802";
                         break;
-                    case eModuleID.NACRS_APPS:
-                    case eModuleID.NACRS_Submit:
-                    case eModuleID.NACRS_Verify:
+                    case eModuleID.CurrentNACRS1:
+                    case eModuleID.CurrentNACRS2:
+                    case eModuleID.CurrentNACRS0:
                         key = "FK30802";
                         break;
                     default:
@@ -591,14 +591,14 @@ namespace LORLANIX.WinRecs
 
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.CMG:
+                case eModuleID.CurrentDAD:
                     interventionSummary.KeepSettings();
                     break;
-                case eModuleID.CACS_SDS:
+                case eModuleID.CurrentSDS:
                 case eModuleID.CurrentNACRS3:
-                case (eModuleID.NACRS_APPS):
-                case (eModuleID.NACRS_Submit):
-                case (eModuleID.NACRS_Verify):
+                case (eModuleID.CurrentNACRS1):
+                case (eModuleID.CurrentNACRS2):
+                case (eModuleID.CurrentNACRS0):
                     diagnosisSummary.KeepSettings();
                     break;
             }
@@ -613,10 +613,10 @@ namespace LORLANIX.WinRecs
         {
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.CMG:
+                case eModuleType.DAD:
                     Field = Module.Fields.GetFieldByFieldID(11102);
                     break;
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                     Field = Module.Fields.GetFieldByFieldID(21102);
                     break;
                 case eModuleType.NACRS:
@@ -633,10 +633,10 @@ namespace LORLANIX.WinRecs
         {
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.CMG:
+                case eModuleType.DAD:
                     Field = Module.Fields.GetFieldByFieldID(11302);
                     break;
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                     Field = Module.Fields.GetFieldByFieldID(21302);
                     break;
                 case eModuleType.NACRS:
@@ -725,12 +725,12 @@ namespace LORLANIX.WinRecs
         {
             switch (Module.ModuleElement.ModuleType)
             {
-                case (eModuleType.CMG):
+                case (eModuleType.DAD):
                     cloneModuleGrouperCMG = cCloneFieldValues.Execute(Module, "FK18002", "");
                     cloneModuleGrouperCMG_FI = cCloneFieldValues.Execute(Module, "FK18102", "");
                     cloneModuleGrouperHIG = cCloneFieldValues.Execute(Module, "FK18152", "");
                     break;
-                case (eModuleType.CACS):
+                case (eModuleType.SDS):
                     cloneModuleGrouperCACS = cCloneFieldValues.Execute(Module, "FK28052", "");
                     cloneModuleGrouperCACS_Investigate = cCloneFieldValues.Execute(Module, "FK28102", "");
                     break;
@@ -770,13 +770,13 @@ namespace LORLANIX.WinRecs
                 }
                 switch (module.ModuleElement.ModuleType)
                 {
-                    case eModuleType.CMG:
+                    case eModuleType.DAD:
                         cImportFieldValues.Execute(false, false, fg, "FK11104", cloneDiagnosisOccurrence, cloneDiagnosisOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK11103", cloneDiagnosisOccurrence, cloneDiagnosisOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK11106", cloneDiagnosisOccurrence, cloneDiagnosisOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK11105", cloneDiagnosisOccurrence, cloneDiagnosisOccurrenceBuffer);
                         break;
-                    case eModuleType.CACS:
+                    case eModuleType.SDS:
                         cImportFieldValues.Execute(false, false, fg, "FK21104", cloneDiagnosisOccurrence, cloneDiagnosisOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK21103", cloneDiagnosisOccurrence, cloneDiagnosisOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK21106", cloneDiagnosisOccurrence, cloneDiagnosisOccurrenceBuffer);
@@ -815,7 +815,7 @@ namespace LORLANIX.WinRecs
                 }
                 switch (module.ModuleElement.ModuleType)
                 {
-                    case eModuleType.CMG:
+                    case eModuleType.DAD:
                         cImportFieldValues.Execute(false, false, fg, "FK11304", cloneInterventionOccurrence, cloneInterventionOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK11309", cloneInterventionOccurrence, cloneInterventionOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK11324", cloneInterventionOccurrence, cloneInterventionOccurrenceBuffer);
@@ -839,7 +839,7 @@ namespace LORLANIX.WinRecs
                         cImportFieldValues.Execute(false, false, fg, "FK11312", cloneInterventionOccurrence, cloneInterventionOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK11313", cloneInterventionOccurrence, cloneInterventionOccurrenceBuffer);
                         break;
-                    case eModuleType.CACS:
+                    case eModuleType.SDS:
                         cImportFieldValues.Execute(false, false, fg, "FK21304", cloneInterventionOccurrence, cloneInterventionOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK21309", cloneInterventionOccurrence, cloneInterventionOccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK21324", cloneInterventionOccurrence, cloneInterventionOccurrenceBuffer);
@@ -1041,7 +1041,7 @@ namespace LORLANIX.WinRecs
             IFieldGroup fg = null;
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                     fg = Module.Fields.GetFieldGroup(Module.Fields["FK28052"].FieldDetail.GroupID);
                     break;
                 case eModuleType.NACRS:
@@ -1061,7 +1061,7 @@ namespace LORLANIX.WinRecs
 
                 switch (module.ModuleElement.ModuleType)
                 {
-                    case eModuleType.CACS:
+                    case eModuleType.SDS:
                         cImportFieldValues.Execute(false, false, fg, "FK28052", cloneModuleGrouperCACS_Occurrence, cloneModuleGrouperCACS_OccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK28053", cloneModuleGrouperCACS_Occurrence, cloneModuleGrouperCACS_OccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK28055", cloneModuleGrouperCACS_Occurrence, cloneModuleGrouperCACS_OccurrenceBuffer);
@@ -1113,7 +1113,7 @@ namespace LORLANIX.WinRecs
             IFieldGroup fg = null;
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                     fg = Module.Fields.GetFieldGroup(Module.Fields["FK28102"].FieldDetail.GroupID);
                     break;
                 case eModuleType.NACRS:
@@ -1133,7 +1133,7 @@ namespace LORLANIX.WinRecs
 
                 switch (module.ModuleElement.ModuleType)
                 {
-                    case eModuleType.CACS:
+                    case eModuleType.SDS:
                         cImportFieldValues.Execute(false, false, fg, "FK28102", cloneModuleGrouperCACS_Investigate_Occurrence, cloneModuleGrouperCACS_Investigate_OccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK28103", cloneModuleGrouperCACS_Investigate_Occurrence, cloneModuleGrouperCACS_Investigate_OccurrenceBuffer);
                         cImportFieldValues.Execute(false, false, fg, "FK28104", cloneModuleGrouperCACS_Investigate_Occurrence, cloneModuleGrouperCACS_Investigate_OccurrenceBuffer);
@@ -1197,12 +1197,12 @@ namespace LORLANIX.WinRecs
         {
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.CMG:
+                case eModuleType.DAD:
                     ExecuteModuleGrouperCMG(Module, cloneModuleGrouperCMG);
                     ExecuteModuleGrouperCMG_FI(Module, cloneModuleGrouperCMG_FI);
                     ExecuteModuleGrouperHIG(Module, cloneModuleGrouperHIG);
                     break;
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                 case eModuleType.NACRS:
                     ExecuteModuleGrouperCACS(Module, cloneModuleGrouperCACS);
                     ExecuteModuleGrouperCACS_Investigate(Module, cloneModuleGrouperCACS_Investigate);
@@ -1221,10 +1221,10 @@ namespace LORLANIX.WinRecs
         {
             switch (Module.ModuleElement.ModuleType)
             {
-                case eModuleType.CMG:
+                case eModuleType.DAD:
                     cBatchOptimizer.ClearCMGGrouperFields(Module);
                     break;
-                case eModuleType.CACS:
+                case eModuleType.SDS:
                     cBatchOptimizer.ClearCACS_SDS_GrouperFields(Module);
                     break;
                 case eModuleType.NACRS:

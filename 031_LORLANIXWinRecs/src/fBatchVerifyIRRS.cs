@@ -38,43 +38,43 @@ namespace LORLANIX.WinRecs
             IStringResource sr = coreController.CoreControlDetail.StringResource;
             Text = " WinRecs Tools - IRRS Submission Controller IRRS";
             // Clearing locks is offered only to coders or when the profile element equals "1".
-            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CanReleaseClass4IndividualLocks) == "1";
+            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             // Enabled later only when a batch verify leaves messages.
             tsbWorkStandard.Enabled = false;
 
             tlStatus.Visible = false;
 
-            tmuMessageList.Text = sr[eStringResourceMenus.MessageList];
-            tmuChartInfo.Text = sr[eStringResourceMenus.ChartInformation];
-            tmuVisitH.Text = sr[eStringResourceMenus.VisitHistory];
-            tmuAssessLinks.Text = sr[eStringResourceMenus.AssessmentLinks];
-            tmuVolumeList.Text = sr[eStringResourceMenus.ChartVolumeList];
-            tmuRequestHist.Text = sr[eStringResourceMenus.RequestHistory];
-            tmuDefHist.Text = sr[eStringResourceMenus.DeficiencyHistory];
-            tmuChartDef.Text = sr[eStringResourceMenus.ChartDeficiency];
-            tmuGrouper.Text = sr[eStringResourceMenus.GrouperCalculator];
-            tmuZENVAFENRegister.Text = sr[eStringResourceMenus.CancerDiseaseRegistration];
-            tmuChartAct.Text = sr[eStringResourceMenus.ChartActivity];
-            tmuFieldAuditHist.Text = sr[eStringResourceMenus.FieldAuditHistory];
-            tmuRecordHist.Text = sr[eStringResourceMenus.RecordUpdateHistory];
-            tmuInterfaceHist.Text = sr[eStringResourceMenus.InterchangeUpdateHistory];
-            tmuFileHist.Text = sr[eStringResourceMenus.FileCreateHistory];
-            tmuFieldDef.Text = sr[eStringResourceMenus.FieldDefinition];
+            tmuMessageList.Text = sr[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = sr[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = sr[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = sr[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = sr[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = sr[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = sr[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = sr[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = sr[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = sr[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = sr[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = sr[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = sr[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = sr[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = sr[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = sr[eStringResourceMenus.ViewFieldDefinition];
             // Record update history is visible only when AllowUserUpdateAccess parses true.
-            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowUserUpdateAccess));
+            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractHospital][eOperation.CanView] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 tmuChartAct.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.Assessment][eOperation.CanView] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.CanView] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.Read] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -149,7 +149,7 @@ namespace LORLANIX.WinRecs
         {
             // One module is built per record type, under the user's role. Dictionary.Add throws on
             // a repeated ID, so Build must run only once per form.
-            Modules.Add(eModuleID.IRRSSpECS, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.IRRSSpECS));
+            Modules.Add(eModuleID.CurrentIRRS_06, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_06));
             Modules.Add(eModuleID.CurrentIRRS_01, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_01));
             Modules.Add(eModuleID.CurrentIRRS_02, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_02));
             Modules.Add(eModuleID.CurrentIRRS_03, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_03));
@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.IRRSSpECS: Module = Modules[eModuleID.IRRSSpECS]; break;
+                case eModuleID.CurrentIRRS_06: Module = Modules[eModuleID.CurrentIRRS_06]; break;
                 case eModuleID.CurrentIRRS_01: Module = Modules[eModuleID.CurrentIRRS_01]; break;
                 case eModuleID.CurrentIRRS_02: Module = Modules[eModuleID.CurrentIRRS_02]; break;
                 case eModuleID.CurrentIRRS_03: Module = Modules[eModuleID.CurrentIRRS_03]; break;
@@ -219,7 +219,7 @@ namespace LORLANIX.WinRecs
                 Guid batch = new Guid(fc_Data.BatchKey);
                 // AppID must name one of the six modules built in Build. An unparsable value falls
                 // back to eModuleID.Abstract, which SetModule maps to null.
-                eModuleID moduleID = cCommonMethods.ParseEnum<eModuleID>(row["AppID"].ToString(), eModuleID.Abstract);
+                eModuleID moduleID = cCommonMethods.ParseEnum<eModuleID>(row["AppID"].ToString(), eModuleID.None);
                 SetModule(moduleID);
 
                 Module.IsBatchVerify = true;
@@ -240,11 +240,11 @@ namespace LORLANIX.WinRecs
             {
                 resultFile = eVerifyFile.LORLANIXCoder;
             }
-            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Comment || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Attention)
+            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
             {
                 resultFile = eVerifyFile.Warn;
             }
-            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Required || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Required || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Fatal)
+            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
             {
                 resultFile = eVerifyFile.Error;
             }
@@ -276,7 +276,7 @@ namespace LORLANIX.WinRecs
             if (resultFile == eVerifyFile.Pass)
             { return true; }
 
-            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CheckMessages];
+            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             batchFileMessageList.Build(CoreController, BatchFileMessages);
             tsbWorkStandard.Enabled = BatchFileMessages.Count > 0;
 
@@ -344,10 +344,10 @@ namespace LORLANIX.WinRecs
 
             // Batch locks are checked for the current user's ID. Record locks are checked next,
             // for the same settings.
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.IRRSSpECS, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.IRRS, fc_Control.BatchFileSettings))
             { return false; }
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.IRRSSpECS, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.IRRS, fc_Control.BatchFileSettings))
             { return false; }
 
             return true;
@@ -385,7 +385,7 @@ namespace LORLANIX.WinRecs
             // correct and 0 update, so it fails.
             if (fc_Data.CountCurrentBatchAll == 0 || ((fc_Data.CountInsert == 0 && fc_Data.CountCorrect == 0 && fc_Data.CountUpdate == 0) || (fc_Data.CountValid == 0 && !cCommonMethods.ParseBoolean(fc_Control.BatchFileSettings.LORLANIXCoder))))
             {
-                cShowMessageWindow.Execute(eMessageType.OkOnly, "There are no valid records to submit within the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records to submit within the selected criteria");
                 return false;
             }
             return true;
@@ -481,11 +481,11 @@ namespace LORLANIX.WinRecs
             //build or show module subtool
             switch (moduleID)
             {
-                case eModuleID.IRRSSpECS:
-                    SetModule(eModuleID.IRRSSpECS);
+                case eModuleID.CurrentIRRS_06:
+                    SetModule(eModuleID.CurrentIRRS_06);
                     if (IsModuleControlLoaded01)
                     {
-                        ShowModule(eModuleID.IRRSSpECS);
+                        ShowModule(eModuleID.CurrentIRRS_06);
                         ActivateTools();
                         return;
                     }
@@ -596,7 +596,7 @@ namespace LORLANIX.WinRecs
             // last one closed.
             if (IsModuleControlLoaded01)
             {
-                SetModule(eModuleID.IRRSSpECS);
+                SetModule(eModuleID.CurrentIRRS_06);
                 Module.Close();
             }
             if (IsModuleControlLoaded02)
@@ -797,7 +797,7 @@ namespace LORLANIX.WinRecs
         {
             messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, CoreController.CoreControlDetail.Profile);
             messageToolWindow.Dock = DockStyle.Fill;
-            messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Messages];
+            messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             // Picking a message field moves focus to that field in whichever module is current.
             messageToolWindow.MessageFieldSelected += messageToolWindow_MessageFieldSelected;
             pnlTools.Controls.Add(messageToolWindow);
@@ -831,7 +831,7 @@ namespace LORLANIX.WinRecs
         {
             recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
             recordHistoryToolWindow.Dock = DockStyle.Fill;
-            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordHistory];
+            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
             pnlTools.Controls.Add(recordHistoryToolWindow);
         }
 
@@ -839,7 +839,7 @@ namespace LORLANIX.WinRecs
         {
             interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterchangeHistory];
+            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             pnlTools.Controls.Add(interchangeHistoryToolWindow);
         }
 

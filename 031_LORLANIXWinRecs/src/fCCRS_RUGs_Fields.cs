@@ -73,7 +73,7 @@ public class fCCRS_RUGs_Fields : Form
 			this.Text = "RUG 44 Plus";
 		}
 		// Fonts are applied after both lists are filled. SetFontSize raises anything below 8 to 8.
-		this.SetFontSize(cCommonMethods.ParseInteger(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RecordUserFontSize)));
+		this.SetFontSize(cCommonMethods.ParseInteger(this.Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
 	}
 
 	private void fCCRS_RUGs_Fields_FormClosing(object sender, FormClosingEventArgs e)

@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
 
                 // The Joint Identifier exists only for hip and knee. Keep, Build and delete test
                 // the same module types.
-                if (Module.ModuleElement.ModuleType == eModuleType.PdcHip || Module.ModuleElement.ModuleType == eModuleType.PdcKnee)
+                if (Module.ModuleElement.ModuleType == eModuleType.CJRRH || Module.ModuleElement.ModuleType == eModuleType.CJRRK)
                 {
                     jNode.Nodes.Add(CreateNode(cCJRR_Controller.GetJointFieldKey(Module.ModuleElement.ModuleType) + "_" + jOcc.ToString(), cCJRR_Controller.GetJointFieldKey(Module.ModuleElement.ModuleType), jOcc, jOcc, 0, "Joint Identifier: "));
                 }
@@ -270,7 +270,7 @@ namespace LORLANIX.WinRecs
         {
             if (JointOccurrence >= 1 && JointOccurrence <= 4)
             {
-                if (Module.ModuleElement.ModuleType == eModuleType.PdcHip || Module.ModuleElement.ModuleType == eModuleType.PdcKnee)
+                if (Module.ModuleElement.ModuleType == eModuleType.CJRRH || Module.ModuleElement.ModuleType == eModuleType.CJRRK)
                 {
                     this.cjrrJointIdentifier1.Keep();
                 }
@@ -291,7 +291,7 @@ namespace LORLANIX.WinRecs
             // the occurrence they belong to.
             KeepJointOccurrence();
             this.JointOccurrence = jointOccurrence;
-            if (Module.ModuleElement.ModuleType == eModuleType.PdcHip || Module.ModuleElement.ModuleType == eModuleType.PdcKnee)
+            if (Module.ModuleElement.ModuleType == eModuleType.CJRRH || Module.ModuleElement.ModuleType == eModuleType.CJRRK)
             {
                 this.cjrrJointIdentifier1.Build(Module, JointOccurrence);
             }
@@ -337,7 +337,7 @@ namespace LORLANIX.WinRecs
         {
             if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you want to delete this occurrence?") == eMessageResponse.Yes)
             {
-                if (Module.ModuleElement.ModuleType == eModuleType.PdcHip || Module.ModuleElement.ModuleType == eModuleType.PdcKnee)
+                if (Module.ModuleElement.ModuleType == eModuleType.CJRRH || Module.ModuleElement.ModuleType == eModuleType.CJRRK)
                 {
                     // Coded fields reset to "0" and free-text fields to "". Both are written
                     // through the code lookup index key.

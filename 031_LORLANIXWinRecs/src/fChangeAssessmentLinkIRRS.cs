@@ -281,7 +281,7 @@ namespace LORLANIX.WinRecs
             // before any command is built.
             if ((NewParentRecordKey == 0) || (AssessmentKey == 0) || (NewAssessmentKey == 0))
             {
-                cShowMessageWindow.Execute(eMessageType.Precaution, "You must select an assessment link to change");
+                cShowMessageWindow.Execute(eMessageType.Warning, "You must select an assessment link to change");
                 return;
             }
 
@@ -314,7 +314,7 @@ namespace LORLANIX.WinRecs
             // Only modules other than IRRSAssessment and IRRSAssessment3 get these. The three
             // _Clear commands are queued ahead of the VisitDisch and SecR commands for the same
             // record, so keep that order.
-            if (this.Module.ModuleElement.ModuleID != eModuleID.IRRSAssessment && this.Module.ModuleElement.ModuleID != eModuleID.IRRSAssessment3)
+            if (this.Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_01 && this.Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_03)
             {
                 Commands.Include(cChangeAssessmentDataIRRS.CommandSecA_Clear(CurrentRecordKey));
                 Commands.Include(cChangeAssessmentDataIRRS.CommandVisitD_Clear(CurrentRecordKey));
@@ -324,7 +324,7 @@ namespace LORLANIX.WinRecs
                 Commands.Include(cChangeAssessmentDataIRRS.CommandSecRI(CurrentRecordKey, AssessmentKey));
             }
             // SecA2U is queued for every module except IRRSAssessment3.
-            if (this.Module.ModuleElement.ModuleID != eModuleID.IRRSAssessment3)
+            if (this.Module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_03)
             {
                 Commands.Include(cChangeAssessmentDataIRRS.CommandSecA2U(CurrentRecordKey, AssessmentKey));
             }
@@ -339,7 +339,7 @@ namespace LORLANIX.WinRecs
 
             // The purge runs after the batch and outside it. If it fails, the link change has
             // already been applied.
-            if (this.Module.ModuleElement.ModuleID == eModuleID.IRRSAssessment3)
+            if (this.Module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_03)
             {
                 cPurgeRecordIRRS6.Execute(CurrentRecordKey);
             }
@@ -412,7 +412,7 @@ namespace LORLANIX.WinRecs
             ListViewItem listViewItem = e.Item;
             if (listViewItem != null && listViewItem.Checked && listViewItem.SubItems[4].Text == "Y")
             {
-                cShowMessageWindow.Execute(eMessageType.Precaution, "This record has been submitted, the assessment link can not be changed");
+                cShowMessageWindow.Execute(eMessageType.Warning, "This record has been submitted, the assessment link can not be changed");
                 listViewItem.Checked = false;
             }
         }

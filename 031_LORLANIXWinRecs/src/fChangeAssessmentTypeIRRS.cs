@@ -65,32 +65,32 @@ namespace LORLANIX.WinRecs
         private void SetOptions()
         {
             // disable options based on module rights
-            opt1.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Lorlanix_04][eOperation.Enabled] != 0;
-            opt2.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MedSb1][eOperation.Enabled] != 0;
-            opt3.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MedSb2][eOperation.Enabled] != 0;
-            opt4.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MedS05][eOperation.Enabled] != 0;
-            opt5FR.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MedS1S][eOperation.Enabled] != 0;
-            opt5RT.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MedS1S][eOperation.Enabled] != 0;
-            opt6FR.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MedS1T][eOperation.Enabled] != 0;
-            opt6RT.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MedS1T][eOperation.Enabled] != 0;
+            opt1.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_01][eOperation.Read] != 0;
+            opt2.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_02][eOperation.Read] != 0;
+            opt3.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_03][eOperation.Read] != 0;
+            opt4.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_04][eOperation.Read] != 0;
+            opt5FR.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_05][eOperation.Read] != 0;
+            opt5RT.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_05][eOperation.Read] != 0;
+            opt6FR.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_06][eOperation.Read] != 0;
+            opt6RT.Enabled = Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_06][eOperation.Read] != 0;
 
             // Runs after the rights check, so the option for the assessment's present type stays
             // disabled even when the user holds rights to it.
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.Lorlanix_04:
+                case eModuleID.CurrentIRRS_01:
                     opt1.Enabled = false;
                     break;
-                case eModuleID.MedSb1:
+                case eModuleID.CurrentIRRS_02:
                     opt2.Enabled = false;
                     break;
-                case eModuleID.MedSb2:
+                case eModuleID.CurrentIRRS_03:
                     opt3.Enabled = false;
                     break;
-                case eModuleID.MedS05:
+                case eModuleID.CurrentIRRS_04:
                     opt4.Enabled = false;
                     break;
-                case eModuleID.MedS1S:
+                case eModuleID.CurrentIRRS_05:
                     // The stored discharge subtype decides which discharge option is current.
                     // 330023 is the value UpdateFirst writes and 330022 the value UpdateChild
                     // writes.
@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
                     else if (typeS == "330022")
                         opt5RT.Enabled = false;
                     break;
-                case eModuleID.MedS1T:
+                case eModuleID.CurrentIRRS_06:
                     // Same rule for tracking-only: 330033 comes from UpdateFirst and 330032 from
                     // UpdateChild.
                     var typeT = Module.Fields["FK700115"].FieldElements[0][eFieldValueKey.System];
@@ -197,12 +197,12 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public int GetAppType(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.Lorlanix_04) return 7066;
-            if (moduleID == eModuleID.MedSb1) return 7067;
-            if (moduleID == eModuleID.MedSb2) return 7068;
-            if (moduleID == eModuleID.MedS05) return 7069;
-            if (moduleID == eModuleID.MedS1S) return 7070;
-            if (moduleID == eModuleID.MedS1T) return 7071;
+            if (moduleID == eModuleID.CurrentIRRS_01) return 7066;
+            if (moduleID == eModuleID.CurrentIRRS_02) return 7067;
+            if (moduleID == eModuleID.CurrentIRRS_03) return 7068;
+            if (moduleID == eModuleID.CurrentIRRS_04) return 7069;
+            if (moduleID == eModuleID.CurrentIRRS_05) return 7070;
+            if (moduleID == eModuleID.CurrentIRRS_06) return 7071;
             return 0;
         }
         /// <summary>
@@ -210,12 +210,12 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public int GetAssessmentType(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.Lorlanix_04) return 330001;
-            if (moduleID == eModuleID.MedSb1) return 330002;
-            if (moduleID == eModuleID.MedSb2) return 330003;
-            if (moduleID == eModuleID.MedS05) return 330004;
-            if (moduleID == eModuleID.MedS1S) return 330005;
-            if (moduleID == eModuleID.MedS1T) return 330006;
+            if (moduleID == eModuleID.CurrentIRRS_01) return 330001;
+            if (moduleID == eModuleID.CurrentIRRS_02) return 330002;
+            if (moduleID == eModuleID.CurrentIRRS_03) return 330003;
+            if (moduleID == eModuleID.CurrentIRRS_04) return 330004;
+            if (moduleID == eModuleID.CurrentIRRS_05) return 330005;
+            if (moduleID == eModuleID.CurrentIRRS_06) return 330006;
             return 0;
         }
 
@@ -233,18 +233,18 @@ namespace LORLANIX.WinRecs
             // Statements are queued first and sent together near the end of the method.
             sqlCmds.Include(cChangeAssessmentDataIRRS.CommandRecordModule(moduleID, apptype, asstype, curEnctrKey6));
             sqlCmds.Include(cChangeAssessmentDataIRRS.CommandRecordEnctr(curEnctrKey6, curEnctrKey, curRecKey6));
-            if (moduleID == eModuleID.Lorlanix_04)
+            if (moduleID == eModuleID.CurrentIRRS_01)
             {
                 // Only the first assessment clears the parent child records; the discharge and
                 // tracking variants write their subtype instead.
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecA_Clear(curEnctrKey6)); // parent child records
             }
-            else if (moduleID == eModuleID.MedS1S)
+            else if (moduleID == eModuleID.CurrentIRRS_05)
             {
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecAU_DischF(curEnctrKey6, 330023)); // upper discharge type split
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecAI_DischF(curEnctrKey6, 330023)); // upper indicator
             }
-            else if (moduleID == eModuleID.MedS1T)
+            else if (moduleID == eModuleID.CurrentIRRS_06)
             {
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecAU_TrackF(curEnctrKey6, 330033)); // tracking only type split
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecAI_TrackF(curEnctrKey6, 330033)); // tracking only indicator
@@ -258,7 +258,7 @@ namespace LORLANIX.WinRecs
             cDataAccess.GetInstance().ExecuteStatements(sqlCmds);
 
             // purge resource 6 data if needed
-            if (moduleID == eModuleID.MedS1T)
+            if (moduleID == eModuleID.CurrentIRRS_06)
                 cPurgeRecordIRRS6.Execute(curEnctrKey6);
 
             return moduleID;
@@ -295,17 +295,17 @@ namespace LORLANIX.WinRecs
 
             cCommands sqlCmds = new cCommands();
             sqlCmds.Include(cChangeAssessmentDataIRRS.CommandRecordModule(moduleID, apptype, asstype, curEnctrKey));
-            if (moduleID == eModuleID.MedSb2)
+            if (moduleID == eModuleID.CurrentIRRS_03)
             {
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecA12_Clear(curEnctrKey)); // SecA12 U/I
             }
-            if (moduleID == eModuleID.MedS1S)
+            if (moduleID == eModuleID.CurrentIRRS_05)
             {
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecA12_Clear(curEnctrKey)); // SecA12 U/I
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecAU_DischF(curEnctrKey, 330022)); // upper discharge type split
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecAI_DischF(curEnctrKey, 330022)); // upper indicator
             }
-            else if (moduleID == eModuleID.MedS1T)
+            else if (moduleID == eModuleID.CurrentIRRS_06)
             {
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecA12_Clear(curEnctrKey)); // SecA12 U/I
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecAU_TrackF(curEnctrKey, 330032)); // tracking only type split
@@ -340,7 +340,7 @@ namespace LORLANIX.WinRecs
 
             // Discharge and tracking types skip the section clears and the discharge and section R
             // copies from the parent.
-            if (moduleID != eModuleID.MedS1S && moduleID != eModuleID.MedS1T)
+            if (moduleID != eModuleID.CurrentIRRS_05 && moduleID != eModuleID.CurrentIRRS_06)
             {
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecA_Clear(curEnctrKey)); // parent child records
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandVisitD_Clear(curEnctrKey));
@@ -351,7 +351,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Tracking-only skips the parent address copy.
-            if (moduleID != eModuleID.MedS1T)
+            if (moduleID != eModuleID.CurrentIRRS_06)
                 sqlCmds.Include(cChangeAssessmentDataIRRS.CommandSecA2U(curEnctrKey, linkEnctrKey)); // address parent vuid1 uniq
 
             sqlCmds.Include(cChangeAssessmentDataIRRS.CommandVisitLink(curEnctrKey, linkRecKey));
@@ -365,7 +365,7 @@ namespace LORLANIX.WinRecs
             cDataAccess.GetInstance().ExecuteStatements(sqlCmds);
 
             // purge resource 6 data if needed
-            if (moduleID == eModuleID.MedS1T)
+            if (moduleID == eModuleID.CurrentIRRS_06)
                 cPurgeRecordIRRS6.Execute(curEnctrKey);
 
             return moduleID;
@@ -401,21 +401,21 @@ namespace LORLANIX.WinRecs
         private void wbtnOK_Click(object sender, EventArgs e)
         {
             if (opt1.Checked)
-                ModuleID = UpdateFirst(eModuleID.Lorlanix_04);
+                ModuleID = UpdateFirst(eModuleID.CurrentIRRS_01);
             else if (opt2.Checked)
-                ModuleID = UpdateChild(eModuleID.MedSb1, 0);
+                ModuleID = UpdateChild(eModuleID.CurrentIRRS_02, 0);
             else if (opt3.Checked)
-                ModuleID = UpdateChild(eModuleID.MedSb2, Module.ModuleDataAccess.RecordKey);
+                ModuleID = UpdateChild(eModuleID.CurrentIRRS_03, Module.ModuleDataAccess.RecordKey);
             else if (opt4.Checked)
-                ModuleID = UpdateChild(eModuleID.MedS05, 0);
+                ModuleID = UpdateChild(eModuleID.CurrentIRRS_04, 0);
             else if (opt5FR.Checked)
-                ModuleID = UpdateFirst(eModuleID.MedS1S);
+                ModuleID = UpdateFirst(eModuleID.CurrentIRRS_05);
             else if (opt5RT.Checked)
-                ModuleID = UpdateChild(eModuleID.MedS1S, Module.ModuleDataAccess.RecordKey);
+                ModuleID = UpdateChild(eModuleID.CurrentIRRS_05, Module.ModuleDataAccess.RecordKey);
             else if (opt6FR.Checked)
-                ModuleID = UpdateFirst(eModuleID.MedS1T);
+                ModuleID = UpdateFirst(eModuleID.CurrentIRRS_06);
             else if (opt6RT.Checked)
-                ModuleID = UpdateChild(eModuleID.MedS1T, Module.ModuleDataAccess.RecordKey);
+                ModuleID = UpdateChild(eModuleID.CurrentIRRS_06, Module.ModuleDataAccess.RecordKey);
 
             // Also reached when no option is checked, since ModuleID keeps its earlier value,
             // which starts as Invalid.

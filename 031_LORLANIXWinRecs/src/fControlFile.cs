@@ -84,7 +84,7 @@ namespace LORLANIX.WinRecs
          Module = null;
 
          // caption
-         this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.CAPTION_ControlFileOptions];
+         this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.OptionControlFile];
 
          // form events
          this.Load += new EventHandler(FormLoad_EventHandler);
@@ -302,7 +302,7 @@ namespace LORLANIX.WinRecs
 
          if (ControlFileFields.IsUpdated)
          {
-            if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.YES_NO_BOX_LABEL_SaveMessage]) == eMessageResponse.NO)
+            if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SaveChangesConfirm]) == eMessageResponse.NO)
             {
                return false;
             }
@@ -393,7 +393,7 @@ namespace LORLANIX.WinRecs
          );
 
          // audit history
-         AuditHistory(eOperation.Select);
+         AuditHistory(eOperation.Read);
 
          // fill with visit info
          Fill();
@@ -623,7 +623,7 @@ namespace LORLANIX.WinRecs
          case eMaintenanceWorkAreaType.CtrlFileOCANC:
             return eModuleID.CurrentOCAN_Core;
             case eMaintenanceWorkAreaType.CtrlFileCCMR:
-             return eModuleID.CCMR;
+             return eModuleID.CCMv2017;
          default:
             return eModuleID.None;
          }
@@ -697,7 +697,7 @@ namespace LORLANIX.WinRecs
       private void DoIdleRecord()
       {
          // nothing at the moment
-         this.tbRecordLabel.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CL_TEXT_MsgNoRecordSelected];
+         this.tbRecordLabel.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoRecordSelect];
 
          // clear everything
          if (ControlFileFields != null)
@@ -755,7 +755,7 @@ namespace LORLANIX.WinRecs
          this.tbRecordLabel.Text = UserAccount.UserProfile.CoderNumber + ": " + UserAccount.UserName;
 
          // audit history
-         AuditHistory(eOperation.Select);
+         AuditHistory(eOperation.Read);
 
          // fill everything with initial data if any
          Fill();
@@ -819,7 +819,7 @@ namespace LORLANIX.WinRecs
             ReLoad();
 
             // info message
-            cShowMessageWindow.Execute(eMessageType.Message, @"Copy profile successful");
+            cShowMessageWindow.Execute(eMessageType.Information, @"Copy profile successful");
          }
       }
 
@@ -846,7 +846,7 @@ namespace LORLANIX.WinRecs
          ControlFileFields.Save();
 
          // history
-         AuditHistory(eOperation.Update);
+         AuditHistory(eOperation.Save);
 
          // re-build profile
          Fill();
@@ -868,7 +868,7 @@ namespace LORLANIX.WinRecs
          }
 
          // message
-         if (cShowMessageWindow.Execute(eMessageType.ConfirmCancel, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.YES_NO_BOX_BODY_CancelMessage]) == eMessageResponse.Yes)
+         if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CancelChangesConfirm]) == eMessageResponse.Yes)
          {
             // re-load the User/WorkArea
             ReLoad();
@@ -891,7 +891,7 @@ namespace LORLANIX.WinRecs
          }
 
          // history
-         AuditHistory(eOperation.Report);
+         AuditHistory(eOperation.Print);
 
          // report
          cLaunchReportSelect.Execute(this.CoreController, null, (int)(ControlFileFields.ModuleID), UserAccount.UserProfile.CoderNumber.ToString(), "CTL", null);
@@ -1236,7 +1236,7 @@ namespace LORLANIX.WinRecs
     private void controlFileFieldSettings1_ControlFileFieldSettingSaveAll()
     {
       // audit history
-      AuditHistory(eOperation.Update);
+      AuditHistory(eOperation.Save);
     }
 
     #endregion

@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs
             //
             // Form Captions Retrieved from Core Control Reference
             //
-            Text = CoreController.CoreControlDetail.StringResource[ClassInterfaces.eStringResourceCaptions.ControlFileHeader];
+            Text = CoreController.CoreControlDetail.StringResource[ClassInterfaces.eStringResourceCaptions.OptionControlFile];
 
             //
             // Events Callbacks
@@ -140,8 +140,8 @@ namespace LORLANIX.WinRecs
 
             if (ControlFileFields.IsUpdated)
             {
-                switch (cShowMessageWindow.Execute(ClassInterfaces.eMessageType.YesNoCancel,
-                    CoreController.CoreControlDetail.StringResource[ClassInterfaces.eStringResourceMessages.ControlFileSaveChanges]))
+                switch (cShowMessageWindow.Execute(ClassInterfaces.eMessageType.QuestionCancel,
+                    CoreController.CoreControlDetail.StringResource[ClassInterfaces.eStringResourceMessages.SaveChangesConfirm]))
                 {
                     case eMessageResponse.Yes:
                         DoSaveRecord();
@@ -188,7 +188,7 @@ namespace LORLANIX.WinRecs
             controlFileFieldSettings1.Clear();
 
             maintenanceHistory1.Build(CoreController, eMaintenanceWorkType.ControlFile,
-                ClassInterfaces.eOperation.Open, UserAccount.UserID, ((int)Module.ModuleElement.ModuleID).ToString());
+                ClassInterfaces.eOperation.Read, UserAccount.UserID, ((int)Module.ModuleElement.ModuleID).ToString());
         }
         private void DoSaveRecord()
         {
@@ -216,8 +216,8 @@ namespace LORLANIX.WinRecs
             }
 
             // Only Yes closes the form. Any other answer leaves it open with the edits kept.
-            switch (cShowMessageWindow.Execute(ClassInterfaces.eMessageType.YesNoCancel,
-                CoreController.CoreControlDetail.StringResource[ClassInterfaces.eStringResourceMessages.ControlFileCancelChanges]))
+            switch (cShowMessageWindow.Execute(ClassInterfaces.eMessageType.QuestionCancel,
+                CoreController.CoreControlDetail.StringResource[ClassInterfaces.eStringResourceMessages.CancelChangesConfirm]))
             {
                 case eMessageResponse.Yes:
 

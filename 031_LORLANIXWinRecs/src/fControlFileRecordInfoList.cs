@@ -19,7 +19,7 @@ namespace LORLANIX.WinRecs
       UserAccount = null;
       Module = null;
 
-      this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ctrlListControlFileOptions];
+      this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.OptionControlFile];
 
       this.Load += new System.EventHandler(FormLoad_EventHandler);
       this.KeyDown += new System.Windows.Forms.KeyEventHandler(FormKeyDown_EventHandler);
@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
       // close go ahead.
       if (ControlFileFields.IsUpdated) 
       {
-        switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UpdateSaveChangesBeforeExit]))
+        switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SaveChangesConfirm]))
         {
           case eMessageResponse.Yes:
             DoSaveRecord();
@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
       controlFileRecordInfoList1.Clear();
       controlFileRecordInfoList1.Fill(ControlFileFields);
 
-      maintenanceHistory1.Build(CoreController, eMaintenanceWorkType.ControlFile, eOperation.Open, UserAccount.UserID, ((int)Module.ModuleElement.ModuleID).ToString());
+      maintenanceHistory1.Build(CoreController, eMaintenanceWorkType.ControlFile, eOperation.Read, UserAccount.UserID, ((int)Module.ModuleElement.ModuleID).ToString());
     }
 
     private void DoSaveRecord()
@@ -112,7 +112,7 @@ namespace LORLANIX.WinRecs
       if (ControlFileFields == null) return;
 
       ControlFileFields.Save();
-      AuditHistory(eOperation.Update);
+      AuditHistory(eOperation.Save);
       Fill();
     }
 
@@ -120,7 +120,7 @@ namespace LORLANIX.WinRecs
     {
       if (ControlFileFields == null) return;
 
-      if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.UpdateChangesLostProceedWithExit]) == eMessageResponse.Yes)
+      if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CancelChangesConfirm]) == eMessageResponse.Yes)
       {
         // This clears the flag before Close so that Check does not ask about unsaved changes a
         // second time.
@@ -133,7 +133,7 @@ namespace LORLANIX.WinRecs
     {
       if (ControlFileFields == null) return;
 
-      AuditHistory(eOperation.Export);
+      AuditHistory(eOperation.Print);
     }
 
     private void FormLoad_EventHandler(object sender, EventArgs e)

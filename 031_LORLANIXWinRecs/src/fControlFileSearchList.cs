@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
 			UserAccount = null;
 			Module = null;
 
-			this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ControlFile_Title];
+			this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.OptionControlFile];
 			//
 			// attach any event handlers
 			this.Load += new System.EventHandler(this.FormLoad_EventHandler);
@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
 				// Yes saves and then allows the close, NO allows the close without saving, and
 				// CANCEL returns false so the caller keeps the window open. Any other response
 				// allows the close.
-				switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ControlFile_MSG_SAVE_CHANGES]))
+				switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SaveChangesConfirm]))
 				{
 					case eMessageResponse.Yes:
 						DoSaveRecord();
@@ -138,7 +138,7 @@ namespace LORLANIX.WinRecs
 			controlFileSearchList1.Clear();
 			controlFileSearchList1.Fill(ControlFileFields);
 
-			maintenanceHistory1.Build(CoreController, eMaintenanceWorkType.ControlFile, eOperation.ViewRecord, UserAccount.UserID, ((Int32)Module.ModuleElement.ModuleID).ToString());
+			maintenanceHistory1.Build(CoreController, eMaintenanceWorkType.ControlFile, eOperation.Read, UserAccount.UserID, ((Int32)Module.ModuleElement.ModuleID).ToString());
 		}
 
 		private void DoSaveRecord()
@@ -149,7 +149,7 @@ namespace LORLANIX.WinRecs
 			// fields and rebuilds the history as ViewRecord, replacing the UpdateRecord view set
 			// by AuditHistory.
 			ControlFileFields.Save();
-			AuditHistory(eOperation.UpdateRecord);
+			AuditHistory(eOperation.Save);
 			Fill();
 		}
 		private void DoCancelRecord()
@@ -157,7 +157,7 @@ namespace LORLANIX.WinRecs
 			if (ControlFileFields == null)
 				return;
 
-			if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ControlFile_MSG_CANCEL_CHANGES]) == eMessageResponse.Yes)
+			if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CancelChangesConfirm]) == eMessageResponse.Yes)
 			{
 				// IsUpdated is cleared before Close so that the closing handler's Check does not
 				// ask again whether to save the changes just discarded.
@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
 		{
 			if (ControlFileFields == null)
 				return;
-			AuditHistory(eOperation.PrintRecord);
+			AuditHistory(eOperation.Print);
 		}
 
 		private void FormLoad_EventHandler(object sender, EventArgs e)

@@ -19,7 +19,7 @@ public partial class fControlFileVisitHistoryFullList : Form
         this.UserAccount   = null;
         this.VHFieldsCtrlFile = null;
 
-        this.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FormFileOptions];
+        this.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.OptionControlFile];
 
         this.Load     += this.FormLoad_EventHandler;
         this.KeyDown  += this.FormKeyDown_EventHandler;
@@ -60,7 +60,7 @@ public partial class fControlFileVisitHistoryFullList : Form
     {
         if (this.VHFieldsCtrlFile is null) { return true; }
         if (this.VHFieldsCtrlFile.IsUpdated)
-            switch (cShowMessageWindow.Execute(eMessageType.QuestionWarning, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.GeneralSaveAlert]))
+            switch (cShowMessageWindow.Execute(eMessageType.Question, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SaveChangesConfirm]))
             {
                 // Yes saves and then allows the close. Any response other than Cancel also allows
                 // it.
@@ -90,7 +90,7 @@ public partial class fControlFileVisitHistoryFullList : Form
         this.controlFileVisitHistoryList1.Clear();
         this.controlFileVisitHistoryList1.Fill(this.VHFieldsCtrlFile);
 
-        this.maintenanceHistory1.Build(this.CoreController, eMaintenanceWorkType.ControlFile, eOperation.Unspecified, this.UserAccount.UserID, "vstF_ctrl");
+        this.maintenanceHistory1.Build(this.CoreController, eMaintenanceWorkType.ControlFile, eOperation.Unknown, this.UserAccount.UserID, "vstF_ctrl");
 
         // Reset after every reload so a freshly built or just-saved list does not raise the save
         // prompt in Check when the form closes.
@@ -106,7 +106,7 @@ public partial class fControlFileVisitHistoryFullList : Form
         cVisitHistoryFieldsSaveCommands.Execute(this.UserAccount.UserID, this.VHFieldsCtrlFile);
         // The audit entry is written after the save. Fill then reloads both lists and clears
         // IsUpdated.
-        this.AuditHistory(eOperation.Update);
+        this.AuditHistory(eOperation.Save);
         this.Fill();
     }
 
@@ -114,7 +114,7 @@ public partial class fControlFileVisitHistoryFullList : Form
     private void DoCancelRecord()
     {
         if (this.VHFieldsCtrlFile is null) { return; }
-        if (cShowMessageWindow.Execute(eMessageType.QuestionWarning, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.GeneralCancelAlert]) == eMessageResponse.Yes)
+        if (cShowMessageWindow.Execute(eMessageType.Question, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CancelChangesConfirm]) == eMessageResponse.Yes)
         {
             // Clear the flag before closing so the FormClosing handler does not ask again whether
             // to save the discarded changes.
@@ -127,7 +127,7 @@ public partial class fControlFileVisitHistoryFullList : Form
     private void DoReportsRecord()
     {
         if (this.VHFieldsCtrlFile is null) { return; }
-        this.AuditHistory(eOperation.Reports);
+        this.AuditHistory(eOperation.Print);
     }
 
     #endregion

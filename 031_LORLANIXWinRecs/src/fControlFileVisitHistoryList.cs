@@ -74,7 +74,7 @@ namespace LORLANIX.WinRecs
             UserAccount = null!;
             VHFieldsCtrlFile = null!;
 
-            Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.fControlFileVHList_TITLE];
+            Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.PatientVisitHistory];
 
             // wireup event handlers
             Load += FormLoad_EventHandler;
@@ -347,7 +347,7 @@ namespace LORLANIX.WinRecs
             {
                 // Yes saves and then lets the form close. No closes without saving. Cancel keeps
                 // the form open. Any other response falls through and allows the close.
-                switch (cShowMessageWindow.Execute(eMessageType.WithYesNoCancel, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.GLOBAL_Message_Save]))
+                switch (cShowMessageWindow.Execute(eMessageType.QuestionCancel, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SaveChangesConfirm]))
                 {
                     case eMessageResponse.Yes:
                         DoSaveRecord();
@@ -391,7 +391,7 @@ namespace LORLANIX.WinRecs
             controlFileVisitHistoryList1.Clear();
             controlFileVisitHistoryList1.Fill(VHFieldsCtrlFile);
 
-            maintenanceHistory1.Build(CoreController, eMaintenanceWorkType.ControlFile, eOperation.INQUIRE, UserAccount.UserID, "vst_ctrl");
+            maintenanceHistory1.Build(CoreController, eMaintenanceWorkType.ControlFile, eOperation.Read, UserAccount.UserID, "vst_ctrl");
 
             // This is cleared last, after both lists are refilled, so that a freshly loaded or
             // freshly saved state counts as unchanged and closing does not prompt.
@@ -405,7 +405,7 @@ namespace LORLANIX.WinRecs
 
             cVisitHistoryFieldsSaveCommands.Execute(UserAccount.UserID, VHFieldsCtrlFile);
 
-            AuditHistory(eOperation.MODIFY);
+            AuditHistory(eOperation.Save);
 
             // The lists are reloaded from the field set after saving and auditing, which also
             // resets IsUpdated.
@@ -420,7 +420,7 @@ namespace LORLANIX.WinRecs
 
             // Only Yes discards the changes and closes. Any other answer leaves the form open with
             // its edits.
-            if (cShowMessageWindow.Execute(eMessageType.WithYesNoCancel, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.GLOBAL_Message_CancelRecord]) == eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.QuestionCancel, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CancelChangesConfirm]) == eMessageResponse.Yes)
             {
                 // IsUpdated is cleared before closing so that Check, run again from FormClosing,
                 // does not ask to save the changes just discarded.
@@ -437,7 +437,7 @@ namespace LORLANIX.WinRecs
                 return;
 
             // Reports only records an audit entry here.
-            AuditHistory(eOperation.REPORT);
+            AuditHistory(eOperation.Print);
         }
 
         #endregion Private Methods

@@ -91,7 +91,7 @@ namespace LORLANIX.WinRecs
             }
 
             var style = FontStyle.Regular;
-            if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UseBoldFont)))
+            if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.BoldGrid)))
             {
                 style = FontStyle.Bold;
             }
@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs
                 // disabled.
                 if (executed && PatchUpdate.IsRunOnce)
                 {
-                    cShowMessageWindow.Execute(eMessageType.Exclamation, "This patch cannot be executed more than once");
+                    cShowMessageWindow.Execute(eMessageType.Warning, "This patch cannot be executed more than once");
 
                     lblRunOnce.Visible = true;
                     return false;
@@ -337,7 +337,7 @@ namespace LORLANIX.WinRecs
         {
             Log.GetLogger().Exception(e.Exception);
 
-            cShowMessageWindow.Execute(eMessageType.Exclamation, "Patch update errror: " + e.Exception.Message);
+            cShowMessageWindow.Execute(eMessageType.Warning, "Patch update errror: " + e.Exception.Message);
 
             // Only Find comes back after an error, and the file has to be selected again before
             // another attempt.
@@ -442,7 +442,7 @@ namespace LORLANIX.WinRecs
                 gridControl.DataRows.Clear();
                 gridControl.Columns.Clear();
 
-                SetFontSize(cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FormFontSize)));
+                SetFontSize(cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize)));
                 // Height changes raised while the grid is filled are ignored. Note that
                 // ChangeRowHeight resets the flag to false before EndInit.
                 changingRowHeight = true;
@@ -479,12 +479,12 @@ namespace LORLANIX.WinRecs
             var userSettings = coreControlDetail.User.UserSettings;
 
             // Each width comes from the user's saved setting, with 150 as the default.
-            AddColumnH("UpdateName", stringResource[eStringResourceLabels.UpdateName], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColName"], 150));
-            AddColumnH("UpdateDesc", stringResource[eStringResourceLabels.UpdateDesc], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColDesc"], 150));
-            AddColumnH("UpdateVersion", stringResource[eStringResourceLabels.UpdateVersion], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColVersion"], 150));
+            AddColumnH("UpdateName", stringResource[eStringResourceLabels.DBUpdateName], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColName"], 150));
+            AddColumnH("UpdateDesc", stringResource[eStringResourceLabels.DBUpdateDesc], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColDesc"], 150));
+            AddColumnH("UpdateVersion", stringResource[eStringResourceLabels.DBUpdateVersion], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColVersion"], 150));
             AddColumnH("UpdateDate", stringResource[eStringResourceLabels.UpdateDate], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColDate"], 150)); 
-            AddColumnH("UpdateUser", stringResource[eStringResourceLabels.UpdateUser], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColUser"], 150)); 
-            AddColumnH("UpdatePath", stringResource[eStringResourceLabels.UpdatePath], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColPath"], 150));
+            AddColumnH("UpdateUser", stringResource[eStringResourceLabels.DBUpdateUser], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColUser"], 150)); 
+            AddColumnH("UpdatePath", stringResource[eStringResourceLabels.DBUpdatePath], 0, cCheckUserSizeSetting.Execute(userSettings["databaseUpdateTool_ColPath"], 150));
         }
 
         private void AddColumnH(string columnName, string title, int maxWidth, int colWidth)

@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
         {
         public fEMTDuplicate(ICoreController coreController)
             {
-            Initialize(coreController, eModuleID.ID_ALL);
+            Initialize(coreController, eModuleID.None);
             }
 
         public fEMTDuplicate(ICoreController coreController, eModuleID moduleID)

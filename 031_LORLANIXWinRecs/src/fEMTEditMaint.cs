@@ -160,7 +160,7 @@ namespace LORLANIX.WinRecs
         {
             if ( this.emtData.IsUpdateValue() ) 
             {
-                eMessageResponse response = cShowMessageWindow.Execute( eMessageType.YesNoCancel, "Edit has been changed. Would you like to save the changes?" );
+                eMessageResponse response = cShowMessageWindow.Execute( eMessageType.QuestionCancel, "Edit has been changed. Would you like to save the changes?" );
                 
                 if ( response == eMessageResponse.Yes ) 
                 {
@@ -441,7 +441,7 @@ namespace LORLANIX.WinRecs
                 {
                     this.Clear();                    
                 }
-                else if ( this.emtData.RecordState == eRecordState.Edited ) 
+                else if ( this.emtData.RecordState == eRecordState.Edit ) 
                 {
                     this.Fill( this.emtData.RecordID );
                 }
@@ -789,7 +789,7 @@ namespace LORLANIX.WinRecs
                     state = eMaintRecordState.Read; 
                     break;
 
-                case eRecordState.Edited:
+                case eRecordState.Edit:
                     state = eMaintRecordState.Edit; 
                     break;
 

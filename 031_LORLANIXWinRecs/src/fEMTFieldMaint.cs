@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
 
         public fEMTFieldMaint(ICoreController coreController)
         {
-            Build(coreController, eModuleID.Unspecified, 0);
+            Build(coreController, eModuleID.None, 0);
         }
 
         public fEMTFieldMaint(ICoreController coreController, eModuleID moduleID, long recordID)

@@ -65,8 +65,8 @@ namespace LORLANIX.WinRecs
 
 		private void SetUpStrings()
 		{
-			Text = CoreControlDetail.StringResource[eStringResourceCaptions.FIND_RESULTS];
-			btnSelect.Text = CoreControlDetail.StringResource[eStringResourceButtons.SELECT];
+			Text = CoreControlDetail.StringResource[eStringResourceCaptions.SearchResults];
+			btnSelect.Text = CoreControlDetail.StringResource[eStringResourceButtons.SelectRecord];
 		}
 
 		#endregion SetUpStrings
@@ -91,7 +91,7 @@ namespace LORLANIX.WinRecs
 			SearchCount = lookUpResultsGrid.Build(CoreControlDetail, Field, Criteria);
 			// The count is prefixed to the label, e.g. 5 matches shows "5" followed by the
 			// ENTRIES_FOUND text.
-			pnlRecordCount.Text = SearchCount + CoreControlDetail.StringResource[eStringResourceLabels.ENTRIES_FOUND];
+			pnlRecordCount.Text = SearchCount + CoreControlDetail.StringResource[eStringResourceLabels.MatchFound];
 			// Only CancelSearch hides this warning again, so it stays up until the text changes or
 			// Escape clears the results.
 			if (SearchCount >= 100) { lblTopCount.Visible = true; }

@@ -75,9 +75,9 @@ namespace LORLANIX.WinRecs
 
         void SetUpStrings()
         {
-            Text = CoreControlDetail.StringResource[eStringResourceCaptions.WinCapFindResults];
+            Text = CoreControlDetail.StringResource[eStringResourceCaptions.SearchResults];
 
-            wbtnSelect.Text = CoreControlDetail.StringResource[eStringResourceButtons.WinTxtSelectRecord];
+            wbtnSelect.Text = CoreControlDetail.StringResource[eStringResourceButtons.SelectRecord];
         }
 
         void CancelSearch()
@@ -97,7 +97,7 @@ namespace LORLANIX.WinRecs
         {
             SearchCount = lookUpResultsGrid.Build(CoreControlDetail, Field, Criteria);
 
-            pnlRecordCount.Text = SearchCount.ToString() + CoreControlDetail.StringResource[eStringResourceLabels.WinLblMatchExpectTopRecords];
+            pnlRecordCount.Text = SearchCount.ToString() + CoreControlDetail.StringResource[eStringResourceLabels.MatchFoundTopCount];
 
             // The label is only ever shown here; CancelSearch is what hides it again.
             if (SearchCount >= 100)

@@ -17,7 +17,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public eModuleActionSelectType Execute(ICoreController coreController)
         {
-            return BuildList(coreController, eModuleID.StPatient);
+            return BuildList(coreController, eModuleID.CentralPatientIndex);
         }
 
         private void DoFormShown()

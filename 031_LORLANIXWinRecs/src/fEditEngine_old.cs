@@ -86,15 +86,15 @@ namespace LORLANIX.WinRecs
                 case eModuleID.ChartDeficiency: return "[DEF] Chart Deficiency";
                 case eModuleID.CurrentCJRRH: return "[CJRR] Hip Canadian Joint Replacement Registry";
                 case eModuleID.CurrentCJRRK: return "[CJRR] Knee Canadian Joint Replacement Registry";
-                case eModuleID.DAD_AbsCare: return "[DAD] AbsCare Inpatient";
-                case eModuleID.SDS_AbsCare: return "[SDS] AbsCare Day Surgery";
-                case eModuleID.NACRS_AmCareL0: return "[NACRS] Level 0 (Clinic Lite) AmCare";
-                case eModuleID.NACRS_AmCareL1: return "[NACRS] Level 1 AmCare";
-                case eModuleID.NACRS_AmCareL2: return "[NACRS] Level 2 AmCare";
-                case eModuleID.NACRS_AmCareL3: return "[NACRS] Level 3 AmCare";
-                case eModuleID.VALREFEN_Admission: return "[VALREFEN] Admission National Rehabilitation Reporting System";
-                case eModuleID.VALREFEN_Discharge: return "[VALREFEN] Discharge National Rehabilitation Reporting System";
-                case eModuleID.VALREFEN_FollowUp: return "[VALREFEN] Follow-Up National Rehabilitation Reporting System";
+                case eModuleID.CurrentDAD: return "[DAD] AbsCare Inpatient";
+                case eModuleID.CurrentSDS: return "[SDS] AbsCare Day Surgery";
+                case eModuleID.CurrentNACRS0: return "[NACRS] Level 0 (Clinic Lite) AmCare";
+                case eModuleID.CurrentNACRS1: return "[NACRS] Level 1 AmCare";
+                case eModuleID.CurrentNACRS2: return "[NACRS] Level 2 AmCare";
+                case eModuleID.CurrentNACRS3: return "[NACRS] Level 3 AmCare";
+                case eModuleID.CurrentVALREFEN_Admit: return "[VALREFEN] Admission National Rehabilitation Reporting System";
+                case eModuleID.CurrentVALREFEN_Disch: return "[VALREFEN] Discharge National Rehabilitation Reporting System";
+                case eModuleID.CurrentVALREFEN_Follow: return "[VALREFEN] Follow-Up National Rehabilitation Reporting System";
             }
             
             return "No Module Selected";
@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
             {
                 // The user is asked only when the work area holds unsaved changes. Yes saves
                 // first, No discards. Only Cancel stops the caller's action.
-                switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.QuestionSaveRecord]))
+                switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SaveChangesConfirm]))
                 {
                     case eMessageResponse.Yes:
                         DoSaveRecord();
@@ -152,7 +152,7 @@ namespace LORLANIX.WinRecs
         {
             // must clear out the editor 
             EditEngineEditor.Clear();
-            maintenanceToolbar1.Label = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoRecordSelected];
+            maintenanceToolbar1.Label = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoRecordSelect];
             Fill();
         }
 
@@ -196,7 +196,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            ModuleID = eModuleID.DAD_AbsCare;
+            ModuleID = eModuleID.CurrentDAD;
             if(ModuleID != eModuleID.None)
             {
                 IMaintenanceElements maintenanceElements = new cEditEngineEditElements(CoreController);
@@ -207,7 +207,7 @@ namespace LORLANIX.WinRecs
 
                 EditEngineEditor.New(ModuleID, EditRecordID);
                 editEngineTreeView1.New(EditRecordID);
-                maintenanceToolbar1.Label = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NewRecord];
+                maintenanceToolbar1.Label = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NewMode];
             }
             else
             {
@@ -227,7 +227,7 @@ namespace LORLANIX.WinRecs
 
             WorkAreaType.ExecuteAction(eMaintenanceAction.Edit);
 
-            maintenanceToolbar1.Label = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.EditingRecord];
+            maintenanceToolbar1.Label = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.EditMode];
         }
 
         private void DoSaveRecord()
@@ -253,7 +253,7 @@ namespace LORLANIX.WinRecs
                 // The saved record is rebuilt from its key so that the editor and tree show what
                 // was stored.
                 FillEditRecord(EditRecordID);
-                maintenanceToolbar1.Label = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SavedRecord];
+                maintenanceToolbar1.Label = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ReadMode];
             }
         }
 
@@ -264,7 +264,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.QuestionCancel]))
+            switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CancelChangesConfirm]))
             {
                 case eMessageResponse.Yes:
                     // Yes drops the whole record. A new record has nothing stored to go back to,
@@ -400,7 +400,7 @@ namespace LORLANIX.WinRecs
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fEditEngine));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fEditEngine_old));
             this.editEngineTreeView1 = new EditEngineTreeView();
             this.pnlFill = new System.Windows.Forms.Panel();
             this.pnlWorkArea = new System.Windows.Forms.Panel();
@@ -566,7 +566,7 @@ namespace LORLANIX.WinRecs
             this.stbWinRecsMenu.Size = new System.Drawing.Size(594, 46);
             this.stbWinRecsMenu.TabIndex = 56;
             this.stbWinRecsMenu.Text = "stbWinRecsMenu";
-            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.WindowsClassic;
+            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Standard;
             // 
             // splitter1
             // 

@@ -26,11 +26,11 @@ namespace LORLANIX.WinRecs
             // "New" and "Update".
             if (commandType == "New")
             {
-                btnsubmit.Text = CoreController.CoreControlDetail.StringResource[eStringResourceButtons.AddRecord];
+                btnsubmit.Text = CoreController.CoreControlDetail.StringResource[eStringResourceButtons.AddReport];
             }
             else
             {
-                btnsubmit.Text = CoreController.CoreControlDetail.StringResource[eStringResourceButtons.Save];
+                btnsubmit.Text = CoreController.CoreControlDetail.StringResource[eStringResourceButtons.SaveChanges];
             }
 
             this.Load += new System.EventHandler(this.FormLoad_EventHandler);

@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
 
             //EMT Environment
             this.tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder ||
-                                      this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ReviewerUnlock2020ForAll) == "1";
+                                      this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
 
             this.tsbReset.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
 
@@ -125,38 +125,38 @@ namespace LORLANIX.WinRecs
             this.tlStatus.Visible = false;
 
             //EMT Tool Menu
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ToolsMenuMessages];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ToolsMenuChartInfo];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ToolsMenuVisitHistory];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ToolsMenuAssessmentLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ToolsMenuChartVolumeList];
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ToolsMenuRequestHistory];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ToolsMenuDeficiencyHistory];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ToolsMenuChartDeficiency];
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ToolsMenuGrouperCalculator];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ToolsMenuZENVAFENRegistration];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ToolsMenuChartActivity];
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ToolsMenuFieldAuditHistory];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ToolsMenuRecordUpdateHistory];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ToolsMenuInterfaceUpdateHistory];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ToolsMenuFileCreateHistory];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ToolsMenuFieldDefinition];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
             // The profile value decides whether record update history appears in the tools menu.
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RecordUpdateHistory));
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartAccess][eOperation.Access] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Access] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.RequestDeficiency][eOperation.Access] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -385,7 +385,7 @@ namespace LORLANIX.WinRecs
                 {
                     if (dsA.Tables[0].Rows.Count > 0)
                     {
-                        cShowMessageWindow.Execute(eMessageType.Exclamation, "There are assessments in this batch with the corresponding assessment not submitted (this error prevents these assessements from being sent)");
+                        cShowMessageWindow.Execute(eMessageType.Warning, "There are assessments in this batch with the corresponding assessment not submitted (this error prevents these assessements from being sent)");
                         dualSubmit = true;
                     }
                 }
@@ -401,7 +401,7 @@ namespace LORLANIX.WinRecs
                 {
                     if (dsA.Tables[0].Rows.Count > 0)
                     {
-                        cShowMessageWindow.Execute(eMessageType.Exclamation, "There are assessments in this batch with the corresponding assessment not valid (this error prevents these assessements from being sent)");
+                        cShowMessageWindow.Execute(eMessageType.Warning, "There are assessments in this batch with the corresponding assessment not valid (this error prevents these assessements from being sent)");
                         dualFailure = true;
 
                         foreach (DataRow recordRow in dsA.Tables[0].Rows)
@@ -434,15 +434,15 @@ namespace LORLANIX.WinRecs
                 if (!dualSubmit &&
                     !dualFailure &&
                     (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning ||
-                     this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Note))
+                     this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning))
                 {
                     verifyFile = eVerifyFile.Warn;
                 }
                 else if (dualSubmit ||
                     dualFailure ||
-                     this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Exclamation ||
-                     this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Failure ||
-                     this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Exclamation ||
+                     this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical ||
+                     this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
+                     this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical ||
                      this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error)
                 {
                     verifyFile = eVerifyFile.Error;
@@ -472,7 +472,7 @@ namespace LORLANIX.WinRecs
             // A passing batch returns without building the message list.
             if (verifyFile == eVerifyFile.Pass) { return true; }
 
-            this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreateMessageAvailable];
+            this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             this.batchFileMessageList.Build(this.CoreController, this.BatchFileMessages);
 
             // Work Standard is offered only when there are messages to work on elsewhere.
@@ -525,7 +525,7 @@ namespace LORLANIX.WinRecs
             this.fc_Control.BatchFileSettings.UpdateBatchPeriod();
 
             //clean up batch locks
-            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.CCRSAccess, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.CCRS, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
 
             this.fc_Data.DisplayCreatedFiles(fileFolder, filePath);
 
@@ -592,8 +592,8 @@ namespace LORLANIX.WinRecs
                 if (!cFileCreateCommon.ValidFacilityFile(this.fc_Control.BatchFileSettings, "MDS_CI" + this.fc_Control.BatchFileSettings.ClinicYear)) { return false; }
             }
 
-            if (!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.CCRSAccess, this.fc_Control.BatchFileSettings)) { return false; }
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.CCRSAccess, this.fc_Control.BatchFileSettings)) { return false; }
+            if (!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.CCRS, this.fc_Control.BatchFileSettings)) { return false; }
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.CCRS, this.fc_Control.BatchFileSettings)) { return false; }
 
             return true;
         }
@@ -997,7 +997,7 @@ namespace LORLANIX.WinRecs
         {
             if (this.Module == null) { return; }
             // A locked record is not put into edit.
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Locked) { return; }
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Read) { return; }
 
             cRecordEdit.Execute(this.Module, eShowMessageStatus.Skip);
         }
@@ -1125,7 +1125,7 @@ namespace LORLANIX.WinRecs
         {
             this.messageToolWindow = new MessageToolWindow("messageList", this.CoreController.CoreControlDetail.User, this.CoreController.CoreControlDetail.Profile);
             this.messageToolWindow.Dock = DockStyle.Fill;
-            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Messages];
+            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             this.messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(messageToolWindow_MessageFieldSelected);
 
             this.pnlTools.Controls.Add(messageToolWindow);
@@ -1144,7 +1144,7 @@ namespace LORLANIX.WinRecs
         {
             this.grouperToolWindow = new GrouperToolWindow("grouper", this.CoreController);
             this.grouperToolWindow.Dock = DockStyle.Fill;
-            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
 
             this.pnlTools.Controls.Add(this.grouperToolWindow);
         }
@@ -1153,7 +1153,7 @@ namespace LORLANIX.WinRecs
         {
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", this.CoreController);
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistory];
+            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
 
             this.pnlTools.Controls.Add(this.fieldAuditToolWindow);
         }
@@ -1292,7 +1292,7 @@ namespace LORLANIX.WinRecs
                                                       this.fc_Control.BatchFileSettings.DateFrom,
                                                       this.fc_Control.BatchFileSettings.DateTo);
 
-                cShowMessageWindow.Execute(eMessageType.Information, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.MsgResetSuccessful]);
+                cShowMessageWindow.Execute(eMessageType.Information, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
 
@@ -1430,7 +1430,7 @@ namespace LORLANIX.WinRecs
             // loading a record.
             if (this.Module == null)
             {
-                cShowMessageWindow.Execute(eMessageType.Failure, "Failed to load record, module is not set up");
+                cShowMessageWindow.Execute(eMessageType.Error, "Failed to load record, module is not set up");
             }
             else
             {

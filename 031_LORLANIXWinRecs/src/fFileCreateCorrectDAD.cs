@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             // Clearing record locks is offered only to coders, or to users whose profile flag is
             // "1".
             tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder
-                || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EMT_EnableClearRecordLocks) == "1";
+                || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             tsbReset.Visible = false;
 
             //WEB
@@ -62,34 +62,34 @@ namespace LORLANIX.WinRecs
             tlStatus.Visible = false;
 
             //tools
-            tmuMessageList.Text = stringResource[eStringResourceMenus.DIR034Message];
-            tmuChartInfo.Text = stringResource[eStringResourceMenus.DIR035VisitInfo];
-            tmuVisitH.Text = stringResource[eStringResourceMenus.DIR045VisitHist];
-            tmuAssessLinks.Text = stringResource[eStringResourceMenus.DIR046Links];
-            tmuVolumeList.Text = stringResource[eStringResourceMenus.DIR047VolList];
-            tmuRequestHist.Text = stringResource[eStringResourceMenus.DIR066RequestHist];
-            tmuDefHist.Text = stringResource[eStringResourceMenus.DEM030DefHist];
-            tmuChartDef.Text = stringResource[eStringResourceMenus.DEM029ChartDef];
-            tmuGrouper.Text = stringResource[eStringResourceMenus.DIR036Grouper];
-            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.DEM028ZENVAFENReg];
-            tmuChartAct.Text = stringResource[eStringResourceMenus.DIR037Activity];
-            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.EMT019FieldAudit];
-            tmuRecordHist.Text = stringResource[eStringResourceMenus.DIR029RecordHist];
-            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.EMT020Interface];
-            tmuFileHist.Text = stringResource[eStringResourceMenus.EMT021FileHist];
-            tmuFieldDef.Text = stringResource[eStringResourceMenus.EMT039FieldDef];
+            tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
             
-            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.VideoEncodingAccess));
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleID02060000][eOperation.Modify] == eOperationAccess.Denied)
+            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Edit] == eOperationAccess.No)
             {
                 tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleID02070000][eOperation.Modify] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Edit] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ModuleID02080000][eOperation.Modify] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Edit] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -168,7 +168,7 @@ namespace LORLANIX.WinRecs
         {
             // The module is created when the form loads, so it exists before any verify or record
             // edit uses it.
-            Module = (IModule)CoreController.CreateModule(eModuleOwner.Internal, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchFileSubmitID);
+            Module = (IModule)CoreController.CreateModule(eModuleOwner.Internal, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
 
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
@@ -292,14 +292,14 @@ namespace LORLANIX.WinRecs
             {
                 // Warn is tested before Error. So a batch with a system caution and an EMT error
                 // is reported as Warn, and the user sees the warning prompt.
-                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Caution || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Warning)
+                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Warning)
                 {
                     verifyStatus = eVerifyFile.Warn;
                 }
                 else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
                          BatchFileMessages.MajorMessageTypeSystem == eMessageType.Exception ||
                          BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error ||
-                         BatchFileMessages.MajorMessageTypeEMT == eMessageType.Failure)
+                         BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
                 {
                     verifyStatus = eVerifyFile.Error;
                 }
@@ -346,7 +346,7 @@ namespace LORLANIX.WinRecs
             //
             // batch file message list, execute complete
             //
-            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.chk_BatchCreateBatchErrorMessage];
+            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             batchFileMessageList.Build(CoreController, BatchFileMessages);
 
             // Working in the standard environment is only offered once there are messages to act
@@ -425,7 +425,7 @@ namespace LORLANIX.WinRecs
             //
             // create optional MADE file
             //
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EMT_MADECreateFile)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 fc_Control.BatchFileSettings.SetFileName(1, cGetFileNameCorrectMADE_DAD.Execute(fc_Control.BatchFileSettings.BatchYear,
                                                                                  fc_Control.BatchFileSettings.InstitutionDisplay,
@@ -455,7 +455,7 @@ namespace LORLANIX.WinRecs
             // clear batch locks
             //
             cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID,
-                            eModuleType.BatchFileSubmitType,
+                            eModuleType.DAD,
                             fc_Control.BatchFileSettings.CareType,
                             fc_Control.BatchFileSettings.InstitutionSystem,
                             fc_Control.BatchFileSettings.DateFrom,
@@ -595,13 +595,13 @@ namespace LORLANIX.WinRecs
             }
 
             if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID,
-                                                      eModuleType.BatchFileSubmitType,
+                                                      eModuleType.DAD,
                                                       fc_Control.BatchFileSettings))
             {
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.BatchFileSubmitType,
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.DAD,
                                                             fc_Control.BatchFileSettings))
             {
                 return false;
@@ -983,7 +983,7 @@ namespace LORLANIX.WinRecs
 
             // Only states other than Idle and Editing are moved into edit.
             if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle ||
-                Module.ModuleElement.RecordElement.RecordState == eRecordState.Editing)
+                Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit)
             {
                 return;
             }
@@ -1117,7 +1117,7 @@ namespace LORLANIX.WinRecs
             messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, CoreController.CoreControlDetail.Profile);
 
             messageToolWindow.Dock = DockStyle.Fill;
-            messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.msg_Messages];
+            messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
 
             messageToolWindow.MessageFieldSelected += messageToolWindow_MessageFieldSelected;
 
@@ -1141,7 +1141,7 @@ namespace LORLANIX.WinRecs
             visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", CoreController);
 
             visitHistoryToolWindow.Dock = DockStyle.Fill;
-            visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.img_VisitHistory];
+            visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
 
             visitHistoryToolWindow.CreateSubTool(Module);
 
@@ -1161,7 +1161,7 @@ namespace LORLANIX.WinRecs
             grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
 
             grouperToolWindow.Dock = DockStyle.Fill;
-            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.img_Grouper];
+            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
 
             grouperToolWindow.CreateSubTool(Module);
 
@@ -1181,7 +1181,7 @@ namespace LORLANIX.WinRecs
             fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
 
             fieldAuditToolWindow.Dock = DockStyle.Fill;
-            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.img_FieldAudit];
+            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
 
             fieldAuditToolWindow.CreateSubTool(Module);
 
@@ -1201,7 +1201,7 @@ namespace LORLANIX.WinRecs
             recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
 
             recordHistoryToolWindow.Dock = DockStyle.Fill;
-            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.img_RecordHist];
+            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
 
             recordHistoryToolWindow.CreateSubTool(Module);
 
@@ -1221,7 +1221,7 @@ namespace LORLANIX.WinRecs
             interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
 
             interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.img_InterfaceHist];
+            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
 
             interchangeHistoryToolWindow.CreateSubTool(Module);
 
@@ -1241,7 +1241,7 @@ namespace LORLANIX.WinRecs
             fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", CoreController);
 
             fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-            fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.img_FileHist];
+            fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
 
             fileCreateHistoryToolWindow.CreateSubTool(Module);
 
@@ -1570,7 +1570,7 @@ namespace LORLANIX.WinRecs
         {
             // Only messages from the batch module open a record. For any other module, focus just
             // moves to the record panel.
-            if (moduleID == eModuleID.BatchFileSubmitID)
+            if (moduleID == eModuleID.CurrentDAD)
             {
                 LoadModule();
 

@@ -98,37 +98,37 @@ namespace LORLANIX.WinRecs
             this.Text = " WinRecs Tools - NACRS - Level: 0 (Clinic Lite) File Create - Correct/Delete ";
             // Clear Record Locks is shown to LORLANIX coders and to profiles whose CanClearLocksWRC
             // element is exactly "1".
-            this.tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CanClearLocksWRC) == "1";
+            this.tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             this.tsbReset.Visible = false;
             this.tsbWorkStandard.Enabled = false;
             this.tlStatus.Visible = false;
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.Edit_Rec_Messages];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.Edit_Rec_ChartInformation];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.Edit_Rec_VisitHistory];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.Edit_Rec_AssessmentLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.Edit_Rec_ChartVolumeList];
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.Edit_Rec_RequestHistory];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.Edit_Rec_DeficiencyHistory];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.Edit_Rec_ChartDeficiencies];
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.Edit_Rec_GrouperCalculator];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.Edit_Rec_CancerDiseaseRegistration];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.Edit_Rec_ChartActivity];
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.Edit_Rec_FieldAuditHistory];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.Edit_Rec_RecordUpdateHistory];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.Edit_Rec_InterfaceUpdateHistory];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.Edit_Rec_FileCreateHistory];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.Edit_Rec_FieldDefinition];
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ViewRecordHistoryChart));
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.EditRecordChart1][eOperation.ViewRecord] == eOperationAccess.NoAccess)
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.EditRecordDeficiencyCodes][eOperation.ViewRecord] == eOperationAccess.NoAccess)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.EditRecordRequests][eOperation.ViewRecord] == eOperationAccess.NoAccess)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -191,7 +191,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Build()
         {
-            this.Module = this.CoreController.CreateModule(eModuleOwner.EMT, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.EditRecordChartNACRS0);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.EMT, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS0);
             this.fc_Control.Initialize(this.CoreController, this.LoadBatchFileSettings);
         }
 
@@ -244,9 +244,9 @@ namespace LORLANIX.WinRecs
             // Error.
             if (this.CoreController.CoreControlDetail.User.IsLORLANIXCoder && (this.BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || this.BatchFileMessages.MajorMessageTypeEMT != eMessageType.None))
                 eVerifyFile = eVerifyFile.LORLANIXCoder;
-            else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.WarningEMT)
+            else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
                 eVerifyFile = eVerifyFile.Warn;
-            else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Major || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || (this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Major || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.ErrorEMT))
+            else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || (this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error))
                 eVerifyFile = eVerifyFile.Error;
             // In create mode, answering No to "review" returns true and the file is still written.
             // Answering Yes falls through to fill the message list and returns false, which stops
@@ -270,7 +270,7 @@ namespace LORLANIX.WinRecs
             // on screen.
             if (eVerifyFile == eVerifyFile.Pass)
                 return true;
-            this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UnknownLength];
+            this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             this.batchFileMessageList.Build(this.CoreController, this.BatchFileMessages);
             // Work Standard can only be used once there is at least one batch message to work on.
             this.tsbWorkStandard.Enabled = this.BatchFileMessages.Count > 0;
@@ -298,7 +298,7 @@ namespace LORLANIX.WinRecs
             ICommands commands = this.fc_Data.BatchRecordCommands();
             cDataAccess.GetInstance().ExecuteStatements(commands);
             this.fc_Control.BatchFileSettings.UpdateSequenceNumber();
-            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.LORLANIX_WRC_NACRS, this.fc_Control.BatchFileSettings.CareType, (long)this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings.CareType, (long)this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
             this.fc_Data.DisplayCreatedFiles(fileFolder, fileFolderPath);
             return true;
         }
@@ -350,7 +350,7 @@ namespace LORLANIX.WinRecs
             // Conditions are tested left to right and stop at the first failure. The facility file
             // key is "NACRS_FI_" plus the batch year, e.g. "NACRS_FI_2024". Both lock checks run
             // last, after folder and year are known good.
-            return cFileCreateCommon.ValidPreferredFolder(this.fc_Control.BatchFileSettings) && cFileCreateCommon.ValidBatchYear(this.fc_Control.BatchFileSettings.BatchYear) && !(this.fc_Control.BatchFileSettings.IsFileCreate && !cFileCreateCommon.ValidFacilityFile(this.fc_Control.BatchFileSettings, "NACRS_FI_" + this.fc_Control.BatchFileSettings.BatchYear)) && (cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.LORLANIX_WRC_NACRS, this.fc_Control.BatchFileSettings) && cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.LORLANIX_WRC_NACRS, this.fc_Control.BatchFileSettings));
+            return cFileCreateCommon.ValidPreferredFolder(this.fc_Control.BatchFileSettings) && cFileCreateCommon.ValidBatchYear(this.fc_Control.BatchFileSettings.BatchYear) && !(this.fc_Control.BatchFileSettings.IsFileCreate && !cFileCreateCommon.ValidFacilityFile(this.fc_Control.BatchFileSettings, "NACRS_FI_" + this.fc_Control.BatchFileSettings.BatchYear)) && (cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings) && cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.NACRS, this.fc_Control.BatchFileSettings));
         }
 
         private bool CheckFileSettingsWarn()
@@ -371,7 +371,7 @@ namespace LORLANIX.WinRecs
             // allowed through.
             if (this.fc_Data.CountDelete == 0 && (this.fc_Data.CountCorrect == 0 || this.fc_Data.CountValid == 0 && !cCommonMethods.ParseBoolean(this.fc_Control.BatchFileSettings.LORLANIXCoder)))
             {
-                int num = (int)cShowMessageWindow.Execute(eMessageType.OkOnly, "There are no valid records to submit within the selected criteria");
+                int num = (int)cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records to submit within the selected criteria");
                 return false;
             }
             else
@@ -655,7 +655,7 @@ namespace LORLANIX.WinRecs
                 return;
             this.messageToolWindow = new MessageToolWindow("messageList", this.CoreController.CoreControlDetail.User, this.CoreController.CoreControlDetail.Profile);
             this.messageToolWindow.Dock = DockStyle.Fill;
-            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DocklingWindowTitle_Edit_Record_Messages];
+            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             this.messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(this.messageToolWindow_MessageFieldSelected);
             this.messageToolWindow.CreateSubTool(this.Module);
             this.messageToolWindow.ActivateSubTool(this.Module);
@@ -668,7 +668,7 @@ namespace LORLANIX.WinRecs
                 return;
             this.visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", this.CoreController);
             this.visitHistoryToolWindow.Dock = DockStyle.Fill;
-            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DocklingWindowTitle_Edit_Record_VisitHistory];
+            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
             this.visitHistoryToolWindow.CreateSubTool(this.Module);
             this.visitHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add((Control)this.visitHistoryToolWindow);
@@ -680,7 +680,7 @@ namespace LORLANIX.WinRecs
                 return;
             this.grouperToolWindow = new GrouperToolWindow("grouper", this.CoreController);
             this.grouperToolWindow.Dock = DockStyle.Fill;
-            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DocklingWindowTitle_Edit_Record_Grouper];
+            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             this.grouperToolWindow.CreateSubTool(this.Module);
             this.grouperToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add((Control)this.grouperToolWindow);
@@ -692,7 +692,7 @@ namespace LORLANIX.WinRecs
                 return;
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", this.CoreController);
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DocklingWindowTitle_Edit_Record_FieldAudit];
+            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             this.fieldAuditToolWindow.CreateSubTool(this.Module);
             this.fieldAuditToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add((Control)this.fieldAuditToolWindow);
@@ -704,7 +704,7 @@ namespace LORLANIX.WinRecs
                 return;
             this.recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", this.CoreController);
             this.recordHistoryToolWindow.Dock = DockStyle.Fill;
-            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DocklingWindowTitle_Edit_Record_RecordHistory];
+            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
             this.recordHistoryToolWindow.CreateSubTool(this.Module);
             this.recordHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add((Control)this.recordHistoryToolWindow);
@@ -716,7 +716,7 @@ namespace LORLANIX.WinRecs
                 return;
             this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", this.CoreController);
             this.interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DocklingWindowTitle_Edit_Record_InterfaceHistory];
+            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             this.interchangeHistoryToolWindow.CreateSubTool(this.Module);
             this.interchangeHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add((Control)this.interchangeHistoryToolWindow);
@@ -728,7 +728,7 @@ namespace LORLANIX.WinRecs
                 return;
             this.fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", this.CoreController);
             this.fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-            this.fileCreateHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DocklingWindowTitle_Edit_Record_FileCreateHistory];
+            this.fileCreateHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
             this.fileCreateHistoryToolWindow.CreateSubTool(this.Module);
             this.fileCreateHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add((Control)this.fileCreateHistoryToolWindow);
@@ -971,7 +971,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void batchFileMessageList_BatchFileMessageRecordSelect(eModuleID moduleID, long recordID, string fieldKey, int occurrence)
         {
-            if (moduleID == eModuleID.EditRecordChartNACRS0)
+            if (moduleID == eModuleID.CurrentNACRS0)
             {
                 this.LoadModule();
                 if (!this.IsModuleControlLoaded)

@@ -43,39 +43,39 @@ namespace LORLANIX.WinRecs
             Text = " WinRecs Tools - NACRS - Level: 1 File Create - Correct/Delete ";
 
             // The clear-lock button is shown to coders, or when the profile element is "1".
-            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowClearingRecordLocks) == "1";
+            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             tsbReset.Visible = false;
             tsbWorkStandard.Enabled = false;
             tlStatus.Visible = false;
 
-            tmuMessageList.Text = stringResource[eStringResourceMenus.MessageList];
-            tmuChartInfo.Text = stringResource[eStringResourceMenus.TrackingInfo];
-            tmuVisitH.Text = stringResource[eStringResourceMenus.VisitHistory];
-            tmuAssessLinks.Text = stringResource[eStringResourceMenus.AssessmentLinks];
-            tmuVolumeList.Text = stringResource[eStringResourceMenus.VolumeList];
-            tmuRequestHist.Text = stringResource[eStringResourceMenus.RequestHistory];
-            tmuDefHist.Text = stringResource[eStringResourceMenus.DeficiencyHistory];
-            tmuChartDef.Text = stringResource[eStringResourceMenus.ChartDeficiency];
-            tmuGrouper.Text = stringResource[eStringResourceMenus.GrouperCalculator];
-            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ZENVAFENRegisterLog];
-            tmuChartAct.Text = stringResource[eStringResourceMenus.ChartActivity];
-            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.FieldAudit];
-            tmuRecordHist.Text = stringResource[eStringResourceMenus.RecordHistory];
-            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.InterfaceHistory];
-            tmuFileHist.Text = stringResource[eStringResourceMenus.FileHistory];
-            tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefinition];
+            tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
-            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ShowRecordHistory));
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartActivityCreate][eOperation.View] == eOperationAccess.Denied)
+            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.View] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartRequest][eOperation.View] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -129,7 +129,7 @@ namespace LORLANIX.WinRecs
 
         private void Build()
         {
-            Module = CoreController.CreateModule(eModuleOwner.ModuleProcess, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateCompleteDischarge);
+            Module = CoreController.CreateModule(eModuleOwner.ModuleProcess, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS1);
 
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
@@ -192,15 +192,15 @@ namespace LORLANIX.WinRecs
             // LORLANIXCoder whatever the severity. Otherwise Warn (system Warn or EMT Caution) wins
             // over Error, so a batch holding both is reported as Warn. Any other major type leaves
             // Pass.
-            if ((CoreController.CoreControlDetail.User.IsLORLANIXCoder && (BatchFileMessages.MajorMessageTypeSystem != eMessageType.Blank || BatchFileMessages.MajorMessageTypeEMT != eMessageType.Blank)))
+            if ((CoreController.CoreControlDetail.User.IsLORLANIXCoder && (BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || BatchFileMessages.MajorMessageTypeEMT != eMessageType.None)))
             {
                 verifyResult = eVerifyFile.LORLANIXCoder;
             }
-            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warn || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Caution)
+            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
             {
                 verifyResult = eVerifyFile.Warn;
             }
-            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Invalid)
+            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
             {
                 verifyResult = eVerifyFile.Error;
             }
@@ -241,7 +241,7 @@ namespace LORLANIX.WinRecs
 
             // Reached only when there is something to review; the false result stops file
             // creation.
-            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchFileCreateMessageInformation];
+            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             batchFileMessageList.Build(CoreController, BatchFileMessages);
             tsbWorkStandard.Enabled = BatchFileMessages.Count > 0;
 
@@ -281,7 +281,7 @@ namespace LORLANIX.WinRecs
             fc_Control.BatchFileSettings.UpdateSequenceNumber();
             // The lock is removed with the same module type and keys that ValidHasBatchLocks
             // checks. The early return above leaves it in place.
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateFacility, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
             fc_Data.DisplayCreatedFiles(fileFolderPath, fileCIHI);
             return true;
         }
@@ -352,12 +352,12 @@ namespace LORLANIX.WinRecs
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateFacility, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, fc_Control.BatchFileSettings))
             {
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.FileCreateFacility, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.NACRS, fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -758,7 +758,7 @@ namespace LORLANIX.WinRecs
 
             grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             grouperToolWindow.Dock = DockStyle.Fill;
-            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
 
             grouperToolWindow.CreateSubTool(Module);
             grouperToolWindow.ActivateSubTool(Module);
@@ -774,7 +774,7 @@ namespace LORLANIX.WinRecs
 
             fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
             fieldAuditToolWindow.Dock = DockStyle.Fill;
-            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistory];
+            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
 
             fieldAuditToolWindow.CreateSubTool(Module);
             fieldAuditToolWindow.ActivateSubTool(Module);
@@ -790,7 +790,7 @@ namespace LORLANIX.WinRecs
 
             recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
             recordHistoryToolWindow.Dock = DockStyle.Fill;
-            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordHistory];
+            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
 
             recordHistoryToolWindow.CreateSubTool(Module);
             recordHistoryToolWindow.ActivateSubTool(Module);
@@ -806,7 +806,7 @@ namespace LORLANIX.WinRecs
 
             interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceHistory];
+            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
 
             interchangeHistoryToolWindow.CreateSubTool(Module);
             interchangeHistoryToolWindow.ActivateSubTool(Module);
@@ -822,7 +822,7 @@ namespace LORLANIX.WinRecs
 
             fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", CoreController);
             fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-            fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileHistory];
+            fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
 
             fileCreateHistoryToolWindow.CreateSubTool(Module);
             fileCreateHistoryToolWindow.ActivateSubTool(Module);
@@ -1102,7 +1102,7 @@ namespace LORLANIX.WinRecs
         {
             // Only messages from the module ID created in Build open a record; focus moves to the
             // module panel either way.
-            if (moduleID == eModuleID.FileCreateCompleteDischarge)
+            if (moduleID == eModuleID.CurrentNACRS1)
             {
                 LoadModule();
                 if (!IsModuleControlLoaded)

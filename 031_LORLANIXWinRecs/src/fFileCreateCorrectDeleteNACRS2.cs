@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
 
             // Clearing record locks is offered to coders, or when the profile's AllowRecFileReset
             // element is "1".
-            this.tsbClrLock.Visible = (this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowRecFileReset) == "1"));
+            this.tsbClrLock.Visible = (this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1"));
             this.tsbReset.Visible = false;
 
             // Enabled after a batch verify produces messages.
@@ -68,38 +68,38 @@ namespace LORLANIX.WinRecs
 
             this.tlStatus.Visible = false;
            
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.MessagesMen];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ChartInfoMen];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.VisitHMen];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.AssessLinksMen];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.VolListMen];
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.RequestHMen];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.DefHMen];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ChartDefMen];
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.GrouperMen];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.CancerRegMen];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ChartActMen];
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.FieldAdHMen];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.RecordHMen];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.InterfaceHMen];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.FileHMen];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefMen];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
             // The profile element text decides visibility through ParseBoolean.
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.VisitAssessLinkOption));
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartActivityCharts][eOperation.View] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CaseRegistryRecords][eOperation.View] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CaseEventsRecords][eOperation.View] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -152,7 +152,7 @@ namespace LORLANIX.WinRecs
 
         private void Build()
         {
-            Module = CoreController.CreateModule(eModuleOwner.Module, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.HospitalNACRSRecords);
+            Module = CoreController.CreateModule(eModuleOwner.Module, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS2);
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -223,11 +223,11 @@ namespace LORLANIX.WinRecs
             {
                 verifyFile = eVerifyFile.LORLANIXCoder;
             }
-            else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT)
+            else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
             {
                 verifyFile = eVerifyFile.Warn;
             }
-            else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Information || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Information || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMTCritical)
+            else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Information || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Information || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical)
             {
                 verifyFile = eVerifyFile.Error;
             }
@@ -267,7 +267,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PressViewMessageFormLab];
+                this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
                 this.batchFileMessageList.Build(CoreController, this.BatchFileMessages);
                 // Working in the standard environment is offered only when there are messages to
                 // work on. The click handler checks the same count.
@@ -309,7 +309,7 @@ namespace LORLANIX.WinRecs
             this.fc_Control.BatchFileSettings.UpdateSequenceNumber();
             // The batch lock for this user, care type, institution and date range is released only
             // on the success path.
-            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.RecordsNACRS, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
 
             this.fc_Data.DisplayCreatedFiles(fileFolder, fileCreateName);
             return true;
@@ -406,12 +406,12 @@ namespace LORLANIX.WinRecs
 
             // Batch locks and record locks are checked on every load, even when the batch is
             // already loaded.
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.RecordsNACRS, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, fc_Control.BatchFileSettings))
             {
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.RecordsNACRS, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.NACRS, fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -862,7 +862,7 @@ namespace LORLANIX.WinRecs
             this.messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, CoreController.CoreControlDetail.Profile);
             this.messageToolWindow.Dock = DockStyle.Fill;
 
-            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageListW];
+            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             this.messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(this.messageToolWindow_MessageFieldSelected);
 
             this.messageToolWindow.CreateSubTool(Module);
@@ -884,7 +884,7 @@ namespace LORLANIX.WinRecs
             this.visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", CoreController);
             this.visitHistoryToolWindow.Dock = DockStyle.Fill;
 
-            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHW];
+            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
 
             this.visitHistoryToolWindow.CreateSubTool(Module);
             this.visitHistoryToolWindow.ActivateSubTool(Module);
@@ -905,7 +905,7 @@ namespace LORLANIX.WinRecs
             this.grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             this.grouperToolWindow.Dock = DockStyle.Fill;
 
-            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperW];
+            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
 
             this.grouperToolWindow.CreateSubTool(Module);
             this.grouperToolWindow.ActivateSubTool(Module);
@@ -926,7 +926,7 @@ namespace LORLANIX.WinRecs
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
 
-            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHW];
+            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
 
             this.fieldAuditToolWindow.CreateSubTool(Module);
             this.fieldAuditToolWindow.ActivateSubTool(Module);
@@ -947,7 +947,7 @@ namespace LORLANIX.WinRecs
             this.recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
             this.recordHistoryToolWindow.Dock = DockStyle.Fill;
 
-            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordHW];
+            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
 
             this.recordHistoryToolWindow.CreateSubTool(Module);
             this.recordHistoryToolWindow.ActivateSubTool(Module);
@@ -968,7 +968,7 @@ namespace LORLANIX.WinRecs
             this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             this.interchangeHistoryToolWindow.Dock = DockStyle.Fill;
 
-            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceHW];
+            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
 
             this.interchangeHistoryToolWindow.CreateSubTool(Module);
             this.interchangeHistoryToolWindow.ActivateSubTool(Module);
@@ -989,7 +989,7 @@ namespace LORLANIX.WinRecs
             this.fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", CoreController);
             this.fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
 
-            this.fileCreateHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHW];
+            this.fileCreateHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
 
             this.fileCreateHistoryToolWindow.CreateSubTool(Module);
             this.fileCreateHistoryToolWindow.ActivateSubTool(Module);
@@ -1332,7 +1332,7 @@ namespace LORLANIX.WinRecs
         {
             // Only NACRS hospital records are opened in the module window. Selections for other
             // modules only move the focus below.
-            if (moduleID == eModuleID.HospitalNACRSRecords)
+            if (moduleID == eModuleID.CurrentNACRS2)
             {
                 this.LoadModule();
 

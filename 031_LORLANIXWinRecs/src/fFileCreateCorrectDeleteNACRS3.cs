@@ -45,40 +45,40 @@ namespace LORLANIX.WinRecs
 
             this.Text = " WinRecs Tools - NACRS - Level: 3" + " File Create - Correct/Delete ";
             // Clearing locks is offered to coders, or when the profile element is exactly "1".
-            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CLEARRECORDLOCK) == "1";
+            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             tsbReset.Visible = false;
             tsbWorkStandard.Enabled = false;
             tlStatus.Visible = false;
 
-            tmuMessageList.Text = sr[eStringResourceMenus.MENUTITLEMESSAGELIST];
-            tmuChartInfo.Text = sr[eStringResourceMenus.MENUTITLEMODULETOOL];
-            tmuVisitH.Text = sr[eStringResourceMenus.MENUTITLECLAIMHISTORY];
-            tmuAssessLinks.Text = sr[eStringResourceMenus.MENUTITLEASSESSMENTLINKS];
-            tmuVolumeList.Text = sr[eStringResourceMenus.MENUTITLEMODULEVOLUME];
-            tmuRequestHist.Text = sr[eStringResourceMenus.MENUTITLEREQUESTHISTORY];
-            tmuDefHist.Text = sr[eStringResourceMenus.MENUTITLEDEFICIENCYHISTORY];
-            tmuChartDef.Text = sr[eStringResourceMenus.MENUTITLECHARTDEFICIENCY];
-            tmuGrouper.Text = sr[eStringResourceMenus.MENUTITLEGROUPER];
-            tmuZENVAFENRegister.Text = sr[eStringResourceMenus.MENUTITLECCMREGISTER];
-            tmuChartAct.Text = sr[eStringResourceMenus.MENUTITLECHARTACTIVITY];
-            tmuFieldAuditHist.Text = sr[eStringResourceMenus.MENUTITLEFIELDAUDITHISTORY];
-            tmuRecordHist.Text = sr[eStringResourceMenus.MENUTITLERECORDUPDATEHISTORY];
-            tmuInterfaceHist.Text = sr[eStringResourceMenus.MENUTITLEINTERFACEUPDATEHISTORY];
-            tmuFileHist.Text = sr[eStringResourceMenus.MENUTITLEFILECREATEHISTORY];
-            tmuFieldDef.Text = sr[eStringResourceMenus.MENUTITLEFIELDINFORMATION];
+            tmuMessageList.Text = sr[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = sr[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = sr[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = sr[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = sr[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = sr[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = sr[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = sr[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = sr[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = sr[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = sr[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = sr[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = sr[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = sr[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = sr[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = sr[eStringResourceMenus.ViewFieldDefinition];
             // Record update history is shown only when the profile element parses as true.
-            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RECORDUPDATEHISTORY));
+            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CHARTACTIVITY][eOperation.ACCESS] == eOperationAccess.NONE)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CHARTDEFICIENCY][eOperation.ACCESS] == eOperationAccess.NONE)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CHARTREQUEST][eOperation.ACCESS] == eOperationAccess.NONE)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -145,7 +145,7 @@ namespace LORLANIX.WinRecs
         {
             // The module and the settings control are built when the form loads, not in the
             // constructor.
-            this.Module = CoreController.CreateModule(eModuleOwner.WINRECS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.WINRECS);
+            this.Module = CoreController.CreateModule(eModuleOwner.WINRECS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS3);
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -216,15 +216,15 @@ namespace LORLANIX.WinRecs
             eVerifyFile verify = eVerifyFile.Pass;
             // A coder with any system or EMT message gets the coder outcome before any message
             // type is checked. Otherwise the first matching branch below wins.
-            if (CoreController.CoreControlDetail.User.IsLORLANIXCoder && (BatchFileMessages.MajorMessageTypeSystem != eMessageType.NONE || BatchFileMessages.MajorMessageTypeEMT != eMessageType.NONE))
+            if (CoreController.CoreControlDetail.User.IsLORLANIXCoder && (BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || BatchFileMessages.MajorMessageTypeEMT != eMessageType.None))
             {
                 verify = eVerifyFile.LORLANIXCoder;
             }
-            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.WARNING || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMTWARNING)
+            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
             {
                 verify = eVerifyFile.Warn;
             }
-            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.NORMAL || BatchFileMessages.MajorMessageTypeSystem == eMessageType.ERROR || BatchFileMessages.MajorMessageTypeEMT == eMessageType.NORMAL || BatchFileMessages.MajorMessageTypeEMT == eMessageType.CRITICAL)
+            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Critical)
             {
                 verify = eVerifyFile.Error;
             }
@@ -236,21 +236,21 @@ namespace LORLANIX.WinRecs
             {
                 if (verify == eVerifyFile.LORLANIXCoder)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.QUESTION, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
                     {
                         return true;
                     }
                 }
                 else if (verify == eVerifyFile.Warn)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.QUESTION, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
                     {
                         return true;
                     }
                 }
                 else if (verify == eVerifyFile.Error)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.QUESTION, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
                     {
                         return true;
                     }
@@ -263,7 +263,7 @@ namespace LORLANIX.WinRecs
                 return true;
             }
 
-            this.lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LABELBATCHMESSAGERETRIEVE];
+            this.lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             this.batchFileMessageList.Build(CoreController, BatchFileMessages);
             // Working in the standard environment is offered only when there are messages to work
             // on.
@@ -339,7 +339,7 @@ namespace LORLANIX.WinRecs
             fc_Control.BatchFileSettings.UpdateSequenceNumber();
             // The batch lock is released only on this path. Every early return in this method
             // leaves the lock in place.
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.WINRECS, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
             // Paths for files that were not created are passed as empty strings.
             fc_Data.DisplayCreatedFiles(fileFolderPath, fileFolderPathCIHI, fileFolderPathCJRR, fileFolderPathDJRR);
 
@@ -427,12 +427,12 @@ namespace LORLANIX.WinRecs
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.WINRECS, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, fc_Control.BatchFileSettings))
             {
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.WINRECS, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.NACRS, fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -483,7 +483,7 @@ namespace LORLANIX.WinRecs
             {
                 if (fc_Data.CountCorrect == 0 || ((fc_Data.CountValid == 0 && !cCommonMethods.ParseBoolean(fc_Control.BatchFileSettings.LORLANIXCoder))))
                 {
-                    _ = cShowMessageWindow.Execute(eMessageType.INFORMATION, "There are no valid records to submit within the selected criteria");
+                    _ = cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records to submit within the selected criteria");
                     return false;
                 }
             }
@@ -821,7 +821,7 @@ namespace LORLANIX.WinRecs
         private void DoEditRecord()
         {
             // Edit is started only for a loaded record that is not already in edit.
-            if (IsModuleControlLoaded && Module.ModuleElement.RecordElement.RecordState != eRecordState.IDLE && Module.ModuleElement.RecordElement.RecordState != eRecordState.EDIT)
+            if (IsModuleControlLoaded && Module.ModuleElement.RecordElement.RecordState != eRecordState.Idle && Module.ModuleElement.RecordElement.RecordState != eRecordState.Edit)
             {
                 cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
             }
@@ -830,7 +830,7 @@ namespace LORLANIX.WinRecs
 
         private void DoSaveRecord()
         {
-            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.IDLE)
+            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -857,7 +857,7 @@ namespace LORLANIX.WinRecs
 
         private void DoCancelRecord()
         {
-            if (IsModuleControlLoaded && Module.ModuleElement.RecordElement.RecordState != eRecordState.IDLE)
+            if (IsModuleControlLoaded && Module.ModuleElement.RecordElement.RecordState != eRecordState.Idle)
             {
                 cRecordCancel.Execute(Module);
             }
@@ -866,7 +866,7 @@ namespace LORLANIX.WinRecs
 
         private void DoVerifyRecord()
         {
-            if (IsModuleControlLoaded && Module.ModuleElement.RecordElement.RecordState != eRecordState.IDLE)
+            if (IsModuleControlLoaded && Module.ModuleElement.RecordElement.RecordState != eRecordState.Idle)
             {
                 Module.Messages.Close();
                 _ = cRecordVerifySystem.Execute(Module, Module.Messages, fc_Control.BatchFileSettings.EditLibrary, true);
@@ -919,7 +919,7 @@ namespace LORLANIX.WinRecs
             this.messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, CoreController.CoreControlDetail.Profile)
             {
                 Dock = DockStyle.Fill,
-                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.TOOLWINDOWMESSAGES]
+                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList]
             };
 
             this.messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(this.messageToolWindow_MessageFieldSelected);
@@ -940,7 +940,7 @@ namespace LORLANIX.WinRecs
             this.visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", this.CoreController)
             {
                 Dock = DockStyle.Fill,
-                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.TOOLWINDOWVISITHISTORY]
+                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory]
             };
 
             this.visitHistoryToolWindow.CreateSubTool(this.Module);
@@ -960,7 +960,7 @@ namespace LORLANIX.WinRecs
             this.grouperToolWindow = new GrouperToolWindow("grouper", this.CoreController)
             {
                 Dock = DockStyle.Fill,
-                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.TOOLWINDOWGROUPER]
+                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper]
             };
 
             this.grouperToolWindow.CreateSubTool(this.Module);
@@ -980,7 +980,7 @@ namespace LORLANIX.WinRecs
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", this.CoreController)
             {
                 Dock = DockStyle.Fill,
-                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.TOOLWINDOWFIELDAUDITHISTORY]
+                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit]
             };
 
             this.fieldAuditToolWindow.CreateSubTool(this.Module);
@@ -1000,7 +1000,7 @@ namespace LORLANIX.WinRecs
             this.recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", this.CoreController)
             {
                 Dock = DockStyle.Fill,
-                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.TOOLWINDOWRECORDHISTORY]
+                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory]
             };
 
             this.recordHistoryToolWindow.CreateSubTool(this.Module);
@@ -1020,7 +1020,7 @@ namespace LORLANIX.WinRecs
             this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", this.CoreController)
             {
                 Dock = DockStyle.Fill,
-                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.TOOLWINDOWINTERFACEHISTORY]
+                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory]
             };
 
             this.interchangeHistoryToolWindow.CreateSubTool(this.Module);
@@ -1040,7 +1040,7 @@ namespace LORLANIX.WinRecs
             this.fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", this.CoreController)
             {
                 Dock = DockStyle.Fill,
-                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.TOOLWINDOWFILECREATEHISTORY]
+                Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory]
             };
 
             this.fileCreateHistoryToolWindow.CreateSubTool(this.Module);
@@ -1122,7 +1122,7 @@ namespace LORLANIX.WinRecs
         {
             // The prompt appears only while the settings are loaded. Answering No cancels the
             // close and leaves everything as it was.
-            if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && cShowMessageWindow.Execute(eMessageType.QUESTION, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+            if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && cShowMessageWindow.Execute(eMessageType.Question, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
             {
                 e.Cancel = true;
                 return;
@@ -1195,7 +1195,7 @@ namespace LORLANIX.WinRecs
 
             if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && this.BatchFileMessages != null && this.BatchFileMessages.Count > 0)
             {
-                if (cShowMessageWindow.Execute(eMessageType.QUESTION, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
                 {
                     // The status is changed before Close so that FormClosing does not repeat its
                     // Loaded prompt. IsWorkStandard lets the owner see why the form closed.
@@ -1352,7 +1352,7 @@ namespace LORLANIX.WinRecs
 
         private void batchFileMessageList_BatchFileMessageRecordSelect(eModuleID moduleID, long recordID, string fieldKey, int occurrence)
         {
-            if (moduleID == eModuleID.WINRECS)
+            if (moduleID == eModuleID.CurrentNACRS3)
             {
                 // Only WINRECS records open here. The module window and tools are built on the
                 // first such selection.
@@ -1360,7 +1360,7 @@ namespace LORLANIX.WinRecs
 
                 if (!IsModuleControlLoaded)
                 {
-                    _ = cShowMessageWindow.Execute(eMessageType.ERROR, "Failed to load record, module is not set up");
+                    _ = cShowMessageWindow.Execute(eMessageType.Error, "Failed to load record, module is not set up");
                 }
                 else
                 {

@@ -94,35 +94,35 @@ namespace LORLANIX.WinRecs
             Text = " WinRecs Tools - SDS File Create - Correction ";
             IStringResource stringResource = coreController.CoreControlDetail.StringResource;
             // The clear-locks button shows for coders, or when the profile element equals "1".
-            tsbClrLock.Visible = (CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowClearAllRecordLocks) == "1");
+            tsbClrLock.Visible = (CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1");
             tsbReset.Visible = false;
             // Stays disabled until a batch verify leaves messages to review.
             tsbWorkStandard.Enabled = false;
             tlStatus.Visible = false;
-            tmuMessageList.Text = stringResource[eStringResourceMenus.MessageList];
-            tmuChartInfo.Text = stringResource[eStringResourceMenus.ChartInformation];
-            tmuVisitH.Text = stringResource[eStringResourceMenus.VisitHistory];
-            tmuAssessLinks.Text = stringResource[eStringResourceMenus.AssessmentLinks];
-            tmuVolumeList.Text = stringResource[eStringResourceMenus.ChartVolumeList];
-            tmuRequestHist.Text = stringResource[eStringResourceMenus.RequestHistory];
-            tmuDefHist.Text = stringResource[eStringResourceMenus.DeficiencyHistory];
-            tmuChartDef.Text = stringResource[eStringResourceMenus.ChartDeficiency];
-            tmuGrouper.Text = stringResource[eStringResourceMenus.GrouperCalculator];
-            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.CancerDiseaseRegistration];
-            tmuChartAct.Text = stringResource[eStringResourceMenus.ChartActivity];
-            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.FieldAuditHistory];
-            tmuRecordHist.Text = stringResource[eStringResourceMenus.RecordUpdateHistory];
-            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.InterfaceHistory];
-            tmuFileHist.Text = stringResource[eStringResourceMenus.FileHistory];
-            tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefinition];
-            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ShowUpdateFunction));
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractResident][eOperation.Read] == eOperationAccess.No) tmuChartAct.Visible = false;
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.DeficChart][eOperation.Read] == eOperationAccess.No)
+            tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
+            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No) tmuChartAct.Visible = false;
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.RequestChart][eOperation.Read] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -192,7 +192,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Build()
         {
-            Module = CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.DynamicModule10);
+            Module = CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentSDS);
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -273,15 +273,15 @@ namespace LORLANIX.WinRecs
                 // Warnings are tested before errors. A batch with system messages at warning level
                 // and EMT messages at Required is graded Warn and prompted as a warning. A major
                 // type not named in either test leaves the result at Pass.
-                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.SystemWarn ||
-                    BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMTWarn)
+                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning ||
+                    BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
                 {
                     verifyFile = eVerifyFile.Warn;
                 }
-                else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Required ||
+                else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical ||
                         BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
-                        BatchFileMessages.MajorMessageTypeEMT == eMessageType.Required ||
-                        BatchFileMessages.MajorMessageTypeEMT == eMessageType.ReqNumeric)
+                        BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical ||
+                        BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
                 {
                     verifyFile = eVerifyFile.Error;
                 }
@@ -308,7 +308,7 @@ namespace LORLANIX.WinRecs
 
             if (verifyFile == eVerifyFile.Pass) return true;
 
-            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ReviewBatchMessagesRecords];
+            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             batchFileMessageList.Build(CoreController, BatchFileMessages);
             // Working in the standard environment is offered only when this verify produced
             // messages.
@@ -351,7 +351,7 @@ namespace LORLANIX.WinRecs
 
             CreateFileCIHI(filePath1);
 
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MADEInstitutionLibrary)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 string fileName2 = cGetFileNameCorrectMADE_SDS.Execute(fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.SequenceNumber);
                 fc_Control.BatchFileSettings.SetFileName(1, fileName2);
@@ -371,7 +371,7 @@ namespace LORLANIX.WinRecs
             // run share the current sequence number.
             fc_Control.BatchFileSettings.UpdateSequenceNumber();
 
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.InstitutionInterchange, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
             fc_Data.DisplayCreatedFiles(fileFolderPath, filePath1, filePath2);
 
             return true;
@@ -456,9 +456,9 @@ namespace LORLANIX.WinRecs
             // otherwise. Because warning checks are skipped for a loaded batch, a non-create run
             // checks it only on first load. The name is "SDS_FI_" followed by the batch year.
             if (fc_Control.BatchFileSettings.IsFileCreate && !cFileCreateCommon.ValidFacilityFile(fc_Control.BatchFileSettings, "SDS_FI_" + fc_Control.BatchFileSettings.BatchYear)) return false;
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.InstitutionInterchange, fc_Control.BatchFileSettings)) return false;
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, fc_Control.BatchFileSettings)) return false;
             // Lock checks come last, after the settings themselves have passed.
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.InstitutionInterchange, fc_Control.BatchFileSettings)) return false;
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.SDS, fc_Control.BatchFileSettings)) return false;
             return true;
         }
 
@@ -482,7 +482,7 @@ namespace LORLANIX.WinRecs
             // create before any file is written.
             if (fc_Data.CountValid == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Warn, "There are no valid records to correct within the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Warning, "There are no valid records to correct within the selected criteria");
                 return false;
             }
 
@@ -741,7 +741,7 @@ namespace LORLANIX.WinRecs
         {
             if (!IsModuleControlLoaded) return;
             // Records with no state, or opened view-only, are not put into edit.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.ViewOnly) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.Read) return;
 
             cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
         }
@@ -830,7 +830,7 @@ namespace LORLANIX.WinRecs
             if (!IsModuleControlLoaded) return;
             messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, CoreController.CoreControlDetail.Profile);
             messageToolWindow.Dock = DockStyle.Fill;
-            messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Messages];
+            messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             messageToolWindow.MessageFieldSelected += messageToolWindow_MessageFieldSelected;
             messageToolWindow.CreateSubTool(Module);
             messageToolWindow.ActivateSubTool(Module);
@@ -855,7 +855,7 @@ namespace LORLANIX.WinRecs
             if (!IsModuleControlLoaded) return;
             grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             grouperToolWindow.Dock = DockStyle.Fill;
-            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             grouperToolWindow.CreateSubTool(Module);
             grouperToolWindow.ActivateSubTool(Module);
 
@@ -879,7 +879,7 @@ namespace LORLANIX.WinRecs
             if (!IsModuleControlLoaded) return;
             recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
             recordHistoryToolWindow.Dock = DockStyle.Fill;
-            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordHistory];
+            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
             recordHistoryToolWindow.CreateSubTool(Module);
             recordHistoryToolWindow.ActivateSubTool(Module);
 
@@ -891,7 +891,7 @@ namespace LORLANIX.WinRecs
             if (!IsModuleControlLoaded) return;
             interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterchangeHistory];
+            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             interchangeHistoryToolWindow.CreateSubTool(Module);
             interchangeHistoryToolWindow.ActivateSubTool(Module);
 
@@ -1143,7 +1143,7 @@ namespace LORLANIX.WinRecs
         {
             // Only DynamicModule10 records open here, but focus still moves to the editor panel
             // for any module.
-            if (moduleID == eModuleID.DynamicModule10)
+            if (moduleID == eModuleID.CurrentSDS)
             {
                 LoadModule();
 

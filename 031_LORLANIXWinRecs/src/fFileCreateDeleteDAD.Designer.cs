@@ -81,39 +81,39 @@ namespace LORLANIX.WinRecs
 
             this.Text = " WinRecs Tools - DAD File Create - Deletion ";
 
-            this.tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Section10Funct) == "1";
+            this.tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             this.tsbReset.Visible = false;
             this.tlStatus.Visible = false;
 
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.MessageList];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ChartInformation];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.VisitHistory];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.AssessmentLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ChartVolumeList];
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.RequestHistory];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.DeficiencyHistory];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ChartDeficiency];
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.GrouperCalculator];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.CancerDiseaseRegistration];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ChartActivity];
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.FieldAuditHistory];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.RecordUpdateHistory];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.InterfaceUpdateHistory];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.FileCreateHistory];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefinition];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RecordHistorySummary));
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartActivity][eOperation.Report] == eOperationAccess.No)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Print] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDefinition][eOperation.Report] == eOperationAccess.No)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Print] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartRequest][eOperation.Report] == eOperationAccess.No)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Print] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -210,7 +210,7 @@ namespace LORLANIX.WinRecs
 
         private void Build()
         {
-            this.Module = this.CoreController.CreateModule(eModuleOwner.FileCreate, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateDeleteDAD);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.FileCreate, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
             this.fc_Control.Initialize(this.CoreController);
         }
 
@@ -234,7 +234,7 @@ namespace LORLANIX.WinRecs
 
             this.CreateFileCIHI(filePathCIHI);
 
-            if (cCheckMADE.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ReportMADE)))
+            if (cCheckMADE.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 this.fc_Control.BatchFileSettings.SetFileName(1, cGetFileNameDeleteMADE_DAD.Execute(this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.SequenceNumber));
                 filePathMADE = fileFolderPath + "\\" + this.fc_Control.BatchFileSettings.GetFileName(1);
@@ -248,7 +248,7 @@ namespace LORLANIX.WinRecs
 
             this.fc_Control.BatchFileSettings.UpdateSequenceNumber();
 
-            LORLANIX.Utility.cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.FileDelete, this.fc_Control.BatchFileSettings.CareType, (long)this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
+            LORLANIX.Utility.cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.DAD, this.fc_Control.BatchFileSettings.CareType, (long)this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
 
             fc_Data.DisplayCreatedFiles(fileFolderPath, filePathCIHI, filePathMADE);
 
@@ -341,12 +341,12 @@ namespace LORLANIX.WinRecs
                 }
             }
 
-            if (!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.FileDelete, this.fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.DAD, this.fc_Control.BatchFileSettings))
             {
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.FileDelete, this.fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.DAD, this.fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -584,7 +584,7 @@ namespace LORLANIX.WinRecs
 
         private void DoEditRecord()
         {
-            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Current || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Unloaded)
+            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
             {
                 return;
             }
@@ -594,7 +594,7 @@ namespace LORLANIX.WinRecs
 
         private void DoSaveRecord()
         {
-            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Current)
+            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -629,7 +629,7 @@ namespace LORLANIX.WinRecs
 
         private void DoCancelRecord()
         {
-            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Current)
+            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -639,7 +639,7 @@ namespace LORLANIX.WinRecs
 
         private void DoVerifyRecord()
         {
-            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Current)
+            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -689,7 +689,7 @@ namespace LORLANIX.WinRecs
             this.messageToolWindow = new MessageToolWindow("messageList", this.CoreController.CoreControlDetail.User, this.CoreController.CoreControlDetail.Profile);
 
             this.messageToolWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Messages];
+            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
 
             this.messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(this.messageToolWindow_MessageFieldSelected);
 
@@ -727,7 +727,7 @@ namespace LORLANIX.WinRecs
             this.grouperToolWindow = new GrouperToolWindow("grouper", this.CoreController);
 
             this.grouperToolWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
 
             this.grouperToolWindow.CreateSubTool(this.Module);
             this.grouperToolWindow.ActivateSubTool(this.Module);
@@ -745,7 +745,7 @@ namespace LORLANIX.WinRecs
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", this.CoreController);
 
             this.fieldAuditToolWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistory];
+            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
 
             this.fieldAuditToolWindow.CreateSubTool(this.Module);
             this.fieldAuditToolWindow.ActivateSubTool(this.Module);
@@ -763,7 +763,7 @@ namespace LORLANIX.WinRecs
             this.recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", this.CoreController);
 
             this.recordHistoryToolWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordHistory];
+            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
 
             this.recordHistoryToolWindow.CreateSubTool(this.Module);
             this.recordHistoryToolWindow.ActivateSubTool(this.Module);
@@ -781,7 +781,7 @@ namespace LORLANIX.WinRecs
             this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", this.CoreController);
 
             this.interchangeHistoryToolWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterchangeHistory];
+            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
 
             this.interchangeHistoryToolWindow.CreateSubTool(this.Module);
             this.interchangeHistoryToolWindow.ActivateSubTool(this.Module);
@@ -1055,13 +1055,13 @@ namespace LORLANIX.WinRecs
 
         private void batchFileMessageList_BatchFileMessageRecordSelect(eModuleID moduleID, long recordID, string fieldKey, int occurrence)
         {
-            if (moduleID == eModuleID.FileCreateDeleteDAD)
+            if (moduleID == eModuleID.CurrentDAD)
             {
                 this.LoadModule();
 
                 if (!IsModuleControlLoaded)
                 {
-                    cShowMessageWindow.Execute(eMessageType.Message, "Failed to load record, module is not set up");
+                    cShowMessageWindow.Execute(eMessageType.Information, "Failed to load record, module is not set up");
                 }
                 else
                 {

@@ -47,32 +47,32 @@ namespace LORLANIX.WinRecs
             // profile element is exactly "1".
             this.tsbClrLock.Visible = 
                 this.CoreController.CoreControlDetail.User.IsLORLANIXCoder ||
-                (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsReleaseEnv) == "1");
+                (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1");
             this.tsbReset.Visible = false;
             this.tlStatus.Visible = false;
 
             // Tools Menus
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.MessageList];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ChartInformation];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.VisitHistory];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.AssessmentLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ChartVolumeList];
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.RequestHistory];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.DeficiencyHistory];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ChartDeficiency];
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.GrouperCalculator];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.CancerDiseaseRegistration];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ChartActivity];
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.FieldAuditHistory];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.RecordUpdateHistory];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.InterfaceUpdateHistory];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.FileCreateHistory];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefinition];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
             // Tools to show
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ShowReportRecordHistory));
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
             if (coreController.CoreControlDetail.UserModuleOperations
-                [eModuleID.FileSubmitDelDAD][eOperation.ViewUpdate] ==
+                [eModuleID.ChartLocator][eOperation.Edit] ==
                     eOperationAccess.No
                 )
             {
@@ -80,7 +80,7 @@ namespace LORLANIX.WinRecs
             }
 
             if (coreController.CoreControlDetail.UserModuleOperations
-                [eModuleID.FileSubmitDelDI][eOperation.ViewUpdate] ==
+                [eModuleID.ChartDeficiency][eOperation.Edit] ==
                     eOperationAccess.No
                 )
             {
@@ -89,7 +89,7 @@ namespace LORLANIX.WinRecs
             }
 
             if (coreController.CoreControlDetail.UserModuleOperations
-                [eModuleID.FileSubmitDelNACRS][eOperation.ViewUpdate] ==
+                [eModuleID.ReleaseInformation][eOperation.Edit] ==
                     eOperationAccess.No
                 )
             {
@@ -156,7 +156,7 @@ namespace LORLANIX.WinRecs
         {
             // The module is created on Load rather than in the constructor, so Module stays null
             // until the form has loaded.
-            this.Module = this.CoreController.CreateModule(eModuleOwner.System, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileSubmitDelSDS);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.System, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentSDS);
             this.fc_Control.Initialize(this.CoreController);
         }
 
@@ -199,7 +199,7 @@ namespace LORLANIX.WinRecs
             this.CreateFileCIHI(fileFullPath);
 
             // create MADE file
-            if (cCheckMADE.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CodingMode))) {
+            if (cCheckMADE.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber))) {
                 this.fc_Control.BatchFileSettings.SetFileName(1, cGetFileNameDeleteMADE_SDS.Execute(this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.SequenceNumber));
                 fileFullPathMade = fileFolderPath + @"\" + this.fc_Control.BatchFileSettings.GetFileName(1);
                 isMADECreated = this.CreateFileMADE(fileFullPathMade);
@@ -216,7 +216,7 @@ namespace LORLANIX.WinRecs
             // unlock batches
             cBatchLock.Delete(
                 this.CoreController.CoreControlDetail.User.UserID,
-                eModuleType.RecordDeletion,
+                eModuleType.SDS,
                 this.fc_Control.BatchFileSettings.CareType,
                 this.fc_Control.BatchFileSettings.InstitutionSystem,
                 this.fc_Control.BatchFileSettings.DateFrom,
@@ -329,13 +329,13 @@ namespace LORLANIX.WinRecs
             // same type that ExecuteFile uses when it releases the batch lock.
             if (!cFileCreateCommon.ValidHasBatchLocks(
                 this.CoreController.CoreControlDetail.User.UserID,
-                eModuleType.RecordDeletion,
+                eModuleType.SDS,
                 this.fc_Control.BatchFileSettings
                 )) {
                 return false;
             }
             if (!cFileCreateCommon.ValidHasBatchRecordLocks(
-                eModuleType.RecordDeletion,
+                eModuleType.SDS,
                 this.fc_Control.BatchFileSettings
                 )) {
                 return false;
@@ -604,7 +604,7 @@ namespace LORLANIX.WinRecs
             }
             // Read-only and unavailable records are never put into edit mode. The other Do methods
             // skip only unavailable records.
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Unavailable || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.ReadOnly) {
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Read) {
                 return;
             }
 
@@ -616,7 +616,7 @@ namespace LORLANIX.WinRecs
             if (!this.IsModuleControlLoaded) {
                 return;
             }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Unavailable) {
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) {
                 return;
             }
 
@@ -641,7 +641,7 @@ namespace LORLANIX.WinRecs
             if (!this.IsModuleControlLoaded) {
                 return;
             }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Unavailable) {
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) {
                 return;
             }
 
@@ -653,7 +653,7 @@ namespace LORLANIX.WinRecs
             if (!this.IsModuleControlLoaded) {
                 return;
             }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Unavailable) {
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) {
                 return;
             }
 
@@ -719,7 +719,7 @@ namespace LORLANIX.WinRecs
                 );
 
             this.messageToolWindow.Dock = DockStyle.Fill;
-            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageListCaption];
+            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             this.messageToolWindow.MessageFieldSelected += messageToolWindow_MessageFieldSelected;
             this.messageToolWindow.CreateSubTool(this.Module);
             this.messageToolWindow.ActivateSubTool(this.Module);
@@ -738,7 +738,7 @@ namespace LORLANIX.WinRecs
                 );
 
             this.visitHistoryToolWindow.Dock = DockStyle.Fill;
-            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistoryCaption];
+            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
             this.visitHistoryToolWindow.CreateSubTool(this.Module);
             this.visitHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.visitHistoryToolWindow);
@@ -756,7 +756,7 @@ namespace LORLANIX.WinRecs
                 );
 
             this.grouperToolWindow.Dock = DockStyle.Fill;
-            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCaption];
+            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             this.grouperToolWindow.CreateSubTool(this.Module);
             this.grouperToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.grouperToolWindow);
@@ -774,7 +774,7 @@ namespace LORLANIX.WinRecs
                 );
 
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldServiceTypeAuditCaption];
+            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             this.fieldAuditToolWindow.CreateSubTool(this.Module);
             this.fieldAuditToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.fieldAuditToolWindow);
@@ -1098,11 +1098,11 @@ namespace LORLANIX.WinRecs
         {
             // Only messages for this module's records load a record. Focus still moves to the
             // module panel for any selection.
-            if (moduleID == eModuleID.FileSubmitDelSDS) {
+            if (moduleID == eModuleID.CurrentSDS) {
                 this.LoadModule();
                 if (!this.IsModuleControlLoaded) {
                     cShowMessageWindow.Execute(
-                        eMessageType.OkOnly,
+                        eMessageType.Information,
                         "Failed to load record, module is not set up"
                         );
                 }

@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
 			Text = " WinRecs Tools - IAR MHRS File Create - Submission ";
 
 			tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder ||
-				CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.HideClearAllLocks) == "1";
+				CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
 
 			tsbReset.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder;
 
@@ -127,38 +127,38 @@ namespace LORLANIX.WinRecs
 
 			tlStatus.Visible = false;
 
-			tmuMessageList.Text = stringResource[eStringResourceMenus.tmuMessageList];
-			tmuChartInfo.Text = stringResource[eStringResourceMenus.tmuChartInformation];
-			tmuVisitH.Text = stringResource[eStringResourceMenus.tmuVisitHistory];
-			tmuAssessLinks.Text = stringResource[eStringResourceMenus.tmuAssessmentLinks];
-			tmuVolumeList.Text = stringResource[eStringResourceMenus.tmuChartVolumeList];
-			tmuRequestHist.Text = stringResource[eStringResourceMenus.tmuRequestHistory];
-			tmuDefHist.Text = stringResource[eStringResourceMenus.tmuDeficiencyHistory];
-			tmuChartDef.Text = stringResource[eStringResourceMenus.tmuChartDeficiency];
-			tmuGrouper.Text = stringResource[eStringResourceMenus.tmuGrouper];
-			tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.tmuZENVAFENRegister];
-			tmuChartAct.Text = stringResource[eStringResourceMenus.tmuChartActivity];
-			tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.tmuFieldAuditHistory];
-			tmuRecordHist.Text = stringResource[eStringResourceMenus.tmuRecordUpdateHistory];
-			tmuInterfaceHist.Text = stringResource[eStringResourceMenus.tmuInterfaceUpdateHistory];
-			tmuFileHist.Text = stringResource[eStringResourceMenus.tmuFileCreateHistory];
-			tmuFieldDef.Text = stringResource[eStringResourceMenus.tmuFieldDefinition];
+			tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+			tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+			tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+			tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+			tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+			tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+			tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+			tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+			tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+			tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+			tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+			tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+			tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+			tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+			tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+			tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
-			tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EditRecordUpdateHistory)); //Hide the record update menu option
+			tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory)); //Hide the record update menu option
 
 			//Hide the Menu options for unauthorized screens
-			if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.MedicalRecordsBilling][eOperation.Access] == eOperationAccess.Excluded)
+			if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
 			{
 				tmuChartAct.Visible = false;
 			}
 
-			if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.MedicalRecordsDeficiency][eOperation.Access] == eOperationAccess.Excluded)
+			if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
 			{
 				tmuDefHist.Visible = false;
 				tmuChartDef.Visible = false;
 			}
 
-			if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.MedicalRecordsRequest][eOperation.Access] == eOperationAccess.Excluded)
+			if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
 			{
 				tmuRequestHist.Visible = false;
 				tmuChartDef.Visible = false;
@@ -251,11 +251,11 @@ namespace LORLANIX.WinRecs
 		private void Build()
 		{
 			//Set up modules
-			Modules.Add(eModuleID.FileCreateAudit, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateAudit));
-			Modules.Add(eModuleID.FileCreateServices, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateServices));
-			Modules.Add(eModuleID.FileCreateCopy, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateCopy));
-			Modules.Add(eModuleID.FileCreateQuery, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateQuery));
-			Modules.Add(eModuleID.FileCreateDelete, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateDelete));
+			Modules.Add(eModuleID.CurrentMHRSA, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSA));
+			Modules.Add(eModuleID.CurrentMHRSS, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSS));
+			Modules.Add(eModuleID.CurrentMHRSC, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSC));
+			Modules.Add(eModuleID.CurrentMHRSQ, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSQ));
+			Modules.Add(eModuleID.CurrentMHRSD, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSD));
 			// No editor is active until a record is selected.
 			Module = null;
 
@@ -268,11 +268,11 @@ namespace LORLANIX.WinRecs
 		/// </summary>
 		private void SetModule(eModuleID moduleID)
 		{
-			if (moduleID == eModuleID.FileCreateAudit) { Module = Modules[eModuleID.FileCreateAudit]; return; }
-			if (moduleID == eModuleID.FileCreateServices) { Module = Modules[eModuleID.FileCreateServices]; return; }
-			if (moduleID == eModuleID.FileCreateCopy) { Module = Modules[eModuleID.FileCreateCopy]; return; }
-			if (moduleID == eModuleID.FileCreateQuery) { Module = Modules[eModuleID.FileCreateQuery]; return; }
-			if (moduleID == eModuleID.FileCreateDelete) { Module = Modules[eModuleID.FileCreateDelete]; return; }
+			if (moduleID == eModuleID.CurrentMHRSA) { Module = Modules[eModuleID.CurrentMHRSA]; return; }
+			if (moduleID == eModuleID.CurrentMHRSS) { Module = Modules[eModuleID.CurrentMHRSS]; return; }
+			if (moduleID == eModuleID.CurrentMHRSC) { Module = Modules[eModuleID.CurrentMHRSC]; return; }
+			if (moduleID == eModuleID.CurrentMHRSQ) { Module = Modules[eModuleID.CurrentMHRSQ]; return; }
+			if (moduleID == eModuleID.CurrentMHRSD) { Module = Modules[eModuleID.CurrentMHRSD]; return; }
 
 			Module = null;
 		}
@@ -355,16 +355,16 @@ namespace LORLANIX.WinRecs
 			// and error tests below apply only to other users.
 			if (CoreController.CoreControlDetail.User.IsLORLANIXCoder)
 			{
-				if (BatchFileMessages.MajorMessageTypeSystem != eMessageType.NotSet || BatchFileMessages.MajorMessageTypeEMT != eMessageType.NotSet)
+				if (BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || BatchFileMessages.MajorMessageTypeEMT != eMessageType.None)
 				{
 					verifyFile = eVerifyFile.LORLANIXCoder;
 				}
 			}
-			else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMTWarning)
+			else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
 			{
 				verifyFile = eVerifyFile.Warn;
 			}
-			else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Failure || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMTError)
+			else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
 			{
 				verifyFile = eVerifyFile.Error;
 			}
@@ -404,7 +404,7 @@ namespace LORLANIX.WinRecs
 				return true;
 			}
 
-			lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MessagesFound];
+			lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
 			batchFileMessageList.Build(CoreController, BatchFileMessages);
 			tsbWorkStandard.Enabled = BatchFileMessages.Count > 0;
 			return false;
@@ -469,7 +469,7 @@ namespace LORLANIX.WinRecs
 			lblProgress.Text = "File Created";
 
 			// The batch lock is released only on this success path. Any earlier return keeps it.
-			cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateIAR_MHRS, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
+			cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.MHRS, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
 			fc_Data.DisplayCreatedFiles(fileFolderPath, filePath);
 
 			return true;
@@ -555,12 +555,12 @@ namespace LORLANIX.WinRecs
 				return false;
 			}
 
-			if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateIAR_MHRS, fc_Control.BatchFileSettings))
+			if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.MHRS, fc_Control.BatchFileSettings))
 			{
 				return false;
 			}
 
-			if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.FileCreateIAR_MHRS, fc_Control.BatchFileSettings))
+			if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.MHRS, fc_Control.BatchFileSettings))
 			{
 				return false;
 			}
@@ -568,7 +568,7 @@ namespace LORLANIX.WinRecs
 			//Mandatory for CIHI
 			if (fc_Control.BatchFileSettings.OrganizationID.Length == 0 || fc_Control.BatchFileSettings.OrganizationName.Length == 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.Failure, "The Organization ID and Name are mandatory. Please setup in instition profile");
+				cShowMessageWindow.Execute(eMessageType.Error, "The Organization ID and Name are mandatory. Please setup in instition profile");
 				return false;
 			}
 
@@ -766,11 +766,11 @@ namespace LORLANIX.WinRecs
 		{
 			switch (moduleID)
 			{
-				case eModuleID.FileCreateAudit:
-					SetModule(eModuleID.FileCreateAudit);
+				case eModuleID.CurrentMHRSA:
+					SetModule(eModuleID.CurrentMHRSA);
 					if (IsModuleControlLoadedA)
 					{
-						ShowModule(eModuleID.FileCreateAudit);
+						ShowModule(eModuleID.CurrentMHRSA);
 						ActivateTools();
 						return;
 					}
@@ -781,11 +781,11 @@ namespace LORLANIX.WinRecs
 					}
 					break;
 
-				case eModuleID.FileCreateServices:
-					SetModule(eModuleID.FileCreateServices);
+				case eModuleID.CurrentMHRSS:
+					SetModule(eModuleID.CurrentMHRSS);
 					if (IsModuleControlLoadedS)
 					{
-						ShowModule(eModuleID.FileCreateServices);
+						ShowModule(eModuleID.CurrentMHRSS);
 						ActivateTools();
 						return;
 					}
@@ -796,11 +796,11 @@ namespace LORLANIX.WinRecs
 					}
 					break;
 
-				case eModuleID.FileCreateCopy:
-					SetModule(eModuleID.FileCreateCopy);
+				case eModuleID.CurrentMHRSC:
+					SetModule(eModuleID.CurrentMHRSC);
 					if (IsModuleControlLoadedC)
 					{
-						ShowModule(eModuleID.FileCreateCopy);
+						ShowModule(eModuleID.CurrentMHRSC);
 						ActivateTools();
 						return;
 					}
@@ -811,11 +811,11 @@ namespace LORLANIX.WinRecs
 					}
 					break;
 
-				case eModuleID.FileCreateQuery:
-					SetModule(eModuleID.FileCreateQuery);
+				case eModuleID.CurrentMHRSQ:
+					SetModule(eModuleID.CurrentMHRSQ);
 					if (IsModuleControlLoadedQ)
 					{
-						ShowModule(eModuleID.FileCreateQuery);
+						ShowModule(eModuleID.CurrentMHRSQ);
 						ActivateTools();
 						return;
 					}
@@ -826,11 +826,11 @@ namespace LORLANIX.WinRecs
 					}
 					break;
 
-				case eModuleID.FileCreateDelete:
-					SetModule(eModuleID.FileCreateDelete);
+				case eModuleID.CurrentMHRSD:
+					SetModule(eModuleID.CurrentMHRSD);
 					if (IsModuleControlLoadedD)
 					{
-						ShowModule(eModuleID.FileCreateDelete);
+						ShowModule(eModuleID.CurrentMHRSD);
 						ActivateTools();
 						return;
 					}
@@ -861,31 +861,31 @@ namespace LORLANIX.WinRecs
 		{
 			if (IsModuleControlLoadedA)
 			{
-				SetModule(eModuleID.FileCreateAudit);
+				SetModule(eModuleID.CurrentMHRSA);
 				Module.Close();
 			}
 
 			if (IsModuleControlLoadedS)
 			{
-				SetModule(eModuleID.FileCreateServices);
+				SetModule(eModuleID.CurrentMHRSS);
 				Module.Close();
 			}
 
 			if (IsModuleControlLoadedC)
 			{
-				SetModule(eModuleID.FileCreateCopy);
+				SetModule(eModuleID.CurrentMHRSC);
 				Module.Close();
 			}
 
 			if (IsModuleControlLoadedQ)
 			{
-				SetModule(eModuleID.FileCreateQuery);
+				SetModule(eModuleID.CurrentMHRSQ);
 				Module.Close();
 			}
 
 			if (IsModuleControlLoadedD)
 			{
-				SetModule(eModuleID.FileCreateDelete);
+				SetModule(eModuleID.CurrentMHRSD);
 				Module.Close();
 			}
 		}
@@ -926,7 +926,7 @@ namespace LORLANIX.WinRecs
 			}
 
 			// Ready and Idle records are left as they are. Only other states are put into edit.
-			if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Ready
+			if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Read
 				|| Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
 			{
 				return;
@@ -1089,7 +1089,7 @@ namespace LORLANIX.WinRecs
 		{
 			messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, CoreController.CoreControlDetail.Profile);
 			messageToolWindow.Dock = DockStyle.Fill;
-			messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageListCaption];
+			messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
 			messageToolWindow.MessageFieldSelected += messageToolWindow_MessageFieldSelected;
 			pnlTools.Controls.Add(messageToolWindow);
 		}
@@ -1117,7 +1117,7 @@ namespace LORLANIX.WinRecs
 		{
 			visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", CoreController);
 			visitHistoryToolWindow.Dock = DockStyle.Fill;
-			visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistoryCaption];
+			visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
 			pnlTools.Controls.Add(visitHistoryToolWindow);
 		}
 
@@ -1125,7 +1125,7 @@ namespace LORLANIX.WinRecs
 		{
 			grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
 			grouperToolWindow.Dock = DockStyle.Fill;
-			grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCaption];
+			grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
 			pnlTools.Controls.Add(grouperToolWindow);
 		}
 
@@ -1133,7 +1133,7 @@ namespace LORLANIX.WinRecs
 		{
 			fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
 			fieldAuditToolWindow.Dock = DockStyle.Fill;
-			fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistoryCaption];
+			fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
 			pnlTools.Controls.Add(fieldAuditToolWindow);
 		}
 
@@ -1141,7 +1141,7 @@ namespace LORLANIX.WinRecs
 		{
 			recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
 			recordHistoryToolWindow.Dock = DockStyle.Fill;
-			recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordHistoryCaption];
+			recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
 			pnlTools.Controls.Add(recordHistoryToolWindow);
 		}
 
@@ -1149,7 +1149,7 @@ namespace LORLANIX.WinRecs
 		{
 			interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
 			interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-			interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterchangeHistoryCaption];
+			interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
 			pnlTools.Controls.Add(interchangeHistoryToolWindow);
 		}
 
@@ -1157,7 +1157,7 @@ namespace LORLANIX.WinRecs
 		{
 			fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", CoreController);
 			fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-			fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistoryCaption];
+			fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
 			pnlTools.Controls.Add(fileCreateHistoryToolWindow);
 		}
 
@@ -1295,7 +1295,7 @@ namespace LORLANIX.WinRecs
 			if (cCheckReSetSubmitCIHI_IAR_MHRS_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo))
 			{
 				cReSetSubmitCIHI_IAR_MHRS_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
-				cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SubmissionStatusReset]);
+				cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
 			}
 		}
 
@@ -1451,7 +1451,7 @@ namespace LORLANIX.WinRecs
 			LoadModule(moduleID);
 			if (Module == null)
 			{
-				_ = cShowMessageWindow.Execute(eMessageType.Failure, "Failed to load record, module is not set up");
+				_ = cShowMessageWindow.Execute(eMessageType.Error, "Failed to load record, module is not set up");
 			}
 			else
 			{

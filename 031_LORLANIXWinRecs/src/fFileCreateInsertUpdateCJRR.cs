@@ -61,40 +61,40 @@ namespace LORLANIX.WinRecs
 
             // Clear Locks is shown to coders and to profiles where DSMCEntryAllowed is "1". Reset
             // is shown to coders only.
-            this.tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DSMCEntryAllowed) == "1";
+            this.tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             this.tsbReset.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
             // BatchVerify enables this only when verify leaves messages.
             this.tsbWorkStandard.Enabled = false;
 
             this.tlStatus.Visible = false;
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.RPMessageList];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.RPChartInformation];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.RPVisitHistory];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.RPAssessmentLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.RPChartVolumeList];
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.RPRequestHistory];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.RPDeficiencyHistory];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.RPChartDeficiency];
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.RPGrouperCalculator];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.RPCCMRegister];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.RPChartActivity];
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.RPFieldAuditHistory];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.RPRecordUpdateHistory];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.RPInterfaceHistory];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.RPFileCreateHistory];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.RPFieldDefinition];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.UseRecordUpdateHistory));
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CCIClinical][eOperation.AccessUnlock] == eOperationAccess.No)
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Edit] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CCIRCDBase][eOperation.AccessUnlock] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Edit] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CCIRCCI][eOperation.AccessUnlock] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Edit] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -186,8 +186,8 @@ namespace LORLANIX.WinRecs
             // Dictionary.Add throws on a duplicate key, so Build must run only once; it is called
             // from the Load handler. Both modules are created for the user's role so either joint
             // type can be opened from the message list.
-            this.Modules.Add(eModuleID.DocSingle, this.CoreController.CreateModule(eModuleOwner.WinREC, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.DocSingle));
-            this.Modules.Add(eModuleID.DocMulti, this.CoreController.CreateModule(eModuleOwner.WinREC, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.DocMulti));
+            this.Modules.Add(eModuleID.CurrentCJRRH, this.CoreController.CreateModule(eModuleOwner.WinREC, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentCJRRH));
+            this.Modules.Add(eModuleID.CurrentCJRRK, this.CoreController.CreateModule(eModuleOwner.WinREC, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentCJRRK));
             this.Module = null;
             this.fc_Control.Initialize(this.CoreController, this.LoadBatchFileSettings);
         }
@@ -196,8 +196,8 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.DocSingle: this.Module = this.Modules[eModuleID.DocSingle]; break;
-                case eModuleID.DocMulti: this.Module = this.Modules[eModuleID.DocMulti]; break;
+                case eModuleID.CurrentCJRRH: this.Module = this.Modules[eModuleID.CurrentCJRRH]; break;
+                case eModuleID.CurrentCJRRK: this.Module = this.Modules[eModuleID.CurrentCJRRK]; break;
                 default: this.Module = null; break;
             }
         }
@@ -252,7 +252,7 @@ namespace LORLANIX.WinRecs
 
                 // The module is chosen per row from AppID, so hip and knee records in one batch
                 // are each verified by their own module.
-                eModuleID eModuleID = cCommonMethods.ParseEnum<eModuleID>(dataRow["AppID"].ToString(), eModuleID.Empty);
+                eModuleID eModuleID = cCommonMethods.ParseEnum<eModuleID>(dataRow["AppID"].ToString(), eModuleID.None);
 
                 this.SetModule(eModuleID);
 
@@ -278,7 +278,7 @@ namespace LORLANIX.WinRecs
             // applies only to other users.
             if (this.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
             {
-                if (this.BatchFileMessages.MajorMessageTypeSystem != eMessageType.Empty || this.BatchFileMessages.MajorMessageTypeEMT != eMessageType.Empty)
+                if (this.BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || this.BatchFileMessages.MajorMessageTypeEMT != eMessageType.None)
                 {
                     eVerifyFile = eVerifyFile.LORLANIXCoder;
                 }
@@ -288,13 +288,13 @@ namespace LORLANIX.WinRecs
                 // Warnings are tested before errors. A batch whose system type is ErrorWarn but
                 // whose EMT type is Edit is classed Warn, not Error. Any combination not listed
                 // leaves Pass.
-                if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.ErrorWarn || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EditWarn)
+                if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
                 {
                     eVerifyFile = eVerifyFile.Warn;
                 }
                 else
                 {
-                    if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.System || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Edit || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Mismatch)
+                    if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
                     {
                         eVerifyFile = eVerifyFile.Error;
                     }
@@ -338,7 +338,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FCSubmitFile];
+                this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
                 this.batchFileMessageList.Build(CoreController, this.BatchFileMessages);
                 this.tsbWorkStandard.Enabled = this.BatchFileMessages.Count > 0;
             }
@@ -399,8 +399,8 @@ namespace LORLANIX.WinRecs
             // of the two files was written.
             this.fc_Control.BatchFileSettingsH.UpdateSequenceNumber();
             this.fc_Control.BatchFileSettingsK.UpdateSequenceNumber();
-            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.DocSingle, this.fc_Control.BatchFileSettingsH.CareType, this.fc_Control.BatchFileSettingsH.InstitutionSystem, this.fc_Control.BatchFileSettingsH.DateFrom, this.fc_Control.BatchFileSettingsH.DateTo);
-            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.DocMulti, this.fc_Control.BatchFileSettingsK.CareType, this.fc_Control.BatchFileSettingsK.InstitutionSystem, this.fc_Control.BatchFileSettingsK.DateFrom, this.fc_Control.BatchFileSettingsK.DateTo);
+            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRH, this.fc_Control.BatchFileSettingsH.CareType, this.fc_Control.BatchFileSettingsH.InstitutionSystem, this.fc_Control.BatchFileSettingsH.DateFrom, this.fc_Control.BatchFileSettingsH.DateTo);
+            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRK, this.fc_Control.BatchFileSettingsK.CareType, this.fc_Control.BatchFileSettingsK.InstitutionSystem, this.fc_Control.BatchFileSettingsK.DateFrom, this.fc_Control.BatchFileSettingsK.DateTo);
 
             this.fc_Data.DisplayCreatedFiles(fileFolderPath, headerPath, bodyPath);
 
@@ -475,12 +475,12 @@ namespace LORLANIX.WinRecs
             }
 
             // Both lock checks run for DocSingle against the hip settings only.
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.DocSingle, this.fc_Control.BatchFileSettingsH))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRH, this.fc_Control.BatchFileSettingsH))
             {
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.DocSingle, this.fc_Control.BatchFileSettingsH))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.CJRRH, this.fc_Control.BatchFileSettingsH))
             {
                 return false;
             }
@@ -769,14 +769,14 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.DocSingle:
-                    this.SetModule(eModuleID.DocSingle);
+                case eModuleID.CurrentCJRRH:
+                    this.SetModule(eModuleID.CurrentCJRRH);
 
                     // Each module gets one ModuleSubToolWindow for the life of the form. Later
                     // selections reuse it and only reactivate the tools.
                     if (this.IsModuleControlLoadedH)
                     {
-                        this.ShowModule(eModuleID.DocSingle);
+                        this.ShowModule(eModuleID.CurrentCJRRH);
                         this.ActivateTools();
                         return;
                     }
@@ -790,12 +790,12 @@ namespace LORLANIX.WinRecs
 
                     break;
 
-                case eModuleID.DocMulti:
-                    this.SetModule(eModuleID.DocMulti);
+                case eModuleID.CurrentCJRRK:
+                    this.SetModule(eModuleID.CurrentCJRRK);
 
                     if (this.IsModuleControlLoadedK)
                     {
-                        this.ShowModule(eModuleID.DocMulti);
+                        this.ShowModule(eModuleID.CurrentCJRRK);
                         this.ActivateTools();
                         return;
                     }
@@ -825,12 +825,12 @@ namespace LORLANIX.WinRecs
             {
                 // SetModule switches this.Module, so after this method Module points at the last
                 // module closed.
-                this.SetModule(eModuleID.DocSingle);
+                this.SetModule(eModuleID.CurrentCJRRH);
                 this.Module.Close();
             }
             if (this.IsModuleControlLoadedK)
             {
-                this.SetModule(eModuleID.DocMulti);
+                this.SetModule(eModuleID.CurrentCJRRK);
                 this.Module.Close();
             }
         }
@@ -870,7 +870,7 @@ namespace LORLANIX.WinRecs
         {
             // Does nothing when there is no module, the record is idle, or the record is already
             // in EditMulti.
-            if (this.Module == null || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.EditMulti)
+            if (this.Module == null || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit)
             {
                 return;
             }
@@ -1020,7 +1020,7 @@ namespace LORLANIX.WinRecs
         {
             this.messageToolWindow = new MessageToolWindow("messageList", this.CoreController.CoreControlDetail.User, this.CoreController.CoreControlDetail.Profile);
             this.messageToolWindow.Dock = DockStyle.Fill;
-            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RPMessageList];
+            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             this.messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(messageToolWindow_MessageFieldSelected);
             this.pnlTools.Controls.Add(this.messageToolWindow);
         }
@@ -1029,7 +1029,7 @@ namespace LORLANIX.WinRecs
         {
             this.visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", this.CoreController);
             this.visitHistoryToolWindow.Dock = DockStyle.Fill;
-            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RPVisitHistory];
+            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
             this.pnlTools.Controls.Add(this.visitHistoryToolWindow);
         }
 
@@ -1037,7 +1037,7 @@ namespace LORLANIX.WinRecs
         {
             this.grouperToolWindow = new GrouperToolWindow("grouper", this.CoreController);
             this.grouperToolWindow.Dock = DockStyle.Fill;
-            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RPGrouperCalculator];
+            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             this.pnlTools.Controls.Add(this.grouperToolWindow);
         }
 
@@ -1045,7 +1045,7 @@ namespace LORLANIX.WinRecs
         {
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", this.CoreController);
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RPFieldAuditHistory];
+            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             this.pnlTools.Controls.Add(this.fieldAuditToolWindow);
         }
 
@@ -1053,7 +1053,7 @@ namespace LORLANIX.WinRecs
         {
             this.recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", this.CoreController);
             this.recordHistoryToolWindow.Dock = DockStyle.Fill;
-            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RPRecordUpdateHistory];
+            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
             this.pnlTools.Controls.Add(this.recordHistoryToolWindow);
         }
 
@@ -1061,7 +1061,7 @@ namespace LORLANIX.WinRecs
         {
             this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", this.CoreController);
             this.interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RPInterfaceHistory];
+            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             this.pnlTools.Controls.Add(this.interchangeHistoryToolWindow);
         }
 
@@ -1069,7 +1069,7 @@ namespace LORLANIX.WinRecs
         {
             this.fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", this.CoreController);
             this.fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-            this.fileCreateHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RPFileCreateHistory];
+            this.fileCreateHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
             this.pnlTools.Controls.Add(this.fileCreateHistoryToolWindow);
         }
         #endregion
@@ -1205,7 +1205,7 @@ namespace LORLANIX.WinRecs
             if (cCheckReSetCIHI_CJRR_FC.Execute(this.fc_Control.BatchFileSettingsH.InstitutionSystem, this.fc_Control.BatchFileSettingsH.DateFrom, this.fc_Control.BatchFileSettingsH.DateTo))
             {
                 cReSetCIHI_CJRR_FC.Execute(this.fc_Control.BatchFileSettingsH.InstitutionSystem, this.fc_Control.BatchFileSettingsH.InstitutionDisplay, this.fc_Control.BatchFileSettingsH.BatchYear, this.fc_Control.BatchFileSettingsH.BatchPeriod, this.fc_Control.BatchFileSettingsH.DateFrom, this.fc_Control.BatchFileSettingsH.DateTo);
-                cShowMessageWindow.Execute(eMessageType.Information, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FCCIHIFileStatusHasBeenSetted]);
+                cShowMessageWindow.Execute(eMessageType.Information, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
 

@@ -111,37 +111,37 @@ namespace LORLANIX.WinRecs
             Text = " WinRecs Tools - MHRS File Create - Submission ";
             // Clear Record Locks shows for LORLANIX coders, or when the Coders profile element is
             // "1". Reset File Status below shows only for LORLANIX coders.
-            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Coders) == "1";
+            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             tsbReset.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder;
             tsbWorkStandard.Enabled = false;
             tlStatus.Visible = false;
-            tmuMessageList.Text = StringResource[eStringResourceMenus.MenuEMTViewMessageList];
-            tmuChartInfo.Text = StringResource[eStringResourceMenus.MenuChartInformation];
-            tmuVisitH.Text = StringResource[eStringResourceMenus.MenuEMTViewVisitHistory];
-            tmuAssessLinks.Text = StringResource[eStringResourceMenus.MenuEMTAssessmentLinks];
-            tmuVolumeList.Text = StringResource[eStringResourceMenus.MenuEMTViewVolumeList];
-            tmuRequestHist.Text = StringResource[eStringResourceMenus.MenuEMTViewRequestHistory];
-            tmuDefHist.Text = StringResource[eStringResourceMenus.MenuEMTViewDeficiencyHistory];
-            tmuChartDef.Text = StringResource[eStringResourceMenus.MenuEMTViewChartDeficiency];
-            tmuGrouper.Text = StringResource[eStringResourceMenus.MenuToolsGrouperCalculator];
-            tmuZENVAFENRegister.Text = StringResource[eStringResourceMenus.MenuEMTViewCancerYearRegistration];
-            tmuChartAct.Text = StringResource[eStringResourceMenus.MenuEMTViewChartActivity];
-            tmuFieldAuditHist.Text = StringResource[eStringResourceMenus.MenuEMTViewFieldAuditHistory];
-            tmuRecordHist.Text = StringResource[eStringResourceMenus.MenuEMTViewRecordUpdateHistory];
-            tmuInterfaceHist.Text = StringResource[eStringResourceMenus.MenuEMTViewInterfaceUpdateHistory];
-            tmuFileHist.Text = StringResource[eStringResourceMenus.MenuEMTViewFileCreateHistory];
-            tmuFieldDef.Text = StringResource[eStringResourceMenus.MenuEMTViewFieldDefinition];
-            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ShowFieldAudit));
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.BatchClaimsSubmit][eOperation.View] == eOperationAccess.Denied)
+            tmuMessageList.Text = StringResource[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = StringResource[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = StringResource[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = StringResource[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = StringResource[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = StringResource[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = StringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = StringResource[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = StringResource[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = StringResource[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = StringResource[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = StringResource[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = StringResource[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = StringResource[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = StringResource[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = StringResource[eStringResourceMenus.ViewFieldDefinition];
+            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.BatchRepriceSubmit][eOperation.View] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.BatchAllocation][eOperation.View] == eOperationAccess.Denied)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -218,11 +218,11 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Build()
         {
-            this.Modules.Add(eModuleID.FileCreateMHRSAssessment, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateMHRSAssessment));
-            this.Modules.Add(eModuleID.FileCreateMHRSShortStayAssessment, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateMHRSShortStayAssessment));
-            this.Modules.Add(eModuleID.FileCreateMHRSChildAdolescentAssessment, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateMHRSChildAdolescentAssessment));
-            this.Modules.Add(eModuleID.FileCreateMHRSQuarterlyUpdateAssessment, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateMHRSQuarterlyUpdateAssessment));
-            this.Modules.Add(eModuleID.FileCreateMHRSDischargeAssessment, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateMHRSDischargeAssessment));
+            this.Modules.Add(eModuleID.CurrentMHRSA, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSA));
+            this.Modules.Add(eModuleID.CurrentMHRSS, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSS));
+            this.Modules.Add(eModuleID.CurrentMHRSC, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSC));
+            this.Modules.Add(eModuleID.CurrentMHRSQ, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSQ));
+            this.Modules.Add(eModuleID.CurrentMHRSD, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSD));
             this.Module = null;
             this.fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
@@ -233,25 +233,25 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SetModule(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.FileCreateMHRSAssessment)
+            if (moduleID == eModuleID.CurrentMHRSA)
             {
-                Module = Modules[eModuleID.FileCreateMHRSAssessment];
+                Module = Modules[eModuleID.CurrentMHRSA];
             }
-            else if (moduleID == eModuleID.FileCreateMHRSShortStayAssessment)
+            else if (moduleID == eModuleID.CurrentMHRSS)
             {
-                Module = Modules[eModuleID.FileCreateMHRSShortStayAssessment];
+                Module = Modules[eModuleID.CurrentMHRSS];
             }
-            else if (moduleID == eModuleID.FileCreateMHRSChildAdolescentAssessment)
+            else if (moduleID == eModuleID.CurrentMHRSC)
             {
-                Module = Modules[eModuleID.FileCreateMHRSChildAdolescentAssessment];
+                Module = Modules[eModuleID.CurrentMHRSC];
             }
-            else if (moduleID == eModuleID.FileCreateMHRSQuarterlyUpdateAssessment)
+            else if (moduleID == eModuleID.CurrentMHRSQ)
             {
-                Module = Modules[eModuleID.FileCreateMHRSQuarterlyUpdateAssessment];
+                Module = Modules[eModuleID.CurrentMHRSQ];
             }
-            else if (moduleID == eModuleID.FileCreateMHRSDischargeAssessment)
+            else if (moduleID == eModuleID.CurrentMHRSD)
             {
-                Module = Modules[eModuleID.FileCreateMHRSDischargeAssessment];
+                Module = Modules[eModuleID.CurrentMHRSD];
             }
             else
             {
@@ -322,7 +322,7 @@ namespace LORLANIX.WinRecs
                 {
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        cShowMessageWindow.Execute(eMessageType.Major, string.Format("There are assessments in this batch with the corresponding assessment not submitted (this error prevents these assessements from being sent)"));
+                        cShowMessageWindow.Execute(eMessageType.Error, string.Format("There are assessments in this batch with the corresponding assessment not submitted (this error prevents these assessements from being sent)"));
                         hasError = true;
                     }
                 }
@@ -334,7 +334,7 @@ namespace LORLANIX.WinRecs
                 {
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        cShowMessageWindow.Execute(eMessageType.Major, string.Format("There are assessments in this batch with the corresponding assessment not valid (this error prevents these assessements from being sent)"));
+                        cShowMessageWindow.Execute(eMessageType.Error, string.Format("There are assessments in this batch with the corresponding assessment not valid (this error prevents these assessements from being sent)"));
                         hasErrorParent = true;
 
                         // Each record whose parent is not valid is flagged one by one before the
@@ -357,11 +357,11 @@ namespace LORLANIX.WinRecs
                 verify = eVerifyFile.LORLANIXCoder;
             }
             else if (!hasError && !hasErrorParent
-                && (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warn || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMTWarn))
+                && (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning))
             {
                 verify = eVerifyFile.Warn;
             }
-            else if (hasError || hasErrorParent || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Major || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Major || BatchFileMessages.MajorMessageTypeEMT == eMessageType.ValidatorWarn)
+            else if (hasError || hasErrorParent || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
             {
                 verify = eVerifyFile.Error;
             }
@@ -372,21 +372,21 @@ namespace LORLANIX.WinRecs
             {
                 if (verify == eVerifyFile.LORLANIXCoder)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.Query, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
                     {
                         return true;
                     }
                 }
                 else if (verify == eVerifyFile.Warn)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.Query, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
                     {
                         return true;
                     }
                 }
                 else if (verify == eVerifyFile.Error)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.Query, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
                     {
                         return true;
                     }
@@ -399,7 +399,7 @@ namespace LORLANIX.WinRecs
             // This point is reached on a verify-only run with any non-Pass result, or when the
             // user chose to review. The message list is rebuilt, and Work Standard is enabled only
             // if there are messages.
-            this.lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreateNoRecordsSelected];
+            this.lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             this.batchFileMessageList.Build(CoreController, BatchFileMessages);
             this.tsbWorkStandard.Enabled = BatchFileMessages.Count > 0;
             return false;
@@ -438,7 +438,7 @@ namespace LORLANIX.WinRecs
             // have run, so the next file name follows this one.
             fc_Control.BatchFileSettings.UpdateSequenceNumber();
             fc_Control.BatchFileSettings.UpdateBatchPeriod();
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.BatchCIHIMHRS, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.MHRS, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
             fc_Data.DisplayCreatedFiles(fileFolder, filePathCIHI);
 
             return true;
@@ -519,11 +519,11 @@ namespace LORLANIX.WinRecs
             {
                 return false;
             }
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.BatchCIHIMHRS, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.MHRS, fc_Control.BatchFileSettings))
             {
                 return false;
             }
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.BatchCIHIMHRS, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.MHRS, fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -578,7 +578,7 @@ namespace LORLANIX.WinRecs
                (fc_Data.CountDelete == 0 && ((fc_Data.CountInsert == 0 && fc_Data.CountCorrect == 0) ||
                 (fc_Data.CountValid == 0 && !cCommonMethods.ParseBoolean(fc_Control.BatchFileSettings.LORLANIXCoder)))))
             {
-                cShowMessageWindow.Execute(eMessageType.Report, "There are no valid records to submit within the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records to submit within the selected criteria");
                 return false;
             }
             return true;
@@ -738,11 +738,11 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.FileCreateMHRSAssessment:
-                    SetModule(eModuleID.FileCreateMHRSAssessment);
+                case eModuleID.CurrentMHRSA:
+                    SetModule(eModuleID.CurrentMHRSA);
                     if (IsModuleControlLoadedA)
                     {
-                        ShowModule(eModuleID.FileCreateMHRSAssessment);
+                        ShowModule(eModuleID.CurrentMHRSA);
                         ActivateTools();
                         return;
                     }
@@ -752,11 +752,11 @@ namespace LORLANIX.WinRecs
                         IsModuleControlLoadedA = true;
                     }
                     break;
-                case eModuleID.FileCreateMHRSShortStayAssessment:
-                    SetModule(eModuleID.FileCreateMHRSShortStayAssessment);
+                case eModuleID.CurrentMHRSS:
+                    SetModule(eModuleID.CurrentMHRSS);
                     if (IsModuleControlLoadedS)
                     {
-                        ShowModule(eModuleID.FileCreateMHRSShortStayAssessment);
+                        ShowModule(eModuleID.CurrentMHRSS);
                         ActivateTools();
                         return;
                     }
@@ -766,11 +766,11 @@ namespace LORLANIX.WinRecs
                         IsModuleControlLoadedS = true;
                     }
                     break;
-                case eModuleID.FileCreateMHRSChildAdolescentAssessment:
-                    SetModule(eModuleID.FileCreateMHRSChildAdolescentAssessment);
+                case eModuleID.CurrentMHRSC:
+                    SetModule(eModuleID.CurrentMHRSC);
                     if (IsModuleControlLoadedC)
                     {
-                        ShowModule(eModuleID.FileCreateMHRSChildAdolescentAssessment);
+                        ShowModule(eModuleID.CurrentMHRSC);
                         ActivateTools();
                         return;
                     }
@@ -780,11 +780,11 @@ namespace LORLANIX.WinRecs
                         IsModuleControlLoadedC = true;
                     }
                     break;
-                case eModuleID.FileCreateMHRSQuarterlyUpdateAssessment:
-                    SetModule(eModuleID.FileCreateMHRSQuarterlyUpdateAssessment);
+                case eModuleID.CurrentMHRSQ:
+                    SetModule(eModuleID.CurrentMHRSQ);
                     if (IsModuleControlLoadedQ)
                     {
-                        ShowModule(eModuleID.FileCreateMHRSQuarterlyUpdateAssessment);
+                        ShowModule(eModuleID.CurrentMHRSQ);
                         ActivateTools();
                         return;
                     }
@@ -794,11 +794,11 @@ namespace LORLANIX.WinRecs
                         IsModuleControlLoadedQ = true;
                     }
                     break;
-                case eModuleID.FileCreateMHRSDischargeAssessment:
-                    SetModule(eModuleID.FileCreateMHRSDischargeAssessment);
+                case eModuleID.CurrentMHRSD:
+                    SetModule(eModuleID.CurrentMHRSD);
                     if (IsModuleControlLoadedD)
                     {
-                        ShowModule(eModuleID.FileCreateMHRSDischargeAssessment);
+                        ShowModule(eModuleID.CurrentMHRSD);
                         ActivateTools();
                         return;
                     }
@@ -826,27 +826,27 @@ namespace LORLANIX.WinRecs
         {
             if (IsModuleControlLoadedA)
             {
-                SetModule(eModuleID.FileCreateMHRSAssessment);
+                SetModule(eModuleID.CurrentMHRSA);
                 Module.Close();
             }
             if (IsModuleControlLoadedS)
             {
-                SetModule(eModuleID.FileCreateMHRSShortStayAssessment);
+                SetModule(eModuleID.CurrentMHRSS);
                 Module.Close();
             }
             if (IsModuleControlLoadedC)
             {
-                SetModule(eModuleID.FileCreateMHRSChildAdolescentAssessment);
+                SetModule(eModuleID.CurrentMHRSC);
                 Module.Close();
             }
             if (IsModuleControlLoadedQ)
             {
-                SetModule(eModuleID.FileCreateMHRSQuarterlyUpdateAssessment);
+                SetModule(eModuleID.CurrentMHRSQ);
                 Module.Close();
             }
             if (IsModuleControlLoadedD)
             {
-                SetModule(eModuleID.FileCreateMHRSDischargeAssessment);
+                SetModule(eModuleID.CurrentMHRSD);
                 Module.Close();
             }
         }
@@ -885,7 +885,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void DoEditRecord()
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.ModuleElement.RecordElement.RecordState == eRecordState.View)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.ModuleElement.RecordElement.RecordState == eRecordState.Read)
             {
                 return;
             }
@@ -1026,14 +1026,14 @@ namespace LORLANIX.WinRecs
         {
             grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             grouperToolWindow.Dock = DockStyle.Fill;
-            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             pnlTools.Controls.Add(grouperToolWindow);
         }
         private void AddToolFieldAudit()
         {
             fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
             fieldAuditToolWindow.Dock = DockStyle.Fill;
-            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistory];
+            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             pnlTools.Controls.Add(fieldAuditToolWindow);
         }
         private void AddToolRecordHistory()
@@ -1122,7 +1122,7 @@ namespace LORLANIX.WinRecs
             // and keeps the form open.
             if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded)
             {
-                if (cShowMessageWindow.Execute(eMessageType.Query, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
                 {
                     e.Cancel = true;
                     return;
@@ -1181,7 +1181,7 @@ namespace LORLANIX.WinRecs
             if (cCheckReSetSubmitCIHI_MHRS_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo))
             {
                 cReSetSubmitCIHI_MHRS_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
-                cShowMessageWindow.Execute(eMessageType.Report, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileChartSetToCreate2]);
+                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
         private void tsbWorkStandard_Click(object sender, EventArgs e)
@@ -1194,7 +1194,7 @@ namespace LORLANIX.WinRecs
             // Offered only while settings are Loaded and the last verify produced messages.
             if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && BatchFileMessages != null && BatchFileMessages.Count > 0)
             {
-                if (cShowMessageWindow.Execute(eMessageType.Query, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
                 {
                     IsWorkStandard = true;
                     // The status is changed before Close, so FormClosing no longer sees Loaded and

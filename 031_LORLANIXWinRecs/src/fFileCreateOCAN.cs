@@ -93,45 +93,45 @@ namespace LORLANIX.WinRecs
 
             // Clear Locks is shown to coders, or when the AllowOverrideLORLANIXCoder profile
             // element is exactly "1". Reset is shown to coders only.
-            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowOverrideLORLANIXCoder) == "1";
+            tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             tsbReset.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder;
 
             tsbWorkStandard.Enabled = false;
             tlStatus.Visible = false;
 
-            tmuMessageList.Text = stringResource[eStringResourceMenus.WindowMessageList];
-            tmuChartInfo.Text = stringResource[eStringResourceMenus.WindowChartInformation];
-            tmuVisitH.Text = stringResource[eStringResourceMenus.WindowVisitHistory];
-            tmuAssessLinks.Text = stringResource[eStringResourceMenus.WindowAssessmentLinks];
-            tmuVolumeList.Text = stringResource[eStringResourceMenus.WindowChartVolume];
-            tmuRequestHist.Text = stringResource[eStringResourceMenus.WindowRequestHistory];
-            tmuDefHist.Text = stringResource[eStringResourceMenus.WindowDeficiencyHistory];
-            tmuChartDef.Text = stringResource[eStringResourceMenus.WindowChartDeficiency];
-            tmuGrouper.Text = stringResource[eStringResourceMenus.WindowGrouper];
-            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.WindowChartZENVAFENRegister];
-            tmuChartAct.Text = stringResource[eStringResourceMenus.WindowChartActivity];
-            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.WindowFieldAuditHistory];
-            tmuRecordHist.Text = stringResource[eStringResourceMenus.WindowRecordUpdateHistory];
-            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.WindowInterfaceUpdateHistory];
-            tmuFileHist.Text = stringResource[eStringResourceMenus.WindowFileCreateHistory];
-            tmuFieldDef.Text = stringResource[eStringResourceMenus.WindowFieldDefinition];
+            tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
             // Record update history is offered only when the EnableEditLog profile element parses
             // true.
-            tmuRecordHist.Visible= cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EnableEditLog));
+            tmuRecordHist.Visible= cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartCompletion][eOperation.Read] == eOperationAccess.DisAllow)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 tmuChartAct.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.DisAllow)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.DeficiencyRequest][eOperation.Read] == eOperationAccess.DisAllow)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -274,18 +274,18 @@ namespace LORLANIX.WinRecs
             // warnings and errors both occur.
             if (CoreController.CoreControlDetail.User.IsLORLANIXCoder)
             {
-                if (BatchFileMessages.MajorMessageTypeSystem != eMessageType.Undetermined || BatchFileMessages.MajorMessageTypeEMT != eMessageType.Undetermined)
+                if (BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || BatchFileMessages.MajorMessageTypeEMT != eMessageType.None)
                 {
                     verifyCategory = eVerifyFile.LORLANIXCoder;
                 }
             }
             else
             {
-                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EditMessage)
+                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
                 {
                     verifyCategory = eVerifyFile.Warn;
                 }
-                else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Reverify || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Reverify || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Fatal)
+                else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
                 {
                     verifyCategory = eVerifyFile.Error;
                 }
@@ -326,7 +326,7 @@ namespace LORLANIX.WinRecs
                 return true;
             }
 
-            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Incomplete];
+            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
 
            batchFileMessageList.Build(CoreController, BatchFileMessages);
 
@@ -378,7 +378,7 @@ namespace LORLANIX.WinRecs
 
             // The batch lock is released only on this success path; every earlier return leaves it
             // in place.
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FC_OCAN_CIHI, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.OCAN, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
 
             fc_Data.DisplayCreatedFiles(fileFolderPath, pathFileOutput);
 
@@ -486,12 +486,12 @@ namespace LORLANIX.WinRecs
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.FC_OCAN_CIHI, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.OCAN, fc_Control.BatchFileSettings))
             {
                 return false;
             }
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.FC_OCAN_CIHI, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.OCAN, fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -550,7 +550,7 @@ namespace LORLANIX.WinRecs
             // 0 valid and the setting not true gives the message and false.
             if (fc_Data.CountCurrentBatchAll == 0 || fc_Data.CountValid == 0 && !cCommonMethods.ParseBoolean(fc_Control.BatchFileSettings.LORLANIXCoder))
             {
-                cShowMessageWindow.Execute(eMessageType.OK, "There are no valid records to submit within the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records to submit within the selected criteria");
                 return false;
             }
 
@@ -795,7 +795,7 @@ namespace LORLANIX.WinRecs
         private void DoEditRecord()
         {
             // Nothing is done without a module, and Idle or Loaded records are left as they are.
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.Loaded)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.Read)
             {
                 return;
             }
@@ -943,7 +943,7 @@ namespace LORLANIX.WinRecs
         {
             messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, CoreController.CoreControlDetail.Profile);
             messageToolWindow.Dock = DockStyle.Fill;
-            messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageTitle];
+            messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(messageToolWindow_MessageFieldSelected);
 
             pnlTools.Controls.Add(messageToolWindow);
@@ -953,7 +953,7 @@ namespace LORLANIX.WinRecs
         {
             visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", CoreController);
             visitHistoryToolWindow.Dock = DockStyle.Fill;
-            visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHTitle];
+            visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
 
             pnlTools.Controls.Add(visitHistoryToolWindow);
         }
@@ -962,7 +962,7 @@ namespace LORLANIX.WinRecs
         {
             grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             grouperToolWindow.Dock = DockStyle.Fill;
-            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperTitle];
+            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
 
             pnlTools.Controls.Add(grouperToolWindow);
         }
@@ -971,7 +971,7 @@ namespace LORLANIX.WinRecs
         {
             fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
             fieldAuditToolWindow.Dock = DockStyle.Fill;
-            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditTitle];
+            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
 
             pnlTools.Controls.Add(fieldAuditToolWindow);
         }
@@ -980,7 +980,7 @@ namespace LORLANIX.WinRecs
         {
             recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
             recordHistoryToolWindow.Dock = DockStyle.Fill;
-            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateTitle];
+            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
 
             pnlTools.Controls.Add(recordHistoryToolWindow);
         }
@@ -989,7 +989,7 @@ namespace LORLANIX.WinRecs
         {
             interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateTitle];
+            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
 
             pnlTools.Controls.Add(interchangeHistoryToolWindow);
         }
@@ -998,7 +998,7 @@ namespace LORLANIX.WinRecs
         {
             fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", CoreController);
             fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-            fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateTitle];
+            fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
 
             pnlTools.Controls.Add(fileCreateHistoryToolWindow);
         }
@@ -1143,7 +1143,7 @@ namespace LORLANIX.WinRecs
             {
                 cReSetSubmitCIHI_OCAN_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo, fc_Control.BatchFileSettings.CareType);
 
-                cShowMessageWindow.Execute(eMessageType.OK, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ReSetStatus]);
+                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
 

@@ -36,41 +36,41 @@ namespace LORLANIX.WinRecs
             Text = " WinRecs Tools - DAD File Create - Submission ";
             // Clear Record Locks is shown to coders, or when the IsClearRecordLock profile element
             // is exactly "1". Reset is shown to coders only.
-            tsbClrLock.Visible = (CoreController.CoreControlDetail.User.IsLORLANIXCoder) || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsClearRecordLock) == "1");
+            tsbClrLock.Visible = (CoreController.CoreControlDetail.User.IsLORLANIXCoder) || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1");
             tsbReset.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder;
             // This is enabled only after a batch verify that produces messages.
             tsbWorkStandard.Enabled = false;
 
             tlStatus.Visible = false;
 
-            tmuMessageList.Text = stringResource[eStringResourceMenus.Messages];
-            tmuChartInfo.Text = stringResource[eStringResourceMenus.ChartInformation];
-            tmuVisitH.Text = stringResource[eStringResourceMenus.VisitHistory];
-            tmuAssessLinks.Text = stringResource[eStringResourceMenus.AssessLink];
-            tmuVolumeList.Text = stringResource[eStringResourceMenus.VolumeList];
-            tmuRequestHist.Text = stringResource[eStringResourceMenus.RequestHistory];
-            tmuDefHist.Text = stringResource[eStringResourceMenus.DeficiencyHistory];
-            tmuChartDef.Text = stringResource[eStringResourceMenus.ChartDeficiency];
-            tmuGrouper.Text = stringResource[eStringResourceMenus.GrouperCalculator];
-            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.CancerDiseaseRegister];
-            tmuChartAct.Text = stringResource[eStringResourceMenus.ChartActivitySummary];
-            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.FieldAuditHistory];
-            tmuRecordHist.Text = stringResource[eStringResourceMenus.UpdateRecordHistory];
-            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.UpdateInterfaceHistory];
-            tmuFileHist.Text = stringResource[eStringResourceMenus.FileCreateHistory];
-            tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefinition];
+            tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
-            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsShowUpdateRecordHistory));
+            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReportsChartActivitySummary][eOperation.Print] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Print] == eOperationAccess.No)
                 tmuChartAct.Visible = false;
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.RecordGrouperDeficiency][eOperation.Print] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Print] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.RecordGrouperRequest][eOperation.Print] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Print] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -151,7 +151,7 @@ namespace LORLANIX.WinRecs
         {
             // Module is created at Load, not in the constructor, so it stays null until the form
             // has loaded.
-            Module = CoreController.CreateModule(eModuleOwner.ClientEMR, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.ClientDADReview);
+            Module = CoreController.CreateModule(eModuleOwner.ClientEMR, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -208,12 +208,12 @@ namespace LORLANIX.WinRecs
             // the EMT side gives Warn even when the other side reports Error. Any major type not
             // listed leaves Pass.
             if (CoreController.CoreControlDetail.User.IsLORLANIXCoder &&
-                (BatchFileMessages.MajorMessageTypeSystem != eMessageType.Unknown || BatchFileMessages.MajorMessageTypeEMT != eMessageType.Unknown))
+                (BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || BatchFileMessages.MajorMessageTypeEMT != eMessageType.None))
                 verifyFileType = eVerifyFile.LORLANIXCoder;
             // Normal Batch File Messages
-            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warn || BatchFileMessages.MajorMessageTypeEMT == eMessageType.WarnEMT)
+            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
                 verifyFileType = eVerifyFile.Warn;
-            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeSystem == eMessageType.InternalError || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.InternalErrorEMT)
+            else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
                 verifyFileType = eVerifyFile.Error;
 
             // Message to User
@@ -224,17 +224,17 @@ namespace LORLANIX.WinRecs
                 // and returns false, so no file is written.
                 if (verifyFileType == eVerifyFile.LORLANIXCoder)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.ConfirmYesNo, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
                         return true;
                 }
                 else if (verifyFileType == eVerifyFile.Warn)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.ConfirmYesNo, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
                         return true;
                 }
                 else if (verifyFileType == eVerifyFile.Error)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.ConfirmYesNo, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
                         return true;
                 }
             }
@@ -244,7 +244,7 @@ namespace LORLANIX.WinRecs
             if (verifyFileType == eVerifyFile.Pass)
                 return true;
 
-            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MessageListFailed];
+            lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
 
             batchFileMessageList.Build(CoreController, BatchFileMessages);
             // Work in Standard becomes available only after a verify that produced messages, and
@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
             CreateFileCIHI(fileNameCIHI);
 
             // Create a CIHI / MADE file
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MADEVersion)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 fc_Control.BatchFileSettings.SetFileName(1, cGetFileNameSubmitMADE_DAD.Execute(fc_Control.BatchFileSettings.BatchYear,
                     fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.SequenceNumber));
@@ -304,7 +304,7 @@ namespace LORLANIX.WinRecs
             fc_Control.BatchFileSettings.UpdateBatchPeriod();
 
             // Clear Batch and Record Locks
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.ClientDADReview, fc_Control.BatchFileSettings.CareType,
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.DAD, fc_Control.BatchFileSettings.CareType,
     (long)fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
 
             // Display Create Files
@@ -368,8 +368,8 @@ namespace LORLANIX.WinRecs
             // The facility-file check runs here only when IsFileCreate is true. Otherwise
             // CheckFileSettingsWarn runs it, and that method returns early once a batch is loaded.
             if (fc_Control.BatchFileSettings.IsFileCreate && !cFileCreateCommon.ValidFacilityFile(fc_Control.BatchFileSettings, "DAD_FI_" + fc_Control.BatchFileSettings.BatchYear)) return false;
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.ClientDADReview, fc_Control.BatchFileSettings)) return false;
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.ClientDADReview, fc_Control.BatchFileSettings)) return false;
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.DAD, fc_Control.BatchFileSettings)) return false;
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.DAD, fc_Control.BatchFileSettings)) return false;
             return true;
         }
 
@@ -505,7 +505,7 @@ namespace LORLANIX.WinRecs
 
             // As in a normal create, the MADE copy is written only when the MADEVersion profile
             // value passes cCheckMADE.
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MADEVersion)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 fc_Control.BatchFileSettings.SetFileName(1, cGetFileNameSubmitMADE_DAD.Execute(fc_Control.BatchFileSettings.BatchYear,
                     fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.SequenceNumber));
@@ -889,7 +889,7 @@ namespace LORLANIX.WinRecs
 
             grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             grouperToolWindow.Dock = DockStyle.Fill;
-            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             grouperToolWindow.CreateSubTool(Module);
             grouperToolWindow.ActivateSubTool(Module);
 
@@ -903,7 +903,7 @@ namespace LORLANIX.WinRecs
 
             fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
             fieldAuditToolWindow.Dock = DockStyle.Fill;
-            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistory];
+            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             fieldAuditToolWindow.CreateSubTool(Module);
             fieldAuditToolWindow.ActivateSubTool(Module);
 
@@ -917,7 +917,7 @@ namespace LORLANIX.WinRecs
 
             recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
             recordHistoryToolWindow.Dock = DockStyle.Fill;
-            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.UpdateRecordHistory];
+            recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
             recordHistoryToolWindow.CreateSubTool(Module);
             recordHistoryToolWindow.ActivateSubTool(Module);
 
@@ -931,7 +931,7 @@ namespace LORLANIX.WinRecs
 
             interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.UpdateInterchangeHistory];
+            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             interchangeHistoryToolWindow.CreateSubTool(Module);
             interchangeHistoryToolWindow.ActivateSubTool(Module);
 
@@ -995,7 +995,7 @@ namespace LORLANIX.WinRecs
             // The prompt appears only while settings are Loaded. tsbWorkStandard_Click changes the
             // status to WorkStandard before closing, so that path closes without it.
             if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded &&
-                cShowMessageWindow.Execute(eMessageType.ConfirmYesNo, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+                cShowMessageWindow.Execute(eMessageType.Question, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
             {
                 e.Cancel = true;
                 return;
@@ -1051,7 +1051,7 @@ namespace LORLANIX.WinRecs
             {
                 cReSetSubmitCIHI_DAD_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.BatchYear,
                     fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
-                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CurrentStatusReset]);
+                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
 
@@ -1061,7 +1061,7 @@ namespace LORLANIX.WinRecs
                 return;
 
             // This is offered only while settings are Loaded and the last verify left messages.
-            if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && BatchFileMessages != null && BatchFileMessages.Count > 0 && cShowMessageWindow.Execute(eMessageType.ConfirmYesNo,
+            if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && BatchFileMessages != null && BatchFileMessages.Count > 0 && cShowMessageWindow.Execute(eMessageType.Question,
                     "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
             {
                 IsWorkStandard = true;
@@ -1188,7 +1188,7 @@ namespace LORLANIX.WinRecs
 
         private void batchFileMessageList_BatchFileMessageRecordSelect(eModuleID moduleID, long recordID, string fieldKey, int occurrence)
         {
-            if (moduleID == eModuleID.ClientDADReview)
+            if (moduleID == eModuleID.CurrentDAD)
             {
                 // The module control and tool windows are created on the first selection only;
                 // later selections reuse them.
@@ -1197,7 +1197,7 @@ namespace LORLANIX.WinRecs
                 if (IsModuleControlLoaded)
                     LoadRecord(recordID, fieldKey, occurrence);
                 else
-                    cShowMessageWindow.Execute(eMessageType.InternalError, "Failed to load record, module is not set up");
+                    cShowMessageWindow.Execute(eMessageType.Error, "Failed to load record, module is not set up");
             }
 
             // This runs for messages of any module, so focus moves to the module panel once it

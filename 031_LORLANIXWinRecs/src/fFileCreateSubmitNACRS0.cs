@@ -49,44 +49,44 @@ namespace LORLANIX.WinRecs
               "File Create" + " - " + "Submission" + " ";
             //Toolstrip
             this.tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder ||
-              this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProfileFileCreateSupervisor) == "1";
+              this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             this.tsbReset.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
             // Stays disabled until a verify lists messages.
             this.tsbWorkStandard.Enabled = false;
 
             this.tlStatus.Visible = false;
             //MainMenu
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.MenuRecordTool_MessageList];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.MenuRecordTool_ChartInformation];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.MenuRecordTool_VisitHistory];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.MenuRecordTool_AssessmentLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.MenuRecordTool_ChartVolumeList];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
 
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.MenuRecordTools_RequestHistory];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.MenuRecordTools_DeficiencyHistory];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.MenuRecordTools_ChartDeficiency];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
 
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.MenuRecordTool_GrouperCalculator];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.MenuRecordTools_CDR];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.MenuRecordTools_ChartActivity];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
 
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.MenuRecordTools_FieldAuditHistory];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.MenuRecordTools_RecordUpdateHistory];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.MenuRecordTools_InterfaceUpdateHistory];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.MenuRecordTools_FileCreateHistory];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.MenuRecordTools_FieldDefinition];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProfileRecordTypeIdVisible));
-            if(coreController.CoreControlDetail.UserModuleOperations[eModuleID.FileCreateHistory][eOperation.View] == eOperationAccess.Denied)
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
+            if(coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
-            if(coreController.CoreControlDetail.UserModuleOperations[eModuleID.FileCreateChartDeficiencies][eOperation.View] == eOperationAccess.Denied)
+            if(coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
-            if(coreController.CoreControlDetail.UserModuleOperations[eModuleID.FileCreateReferrals][eOperation.View] == eOperationAccess.Denied)
+            if(coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Build()
         {
-            this.Module = this.CoreController.CreateModule(eModuleOwner.File, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileCreateAmbulatoryCare);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.File, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS0);
 
             this.fc_Control.Initialize(this.CoreController, this.LoadBatchFileSettings);
         }
@@ -231,17 +231,17 @@ namespace LORLANIX.WinRecs
             if(this.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
             {
                 //LORLANIX Coder - Decipher all codes
-                if(this.BatchFileMessages.MajorMessageTypeSystem != eMessageType.Nothing || this.BatchFileMessages.MajorMessageTypeEMT != eMessageType.Nothing)
+                if(this.BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || this.BatchFileMessages.MajorMessageTypeEMT != eMessageType.None)
                 {
                     majorMessageType = eVerifyFile.LORLANIXCoder;
                 }
             }
-            else if(this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Caution)
+            else if(this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
             {
                 majorMessageType = eVerifyFile.Warn;
             }
-            else if(this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Review || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
-                    this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Review || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Failed)
+            else if(this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
+                    this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
             {
                 majorMessageType = eVerifyFile.Error;
             }
@@ -277,7 +277,7 @@ namespace LORLANIX.WinRecs
             }
 
            
-            this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.proFileCreateBatchMessageESearch];
+            this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             this.batchFileMessageList.Build(this.CoreController, this.BatchFileMessages);
 
             // Work in Standard Environment becomes usable only after a verify has listed at least
@@ -341,7 +341,7 @@ namespace LORLANIX.WinRecs
 
             
             //Remove the batch lock if needed
-            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateAmbulatoryCare, this.fc_Control.BatchFileSettings.CareType,
+            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings.CareType,
               this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
 
             this.fc_Data.DisplayCreatedFiles(fileFolderPath, fileName);
@@ -438,11 +438,11 @@ namespace LORLANIX.WinRecs
             {
                 return false;
             }
-            if(!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateAmbulatoryCare, this.fc_Control.BatchFileSettings))
+            if(!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings))
             {
                 return false;
             }
-            if(!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.FileCreateAmbulatoryCare, this.fc_Control.BatchFileSettings))
+            if(!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.NACRS, this.fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -851,7 +851,7 @@ namespace LORLANIX.WinRecs
             }
             this.grouperToolWindow = new GrouperToolWindow("grouper", this.CoreController);
             this.grouperToolWindow.Dock = DockStyle.Fill;
-            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             this.grouperToolWindow.CreateSubTool(this.Module);
             this.grouperToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.grouperToolWindow);
@@ -864,7 +864,7 @@ namespace LORLANIX.WinRecs
             }
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", this.CoreController);
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistory];
+            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             this.fieldAuditToolWindow.CreateSubTool(this.Module);
             this.fieldAuditToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.fieldAuditToolWindow);
@@ -877,7 +877,7 @@ namespace LORLANIX.WinRecs
             }
             this.recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", this.CoreController);
             this.recordHistoryToolWindow.Dock = DockStyle.Fill;
-            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordHistory];
+            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
             this.recordHistoryToolWindow.CreateSubTool(this.Module);
             this.recordHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.recordHistoryToolWindow);
@@ -890,7 +890,7 @@ namespace LORLANIX.WinRecs
             }
             this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", this.CoreController);
             this.interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ClientInterfaceHistory];
+            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             this.interchangeHistoryToolWindow.CreateSubTool(this.Module);
             this.interchangeHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.interchangeHistoryToolWindow);
@@ -1038,7 +1038,7 @@ namespace LORLANIX.WinRecs
             {
                 cReSetSubmitCIHI_NACRS0_FC.Execute(this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.InstitutionDisplay, 
                   this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
-                cShowMessageWindow.Execute(eMessageType.Error, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreateSettingReset]);
+                cShowMessageWindow.Execute(eMessageType.Error, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
         /// <summary>
@@ -1182,7 +1182,7 @@ namespace LORLANIX.WinRecs
         private void batchFileMessageList_BatchFileMessageRecordSelect(eModuleID moduleID, long recordID, string fieldKey, int occurrence)
         {
             //Message window is shared, so ensure load correct module
-            if(moduleID == eModuleID.FileCreateAmbulatoryCare)
+            if(moduleID == eModuleID.CurrentNACRS0)
             {
                 this.LoadModule();
                 if(!this.IsModuleControlLoaded)

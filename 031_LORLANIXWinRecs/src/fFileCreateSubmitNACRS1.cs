@@ -53,43 +53,43 @@ namespace LORLANIX.WinRecs
          // Clearing locks is offered to coders, and to anyone whose profile has DebugModeOn set to
          // "1".
          tsbClrLock.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder ||
-                              this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DebugModeOn) == "1";
+                              this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
 
          tsbReset.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
          // Stays disabled until a verify leaves messages in the list.
          tsbWorkStandard.Enabled = false;
          tlStatus.Visible = false;
-         tmuMessageList.Text = stringResource[eStringResourceMenus.ToolWindowMessages];
-         tmuChartInfo.Text = stringResource[eStringResourceMenus.ToolWindowChartInformation];
-         tmuVisitH.Text = stringResource[eStringResourceMenus.ToolWindowVisitHistory];
-         tmuAssessLinks.Text = stringResource[eStringResourceMenus.ToolWindowAssessmentLink];
-         tmuVolumeList.Text = stringResource[eStringResourceMenus.ToolWindowVolumeListing];
-         tmuRequestHist.Text = stringResource[eStringResourceMenus.ToolWindowRequestHistory];
-         tmuDefHist.Text = stringResource[eStringResourceMenus.ToolWindowDeficiencyHistory];
-         tmuChartDef.Text = stringResource[eStringResourceMenus.ToolWindowChartDeficiency];
-         tmuGrouper.Text = stringResource[eStringResourceMenus.ToolWindowGrouper];
-         tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ToolWindowDiseaseRegistry];
-         tmuChartAct.Text = stringResource[eStringResourceMenus.ToolWindowChartActivity];
-         tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ToolWindowFieldAudit];
-         tmuRecordHist.Text = stringResource[eStringResourceMenus.ToolWindowRecordUpdate];
-         tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ToolWindowInterchangeUpdate];
-         tmuFileHist.Text = stringResource[eStringResourceMenus.ToolWindowFileCreateHistory];
-         tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefinition];
+         tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+         tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+         tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+         tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+         tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+         tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+         tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+         tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+         tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+         tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+         tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+         tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+         tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+         tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+         tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+         tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
          // Record Update History is shown only when the profile element parses as true.
-         tmuRecordHist.Visible = cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ToolbarRecordUpdateHistory));
+         tmuRecordHist.Visible = cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
          //if user does not have access to any of the module tools, then hide the menu
-         if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MedicalRecords][eOperation.Access] == eOperationAccess.NoAccess)
+         if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
          {
             this.tmuChartAct.Visible = false;
          }
-         if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Access] == eOperationAccess.NoAccess)
+         if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
          {
             this.tmuDefHist.Visible = false;
             this.tmuChartDef.Visible = false;
          }
-         if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseOfInformation][eOperation.Access] == eOperationAccess.NoAccess)
+         if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
          {
             this.tmuRequestHist.Visible = false;
             this.tmuChartDef.Visible = false;
@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
       {
          this.Module = this.CoreController.CreateModule(eModuleOwner.DataFileCreate,
                                                         this.CoreController.CoreControlDetail.User.UserProfile.RoleID,
-                                                        eModuleID.ImportExportOPHSALevel1);
+                                                        eModuleID.CurrentNACRS1);
 
          // fc_Control receives the settings passed to the constructor. BatchFileSettings is read
          // from fc_Control from here on.
@@ -226,10 +226,10 @@ namespace LORLANIX.WinRecs
          {
             verifyFile = eVerifyFile.Warn;
          }
-         else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Fatal ||
+         else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical ||
                   this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
-                  this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Fatal ||
-                  this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Custom)
+                  this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical ||
+                  this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
          {
             verifyFile = eVerifyFile.Error;
          }
@@ -266,7 +266,7 @@ namespace LORLANIX.WinRecs
             return true;
          }
 
-         this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MessageListReview];
+         this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
          this.batchFileMessageList.Build(this.CoreController, this.BatchFileMessages);
          // The Work Standard button is useful only when there are messages to work on.
          this.tsbWorkStandard.Enabled = this.BatchFileMessages.Count > 0;
@@ -320,7 +320,7 @@ namespace LORLANIX.WinRecs
 
             // The batch lock is released only on a successful create.
             cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID,
-                              eModuleType.ImportExport,
+                              eModuleType.NACRS,
                               this.fc_Control.BatchFileSettings.CareType,
                               this.fc_Control.BatchFileSettings.InstitutionSystem,
                               this.fc_Control.BatchFileSettings.DateFrom,
@@ -421,12 +421,12 @@ namespace LORLANIX.WinRecs
             return false;
          }
 
-         if (!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.ImportExport, this.fc_Control.BatchFileSettings))
+         if (!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings))
          {
             return false;
          }
 
-         if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.ImportExport, this.fc_Control.BatchFileSettings))
+         if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.NACRS, this.fc_Control.BatchFileSettings))
          {
             return false;
          }
@@ -485,7 +485,7 @@ namespace LORLANIX.WinRecs
          if ((this.fc_Data.CountCurrentBatch == 0) ||
              ((this.fc_Data.CountValid == 0) && !cCommonMethods.ParseBoolean(this.fc_Control.BatchFileSettings.LORLANIXCoder)))
          {
-            cShowMessageWindow.Execute(eMessageType.Display, "There are no valid records to submit within the selected criteria");
+            cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records to submit within the selected criteria");
             return false;
          }
 
@@ -833,7 +833,7 @@ namespace LORLANIX.WinRecs
 
          this.messageToolWindow = new MessageToolWindow("messageList", this.CoreController.CoreControlDetail.User, this.CoreController.CoreControlDetail.Profile);
          this.messageToolWindow.Dock = DockStyle.Fill;
-         this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Messages];
+         this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
          this.messageToolWindow.MessageFieldSelected += this.messageToolWindow_MessageFieldSelected;
 
          this.messageToolWindow.CreateSubTool(this.Module);
@@ -914,7 +914,7 @@ namespace LORLANIX.WinRecs
 
          this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", this.CoreController);
          this.interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-         this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterchangeHistory];
+         this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
 
          this.interchangeHistoryToolWindow.CreateSubTool(this.Module);
          this.interchangeHistoryToolWindow.ActivateSubTool(this.Module);
@@ -1068,7 +1068,7 @@ namespace LORLANIX.WinRecs
             if (cCheckReSetSubmitCIHI_NACRS1_FC.Execute(this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo, this.fc_Control.BatchFileSettings.CareType))
             {
                cReSetSubmitCIHI_NACRS1_FC.Execute(this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo, this.fc_Control.BatchFileSettings.CareType);
-               cShowMessageWindow.Execute(eMessageType.Display, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ReSetSubmissionFileMessage]);
+               cShowMessageWindow.Execute(eMessageType.Information, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
          }
       }
@@ -1228,7 +1228,7 @@ namespace LORLANIX.WinRecs
       {
          // Only records of this module are opened. Focus still moves to the module panel whenever
          // it holds a control.
-         if (moduleID == eModuleID.ImportExportOPHSALevel1)
+         if (moduleID == eModuleID.CurrentNACRS1)
          {
             this.LoadModule();
             if (!this.IsModuleControlLoaded)

@@ -63,7 +63,7 @@ namespace LORLANIX.WinRecs
 
             // Clear-lock is shown to LORLANIX coders, or to anyone whose profile element is exactly
             // "1".
-            this.tsbClrLock.Visible = (this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Set_To_Undo_Record_Lock_If_Error) == "1")) ? true : false;
+            this.tsbClrLock.Visible = (this.CoreController.CoreControlDetail.User.IsLORLANIXCoder || (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1")) ? true : false;
 
             // Reset is shown only to LORLANIX coders.
             this.tsbReset.Visible = this.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
@@ -72,41 +72,41 @@ namespace LORLANIX.WinRecs
             this.tsbWorkStandard.Enabled = false;
             this.tlStatus.Visible = false;
 
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.Menu_Color_Legend];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.Menu_ChartGeneralInformation];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.Menu_ChartVisitHistory];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.Menu_ChartAssessmentLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.Menu_ChartVolumeList];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
 
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.Menu_ChartRequestHistory];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.Menu_ChartDeficiencyHistory];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.Menu_ChartDeficiency];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
 
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.Menu_GrouperCalculator];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.Menu_DiseaseRegister];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.Menu_ChartActivity];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
 
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.Menu_FieldAudit];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.Menu_Audit];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.Menu_InterfaceHistory];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.Menu_FileHistory];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.Menu_FieldDefinition];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
             // Record update history is shown only when this profile element parses as true.
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.View_All_Record_Update_History));
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartAssessActivity][eOperation.Access] == eOperationAccess.No)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
 
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartFieldDeficiency][eOperation.Access] == eOperationAccess.No)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
 
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartFieldRequest][eOperation.Access] == eOperationAccess.No)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
         {
             // The module is created for the user's role with the SubmitNACRS3_FC module id, and
             // the message-list select handler checks for that same id.
-            this.Module = this.CoreController.CreateModule(eModuleOwner.System, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.SubmitNACRS3_FC);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.System, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS2);
 
             // fc_Control needs the settings passed to the constructor before any toolbar action
             // reads BatchFileSettings.
@@ -313,7 +313,7 @@ namespace LORLANIX.WinRecs
                 // for LORLANIX Coder
                 result = eVerifyFile.LORLANIXCoder;
             }
-            else if ((this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warn) || (this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMTWarn))
+            else if ((this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning) || (this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning))
             {
                 // for Class Five Error Messages
                 result = eVerifyFile.Warn;
@@ -321,7 +321,7 @@ namespace LORLANIX.WinRecs
             else
             {
                 // for Class One-Four and EMT Error Messages
-                if ((this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error) || (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Fail) || (this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Fail) || (this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT))
+                if ((this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error) || (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical) || (this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical) || (this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error))
                 {
                     result = eVerifyFile.Error;
                 }
@@ -335,14 +335,14 @@ namespace LORLANIX.WinRecs
                 // returned, which stops the create.
                 if (result == eVerifyFile.LORLANIXCoder)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.Query, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
                     {
                         return true;
                     }
                 }
                 else if (result == eVerifyFile.Warn)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.Query, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
                     {
                         return true;
                     }
@@ -352,7 +352,7 @@ namespace LORLANIX.WinRecs
                     // With errors the file is still made when the user declines to review. Whether
                     // only verified records go into the file depends on the batch content query,
                     // not on this method.
-                    if (cShowMessageWindow.Execute(eMessageType.Query, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
                     {
                         return true;
                     }
@@ -368,7 +368,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Otherwise build the message tool window
-            this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Status_ViewErrorMessages];
+            this.lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
 
             this.batchFileMessageList.Build(this.CoreController, this.BatchFileMessages);
 
@@ -455,7 +455,7 @@ namespace LORLANIX.WinRecs
 
 
             // delete locks
-            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.BatchCreate, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
 
             // display the finsihed file create results
             this.fc_Data.DisplayCreatedFiles(fileFolderPath, fileNamePath);
@@ -576,13 +576,13 @@ namespace LORLANIX.WinRecs
             }
 
             // Validate the batch locks
-            if (!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.BatchCreate, this.fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings))
             {
                 return false;
             }
 
             // Validate the batch record locks
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.BatchCreate, this.fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.NACRS, this.fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -1091,7 +1091,7 @@ namespace LORLANIX.WinRecs
 
             // Define the setting attributes
             this.messageToolWindow.Dock = DockStyle.Fill;
-            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ToolWindow_Messages];
+            this.messageToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             this.messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(this.messageToolWindow_MessageFieldSelected);
 
             // Create the sub tool
@@ -1115,7 +1115,7 @@ namespace LORLANIX.WinRecs
 
             // Define the setting attributes
             this.visitHistoryToolWindow.Dock = DockStyle.Fill;
-            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ToolWindow_VisitHistory];
+            this.visitHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
 
             // Create the sub tool
             this.visitHistoryToolWindow.CreateSubTool(this.Module);
@@ -1138,7 +1138,7 @@ namespace LORLANIX.WinRecs
 
             // Define the setting attributes
             this.grouperToolWindow.Dock = DockStyle.Fill;
-            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ToolWindow_Grouper];
+            this.grouperToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
 
             // Create the sub tool
             this.grouperToolWindow.CreateSubTool(this.Module);
@@ -1161,7 +1161,7 @@ namespace LORLANIX.WinRecs
 
             // Define the setting attributes
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ToadWindow_FieldAudit];
+            this.fieldAuditToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
 
             // Create the sub tool
             this.fieldAuditToolWindow.CreateSubTool(this.Module);
@@ -1184,7 +1184,7 @@ namespace LORLANIX.WinRecs
 
             // Define the setting attributes
             this.recordHistoryToolWindow.Dock = DockStyle.Fill;
-            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ToolWindow_RecordHistory];
+            this.recordHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
 
             // Create the sub tool
             this.recordHistoryToolWindow.CreateSubTool(this.Module);
@@ -1207,7 +1207,7 @@ namespace LORLANIX.WinRecs
 
             // Define the setting attributes
             this.interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ToolWindow_InterchangeHistory];
+            this.interchangeHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
 
             // Create the sub tool
             this.interchangeHistoryToolWindow.CreateSubTool(this.Module);
@@ -1230,7 +1230,7 @@ namespace LORLANIX.WinRecs
 
             // Define the setting attributes
             this.fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-            this.fileCreateHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ToolWindow_FileCreateHistory];
+            this.fileCreateHistoryToolWindow.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
 
             // Create the sub tool
             this.fileCreateHistoryToolWindow.CreateSubTool(this.Module);
@@ -1327,7 +1327,7 @@ namespace LORLANIX.WinRecs
             if (this.fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded)
             {
                 // allow the user to cancel
-                if (cShowMessageWindow.Execute(eMessageType.Query, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
                 {
                     e.Cancel = true;
                     return;
@@ -1418,7 +1418,7 @@ namespace LORLANIX.WinRecs
             {
                 cReSetSubmitCIHI_NACRS2_FC.Execute(this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo, this.fc_Control.BatchFileSettings.CareType);
 
-                cShowMessageWindow.Execute(eMessageType.Information, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.Reset_Batch_Record_Status]);
+                cShowMessageWindow.Execute(eMessageType.Information, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
 
@@ -1434,7 +1434,7 @@ namespace LORLANIX.WinRecs
             // otherwise the click does nothing.
             if (this.fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && this.BatchFileMessages != null && this.BatchFileMessages.Count > 0)
             {
-                if (cShowMessageWindow.Execute(eMessageType.Query, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
                 {
                     this.IsWorkStandard = true;
                     // The status is changed before Close so that FormClosing skips its cancel
@@ -1624,7 +1624,7 @@ namespace LORLANIX.WinRecs
         private void batchFileMessageList_BatchFileMessageRecordSelect(eModuleID moduleID, long recordID, string fieldKey, int occurrence)
         {
             // Check for a valid module
-            if (moduleID == eModuleID.SubmitNACRS3_FC)
+            if (moduleID == eModuleID.CurrentNACRS2)
             {
                 // Only messages for this module open a record. Messages for other modules only
                 // move the focus below.

@@ -73,41 +73,41 @@ namespace LORLANIX.WinRecs {
 
             // Clearing locks needs coder rights or the profile element set to "1". Resetting file
             // status is for coders only.
-            this.tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowLockDeadlineControl) == "1");
+            this.tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1");
             this.tsbReset.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder;
             // Enabled only after a verify produces messages.
             this.tsbWorkStandard.Enabled = false;
 
             this.tlStatus.Visible = false;
 
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.smuMessageList];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.smuChartInfo];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.smuVisitHist];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.smuAssessLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.smuVolumeList];
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.smuRequestHist];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.smuDefHist];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.smuChartDef];
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.smuGrouper];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.smuCancerCase];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.smuChartActivityHistory];
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.smuFieldAuditHist];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.smuRecordUpdateHistoryValues];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.smuInterfaceUpdateHist];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.smuFileCreateHist];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.smuFieldDefinition];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
 
             // Record update history is shown only when the profile turns it on.
-            this.tmuRecordHist.Visible =cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RecordUpdateHistory));
+            this.tmuRecordHist.Visible =cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartActivityShow][eOperation.Access] == eOperationAccess.No) {
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No) {
                 this.tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.DeficiencyShow][eOperation.Access] == eOperationAccess.No) {
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No) {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.Request][eOperation.Access] == eOperationAccess.No) {
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No) {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs {
         /// the settings passed in at construction.
         /// </summary>
         private void Build() {
-            this.Module = CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.NACRS3_CIHI_Abstract);
+            this.Module = CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS3);
             this.fc_Control.Initialize(CoreController, this.LoadBatchFileSettings);
         }
 
@@ -206,16 +206,16 @@ namespace LORLANIX.WinRecs {
             verifyType = eVerifyFile.Pass;
             if (CoreController.CoreControlDetail.User.IsLORLANIXCoder) {
                 // Any message at all flags a batch for LORLANIX coders, whatever its severity.
-                if (this.BatchFileMessages.MajorMessageTypeSystem != eMessageType.Unknown || this.BatchFileMessages.MajorMessageTypeEMT != eMessageType.Unknown) {
+                if (this.BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || this.BatchFileMessages.MajorMessageTypeEMT != eMessageType.None) {
                     verifyType = eVerifyFile.LORLANIXCoder;
                 }
             } else {
                 // This test runs before the error test, so a Warning or Query on either side gives
                 // Warn even when the other side has an error type.
-                if(this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Query) {
+                if(this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning) {
                     verifyType = eVerifyFile.Warn;
-                } else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Request || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
-                    this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Request || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.MustResolve) {
+                } else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
+                    this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error) {
                     verifyType = eVerifyFile.Error;
                 }
             }
@@ -244,7 +244,7 @@ namespace LORLANIX.WinRecs {
                 return true;
             }
 
-            this.lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoRecordsSelected];
+            this.lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             this.batchFileMessageList.Build(CoreController, BatchFileMessages);
             // Switching to the standard environment only makes sense when there are messages to
             // work on.
@@ -306,7 +306,7 @@ namespace LORLANIX.WinRecs {
             this.fc_Control.BatchFileSettings.UpdateAbstractNumber();
             // The batch lock is removed only after the record commands and settings updates have
             // run.
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateSubmissionNACRS3, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem,
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem,
                 this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
             this.fc_Data.DisplayCreatedFiles(fileFolderPath, filePathCIHI, filePathCJRR);
             return true;
@@ -362,8 +362,8 @@ namespace LORLANIX.WinRecs {
             // The facility file is checked here only when IsFileCreate is set.
             // CheckFileSettingsWarn checks it when IsFileCreate is not set.
             if (this.fc_Control.BatchFileSettings.IsFileCreate && !cFileCreateCommon.ValidFacilityFile(this.fc_Control.BatchFileSettings, "NACRS_FI_" + this.fc_Control.BatchFileSettings.BatchYear)) return false;
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.FileCreateSubmissionNACRS3, fc_Control.BatchFileSettings)) return false;
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.FileCreateSubmissionNACRS3, fc_Control.BatchFileSettings)) return false;
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, fc_Control.BatchFileSettings)) return false;
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.NACRS, fc_Control.BatchFileSettings)) return false;
             return true;
         }
 
@@ -650,7 +650,7 @@ namespace LORLANIX.WinRecs {
             }
             // Edit is entered only from states other than Init and Edit. Init means no record is
             // loaded.
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Init || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit) {
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit) {
                 return;
             }
             cRecordEdit.Execute(this.Module, eShowMessageStatus.Skip);
@@ -664,7 +664,7 @@ namespace LORLANIX.WinRecs {
             if (!this.IsModuleControlLoaded) {
                 return;
             }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Init) {
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) {
                 return;
             }
 
@@ -694,7 +694,7 @@ namespace LORLANIX.WinRecs {
             if (!this.IsModuleControlLoaded) {
                 return;
             }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Init) {
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) {
                 return;
             }
             cRecordCancel.Execute(this.Module);
@@ -704,7 +704,7 @@ namespace LORLANIX.WinRecs {
             if (!this.IsModuleControlLoaded) {
                 return;
             }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Init) {
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) {
                 return;
             }
             // Clears the current messages before a new verify fills them.
@@ -753,7 +753,7 @@ namespace LORLANIX.WinRecs {
             }
             this.messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, CoreController.CoreControlDetail.Profile);
             this.messageToolWindow.Dock = DockStyle.Fill;
-            this.messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.cMessage];
+            this.messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
             // Only the message window raises field selection, which moves the cursor to the field
             // that has the message.
             this.messageToolWindow.MessageFieldSelected += new MessageFieldSelectedEvent(this.messageToolWindow_MessageFieldSelected);
@@ -768,7 +768,7 @@ namespace LORLANIX.WinRecs {
             }
             this.visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", CoreController);
             this.visitHistoryToolWindow.Dock = DockStyle.Fill;
-            this.visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.cVisitHistory];
+            this.visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
             this.visitHistoryToolWindow.CreateSubTool(Module);
             this.visitHistoryToolWindow.ActivateSubTool(Module);
             this.pnlTools.Controls.Add(this.visitHistoryToolWindow);
@@ -780,7 +780,7 @@ namespace LORLANIX.WinRecs {
             }
             this.grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             this.grouperToolWindow.Dock = DockStyle.Fill;
-            this.grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.cGrouper];
+            this.grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             this.grouperToolWindow.CreateSubTool(Module);
             this.grouperToolWindow.ActivateSubTool(Module);
             this.pnlTools.Controls.Add(this.grouperToolWindow);
@@ -792,7 +792,7 @@ namespace LORLANIX.WinRecs {
             }
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.cFieldAudit];
+            this.fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             this.fieldAuditToolWindow.CreateSubTool(Module);
             this.fieldAuditToolWindow.ActivateSubTool(Module);
             this.pnlTools.Controls.Add(this.fieldAuditToolWindow);
@@ -804,7 +804,7 @@ namespace LORLANIX.WinRecs {
             }
             this.recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
             this.recordHistoryToolWindow.Dock = DockStyle.Fill;
-            this.recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.cRecordHistory];
+            this.recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
             this.recordHistoryToolWindow.CreateSubTool(Module);
             this.recordHistoryToolWindow.ActivateSubTool(Module);
             this.pnlTools.Controls.Add(this.recordHistoryToolWindow);
@@ -816,7 +816,7 @@ namespace LORLANIX.WinRecs {
             }
             this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             this.interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            this.interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.cInterchangeHistory];
+            this.interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             this.interchangeHistoryToolWindow.CreateSubTool(Module);
             this.interchangeHistoryToolWindow.ActivateSubTool(Module);
             this.pnlTools.Controls.Add(this.interchangeHistoryToolWindow);
@@ -828,7 +828,7 @@ namespace LORLANIX.WinRecs {
             }
             this.fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", CoreController);
             this.fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-            this.fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.cFileCreateHistory];
+            this.fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
             this.fileCreateHistoryToolWindow.CreateSubTool(Module);
             this.fileCreateHistoryToolWindow.ActivateSubTool(Module);
             this.pnlTools.Controls.Add(this.fileCreateHistoryToolWindow);
@@ -943,7 +943,7 @@ namespace LORLANIX.WinRecs {
             if (cCheckReSetSubmitCIHI_NACRS3_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo, fc_Control.BatchFileSettings.CareType)) {
                 cReSetSubmitCIHI_NACRS3_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.DateFrom,
                     fc_Control.BatchFileSettings.DateTo, fc_Control.BatchFileSettings.CareType);
-                cShowMessageWindow.Execute(eMessageType.Critical, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FilesReStatused]);
+                cShowMessageWindow.Execute(eMessageType.Critical, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
 
@@ -1084,7 +1084,7 @@ namespace LORLANIX.WinRecs {
         /// created on first use.
         /// </summary>
         private void batchFileMessageList_BatchFileMessageRecordSelect(eModuleID moduleID, long recordID, string fieldKey, int occurrence) {
-            if (moduleID == eModuleID.NACRS3_CIHI_Abstract) {
+            if (moduleID == eModuleID.CurrentNACRS3) {
                 LoadModule();
                 if (!this.IsModuleControlLoaded) {
                     cShowMessageWindow.Execute(eMessageType.Error, "Failed to load record, module is not set up");

@@ -38,43 +38,43 @@ namespace LORLANIX.WinRecs
 
             // Clear Lock is shown to LORLANIXCoder users, or to anyone when the LockRecordMode
             // profile element is exactly "1". Reset is shown to LORLANIXCoder users only.
-            this.tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LockRecordMode) == "1";
+            this.tsbClrLock.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1";
             this.tsbReset.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder;
 
             this.tsbWorkStandard.Enabled = false;
             this.tlStatus.Visible = false;
 
             // Set up tools
-            this.tmuMessageList.Text = stringResource[eStringResourceMenus.MessageList];
-            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ChartInformation];
-            this.tmuVisitH.Text = stringResource[eStringResourceMenus.VisitHistory];
-            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.AssessmentLinks];
-            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ChartVolumeList];
-            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.RequestHistory];
-            this.tmuDefHist.Text = stringResource[eStringResourceMenus.DeficiencyHistory];
-            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ChartDeficiency];
-            this.tmuGrouper.Text = stringResource[eStringResourceMenus.GrouperCalculator];
-            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.CancerRegistration];
-            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ChartActivity];
-            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.FieldAuditHistory];
-            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.RecordHistory];
-            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.InterchangeHistory];
-            this.tmuFileHist.Text = stringResource[eStringResourceMenus.FileCreateHistory];
-            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefinition];
+            this.tmuMessageList.Text = stringResource[eStringResourceMenus.ViewMessageList];
+            this.tmuChartInfo.Text = stringResource[eStringResourceMenus.ViewChartList];
+            this.tmuVisitH.Text = stringResource[eStringResourceMenus.ViewVisitHistory];
+            this.tmuAssessLinks.Text = stringResource[eStringResourceMenus.ViewAssessLink];
+            this.tmuVolumeList.Text = stringResource[eStringResourceMenus.ViewVolumeList];
+            this.tmuRequestHist.Text = stringResource[eStringResourceMenus.ViewRequestHistory];
+            this.tmuDefHist.Text = stringResource[eStringResourceMenus.ViewDeficiencyHistory];
+            this.tmuChartDef.Text = stringResource[eStringResourceMenus.ViewChartDeficiency];
+            this.tmuGrouper.Text = stringResource[eStringResourceMenus.ViewGrouper];
+            this.tmuZENVAFENRegister.Text = stringResource[eStringResourceMenus.ViewCancerRegistion];
+            this.tmuChartAct.Text = stringResource[eStringResourceMenus.ViewChartActivity];
+            this.tmuFieldAuditHist.Text = stringResource[eStringResourceMenus.ViewFieldAudit];
+            this.tmuRecordHist.Text = stringResource[eStringResourceMenus.ViewRecordHistory];
+            this.tmuInterfaceHist.Text = stringResource[eStringResourceMenus.ViewInterchangeHistory];
+            this.tmuFileHist.Text = stringResource[eStringResourceMenus.ViewFileCreateHistory];
+            this.tmuFieldDef.Text = stringResource[eStringResourceMenus.ViewFieldDefinition];
             // Record Update History is shown only when the RecordHistory profile element parses as
             // true.
-            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RecordHistory));
+            this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.OpenChart][eOperation.Access] == eOperationAccess.No_Access)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.DeficiencyHistory][eOperation.Access] == eOperationAccess.No_Access)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.RequestHistory][eOperation.Access] == eOperationAccess.No_Access)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -153,7 +153,7 @@ namespace LORLANIX.WinRecs
 
         private void Build()
         {
-            Module = CoreController.CreateModule(eModuleOwner.Sumit, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CIHI_SDSModule);
+            Module = CoreController.CreateModule(eModuleOwner.Sumit, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentSDS);
             this.fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -220,15 +220,15 @@ namespace LORLANIX.WinRecs
             // when the other set holds an Edit.
             if (CoreController.CoreControlDetail.User.IsLORLANIXCoder)
             {
-                if (BatchFileMessages.MajorMessageTypeSystem != eMessageType.NotSet || BatchFileMessages.MajorMessageTypeEMT != eMessageType.NotSet)
+                if (BatchFileMessages.MajorMessageTypeSystem != eMessageType.None || BatchFileMessages.MajorMessageTypeEMT != eMessageType.None)
                     resultStatus = eVerifyFile.LORLANIXCoder;
             }
             else
             {
-                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warn || BatchFileMessages.MajorMessageTypeEMT == eMessageType.WarnEMT)
+                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
                     resultStatus = eVerifyFile.Warn;
-                else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Edit || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Fail ||
-                         BatchFileMessages.MajorMessageTypeEMT == eMessageType.Edit || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Group)
+                else if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Critical || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
+                         BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Critical || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
                     resultStatus = eVerifyFile.Error;
             }
 
@@ -257,7 +257,7 @@ namespace LORLANIX.WinRecs
             if (resultStatus == eVerifyFile.Pass)
                 return true;
 
-            this.lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FileCreateMessagesFoundGoto];
+            this.lblProgress.Text = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
 
             this.batchFileMessageList.Build(CoreController, BatchFileMessages);
             // The standard-environment button is usable only while there are messages.
@@ -300,7 +300,7 @@ namespace LORLANIX.WinRecs
 
             // MADE
 
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.SubmitMADE)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 this.fc_Control.BatchFileSettings.SetFileName(1, cGetFileNameSubmitMADE_SDS.Execute(this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod, this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.SequenceNumber));
                 filePathMADE = fileFolderPath + "\\" + this.fc_Control.BatchFileSettings.GetFileName(1);
@@ -321,7 +321,7 @@ namespace LORLANIX.WinRecs
             this.fc_Control.BatchFileSettings.UpdateBatchPeriod();
             // The batch lock for this user and date range is released only on the success path.
             // Every early return above leaves it in place.
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.BatchFiles, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, this.fc_Control.BatchFileSettings.CareType, this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
 
             this.fc_Data.DisplayCreatedFiles(fileFolderPath, filePath, filePathMADE);
 
@@ -397,10 +397,10 @@ namespace LORLANIX.WinRecs
                 !cFileCreateCommon.ValidFacilityFile(this.fc_Control.BatchFileSettings, "SDS_FI_" + this.fc_Control.BatchFileSettings.BatchYear))
                 return false;
 
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.BatchFiles, this.fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, this.fc_Control.BatchFileSettings))
                 return false;
 
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.BatchFiles, this.fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.SDS, this.fc_Control.BatchFileSettings))
                 return false;
 
             return true;
@@ -551,7 +551,7 @@ namespace LORLANIX.WinRecs
             var result = cCreateBatchFileStream.Execute(filePath, this.FileContentsCIHI);
 
             // MADE
-            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.SubmitMADE)))
+            if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
                 this.fc_Control.BatchFileSettings.SetFileName(1, cGetFileNameSubmitMADE_SDS.Execute(this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod, this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.SequenceNumber));
                 filePathMADE = fileFolderPath + "\\" + this.fc_Control.BatchFileSettings.GetFileName(1);
@@ -826,7 +826,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void DoEditRecord()
         {
-            if (!this.IsModuleControlLoaded || (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.Editing))
+            if (!this.IsModuleControlLoaded || (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit))
                 return;
 
             cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
@@ -930,7 +930,7 @@ namespace LORLANIX.WinRecs
 
             this.visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", CoreController);
             this.visitHistoryToolWindow.Dock = DockStyle.Fill;
-            this.visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistoryList];
+            this.visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
             this.visitHistoryToolWindow.CreateSubTool(this.Module);
             this.visitHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.visitHistoryToolWindow);
@@ -943,7 +943,7 @@ namespace LORLANIX.WinRecs
 
             this.grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             this.grouperToolWindow.Dock = DockStyle.Fill;
-            this.grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            this.grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             this.grouperToolWindow.CreateSubTool(this.Module);
             this.grouperToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.grouperToolWindow);
@@ -956,7 +956,7 @@ namespace LORLANIX.WinRecs
 
             this.fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
             this.fieldAuditToolWindow.Dock = DockStyle.Fill;
-            this.fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistoryList];
+            this.fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             this.fieldAuditToolWindow.CreateSubTool(this.Module);
             this.fieldAuditToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.fieldAuditToolWindow);
@@ -969,7 +969,7 @@ namespace LORLANIX.WinRecs
 
             this.recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
             this.recordHistoryToolWindow.Dock = DockStyle.Fill;
-            this.recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistoryList];
+            this.recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
             this.recordHistoryToolWindow.CreateSubTool(this.Module);
             this.recordHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.recordHistoryToolWindow);
@@ -982,7 +982,7 @@ namespace LORLANIX.WinRecs
 
             this.interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             this.interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            this.interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.IntefaceUpdateHistoryList];
+            this.interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             this.interchangeHistoryToolWindow.CreateSubTool(this.Module);
             this.interchangeHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.interchangeHistoryToolWindow);
@@ -994,7 +994,7 @@ namespace LORLANIX.WinRecs
 
             this.fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", CoreController);
             this.fileCreateHistoryToolWindow.Dock = DockStyle.Fill;
-            this.fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistoryList];
+            this.fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
             this.fileCreateHistoryToolWindow.CreateSubTool(this.Module);
             this.fileCreateHistoryToolWindow.ActivateSubTool(this.Module);
             this.pnlTools.Controls.Add(this.fileCreateHistoryToolWindow);
@@ -1136,7 +1136,7 @@ namespace LORLANIX.WinRecs
             if (cCheckReSetSubmitCIHI_SDS_FC.Execute(this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo))
             {
                 cReSetSubmitCIHI_SDS_FC.Execute(this.fc_Control.BatchFileSettings.InstitutionSystem, this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod, this.fc_Control.BatchFileSettings.DateFrom, this.fc_Control.BatchFileSettings.DateTo);
-                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileReSetInformation]);
+                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
 
@@ -1288,13 +1288,13 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void batchFileMessageList_BatchFileMessageRecordSelect(eModuleID moduleID, long recordID, string fieldKey, int occurrence)
         {
-            if (moduleID == eModuleID.CIHI_SDSModule)
+            if (moduleID == eModuleID.CurrentSDS)
             {
                 // Make sure message module is loaded so we can highlight the errors
                 LoadModule();
 
                 if (!this.IsModuleControlLoaded)
-                    cShowMessageWindow.Execute(eMessageType.Fail, "Failed to load record, module is not set up");
+                    cShowMessageWindow.Execute(eMessageType.Error, "Failed to load record, module is not set up");
                 else
                     LoadRecord(recordID, fieldKey, occurrence);
             }

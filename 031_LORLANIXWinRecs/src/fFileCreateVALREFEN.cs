@@ -47,42 +47,42 @@ namespace LORLANIX.WinRecs
             // Clearing locks is available to coders or to users whose profile element is "1".
             // Resetting status is available to coders only.
             tsbClrLock.Visible = (CoreController.CoreControlDetail.User.IsLORLANIXCoder
-                || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.clearRecordLocks) == "1");
+                || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearRecordLock) == "1");
             tsbReset.Visible = CoreController.CoreControlDetail.User.IsLORLANIXCoder;
             // Stays disabled until a batch verify leaves messages.
             tsbWorkStandard.Enabled = false;
 
             tlStatus.Visible = false;
 
-            tmuMessageList.Text = sr[eStringResourceMenus.FC_MessageList];
-            tmuChartInfo.Text = sr[eStringResourceMenus.FC_ChartInformation];
-            tmuVisitH.Text = sr[eStringResourceMenus.FC_VisitHistory];
-            tmuAssessLinks.Text = sr[eStringResourceMenus.FC_AssessmentLinks];
-            tmuVolumeList.Text = sr[eStringResourceMenus.FC_ChartVolumeList];
-            tmuRequestHist.Text = sr[eStringResourceMenus.FC_RequestHistory];
-            tmuDefHist.Text = sr[eStringResourceMenus.FC_DeficiencyHistory];
-            tmuChartDef.Text = sr[eStringResourceMenus.FC_ChartDeficiency];
-            tmuGrouper.Text = sr[eStringResourceMenus.FC_GrouperCalculator];
-            tmuZENVAFENRegister.Text = sr[eStringResourceMenus.FC_DiseaseRegistration];
-            tmuChartAct.Text = sr[eStringResourceMenus.FC_ChartActivity];
-            tmuFieldAuditHist.Text = sr[eStringResourceMenus.FC_FieldAuditHistory];
-            tmuRecordHist.Text = sr[eStringResourceMenus.FC_RecordUpdateHistory];
-            tmuInterfaceHist.Text = sr[eStringResourceMenus.FC_InterfaceUpdateHistory];
-            tmuFileHist.Text = sr[eStringResourceMenus.FC_FileCreateHistory];
-            tmuFieldDef.Text = sr[eStringResourceMenus.FC_FieldDefinition];
+            tmuMessageList.Text = sr[eStringResourceMenus.ViewMessageList];
+            tmuChartInfo.Text = sr[eStringResourceMenus.ViewChartList];
+            tmuVisitH.Text = sr[eStringResourceMenus.ViewVisitHistory];
+            tmuAssessLinks.Text = sr[eStringResourceMenus.ViewAssessLink];
+            tmuVolumeList.Text = sr[eStringResourceMenus.ViewVolumeList];
+            tmuRequestHist.Text = sr[eStringResourceMenus.ViewRequestHistory];
+            tmuDefHist.Text = sr[eStringResourceMenus.ViewDeficiencyHistory];
+            tmuChartDef.Text = sr[eStringResourceMenus.ViewChartDeficiency];
+            tmuGrouper.Text = sr[eStringResourceMenus.ViewGrouper];
+            tmuZENVAFENRegister.Text = sr[eStringResourceMenus.ViewCancerRegistion];
+            tmuChartAct.Text = sr[eStringResourceMenus.ViewChartActivity];
+            tmuFieldAuditHist.Text = sr[eStringResourceMenus.ViewFieldAudit];
+            tmuRecordHist.Text = sr[eStringResourceMenus.ViewRecordHistory];
+            tmuInterfaceHist.Text = sr[eStringResourceMenus.ViewInterchangeHistory];
+            tmuFileHist.Text = sr[eStringResourceMenus.ViewFileCreateHistory];
+            tmuFieldDef.Text = sr[eStringResourceMenus.ViewFieldDefinition];
 
-            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.autoRecordHistory));
+            tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory));
 
             if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.IP][eOperation.Read] == eOperationAccess.No)
             {
                 tmuChartAct.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.FL][eOperation.Read] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CM][eOperation.Read] == eOperationAccess.No)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -156,9 +156,9 @@ namespace LORLANIX.WinRecs
         {
             // Build runs from the Load handler. Dictionary.Add throws on a duplicate key, so it
             // must run only once per form.
-            Modules.Add(eModuleID.BatchNRSIP, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSIP));
-            Modules.Add(eModuleID.BatchNRSD, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSD));
-            Modules.Add(eModuleID.BatchNRSA, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSA));
+            Modules.Add(eModuleID.CurrentVALREFEN_Interim, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Interim));
+            Modules.Add(eModuleID.CurrentVALREFEN_Disch, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Disch));
+            Modules.Add(eModuleID.CurrentVALREFEN_Admit, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Admit));
             // No module is current until a message record is selected.
             Module = null;
 
@@ -168,9 +168,9 @@ namespace LORLANIX.WinRecs
         private void SetModule(eModuleID moduleID)
         {
             // Module becomes null for any id that is not one of the three batch modules.
-            if (moduleID == eModuleID.BatchNRSIP) { Module = Modules[eModuleID.BatchNRSIP]; }
-            else if (moduleID == eModuleID.BatchNRSD) { Module = Modules[eModuleID.BatchNRSD]; }
-            else if (moduleID == eModuleID.BatchNRSA) { Module = Modules[eModuleID.BatchNRSA]; }
+            if (moduleID == eModuleID.CurrentVALREFEN_Interim) { Module = Modules[eModuleID.CurrentVALREFEN_Interim]; }
+            else if (moduleID == eModuleID.CurrentVALREFEN_Disch) { Module = Modules[eModuleID.CurrentVALREFEN_Disch]; }
+            else if (moduleID == eModuleID.CurrentVALREFEN_Admit) { Module = Modules[eModuleID.CurrentVALREFEN_Admit]; }
             else { Module = null; }
         }
 
@@ -270,7 +270,7 @@ namespace LORLANIX.WinRecs
             }
             else if (!isParentNotSubmitted && !isParentNotValid
                 && (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning
-                || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EditWarning))
+                || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning))
             {
                 batchStatus = eVerifyFile.Warn;
             }
@@ -278,7 +278,7 @@ namespace LORLANIX.WinRecs
                 || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error
                 || BatchFileMessages.MajorMessageTypeSystem == eMessageType.Exception
                 || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Error
-                || BatchFileMessages.MajorMessageTypeEMT == eMessageType.DateError)
+                || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Error)
             {
                 batchStatus = eVerifyFile.Error;
             }
@@ -318,7 +318,7 @@ namespace LORLANIX.WinRecs
             // returns false.
             if (batchStatus == eVerifyFile.Pass) { return true; }
 
-            lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FC_BatchVerifyLastMessage];
+            lblProgress.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BatchErrorWarnFound];
             batchFileMessageList.Build(CoreController, BatchFileMessages);
             // Working in the standard environment is offered only once a verify has left messages
             // to review.
@@ -355,7 +355,7 @@ namespace LORLANIX.WinRecs
 
             fc_Control.BatchFileSettings.UpdateSequenceNumber();
             fc_Control.BatchFileSettings.UpdateBatchPeriod();
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.Facility, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.VALREFEN, fc_Control.BatchFileSettings.CareType, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
 
             fc_Data.DisplayCreatedFiles(dir, file);
 
@@ -416,11 +416,11 @@ namespace LORLANIX.WinRecs
                 && !cFileCreateCommon.ValidFacilityFile(fc_Control.BatchFileSettings,
                 "VALREFEN_CI"+fc_Control.BatchFileSettings.ClinicYear))
             { return false; }
-            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.Facility, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchLocks(CoreController.CoreControlDetail.User.UserID, eModuleType.VALREFEN, fc_Control.BatchFileSettings))
             {
                 return false;
             }
-            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.Facility, fc_Control.BatchFileSettings))
+            if (!cFileCreateCommon.ValidHasBatchRecordLocks(eModuleType.VALREFEN, fc_Control.BatchFileSettings))
             {
                 return false;
             }
@@ -623,11 +623,11 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.BatchNRSIP:
-                    SetModule(eModuleID.BatchNRSIP);
+                case eModuleID.CurrentVALREFEN_Interim:
+                    SetModule(eModuleID.CurrentVALREFEN_Interim);
                     if (IsModuleControlLoadedA)
                     {
-                        ShowModule(eModuleID.BatchNRSIP);
+                        ShowModule(eModuleID.CurrentVALREFEN_Interim);
                         ActivateTools();
                         return;
                     }
@@ -636,22 +636,22 @@ namespace LORLANIX.WinRecs
                     CreateTools();
                     IsModuleControlLoadedA = true;
                     break;
-                case eModuleID.BatchNRSD:
-                    SetModule(eModuleID.BatchNRSD);
+                case eModuleID.CurrentVALREFEN_Disch:
+                    SetModule(eModuleID.CurrentVALREFEN_Disch);
                     if (IsModuleControlLoadedD)
                     {
-                        ShowModule(eModuleID.BatchNRSD);
+                        ShowModule(eModuleID.CurrentVALREFEN_Disch);
                         ActivateTools();
                         return;
                     }
                     CreateTools();
                     IsModuleControlLoadedD = true;
                     break;
-                case eModuleID.BatchNRSA:
-                    SetModule(eModuleID.BatchNRSA);
+                case eModuleID.CurrentVALREFEN_Admit:
+                    SetModule(eModuleID.CurrentVALREFEN_Admit);
                     if (IsModuleControlLoadedF)
                     {
-                        ShowModule(eModuleID.BatchNRSA);
+                        ShowModule(eModuleID.CurrentVALREFEN_Admit);
                         ActivateTools();
                         return;
                     }
@@ -671,9 +671,9 @@ namespace LORLANIX.WinRecs
         {
             // SetModule comes before each Close because Close acts on the current Module. Module
             // is left pointing at the last module closed.
-            if (IsModuleControlLoadedA) { SetModule(eModuleID.BatchNRSIP); Module.Close(); }
-            if (IsModuleControlLoadedD) { SetModule(eModuleID.BatchNRSD); Module.Close(); }
-            if (IsModuleControlLoadedF) { SetModule(eModuleID.BatchNRSA); Module.Close(); }
+            if (IsModuleControlLoadedA) { SetModule(eModuleID.CurrentVALREFEN_Interim); Module.Close(); }
+            if (IsModuleControlLoadedD) { SetModule(eModuleID.CurrentVALREFEN_Disch); Module.Close(); }
+            if (IsModuleControlLoadedF) { SetModule(eModuleID.CurrentVALREFEN_Admit); Module.Close(); }
         }
 
         private void LoadRecord(long recordKey, string fieldKey, int occurrence)
@@ -700,14 +700,14 @@ namespace LORLANIX.WinRecs
         private void DoEditRecord()
         {
             // Closed and Idle records are not put into edit.
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted
                 || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return; }
             cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
         }
 
         private void DoSaveRecord()
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed) { return; }
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted) { return; }
             DateTime start;
             DateTime end;
             start = DateTime.Now;
@@ -732,13 +732,13 @@ namespace LORLANIX.WinRecs
 
         private void DoCancelRecord()
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed) { return; }
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted) { return; }
             cRecordCancel.Execute(Module);
         }
 
         private void DoVerifyRecord()
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed) { return; }
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted) { return; }
             Module.Messages.Close();
             cRecordVerifySystem.Execute(Module, Module.Messages, fc_Control.BatchFileSettings.EditLibrary, !fc_Control.BatchFileSettings.KeepDisabledValue);
         }
@@ -821,7 +821,7 @@ namespace LORLANIX.WinRecs
         {
             grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
             grouperToolWindow.Dock = DockStyle.Fill;
-            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.GrouperCalculator];
+            grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
             pnlTools.Controls.Add(grouperToolWindow);
         }
 
@@ -829,7 +829,7 @@ namespace LORLANIX.WinRecs
         {
             fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
             fieldAuditToolWindow.Dock = DockStyle.Fill;
-            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAuditHistory];
+            fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
             pnlTools.Controls.Add(fieldAuditToolWindow);
         }
 
@@ -845,7 +845,7 @@ namespace LORLANIX.WinRecs
         {
             interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
             interchangeHistoryToolWindow.Dock = DockStyle.Fill;
-            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceHistory];
+            interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
             pnlTools.Controls.Add(interchangeHistoryToolWindow);
         }
 
@@ -937,7 +937,7 @@ namespace LORLANIX.WinRecs
                 cReSetSubmitCIHI_VALREFEN_FC.Execute(fc_Control.BatchFileSettings.InstitutionSystem,
                     fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.BatchPeriod,
                     fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
-                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FC_FileCheckCompleteReVerifyMsg]);
+                cShowMessageWindow.Execute(eMessageType.Information, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileResetComplete]);
             }
         }
 

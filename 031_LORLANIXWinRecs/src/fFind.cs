@@ -154,7 +154,7 @@ namespace LORLANIX.WinRecs
 		private void SetUpStrings()
 		{
 			this.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordSearch];
-			this.wbtnFind.Text = CoreController.CoreControlDetail.StringResource[eStringResourceButtons._FindRecord];
+			this.wbtnFind.Text = CoreController.CoreControlDetail.StringResource[eStringResourceButtons.FindRecord];
 		}
 
 		/// <summary>
@@ -172,7 +172,7 @@ namespace LORLANIX.WinRecs
 			}
 			viewDeletedFlagRecordsToolStripMenuItem.Enabled = false;
 			viewDeletedFlagRecordsToolStripMenuItem.Checked = false;
-			if (CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ShowDeletedRecords) == "1")
+			if (CoreController.CoreControlDetail.Profile.GetProfileElement(LORLANIX.ClassInterfaces.eProfileElement.ViewDeleteRecord) == "1")
 			{
 				viewDeletedFlagRecordsToolStripMenuItem.Enabled = true;
 			}
@@ -441,7 +441,7 @@ namespace LORLANIX.WinRecs
 		/// </summary>
 		private void CheckNewChartRecord(cRecordSearcher recordSearch)
 		{
-			if (CanCreateNewChartF5 && OnlyModuleID == eModuleID.Chart)
+			if (CanCreateNewChartF5 && OnlyModuleID == eModuleID.CentralPatientIndex)
 			{
 				recordSearch.RecordSearchElements.ExtraSearchCriteria = null;
 				if (ExecuteRecordSearch(recordSearch, false))
@@ -452,9 +452,9 @@ namespace LORLANIX.WinRecs
 				{
 					// Accepting the prompt closes the form with a result flagged for a new chart.
 					// The result carries the entered search fields, and every ID is left at zero.
-					if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.OK_Cancel, CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceMessages.RecordNotFound]) == eMessageResponse.Yes)
+					if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question, CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceMessages.RecordNotFound]) == eMessageResponse.Yes)
 					{
-						SearchResult = new cSearchResult(true, recordSearch.RecordSearchElements.SearchFields, 0, eModuleID.Chart, 0, 0);
+						SearchResult = new cSearchResult(true, recordSearch.RecordSearchElements.SearchFields, 0, eModuleID.CentralPatientIndex, 0, 0);
 						this.Close();
 					}
 				}

@@ -117,10 +117,10 @@ namespace LORLANIX.WinRecs {
             // limit of "250" shows "250" plus the ATOPlus label, and 249 rows shows the
             // matches-found label.
             if (recordCount == 999 ||
-                recordCount.ToString() == CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FindRecordsLimit)) //	Check to see if we hit our row limit
-                pnlRecordCount.Text = recordCount + CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ATOPlus];
+                recordCount.ToString() == CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.TopSearchRecordCount)) //	Check to see if we hit our row limit
+                pnlRecordCount.Text = recordCount + CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MatchFoundTopCount];
             else
-                pnlRecordCount.Text = recordCount + CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MatchesFound];
+                pnlRecordCount.Text = recordCount + CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MatchFound];
         }
 
         private void fFindResults_Shown(object sender, EventArgs e) {

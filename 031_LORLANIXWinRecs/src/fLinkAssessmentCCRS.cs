@@ -138,31 +138,31 @@ namespace LORLANIX.WinRecs
 		private void CreateHeaderLinks()
 		{
 			ColumnHeader columnHeader;
-			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5109], 50);	//Assessment Date
+			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeAssessType], 50);	//Assessment Date
 			// Saved widths are read with a default, then kept at 5 or more so a column cannot
 			// collapse out of reach. Each key must match the column index written back in
 			// Form_FormClosing, so key "LinkCCRS_0" belongs to column 1.
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["LinkCCRS_A"], 50);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5146], 50);	//State
+			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RegionID], 50);	//State
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["LinkCCRS_0"], 50);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5067], 50);
+			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeHospID], 50);
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["LinkCCRS_1"], 50);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5068], 50);
+			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeInstNo], 50);
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["LinkCCRS_2"], 50);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5073], 100);//Study Date
+			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeVisitDate], 100);//Study Date
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["LinkCCRS_3"], 100);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5074], 50);//Study Time
+			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeVisitTime], 50);//Study Time
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["LinkCCRS_4"], 50);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5071], 100);//Admition Date
+			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeEncounterNo], 100);//Admition Date
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["LinkCCRS_5"], 100);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5072], 50);//Admition Time
+			columnHeader = lvLinks.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeEncounterSeq], 50);//Admition Time
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["LinkCCRS_6"], 50);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
 			lvLinks.View = View.Details;
@@ -212,16 +212,16 @@ namespace LORLANIX.WinRecs
 			// saved keys start at "OtherLinkCCRS_1".
 			columnHeader = lvOther.Columns.Add("", 25);
 			columnHeader.AutoResize(ColumnHeaderAutoResizeStyle.None);
-			columnHeader = lvOther.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5109], 100);	//Assessment Date
+			columnHeader = lvOther.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeAssessType], 100);	//Assessment Date
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["OtherLinkCCRS_1"], 100);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvOther.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5073], 100);	//Study Date
+			columnHeader = lvOther.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeVisitDate], 100);	//Study Date
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["OtherLinkCCRS_2"], 100);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvOther.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5074], 50); //Study Time
+			columnHeader = lvOther.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeVisitTime], 50); //Study Time
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["OtherLinkCCRS_3"], 50);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
-			columnHeader = lvOther.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.StringResource_5082], 50); //Complete
+			columnHeader = lvOther.Columns.Add(Module.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PurgeFile], 50); //Complete
 			columnHeader.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["OtherLinkCCRS_4"], 50);
 			if (columnHeader.Width < 5) columnHeader.Width = 5;
 			lvOther.View = View.Details;

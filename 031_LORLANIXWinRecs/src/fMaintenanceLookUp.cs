@@ -211,7 +211,7 @@ namespace LORLANIX.WinRecs
 			{
 				// Yes saves and carries on, No drops the changes and carries on, and Cancel stops
 				// the caller. Any other response also carries on.
-				switch (cShowMessageWindow.Execute(eMessageType.YesNoCancel, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SaveChanges]))
+				switch (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SaveChangesConfirm]))
 				{
 					case eMessageResponse.Yes:
 						// Save

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xceed.Grid;
+using DataRow = Xceed.Grid.DataRow;
 using Xceed.SmartUI.Controls.ToolBar;
 
 namespace LORLANIX.WinRecs
@@ -213,13 +214,13 @@ namespace LORLANIX.WinRecs
             switch (RecordState)
             {
                 case eRecordState.New:
-                    ParentDescription.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.New]);
+                    ParentDescription.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NewMode]);
                     break;
-                case eRecordState.Change:
-                    ParentDescription.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Edit]);
+                case eRecordState.Edit:
+                    ParentDescription.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.EditMode]);
                     break;
-                case eRecordState.View:
-                    ParentDescription.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.View]);
+                case eRecordState.Read:
+                    ParentDescription.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ReadMode]);
                     break;
             }
             ParentDescription.Append(" | ");
@@ -344,11 +345,11 @@ namespace LORLANIX.WinRecs
 
             if (ProfileElementLinks != null)
             {
-                SetFontSize(cCommonMethods.ParseInteger( CoreController.CoreControlDetail.Profile.GetProfileElement(ProfileElementLinks, eProfileElement.DefaultFontSize)));
+                SetFontSize(cCommonMethods.ParseInteger( CoreController.CoreControlDetail.Profile.GetProfileElement(ProfileElementLinks, eProfileElement.FontSize)));
             }
             else
             {
-                SetFontSize(cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultFontSize)));
+                SetFontSize(cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.FontSize)));
             }
 
             // The flag keeps the height handler quiet while rows and handlers are being set up.
@@ -396,11 +397,11 @@ namespace LORLANIX.WinRecs
         private void SetUpColumnsH()
         {
             // Add the columns.
-            AddColumnH("NoteRecordID", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoteRecordId], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteRecordID" + ModuleID], 150));
+            AddColumnH("NoteRecordID", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RecordID], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteRecordID" + ModuleID], 150));
             AddColumnH("NoteOccurrence", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoteOccurrence], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteOccurrence" + ModuleID], 150));
-            AddColumnH("NoteDateLogged", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DateLogged], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteDateLogged" + ModuleID], 150));
-            AddColumnH("NoteTimeLogged", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TimeLogged], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteTimeLogged" + ModuleID], 150));
-            AddColumnH("NoteCompletedBy", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CompletedBy], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteCompletedBy" + ModuleID], 150));
+            AddColumnH("NoteDateLogged", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoteDateLogged], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteDateLogged" + ModuleID], 150));
+            AddColumnH("NoteTimeLogged", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoteTimeLogged], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteTimeLogged" + ModuleID], 150));
+            AddColumnH("NoteCompletedBy", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoteCompletedBy], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteCompletedBy" + ModuleID], 150));
             AddColumnH("NoteLastModifiedBy", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LastModifiedBy], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["NoteLastModifiedBy" + ModuleID], 150));
         }
 

@@ -143,19 +143,19 @@ namespace LORLANIX.WinRecs
             // The switches are built in a fixed order, each followed by a space. The user name,
             // password and SSL switches are added only when their profile values are set; SSL is
             // added only when the value parses to 1.
-            command.Append($"/T {CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.OutlookEmailTo)} ");
-            command.Append($"/O {cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.OutlookPortNumber))} ");
-            string ousername = CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.OutlookUserName);
+            command.Append($"/T {CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SMTPServer)} ");
+            command.Append($"/O {cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SMTPServerPort))} ");
+            string ousername = CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SMTPServerUserName);
             if (!string.IsNullOrEmpty(ousername))
                 command.Append($"/N {ousername} ");
-            string opassword = CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.OutlookPassword);
+            string opassword = CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SMTPServerPassword);
             if (!string.IsNullOrEmpty(opassword))
                 command.Append($"/W {opassword} ");
-            if (cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UseSSLForOutlook)) == 1)
+            if (cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SMTPServerSSL)) == 1)
                 command.Append("/L true ");
 
             command.Append("/F E ");
-            string omailFrom = CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.OutlookEmailFrom);
+            string omailFrom = CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ScheduleEMail);
             // If no sender is set in the profile, the current Windows account's e-mail address is
             // used.
             if (string.IsNullOrEmpty(omailFrom))
@@ -214,7 +214,7 @@ namespace LORLANIX.WinRecs
             parameter.DataSetPrinters = DSPrinter;
             parameter.PrinterName = PrinterName;
             parameter.PrintCopies = PrintCopy;
-            string auditReportElement = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ReportAuditEnable);
+            string auditReportElement = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EnableReportAudit);
             // Auditing is off only when the profile value is empty or equals "NONE" in any letter
             // case. Any other value turns it on.
             if (string.IsNullOrEmpty(auditReportElement) == true || auditReportElement.ToUpper() == "NONE")
@@ -242,7 +242,7 @@ namespace LORLANIX.WinRecs
             // starts without a parameter file.
             if (!parameter.Execute())
             {
-                cShowMessageWindow.Execute(eMessageType.ExclamationTriangle, "Fail to create report parameter file.");
+                cShowMessageWindow.Execute(eMessageType.Warning, "Fail to create report parameter file.");
                 return false;
             }
 
@@ -281,7 +281,7 @@ namespace LORLANIX.WinRecs
         private void LaunchReport(string args)
         {
             string ExecutableName = "LORLANIX.Winrecs.LaunchReport.exe";
-            string FolderPath = "ReportBridge\\V20";
+            string FolderPath = System.IO.Path.Combine("ReportBridge", "V20");
 
             // The viewer executable is picked from a folder per runtime version, so the launched
             // bridge always matches the engine found. Unknown returns without starting anything,
@@ -289,16 +289,16 @@ namespace LORLANIX.WinRecs
             switch (CheckCrystalReportVersion())
             {
                 case ReportBridge.V20:
-                    FolderPath = "ReportBridge\\V20";
+                    FolderPath = System.IO.Path.Combine("ReportBridge", "V20");
                     break;
                 case ReportBridge.V31:
-                    FolderPath = "ReportBridge\\V31";
+                    FolderPath = System.IO.Path.Combine("ReportBridge", "V31");
                     break;
                 case ReportBridge.V33:
-                    FolderPath = "ReportBridge\\V33";
+                    FolderPath = System.IO.Path.Combine("ReportBridge", "V33");
                     break;
                 case ReportBridge.V37:
-                    FolderPath = "ReportBridge\\V37";
+                    FolderPath = System.IO.Path.Combine("ReportBridge", "V37");
                     break;
                 case ReportBridge.Unknown:
                     return;

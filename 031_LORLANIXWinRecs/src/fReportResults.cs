@@ -58,8 +58,8 @@ namespace LORLANIX.WinRecs
 		#endregion
 		private void SetUpStrings()
 		{
-			this.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.eFindResults];
-			this.wbtnSelect.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.eSelectRecord];
+			this.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.SearchResults];
+			this.wbtnSelect.Text = this.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.SelectRecord];
 		}
 
 		private void SelectRecord()
@@ -88,7 +88,7 @@ namespace LORLANIX.WinRecs
 			long itemCount = this.resultsGrid.Build(this.FindName, this.CoreController.CoreControlDetail.User,this.dataSet );
 			// The count is joined straight to the label text, so 12 gives "12" followed by that
 			// label.
-			this.pnlRecordCount.Text = itemCount.ToString() + this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.eMatchesFound];
+			this.pnlRecordCount.Text = itemCount.ToString() + this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MatchFound];
 		}
 
 		private void fFindResults_Shown(object sender, System.EventArgs e)
@@ -155,13 +155,13 @@ namespace LORLANIX.WinRecs
 
       fEditReport fr = new fEditReport(CoreController, RecordID, RegionID, ReportPath, "Update");
       fr.StartPosition = FormStartPosition.CenterParent;
-      fr.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.eEditReport];
+      fr.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.EditReport];
       fr.ShowDialog();
 
       // Rebuilds from a fresh query after the modal editor closes, so changes show instead of the
       // data set passed to the constructor.
       long itemCount = this.resultsGrid.Build(FindName, CoreController.CoreControlDetail.User, CheckReportRecord());
-      this.pnlRecordCount.Text = itemCount.ToString() + CoreController.CoreControlDetail.StringResource[eStringResourceLabels.eMatchesFound];
+      this.pnlRecordCount.Text = itemCount.ToString() + CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MatchFound];
     }
 
     /// <summary>
@@ -196,17 +196,17 @@ namespace LORLANIX.WinRecs
       // Record ID "0", an empty region and path, and "New" open the editor for a new report.
       fEditReport fr = new fEditReport(CoreController, "0", "","","New");
       fr.StartPosition = FormStartPosition.CenterParent;
-      fr.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.eAddReport];
+      fr.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.AddNewReport];
       fr.ShowDialog();
       long itemCount = this.resultsGrid.Build(FindName, CoreController.CoreControlDetail.User, CheckReportRecord());
-      this.pnlRecordCount.Text = itemCount.ToString() + CoreController.CoreControlDetail.StringResource[eStringResourceLabels.eMatchesFound];
+      this.pnlRecordCount.Text = itemCount.ToString() + CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MatchFound];
     }
 
     private void btnDelete_Click(object sender, EventArgs e)
     {
       Xceed.Grid.DataRow r = SelectedRecord();
 
-      if (cShowMessageWindow.Execute(eMessageType.eQuestion, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.eDeleteReport]) == eMessageResponse.Yes)
+      if (cShowMessageWindow.Execute(eMessageType.Question, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.DeleteReportConfirm]) == eMessageResponse.Yes)
       {
 
         StringBuilder sb = new StringBuilder();

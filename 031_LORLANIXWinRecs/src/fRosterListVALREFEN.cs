@@ -53,8 +53,8 @@ namespace LORLANIX.WinRecs
         #region SetUpStrings
         private void SetUpStrings()
             {
-            Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.NationRosterListSearch];
-            wbtnFind.Text = CoreController.CoreControlDetail.StringResource[eStringResourceButtons.Find];
+            Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.PatientRosterSearchVALREFEN];
+            wbtnFind.Text = CoreController.CoreControlDetail.StringResource[eStringResourceButtons.FindRecord];
 
             // Fill must run before Field is set, and both depend on Module, so this runs from Load
             // rather than the constructor.
@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
             {
             // The deleted-records option is enabled only when the profile element reads exactly
             // "1"; any other value, including an absent one, leaves it disabled.
-            viewDeletedFlagRecordsToolStripMenuItem.Enabled = CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ManageRecordIncludeDeleteFlagRecords) == "1";
+            viewDeletedFlagRecordsToolStripMenuItem.Enabled = CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ViewDeleteRecord) == "1";
             }
         #endregion SetUpUserSettings
 

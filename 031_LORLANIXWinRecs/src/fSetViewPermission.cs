@@ -104,67 +104,67 @@ namespace LORLANIX.WinRecs
 
             sbuilder.Append("CPI");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.DEF__DataEntry] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
                 sbuilder.Append(",DEF");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.LOC__Locate] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartLocator] != eCDKeyPermission.NONE)
                 sbuilder.Append(",LOC");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.ROI__ReleaseOfInformation] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.ReleaseInformation] != eCDKeyPermission.NONE)
                 sbuilder.Append(",ROI");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.VH__VisitHistory] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.VisitHistory] != eCDKeyPermission.NONE)
                 sbuilder.Append(",VH");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.VOL__Volume] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE)
                 sbuilder.Append(",VOL");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.ZENVAFEN__CodingCoverageMonitoring] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentZENVAFEN_Register] != eCDKeyPermission.NONE)
                 sbuilder.Append(",ZENVAFEN");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.DAD__DischargeAbstractDatabase] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentDAD] != eCDKeyPermission.NONE)
                 sbuilder.Append(",DAD");
 
             // NACRS is added once if any of its four entitlements is held, not once per
             // entitlement.
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS__NacrsEdit] != eCDKeyPermission.NoEntitlement
-                || CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS__NacrsEnquiry] != eCDKeyPermission.NoEntitlement
-                || CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS__NacrsReport] != eCDKeyPermission.NoEntitlement
-                || CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS__NacrsDatabase] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS3] != eCDKeyPermission.NONE
+                || CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS1] != eCDKeyPermission.NONE
+                || CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS2] != eCDKeyPermission.NONE
+                || CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS0] != eCDKeyPermission.NONE)
                 sbuilder.Append(",NACRS");
 
             // Likewise, CJRR is added once for either of its two entitlements.
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CJRR__CIHIJuvenile] != eCDKeyPermission.NoEntitlement
-               || CoreControlDetail.Profile.ProfileCDKey[eModuleID.CJRR__CIHIAdults] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCJRRH] != eCDKeyPermission.NONE
+               || CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCJRRK] != eCDKeyPermission.NONE)
                 sbuilder.Append(",CJRR");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CCRS__CancerCareOntario] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCRS_0A] != eCDKeyPermission.NONE)
                 sbuilder.Append(",CCRS");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.IRRS__InstituteForClinicalEvaluationSciences] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentIRRS_01] != eCDKeyPermission.NONE)
                 sbuilder.Append(",IRRS");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.MH__MentalHealthOntario] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentMHRSA] != eCDKeyPermission.NONE)
                 sbuilder.Append(",MH");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.VALREFEN__MpiCrrp] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentVALREFEN_Admit] != eCDKeyPermission.NONE)
                 sbuilder.Append(",VALREFEN");
 
-            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.SDS__SDS] != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentSDS] != eCDKeyPermission.NONE)
                 sbuilder.Append(",SDS");
 
             // The grouper entitlements are read from named properties rather than from the module
             // indexer.
-            if (CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper != eCDKeyPermission.NONE)
                 sbuilder.Append(",CACS");
 
-            if (CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper != eCDKeyPermission.NONE)
                 sbuilder.Append(",CMG");
 
-            if (CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.NONE)
                 sbuilder.Append(",HIG");
 
-            if (CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper != eCDKeyPermission.NoEntitlement)
+            if (CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper != eCDKeyPermission.NONE)
                 sbuilder.Append(",DPG");
 
             return sbuilder.ToString();

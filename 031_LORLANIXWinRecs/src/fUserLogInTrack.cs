@@ -73,12 +73,12 @@ namespace LORLANIX.WinRecs {
             if (font < 8) font = 8;
             var fStyle = 0;
             if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                eProfileElement.gridFontBold))) fStyle = (int)FontStyle.Bold;
+                eProfileElement.BoldGrid))) fStyle = (int)FontStyle.Bold;
             gridControl.Font =
                 new System.Drawing.Font(gridControl.Font.FontFamily, font, (FontStyle)fStyle);
         }
 
-        private void SetUpStrings() { Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.fUserLogInTrack]; }
+        private void SetUpStrings() { Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.UserLogInTrack]; }
 
         /// <summary>
         /// Log Off User and Log Off All are shown only when the profile is IsAdmin. Reports is
@@ -218,7 +218,7 @@ namespace LORLANIX.WinRecs {
 
                 // Set the grid's font and size
                 SetFontSize(cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    eProfileElement.gridFontSize)));
+                    eProfileElement.FontSize)));
 
                 // Held true for the whole build so height events raised by new rows do not resize
                 // everything partway through.
@@ -266,13 +266,13 @@ namespace LORLANIX.WinRecs {
         /// KeepSettings. Each width defaults to 150.
         /// </summary>
         private void SetUpColumnsH() {
-            AddColumnH("UpdateCoder", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.fUserLogInTrack_Coder],
+            AddColumnH("UpdateCoder", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UserLogCoder],
                 0, cCheckUserSizeSetting.Execute(
                     CoreController.CoreControlDetail.User.UserSettings["userLogInTrack_ColCoder"], 150));
-            AddColumnH("UpdateUser", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.fUserLogInTrack_User],
+            AddColumnH("UpdateUser", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UserLogUser],
                 0, cCheckUserSizeSetting.Execute(
                     CoreController.CoreControlDetail.User.UserSettings["userLogInTrack_ColUser"], 150));
-            AddColumnH("UpdateDate", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.fUserLogInTrack_Date],
+            AddColumnH("UpdateDate", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UserLogDate],
                 0, cCheckUserSizeSetting.Execute(
                     CoreController.CoreControlDetail.User.UserSettings["userLogInTrack_ColDate"], 150));
         }

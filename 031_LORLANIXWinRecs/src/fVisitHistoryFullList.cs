@@ -52,9 +52,9 @@ namespace LORLANIX.WinRecs {
 
         private void SetUpStrings() {
             Text = CoreController.CoreControlDetail.StringResource[
-                eStringResourceCaptions.fLogFind_PatientVisitHistroy];
+                eStringResourceCaptions.VisitHistory];
             wbtnSelect.Text = CoreController.CoreControlDetail.StringResource[
-                eStringResourceButtons.wbtnSelect];
+                eStringResourceButtons.SelectRecord];
         }
 
         private void SelectRecord() {

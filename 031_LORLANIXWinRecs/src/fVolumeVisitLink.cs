@@ -237,7 +237,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Only NoAccess is refused. Every other access level may save.
-            if (CoreController.CoreControlDetail.User.UserModuleOperations[eModuleID.PatientVolume][eOperation.VolumeDeliveryOperation] == eOperationAccess.NoAccess)
+            if (CoreController.CoreControlDetail.User.UserModuleOperations[eModuleID.Volumes][eOperation.Edit] == eOperationAccess.No)
             {
                 cShowMessageWindow.Execute(eMessageType.Information, "You do not have full permission for chart volume");
                 return;

@@ -14,8 +14,6 @@ namespace LORLANIX.WinRecs
     /// </summary>
     public partial class fWinRecs : Form
     {
-        private cWinRecsScreenRecentMenu recentMenuBuilder;
-
         public fWinRecs(eLaunchCode launchCode, ICoreController coreController)
         {
             this.LaunchCode = launchCode;
@@ -42,30 +40,33 @@ namespace LORLANIX.WinRecs
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-
             // The dock manager hosts every module and side panel, so it is built before the menus
-            // (the Modules menu may open the last module at once).
-            cDockWindowManager dockWindowManager = cDockWindowManager.CreateInstance(this.CoreController);
-            dockWindowManager.Build(this);
-            dockWindowManager.ModuleSelected += this.dockWindowManager_ModuleSelected;
-            cCheckLogInStatus.CreateInstance(this);
-
-            this.recentMenuBuilder = new cWinRecsScreenRecentMenu(this);
-            this.recentMenuBuilder.RecentVisitSelected += this.recentMenu_RecentVisitSelected;
-            new cWinRecsScreenToolsMenu(this);
-            new cWinRecsScreenMaintenanceMenu(this);
-            new cWinRecsScreenOptionsMenu(this);
-            new cWinRecsScreenModuleMenu(this);
+            // (the Modules menu may open the last module at once). Both are in fWinRecs.Modules.cs.
+            this.BuildDockWindows();
+            this.BuildMenus();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
             if (e.Cancel) { return; }
-            // Panel settings, the dock layout and the recent list are written back for the user.
-            cDockWindowManager.GetInstance().Save();
-            if (this.RecentMenu != null) { this.RecentMenu.Keep(); }
+            this.SaveDockWindows();
         }
+
+        /// <summary>
+        /// fWinRecs.Modules.cs: the dock window manager (module and side panels, the View menu),
+        /// the log-in status check and the five menu builders. While that file is out of the build
+        /// (it needs the whole client: see its Compile Remove line) the window opens with the File
+        /// menu only.
+        /// </summary>
+        partial void BuildDockWindows();
+
+        partial void BuildMenus();
+
+        /// <summary>
+        /// Panel settings, the dock layout and the recent list are written back for the user.
+        /// </summary>
+        partial void SaveDockWindows();
 
         private void SetMenuText()
         {
@@ -81,27 +82,7 @@ namespace LORLANIX.WinRecs
             this.mnuOptions.Text = text[eStringResourceMenus.Options];
         }
 
-        private void OpenModule(eModuleID moduleID, long recordKey)
-        {
-            if (!cCheckLogInStatus.GetInstance().Execute()) { return; }
-            IModule module = cModuleCreate.Execute(this.CoreController, moduleID);
-            if (recordKey > 0 && module != null)
-            {
-                cRecordLoad.Execute(module, recordKey);
-            }
-        }
-
-        #region menu and panel events
-
-        private void dockWindowManager_ModuleSelected(eModuleID moduleID)
-        {
-            this.OpenModule(moduleID, 0);
-        }
-
-        private void recentMenu_RecentVisitSelected(eModuleID moduleID, long recordKey)
-        {
-            this.OpenModule(moduleID, recordKey);
-        }
+        #region menu events
 
         private void mnuLogOff_Click(object sender, SmartItemClickEventArgs e)
         {
@@ -114,32 +95,6 @@ namespace LORLANIX.WinRecs
             this.LogOff = false;
             this.Close();
         }
-
-        private void mnuViewModuleMenu_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowModuleMenuToolWindow();
-        private void mnuViewActiveModule_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowActiveModuleToolWindow();
-        private void mnuViewAbstractQueue_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowAbstractQueueToolWindow();
-        private void mnuViewIRRS_SubmitApprove_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowIRRS_SubmitApproveToolWindow();
-        private void mnuViewIRRS_SubmitFail_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowIRRS_SubmitFailToolWindow();
-        private void mnuViewRecordInformation_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowRecordInformationToolWindow();
-        private void mnuViewMessage_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowMessageToolWindow();
-        private void mnuViewChartList_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowChartListToolWindow();
-        private void mnuViewVisitHistory_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowVisitHistoryToolWindow();
-        private void mnuViewAssessmentLink_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowAssessmentLinkToolWindow();
-        private void mnuViewChartVolume_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowChartVolumeToolWindow();
-        private void mnuViewRequestHistory_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowRequestHistoryToolWindow();
-        private void mnuViewDeficiencyHistory_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowDeficiencyHistoryToolWindow();
-        private void mnuViewDeficiencyComplete_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowDeficiencyCompleteToolWindow();
-        private void mnuViewDeficiencyList_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowDeficiencyListToolWindow();
-        private void mnuViewGrouper_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowGrouperToolWindow();
-        private void mnuViewZENVAFENRegister_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowZENVAFENRegisterToolWindow();
-        private void mnuViewFieldAudit_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowFieldAuditToolWindow();
-        private void mnuViewVolume_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowVolumeToolWindow();
-        private void mnuViewChartActivity_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowChartActivityToolWindow();
-        private void mnuViewChartLocation_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowChartLocationToolWindow();
-        private void mnuViewRecordUpdateHistory_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowRecordUpdateHistoryToolWindow();
-        private void mnuViewInterchangeHistory_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowInterchangeHistoryToolWindow();
-        private void mnuViewFileCreateHistory_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowFileCreateHistoryToolWindow();
-        private void mnuViewFieldDefinition_Click(object sender, SmartItemClickEventArgs e) => cDockWindowManager.GetInstance().ShowFieldDefinitionToolWindow();
 
         #endregion
     }

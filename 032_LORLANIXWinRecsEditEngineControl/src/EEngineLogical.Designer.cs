@@ -348,7 +348,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			// 
 			this.moduleComboList1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.moduleComboList1.Location = new System.Drawing.Point(0, 0);
-			this.moduleComboList1.ModuleIndex = 0;
 			this.moduleComboList1.Name = "moduleComboList1";
 			this.moduleComboList1.Size = new System.Drawing.Size(230, 45);
 			this.moduleComboList1.TabIndex = 4;

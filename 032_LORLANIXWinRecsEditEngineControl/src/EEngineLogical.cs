@@ -10,7 +10,6 @@ using LORLANIX.Utility;
 using LORLANIX.WinRecs;
 using Xceed.Editors;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonItem;
 
 namespace LORLANIX.WinRecs.EditEngineControls
 {
@@ -19,7 +18,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
 	public delegate void EditEngineShowLogicalEditorEvent(LORLANIX.ClassInterfaces.eModuleID moduleID, long recordID);
 
 	
-	public delegate void EELogicalShowUserLockListEvent(long recordID);
 
 	public partial class EEngineLogical : UserControl
 	{
@@ -28,7 +26,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		{
 			InitializeComponent();
 			CoreController = null;
-			ModuleID = eModuleID.Unknown;
+			ModuleID = eModuleID.None;
 			EditValues = null;
 			MultipleIndex = "";
 			CurrentMultipleIndex = "";
@@ -92,7 +90,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             get
             {
                 if (EditValues == null)
-					return eRecordState.Saved;
+					return eRecordState.Idle;
 
                 return EditValues.RecordState;
             }
@@ -182,7 +180,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
 		public void Clear()
 		{
-			ModuleID = eModuleID.Unknown;
+			ModuleID = eModuleID.None;
 			ClearContent();
 			eEngineLogicalList1.Clear();
 			SelectedRecordID = -1;
@@ -200,7 +198,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 				EditValues.Clear();
 			}
 			EditValues = null;
-			if(ModuleID != eModuleID.Unknown)
+			if(ModuleID != eModuleID.None)
 			{
 				EditValues = new cEEngineLogical(CoreController, ModuleID);
 			}
@@ -216,9 +214,9 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		public void Build(ICoreController coreController, eModuleID moduleID, long recordKey)
 		{
 			CoreController = coreController;
-			if(moduleID == eModuleID.Unknown)
+			if(moduleID == eModuleID.None)
 			{
-				moduleComboList1.Build(moduleID, coreController);
+				moduleComboList1.Build(coreController, eModuleComboListType.EMT, moduleID);
 				moduleComboList1.Visible = true;
 			}
 			else
@@ -232,7 +230,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
 		public void ReBuild()
 		{
-			if(ModuleID == eModuleID.Unknown)
+			if(ModuleID == eModuleID.None)
 			{
 				return;
 			}
@@ -352,7 +350,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
 		private bool CheckInvalidRecordLock(long recordID, eEngineRuleType ruleType)
 		{
-			if(cRecordLockUDE.CheckRecord(CoreController.CoreControlDetail.User, recordID, ruleType) != eRecordState.Saved)
+			if(cRecordLockUDE.CheckRecord(CoreController.CoreControlDetail.User, recordID, ruleType) != eRecordState.Idle)
 			{
 				OnEELogicalShowUserLockList(recordID);
 			}
@@ -361,7 +359,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
 		private bool CheckInvalidRecordHold(long recordID, eEngineRuleType ruleType)
 		{
-			if(cRecordLockUDE.CheckRecord(CoreController.CoreControlDetail.User, recordID, ruleType) != eRecordState.Saved)
+			if(cRecordLockUDE.CheckRecord(CoreController.CoreControlDetail.User, recordID, ruleType) != eRecordState.Idle)
 			{
 				MessageBox.Show("This record has been loaded by another User, your changes may be over-written.", "Record Hold", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return false;
@@ -397,14 +395,14 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
 			switch(state)
 			{
-				case eRecordState.Saved:
+				case eRecordState.Idle:
 
                     btnFieldEditor.Enabled = true;
                     btnLogicalEditor.Enabled = true;
 					break;
 
 				default:
-					if(state > eRecordState.New && state <= eRecordState.Modified)
+					if(state > eRecordState.New && state <= eRecordState.Edit)
 					{
 						btnEditCondition.Enabled = true;
 						btnFieldEditor.Enabled = true;
@@ -510,7 +508,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			eeMultipleIndexList1.FilterList(EditValues["MultipleIndex"]);
 			// A record loaded from storage is marked Modified, not Saved. From then on, unsaved
 			// edits are detected through IsUpdateValue rather than through the state.
-			EditValues.RecordState = eRecordState.Modified;
+			EditValues.RecordState = eRecordState.Edit;
 			ShowMultipleFieldsList(true);
 			FillHistory();
 		}
@@ -552,13 +550,13 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			Messages = new cMessages();
 			if(EditValues["EditName"].Trim().Length == 0)
 			{
-				IMessage m = new cMessage(eMessageType.Unknown, "Logical condition name is blank and must have a value");
+				IMessage m = new cMessage(eMessageType.None, "Logical condition name is blank and must have a value");
 				this.Messages.Include(m);
 			}
 			// A loaded record is held in the Modified state (see FillControls). The duplicate-name
 			// lookup therefore runs only when something changed and the name differs from the one
 			// loaded, so an unchanged name never clashes with itself.
-			if(EditValues.RecordState == eRecordState.Modified && IsUpdateValue)
+			if(EditValues.RecordState == eRecordState.Edit && IsUpdateValue)
 			{
 				if(EditValues["EditName"].Trim().Length != 0)
 				{
@@ -566,7 +564,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 					{
 						if(cCheckConditionNameExists.IsNameInUse(EditValues["EditName"].Trim().ToString(), cGetConvertModuleID.Execute(ModuleID), "2"))
 						{
-							IMessage m = new cMessage(eMessageType.Unknown, "Duplicate Logical condition name");
+							IMessage m = new cMessage(eMessageType.None, "Duplicate Logical condition name");
 							this.Messages.Include(m);
 						}
 					}
@@ -578,7 +576,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 				{
 					if(cCheckConditionNameExists.IsNameInUse(EditValues["EditName"].Trim().ToString(), cGetConvertModuleID.Execute(ModuleID), "2"))
 					{
-						IMessage m = new cMessage(eMessageType.Unknown, "Duplicate Logical condition name");
+						IMessage m = new cMessage(eMessageType.None, "Duplicate Logical condition name");
 						this.Messages.Include(m);
 					}
 				}
@@ -586,14 +584,14 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			// "0" means neither And nor Or is checked (see SyncControls).
 			if(EditValues["OperatorType"] == "0" || EditValues["OperatorType"].Trim().Length == 0)
 			{
-				IMessage m = new cMessage(eMessageType.Unknown, "Logical condition operator has not been selected");
+				IMessage m = new cMessage(eMessageType.None, "Logical condition operator has not been selected");
 				this.Messages.Include(m);
 			}
 			// An operator needs at least two member conditions; with one or none this message is
 			// added.
 			if(eEngineRuleList1.CountOfRules() < 2 && EditValues["OperatorType"] != "0")
 			{
-				IMessage m = new cMessage(eMessageType.Unknown, "Logical condition operator has been selected. Please ensure there are at least two conditions entered.");
+				IMessage m = new cMessage(eMessageType.None, "Logical condition operator has been selected. Please ensure there are at least two conditions entered.");
 				this.Messages.Include(m);
 			}
 			if (cCommonMethods.ParseInteger(MultipleIndex) > 0)
@@ -603,7 +601,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 				{
 					if (rule.CheckMultipleIndex(EditValues.Rules[count].RuleKey, cCommonMethods.ParseInteger(MultipleIndex)))
 					{
-						IMessage m = new cMessage(eMessageType.Unknown, "At least one of the Conditions selected does not belong to the multiform selected");
+						IMessage m = new cMessage(eMessageType.None, "At least one of the Conditions selected does not belong to the multiform selected");
 						this.Messages.Include(m);
 						break;
 					}
@@ -672,7 +670,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             if (EditValues != null)
             {
-                if (EditValues.RecordState == eRecordState.Modified)
+                if (EditValues.RecordState == eRecordState.Edit)
                 {
                     SyncControls(true);
                 }
@@ -683,7 +681,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
                 if (IsUpdateValue)
                 {
-                    if (EditValues.RecordState == eRecordState.Modified)
+                    if (EditValues.RecordState == eRecordState.Edit)
                     {
                         DialogResult result = MessageBox.Show("The Condition has changed. Would you like to return to save the changes?", "Cancel Selection", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 
@@ -789,7 +787,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		/// </summary>
 		bool eeMultipleIndexList1_EditEngineMultiListSelectEvent(string multipleIndex)
 		{
-			if(EditValues.RecordState != eRecordState.Saved)
+			if(EditValues.RecordState != eRecordState.Idle)
 			{
 				if(MultipleIndex != multipleIndex)
 				{
@@ -808,7 +806,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 									{
 										if(item.CheckMultipleIndex(RecordID, cCommonMethods.ParseInteger(multipleIndex)))
 										{
-											IMessage m = new cMessage(eMessageType.Unknown, "At least one of the Conditions selected does not belong to the multiform selected");
+											IMessage m = new cMessage(eMessageType.None, "At least one of the Conditions selected does not belong to the multiform selected");
 											this.Messages.Include(m);
                                             IUser user = CoreController.CoreControlDetail.User;
                                             IProfile profile = CoreController.CoreControlDetail.Profile;
@@ -899,7 +897,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 					UnlockControls(true);
 					// Passing Saved enables Field Editor and Logical Editor, but not Edit
 					// Selected.
-					UnlockButtons(eRecordState.Saved);
+					UnlockButtons(eRecordState.Idle);
 					UnlockLogicalList(false);
 					eEngineLogicalList1.IsNew = true;
 					CurrentEditName = "";
@@ -933,7 +931,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			// -1 remains when nothing was synced: a saved record, or a new record the user never
 			// touched. That value matches none of the save branches below.
 			int success = -1;
-			if(EditValues.RecordState == eRecordState.Modified)
+			if(EditValues.RecordState == eRecordState.Edit)
 			{
 				success = SyncControls(true);
 			}
@@ -946,7 +944,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			// record is saved without asking.
 			if(IsUpdateValue)
 			{
-				if(EditValues.RecordState == eRecordState.Modified && success > 0 &&
+				if(EditValues.RecordState == eRecordState.Edit && success > 0 &&
 					!IsInUse(EditValues.RecordID))
 				{
 					DialogResult result = MessageBox.Show("Changes were made to the logical condition. Would you like to save?", "Question",
@@ -965,7 +963,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 							break;
 					}
 				}
-				else if(EditValues.RecordState == eRecordState.Modified && success > 0 &&
+				else if(EditValues.RecordState == eRecordState.Edit && success > 0 &&
 					IsInUse(EditValues.RecordID))
 				{
 					DialogResult result = MessageBox.Show("Changes were made to the logical condition and it is used by other edits / logical conditions. You are not currently in edit mode. Would you like to save anyway?", "Question",
@@ -997,7 +995,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 							break;
 					}
 				}												
-				else if(IsUpdateValue && EditValues.RecordState == eRecordState.Modified && success == 0)
+				else if(IsUpdateValue && EditValues.RecordState == eRecordState.Edit && success == 0)
 				{
 					DialogResult result = MessageBox.Show("Changes were made to the logical condition. Would you like to undo the changes?", "Question",
 						MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
@@ -1091,7 +1089,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			{
 				EditValues["EditName"] = txtConditionName.Text.Trim();
 			}
-			else if(EditValues.RecordState == eRecordState.Modified &&
+			else if(EditValues.RecordState == eRecordState.Edit &&
 				txtConditionName.Text.Trim() != EditValues["EditName"].Trim())
 			{
 				EditValues["EditName"] = txtConditionName.Text.Trim();
@@ -1190,6 +1188,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
 
 
+			if (m.Msg == 258 || m.Msg == 262 || m.Msg == 646) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
 			if(m.Msg != 258 && m.Msg != 262 && m.Msg != 646)
 			{
 				ke = new KeyEventArgs((Keys)m.WParam.ToInt32() | ModifierKeys);
@@ -1215,6 +1214,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
 			return base.ProcessKeyPreview(ref m);
 		}
+		private bool dropCharMessages;
+
 		private void RemovePendingMessages(int msgMin, int msgMax)
 		{
 			if(this.IsDisposed)
@@ -1224,9 +1225,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			IntPtr hWnd = this.Handle;
 			// A remove flag of 1 takes each matching message off the queue, so the loop runs until
 			// none are left. Only messages for this control's own window handle are drained.
-			while(PeekMessage(ref msg, new System.Runtime.InteropServices.HandleRef(this, hWnd),
-			  msgMin, msgMax, 1))
-				;
+			dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 		}
 
 		[System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]

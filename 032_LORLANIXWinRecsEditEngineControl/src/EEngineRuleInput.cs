@@ -13,7 +13,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
     using LORLANIX.ClassInterfaces;
     using LORLANIX.Common;
-    using LORLANIX.WinRecs.ToolBar;
 
     /// <summary>
     /// Host control for choosing a condition rule. Call Initialize before any lookup. Until then
@@ -402,6 +401,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
             KeyEventArgs args = null;
 
+            if (m.Msg == 0x0102 || m.Msg == 0x0106 || m.Msg == 0x0286) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
             if (m.Msg != 0x0102 && m.Msg != 0x0106 && m.Msg != 0x0286)
             {
                 // convert to a keyevent
@@ -452,13 +452,15 @@ namespace LORLANIX.WinRecs.EditEngineControls
         /// Handle would throw on a disposed control, and reading it also creates the window if it
         /// does not exist yet.
         /// </summary>
+        private bool dropCharMessages;
+
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
             if (!this.IsDisposed)
             {
                 MSG msg = new MSG();
                 IntPtr hWnd = this.Handle;
-                while (PeekMessage(ref msg, new HandleRef(this, hWnd), msgMin, msgMax, 1));
+                dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
         }
 
@@ -538,7 +540,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             stbWinRecsMenu.Size = new Size(125, 26);
             stbWinRecsMenu.TabIndex = 17;
             stbWinRecsMenu.Text = "stbWinRecsMenu";
-            stbWinRecsMenu.UIStyle = UIStyle.Office2010;
+            stbWinRecsMenu.UIStyle = UIStyle.Standard;
             // 
             // tbInsert
             // 

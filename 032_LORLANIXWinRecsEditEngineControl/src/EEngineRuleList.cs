@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
-using LORLANIX.DataAccess.Classes;
 
 namespace LORLANIX.WinRecs.EditEngineControls
 {
@@ -29,7 +28,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             IsUpdateValue = false;
             CoreController = null;
-            ModuleID = eModuleID.zzzNull;
+            ModuleID = eModuleID.None;
             Rules = null;
             RowIndex = -1;
 
@@ -144,7 +143,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             if (gridControl.Rows.Count > 0)
             {
-                OnEEngineConditionStateChangedEvent(eRecordState.Update);
+                OnEEngineConditionStateChangedEvent(eRecordState.Edit);
             }
         }
 
@@ -160,7 +159,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             if (gridControl.Rows.Count > 0)
             {
-                OnEEngineConditionStateChangedEvent(eRecordState.Update);
+                OnEEngineConditionStateChangedEvent(eRecordState.Edit);
             }
         }
 
@@ -245,7 +244,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         private DataGridViewColumn AppendNewColumn(eMainDataType dataType)
         {
             DataGridViewColumn col = null;
-            if (dataType == eMainDataType.List)
+            if (dataType == eMainDataType.LookUp)
             {
                 col = new DataGridViewComboBoxColumn();
             }
@@ -391,7 +390,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             AssignInput(RowIndex);
             IsUpdateValue = true;
-            OnEEngineConditionStateChangedEvent(eRecordState.Insert);
+            OnEEngineConditionStateChangedEvent(eRecordState.New);
         }
 
         private void EditRow()
@@ -431,7 +430,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
                             IsUpdateValue = true;
                             ResetInput();
-                            OnEEngineConditionStateChangedEvent(eRecordState.Update);
+                            OnEEngineConditionStateChangedEvent(eRecordState.Edit);
                         }
                     }
                 }
@@ -448,7 +447,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         private void CancelRow()
         {
             ResetInput();
-            OnEEngineConditionStateChangedEvent(eRecordState.Update);
+            OnEEngineConditionStateChangedEvent(eRecordState.Edit);
         }
 
         private bool IsInList(string ruleKey)
@@ -485,7 +484,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // The state becomes Uninitialized when the last rule is removed, and Edit otherwise.
             if (gridControl.Rows.Count == 0)
             {
-                OnEEngineConditionStateChangedEvent(eRecordState.Uninitialized);
+                OnEEngineConditionStateChangedEvent(eRecordState.Idle);
             }
             else
             {
@@ -755,6 +754,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             KeyEventArgs ke = null;
             // Character messages pass straight through. Only key messages are turned into Keys,
             // with the current modifier keys added.
+            if (m.Msg == WM_CHAR || m.Msg == WM_SYSCHAR || m.Msg == WM_IME_CHAR) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
             if (m.Msg != WM_CHAR && m.Msg != WM_SYSCHAR && m.Msg != WM_IME_CHAR)
             {
                 ke = new KeyEventArgs((Keys)(int)m.WParam | ModifierKeys);
@@ -781,6 +781,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
             return base.ProcessKeyPreview(ref m);
         }
 
+        private bool dropCharMessages;
+
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
             // Reading Handle on a disposed control would fail, so nothing is drained after
@@ -789,11 +791,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             {
                 MSG msg = new MSG();
                 IntPtr hWnd = Handle;
-                do
-                {
-
-                }
-                while (PeekMessage(ref msg, new HandleRef(this, hWnd), msgMin, msgMax, 1)); //PM_REMOVE is 1
+                dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
         }
 

@@ -420,6 +420,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // they are the character messages that follow a key press. Only WM_KEYDOWN (0x100) and
             // WM_SYSKEYDOWN (0x104) are trapped below. Every other message still falls through to
             // the base preview.
+            if (m.Msg == 0x00102 || m.Msg == 0x106 || m.Msg == 0x0286) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
             if (m.Msg != 0x00102 && m.Msg != 0x106 && m.Msg != 0x0286)
             {   // remove KeyPresses that have corresponding KeyUps and KeyDowns
                 // WParam holds only the virtual key code, so the current modifier state is OR-ed
@@ -453,6 +454,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
         /// Loops until no message in the range is left. Passing 1 as the remove flag (PM_REMOVE)
         /// takes each message out of the queue instead of only peeking at it.
         /// </summary>
+        private bool dropCharMessages;
+
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
             if (!this.IsDisposed)
@@ -461,7 +464,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 // Reading Handle creates the window handle if it does not exist yet, which is why
                 // a disposed control is skipped first.
                 HandleRef hwnd = new HandleRef(this, this.Handle);
-                while (PeekMessage(ref msg, hwnd, msgMin, msgMax, 1));
+                dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
         }
 

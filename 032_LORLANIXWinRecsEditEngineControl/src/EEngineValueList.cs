@@ -85,8 +85,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		{
 			switch (action)
 			{
-				case eEEngineActionType.None:
-					break;
 				case eEEngineActionType.Insert:
 					InsertRow();
 					break;
@@ -150,22 +148,28 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		/// </summary>
 		protected override bool ProcessKeyPreview(ref Message m)
 		{
+			const int WM_KEYDOWN = 0x100;
+			const int WM_CHAR = 0x102;
+			const int WM_SYSKEYDOWN = 0x104;
+			const int WM_SYSCHAR = 0x106;
+			const int WM_IME_CHAR = 0x286;
 			KeyEventArgs ke = null;
-			if (m.Msg != LORLANIX.Utility.cWindows.WM_CHAR && m.Msg != LORLANIX.Utility.cWindows.WM_SYSCHAR && m.Msg != LORLANIX.Utility.cWindows.WM_IME_CHAR)
+			if (m.Msg == WM_CHAR || m.Msg == WM_SYSCHAR || m.Msg == WM_IME_CHAR) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
+			if (m.Msg != WM_CHAR && m.Msg != WM_SYSCHAR && m.Msg != WM_IME_CHAR)
 			{
 				// For key messages WParam holds the virtual-key code; the current Shift, Ctrl and
 				// Alt state is added to it.
 				ke = new KeyEventArgs((Keys)(int)m.WParam | ModifierKeys);
-				if (m.Msg == LORLANIX.Utility.cWindows.WM_KEYDOWN || m.Msg == LORLANIX.Utility.cWindows.WM_SYSKEYDOWN)
+				if (m.Msg == WM_KEYDOWN || m.Msg == WM_SYSKEYDOWN)
 				{
 					this.TrappedKeyDown(ke);
 				}
 
 				if (ke.SuppressKeyPress)
 				{
-					this.RemovePendingMessages(LORLANIX.Utility.cWindows.WM_CHAR, LORLANIX.Utility.cWindows.WM_CHAR);
-					this.RemovePendingMessages(LORLANIX.Utility.cWindows.WM_SYSCHAR, LORLANIX.Utility.cWindows.WM_SYSCHAR);
-					this.RemovePendingMessages(LORLANIX.Utility.cWindows.WM_IME_CHAR, LORLANIX.Utility.cWindows.WM_IME_CHAR);
+					this.RemovePendingMessages(WM_CHAR, WM_CHAR);
+					this.RemovePendingMessages(WM_SYSCHAR, WM_SYSCHAR);
+					this.RemovePendingMessages(WM_IME_CHAR, WM_IME_CHAR);
 				}
 				if (ke.Handled)
 				{
@@ -203,6 +207,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		/// Drains every queued message for this control's window whose id lies between msgMin and
 		/// msgMax. Skipped once disposed, since reading Handle then is not valid.
 		/// </summary>
+		private bool dropCharMessages;
+
 		private void RemovePendingMessages(int msgMin, int msgMax)
 		{
 			if (!this.IsDisposed)
@@ -212,9 +218,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 				hWnd = new System.Runtime.InteropServices.HandleRef(this, this.Handle);
 				// A remove flag of 1 (PM_REMOVE) takes each message off the queue; the loop stops
 				// when none in the range is left.
-				while (PeekMessage(ref msg, hWnd, msgMin, msgMax, 1))
-				{
-				}
+				dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 			}
 		}
 		#endregion
@@ -356,7 +360,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			// Clean is raised only when at least one row was loaded.
 			if (gridControl.Rows.Count > 0)
 			{
-				OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Clean);
+				OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Idle);
 			}
 		}
 		/// <summary>
@@ -543,7 +547,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			gridControl.Enabled = false;
 			AssignInput(RowIndex);
 			IsUpdateValue = true;
-			OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Inserted);
+			OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.New);
 		}
 		/// <summary>
 		/// Exact, case-sensitive comparison over occurrences 1..Count.
@@ -571,7 +575,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			gridControl.Enabled = false;
 			AssignInput(RowIndex);
 			IsUpdateValue = true;
-			OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Updated);
+			OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Edit);
 		}
 		private void KeepRow()
 		{
@@ -602,7 +606,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 							gridControl.EndEdit();
 							IsUpdateValue = true;
 							ResetInput();
-							OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Clean);
+							OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Idle);
 						}
 					}
 				}
@@ -617,7 +621,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		private void CancelRow()
 		{
 			ResetInput();
-			OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Clean);
+			OnEEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState.Idle);
 		}
 		/// <summary>
 		/// occurrenceNumber is the zero-based grid row; e.g. row 0 removes occurrence 1. A negative

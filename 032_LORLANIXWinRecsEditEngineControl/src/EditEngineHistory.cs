@@ -99,7 +99,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         public void Build(ICoreController coreController, eEngineRuleType ruleType, eOperation operation, long recordID, eModuleID moduleID)
         {
             // Only an Update refreshes the history; any other operation leaves the grid as it is.
-            if (operation == eOperation.Update)
+            if (operation == eOperation.Save)
             {
                 // Save the current sizes before the grid is cleared, so the rebuild reads back the
                 // user's latest widths and row height.
@@ -212,8 +212,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
             // The column order must match COL_USER, COL_DATE and the cell indexes in AddRowH. Each
             // width comes from the per-rule-type setting, with 150 passed alongside it.
-            AddColumnH("UserID", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.WindowsGridUserColumnTitle], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["editHistoryTool_ColWHU_" + ((int)RuleType).ToString()], 150));
-            AddColumnH("DateChng", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.WindowsGridUpdatedColumnTitle], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["editHistoryTool_ColWHD_" + ((int)RuleType).ToString()], 150));
+            AddColumnH("UserID", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.UserLogUser], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["editHistoryTool_ColWHU_" + ((int)RuleType).ToString()], 150));
+            AddColumnH("DateChng", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Updated], 0, cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["editHistoryTool_ColWHD_" + ((int)RuleType).ToString()], 150));
         }
 
 

@@ -9,6 +9,10 @@ namespace LORLANIX.WinRecs.EditEngineControls
     {
         public event MaintenanceInputFocusEvent MaintenanceInputFocus;
         public event MaintenanceInputValueChangedEvent MaintenanceInputValueChanged;
+        /// <summary>
+        /// The same change with the box as sender (the account screens tell their boxes apart by it).
+        /// </summary>
+        public event EventHandler<MaintenanceInputValueChangedEventArgs> ValueChanged;
 
         public MaintenanceInputBox()
         {
@@ -66,6 +70,14 @@ namespace LORLANIX.WinRecs.EditEngineControls
             }
         }
 
+        /// <summary>
+        /// The description of the record a lookup editor found; "" for the other editors.
+        /// </summary>
+        public string DescriptionText
+        {
+            get { return MaintenanceInputControl is MaintenanceInputLookUp lookUp ? lookUp.DescriptionText : ""; }
+        }
+
         public string TagText
         {
             get
@@ -79,6 +91,22 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 if (MaintenanceInputControl == null) { return; }
 
                 MaintenanceInputControl.TagText = value;
+            }
+        }
+
+        /// <summary>
+        /// Longest text the current editor takes; only the text editors (String, Password, Numeric,
+        /// Time) have one, the others read 0 and ignore it. Set after Build.
+        /// </summary>
+        public int MaxLength
+        {
+            get { return MaintenanceInputControl is MaintenanceInputText text ? text.MaxLength : 0; }
+            set
+            {
+                if (MaintenanceInputControl is MaintenanceInputText text)
+                {
+                    text.MaxLength = value;
+                }
             }
         }
 
@@ -265,6 +293,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         private void MaintenanceInputValueChanged_EventHandler(string value)
         {
             OnMaintenanceInputValueChanged(value);
+            ValueChanged?.Invoke(this, new MaintenanceInputValueChangedEventArgs(value));
         }
     }
 }

@@ -43,6 +43,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
     private string SystemValue { get; set; }
     private string DisplayValue { get; set; }
+    private string DescriptionValue { get; set; }
     #endregion
 
     #region Lookup Search
@@ -61,6 +62,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
     {
       SystemValue = "";
       DisplayValue = "";
+      DescriptionValue = "";
       inputValue.TextBoxArea.Text = "";
       if (inputValue.Enabled)
       {
@@ -86,6 +88,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
           SystemValue = dataSet.Tables[0].Rows[0][MaintenanceInputProperty.LookUpColumnSelectKey].ToString();
           DisplayValue = dataSet.Tables[0].Rows[0][MaintenanceInputProperty.LookUpColumnDisplay].ToString();
+          if (dataSet.Tables[0].Columns.Contains(MaintenanceInputProperty.LookUpColumnDescription))
+            DescriptionValue = dataSet.Tables[0].Rows[0][MaintenanceInputProperty.LookUpColumnDescription].ToString();
         }
       }
 
@@ -155,6 +159,16 @@ namespace LORLANIX.WinRecs.EditEngineControls
         return DisplayValue;
       }
     }
+    /// <summary>
+    /// The description column of the record found (the property's LookUpColumnDescription).
+    /// </summary>
+    public string DescriptionText
+    {
+      get
+      {
+        return DescriptionValue;
+      }
+    }
     public string TagText { get; set; }
 
     public override Color BackColor
@@ -181,6 +195,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
     {
       SystemValue = "0";
       DisplayValue = "";
+      DescriptionValue = "";
       inputValue.TextBoxArea.Text = "";
       Found = true;
     }

@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 sb.Append(editKey);
             }
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
 
@@ -83,7 +83,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             sb.Append(recordID);
             sb.Append(@")");
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
     }

@@ -26,7 +26,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             this.IsUpdateValue = false;
             // A fresh instance has no record: RecordID 0 means no lock is held and Clear skips the
             // lock delete.
-            this.RecordState = eRecordState.eINVALID;
+            this.RecordState = eRecordState.Idle;
         }
 
         #region Properties
@@ -83,7 +83,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             dictionary.Clear();
 
             RecordID = 0;
-            RecordState = eRecordState.eINVALID;
+            RecordState = eRecordState.Idle;
             IsUpdateValue = false;
        }
 
@@ -97,7 +97,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // The id is taken now, before any save, so a new record has a non-zero RecordID. Clear
             // will then try to delete a lock for it even if none was set.
             RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
-            RecordState = eRecordState.eNEW;
+            RecordState = eRecordState.New;
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // FillTable writes each column through the indexer, which marks the record as changed.
             // Resetting the flag here makes a freshly loaded record read as unchanged.
             IsUpdateValue = false;
-            RecordState = eRecordState.eEDIT;
+            RecordState = eRecordState.Edit;
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
             // Callers decide when to take the lock. Fill does not take it by itself, but Clear
             // always releases it.
-            cRecordLockUDE.Insert(CoreController.CoreControlDetail.User, eEngineRuleType.Edit, RecordID, eRecordState.eEDIT);
+            cRecordLockUDE.Insert(CoreController.CoreControlDetail.User, eEngineRuleType.Edit, RecordID, eRecordState.Edit);
         }
         /// <summary>
         /// Removes the Edit table record lock
@@ -220,7 +220,7 @@ where RecordID = @RecordID
 and RuleID <> 0 
 and EditType <> 0 
 order by EditName; ";
-            ICommand command = new cCommand(eCommandType.eSelect, sCommand);
+            ICommand command = new cCommand(eCommandType.TextAdHocQuery, sCommand);
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
 
             return cDataAccess.GetInstance().RetrieveStatement(command);
@@ -237,7 +237,7 @@ order by EditName; ";
 
             // The id comes from a long field, so appending it straight into the text gives only
             // digits.
-            return new cCommand(eCommandType.eInsertDeleteUpdate, stringBuilder.ToString());
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
         }
 
 
@@ -271,7 +271,7 @@ order by EditName; ";
             // IsDelete is always saved as 0, so a save clears any delete flag that was loaded.
             stringBuilder.Append(",0)"); //IsDelete,
 
-            return new cCommand(eCommandType.eInsertDeleteUpdate, stringBuilder.ToString());
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
         }
         #endregion Private Methods
     }

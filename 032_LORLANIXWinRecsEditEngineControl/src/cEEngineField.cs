@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             this.Rules = new cEEngineValues();
             this.Fields = null;
-            this.RecordState = eRecordState.None;
+            this.RecordState = eRecordState.Idle;
         }
 
         #endregion
@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             this.Rules.Clear();
 
             this.RecordID = 0;
-            this.RecordState = eRecordState.None;
+            this.RecordState = eRecordState.Idle;
             this.IsUpdateValue = false;
         }
 
@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             Clear();
 
             RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
-            RecordState = eRecordState.Added;
+            RecordState = eRecordState.New;
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             this.FillTable();
             this.FillTableRules();
 
-            RecordState = eRecordState.Edited;
+            RecordState = eRecordState.Edit;
             // FillTable writes through the indexer, which marks every loaded column as a change,
             // so the flag is reset once loading is done.
             IsUpdateValue = false;
@@ -201,7 +201,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
             // The lock is keyed by user, rule type Field and RecordID. Call this after New or Fill
             // so that RecordID is set.
-            cRecordLockUDE.Insert(CoreController.CoreControlDetail.User, eEngineRuleType.Field, RecordID, eRecordState.Edited);
+            cRecordLockUDE.Insert(CoreController.CoreControlDetail.User, eEngineRuleType.Field, RecordID, eRecordState.Edit);
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append("select * from ENGN_FieldCondition with (nolock) where RecordID = ");
             commandText.Append(RecordID);
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, commandText.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, commandText.ToString(), ""));
         }
 
         private DataSet GetDataSetValues()
@@ -297,7 +297,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append("select * from ENGN_FieldValues with (nolock) where RecordID = ");
             commandText.Append(RecordID);
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, commandText.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, commandText.ToString(), ""));
         }
 
         private ICommand DeleteTable()
@@ -306,7 +306,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append("delete ENGN_FieldCondition where RecordID = ");
             commandText.Append(RecordID);
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
 
         private ICommand DeleteTableValues()
@@ -315,7 +315,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append("delete ENGN_FieldValues where RecordID = ");
             commandText.Append(RecordID);
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
 
         private ICommand SaveTable()
@@ -351,7 +351,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append(cCommonMethods.FormatVarchar(this["BetweenTo"]));
             commandText.Append(",0)");
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
 
         private void SaveValuesList(ICommands commands)
@@ -388,7 +388,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append(cCommonMethods.FormatVarchar(rule.RuleDescription));
             commandText.Append(")");
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
 
         #endregion

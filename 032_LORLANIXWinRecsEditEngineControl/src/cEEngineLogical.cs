@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             this.Rules = new cEEngineRules();
             this.Fields = null;
-            this.RecordState = eRecordState.None;
+            this.RecordState = eRecordState.Idle;
         }
 
         #endregion
@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             this.Rules.Clear();
 
             this.RecordID = 0;
-            this.RecordState = eRecordState.None;
+            this.RecordState = eRecordState.Idle;
             this.IsUpdateValue = false;
         }
 
@@ -174,7 +174,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             // The key is drawn here, but nothing is stored until Save.
             RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
-            RecordState = eRecordState.Added;
+            RecordState = eRecordState.New;
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             // A loaded logical rule is left in state None, not Edited. The flag is reset because
             // FillTable marked every loaded column as changed.
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
             IsUpdateValue = false;
         }
 
@@ -204,7 +204,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
             // The lock is keyed by user, rule type Logic and RecordID, so RecordID must be set
             // first.
-            cRecordLockUDE.Insert(CoreController.CoreControlDetail.User, eEngineRuleType.Logic, RecordID, eRecordState.Edited);
+            cRecordLockUDE.Insert(CoreController.CoreControlDetail.User, eEngineRuleType.Logic, RecordID, eRecordState.Edit);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
             IsUpdateValue = false;
             // After a save the record goes back to state None.
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
         }
 
         public bool CheckAccess(eAccessCheck accessCheck)
@@ -297,7 +297,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append("select * from ENGN_LogicalCondition with (nolock) where RecordID = ");
             commandText.Append(RecordID);
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, commandText.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, commandText.ToString(), ""));
         }
 
         private DataSet GetDataSetRules()
@@ -317,7 +317,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append(" select r.RecordID, r.RuleType, r.RuleID, c.EditName, c.MultipleIndex, null as Field1, null as Field2 from ENGN_LogicalRules r with (nolock) inner join ENGN_LogicalCondition c with (nolock) on r.RuleID = c.RecordID");
             commandText.Append(string.Format(" where r.RuleType = 2 and r.RecordID = {0}", RecordID));
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, commandText.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, commandText.ToString(), ""));
         }
 
         private ICommand DeleteTable()
@@ -326,7 +326,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append("delete ENGN_LogicalCondition where RecordID = ");
             commandText.Append(RecordID);
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
 
         private ICommand DeleteTableRules()
@@ -335,7 +335,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append("delete ENGN_LogicalRules where RecordID = ");
             commandText.Append(RecordID);
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
 
         private ICommand SaveTable()
@@ -355,7 +355,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append(cCommonMethods.ParseLong(this["MultipleIndex"]));
             commandText.Append(")");
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
 
         private void SaveRulesList(ICommands commands)
@@ -392,7 +392,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             commandText.Append(rule.RuleKey);
             commandText.Append(")");
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
 
         #endregion

@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // The fields follow their configured SortOrder, not their header text.
             sb.Append(@" order by SortOrder ");
             
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
     }

@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 " where DataType <> 100000 and f.IsGroup = 0 and f.FieldAccess <> 1 and u.FieldVisible <> 2 and u.DataType <> 4 and u.AppID = {0} and u.UserID = {1} and u.MultipleIndex <> 0" +
                 " order by SortOrder ", appID, userID));
 
-            return new cCommand(eCommandType.Text, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
     }
 }

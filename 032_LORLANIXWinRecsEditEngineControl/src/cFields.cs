@@ -103,14 +103,13 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
             switch (moduleID)
             {
-                case eModuleID.eMED_CMG_AR:
-                case eModuleID.eMED_CMG_NON_AR:
+                case eModuleID.CurrentDAD:
                     BuildGrouperListCMG(coreController, moduleID);
                     break;
-                case eModuleID.eMED_DPG_AR:
+                case eModuleID.CurrentSDS:
                     // Province "5" gets the CACS grouper fields on this module instead of the DPG
                     // ones. The profile value is compared as a string.
-                    if (coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ePROVINCE) == "5")
+                    if (coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "5")
                     {
                         BuildGrouperListCACS(coreController, moduleID);
                     }
@@ -119,7 +118,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
                         BuildGrouperListDPG(coreController, moduleID);
                     }
                     break;
-                case eModuleID.eCACS_AR:
+                case eModuleID.CurrentNACRS3:
                     BuildGrouperListCACS(coreController, moduleID);
                     break;
                 // Other modules get no grouper fields.
@@ -174,7 +173,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             dictionary.Add("FKBatDate", new cField("FKBatDate", "Grouper: Date Batch Grouped", 0, cField.eeFieldDataType.eSTANDARD_DATE));
             // The HIG fields appear only when the HIG grouper profile value parses to more than 0
             // and the province is "5". Both conditions must hold.
-            if (cCommonMethods.ParseLong(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.eHIG_GROUPER)) > 0 && coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ePROVINCE) == "5")
+            if (cCommonMethods.ParseLong(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CanHIG)) > 0 && coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "5")
             {
                 // The HIG code is given the standard date type, although the other HIG fields use
                 // alpha.
@@ -204,7 +203,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             dictionary.Add("FKCACSTech", new cField("FKCACSTech", "Grouper: Inv Tech Count", 0, cField.eeFieldDataType.eALPHA));
             dictionary.Add("FKCACSDate", new cField("FKCACSDate", "Grouper: Date Batch Grouped", 0, cField.eeFieldDataType.eSTANDARD_DATE));
             // The CACS ON field is added only when that profile value parses to a number above 0.
-            if (cCommonMethods.ParseLong(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.eCACS_ON_GROUPER)) > 0)
+            if (cCommonMethods.ParseLong(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CanCACSON)) > 0)
             {
                 dictionary.Add("FKCACSON", new cField("FKCACSON", "Grouper: CACS ON", 0, cField.eeFieldDataType.eALPHA));
             }

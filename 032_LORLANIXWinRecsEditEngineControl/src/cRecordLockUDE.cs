@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
             // Undefined is returned for bad input, when no other user holds a lock, and on any
             // database error.
-            if (user == null || recordID == 0) return eRecordState.Undefined;
+            if (user == null || recordID == 0) return eRecordState.Idle;
 
             try
             {
@@ -80,19 +80,19 @@ namespace LORLANIX.WinRecs.EditEngineControls
                     CheckRecordCommmand(user, recordID, ruleType)))
                 {
                     if (ds == null || ds.Tables[0].Rows.Count == 0)
-                        return eRecordState.Undefined;
+                        return eRecordState.Idle;
 
                     // Only the first row is read, so when several other users hold locks the
                     // result depends on row order.
                     var state = ds.Tables[0].Rows[0]["State"].ToString();
 
                     // Unparsable state text falls back to Undefined.
-                    return cCommonMethods.ParseEnum(state, eRecordState.Undefined);
+                    return cCommonMethods.ParseEnum(state, eRecordState.Idle);
                 }
             }
             catch {}
 
-            return eRecordState.Undefined;
+            return eRecordState.Idle;
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             sb.Append("delete [dbo].[LOCK_EditUDE] where [UserID] = "); 
             sb.Append(user.UserID);
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private static ICommand InsertCommand(IUser user, eEngineRuleType ruleType, 
@@ -136,7 +136,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             sb.Append(", "); sb.Append(recordID);
             sb.Append(" , "); sb.Append((int)recordState); sb.Append(" ) ");
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private static ICommand DeleteCommand(IUser user, eEngineRuleType ruleType, 
@@ -150,7 +150,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             sb.Append(" and [RuleType] = "); sb.Append((int)ruleType);
             sb.Append(" and [RecordID] = "); sb.Append(recordID);
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private static ICommand CheckRecordCommmand(IUser user, long recordID, 
@@ -161,7 +161,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             sb.Append("select [State] from [dbo].[LOCK_EditUDE] with(nolock) ");
             sb.Append(RecordClause(user, recordID, ruleType));
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private static ICommand ListRecordCommand(IUser user, long recordID, 
@@ -177,7 +177,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             sb.Append(" from [dbo].[LOCK_EditUDE] with(nolock) ");
             sb.Append(RecordClause(user, recordID, ruleType));
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>

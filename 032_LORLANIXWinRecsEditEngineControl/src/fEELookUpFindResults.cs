@@ -89,7 +89,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             SearchCount = 0;
             lookUpResultsGrid.Clear();
             //
-            pnlRecordCount.Text = CoreControlDetail.StringResource[eStringResourceLabels.MatchesFound];
+            pnlRecordCount.Text = CoreControlDetail.StringResource[eStringResourceLabels.MatchFound];
             lblTopCount.Visible = false;
             //
             // Position back on Search Criteria
@@ -104,9 +104,9 @@ namespace LORLANIX.WinRecs.EditEngineControls
         private void ExecuteSearch()
         {
             //
-            SearchCount = lookUpResultsGrid.Build(CoreControlDetail, FieldKey, LookUpID, TableName, Criteria);
+            SearchCount = lookUpResultsGrid.Build(CoreControlDetail, FieldKey, LookUpID, TableName, "ValidateCode", Criteria);
             //
-            pnlRecordCount.Text = SearchCount.ToString() + CoreControlDetail.StringResource[eStringResourceLabels.MatchingRecords];
+            pnlRecordCount.Text = SearchCount.ToString() + CoreControlDetail.StringResource[eStringResourceLabels.MatchFound];
             //
             if (SearchCount >= 100)
                 { lblTopCount.Visible = true; }
@@ -158,10 +158,10 @@ namespace LORLANIX.WinRecs.EditEngineControls
         /// Copies the chosen record's values to the public properties the caller reads after the
         /// dialog closes.
         /// </summary>
-        private void lookUpResultsGrid_LookUpFindResultsSelected(string systemValue, string selectedValue, string userDescription)
+        private void lookUpResultsGrid_LookUpFindResultsSelected(string systemValue, string userDescription)
         {
             SystemValue = systemValue;
-            SelectedValue = selectedValue;
+            SelectedValue = systemValue;
             UserDescription = userDescription;
             // Close the form
             this.Close();

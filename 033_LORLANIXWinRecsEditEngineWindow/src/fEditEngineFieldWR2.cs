@@ -12,6 +12,12 @@ namespace LORLANIX.WinRecs.EditEngineWindow
     /// </summary>
     public class fEditEngineFieldWR2 : Form
     {
+        private const int WM_KEYDOWN = 0x100;
+        private const int WM_CHAR = 0x102;
+        private const int WM_SYSKEYDOWN = 0x104;
+        private const int WM_SYSCHAR = 0x106;
+        private const int WM_IME_CHAR = 0x286;
+        private const int PM_REMOVE = 1;
 
         private System.ComponentModel.IContainer components;
 
@@ -104,7 +110,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 		private void FormLoad_EventHandler(object sender, EventArgs e)
 		{
 			// Layout is restored before Build fills the control.
-			cScreenSettingsSetupEE.Execute(CoreController.CoreControlDetail.User, this, 100, 100);
+			cScreenSettingsSetup.Execute(CoreController.CoreControlDetail.User, this, 100, 100);
 
 			// use the passed parameters to build the screen context
 			eEngineField1.Build(CoreController, ModuleID, RecordKey);
@@ -126,7 +132,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 				eEngineField1.SyncControls(true);
 			}
 			// check to see if the record is unchanged new record but has been changed
-			else if ((eEngineField1.RecordState == eRecordState.Unchanged) &&
+			else if ((eEngineField1.RecordState == eRecordState.Idle) &&
 				eEngineField1.IsNewChanged())
 			{
                 // Covers a record marked Unchanged whose new-record values were nevertheless
@@ -156,7 +162,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 			eEngineField1.Close();
 
 			// using the process to store screen settings
-			cScreenSettingsKeepEE.Execute(CoreController.CoreControlDetail.User, this);
+			cScreenSettingsKeep.Execute(CoreController.CoreControlDetail.User, this);
 
             // let the edit engine field do any preservation it needs first
             eEngineField1.Preserve();
@@ -176,7 +182,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             fRecordLockUserList_UDE fRecordLockUserListUDE = new fRecordLockUserList_UDE(CoreController,
                                                                                         eRecordLockListType.SameRecord,
                                                                                         recordID,
-                                                                                        EditEngineControls.eEngineRuleType.Field);
+                                                                                        eEngineRuleType.Field);
 
             // display the window modally
             fRecordLockUserListUDE.ShowDialog();
@@ -195,9 +201,10 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
             // process the keys if they are not character messages
             //
-            if (m.Msg != (int)Win32.Msgs.WM_CHAR &&
-                m.Msg != (int)Win32.Msgs.WM_SYSCHAR &&
-                m.Msg != (int)Win32.Msgs.WM_IME_CHAR)
+            if (m.Msg == WM_CHAR || m.Msg == WM_SYSCHAR || m.Msg == WM_IME_CHAR) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
+            if (m.Msg != WM_CHAR &&
+                m.Msg != WM_SYSCHAR &&
+                m.Msg != WM_IME_CHAR)
             {
                 // KeyCode masks off the OR-ed ModifierKeys, so F9 matches whether or not a
                 // modifier is held.
@@ -205,8 +212,8 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
                 // if the keys are being pressed
                 //
-                if (m.Msg == (int)Win32.Msgs.WM_KEYDOWN ||
-                    m.Msg == (int)Win32.Msgs.WM_SYSKEYDOWN)
+                if (m.Msg == WM_KEYDOWN ||
+                    m.Msg == WM_SYSKEYDOWN)
                 {
                     // Only key-down messages trigger shortcuts. Key-up messages reach base
                     // unhandled.
@@ -221,11 +228,11 @@ namespace LORLANIX.WinRecs.EditEngineWindow
                     // keys work way this extensively is cause voice capture controls
                     // to run amouk with this
 
-                    RemovePendingMessages((int)Win32.Msgs.WM_CHAR, (int)Win32.Msgs.WM_CHAR);
+                    RemovePendingMessages(WM_CHAR, WM_CHAR);
                     // PeekMessage filters a contiguous range, so each message type is purged
                     // separately. One span would also remove the messages numbered between them.
-                    RemovePendingMessages((int)Win32.Msgs.WM_SYSCHAR, (int)Win32.Msgs.WM_SYSCHAR);
-                    RemovePendingMessages((int)Win32.Msgs.WM_IME_CHAR, (int)Win32.Msgs.WM_IME_CHAR);
+                    RemovePendingMessages(WM_SYSCHAR, WM_SYSCHAR);
+                    RemovePendingMessages(WM_IME_CHAR, WM_IME_CHAR);
                 }
 
                 // return as having been processed for normal handling.
@@ -243,6 +250,8 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         /// <summary>
         /// Removes pending message
         /// </summary>
+        private bool dropCharMessages;
+
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
             // if the form has been disposed of then just skip the APIs
@@ -255,9 +264,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
                 msg = new MSG();
 
                 // Get any pending keystrokes and destroy them
-                do
-                {
-                } while (PeekMessage(ref msg, new System.Runtime.InteropServices.HandleRef(this, this.Handle), msgMin, msgMax, (int)Win32.PeekMessageFlags.PM_REMOVE));
+                dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
         }
 

@@ -12,6 +12,12 @@ namespace LORLANIX.WinRecs.EditEngineWindow
     /// </summary>
     public class fEditEngineLogicalWR2 : Form
     {
+        private const int WM_KEYDOWN = 0x100;
+        private const int WM_CHAR = 0x102;
+        private const int WM_SYSKEYDOWN = 0x104;
+        private const int WM_SYSCHAR = 0x106;
+        private const int WM_IME_CHAR = 0x286;
+        private const int PM_REMOVE = 1;
         private System.ComponentModel.IContainer components;
         private LORLANIX.WinRecs.EditEngineControls.EEngineLogical eEngineLogical1;
         #region Constructors and Destructor
@@ -116,7 +122,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 		private void FormLoad_EventHandler(object sender, EventArgs e)
 		{
 			// Restores the user's saved layout before the control is built.
-			cScreenSettingsSetupEE.Execute(CoreController.CoreControlDetail.User, this, 100, 100);
+			cScreenSettingsSetup.Execute(CoreController.CoreControlDetail.User, this, 100, 100);
 
 			// use the passed parameters to build the screen context
 			eEngineLogical1.Build(CoreController, ModuleID, RecordKey);
@@ -141,7 +147,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 				eEngineLogical1.SyncControls(true);
 			}
 			// check to see if the record is unchanged new record but has been changed
-			else if ((eEngineLogical1.RecordState == eRecordState.Unchanged) &&
+			else if ((eEngineLogical1.RecordState == eRecordState.Idle) &&
 				eEngineLogical1.IsNewChanged())
 			{
                 // Same sync for a record still marked Unchanged whose new-record values were
@@ -171,7 +177,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 			eEngineLogical1.Close();
 
 			// using the process to store screen settings
-			cScreenSettingsKeepEE.Execute(CoreController.CoreControlDetail.User, this);
+			cScreenSettingsKeep.Execute(CoreController.CoreControlDetail.User, this);
 
             // let the edit engine logical do any preservation it needs first
             eEngineLogical1.Preserve();
@@ -227,7 +233,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 			fRecordLockUserList_UDE fRecordLockUserListUDE = new fRecordLockUserList_UDE(CoreController, 
 																						eRecordLockListType.SameRecord, 
 																						recordID,
-																						EditEngineControls.eEngineRuleType.Logical);
+																						eEngineRuleType.Logic);
 
 			// display the window modally
 			fRecordLockUserListUDE.ShowDialog();
@@ -246,9 +252,10 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
 			// process the keys if they are not character messages
 			//
-			if (m.Msg != (int) Win32.Msgs.WM_CHAR &&
-				m.Msg != (int) Win32.Msgs.WM_SYSCHAR &&
-				m.Msg != (int) Win32.Msgs.WM_IME_CHAR)
+			if (m.Msg == WM_CHAR || m.Msg == WM_SYSCHAR || m.Msg == WM_IME_CHAR) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
+			if (m.Msg != WM_CHAR &&
+				m.Msg != WM_SYSCHAR &&
+				m.Msg != WM_IME_CHAR)
 			{
 				// For key messages WParam holds the virtual-key code. OR-ing in ModifierKeys gives
 				// full key data, and KeyCode strips the modifiers again, so F5 still matches with
@@ -257,8 +264,8 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
 				// if the keys are being pressed
 				//
-				if (m.Msg == (int) Win32.Msgs.WM_KEYDOWN ||
-					m.Msg == (int) Win32.Msgs.WM_SYSKEYDOWN)
+				if (m.Msg == WM_KEYDOWN ||
+					m.Msg == WM_SYSKEYDOWN)
 				{
 					// Only key-down messages run the shortcuts. Key-up messages leave Handled
 					// false and fall through to base.
@@ -273,12 +280,12 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 					// keys work way this extensively is cause voice capture controls
 					// to run amouk with this
 
-					RemovePendingMessages((int) Win32.Msgs.WM_CHAR,		(int) Win32.Msgs.WM_CHAR);
+					RemovePendingMessages(WM_CHAR,		WM_CHAR);
 					// Each message type is purged on its own because PeekMessage filters a
 					// contiguous range. One min/max span from WM_CHAR to WM_IME_CHAR would also
 					// remove every message between them.
-					RemovePendingMessages((int) Win32.Msgs.WM_SYSCHAR,	(int) Win32.Msgs.WM_SYSCHAR);
-					RemovePendingMessages((int) Win32.Msgs.WM_IME_CHAR,	(int) Win32.Msgs.WM_IME_CHAR);
+					RemovePendingMessages(WM_SYSCHAR,	WM_SYSCHAR);
+					RemovePendingMessages(WM_IME_CHAR,	WM_IME_CHAR);
 				}
 
 				// return as having been processed for normal handling.
@@ -296,6 +303,8 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 		/// <summary>
 		/// Removes pending message
 		/// </summary>
+		private bool dropCharMessages;
+
 		private void RemovePendingMessages(int msgMin, int msgMax)
 		{
 			// if the form has been disposed of then just skip the APIs
@@ -309,9 +318,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 				msg = new MSG();
 				
 				// Get any pending keystrokes and destroy them
-				do
-				{
-				} while (PeekMessage(ref msg, new System.Runtime.InteropServices.HandleRef(this, this.Handle), msgMin, msgMax, (int) Win32.PeekMessageFlags.PM_REMOVE));
+				dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 			}
 		}
 

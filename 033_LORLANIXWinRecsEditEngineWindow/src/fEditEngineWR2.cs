@@ -13,10 +13,16 @@ namespace LORLANIX.WinRecs.EditEngineWindow
     /// </summary>
     public class fEditEngineWR2 : Form
     {
+        private const int WM_KEYDOWN = 0x100;
+        private const int WM_CHAR = 0x102;
+        private const int WM_SYSKEYDOWN = 0x104;
+        private const int WM_SYSCHAR = 0x106;
+        private const int WM_IME_CHAR = 0x286;
+        private const int PM_REMOVE = 1;
 
         private System.ComponentModel.IContainer components;
 
-        private LORLANIX.WinRecs.EditEngineControls.EditEngine editEngine1;
+        private LORLANIX.WinRecs.EditEngine editEngine1;
 
 
         #region Constructors and Destructor
@@ -110,11 +116,11 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 		private void FormLoad_EventHandler(object sender, EventArgs e)
         {
 			// Restores the saved layout before the control is built.
-			cScreenSettingsSetupEE.Execute(CoreController.CoreControlDetail.User, this, 100, 100);
+			cScreenSettingsSetup.Execute(CoreController.CoreControlDetail.User, this, 100, 100);
 
             // Gets the AppID and controller rather than a record key. This form has no single
             // record of its own, unlike the field and logical editors.
-            editEngine1.Build(AppID, CoreController);
+            editEngine1.Build(CoreController, (eModuleID)LORLANIX.Common.cCommonMethods.ParseInteger(AppID));
         }
 
 		/// <summary>
@@ -133,7 +139,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 		        editEngine1.SyncControls();
 	        }
 	        // check to see if the record is unchanged new record but has been changed
-	        else if ((editEngine1.RecordState == eRecordState.Unchanged) &&
+	        else if ((editEngine1.RecordState == eRecordState.Idle) &&
 		        editEngine1.IsNewChanged())
 	        {
 		        // Also syncs a record marked Unchanged whose new values were edited, so the prompt
@@ -163,7 +169,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 			editEngine1.Close();
 
 			// using the process to store screen settings
-			cScreenSettingsKeepEE.Execute(CoreController.CoreControlDetail.User, this);
+			cScreenSettingsKeep.Execute(CoreController.CoreControlDetail.User, this);
 
 			// let the edit engine do any preservation it needs first
 			editEngine1.Preserve();
@@ -219,7 +225,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 			fRecordLockUserList_UDE fRecordLockUserListUDE = new fRecordLockUserList_UDE(CoreController, 
 																						eRecordLockListType.SameRecord, 
 																						recordID,
-						EditEngineControls.eEngineRuleType.Edit);
+						eEngineRuleType.Edit);
 
 			// display the window modally
 			fRecordLockUserListUDE.ShowDialog();
@@ -271,9 +277,10 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
 			// process the keys if they are not character messages
 			//
-			if (m.Msg != (int) Win32.Msgs.WM_CHAR &&
-				m.Msg != (int) Win32.Msgs.WM_SYSCHAR &&
-				m.Msg != (int) Win32.Msgs.WM_IME_CHAR)
+			if (m.Msg == WM_CHAR || m.Msg == WM_SYSCHAR || m.Msg == WM_IME_CHAR) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
+			if (m.Msg != WM_CHAR &&
+				m.Msg != WM_SYSCHAR &&
+				m.Msg != WM_IME_CHAR)
 			{
 				// WParam carries the virtual-key code. ModifierKeys is OR-ed in, and KeyCode masks
 				// it out again, so F7 matches with or without Shift or Ctrl.
@@ -281,8 +288,8 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
 				// if the keys are being pressed
 				//
-				if (m.Msg == (int) Win32.Msgs.WM_KEYDOWN ||
-					m.Msg == (int) Win32.Msgs.WM_SYSKEYDOWN)
+				if (m.Msg == WM_KEYDOWN ||
+					m.Msg == WM_SYSKEYDOWN)
 				{
 					// Shortcuts fire on key-down only. Key-up messages fall through to base
 					// unhandled.
@@ -297,12 +304,12 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 					// keys work way this extensively is cause voice capture controls
 					// to run amouk with this
 
-					RemovePendingMessages((int) Win32.Msgs.WM_CHAR,		(int) Win32.Msgs.WM_CHAR);
+					RemovePendingMessages(WM_CHAR,		WM_CHAR);
 					// Purged one type at a time because PeekMessage takes a contiguous range. A
 					// single span would also remove the unrelated messages lying between these
 					// IDs.
-					RemovePendingMessages((int) Win32.Msgs.WM_SYSCHAR,	(int) Win32.Msgs.WM_SYSCHAR);
-					RemovePendingMessages((int) Win32.Msgs.WM_IME_CHAR,	(int) Win32.Msgs.WM_IME_CHAR);
+					RemovePendingMessages(WM_SYSCHAR,	WM_SYSCHAR);
+					RemovePendingMessages(WM_IME_CHAR,	WM_IME_CHAR);
 				}
 
 				// return as having been processed for normal handling.
@@ -321,6 +328,8 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 		/// <summary>
 		/// Removes pending message
 		/// </summary>
+		private bool dropCharMessages;
+
 		private void RemovePendingMessages(int msgMin, int msgMax)
 		{
 			// if the form has been disposed of then just skip the APIs
@@ -334,9 +343,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 				msg = new MSG();
 				
 				// Get any pending keystrokes and destroy them
-				do
-				{
-				} while (PeekMessage(ref msg, new System.Runtime.InteropServices.HandleRef(this, this.Handle), msgMin, msgMax, (int) Win32.PeekMessageFlags.PM_REMOVE));
+				dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 			}
 		}
 
@@ -433,7 +440,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fEditEngineWR2));
-			this.editEngine1 = new LORLANIX.WinRecs.EditEngineControls.EditEngine();
+			this.editEngine1 = new LORLANIX.WinRecs.EditEngine();
 			this.SuspendLayout();
 			// 
 			// editEngine1

@@ -152,7 +152,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 		private void FormClosing_EventHandler(object sender, FormClosingEventArgs e)
         {
 			// using the process to store screen settings
-			cScreenSettingsKeepEE.Execute(CoreController.CoreControlDetail.User, this);
+			cScreenSettingsKeep.Execute(CoreController.CoreControlDetail.User, this);
         }
 		#endregion
 		#region Finalize Events

@@ -59,14 +59,9 @@ namespace Workers.Tests
                 " (9300, 0, 11, 'ADT charts', 1, 0, 1, 1), (9301, 0, 12, 'ADT visits', 2050000, 9300, 1, 1); " +
                 "insert into bat_layout (recordid, indexkey, fieldkey, occurrence, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) values " +
                 " (9300, 'chart', 'FK1016', 1, 'PID', 1, 3, 1, 1, 1, 0), (9301, 'ward', 'FK2050110', 1, 'PV1', 1, 3, 1, 1, 1, 0)");
-            Database.Fields(6, 1, (1016, "CPI_Record", "ChartNumber", 2, 11), (1001, "", "", 1, 1), (1012, "CPI_Record", "RegionID", 1, 10),
-                (1013, "CPI_Record", "HospitalID", 1, 10), (1003, "", "", 1, 10), (1005, "", "", 2, 11), (1014, "", "", 2, 11), (1017, "", "", 2, 11),
-                (1022, "", "", 1, 10), (1027, "", "", 2, 11));
-            Database.Fields(6, 1, new[] { 1502, 1515, 1602, 1617, 1702, 1709, 1802, 1804, 1902, 1905, 2002, 2007, 2102, 2109, 2202, 2207, 2302, 2311, 2402, 2409, 2502, 2505, 1103, 1104, 1105, 1106, 1109, 1113, 1202, 1203, 1204, 1509 }); // occurrence groups and counts, patient details the visit takes over
+            Database.ChartFields(6);
             Database.VisitHistoryFields(6);
-            Database.Fields(6, 2050000, new[] { 2050108, 2050302, 2050303, 2050304, 2050305, 2050306, 2050307, 2050308, 2050309, 2050310, 2050311,
-                2050204, 2050205, 2050206, 2050207, 2050208, 2050312, 2050402, 2050403, 2050404, 2050405, 2050406, 2050407, 2050408, 2050409, 2050410, 2050411, 2050412 }); // patient details from the chart, visit fields its edits read
-            Database.Execute("update fld_fields set maindatatype = 5, fielddatatype = 50, lookuplayout = 1 where fieldid in (2050304, 2050305)"); // gender, HCN province: lookups in the schema's main lookup layout (layouts are read once per process)
+            Database.VisitFromChartFields(6);
             Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20240105101500||ADT^A01|MSG0001|P|2.3\r" +
                              "EVN|A01|20240105101500\rPID|1||12345^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1\r");
 

@@ -132,7 +132,7 @@ namespace Xceed.SmartUI
       if( name.IndexOf( "PopupBack" ) >= 0 || name.IndexOf( "DropDownBack" ) >= 0 )
         return SystemColors.Menu;
 
-      return ( smartControl != null ) ? smartControl.BackColor : SystemColors.Control;
+      return SystemColors.Control;
     }
 
     /// <summary>Draws a theme part: an item highlight (selected, pressed, hot), a border, a background or a glyph.</summary>

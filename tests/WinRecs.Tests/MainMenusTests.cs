@@ -1,0 +1,124 @@
+using System.Collections.Generic;
+using System.Linq;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.ModuleManagement;
+using LORLANIX.WinRecs;
+using Microsoft.Data.SqlClient;
+using Xceed.SmartUI;
+using Xceed.SmartUI.Controls.MenuBar;
+using Xunit;
+
+namespace WinRecs.Tests
+{
+    /// <summary>
+    /// The Tools and Options menus of the main window for the signed-in user (WINRECS, user 2): the
+    /// entries cToolsMenu and cOptionsMenu give follow the user's profile elements. Each entry's Tag is
+    /// the work type its click opens; an entry the profile does not grant is a null slot.
+    /// </summary>
+    public class MainMenusTests
+    {
+        private static readonly string Database = System.Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
+
+        /// <summary>
+        /// The user's own profile elements (USER_Elements), read at sign-in.
+        /// </summary>
+        private static void SetUserElements(params string[] keysAndValues)
+        {
+            string sql = "delete from user_elements where recordid = 2 and keycode like 'Access%'; ";
+            for (int i = 0; i < keysAndValues.Length; i += 2)
+            {
+                sql += "insert into user_elements values (2, '" + keysAndValues[i] + "', '" + keysAndValues[i + 1] + "'); ";
+            }
+            Execute(sql);
+        }
+
+        private static void Execute(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static ICoreController SignIn()
+        {
+            var controller = new cCoreController();
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            return controller;
+        }
+
+        private static eMaintenanceWorkType[] WorkTypes(List<MenuItem> items)
+        {
+            return items.Where(i => i != null && i.Tag is eMaintenanceWorkType).Select(i => (eMaintenanceWorkType)i.Tag).ToArray();
+        }
+
+        [Fact]
+        public void ToolsMenu_ListsTheToolsTheUsersProfileAllows()
+        {
+            SetUserElements("AccessAbstractProfile", "Y", "AccessDatabaseUpdate", "y", "AccessPurgeUndelete", "N");
+            ICoreController coreController = SignIn();
+
+            List<MenuItem> items = new cToolsMenu(coreController).Execute(null);
+
+            eMaintenanceWorkType[] tools = WorkTypes(items);
+            Assert.Contains(eMaintenanceWorkType.AbstractProfile, tools);
+            Assert.Contains(eMaintenanceWorkType.DatabaseUpdate, tools);
+            Assert.DoesNotContain(eMaintenanceWorkType.PurgeRecover, tools);
+        }
+
+        [Fact]
+        public void OptionsMenu_OnlyTheUserProfileEntryAcceptsTheAddCode()
+        {
+            SetUserElements("AccessUserProfile", "A", "AccessControlFileMaintenance", "A", "AccessHospitalProfile", "r");
+            ICoreController coreController = SignIn();
+
+            List<MenuItem> items = new cOptionsMenu(coreController.CoreControlDetail.Profile).Execute(null);
+
+            Assert.Equal(5, items.Count);
+            Assert.Equal(new[] { eMaintenanceWorkType.UserProfile, eMaintenanceWorkType.HospitalProfile }, WorkTypes(items).Intersect(new[] { eMaintenanceWorkType.UserProfile, eMaintenanceWorkType.ControlFile, eMaintenanceWorkType.HospitalProfile }).ToArray());
+        }
+    
+        /// <summary>
+        /// Sign-in user 9201 (region 9202, hospital 9203 whose licence key row holds no valid key) with a
+        /// USER_ModuleOperations row, read access, for every module, as the user profile screen keeps them.
+        /// </summary>
+        private static void AddUserWithEveryModule()
+        {
+            var sql = new System.Text.StringBuilder(
+                "delete from user_authenticate where recordid = 9201; delete from user_profile where recordid = 9201; " +
+                "delete from user_moduleoperations where recordid = 9201; delete from user_regionlink where recordid = 9201; " +
+                "delete from user_hospitallink where recordid = 9201; delete from regn_lookup where recordid = 9202; " +
+                "delete from hosp_lookup where recordid = 9203; delete from hosp_cdkey where recordid = 9203; " +
+                "insert into user_authenticate (recordid, username, passwordattempt) values (9201, 'menus9201', 0); " +
+                "insert into user_profile (recordid, lastname, firstname, roleid, regionid, hospitalid) values (9201, 'Menus', 'Test', 0, 9202, 9203); " +
+                "insert into user_regionlink values (9201, 9202); insert into user_hospitallink values (9201, 9203); " +
+                "insert into regn_lookup (recordid, usercode, userdescription) values (9202, 'R9', 'Region nine'); " +
+                "insert into hosp_lookup (recordid, regionid, usercode, userdescription) values (9203, 9202, 'H9', 'Hospital nine'); " +
+                "insert into hosp_cdkey (recordid, cdkey, productkey) values (9203, 'ABCD-EFGH', 'P-1'); " +
+                "insert into user_moduleoperations (recordid, appid, read, new, edit, delete, purge, print, submit, correct) values ");
+            int[] modules = System.Enum.GetValues(typeof(eModuleID)).Cast<int>().Where(id => id > 0).Distinct().ToArray();
+            sql.Append(string.Join(", ", modules.Select(id => "(9201, " + id + ", 1, 0, 0, 0, 0, 0, 0, 0)")));
+            Execute(sql.ToString());
+        }
+
+        [Fact]
+        public void ModulesMenu_WithNoLicensedModule_OffersNoModuleToOpen()
+        {
+            // The user may read every module, but the hospital's licence key is not valid, so sign-in
+            // leaves no module operation open and the Modules menu has nothing to offer.
+            AddUserWithEveryModule();
+            var coreController = new cCoreController();
+            coreController.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 9201L);
+            var modules = new cModuleMenuItems(coreController);
+
+            List<SmartItem> groups = modules.Menu(null);
+
+            Assert.Equal(4, groups.Count);
+            Assert.All(groups, group => Assert.Null(group));
+            Assert.Equal(0, modules.Count);
+            Assert.Equal(eModuleID.None, modules.ModuleID);
+        }
+    }
+}
