@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs
             // Creates a blank record in the current module with all three ids zero. Module must
             // already be loaded by picking a profile type.
             cRecordNew.Execute(CoreController, Module, false, 0L, 0L, 0L);
-            cRecordVerify.Execute(Module, eVerifyLevel.Core, eShowMessageStatus.Skip);
+            cRecordVerify.Execute(Module, eVerifyLevel.Full, eShowMessageStatus.Skip);
 
             txtProfileName.Text = "";
             txtProfileName.Enabled = true;
@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
             IVerifyType verifyType = cRecordVerify.Execute(Module, eVerifyLevel.Save, eShowMessageStatus.Skip);
             // A missing required value in either the system or the EMT check stops the save, and
             // nothing is written.
-            if (verifyType.VerifyTypeSystem == eVerifyType.MissingRequired || verifyType.VerifyTypeEMT == eVerifyType.MissingRequired)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
 
@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
                 recordHistory.RemoveSubTool(Module);
             }
 
-            Module = CoreController.CreateProfileModule(eModuleOwner.Authenticator, GetModuleFromType(ModuleType));
+            Module = CoreController.CreateProfileModule(eModuleOwner.Profile, GetModuleFromType(ModuleType));
 
             ModuleSubToolWindow moduleToolWindow = new ModuleSubToolWindow();
             moduleToolWindow.Dock = DockStyle.Fill;
@@ -288,7 +288,7 @@ namespace LORLANIX.WinRecs
             // checks without showing messages.
             cRecordFill.Execute(CoreController, Module, recordID);
             cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
-            cRecordVerify.Execute(Module, eVerifyLevel.Core, eShowMessageStatus.Skip);
+            cRecordVerify.Execute(Module, eVerifyLevel.Full, eShowMessageStatus.Skip);
 
             txtProfileName.Text = GetProfileNameModule();
             txtProfileName.Enabled = true;

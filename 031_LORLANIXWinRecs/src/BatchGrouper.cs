@@ -360,7 +360,7 @@ namespace LORLANIX.WinRecs
 				return;
 			}
 
-			IModule module = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.Utilities, eModuleID.CurrentDAD);
+			IModule module = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.Grouper, eModuleID.CurrentDAD);
 			// The module is flagged for batch verify only while the grouper runs, and the flag is
 			// reset before the module is closed.
 			module.IsBatchVerify = true;

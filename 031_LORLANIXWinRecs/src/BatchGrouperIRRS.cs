@@ -334,7 +334,7 @@ namespace LORLANIX.WinRecs
             if (!CheckFileSettings())
                 return;
 
-            IModule module = MaintenanceElements.CoreController.GetModule(eModuleOwner.BatchGrouper, eModuleID.CurrentIRRS_01);
+            IModule module = MaintenanceElements.CoreController.GetModule(eModuleOwner.Grouper, eModuleID.CurrentIRRS_01);
             module.IsBatchVerify = true;
             FillBatchSettings();
 

@@ -286,7 +286,7 @@ namespace LORLANIX.WinRecs
 				return;
 			}
 
-			IModule module = MaintenanceElements.CoreController.GetModule(eModuleOwner.DRARITEC, eModuleID.CurrentSDS);
+			IModule module = MaintenanceElements.CoreController.GetModule(eModuleOwner.Grouper, eModuleID.CurrentSDS);
 			// IsBatchVerify stays set for the whole grouper run and is cleared before the module
 			// is closed.
 			module.IsBatchVerify = true;

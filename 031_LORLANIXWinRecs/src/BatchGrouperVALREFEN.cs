@@ -414,7 +414,7 @@ namespace LORLANIX.WinRecs
 			//
 			// Open a NEDST module control
 			//
-			IModule nedst = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.MEDITECH, (eModuleID)cConstant.Module.NEDST);
+			IModule nedst = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.Grouper, (eModuleID)cConstant.Module.NEDST);
 			// The module stays in batch-verify mode only while the grouper runs, and it is closed
 			// afterwards.
 			nedst.IsBatchVerify = true;

@@ -119,7 +119,7 @@ namespace LORLANIX.WinRecs
             // This may rewrite layout.ModuleId, so it must run before CreateModule, which builds
             // the module for the rewritten id.
             CheckModuleID(layout, Transmission.Empty);
-            module = coreController.CreateModule(eModuleOwner.Std, 7, layout.ModuleId);
+            module = coreController.CreateModule(eModuleOwner.Interface, 7, layout.ModuleId);
             module.Fields.SuspendStateDisableClear = eSuspendLevel.Field;
 
             // Both lists are cleared before rebuilding, so inputs from an earlier layout no longer

@@ -150,7 +150,7 @@ namespace LORLANIX.WinRecs
 
 			foreach (Control c in Controls)
 				if (c is ChartVolumeActivitySubToolWindow)
-					if (((ISubToolWindow)c).Module.ModuleKey == module.ModuleKey)
+					if (((ChartVolumeActivitySubToolWindow)c).Module.ModuleKey == module.ModuleKey)
 						return (ChartVolumeActivitySubToolWindow)c;
 			return null;
 		}

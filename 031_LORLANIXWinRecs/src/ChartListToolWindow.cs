@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
 		{
 			foreach (Control c in Controls)
 				if (c is ChartListSubToolWindow)
-					if (((ISubToolWindow)c).Module.ModuleKey == module.ModuleKey)
+					if (((ChartListSubToolWindow)c).Module.ModuleKey == module.ModuleKey)
 						return (ChartListSubToolWindow)c;
 
 			return null;

@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs
 			// matches wins.
 			foreach (Control c in Controls)
 				if (c is ChartVolumeSubToolWindow)
-					if (((ISubToolWindow)c).Module.ModuleKey == module.ModuleKey)
+					if (((ChartVolumeSubToolWindow)c).Module.ModuleKey == module.ModuleKey)
 						return (ChartVolumeSubToolWindow)c;
 			return null;
 		}

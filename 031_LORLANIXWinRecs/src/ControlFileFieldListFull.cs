@@ -58,7 +58,7 @@ namespace LORLANIX.WinRecs
 			}
 			// Checked after the enabled test, so a hidden field gets dark-gray text even when it
 			// is also disabled.
-			if (field.FieldVisible == eFieldVisible.No)
+			if (field.FieldVisible == eFieldVisible.INVISIBLE)
 			{
 				dataRow.Cells[0].BackColor = Color.LightGray;
 				dataRow.Cells[0].ForeColor = Color.DarkGray;

@@ -200,7 +200,7 @@ namespace LORLANIX.WinRecs
 				return eFieldVisible.VISIBLE;
 			}
 
-			return eFieldVisible.Hidden;
+			return eFieldVisible.INVISIBLE;
 		}
 
 		/// <summary>
@@ -240,9 +240,9 @@ namespace LORLANIX.WinRecs
         {
             var originalVisible = ConvertFieldVisible(cCommonMethods.ParseBoolean(mibVisible.InputText));
 
-            if (originalVisible == eFieldVisible.Hidden && Field.GroupType != eGroupType.NONE)
+            if (originalVisible == eFieldVisible.INVISIBLE && Field.GroupType != eGroupType.NONE)
             {
-                UpdateVisibleStatus(false, eFieldVisible.Hidden);
+                UpdateVisibleStatus(false, eFieldVisible.INVISIBLE);
             }
             
             else if (originalVisible == eFieldVisible.VISIBLE && Field.GroupType != eGroupType.NONE && !CheckVisibleGroupFieldsStatus())
@@ -250,9 +250,9 @@ namespace LORLANIX.WinRecs
                 UpdateVisibleStatus(false, eFieldVisible.VISIBLE);
             }
             
-            else if (originalVisible == eFieldVisible.Hidden && Field.GroupType == eGroupType.NONE && !CheckVisibleGroupFieldsStatus())
+            else if (originalVisible == eFieldVisible.INVISIBLE && Field.GroupType == eGroupType.NONE && !CheckVisibleGroupFieldsStatus())
             {
-                UpdateVisibleStatus(false, eFieldVisible.Hidden);
+                UpdateVisibleStatus(false, eFieldVisible.INVISIBLE);
             }
             
             else if (originalVisible == eFieldVisible.VISIBLE && Field.GroupType == eGroupType.NONE)
@@ -346,7 +346,7 @@ namespace LORLANIX.WinRecs
                         // being made visible.
                         if (field.AccessLevel == eAccessLevel.Grouper)
                         {
-                            field.FieldVisible = eFieldVisible.Hidden;
+                            field.FieldVisible = eFieldVisible.INVISIBLE;
                         }
                     }
                 }
@@ -567,15 +567,15 @@ namespace LORLANIX.WinRecs
 		{
 			switch (field.Field.FieldDetail.MainDataType)
 			{
-				case eMainDataType.stringType:
+				case eMainDataType.String:
 					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.String]);
-				case eMainDataType.dateType:
+				case eMainDataType.Date:
 					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Date]);
-				case eMainDataType.numericType:
+				case eMainDataType.Number:
 					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Numeric]);
-				case eMainDataType.timeType:
+				case eMainDataType.Time:
 					return(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Time]);
-				case eMainDataType.codeType:
+				case eMainDataType.LookUp:
 				{
 					return (CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Code]);
 				}

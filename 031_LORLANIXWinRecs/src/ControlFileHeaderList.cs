@@ -42,7 +42,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Checked last so a hidden field's colours win over a disabled one's.
-            if (field.FieldVisible == eFieldVisible.No)
+            if (field.FieldVisible == eFieldVisible.INVISIBLE)
             {
                 dataRow.Cells[0].BackColor = Color.LightGray;
                 dataRow.Cells[0].ForeColor = Color.DarkGray;

@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
             {
                 dataRow.Cells[0].BackColor = Color.LightGray;
             }
-            if (field.FieldVisible == eFieldVisible.Invisible)
+            if (field.FieldVisible == eFieldVisible.INVISIBLE)
             {
                 dataRow.Cells[0].BackColor = Color.LightGray;
                 dataRow.Cells[0].ForeColor = Color.DarkGray;

@@ -130,7 +130,7 @@ namespace LORLANIX.WinRecs
 
 			foreach (Control c in Controls)
 				if (c is DeficiencyCompleteSubToolWindow)
-					if (((ISubToolWindow)c).Module.ModuleKey == module.ModuleKey)
+					if (((DeficiencyCompleteSubToolWindow)c).Module.ModuleKey == module.ModuleKey)
 						return (DeficiencyCompleteSubToolWindow)c;
 			return null;
 		}

@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
                     // This overload lists only fields of the given MultipleIndex, outside any
                     // group and neither join keys nor lookup tables; AddField still applies its
                     // own visibility and licence checks.
-                    if (field.FieldDetail.MultipleIndex == multipleIndex && field.FieldDetail.GroupType == eGroupType.NONE && field.FieldDetail.FieldDataType != eFieldDataType.ModuleJoinKey && field.FieldDetail.FieldDataType != eFieldDataType.LookupTable)
+                    if (field.FieldDetail.MultipleIndex == multipleIndex && field.FieldDetail.GroupType == eGroupType.NONE && field.FieldDetail.FieldDataType != eFieldDataType.ModuleJoinKey && field.FieldDetail.FieldDataType != eFieldDataType.Table)
                     {
                         AddField(field);
                     }
@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
 
         private void AddField(IField field)
         {
-            if (field.FieldDetail.FieldVisible == eFieldVisible.Hide)
+            if (field.FieldDetail.FieldVisible == eFieldVisible.INVISIBLE)
             {
                 return;
             }
@@ -125,7 +125,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            if (field.FieldDetail.FieldDataType == eFieldDataType.LookupTable)
+            if (field.FieldDetail.FieldDataType == eFieldDataType.Table)
             {
                 return;
             }

@@ -84,7 +84,7 @@ namespace LORLANIX.WinRecs
 
             // Needs CoreController from Initialize; called earlier, this throws a
             // NullReferenceException.
-            IModule module = this.CoreController.GetModule(eModuleOwner.WinForms, moduleID);
+            IModule module = this.CoreController.GetModule(eModuleOwner.EMT, moduleID);
             this.Fields = module.Fields;
         }
 
@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
                     this.lblOccTypeText1.Text = "Last";
                     break;
 
-                case eEMTOccurrenceType.Other:
+                case eEMTOccurrenceType.Others:
                     this.lblOccTypeText1.Text = "Other";
                     break;
             }
@@ -274,7 +274,7 @@ namespace LORLANIX.WinRecs
                     this.lblOccTypeText2.Text = "Last";
                     break;
 
-                case eEMTOccurrenceType.Other:
+                case eEMTOccurrenceType.Others:
                     this.lblOccTypeText2.Text = "Other";
                     break;
             }

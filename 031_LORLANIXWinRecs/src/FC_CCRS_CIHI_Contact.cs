@@ -367,7 +367,7 @@ namespace LORLANIX.WinRecs
 
             BatchFileSettings.Build(eFileCreateType.CCRS_CIHI_Facility,
                     "CRRS_Submit_Sequence_" + txtBatchYear.Text + "01",
-                    eEditLibrary.Default,
+                    eEditLibrary.System,
                     false,
                     false,
                     false,

@@ -120,7 +120,7 @@ namespace LORLANIX.WinRecs
                 // the quarter.
                 string batchpquartstring = cGetBatchQuarter.Execute(cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
                 this.BatchFileSettings.Build(eFileCreateType.CCRS_CIHI_File, "CRRS_Submit_Sequence_" + this.txtBatchYear.Text + batchpquartstring,
-                    eEditLibrary.Standard,
+                    eEditLibrary.System,
                     false,
                     cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkKeepDisabled)),
                     cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify)),

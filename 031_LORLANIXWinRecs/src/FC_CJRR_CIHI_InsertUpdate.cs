@@ -112,7 +112,7 @@ namespace LORLANIX.WinRecs
 				// 3, the sequence is "CJRRH_Submit_Sequence_20243".
 				BatchFileSettingsH.Build(eFileCreateType.CJRRH_CIHI_InsertUpdate,
 										 "CJRRH_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
-										 eEditLibrary.NotSet,
+										 eEditLibrary.System,
 										 false,
 										 false,
 										 cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)),
@@ -133,7 +133,7 @@ namespace LORLANIX.WinRecs
 
 				BatchFileSettingsK.Build(eFileCreateType.CJRRK_CIHI_InsertUpdate,
 										 "CJRRK_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
-										 eEditLibrary.NotSet,
+										 eEditLibrary.System,
 										 false,
 										 false,
 										 cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)),

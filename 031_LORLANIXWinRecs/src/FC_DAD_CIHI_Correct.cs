@@ -122,7 +122,7 @@ namespace LORLANIX.WinRecs
                 }
                 // The year goes into the file name, e.g. year 2024 gives
                 // "DAD_Correction_Sequence_2024CA".
-                BatchFileSettings.Build(eFileCreateType.DAD_CIHI_Correct, "DAD_Correction_Sequence_" + txtBatchYear.Text + "CA", (int)eEditLibrary.None,
+                BatchFileSettings.Build(eFileCreateType.DAD_CIHI_Correct, "DAD_Correction_Sequence_" + txtBatchYear.Text + "CA", (int)eEditLibrary.System,
                     false, false, cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)), cGetWinRecsComboBoxValue.Execute(cboCareType),
                     cGetWinRecsComboBoxKey.Execute(cboInstNum), cGetWinRecsComboBoxValue.Execute(cboInstNum), txtBatchYear.Text,
                     txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(cboBatchPeriod), txtDateFrom.Text, txtDateTo.Text, PeriodDateFrom, PeriodDateTo, "",

@@ -437,9 +437,9 @@ namespace LORLANIX.WinRecs {
 			sbSQL.Append(" select count(RecordID) from [" + this.BatchTempTableName + "] ");
 			if (this.BatchFileSettings.EditLibrary == eEditLibrary.Both) {
 				sbSQL.Append(" where IsValid = 3 or IsCustomValid = 3 ");
-			} else if (this.BatchFileSettings.EditLibrary == eEditLibrary.CIHI) {
+			} else if (this.BatchFileSettings.EditLibrary == eEditLibrary.System) {
 				sbSQL.Append(" where IsValid = 3 ");
-			} else if (this.BatchFileSettings.EditLibrary == eEditLibrary.MADM) {
+			} else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Custom) {
 				sbSQL.Append(" where IsCustomValid = 3 ");
 			}
 			return sbSQL.ToString();

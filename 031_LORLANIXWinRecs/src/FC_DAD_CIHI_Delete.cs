@@ -96,7 +96,7 @@ namespace LORLANIX.WinRecs
 
                 // The batch year is passed twice and gives the file name, e.g. year 2024 gives
                 // "DAD_Deletion_Sequence_2024DA". The batch period value is also passed twice.
-                this.BatchFileSettings.Build(eFileCreateType.DAD_CIHI_Delete, "DAD_Deletion_Sequence_" + this.txtBatchYear.Text + "DA", LORLANIX.ClassInterfaces.eEditLibrary.None, false, false, false, cGetWinRecsComboBoxValue.Execute(this.cboCareType), cGetWinRecsComboBoxKey.Execute(this.cboInstNum), cGetWinRecsComboBoxValue.Execute(this.cboInstNum), this.txtBatchYear.Text, this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod), this.txtDateFrom.Text, this.txtDateTo.Text, this.PeriodDateFrom, this.PeriodDateTo, string.Empty, "\\DAD\\Delete", eMaintenanceWorkType.FileDAD_CIHI_Delete, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
+                this.BatchFileSettings.Build(eFileCreateType.DAD_CIHI_Delete, "DAD_Deletion_Sequence_" + this.txtBatchYear.Text + "DA", LORLANIX.ClassInterfaces.eEditLibrary.System, false, false, false, cGetWinRecsComboBoxValue.Execute(this.cboCareType), cGetWinRecsComboBoxKey.Execute(this.cboInstNum), cGetWinRecsComboBoxValue.Execute(this.cboInstNum), this.txtBatchYear.Text, this.txtBatchYear.Text, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod), this.txtDateFrom.Text, this.txtDateTo.Text, this.PeriodDateFrom, this.PeriodDateTo, string.Empty, "\\DAD\\Delete", eMaintenanceWorkType.FileDAD_CIHI_Delete, cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
 
 				// Locks the inputs once the batch is built, so the built settings keep matching
 				// the screen. Clear is the way to unlock them.

@@ -382,7 +382,7 @@ namespace LORLANIX.WinRecs
 			sql.Append("',");
 			sql.Append((int)eFCModuleType.WinFile);
 			sql.Append(",");
-			sql.Append((int)eFileCreateType.FC_DAD_CIHI_DELETE);
+			sql.Append((int)eFileCreateType.DAD_CIHI_Delete);
 			sql.Append(",");
 			sql.Append("'',"); //Care Type (Blank for DAD)
 			sql.Append("0,"); //IsReset
@@ -421,7 +421,7 @@ namespace LORLANIX.WinRecs
 			sql.Append("',");
 			sql.Append((int)eFCModuleType.WinFile);
 			sql.Append(",");
-			sql.Append((int)eFileCreateType.FC_DAD_MADE_DELETE);
+			sql.Append((int)eFileCreateType.MADE_DAD_Delete);
 			sql.Append(",");
 			sql.Append("'',"); //Care Type (Blank for DAD)
 			sql.Append("0,"); //IsReset

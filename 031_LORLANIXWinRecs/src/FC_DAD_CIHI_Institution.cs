@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs {
                 // the key is stored under fcInstNumDADF, which Initialize reads to restore the
                 // last choice.
                 this.BatchFileSettings.Build(eFileCreateType.DAD_CIHI_Institution,
-                    "DAD_Submit_Sequence_" + txtBatchYear.Text + "FI", eEditLibrary.BASELINE,
+                    "DAD_Submit_Sequence_" + txtBatchYear.Text + "FI", eEditLibrary.System,
                     false, false, false, "",
                     cGetWinRecsComboBoxKey.Execute(cboInstNum),
                     cGetWinRecsComboBoxValue.Execute(cboInstNum),

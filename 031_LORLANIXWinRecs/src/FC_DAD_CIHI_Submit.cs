@@ -130,7 +130,7 @@ namespace LORLANIX.WinRecs
 				// The default library is used when none was saved or the edit engine profile
 				// element is not "Y".
 				if (intEditLib == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
-					intEditLib = (int)eEditLibrary.MIS_Dec_03;
+					intEditLib = (int)eEditLibrary.System;
 				cSetWinRecsComboBoxKey.Execute(this.cboEditLibrary, intEditLib);
 
 				int intInstNum = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcInstNumDADS"]);
@@ -496,7 +496,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Creation is allowed only when the edit library is not UserDefined and Include
 			// Submitted is unchecked.
-			bool inEditLibCheck = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.UserDefined || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkSubmitted));
+			bool inEditLibCheck = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.System || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkSubmitted));
 			if (FileAllowCreate != null) FileAllowCreate(!inEditLibCheck);
 		}
 		private void OnFileSettingsReset()

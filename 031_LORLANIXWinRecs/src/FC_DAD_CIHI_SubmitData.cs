@@ -687,15 +687,15 @@ namespace LORLANIX.WinRecs
 
             // For any other EditLibrary value no filter is appended, so every row in the table is
             // counted.
-            if (BatchFileSettings.EditLibrary == eEditLibrary.LORLANIX)
+            if (BatchFileSettings.EditLibrary == eEditLibrary.Both)
             {
                 sb.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.VendorSupplied)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 sb.Append(" where IsValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.LocallyDefined)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.Custom)
             {
                 sb.Append(" where IsCustomValid = 3 ");
             }

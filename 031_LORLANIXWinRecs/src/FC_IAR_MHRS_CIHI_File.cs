@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
                 // The sequence name joins the batch year and the quarter with no separator.
                 BatchFileSettings.Build(eFileCreateType.MHRS_IAR_File,
                                         "MHRS_IAR_Submit_Sequence_" + txtBatchYear.Text + quarter,
-                                        eEditLibrary.ClientSql,
+                                        eEditLibrary.System,
                                         false,
                                         false,
                                         cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)),

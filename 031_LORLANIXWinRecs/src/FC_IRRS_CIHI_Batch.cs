@@ -123,7 +123,7 @@ namespace LORLANIX.WinRecs
                 }
 
                 BatchFileSettings.Build(eFileCreateType.IRRS_Verify, "",
-                                        eEditLibrary.Undetermined,
+                                        eEditLibrary.System,
                                         false,
                                         cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkKeepDisabled)),
                                         cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)),

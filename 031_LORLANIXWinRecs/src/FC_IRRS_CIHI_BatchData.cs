@@ -776,7 +776,7 @@ namespace LORLANIX.WinRecs
             {
                 sql.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
-            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Default)
+            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 sql.Append(" where IsValid = 3 ");
             }

@@ -264,7 +264,7 @@ public class FC_MHRS_CIHI_Contact : UserControl
             this.BatchFileSettings.Build(
                 fileType: eFileCreateType.MHRS_CIHI_Facility,
                 fileName: "MHRS_Submit_Sequence_" + txtBatchYear.Text + "FI",
-                editLibrary: eEditLibrary.NotApplicable,
+                editLibrary: eEditLibrary.System,
                 includeOnly: false,
                 preProc: false,
                 ignoreCheckedOutRecs: false,

@@ -98,7 +98,7 @@ namespace LORLANIX.WinRecs
 
             BatchFileSettings.Build(eFileCreateType.MHRS_CIHI_File,
                 "MHRS_Submit_Sequence_" + txtBatchYear.Text + batchQuarter, //file name
-                eEditLibrary.NA,
+                eEditLibrary.System,
                 false, //IsManuallySelect
                 cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkKeepDisabled)), //KeepDisabledValue
                 cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)), //CompleteReverify

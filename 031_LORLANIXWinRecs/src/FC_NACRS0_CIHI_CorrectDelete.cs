@@ -143,7 +143,7 @@ namespace LORLANIX.WinRecs
                 BatchFileSettings.Build
                 ( eFileCreateType.NACRS0_CIHI_CorrectDelete,
                     /*fileName*/  "NACRS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
-                    /*editLib*/   eEditLibrary.None,
+                    /*editLib*/   eEditLibrary.System,
                     /*isRecord*/  false,
                     /*optCnvtEmpty2Quote*/   false,
                     /*compReVerify*/  cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)),

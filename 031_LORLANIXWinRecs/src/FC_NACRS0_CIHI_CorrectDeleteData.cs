@@ -408,15 +408,15 @@ namespace LORLANIX.WinRecs
             sb.Append("] ");
             // For any other EditLibrary value no filter is added, and every row in the C table is
             // counted.
-            if (BatchFileSettings.EditLibrary == eEditLibrary.Combined)
+            if (BatchFileSettings.EditLibrary == eEditLibrary.Both)
             {
                 sb.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.CIHILibrary)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 sb.Append(" where IsValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.CustomLibrary)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.Custom)
             {
                 sb.Append(" where IsCustomValid = 3 ");
             }

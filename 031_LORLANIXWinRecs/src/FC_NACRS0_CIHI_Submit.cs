@@ -74,7 +74,7 @@ namespace LORLANIX.WinRecs
             {
                 // When restoring, the edit library is set to Clinic rather than taken from the
                 // saved settings.
-                cSetEditLibraryValueFC.Execute(this.cboEditLibrary, eEditLibrary.Clinic);
+                cSetEditLibraryValueFC.Execute(this.cboEditLibrary, eEditLibrary.System);
 
                 this.chkSubmitted.Checked = batchFileSettings.IncludeSubmitted;
                 this.chkKeepDisabled.Checked = batchFileSettings.KeepDisabledValue;
@@ -401,7 +401,7 @@ namespace LORLANIX.WinRecs
         {
             // The handler receives true only when the edit library is not Quality Assurance and
             // Include Submitted is unchecked.
-            bool allowCreate = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.QualityAssurance || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
+            bool allowCreate = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.System || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
             if (this.FileAllowCreate != null)
             {
                 this.FileAllowCreate(!allowCreate);

@@ -95,7 +95,7 @@ namespace LORLANIX.WinRecs
                 // "NACRS_Submit_Sequence_2024Q1". The batch year is passed twice.
                 this.BatchFileSettings.Build(eFileCreateType.NACRS1_CIHI_CorrectDelete,
                                                "NACRS_Submit_Sequence_" + this.txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod), 
-                                               eEditLibrary.None, false, false, cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify)),
+                                               eEditLibrary.System, false, false, cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify)),
                                                cGetWinRecsComboBoxValue.Execute(this.cboCareType), cGetWinRecsComboBoxKey.Execute(this.cboInstNum),
                                                cGetWinRecsComboBoxValue.Execute(this.cboInstNum), this.txtBatchYear.Text, this.txtBatchYear.Text,
                                                cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod), this.txtDateFrom.Text, this.txtDateTo.Text,

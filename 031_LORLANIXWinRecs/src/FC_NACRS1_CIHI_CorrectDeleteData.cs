@@ -373,15 +373,15 @@ namespace LORLANIX.WinRecs
             // Value 3 is the one the sync writes for unlisted codes, so sync must run first. If
             // EditLibrary matches none of the three branches, there is no where clause and every
             // row is counted.
-            if (BatchFileSettings.EditLibrary == eEditLibrary.WinRecs3Both)
+            if (BatchFileSettings.EditLibrary == eEditLibrary.Both)
             {
                 sb.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.WinRecs3Standard)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 sb.Append(" where IsValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.WinRecs3Custom)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.Custom)
             {
                 sb.Append(" where IsCustomValid = 3 ");
             }

@@ -449,7 +449,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
         // Creation is reported as not allowed when the library is Abstractor or Include Submitted
         // is checked. The event is raised only from the edit library and Include Submitted
         // handlers.
-        bool create = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.Abstractor || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
+        bool create = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.System || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
 
         if (FileAllowCreate != null)
         {

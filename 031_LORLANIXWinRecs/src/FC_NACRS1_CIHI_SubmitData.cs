@@ -546,11 +546,11 @@ namespace LORLANIX.WinRecs
             {
                 sb.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
-            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.LibraryOne)
+            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 sb.Append(" where IsValid = 3 ");
             }
-            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.LibraryTwo)
+            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Custom)
             {
                 sb.Append(" where IsCustomValid = 3 ");
             }

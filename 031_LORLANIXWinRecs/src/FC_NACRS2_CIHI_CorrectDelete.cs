@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
                 // e.g. year "2024" and period "X" give "NACRS_Submit_Sequence_2024X".
                 this.BatchFileSettings.Build(eFileCreateType.NACRS2_CIHI_CorrectDelete,
                     "NACRS_Submit_Sequence_" + this.txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod),
-                    eEditLibrary.Default, false, false, cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify)),
+                    eEditLibrary.System, false, false, cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify)),
                     cGetWinRecsComboBoxValue.Execute(this.cboCareType), cGetWinRecsComboBoxKey.Execute(this.cboInstNum),
                     cGetWinRecsComboBoxValue.Execute(this.cboInstNum), this.txtBatchYear.Text, this.txtBatchYear.Text,
                     cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod), this.txtDateFrom.Text, this.txtDateTo.Text,

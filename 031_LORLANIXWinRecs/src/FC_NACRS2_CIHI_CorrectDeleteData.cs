@@ -486,11 +486,11 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         sb.Append("] ");
 
         // Any other edit library adds no filter, so every correction row is counted as invalid.
-        if (this.BatchFileSettings.EditLibrary == eEditLibrary.MedWrite)
+        if (this.BatchFileSettings.EditLibrary == eEditLibrary.Both)
         {
             sb.Append(" where IsValid = 3 or IsCustomValid = 3 ");
         }
-        else if (this.BatchFileSettings.EditLibrary == eEditLibrary.NACRS)
+        else if (this.BatchFileSettings.EditLibrary == eEditLibrary.System)
         {
             sb.Append(" where IsValid = 3 ");
         }

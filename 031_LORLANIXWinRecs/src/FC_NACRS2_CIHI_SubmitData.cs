@@ -483,15 +483,15 @@ namespace LORLANIX.WinRecs
             // The filter follows the edit library setting. Vendor_Then_Custom counts a row if
             // either flag is 3. If the setting matches none of the three branches, no where clause
             // is added and every row in the table is counted.
-            if (this.BatchFileSettings.EditLibrary == eEditLibrary.Vendor_Then_Custom)
+            if (this.BatchFileSettings.EditLibrary == eEditLibrary.Both)
             {
                 cmdText.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
-            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Vendor_Only)
+            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 cmdText.Append(" where IsValid = 3 ");
             }
-            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Custom_Only)
+            else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Custom)
             {
                 cmdText.Append(" where IsCustomValid = 3 ");
             }

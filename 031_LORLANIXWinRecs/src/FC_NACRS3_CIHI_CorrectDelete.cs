@@ -119,7 +119,7 @@ namespace LORLANIX.WinRecs
 				//store new settings
 				BatchFileSettings.Build(eFileCreateType.NACRS3_CIHI_CorrectDelete, // File type
 				"NACRS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod), // Default File Name
-				eEditLibrary.Current,
+				eEditLibrary.System,
 				false,
 				false, // selected date range
 				cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)),// complete re-verify

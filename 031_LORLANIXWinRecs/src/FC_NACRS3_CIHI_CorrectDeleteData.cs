@@ -625,10 +625,10 @@ namespace LORLANIX.WinRecs {
 			sb.Append(" select count(RecordID) from [");
 			sb.Append(this.BatchTempTableNameC.Replace("]", "]]"));
 			sb.Append("] ");
-			if (this.BatchFileSettings.EditLibrary == eEditLibrary.CustomThenIs) {
+			if (this.BatchFileSettings.EditLibrary == eEditLibrary.Both) {
 				sb.Append(" where IsValid = 3 or IsCustomValid = 3 ");
 			}
-			else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Is) {
+			else if (this.BatchFileSettings.EditLibrary == eEditLibrary.System) {
 				sb.Append(" where IsValid = 3 ");
 			}
 			else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Custom) {
@@ -656,10 +656,10 @@ namespace LORLANIX.WinRecs {
 			sb.Append(" left join ICD_IntervAttStatus l2 with (nolock) on i.[StatusAttribute] = l2.RecordID ");
 			sb.Append(" where left(l1.ValidateCode,5) in ('1VA53','1SQ53','1VG53','1VP53') and l2.ValidateCode <> 'A' ");
 			sb.Append(" and cj.Occurrence = 1 and cj.IsCorrect = 1 ");
-			if (this.BatchFileSettings.EditLibrary == eEditLibrary.CustomThenIs) {
+			if (this.BatchFileSettings.EditLibrary == eEditLibrary.Both) {
 				sb.Append(" and (IsValid = 3 or IsCustomValid = 3) ");
 			}
-			else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Is) {
+			else if (this.BatchFileSettings.EditLibrary == eEditLibrary.System) {
 				sb.Append(" and IsValid = 3 ");
 			}
 			else if (this.BatchFileSettings.EditLibrary == eEditLibrary.Custom) {

@@ -61,7 +61,7 @@ namespace LORLANIX.WinRecs
                 // A saved edit library is used only when the profile grants edit library access.
                 // Otherwise, or when nothing was saved, it falls back to Full.
                 if (selectedEditLibrary == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
-                    selectedEditLibrary = (int)eEditLibrary.Full;
+                    selectedEditLibrary = (int)eEditLibrary.Both;
                 cSetWinRecsComboBoxKey.Execute(cboEditLibrary, selectedEditLibrary);
 
                 int selectedInstitution = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcInstNumNACRS3S"]);
@@ -389,7 +389,7 @@ namespace LORLANIX.WinRecs
         {
             // Creation is allowed for Element Edits or when submitted records are included.
             // Handlers receive the negation of this value.
-            Boolean allowCreate = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.ElementEdits || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
+            Boolean allowCreate = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.System || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
             if (FileAllowCreate != null)	
                 FileAllowCreate.Invoke(!allowCreate);
         }

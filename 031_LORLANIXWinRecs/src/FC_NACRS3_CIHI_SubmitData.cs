@@ -660,7 +660,7 @@ namespace LORLANIX.WinRecs
             {
                 sb.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.Standard)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 sb.Append(" where IsValid = 3 ");
             }
@@ -693,7 +693,7 @@ namespace LORLANIX.WinRecs
             {
                 sb.Append(" and (IsValid = 3 or IsCustomValid = 3) ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.Standard)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 sb.Append(" and IsValid = 3 ");
             }

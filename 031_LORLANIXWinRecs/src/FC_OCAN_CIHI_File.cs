@@ -124,7 +124,7 @@ namespace LORLANIX.WinRecs
                 // batch period is passed as its combo value text, not its key. The sequence name
                 // is "OCAN_Submit_Sequence_" + year + quarter, so year "2024" gives
                 // "OCAN_Submit_Sequence_2024" followed by the quarter text.
-                BatchFileSettings.Build(eFileCreateType.OCAN_File, "OCAN_Submit_Sequence_" + this.txtBatchYear.Text + batch_quarter, eEditLibrary.Default, false, 
+                BatchFileSettings.Build(eFileCreateType.OCAN_File, "OCAN_Submit_Sequence_" + this.txtBatchYear.Text + batch_quarter, eEditLibrary.System, false, 
 
                     cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkKeepDisabled)), 
                     cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify)), "", 

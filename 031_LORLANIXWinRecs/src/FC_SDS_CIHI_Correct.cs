@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs
 				// A year of "2024" gives "SDS_Correction_Sequence_2024CA".
 				BatchFileSettings.Build(eFileCreateType.SDS_CIHI_Correct
 					, "SDS_Correction_Sequence_" + txtBatchYear.Text + "CA"
-					, eEditLibrary.None
+					, eEditLibrary.System
 					, false
 					, false
 					, cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify))   //CompleteReverify(Bool)

@@ -528,7 +528,7 @@ namespace LORLANIX.WinRecs
 			stringBuilder.Append("] ");
 			// When EditLibrary is none of these three values no where clause is added, and the
 			// query counts every row in the batch table.
-			if (BatchFileSettings.EditLibrary == eEditLibrary.CIHI_And_User)
+			if (BatchFileSettings.EditLibrary == eEditLibrary.Both)
 			{
 				stringBuilder.Append(" where IsValid = ");
 				stringBuilder.Append(3);
@@ -536,13 +536,13 @@ namespace LORLANIX.WinRecs
 				stringBuilder.Append(3);
 				stringBuilder.Append(" ");
 			}
-			else if (BatchFileSettings.EditLibrary == eEditLibrary.CIHI)
+			else if (BatchFileSettings.EditLibrary == eEditLibrary.System)
 			{
 				stringBuilder.Append(" where IsValid = ");
 				stringBuilder.Append(3);
 				stringBuilder.Append(" ");
 			}
-			else if (BatchFileSettings.EditLibrary == eEditLibrary.User)
+			else if (BatchFileSettings.EditLibrary == eEditLibrary.Custom)
 			{
 				stringBuilder.Append(" where IsCustomValid = ");
 				stringBuilder.Append(3);

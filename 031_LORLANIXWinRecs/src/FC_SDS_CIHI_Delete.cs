@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
                 BatchFileSettings.Build(
                     eFileCreateType.SDS_CIHI_Delete,
                     "SDS_Deletion_Sequence_" + txtBatchYear.Text + "DA", // Fields in CED/SDS have abbreviations for field names FY, BP, DA
-                    eEditLibrary.None,
+                    eEditLibrary.System,
                     false,
                     false,
                     false,

@@ -180,7 +180,7 @@ namespace LORLANIX.WinRecs
 
                 BatchFileSettings.Build(eFileCreateType.SDS_CIHI_Institution,
                                     "SDS_Submit_Sequence_" + txtBatchYear.Text + "FI",
-                                    eEditLibrary.No_Edits,
+                                    eEditLibrary.System,
                                     false,
                                     false,
                                     false,

@@ -366,7 +366,7 @@ namespace LORLANIX.WinRecs {
         private void OnFileAllowCreate() {
             // The handler receives the negation: false when the MOH library is selected or Include
             // Submitted is checked, true otherwise.
-            Boolean fileAllowCreate = (cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.MOH || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted)));
+            Boolean fileAllowCreate = (cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted)));
 
             if (this.FileAllowCreate != null)
                 this.FileAllowCreate(!fileAllowCreate);

@@ -826,11 +826,11 @@ namespace LORLANIX.WinRecs
             {
                 sb.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.CIHIAspen)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.System)
             {
                 sb.Append(" where IsValid = 3 ");
             }
-            else if (BatchFileSettings.EditLibrary == eEditLibrary.ExtendedEdits)
+            else if (BatchFileSettings.EditLibrary == eEditLibrary.Custom)
             {
                 sb.Append(" where IsCustomValid = 3 ");
             }

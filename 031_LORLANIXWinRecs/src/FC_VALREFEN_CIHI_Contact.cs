@@ -265,7 +265,7 @@ namespace LORLANIX.WinRecs
 				BatchFileSettings.Build(
 					eFileCreateType.VALREFEN_CIHI_Facility,
 					string.Concat("VALREFEN_Submit_Sequence_", txtBatchYear.Text, "FI"),
-					LORLANIX.ClassInterfaces.eEditLibrary.CIHI,
+					LORLANIX.ClassInterfaces.eEditLibrary.System,
 					false,
 					false,
 					false,

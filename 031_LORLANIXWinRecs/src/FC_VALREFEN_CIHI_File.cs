@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
                 // it starts with VALREFEN_Submit_Sequence_2024.
                 this.BatchFileSettings.Build(eFileCreateType.VALREFEN_CIHI_File
                     , "VALREFEN_Submit_Sequence_" + this.txtBatchYear.Text + batchQuarter
-                    , eEditLibrary.None
+                    , eEditLibrary.System
                     , false
                     , cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkKeepDisabled))
                     , cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify))

@@ -104,7 +104,7 @@ namespace LORLANIX.WinRecs
                 return;
 
             // do not add hidden field
-            if (field.FieldDetail.FieldVisible == eFieldVisible.Hidden)
+            if (field.FieldDetail.FieldVisible == eFieldVisible.INVISIBLE)
                 return;
 
             // do not add label, static or button field

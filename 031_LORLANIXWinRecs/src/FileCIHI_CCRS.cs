@@ -157,20 +157,20 @@ namespace LORLANIX.WinRecs
             IFileSettings fileSettings = new cFileSettings();
 
             // Every setting is stored as a string, including the enum and boolean values.
-            fileSettings[eFileSetting.eBatchType] = ((int)eBatchExportType.FileCIHI_CCRS_InsertUpdate).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eBatchExportType.FileCIHI_CCRS_InsertUpdate).ToString();
             fileSettings[eFileSetting.eBatchCIHI]               = false.ToString();
             fileSettings[eFileSetting.BatchVerifyOnly]         = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.eModuleType]              = ((int)eModuleType.CCRS).ToString();
-            fileSettings[eFileSetting.eBatchCompleteReverify]   = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
-            fileSettings[eFileSetting.eBatchFacilityID]         = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-            fileSettings[eFileSetting.eBatchFacility]           = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
-            fileSettings[eFileSetting.eBatchClinicYear]         = mibClinicYear.InputText;
+            fileSettings[eFileSetting.ModuleID]              = ((int)eModuleType.CCRS).ToString();
+            fileSettings[eFileSetting.CompleteReVerify]   = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
+            fileSettings[eFileSetting.InstitutionSystem]         = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionDisplay]           = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+            fileSettings[eFileSetting.ClinciYear]         = mibClinicYear.InputText;
             fileSettings[eFileSetting.BatchYear]               = wtxtBatchYear.Text;
             // The period is stored as the quarter code from cGetQuarterForClinic, not the combo's
             // display value.
             fileSettings[eFileSetting.BatchPeriod]             = cGetQuarterForClinic.Execute(cGetWinComboBoxValue.Execute(wcboBatchPeriod));
-            fileSettings[eFileSetting.eBatchDateFrom]           = mibDateFrom.InputText;
-            fileSettings[eFileSetting.eBatchDateTo]             = mibDateTo.InputText;
+            fileSettings[eFileSetting.DateFrom]           = mibDateFrom.InputText;
+            fileSettings[eFileSetting.DateTo]             = mibDateTo.InputText;
 
             return fileSettings;
         }

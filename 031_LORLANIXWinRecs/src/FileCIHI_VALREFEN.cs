@@ -137,17 +137,17 @@ namespace LORLANIX.WinRecs
             fileSettings[eFileSetting.OutputTypeCreated] = 192.ToString();
             fileSettings[eFileSetting.DupCheckYearOnly] = false.ToString();
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.File2ModuleType] = ((int)eModuleType.VALREFEN).ToString();
+            fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.VALREFEN).ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
-            fileSettings[eFileSetting.File2InstitutionNumber] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-            fileSettings[eFileSetting.File2InstitutionCode] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
-            fileSettings[eFileSetting.File2ClinicYear] = mibClinicYear.InputText;
-            fileSettings[eFileSetting.File2BatchYear] = wtxtBatchYear.Text;
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+            fileSettings[eFileSetting.ClinciYear] = mibClinicYear.InputText;
+            fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
             // The period is stored in its quarter form. FillMaintenanceSettings maps it back
             // through cGetPeriodForClinic using the stored dates.
-            fileSettings[eFileSetting.File2BatchPeriod] = cGetQuarterForClinic.Execute(cGetWinComboBoxValue.Execute(wcboBatchPeriod));
-            fileSettings[eFileSetting.File2BatchDateFrom] = mibDateFrom.InputText;
-            fileSettings[eFileSetting.File2BatchDateTo] = mibDateTo.InputText;
+            fileSettings[eFileSetting.BatchPeriod] = cGetQuarterForClinic.Execute(cGetWinComboBoxValue.Execute(wcboBatchPeriod));
+            fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
+            fileSettings[eFileSetting.DateTo] = mibDateTo.InputText;
             fileSettings[eFileSetting.File2SingleHospital] = "0";
 
             return fileSettings;

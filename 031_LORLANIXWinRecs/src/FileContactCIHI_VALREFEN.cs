@@ -376,15 +376,15 @@ namespace LORLANIX.WinRecs
 
             var FileSettings = new cFileSettings();
 
-            FileSettings[eFileSetting.FileType] = ((int)eFileType.VALREFEN_CIHIContact).ToString();
+            FileSettings[eFileSetting.FileCreateType] = ((int)eFileType.VALREFEN_CIHIContact).ToString();
             // bool.ToString gives "True" or "False", so the setting holds one of those two words.
             FileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             FileSettings[eFileSetting.FileTarget] = ((int)eFileTarget.MCFormatSingleFile).ToString();
-            FileSettings[eFileSetting.InstitutionLink] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            FileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
             FileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             // The batch year is taken from the box as typed, not from MaintenanceElements.
             FileSettings[eFileSetting.BatchYear] = mibFiscalYear.InputText;
-            FileSettings[eFileSetting.BatchQuarter] = "FI";
+            FileSettings[eFileSetting.BatchClosed] = "FI";
 
 
             var FileCreates = new cFileCreates(MaintenanceElements.CoreController,

@@ -258,11 +258,11 @@ namespace LORLANIX.WinRecs
                 return null;
             }
             IFileSettings fileSettings = new cFileSettings();
-            fileSettings[eFileSetting.Mode] = ((int)eModuleType.DAD).ToString();
+            fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.DAD).ToString();
             // Stored as the text "True" or "False".
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(this.wchkCompleteReVerify);
-            fileSettings[eFileSetting.InstitutionID] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = this.wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(this.wcboBatchPeriod);
@@ -282,13 +282,13 @@ namespace LORLANIX.WinRecs
         {
             // Type is set on the settings just before each cFileCreate is built. Keep the set and
             // the construction together and in this order.
-            fileSettings[eFileSetting.Type] = ((int)eFileType.CIHI_DAD_Correct).ToString();  // For some reason MADE is piggy backed and others use separate like this - so create this property here rather that in GetFileSettings
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.CIHI_DAD_Correct).ToString();  // For some reason MADE is piggy backed and others use separate like this - so create this property here rather that in GetFileSettings
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
 
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.Type] = ((int)eFileType.MADE_CIHI_Correct).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.MADE_CIHI_Correct).ToString();
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
 

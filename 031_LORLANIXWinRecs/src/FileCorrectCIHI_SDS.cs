@@ -276,11 +276,11 @@ namespace LORLANIX.WinRecs
 
             // All settings are strings, so the flag is stored as bool.ToString() output, "True" or
             // "False".
-            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.SDS).ToString();
+            fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.SDS).ToString();
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
-            fileSettings[eFileSetting.InstitutionRecordID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-            fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
             fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
@@ -299,7 +299,7 @@ namespace LORLANIX.WinRecs
         private cFileCreate GetFileCreateSDS(IFileSettings fileSettings)
         {
 
-            fileSettings[eFileSetting.FileType] = ((int)eFileType.SDS_CIHI_CORRECT).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.SDS_CIHI_CORRECT).ToString();
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
 
         }
@@ -307,7 +307,7 @@ namespace LORLANIX.WinRecs
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
 
-            fileSettings[eFileSetting.FileType] = ((int)eFileType.MADE_CIHI).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.MADE_CIHI).ToString();
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
 
         }

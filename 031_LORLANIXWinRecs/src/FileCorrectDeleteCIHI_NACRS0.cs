@@ -172,16 +172,16 @@ namespace LORLANIX.WinRecs
             IFileSettings fileSettings = new cFileSettings();
             fileSettings[eFileSetting.PayorClassL1] = ((long)ePayorClassL1.CIHI).ToString();
             fileSettings[eFileSetting.CorrectDelete] = true.ToString();
-            fileSettings[eFileSetting.BatchVerify] = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.ModuleType] = 30003.ToString();
+            fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
+            fileSettings[eFileSetting.ModuleID] = 30003.ToString();
             // The check box is stored as its numeric form rather than true/false.
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
-            fileSettings[eFileSetting.InstitutionID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-            fileSettings[eFileSetting.Submitter] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
-            fileSettings[eFileSetting.BatchDateFrom] = mibDateFrom.InputText;
-            fileSettings[eFileSetting.BatchDateTo] = mibDateTo.InputText;
+            fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
+            fileSettings[eFileSetting.DateTo] = mibDateTo.InputText;
             // Care type is always sent empty. The care type combo is not read here.
             fileSettings[eFileSetting.CareType] = "";
             fileSettings[eFileSetting.DemoMasking] = 0.ToString();

@@ -158,16 +158,16 @@ namespace LORLANIX.WinRecs
             IFileSettings theFileSettings = new cFileSettings();
             // File type, module type and batch type are fixed for this screen. The user's choices
             // only fill the remaining settings.
-            theFileSettings[eFileSetting.DataSubmissionFileType] = "136";
+            theFileSettings[eFileSetting.FileCreateType] = "136";
             theFileSettings[eFileSetting.Transmit] = true.ToString();
             // Verify passes true and file creation passes false. Otherwise both build identical
             // settings.
             theFileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            theFileSettings[eFileSetting.ModuleType] = "30001";
+            theFileSettings[eFileSetting.ModuleID] = "30001";
             // The check box is stored as a numeric string, not as "True" or "False".
             theFileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(this.wchkCompleteReVerify);
-            theFileSettings[eFileSetting.InstitutionID] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
-            theFileSettings[eFileSetting.InstitutionName] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
+            theFileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
+            theFileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
             theFileSettings[eFileSetting.BatchYear] = this.wtxtBatchYear.Text;
             theFileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(this.wcboBatchPeriod);
             theFileSettings[eFileSetting.DateFrom] = this.mibDateFrom.InputText;

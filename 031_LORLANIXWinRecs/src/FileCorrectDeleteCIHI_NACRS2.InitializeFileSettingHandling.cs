@@ -30,17 +30,17 @@ namespace LORLANIX.WinRecs
 			
 			IFileSettings fileSettings = new cFileSettings();
 			// Enum values are stored as their numeric text.
-			fileSettings[eFileSetting.FileCreateType] = eFileCreateType.FileNACRS2_CIHI_CorrectDelete.GetHashCode().ToString();
+			fileSettings[eFileSetting.FileCreateType] = eFileCreateType.NACRS2_CIHI_CorrectDelete.GetHashCode().ToString();
 			fileSettings[eFileSetting.Demo] = true.ToString();
 			// Verify and file creation build identical settings except for this flag.
-			fileSettings[eFileSetting.Verify] = batchVerifyOnly.ToString();
+			fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
 			fileSettings[eFileSetting.EligibleRecordStatus] = eMRDSRecordStatusChoiceType.DataConversionsPosted.GetHashCode().ToString();
 
 			// The Complete Re-verify checkbox value travels in the RecordNumber setting.
-			fileSettings[eFileSetting.RecordNumber] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
+			fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
 
-			fileSettings[eFileSetting.InstitutionNumberId] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-			fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+			fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+			fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
 
 			fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
 			fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
@@ -48,7 +48,7 @@ namespace LORLANIX.WinRecs
 			fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
 			fileSettings[eFileSetting.DateTo] = mibDateTo.InputText;
 			
-			fileSettings[eFileSetting.CareTypeCDIndicator] = cGetWinComboBoxValue.Execute(wcboCareType);
+			fileSettings[eFileSetting.CareType] = cGetWinComboBoxValue.Execute(wcboCareType);
 
 			fileSettings[eFileSetting.RecSubGroupCode] = "2";
 			fileSettings[eFileSetting.CorrectionMode] = "0";

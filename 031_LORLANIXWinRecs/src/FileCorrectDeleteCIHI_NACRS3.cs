@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs
             // the institution has UseWorkSheetCJRR set to "1".
             if (cCommonMethods.ParseInteger(fileSettings[eFileSetting.BatchYear]) >= 2022)
             {
-                if (cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityLongNoAmbulatory]), "UseWorkSheetCJRR") == "1")
+                if (cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]), "UseWorkSheetCJRR") == "1")
                 {
                     fileCreates.Include(GetFileCreateCJRRC(fileSettings));
                 }
@@ -158,17 +158,17 @@ namespace LORLANIX.WinRecs
             IFileSettings fileSettings = new cFileSettings();
             // This screen always builds correction and deletion batches.
             fileSettings[eFileSetting.CorrectDelete] = true.ToString();
-            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.NACRS).ToString();
+            fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.NACRS).ToString();
             // The same settings serve both Verify, with true, and FileCreate, with false.
-            fileSettings[eFileSetting.VerifyOnly] = batchVerifyOnly.ToString();
+            fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(this.wchkCompleteReVerify);
-            fileSettings[eFileSetting.FacilityLongNoAmbulatory] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
-            fileSettings[eFileSetting.FacilityNoAmbulatory] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = this.wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(this.wcboBatchPeriod);
             fileSettings[eFileSetting.DateFrom] = this.mibDateFrom.InputText;
             fileSettings[eFileSetting.DateTo] = this.mibDateTo.InputText;
-            fileSettings[eFileSetting.WorkTypeCode] = cGetWinComboBoxValue.Execute(this.wcboCareType);
+            fileSettings[eFileSetting.CareType] = cGetWinComboBoxValue.Execute(this.wcboCareType);
             fileSettings[eFileSetting.InstitutionType] = "3";
             fileSettings[eFileSetting.InstitutionComplex] = "0";
             return fileSettings;
@@ -176,19 +176,19 @@ namespace LORLANIX.WinRecs
         
         private cFileCreate GetFileCreateNACRS(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileTypeNo] = ((int)eMSSFileType.FileCreateNACR_DAD_S3C).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eMSSFileType.FileCreateNACR_DAD_S3C).ToString();
             return new cFileCreate(this.MaintenanceElements.CoreController, fileSettings);
         }
 
         private cFileCreate GetFileCreateCJRRC(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileTypeNo] = ((int)eMSSFileType.FileCreateCJRRC_CIHI_WORK).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eMSSFileType.FileCreateCJRRC_CIHI_WORK).ToString();
             return new cFileCreate(this.MaintenanceElements.CoreController, fileSettings);
         }
 
         private cFileCreate GetFileCreateCJRRD(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileTypeNo] = ((int)eMSSFileType.FileCreateCJRRD_CIHI_WORK).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eMSSFileType.FileCreateCJRRD_CIHI_WORK).ToString();
             return new cFileCreate(this.MaintenanceElements.CoreController, fileSettings);
         }
 

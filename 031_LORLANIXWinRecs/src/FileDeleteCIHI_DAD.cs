@@ -336,9 +336,9 @@ namespace LORLANIX.WinRecs
             IFileSettings fileSettings = new cFileSettings();
             // Stored as "True" or "False".
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.Module] = ((int)eModuleType.DAD).ToString();
-            fileSettings[eFileSetting.InstitutionNumberDB] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-            fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+            fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.DAD).ToString();
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
             fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
@@ -356,12 +356,12 @@ namespace LORLANIX.WinRecs
         }
         private cFileCreate GetFileCreateDAD(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileID] = ((int)eFileType.FileDAD_CIHI_Delete).ToString(); 
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.FileDAD_CIHI_Delete).ToString(); 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileID] = ((int)eFileType.FileMADE_CIHI_Delete).ToString(); 
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.FileMADE_CIHI_Delete).ToString(); 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
         private bool Verify()

@@ -329,18 +329,18 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         IFileSettings fileSettings = new cFileSettings();
 
         // Stored as the string "True" or "False".
-        fileSettings[eFileSetting.BatchOperationFileVerifyMode] = batchVerifyOnly.ToString();
+        fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
         fileSettings[eFileSetting.ModuleID]                     = ((int)eModuleType.SDS).ToString();
-        fileSettings[eFileSetting.FacilityID]     = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-        fileSettings[eFileSetting.FacilityNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+        fileSettings[eFileSetting.InstitutionSystem]     = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+        fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
         fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
         fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
         fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
         fileSettings[eFileSetting.DateTo]     = mibDateTo.InputText;
-        fileSettings[eFileSetting.ProcessOns] = cGetWinComboBoxValue.Execute(wcboCareType);
+        fileSettings[eFileSetting.CareType] = cGetWinComboBoxValue.Execute(wcboCareType);
 
         // The "D-C19" care type is the only value that also sets ProcessOffs.
-        if (fileSettings[eFileSetting.ProcessOns] == "D-C19")
+        if (fileSettings[eFileSetting.CareType] == "D-C19")
         {
             fileSettings[eFileSetting.ProcessOffs] = true.ToString();
         }
@@ -350,13 +350,13 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
 
     private cFileCreate GetFileCreateSDS(IFileSettings fileSettings)
     {
-        fileSettings[eFileSetting.FileDefinitionID] = ((int)eFileCreate.SDS_CIHI_Delete).ToString();
+        fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreate.SDS_CIHI_Delete).ToString();
         return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
     }
 
     private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
     {
-        fileSettings[eFileSetting.FileDefinitionID] = ((int)eFileCreate.MADE_Variance_Delete).ToString();
+        fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreate.MADE_Variance_Delete).ToString();
         return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
     }
 

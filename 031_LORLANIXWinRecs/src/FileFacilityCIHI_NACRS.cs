@@ -299,17 +299,17 @@ namespace LORLANIX.WinRecs
 			}
 
 			var fileSettings = new FileCreate.cFileSettings();
-			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileID] = ((int)LORLANIX.ClassInterfaces.eFileCreate.cFileFacilityCIHI_NACRS).ToString();
+			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileCreateType] = ((int)LORLANIX.ClassInterfaces.eFileCreate.cFileFacilityCIHI_NACRS).ToString();
 			// bool.ToString gives "True" or "False".
 			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
 			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.MaintenanceRecordID] = (0).ToString();
-			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileInstitutionRecordID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileInstitutionValue] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
 			// Read from the batch year box as it appears on screen, not from MaintenanceElements.
 			// A year typed over the loaded FiscalYear is therefore the one that goes into the
 			// file.
-			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileBatchFiscalYear] = wtxtBatchYear.Text;
-			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileVersion] = "FI";
+			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear] = wtxtBatchYear.Text;
+			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchClosed] = "FI";
 
 			cFileCreates fileCreates = new cFileCreates(MaintenanceElements.CoreController, new cMaintenanceSettings(eMaintenanceWorkAreaType.FileNACRS_CIHI_Facility, fileSettings), eModuleType.NACRS, true);
 			fileCreates.Include(new cFileCreate(MaintenanceElements.CoreController, fileSettings));

@@ -262,13 +262,13 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 		// The settings are all strings. The type, period and institution are enum or ID values
 		// turned into their numbers as text.
-		FileSettingsLocal[eFileSetting.CreateTypeId] = ((int)eFileTypes.SDSInstitutions).ToString();
+		FileSettingsLocal[eFileSetting.FileCreateType] = ((int)eFileTypes.SDSInstitutions).ToString();
 		// bool.ToString gives "True" or "False", and that text is what the file settings carry.
 		// Execute passes false.
-		FileSettingsLocal[eFileSetting.BatchCreateOnly] = batchVerifyOnly .ToString();
-		FileSettingsLocal[eFileSetting.ReportPeriod] = ((int)eInstitutionPeriodType.Yearly).ToString();
-		FileSettingsLocal[eFileSetting.ReportInstitution] = Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
-		FileSettingsLocal[eFileSetting.ReportInstitutionName] = Common.cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
+		FileSettingsLocal[eFileSetting.BatchVerifyOnly] = batchVerifyOnly .ToString();
+		FileSettingsLocal[eFileSetting.BatchPeriod] = ((int)eInstitutionPeriodType.Yearly).ToString();
+		FileSettingsLocal[eFileSetting.InstitutionSystem] = Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
+		FileSettingsLocal[eFileSetting.InstitutionDisplay] = Common.cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
 		// The batch year comes from the fiscal year box, so changing the fiscal year changes which
 		// year the file is built for.
 		FileSettingsLocal[eFileSetting.BatchYear] = this.mibFiscalYear.InputText;

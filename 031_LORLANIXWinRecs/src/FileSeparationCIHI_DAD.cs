@@ -130,13 +130,13 @@ namespace LORLANIX.WinRecs
             // Stored through bool.ToString(), so the value is "True" or "False".
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             // Module type is stored as its integer value in text form.
-            fileSettings[eFileSetting.BucketOrder] = ((int)eModuleType.DAD).ToString();
-            fileSettings[eFileSetting.InstitutionID] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
-            fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
+            fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.DAD).ToString();
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = this.wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(this.wcboBatchPeriod);
-            fileSettings[eFileSetting.BatchDateFrom] = this.wtxtDateFrom.Text;
-            fileSettings[eFileSetting.BatchDateTo] = this.wtxtDateTo.Text;
+            fileSettings[eFileSetting.DateFrom] = this.wtxtDateFrom.Text;
+            fileSettings[eFileSetting.DateTo] = this.wtxtDateTo.Text;
 
             return fileSettings;
         }
@@ -148,14 +148,14 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private cFileCreate GetFileCreateDAD(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.BatchType] = ((int)Batch.eBatchType.NationalReportingDAD).ToString(); ;
+            fileSettings[eFileSetting.FileCreateType] = ((int)Batch.eBatchType.NationalReportingDAD).ToString(); ;
 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
 
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.BatchType] = ((int)Batch.eBatchType.NationalReportingMADE).ToString(); ;
+            fileSettings[eFileSetting.FileCreateType] = ((int)Batch.eBatchType.NationalReportingMADE).ToString(); ;
 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }

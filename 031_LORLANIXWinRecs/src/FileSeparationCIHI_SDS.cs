@@ -107,9 +107,9 @@ namespace LORLANIX.WinRecs {
 			IFileSettings fileSettings = new cFileSettings();
 			// bool.ToString stores "True" or "False".
 			fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-			fileSettings[eFileSetting.ModuleType] = ((long)eModuleType.SDS).ToString();
-			fileSettings[eFileSetting.InstitutionCode] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-			fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+			fileSettings[eFileSetting.ModuleID] = ((long)eModuleType.SDS).ToString();
+			fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+			fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
 			fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
 			fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
 			fileSettings[eFileSetting.DateFrom] = wtxtDateFrom.Text;
@@ -118,12 +118,12 @@ namespace LORLANIX.WinRecs {
 			return fileSettings;
 		}
 		private cFileCreate GetFileCreateSDS(IFileSettings fileSettings) {
-			fileSettings[eFileSetting.FileCreateType] = ((long)eFileCreateType.FileSDS_CIHI_SDS).ToString();
+			fileSettings[eFileSetting.FileCreateType] = ((long)eFileCreateType.SDS_CIHI_Separation).ToString();
 
 			return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
 		}
 		private cFileCreate GetFileCreateMADE(IFileSettings fileSettings) {
-			fileSettings[eFileSetting.FileCreateType] = ((long)eFileCreateType.FileSDS_CIHI_MADE).ToString();
+			fileSettings[eFileSetting.FileCreateType] = ((long)eFileCreateType.MADE_SDS_Separation).ToString();
 
 			return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
 		}

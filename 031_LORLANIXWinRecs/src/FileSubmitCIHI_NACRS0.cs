@@ -137,15 +137,15 @@ namespace LORLANIX.WinRecs {
 
             cFileSettings _FileSettings = new cFileSettings();
 
-            _FileSettings[eFileSetting.FileFormatId] = ( (int)eFileFormat.Submit_CIHI_NACRS_Records ).ToString();
+            _FileSettings[eFileSetting.FileCreateType] = ( (int)eFileFormat.Submit_CIHI_NACRS_Records ).ToString();
             // VerifyOnly is always "True". BatchVerifyOnly is the only setting that differs
             // between Verify and FileCreate.
             _FileSettings[eFileSetting.VerifyOnly] = true.ToString();
             _FileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            _FileSettings[eFileSetting.FileModuleId] = ( (int)eModuleType.NACRS ).ToString();
+            _FileSettings[eFileSetting.ModuleID] = ( (int)eModuleType.NACRS ).ToString();
             _FileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute( wchkCompleteReVerify );
-            _FileSettings[eFileSetting.InstitutionId] = cGetWinComboBoxRecordID.Execute( wcboInstitutionNumber ).ToString();
-            _FileSettings[eFileSetting.Institution] = cGetWinComboBoxValue.Execute( wcboInstitutionNumber );
+            _FileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute( wcboInstitutionNumber ).ToString();
+            _FileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute( wcboInstitutionNumber );
             _FileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
             _FileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute( wcboBatchPeriod );
             _FileSettings[eFileSetting.DateFromDisplay] = mibDateFrom.InputText;
@@ -300,7 +300,7 @@ namespace LORLANIX.WinRecs {
             // With Library2026 selected only Verify stays available, because the FileCreate tool
             // item is hidden. Since the combo is disabled after Build, only
             // FillMaintenanceSettings can reach this.
-            if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.Library2026)
+            if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.Custom)
                 MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, false);
             else                
                 MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);

@@ -215,14 +215,14 @@ namespace LORLANIX.WinRecs
             fileSettings[eFileSetting.NACRSEditTableId] = "30001";
             // Stored in numeric form rather than as a boolean string.
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
-            fileSettings[eFileSetting.InstitutionID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
             fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
             fileSettings[eFileSetting.DateTo] = mibDateTo.InputText;
-            fileSettings[eFileSetting.BatchDateFrom] = BatchDateFrom;
-            fileSettings[eFileSetting.BatchDateTo] = BatchDateTo;
+            fileSettings[eFileSetting.PeriodDateFrom] = BatchDateFrom;
+            fileSettings[eFileSetting.PeriodDateTo] = BatchDateTo;
             fileSettings[eFileSetting.CareType] = cGetWinComboBoxValue.Execute(wcboCareType);
             // Stored as the enum's integer value in text form, not the display text.
             fileSettings[eFileSetting.EditLibrary] = ((int) cGetEditLibraryValue.Execute(wcboEditLibrary)).ToString();
@@ -417,7 +417,7 @@ namespace LORLANIX.WinRecs
         private void wcboEditLibrary_SelectedIndexChanged(object sender, EventArgs e)
         {
             // With the NACRS3 library selected, FileCreate is hidden but Verify stays available.
-            if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.NACRS3)
+            if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.Custom)
             {
                 MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, false);
             }

@@ -196,20 +196,20 @@ namespace LORLANIX.WinRecs
             fileSettings[eFileSetting.ExtractType] = ((int)eExtractType.Request).ToString();
             fileSettings[eFileSetting.BatchVerifyRequest] = true.ToString();
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
-            fileSettings[eFileSetting.ExtractModule] = ((int)eModuleType.NACRS).ToString();
+            fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.NACRS).ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
-            fileSettings[eFileSetting.InstitutionRecordID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
-            fileSettings[eFileSetting.InstitutionNumber] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
             // The edit library is stored as the integer value of eEditLibrary, not its display
             // text.
             fileSettings[eFileSetting.EditLibrary] = ((int)cGetEditLibraryValue.Execute(wcboEditLibrary)).ToString();
-            fileSettings[eFileSetting.BatchDateFrom] = mibDateFrom.InputText;
-            fileSettings[eFileSetting.BatchDateTo] = mibDateTo.InputText;
+            fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
+            fileSettings[eFileSetting.DateTo] = mibDateTo.InputText;
             fileSettings[eFileSetting.CareType] = cGetWinComboBoxValue.Execute(wcboCareType);
-            fileSettings[eFileSetting.InstitutionDateFrom] = BatchDateFrom;
-            fileSettings[eFileSetting.InstitutionDateTo] = BatchDateTo;
+            fileSettings[eFileSetting.PeriodDateFrom] = BatchDateFrom;
+            fileSettings[eFileSetting.PeriodDateTo] = BatchDateTo;
             fileSettings[eFileSetting.PatientSearch] = "2"; // EpisodesByDates
             fileSettings[eFileSetting.UniqueIdentifier] = "0"; // individual i.e all.
 
@@ -393,7 +393,7 @@ namespace LORLANIX.WinRecs
         private void wcboEditLibrary_SelectedIndexChanged(object sender, EventArgs e)
         {
             // With the CIHI1 library only verification is offered, so File Create is hidden.
-            if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.CIHI1)
+            if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.Custom)
             {
                 MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, false);
             }

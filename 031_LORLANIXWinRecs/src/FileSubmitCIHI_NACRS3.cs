@@ -197,7 +197,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
         // The second file is added only for batch year 2022 or later, and only when the
         // institution's UseWorkSheetCJRR element is "1".
         if (cCommonMethods.ParseInteger(fileSettings[eFileSetting.BatchYear]) >= 2022 &&
-            cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionRecordID]), "UseWorkSheetCJRR") == "1")
+            cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]), "UseWorkSheetCJRR") == "1")
             fileCreates.Include(GetFileCreateCJRR(fileSettings));
 
         return fileCreates;
@@ -210,19 +210,19 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
         if (!CheckFileSettings()) return null; 
         cFileSettings fileSettings = new cFileSettings();
         fileSettings[eFileSetting.TransferControlPerformanceData] = true.ToString();
-        fileSettings[eFileSetting.Library] = ((int)eModuleType.NACRS).ToString();
+        fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.NACRS).ToString();
         fileSettings[eFileSetting.EditLibrary] = ((int)cGetEditLibraryValue.Execute(wcboEditLibrary)).ToString();
         // The same settings feed both Verify and File Create. This flag is what tells them apart.
         fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
         fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
-        fileSettings[eFileSetting.InstitutionRecordID] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+        fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
         fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
         fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
         fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
         fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
         fileSettings[eFileSetting.DateTo] = mibDateTo.InputText;
-        fileSettings[eFileSetting.BatchDateFrom] = BatchDateFrom;
-        fileSettings[eFileSetting.BatchDateTo] = BatchDateTo;
+        fileSettings[eFileSetting.PeriodDateFrom] = BatchDateFrom;
+        fileSettings[eFileSetting.PeriodDateTo] = BatchDateTo;
         fileSettings[eFileSetting.CareType] = cGetWinComboBoxValue.Execute(wcboCareType);
         fileSettings[eFileSetting.ForSubmission] = "3";
         fileSettings[eFileSetting.CreateFile] = "0";
@@ -233,7 +233,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
     {
         // FileID has to be written before the constructor runs, because the cFileCreate is built
         // from this settings object.
-        fileSettings[eFileSetting.FileID] = "139";
+        fileSettings[eFileSetting.FileCreateType] = "139";
         return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
     }
 
@@ -241,7 +241,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
     {
         // This writes FileID into the same settings object that the other file create was built
         // from.
-        fileSettings[eFileSetting.FileID] = "159";
+        fileSettings[eFileSetting.FileCreateType] = "159";
         return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
     }
 
@@ -400,7 +400,7 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
     private void wcboEditLibrary_SelectedIndexChanged(object sender, EventArgs e)
     {
         // A Test edit library hides File Create, so only Verify is offered.
-        if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.Test)
+        if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.Custom)
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, false);
         else
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);

@@ -207,18 +207,18 @@ namespace LORLANIX.WinRecs
 
             // All settings are stored as strings. Enums are stored as their integer value, e.g.
             // "5" for a value of 5, and booleans as "True" or "False".
-            fileSettings[eFileSetting.ModuleType] = ((int)eModuleType.SDS).ToString();
+            fileSettings[eFileSetting.ModuleID] = ((int)eModuleType.SDS).ToString();
             fileSettings[eFileSetting.EditLibrary] = ((int)cGetEditLibraryValue.Execute(wcboEditLibrary)).ToString();
             fileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.CompleteReVerify] = cGetWinCheckBoxValueNumeric.Execute(wchkCompleteReVerify);
-            fileSettings[eFileSetting.InstitutionIndex] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
+            fileSettings[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString();
             fileSettings[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(wcboInstitutionNumber);
             fileSettings[eFileSetting.BatchYear] = wtxtBatchYear.Text;
             fileSettings[eFileSetting.BatchPeriod] = cGetWinComboBoxValue.Execute(wcboBatchPeriod);
             fileSettings[eFileSetting.DateFrom] = mibDateFrom.InputText;
             fileSettings[eFileSetting.DateTo] = mibDateTo.InputText;
-            fileSettings[eFileSetting.BatchDateFrom] = BatchDateFrom;
-            fileSettings[eFileSetting.BatchDateTo] = BatchDateTo;
+            fileSettings[eFileSetting.PeriodDateFrom] = BatchDateFrom;
+            fileSettings[eFileSetting.PeriodDateTo] = BatchDateTo;
             fileSettings[eFileSetting.CareType] = cGetWinComboBoxValue.Execute(wcboCareType);
             // Draft case records are always included; no input on this screen changes that.
             fileSettings[eFileSetting.IncludeDraftCaseRecords] = true.ToString();
@@ -232,14 +232,14 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private cFileCreate GetFileCreateSDS(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.SDS_CIHI).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.SDS_CIHI_Submit).ToString();
 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
 
         }
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.MADE).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.MADE_SDS_Submit).ToString();
 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
 
@@ -443,7 +443,7 @@ namespace LORLANIX.WinRecs
         {
             // With the Document edit library, the FileCreate tool is hidden and Verify stays
             // available.
-            if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.Document)
+            if (cGetEditLibraryValue.Execute(wcboEditLibrary) == eEditLibrary.Custom)
             {
                 MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, false);
             }

@@ -106,7 +106,7 @@ namespace LORLANIX.WinRecs
                 return;
 
             // do not add hidden field
-            if (field.FieldDetail.FieldVisible == eFieldVisible.Hidden)
+            if (field.FieldDetail.FieldVisible == eFieldVisible.INVISIBLE)
                 return;
 
             // do not add label or static field
@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
                 return;
 
             // do not add hidden field
-            if (field.FieldDetail.FieldVisible == eFieldVisible.Hidden)
+            if (field.FieldDetail.FieldVisible == eFieldVisible.INVISIBLE)
                 return;
 
             // do not add label or static field

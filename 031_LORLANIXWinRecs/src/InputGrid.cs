@@ -127,13 +127,13 @@ namespace LORLANIX.WinRecs
         public void ShowFieldF2(bool f2, string criteria)
         {
             if (Field == null || FieldElement == null) { return; }
-            if (FieldElement.FieldEnabled != eFieldEnabled.Enable && Field.FieldDetail.MainDataType == eMainDataType.LookUpList)
+            if (FieldElement.FieldEnabled != eFieldEnabled.Enable && Field.FieldDetail.MainDataType == eMainDataType.LookUp)
             {
                 ShowFieldLookUpF2(f2, criteria);
                 return;
             }
 
-            if (Field.FieldDetail.FieldDataType == eFieldDataType.FieldNote)
+            if (Field.FieldDetail.FieldDataType == eFieldDataType.Note)
             {
                 ShowFieldNoteF2();
                 return;
@@ -867,8 +867,8 @@ namespace LORLANIX.WinRecs
                     eInputProcessStatus inputProcessStatus = fieldElement.InputProcessStatus;
                     switch (inputProcessStatus)
                     {
-                        case eInputProcessStatus.Clean:
-                        case eInputProcessStatus.Unchanged:
+                        case eInputProcessStatus.Pass:
+                        case eInputProcessStatus.Skip:
                             SetCellEditorManagerBackColor(SystemColors.Window);
                             // After Escape the direction stays Reset, so the field is reselected
                             // to show the restored value instead of navigating.
@@ -921,8 +921,8 @@ namespace LORLANIX.WinRecs
                 {
                     switch (fieldElement.InputProcessStatus)
                     {
-                        case eInputProcessStatus.Clean:
-                        case eInputProcessStatus.Unchanged:
+                        case eInputProcessStatus.Pass:
+                        case eInputProcessStatus.Skip:
                             SetCellEditorManagerBackColor(SystemColors.Window);
                             NavigateAfterInput();
                             break;
@@ -935,11 +935,11 @@ namespace LORLANIX.WinRecs
                             SetCellEditorManagerBackColor(Color.Aqua);
                             fieldElement.ResetValue();
                             break;
-                        case eInputProcessStatus.Failed:
+                        case eInputProcessStatus.InvalidSearch:
                             SetCellEditorManagerBackColor(Color.LightSalmon);
                             fieldElement.ResetValue();
                             break;
-                        case eInputProcessStatus.Multiple:
+                        case eInputProcessStatus.ManyMatchSearch:
                             // When the input matches several entries, the lookup opens filtered by
                             // the element's Criteria value.
                             ShowFieldF2(false, fieldElement[eFieldValueKey.System]);
@@ -1221,7 +1221,7 @@ namespace LORLANIX.WinRecs
             {
                 FieldInputBox1.UnLock = false;
             }
-            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.FieldNote)
+            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.Note)
             {
                 FieldInputBox1.ShowFullNote();
             }
@@ -1397,13 +1397,13 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void AddRow(IField field)
         {
-            if (field.FieldDetail.FieldVisible == eFieldVisible.Invisible) { return; }
+            if (field.FieldDetail.FieldVisible == eFieldVisible.INVISIBLE) { return; }
             switch (field.FieldDetail.GroupType)
             {
                 case eGroupType.Normal:
                     AddRow_Field(field);
                     break;
-                case eGroupType.MultipleHeader:
+                case eGroupType.MULTI_HEADER:
                     if (MultipleIndex == 0)
                     {
                         AddRow_Multi(field);
@@ -1493,7 +1493,7 @@ namespace LORLANIX.WinRecs
             dataRow.Cells[COL_TRIGGER].BackColor = SystemColors.ButtonFace;
             dataRow.Cells[COL_TRIGGER].BackgroundImageAlignment = ContentAlignment.MiddleCenter;
             dataRow.Cells[COL_TRIGGER].BackgroundImageStyle = ImageStyle.Align;
-            if (field.FieldDetail.FieldTrigger != eFieldTrigger.Empty)
+            if (field.FieldDetail.FieldTrigger != eFieldTrigger.None)
             {
                 // The same offset applies to triggers: value 1 shows SqGreen.bmp at index 0 of
                 // imglTrigger.

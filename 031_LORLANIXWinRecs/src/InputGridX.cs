@@ -162,7 +162,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void AddRow(IField field)
         {
-            if (field.FieldDetail.FieldVisible == eFieldVisible.No)            
+            if (field.FieldDetail.FieldVisible == eFieldVisible.INVISIBLE)            
                 return;            
             
             switch (field.FieldDetail.GroupType)
@@ -243,9 +243,9 @@ namespace LORLANIX.WinRecs
             if (Field == null || FieldElement == null)
                 return;
 
-            if (FieldElement.FieldEnabled != eFieldEnabled.Enable && Field.FieldDetail.MainDataType == eMainDataType.Table)
+            if (FieldElement.FieldEnabled != eFieldEnabled.Enable && Field.FieldDetail.MainDataType == eMainDataType.LookUp)
                 ShowFieldLookUpF2(f2, criteria);
-            else if (Field.FieldDetail.FieldDataType == eFieldDataType.FieldNotes)
+            else if (Field.FieldDetail.FieldDataType == eFieldDataType.Note)
                 ShowFieldNoteF2();
         }
 
@@ -446,7 +446,7 @@ namespace LORLANIX.WinRecs
             if (ShowingMultiple)
                 return;
 
-            if (field.FieldDetail.NeedForUserDefined == eNeedForUserDefined.No && field.FieldDetail.FieldDataType == eFieldDataType.Title)
+            if (field.FieldDetail.NeedForUserDefined == eNeedForUserDefined.NOT_NEEDED && field.FieldDetail.FieldDataType == eFieldDataType.Title)
                 return;
 
             ShowingMultiple = true;
@@ -484,7 +484,7 @@ namespace LORLANIX.WinRecs
             ShowingMultiple = true;
 
             //GALNEVIK
-            if (field.FieldDetail.GroupType == eGroupType.Launch)
+            if (field.FieldDetail.GroupType == eGroupType.LAUNCH)
             {
                 switch (field.FieldDetail.FieldID)
                 {
@@ -853,8 +853,8 @@ namespace LORLANIX.WinRecs
             {
                 switch (fieldElement.InputProcessStatus)
                 {
-                    case eInputProcessStatus.Accept:
-                    case eInputProcessStatus.PossibleMatches:
+                    case eInputProcessStatus.Pass:
+                    case eInputProcessStatus.ManyMatchSearch:
                         SetCellEditorManagerBackColor(SystemColors.Window);
 
                         // A Reset comes from Escape restoring a previous or original value.
@@ -907,8 +907,8 @@ namespace LORLANIX.WinRecs
             {
                 switch (fieldElement.InputProcessStatus)
                 {
-                    case eInputProcessStatus.Accept:
-                    case eInputProcessStatus.PossibleMatches:
+                    case eInputProcessStatus.Pass:
+                    case eInputProcessStatus.ManyMatchSearch:
                         SetCellEditorManagerBackColor(SystemColors.Window);
                         NavigateAfterInput();
                         break;
@@ -923,7 +923,7 @@ namespace LORLANIX.WinRecs
                         fieldElement.ResetValue();
                         break;
 
-                    case eInputProcessStatus.NoMatches:
+                    case eInputProcessStatus.NoMatchSearch:
                         SetCellEditorManagerBackColor(Color.LightSalmon);
                         fieldElement.ResetValue();
                         break;
@@ -995,7 +995,7 @@ namespace LORLANIX.WinRecs
             if (field == null)
                 return;
 
-            if (field.FieldDetail.GroupType == eGroupType.Launch || field.FieldDetail.AccessLevel == eAccessLevel.Alternate || field.FieldDetail.AccessLevel == eAccessLevel.Full)
+            if (field.FieldDetail.GroupType == eGroupType.LAUNCH || field.FieldDetail.AccessLevel == eAccessLevel.Alternate || field.FieldDetail.AccessLevel == eAccessLevel.Full)
                 SelectLaunchDataRow(field, next);
             else if (MultipleIndex == 0 && field.FieldDetail.MultipleIndex > 0)
                 SelectMultipleOccurrenceDataRow(field);                

@@ -255,7 +255,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields whose GroupType is NA become columns. AddRowH skips nothing, so the row
             // gets one cell per column added here.
-            if ( field.FieldDetail.GroupType != eGroupType.NA ) return;
+            if ( field.FieldDetail.GroupType != eGroupType.NONE ) return;
 
             Column gridColumn = new Column( field.FieldDetail.FieldKey );
             gridColumn.Title = field.FieldDetail.UserHeader;

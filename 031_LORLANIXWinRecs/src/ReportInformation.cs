@@ -566,7 +566,7 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
                 break;
             case eMaintenanceAction.Print:
                 // Print opens report selection for this record against the "LU_Reports" lookup.
-                _ = cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null,
+                cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null,
                     MaintenanceElements.RecordID, "LU_Reports",
                     "Report", null);
                 break;

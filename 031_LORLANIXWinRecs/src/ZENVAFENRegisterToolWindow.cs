@@ -141,7 +141,7 @@ namespace LORLANIX.WinRecs
 
 			foreach (Control c in Controls)
 				if (c is ZENVAFENRegisterSubToolWindow)
-					if (((ISubToolWindow)c).Module.ModuleKey == module.ModuleKey)
+					if (((ZENVAFENRegisterSubToolWindow)c).Module.ModuleKey == module.ModuleKey)
 						return (ZENVAFENRegisterSubToolWindow)c;
 			return null;
 		}

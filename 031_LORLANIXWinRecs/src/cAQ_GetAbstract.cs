@@ -46,7 +46,7 @@ internal static class cAQ_GetAbstract
 
         // Unless multi-abstracting is set to 1 or the user is an admin, only one record is offered
         // at a time, overriding the profile limit.
-        if (cCommonMethods.ParseInteger(coreControlDetail.Profile.GetProfileElement(eProfileElement.Abstract_IsMultiAbstracting)) != 1 && coreControlDetail.User.UserProfile.IsAdmin != eIsAdmin.Yes)
+        if (cCommonMethods.ParseInteger(coreControlDetail.Profile.GetProfileElement(eProfileElement.Abstract_IsMultiAbstracting)) != 1 && coreControlDetail.User.UserProfile.IsAdmin != eIsAdmin.YES)
         {
             numberToShow = 1;
         }

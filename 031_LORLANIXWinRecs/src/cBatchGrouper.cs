@@ -188,7 +188,7 @@ namespace LORLANIX.WinRecs {
         /// </summary>
         private void ExecuteRecordClinic(long recordID, long appID) {
 
-            IModule clinical = CoreController.GetModule(eModuleOwner.ModuleOwnerCore, (eModuleID)appID) as IModule; 
+            IModule clinical = CoreController.GetModule(eModuleOwner.Grouper, (eModuleID)appID) as IModule; 
 
             clinical.IsBatchVerify = true;
             clinical.ModuleDataAccess.RecordKey = recordID;

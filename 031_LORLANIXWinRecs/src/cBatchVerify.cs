@@ -17,14 +17,14 @@ internal static class cBatchVerify
 
         var verifyType = recordVerifyType;
         // Records whose system verify type is Disabled are never re-verified.
-        if (recordVerifyType.VerifyTypeSystem != eVerifyType.Disabled) {
+        if (recordVerifyType.VerifyTypeSystem != eVerifyType.Pass) {
             // Complete re-verify forces every record through. Otherwise a record is redone when
             // either of the selected edit libraries has a state other than UnSuccessfullyChecked.
             if ((batchFileSettings.CompleteReVerify) ||
-                (batchFileSettings.EditLibrary != eEditLibrary.MOH && !batchFileSettings.CompleteReVerify && recordVerifyType.VerifyTypeSystem != eVerifyType.UnSuccessfullyChecked) ||
-                (batchFileSettings.EditLibrary != eEditLibrary.RC && !batchFileSettings.CompleteReVerify && recordVerifyType.VerifyTypeEMT != eVerifyType.UnSuccessfullyChecked)) {
+                (batchFileSettings.EditLibrary != eEditLibrary.Custom && !batchFileSettings.CompleteReVerify && recordVerifyType.VerifyTypeSystem != eVerifyType.Idle) ||
+                (batchFileSettings.EditLibrary != eEditLibrary.System && !batchFileSettings.CompleteReVerify && recordVerifyType.VerifyTypeEMT != eVerifyType.Idle)) {
                 if (!cRecordFillSystem.Execute(module, recordID)) {
-                    throw new WinRecsException(eWinRecsExceptionType.MissingRecordKey, "Could not find record from batch list: " + recordID);
+                    throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record from batch list: " + recordID);
                 }
 
                 IMessages messages = new cMessages(batchKey, module.ModuleElement.ModuleID, module.ModuleDataAccess.RecordKey, module.ModuleElement.RecordElement.RecordDescription);
@@ -35,7 +35,7 @@ internal static class cBatchVerify
                 if (module.IsUpdateValue || (messages.Count > 0)) {
                     cRecordEditSystem.Execute(module);
                     if (!cRecordSaveSystem.Execute(module, messages)) {
-                        throw new WinRecsException(eWinRecsExceptionType.RecordSaveFailed, "Could not save record from batch list: " + recordID);
+                        throw new WinRecsException(eWinRecsExceptionType.FAIL_ACTION, "Could not save record from batch list: " + recordID);
                     }
                 }
 

@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(IFileSettings fileSettings)
         {
-            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesFacilityInstID]) == 0 || !cCommonMethods.IsDate(fileSettings[eFileSetting.FilesFromDate]) || !cCommonMethods.IsDate(fileSettings[eFileSetting.FilesToDate])) { return false; }
+            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) == 0 || !cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) || !cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo])) { return false; }
 
             using (System.Data.DataSet results = cDataAccess.GetInstance().RetrieveStatement(Command(fileSettings)))
             {
@@ -30,9 +30,9 @@ namespace LORLANIX.WinRecs
             statement.Append(" select v.RecordID from VH_Record r with(nolock) inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             statement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 200000 ");
             statement.Append(" and s.IsFileCreate = 27089 and s.IsCorrect <> 27092");
-            statement.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesFacilityInstID]));
-            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
-            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
+            statement.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
+            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
+            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
             return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }

@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
         {
             // A zero institution number or a from or to date that does not parse stops the check
             // before any query runs. The caller gets false and no message is shown.
-            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]) == 0 || cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) == false || cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo]) == false)
+            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) == 0 || cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) == false || cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo]) == false)
             {
                 return false;
             }
@@ -44,7 +44,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
             sb.Append(" and s.IsFileCreate = 312732 and s.IsCorrect <> 312742 ");
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and v.VisitDate between ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");

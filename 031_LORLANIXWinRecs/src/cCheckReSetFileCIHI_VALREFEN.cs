@@ -16,11 +16,11 @@ namespace LORLANIX.WinRecs
 		#region Execute.
 		public static bool Execute(IFileSettings fileSettings)
 		{			
-			long institutionID = cCommonMethods.ParseLong(fileSettings[eFileSetting.CIHI_VALREFEN_xInst]);
+			long institutionID = cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]);
 
-			string fromDate = fileSettings[eFileSetting.BatchDateFrom];
+			string fromDate = fileSettings[eFileSetting.DateFrom];
 
-			string toDate = fileSettings[eFileSetting.BatchDateTo];
+			string toDate = fileSettings[eFileSetting.DateTo];
 
 			if(institutionID == 0)
 			{
@@ -63,11 +63,11 @@ namespace LORLANIX.WinRecs
 		/// <returns>ICommand</returns>
 		private static ICommand Command(IFileSettings fileSettings)
 		{
-			long institutionID= cCommonMethods.ParseLong(fileSettings[eFileSetting.CIHI_VALREFEN_xInst]);
+			long institutionID= cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]);
 
-			string fromDate = fileSettings[eFileSetting.BatchDateFrom];
+			string fromDate = fileSettings[eFileSetting.DateFrom];
 
-			string toDate = fileSettings[eFileSetting.BatchDateTo];
+			string toDate = fileSettings[eFileSetting.DateTo];
 
 			StringBuilder stringBuilder = new StringBuilder();
 

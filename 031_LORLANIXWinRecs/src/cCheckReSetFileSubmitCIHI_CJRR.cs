@@ -16,9 +16,9 @@ internal static class cCheckReSetFileSubmitCIHI_CJRR
 	{
 		// A facility number that parses to 0 or a from/to value that is not a date stops here,
 		// with no query and no message.
-		if (cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityNumber]) == 0 ||
-			!cCommonMethods.IsDate(fileSettings[eFileSetting.FileDateFrom]) ||
-			!cCommonMethods.IsDate(fileSettings[eFileSetting.FileDateTo]))
+		if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) == 0 ||
+			!cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) ||
+			!cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo]))
 		{
 			return false;
 		}
@@ -46,11 +46,11 @@ internal static class cCheckReSetFileSubmitCIHI_CJRR
 		// moves to 5151 and 6151.
 		sb.Append(" and s.IsFileCreate in (5152, 6152) ");
 		sb.Append(" and v.InstitutionNumber = ");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityNumber]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 		sb.Append(" and v.VisitDate between ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
 		sb.Append(" and ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 }

@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(IFileSettings fileSettings)
         {
-            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.Institution]) == 0 || !cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) || !cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo]))
+            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) == 0 || !cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) || !cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo]))
                 return false;
 
             using var dataSet = cDataAccess.GetInstance().RetrieveStatement(Command(fileSettings));
@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
             sqlStatement.Append(" and s.IsFileCreate = 2082 ");
             sqlStatement.Append(" and v.InstitutionNumber = ");
-            sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.Institution]));
+            sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sqlStatement.Append(" and v.DischargeDate between ");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sqlStatement.Append(" and ");

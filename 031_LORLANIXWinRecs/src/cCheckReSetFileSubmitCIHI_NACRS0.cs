@@ -11,9 +11,9 @@ namespace LORLANIX.WinRecs
         public static bool Execute(
             IFileSettings fileSettings)
         {
-            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]) == 0 ||
-                !(cCommonMethods.IsDate(fileSettings[eFileSetting.BatchDateFrom])) ||
-                !(cCommonMethods.IsDate(fileSettings[eFileSetting.BatchDateTo])))
+            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) == 0 ||
+                !(cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom])) ||
+                !(cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo])))
             {
                 return false;
             }
@@ -46,12 +46,12 @@ namespace LORLANIX.WinRecs
             sql.Append(" and s.IsLiteSubmit = 4551 ");
             sql.Append(" and m.AmCareGroup in ('CL', 'OT', 'DI') ");
             sql.Append(" and v.InstitutionNumber = ");
-            sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateFrom]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }

@@ -11,9 +11,9 @@ namespace LORLANIX.WinRecs
         public static bool Execute(
             IFileSettings fileSettings)
         {
-            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]) == 0 ||
-                !(cCommonMethods.IsDate(fileSettings[eFileSetting.BatchDateFrom])) ||
-                !(cCommonMethods.IsDate(fileSettings[eFileSetting.BatchDateTo])))
+            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) == 0 ||
+                !(cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom])) ||
+                !(cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo])))
             {
                 return false;
             }
@@ -47,14 +47,14 @@ namespace LORLANIX.WinRecs
             sql.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0,4552)) ");
             sql.Append(" and m.AmCareGroup = 'ED' ");
             sql.Append(" and v.InstitutionNumber = ");
-            sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateFrom]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            if (fileSettings[eFileSetting.FileType] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sql.Append(" and exists (select er.RecordID ");
 
@@ -70,11 +70,11 @@ namespace LORLANIX.WinRecs
                 sql.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0,4552)) ");
                 sql.Append(" and em.AmCareGroup = 'ED' ");
                 sql.Append(" and ev.InstitutionNumber = ");
-                sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+                sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
                 sql.Append(" and ev.AdmitDate between ");
-                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateFrom]));
+                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
                 sql.Append(" and ");
-                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
+                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
                 sql.Append(" and left(icd.ValidateCode,4) in ('T400','T401','T402','T403','T404','T406') ");
                 sql.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");

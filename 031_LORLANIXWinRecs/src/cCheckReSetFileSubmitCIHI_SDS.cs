@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
 
             // Invalid input returns false with no query and no message: the institution must parse
             // to non-zero and both dates must pass IsDate.
-            if (Common.cCommonMethods.ParseLong(fileSettings[eFileSetting.InstSystem]) == 0 || !Common.cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) || !Common.cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo]))
+            if (Common.cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) == 0 || !Common.cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) || !Common.cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo]))
             {
                 return false;
             }
@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
             builder.Append(" and s.IsFileCreate = 16082 "); // File Created
             builder.Append(" and v.InstitutionNumber = ");
-            builder.Append(Common.cCommonMethods.ParseLong(fileSettings[eFileSetting.InstSystem]));
+            builder.Append(Common.cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and v.DischargeDate between ");
             builder.Append(Common.cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             builder.Append(" and ");

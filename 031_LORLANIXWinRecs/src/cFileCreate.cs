@@ -121,14 +121,14 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private bool CheckFutureDateRange()
         {
-            if (cCommonMethods.IsDate(FileSettings[eFileSetting.BatchDateFrom])
-                && cCommonMethods.IsDate(FileSettings[eFileSetting.BatchDateTo])
+            if (cCommonMethods.IsDate(FileSettings[eFileSetting.DateFrom])
+                && cCommonMethods.IsDate(FileSettings[eFileSetting.DateTo])
                 && ((System.DateTime.Compare(
-                         cCommonMethods.ParseDateTime(FileSettings[eFileSetting.BatchDateFrom]),
+                         cCommonMethods.ParseDateTime(FileSettings[eFileSetting.DateFrom]),
                          System.DateTime.Now)
                      < 0)
                     || (System.DateTime.Compare(
-                            cCommonMethods.ParseDateTime(FileSettings[eFileSetting.BatchDateTo]),
+                            cCommonMethods.ParseDateTime(FileSettings[eFileSetting.DateTo]),
                             System.DateTime.Now)
                         < 0)))
             {
@@ -156,7 +156,7 @@ namespace LORLANIX.WinRecs
             {
                 return cCommonMethods.ParseEnum(
                     FileSettings[eFileSetting.EditLibrary],
-                    eEditLibrary.PreVersion9);
+                    eEditLibrary.System);
             }
         }
 

@@ -44,7 +44,7 @@ namespace LORLANIX.WinRecs
 
         public static bool ValidEditLibrary(cBatchFileSettings batchFileSettings)
         {
-            if (batchFileSettings.EditLibrary == eEditLibrary.MOH)
+            if (batchFileSettings.EditLibrary == eEditLibrary.Custom)
             {
                 if (cShowMessageWindow.Execute(eMessageType.Question, "This will batch verify the EMT edits without creating the file. Do you wish to continue?") == eMessageResponse.NO)
                 {
@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
 
         public static bool ValidIsFileCreate(cBatchFileSettings batchFileSettings)
         {
-            if (batchFileSettings.EditLibrary != eEditLibrary.MOH && !batchFileSettings.IncludeSubmitted && !batchFileSettings.IsFileCreate)
+            if (batchFileSettings.EditLibrary != eEditLibrary.Custom && !batchFileSettings.IncludeSubmitted && !batchFileSettings.IsFileCreate)
             {     
                 if (cShowMessageWindow.Execute(eMessageType.Question, "This will verify the batch without creating the file. Do you wish to continue? (to create the file click the 'Create File' button)") == eMessageResponse.NO)
                 {

@@ -134,13 +134,13 @@ namespace LORLANIX.WinRecs
 			switch (level)
 			{
 				case 0:
-					return CoreController.GetModule(eModuleOwner.NORMEFEN_CANADA, eModuleID.CurrentNACRS0);
+					return CoreController.GetModule(eModuleOwner.FileCreateRecord, eModuleID.CurrentNACRS0);
 				case 1:
-					return CoreController.GetModule(eModuleOwner.NORMEFEN_CANADA, eModuleID.CurrentNACRS1);
+					return CoreController.GetModule(eModuleOwner.FileCreateRecord, eModuleID.CurrentNACRS1);
 				case 2:
-					return CoreController.GetModule(eModuleOwner.NORMEFEN_CANADA, eModuleID.CurrentNACRS2);
+					return CoreController.GetModule(eModuleOwner.FileCreateRecord, eModuleID.CurrentNACRS2);
 				case 3:
-					return CoreController.GetModule(eModuleOwner.NORMEFEN_CANADA, eModuleID.CurrentNACRS3);
+					return CoreController.GetModule(eModuleOwner.FileCreateRecord, eModuleID.CurrentNACRS3);
 				default:
 					return null;
 			}

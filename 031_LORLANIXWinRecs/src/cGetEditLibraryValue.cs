@@ -25,7 +25,7 @@ namespace LORLANIX.WinRecs
                 case "S":
                     return eEditLibrary.System;
                 case "C":
-                    return eEditLibrary.CAT;
+                    return eEditLibrary.Custom;
                 case "B":
                     return eEditLibrary.Both;
                 default:

@@ -14,18 +14,18 @@ namespace LORLANIX.WinRecs
         {
             if (comboBox.SelectedItem == null)
             {
-                return eEditLibrary.RC;
+                return eEditLibrary.System;
             }
             switch  (cCommonMethods.Left(comboBox.SelectedItem.ToString(), 1))
             {
                 case "S":
-                    return eEditLibrary.RC;
+                    return eEditLibrary.System;
                 case "C":
-                    return eEditLibrary.MOH;
+                    return eEditLibrary.Custom;
                 case "B":
                     return eEditLibrary.Both;
                 default:
-                    return eEditLibrary.RC;
+                    return eEditLibrary.System;
             }
         }
     }

@@ -111,9 +111,9 @@ namespace LORLANIX.WinRecs
 			if (codes == null) return false;
 			// Field suspension is relaxed while values are written and then set back to On
 			// afterwards; an exception from the importer skips the reset.
-			Module.Fields.SuspendStateDisableClear = eSuspendLevel.AcceptAndCalculationsOn;
+			Module.Fields.SuspendStateDisableClear = eSuspendLevel.Disable;
 			Boolean importResult = importer.Execute(codes);
-			Module.Fields.SuspendStateDisableClear = eSuspendLevel.On;
+			Module.Fields.SuspendStateDisableClear = eSuspendLevel.Off;
 
 			return importResult;
 		}

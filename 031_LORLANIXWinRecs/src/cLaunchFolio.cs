@@ -51,9 +51,9 @@ namespace LORLANIX.WinRecs
 
             // Field clearing is suspended while the import runs and restored afterwards; an
             // exception in the importer skips the restore.
-            Module.Fields.SuspendStateDisableClear = eSuspendLevel.SuspendTotal;
+            Module.Fields.SuspendStateDisableClear = eSuspendLevel.Disable;
             var _result = _importFolio.Execute(_folioCodes);
-            Module.Fields.SuspendStateDisableClear = eSuspendLevel.SuspendNone;
+            Module.Fields.SuspendStateDisableClear = eSuspendLevel.Off;
 
             return _result;
         }

@@ -203,8 +203,8 @@ namespace LORLANIX.WinRecs
 
             // Both settings are forced to false for the switch. They are restored further down,
             // once the new module has been saved.
-            CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Record, eProfileElement.EditRecord, false.ToString());
-            CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Record, eProfileElement.EnableAutoSave, false.ToString());
+            CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.EditRecord, false.ToString());
+            CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.EnableAutoSave, false.ToString());
 
             // Edit then save persists the type fields written above under originalRecordKey. The
             // fill below reads them from there.
@@ -299,8 +299,8 @@ namespace LORLANIX.WinRecs
             cRecordSave.Execute(newModule);
 
             // Restore 
-            CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Record, eProfileElement.EditRecord, recordEditSetting);
-            CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Record, eProfileElement.EnableAutoSave, enableAutoSave);
+            CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.EditRecord, recordEditSetting);
+            CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.EnableAutoSave, enableAutoSave);
 
             // Close old module
             cDockWindowManager.GetInstance().CloseModuleToolWindow(Module);

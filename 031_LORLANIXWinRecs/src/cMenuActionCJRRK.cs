@@ -169,10 +169,10 @@ namespace LORLANIX.WinRecs
                 // Verify runs at MAXIMUM with messages skipped. If either the system or the EMT
                 // result is INVALID, the required-fields notice is shown and nothing is saved,
                 // though the zeroed values stay in the module.
-                IVerifyType verify = cRecordVerify.Execute(Module, eVerifyLevel.MAXIMUM, eShowMessageStatus.Skip);
+                IVerifyType verify = cRecordVerify.Execute(Module, eVerifyLevel.Full, eShowMessageStatus.Skip);
 
-                if (verify.VerifyTypeSystem == eVerifyType.INVALID ||
-                    verify.VerifyTypeEMT == eVerifyType.INVALID)
+                if (verify.VerifyTypeSystem == eVerifyType.Error ||
+                    verify.VerifyTypeEMT == eVerifyType.Error)
                 {
                     cInvalidRequiredFields.Execute();
                     return;

@@ -219,8 +219,8 @@ internal class cMenuActionNACRS:IDisposable
     string profileElementAutoCategorization = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AutoCategorization);
     // Both stay off across the old module's edit and save and the new module's verify, edit and
     // save. The restore writes into the Personal profile.
-    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Personal ,eProfileElement.DataEnforcement, false.ToString());
-    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Personal ,eProfileElement.AutoCategorization, false.ToString());
+    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User ,eProfileElement.DataEnforcement, false.ToString());
+    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User ,eProfileElement.AutoCategorization, false.ToString());
 
     //Enforce Edits and Save Record
     cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
@@ -256,7 +256,7 @@ internal class cMenuActionNACRS:IDisposable
     #region open and reset record
 
     //Verify Record
-    cRecordVerify.Execute(moduleNew, eVerifyLevel.Soft, eShowMessageStatus.Skip);
+    cRecordVerify.Execute(moduleNew, eVerifyLevel.Load, eShowMessageStatus.Skip);
 
     //Edit Record
     cRecordEdit.Execute(moduleNew, eShowMessageStatus.Skip);
@@ -265,8 +265,8 @@ internal class cMenuActionNACRS:IDisposable
     cRecordSave.Execute(moduleNew);
 
     //Reset profile flags to their original state now that the save has finished
-    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Personal, eProfileElement.DataEnforcement, profileElementDataEnforcement);
-    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Personal, eProfileElement.AutoCategorization, profileElementAutoCategorization);
+    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.DataEnforcement, profileElementDataEnforcement);
+    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.AutoCategorization, profileElementAutoCategorization);
 
     #endregion
     //close old record
@@ -319,8 +319,8 @@ internal class cMenuActionNACRS:IDisposable
     //Turn-off profile Data Enforcement and Auto-Categorization
     string profileElementDataEnforcement=CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DataEnforcement);
     string profileElementAutoCategorization = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AutoCategorization);
-    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Personal ,eProfileElement.DataEnforcement, false.ToString());
-    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Personal ,eProfileElement.AutoCategorization, false.ToString());
+    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User ,eProfileElement.DataEnforcement, false.ToString());
+    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User ,eProfileElement.AutoCategorization, false.ToString());
 
     //Enforce Edits and Save Record
     cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
@@ -351,7 +351,7 @@ internal class cMenuActionNACRS:IDisposable
     #region open and reset record
 
     //Verify Record
-    cRecordVerify.Execute(moduleNew, eVerifyLevel.Soft, eShowMessageStatus.Skip);
+    cRecordVerify.Execute(moduleNew, eVerifyLevel.Load, eShowMessageStatus.Skip);
 
     //Edit Record
     cRecordEdit.Execute(moduleNew, eShowMessageStatus.Skip);
@@ -360,8 +360,8 @@ internal class cMenuActionNACRS:IDisposable
     cRecordSave.Execute(moduleNew);
 
     //Reset profile flags to their original state now that the save has finished
-    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Personal, eProfileElement.DataEnforcement, profileElementDataEnforcement);
-    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.Personal, eProfileElement.AutoCategorization, profileElementAutoCategorization);
+    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.DataEnforcement, profileElementDataEnforcement);
+    CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.AutoCategorization, profileElementAutoCategorization);
 
     #endregion
     //close old record 

@@ -161,7 +161,7 @@ namespace LORLANIX.WinRecs
                     // Only records the user has saved get this suspend level during verification.
                     if (foundItem.GetUserSaved() == eUserSavedStatus.User)
                     {
-                        foundItem.Fields.SuspendStateDisableClear = eSuspendLevel.Fields_PtLkup_ClientClick;
+                        foundItem.Fields.SuspendStateDisableClear = eSuspendLevel.Disable;
                     }
                     cRecordVerify.Execute(foundItem, eVerifyLevel.Full, eShowMessageStatus.Skip);                    
                     // This is reset to None after every verify, whatever the saved status, so

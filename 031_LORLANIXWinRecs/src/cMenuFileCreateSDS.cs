@@ -94,7 +94,7 @@ namespace LORLANIX.WinRecs
         return;
 
       // 16091 = No
-      if (Module.Fields["FK22605"].FieldElements[1][ClassInt.eFieldValueKey.SystemValue] == "16091")
+      if (Module.Fields["FK22605"].FieldElements[1][ClassInt.eFieldValueKey.System] == "16091")
       {
         // This check runs first so a record already set to No gets this message rather than the
         // "not pending" one below.
@@ -104,8 +104,8 @@ namespace LORLANIX.WinRecs
 
       // 16081 = N/A
       // 16092 = Yes
-      if (Module.Fields["FK22604"].FieldElements[1][ClassInt.eFieldValueKey.SystemValue] == "16081" ||
-         Module.Fields["FK22605"].FieldElements[1][ClassInt.eFieldValueKey.SystemValue] != "16092")
+      if (Module.Fields["FK22604"].FieldElements[1][ClassInt.eFieldValueKey.System] == "16081" ||
+         Module.Fields["FK22605"].FieldElements[1][ClassInt.eFieldValueKey.System] != "16092")
       {
         // A reset goes ahead only when FK22605 holds Yes and FK22604 is not N/A.
         cShowMessageWindow.Execute(ClassInt.eMessageType.Warning, " The correction status can not be re-set to no if it is not pending ");

@@ -342,7 +342,7 @@ namespace LORLANIX.WinRecs
 
             if (setting == "D" || setting == "E")
             {
-                if (module.ModuleElement.RecordElement[eRecordSettingKey.FacilityIdentifier] == "ED" && module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002")
+                if (module.ModuleElement.RecordElement[eRecordSettingKey.FacilityCode] == "ED" && module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002")
                 {
                     status = "4003";
                 }

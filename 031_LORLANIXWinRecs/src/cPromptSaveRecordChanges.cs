@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
                 if(eMessageResponse.Yes == cDockWindowManager.GetInstance().ShowSaveMessageWindow(module))
                 {
                     // Level 1 verification; a system or EMT failure blocks the save and the close.
-                    IVerifyType verifyType = cRecordVerify.Execute(module, eVerifyLevel.Level1, eShowMessageStatus.Yes);
+                    IVerifyType verifyType = cRecordVerify.Execute(module, eVerifyLevel.Save, eShowMessageStatus.Yes);
 
                     if(eVerifyType.Error == verifyType.VerifyTypeSystem || eVerifyType.Error == verifyType.VerifyTypeEMT)
                     {

@@ -34,9 +34,9 @@ namespace LORLANIX.WinRecs
             statement.Append(" update s set s.IsFileCreate = 27090 ");
             statement.Append(" from VH_Record r  with(nolock) inner join VH_Status s  with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             statement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 200000 ");
-            statement.Append(" and s.IsCorrect = 27091 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesFacilityInstID]));
-            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
-            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
+            statement.Append(" and s.IsCorrect = 27091 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
+            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
+            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
             return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
@@ -49,9 +49,9 @@ namespace LORLANIX.WinRecs
             statement.Append(" update s set s.IsCorrect = 27092 ");
             statement.Append(" from VH_Record r  with(nolock) inner join VH_Status s  with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             statement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 200000 ");
-            statement.Append(" and s.IsCorrect = 27093 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesFacilityInstID]));
-            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
-            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
+            statement.Append(" and s.IsCorrect = 27093 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
+            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
+            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
             return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
@@ -63,9 +63,9 @@ namespace LORLANIX.WinRecs
             statement.Append(" update a set a.BatchYear = null, a.BatchPeriod = null ");
             statement.Append(" from CCRS_Abstract a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             statement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 200000 ");
-            statement.Append(" and s.IsCorrect = 27091 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesFacilityInstID]));
-            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
-            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
+            statement.Append(" and s.IsCorrect = 27091 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
+            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
+            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
             return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
@@ -78,9 +78,9 @@ namespace LORLANIX.WinRecs
             statement.Append(" update a set a.Y3 = 26055 ");
             statement.Append(" from CCRS_SecAA a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             statement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 200000 ");
-            statement.Append(" and s.IsCorrect = 27091 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesFacilityInstID]));
-            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
-            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
+            statement.Append(" and s.IsCorrect = 27091 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
+            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
+            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
             return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
@@ -94,9 +94,9 @@ namespace LORLANIX.WinRecs
             statement.Append(" update a set a.Y3 = 26055, a.IsFile = 0 ");
             statement.Append(" from CCRS_SecU_Medication a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             statement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 200000 ");
-            statement.Append(" and s.IsCorrect = 27091 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesFacilityInstID]));
-            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
-            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
+            statement.Append(" and s.IsCorrect = 27091 and v.InstitutionNumber = " + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
+            statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
+            statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
 
             return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
@@ -109,9 +109,9 @@ namespace LORLANIX.WinRecs
 
             statement.Append("insert into" + "\t" + "AUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber])");
             statement.Append(" values('" + Guid.NewGuid() + "'," + 200000 + "," + 200 + ",");
-            statement.Append("'',1," + cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesFacilityInstID]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFacFiscalYear]) + "," + cCommonMethods.ParseLong(fileSettings[eFileSetting.FilesBatchPeriod]));
-            statement.Append("," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFacBatchPeriod]));
-            statement.Append("," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
+            statement.Append("'',1," + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]) + "," + cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchPeriod]));
+            statement.Append("," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchClosed]));
+            statement.Append("," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             statement.Append(",'',getdate()," + "1)");
              
             return new cCommand(eCommandType.TextStatement, statement.ToString(), "");

@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from VH_Record r  with(nolock) inner join VH_Status s  with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sb.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
             sb.Append(" and s.IsCorrect = 312741 and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and v.VisitDate between ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from VH_Record r  with(nolock) inner join VH_Status s  with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sb.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
             sb.Append(" and s.IsCorrect = 312743 and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and v.VisitDate between ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from MHRS_Abstract a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sb.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
             sb.Append(" and s.IsCorrect = 312741 and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and v.VisitDate between ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from MHRS_SecAA a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sb.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
             sb.Append(" and s.IsCorrect = 312741 and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and v.VisitDate between ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
@@ -122,7 +122,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from MHRS_Medication a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sb.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
             sb.Append(" and s.IsCorrect = 312741 and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and v.VisitDate between ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
@@ -147,13 +147,13 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(197);
             sb.Append(",'',1,");
-            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]));
             sb.Append(",");
             sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchPeriod]));
             sb.Append(",");
-            sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FiscalPeriod]));
+            sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchClosed]));
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sb.Append(",");

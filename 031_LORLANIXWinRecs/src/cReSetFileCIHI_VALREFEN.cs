@@ -47,11 +47,11 @@ namespace LORLANIX.WinRecs
 		/// <returns>ICommand</returns>
 		private static ICommand VH_Status_File(IFileSettings fileSettings)
 		{	
-			long institutionID = cCommonMethods.ParseLong(fileSettings[eFileSetting.CIHI_VALREFEN_xInst]);
+			long institutionID = cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]);
 								
-			string fromDate = fileSettings[eFileSetting.BatchDateFrom];
+			string fromDate = fileSettings[eFileSetting.DateFrom];
 
-			string toDate = fileSettings[eFileSetting.BatchDateTo];
+			string toDate = fileSettings[eFileSetting.DateTo];
 
 			StringBuilder stringBuilder = new StringBuilder();
 
@@ -72,11 +72,11 @@ namespace LORLANIX.WinRecs
 
 		private static ICommand VH_Status_Correct(IFileSettings fileSettings)
 		{
-			long institutionID = cCommonMethods.ParseLong(fileSettings[eFileSetting.CIHI_VALREFEN_xInst]);
+			long institutionID = cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]);
 
-			string fromDate = fileSettings[eFileSetting.BatchDateFrom];
+			string fromDate = fileSettings[eFileSetting.DateFrom];
 
-			string toDate = fileSettings[eFileSetting.BatchDateTo];
+			string toDate = fileSettings[eFileSetting.DateTo];
 
 			StringBuilder stringBuilder = new StringBuilder();
 
@@ -102,11 +102,11 @@ namespace LORLANIX.WinRecs
 		/// <returns>ICommand</returns>
 		private static ICommand VALREFEN_ClientInfo(IFileSettings fileSettings)
 		{
-			long institutionID = cCommonMethods.ParseLong(fileSettings[eFileSetting.CIHI_VALREFEN_xInst]);
+			long institutionID = cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]);
 
-			string fromDate = fileSettings[eFileSetting.BatchDateFrom];
+			string fromDate = fileSettings[eFileSetting.DateFrom];
 
-			string toDate = fileSettings[eFileSetting.BatchDateTo];
+			string toDate = fileSettings[eFileSetting.DateTo];
 
 			StringBuilder stringBuilder = new StringBuilder();
 
@@ -132,17 +132,17 @@ namespace LORLANIX.WinRecs
 		/// <returns>ICommand</returns>
 		private static ICommand AUD_FileCreate(IFileSettings fileSettings)
 		{
-			long institutionNumber = cCommonMethods.ParseLong(fileSettings[eFileSetting.CIHI_VALREFEN_xInst]);
+			long institutionNumber = cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]);
 
-			string institutionSystem = fileSettings[eFileSetting.CIHI_VALREFEN_xInstSystem];
+			string institutionSystem = fileSettings[eFileSetting.InstitutionDisplay];
 
-			long batchYear = cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchPeriodFiscalYear]);
+			long batchYear = cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchYear]);
 
-			string batchPeriod = fileSettings[eFileSetting.BatchPeriodNumber];
+			string batchPeriod = fileSettings[eFileSetting.BatchPeriod];
 
-			string fromDate = fileSettings[eFileSetting.BatchDateFrom];
+			string fromDate = fileSettings[eFileSetting.DateFrom];
 
-			string toDate = fileSettings[eFileSetting.BatchDateTo];
+			string toDate = fileSettings[eFileSetting.DateTo];
 
 			StringBuilder stringBuilder = new StringBuilder();
 

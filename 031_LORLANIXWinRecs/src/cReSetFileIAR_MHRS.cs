@@ -17,9 +17,9 @@ namespace LORLANIX.WinRecs
             lastFileDate = "";
             // A zero or unparsable institution number, or an invalid period date, returns false
             // without showing a message.
-            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]) == 0 ||
-                !cCommonMethods.IsDate(fileSettings[eFileSetting.PeriodStartDate]) ||
-                !cCommonMethods.IsDate(fileSettings[eFileSetting.PeriodEndDate]))
+            if (cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]) == 0 ||
+                !cCommonMethods.IsDate(fileSettings[eFileSetting.DateFrom]) ||
+                !cCommonMethods.IsDate(fileSettings[eFileSetting.DateTo]))
             {
                 return false;
             }
@@ -61,11 +61,11 @@ namespace LORLANIX.WinRecs
             sb.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
             sb.Append(" and s.IAR_CCIM_IsSubmitted = 312912 and s.IAR_CCIM_IsCorrected = 312921 ");
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and v.VisitDate between ");
-            sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.PeriodStartDate]));
+            sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
-            sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.PeriodEndDate]));
+            sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             sb.Append(" and (isdate(DateCorrectedToCCIM) = 1 or isdate(DateSubmittedToCCIM) = 1) ");
 
             return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
@@ -102,13 +102,13 @@ namespace LORLANIX.WinRecs
             sb.AppendLine("    inner join MHRS_IAR_CCIM s with(nolock) on r.RecordID = s.RecordID ");
             sb.AppendLine("    inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sb.AppendLine("where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
-            sb.AppendLine($"    and s.IAR_CCIM_IsSubmitted = 312912 and v.InstitutionNumber = {cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber])} ");
-            sb.AppendLine($"    and v.VisitDate between {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.PeriodStartDate])} and {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.PeriodEndDate])}");
+            sb.AppendLine($"    and s.IAR_CCIM_IsSubmitted = 312912 and v.InstitutionNumber = {cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem])} ");
+            sb.AppendLine($"    and v.VisitDate between {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom])} and {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo])}");
             sb.AppendLine("    and (case when isdate(DateCorrectedToCCIM) = 1 then cast(DateCorrectedToCCIM + ' ' +  TimeCorrectedToCCIM as datetime) ");
             // Only rows whose send time equals BackPeriodEndDate are reset. The send time is the
             // correction date and time when that date is valid, otherwise the submission date and
             // time.
-            sb.AppendLine($"              else cast(DateSubmittedToCCIM + ' ' +  TimeSubmittedToCCIM as datetime) end) = {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BackPeriodEndDate])}");
+            sb.AppendLine($"              else cast(DateSubmittedToCCIM + ' ' +  TimeSubmittedToCCIM as datetime) end) = {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.ResetSubmissionDate])}");
 
             return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }

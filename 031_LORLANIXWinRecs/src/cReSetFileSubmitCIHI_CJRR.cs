@@ -47,11 +47,11 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(" from VH_Status s with(nolock) inner join VH_Record r with(nolock) on s.RecordID = r.RecordID inner join VH_Visit v with(nolock) on r.RecordID = v.RecordID ");
 		sb.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 40000 ");
 		sb.Append(" and v.InstitutionNumber = ");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityNumber]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 		sb.Append(" and v.VisitDate between ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
 		sb.Append(" and ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
@@ -62,11 +62,11 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(" from VH_Status s with(nolock) inner join VH_Record r with(nolock) on s.RecordID = r.RecordID inner join VH_Visit v with(nolock) on r.RecordID = v.RecordID ");
 		sb.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 50000 ");
 		sb.Append(" and v.InstitutionNumber = ");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityNumber]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 		sb.Append(" and v.VisitDate between ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
 		sb.Append(" and ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
@@ -79,11 +79,11 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(" from CJRRH_Abstract s with(nolock) inner join VH_Record r with(nolock) on s.RecordID = r.RecordID inner join VH_Visit v with(nolock) on r.RecordID = v.RecordID ");
 		sb.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 40000 ");
 		sb.Append(" and v.InstitutionNumber = ");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityNumber]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 		sb.Append(" and v.VisitDate between ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
 		sb.Append(" and ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
@@ -94,11 +94,11 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(" from CJRRK_Abstract s with(nolock) inner join VH_Record r with(nolock) on s.RecordID = r.RecordID inner join VH_Visit v with(nolock) on r.RecordID = v.RecordID ");
 		sb.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 50000 ");
 		sb.Append(" and v.InstitutionNumber = ");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityNumber]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 		sb.Append(" and v.VisitDate between ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
 		sb.Append(" and ");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
@@ -118,19 +118,19 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(145);
 		// The empty string fills CareType and the 1 marks IsReSet.
 		sb.Append(",'',1,");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityNumber]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 		sb.Append(",");
 		// InstSystem takes the facility type and InstNumber takes the facility number, so the
 		// audit columns follow the order of the list above.
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FacilityType]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FiscalYear]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchYear]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FiscalPeriod]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchPeriod]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 		// FileName stays empty because a reset creates no file; CreateDate comes from the database
 		// clock.
 		sb.Append(",'',getdate(),1)");
@@ -148,17 +148,17 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(",");
 		sb.Append(142);
 		sb.Append(",'',1,");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FacilityNumber]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FacilityType]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.FiscalYear]));
+		sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchYear]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FiscalPeriod]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchPeriod]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
 		sb.Append(",");
-		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
+		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 		sb.Append(",'',getdate(),1)");
 		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}

@@ -24,7 +24,7 @@ namespace LORLANIX.WinRecs
         {
             StringBuilder sqlStatement = new();
             sqlStatement.Append("update s set s.IsCorrect = 2091, s.IsFileCreate = 2081 from VH_Status s inner join VH_Visit v on s.RecordID = v.RecordID inner join VH_Record r on s.RecordID = r.RecordID where v.InstitutionNumber = ");
-            sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.Institution]));
+            sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sqlStatement.Append(" and (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 10000 and v.DischargeDate between ");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sqlStatement.Append(" and ");
@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs
         {
             StringBuilder sqlStatement = new();
             sqlStatement.Append("update a set a.BatchYear = null, a.BatchPeriod = null, a.BatchNumber = null, a.AbstractNumber = null from DAD_Abstract a inner join VH_Visit v on a.RecordID = v.RecordID inner join VH_Record r on a.RecordID = r.RecordID where v.InstitutionNumber = ");
-            sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.Institution]));
+            sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sqlStatement.Append(" and (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 10000 and v.DischargeDate between ");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sqlStatement.Append(" and ");
@@ -53,13 +53,13 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(132);
             sqlStatement.Append(",");
             sqlStatement.Append("'',1,");
-            sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.Institution]));
+            sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sqlStatement.Append(",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]));
             sqlStatement.Append(",");
             sqlStatement.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchPeriod]));
             sqlStatement.Append(",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchNumber]));
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.SequenceNumber]));
             sqlStatement.Append(",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sqlStatement.Append(",");

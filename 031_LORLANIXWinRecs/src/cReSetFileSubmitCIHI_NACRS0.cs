@@ -37,12 +37,12 @@ namespace LORLANIX.WinRecs
             sql.Append(" and s.IsLiteSubmit = 4551 ");
             sql.Append(" and m.AmCareGroup in ('CL', 'OT', 'DI') ");
             sql.Append(" and v.InstitutionNumber = ");
-            sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateFrom]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
@@ -59,12 +59,12 @@ namespace LORLANIX.WinRecs
             sql.Append(" and s.IsLiteSubmit = 4551 ");
             sql.Append(" and m.AmCareGroup in ('CL', 'OT', 'DI') ");
             sql.Append(" and v.InstitutionNumber = ");
-            sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sql.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
 
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateFrom]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
@@ -92,14 +92,14 @@ namespace LORLANIX.WinRecs
             sql.Append("'" + Guid.NewGuid() + "'");
             sql.Append("," + 30000);
             sql.Append("," + 155); //NACRS
-            sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileType]));
+            sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CareType]));
             sql.Append("," + 1); //IsReSet
-            sql.Append("," + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionNumber]));
+            sql.Append("," + cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]));
             sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchPeriod]));
-            sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchPeriodCode]));
-            sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateFrom]));
-            sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
+            sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchClosed]));
+            sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
+            sql.Append(',' + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             sql.Append(",''" + ",getdate(),1)");
 

@@ -52,12 +52,12 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" and m.AmCareGroup = 'ED' ");
             // The institution number is parsed, not quoted, so a non-numeric setting throws here
             // before any SQL runs.
-            sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
+            sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.InstitutionSystem]));
             sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // The comparison is exact and case-sensitive. Any other file type code resets every
             // matching record, not only the diagnosis subset.
-            if (fileSettings[eFileSetting.eFileTypeCode] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 // This subquery repeats the outer filters and is tied to the outer row by
                 // r.RecordID = er.RecordID. A record qualifies if at least one of its diagnoses
@@ -71,7 +71,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 30000 ");
                 sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
-                sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
+                sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.InstitutionSystem]));
                 sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 // This keeps only diagnosis codes whose first four characters are in the list. For
                 // example, 'T401' and 'T4010' both match.
@@ -96,12 +96,12 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 30000 ");
             sqlStatement.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sqlStatement.Append(" and m.AmCareGroup = 'ED' ");
-            sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
+            sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.InstitutionSystem]));
             sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // Keep this block identical to the one in VH_Status, or the status and abstract resets
             // will cover different records.
-            if (fileSettings[eFileSetting.eFileTypeCode] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sqlStatement.Append(" and exists (select er.RecordID ");
                 sqlStatement.Append(" from VH_Record er with (nolock) inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID  inner join VH_Status es with(nolock) on er.RecordID = es.RecordID ");
@@ -112,7 +112,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 30000 ");
                 sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
-                sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
+                sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.InstitutionSystem]));
                 sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 sqlStatement.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
@@ -133,12 +133,12 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append("30000,");
             // File type value for this class; cReSetFileSubmitCIHI_NACRS2 writes 137 here.
             sqlStatement.Append("135,");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eFileTypeCode]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CareType]) + ",");
             sqlStatement.Append("1,");
-            sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]) + ",");
+            sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.InstitutionSystem]) + ",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]) + ",");
             sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.BatchPeriod]) + ",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eBatchPeriodCode]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchClosed]) + ",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + ",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + ",");
             // File name is empty because a reset creates no file. The create date comes from the

@@ -48,12 +48,12 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sqlStatement.Append(" and m.AmCareGroup = 'ED' ");
             // A bad institution number throws during SQL building, so nothing is executed.
-            sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
+            sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.InstitutionSystem]));
             sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // Only the exact code "B-E-O" narrows the reset to the diagnosis subset. Any other
             // value resets all matching records.
-            if (fileSettings[eFileSetting.eFileTypeCode] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 // The correlated EXISTS restates the outer filters and links on RecordID. One
                 // qualifying diagnosis row is enough.
@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 30000 ");
                 sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
-                sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
+                sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.InstitutionSystem]));
                 sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 // The match is on the first four characters, so longer codes such as 'T4040' also
                 // qualify.
@@ -90,11 +90,11 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 30000 ");
             sqlStatement.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sqlStatement.Append(" and m.AmCareGroup = 'ED' ");
-            sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
+            sqlStatement.Append(" and v.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.InstitutionSystem]));
             sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // Must mirror the block in VH_Status so both updates touch the same records.
-            if (fileSettings[eFileSetting.eFileTypeCode] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sqlStatement.Append(" and exists (select er.RecordID ");
                 sqlStatement.Append(" from VH_Record er with (nolock) inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID inner join VH_Status es with(nolock) on er.RecordID = es.RecordID ");
@@ -105,7 +105,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 30000 ");
                 sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
-                sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]));
+                sqlStatement.Append(" and ev.InstitutionNumber = " + FormatInteger(fileSettings[eFileSetting.InstitutionSystem]));
                 sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 sqlStatement.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
@@ -126,12 +126,12 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append("30000,");
             // File type value for this class; cReSetFileSubmitCIHI_NACRS1 writes 135 here.
             sqlStatement.Append("137,");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eFileTypeCode]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CareType]) + ",");
             sqlStatement.Append("1,");
-            sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.eInstitutionNumber]) + ",");
+            sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.InstitutionSystem]) + ",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]) + ",");
             sqlStatement.Append(FormatInteger(fileSettings[eFileSetting.BatchPeriod]) + ",");
-            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.eBatchPeriodCode]) + ",");
+            sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchClosed]) + ",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + ",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + ",");
             // Empty file name, server-side timestamp and a fixed last value close the row.

@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
             commandString.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
             commandString.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 30000 ");
             commandString.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
-            commandString.Append(" and v.InstitutionNumber = " + fileSettings[eFileSetting.FacilityNumber]);
+            commandString.Append(" and v.InstitutionNumber = " + fileSettings[eFileSetting.InstitutionSystem]);
             commandString.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             if (fileSettings[eFileSetting.CareType] == "B-C")
             {
@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
                 commandString.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 30000 ");
                 commandString.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 commandString.Append(" and em.AmCareGroup = 'ED' ");
-                commandString.Append(" and ev.InstitutionNumber = " + fileSettings[eFileSetting.FacilityNumber]);
+                commandString.Append(" and ev.InstitutionNumber = " + fileSettings[eFileSetting.InstitutionSystem]);
                 commandString.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 commandString.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 commandString.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
             commandString.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
             commandString.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 30000 ");
             commandString.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
-            commandString.Append(" and v.InstitutionNumber = " + fileSettings[eFileSetting.FacilityNumber]);
+            commandString.Append(" and v.InstitutionNumber = " + fileSettings[eFileSetting.InstitutionSystem]);
             commandString.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             if (fileSettings[eFileSetting.CareType] == "B-C")
             {
@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
                 commandString.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 30000 ");
                 commandString.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 commandString.Append(" and em.AmCareGroup = 'ED' ");
-                commandString.Append(" and ev.InstitutionNumber = " + fileSettings[eFileSetting.FacilityNumber]);
+                commandString.Append(" and ev.InstitutionNumber = " + fileSettings[eFileSetting.InstitutionSystem]);
                 commandString.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 commandString.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 commandString.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
@@ -120,7 +120,7 @@ namespace LORLANIX.WinRecs
             commandString.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
             commandString.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 30000 ");
             commandString.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
-            commandString.Append(" and v.InstitutionNumber = " + fileSettings[eFileSetting.FacilityNumber]);
+            commandString.Append(" and v.InstitutionNumber = " + fileSettings[eFileSetting.InstitutionSystem]);
             commandString.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             if (fileSettings[eFileSetting.CareType] == "B-C")
             {
@@ -146,7 +146,7 @@ namespace LORLANIX.WinRecs
                 commandString.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 30000 ");
                 commandString.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 commandString.Append(" and em.AmCareGroup = 'ED' ");
-                commandString.Append(" and ev.InstitutionNumber = " + fileSettings[eFileSetting.FacilityNumber]);
+                commandString.Append(" and ev.InstitutionNumber = " + fileSettings[eFileSetting.InstitutionSystem]);
                 commandString.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 commandString.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 commandString.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
@@ -159,7 +159,7 @@ namespace LORLANIX.WinRecs
         {
             StringBuilder commandString = new StringBuilder();
             commandString.Append("insert into AUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber]) " +
-                "values('" + Guid.NewGuid() + "'," + 30000 + "," + 139 + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CareType]) + ",1," + fileSettings[eFileSetting.FacilityNumber] + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]) + "," + fileSettings[eFileSetting.BatchPeriod] + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDate]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + ",'',getdate(),1" + ")");
+                "values('" + Guid.NewGuid() + "'," + 30000 + "," + 139 + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CareType]) + ",1," + fileSettings[eFileSetting.InstitutionSystem] + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]) + "," + fileSettings[eFileSetting.BatchPeriod] + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDate]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + ",'',getdate(),1" + ")");
 
             return new cCommand(eCommandType.TextStatement, commandString.ToString(), "");
         }

@@ -50,7 +50,7 @@ namespace LORLANIX.WinRecs
             builder.Append(16081);
             builder.Append(" from VH_Status as s inner join VH_Visit as v on s.RecordID = v.RecordID inner join VH_Record as r on s.RecordID = r.RecordID ");
             builder.Append("where v.InstitutionNumber = ");
-            builder.Append(Common.cCommonMethods.ParseLong(fileSettings[eFileSetting.InstSystem]));
+            builder.Append(Common.cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and (r.IsProfile is null or r.IsProfile = 0) ");
             builder.Append(" and r.AppType = 20000 ");       // Inpatient Stats
             builder.Append(" and v.DischargeDate between ");
@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
             builder.Append("update a set a.BatchYear = null, a.BatchPeriod = null, a.BatchNumber = null, a.AbstractNumber = null ");
             builder.Append("from SDS_Abstract as a inner join VH_Visit as v on a.RecordID = v.RecordID inner join VH_Record as r on a.RecordID = r.RecordID ");
             builder.Append("where v.InstitutionNumber = ");
-            builder.Append(Common.cCommonMethods.ParseLong(fileSettings[eFileSetting.InstSystem]));
+            builder.Append(Common.cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and (r.IsProfile is null or r.IsProfile = 0)");
             builder.Append(" and r.AppType = 20000 ");
             builder.Append(" and v.DischargeDate between ");
@@ -106,11 +106,11 @@ namespace LORLANIX.WinRecs
             builder.Append("',");
             builder.Append(1);
             builder.Append(",");
-            builder.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstSystem]));
+            builder.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(",");
-            builder.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstNumber]));
+            builder.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
             builder.Append(",");
-            builder.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.BatcthYear]));
+            builder.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchYear]));
             builder.Append(",");
             builder.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchPeriod]));
             builder.Append(",");

@@ -22,33 +22,33 @@ namespace LORLANIX.WinRecs
             bool returnValue = true;
             IOperationElement operationElement = module.PreDelete();
 
-            if(operationElement[eOperationElement.ModuleUpdate])
+            if(operationElement[eOperationElement.InvalidModuleUpdate])
             {
                 cInvalidOperationAccess.Execute();
                 returnValue = false;
             }
-            if(operationElement[eOperationElement.ChildRecord])
+            if(operationElement[eOperationElement.InvalidChildRecord])
             {
                 cInvalidChildRecord.Execute(module.CoreController.CoreControlDetail);
                 returnValue = false;
             }
-            if(operationElement[eOperationElement.NotHospitalLink])
+            if(operationElement[eOperationElement.InvalidHospitalLink])
             {
                 cInvalidHospitalLink.Execute();
                 returnValue = false;
             }
-            if(operationElement[eOperationElement.BeforeLockDownDate])
+            if(operationElement[eOperationElement.InvalidLockDownDate])
             {
                 cInvalidLockDownDate.Execute();
                 returnValue = false;
             }
-            if(operationElement[eOperationElement.UserLock])
+            if(operationElement[eOperationElement.InvalidRecordLock])
             {
                 cInvalidRecordLock.Execute(module);
                 returnValue = false;
             }
             // A hold only warns; the delete may still go ahead.
-            if(operationElement[eOperationElement.UserHold])
+            if(operationElement[eOperationElement.InvalidRecordHold])
             {
                 cInvalidRecordHold.Execute(module);
             }

@@ -17,7 +17,7 @@ namespace LORLANIX.WinRecs
             bool returnValue = true;
             IOperationElement operationElement = module.PreEdit();
 
-            if(operationElement[eOperationElement.ModuleUpdate])
+            if(operationElement[eOperationElement.InvalidModuleUpdate])
             {
                 cInvalidOperationAccess.Execute();
                 returnValue = false;
@@ -32,24 +32,24 @@ namespace LORLANIX.WinRecs
                 cInvalidModuleUpdate.Execute();
                 returnValue = false;
             }
-            if(operationElement[eOperationElement.BeforeLockDownDate])
+            if(operationElement[eOperationElement.InvalidLockDownDate])
             {
                 cInvalidLockDownDate.Execute();
                 returnValue = false;
             }
-            if(operationElement[eOperationElement.UserLock])
+            if(operationElement[eOperationElement.InvalidRecordLock])
             {
                 cInvalidRecordLock.Execute(module);
                 returnValue = false;
             }
             // A hold only warns and does not block the edit.
-            if(operationElement[eOperationElement.UserHold])
+            if(operationElement[eOperationElement.InvalidRecordHold])
             {
                 cInvalidRecordHold.Execute(module);
             }
             // NotApplicable skips the historical check; No blocks without a message and Yes blocks
             // with one.
-            if(eShowMessageStatus.NotApplicable != historical && operationElement[eOperationElement.NotHistorical])
+            if(eShowMessageStatus.NotApplicable != historical && operationElement[eOperationElement.NoEditHistorical])
             {
                 if(historical == eShowMessageStatus.Yes)
                 {

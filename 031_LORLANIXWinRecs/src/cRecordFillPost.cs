@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
             if (operationElement[eOperationElement.InvalidLockDownDate]) { cInvalidLockDownDate.Execute(); }
             else if (operationElement[eOperationElement.InvalidEditSubmit]) { cInvalidEditSubmit.Execute(); }
             else { if (operationElement[eOperationElement.FileCreateCorrection]) { cFileCreateCorrection.Execute(); }
-                   if (operationElement[eOperationElement.RecordSubmitCorrection]) { cRecordSubmitCorrection.Execute(); }
+                   if (operationElement[eOperationElement.IsRecordSubmit]) { cRecordSubmitCorrection.Execute(); }
                    if (operationElement[eOperationElement.InvalidHistoricalVerify]) { cInvalidHistoricalVerify.Execute(); }
                    if (operationElement[eOperationElement.ValidHistoricalVerify])
                    {

@@ -33,7 +33,7 @@ internal static class cRecordNewPre
 
         // The chart-number search supplies the patient, link and encounter keys; a cancelled
         // search leaves all three at 0.
-        if (selectChart == true && operationElement[eOperationElement.PrepopulateSearchKeys])
+        if (selectChart == true && operationElement[eOperationElement.NeedDefaultChart])
         {
             cSearchResult initialValues = cGetDefaultChartNumber.Execute(coreController, module);
 
@@ -54,7 +54,7 @@ internal static class cRecordNewPre
         }
         // If both prepopulate flags are set, the link search runs second and its keys overwrite
         // those from the chart-number search.
-        if (selectChart == true && operationElement[eOperationElement.PrepopulateLinkFindResults])
+        if (selectChart == true && operationElement[eOperationElement.NeedDefaultLink])
         {
             cSearchResult initialValues = cGetDefaultChartLink.Execute(coreController, module);
 

@@ -21,18 +21,18 @@ internal static class cRecordSavePost
 
         IOperationElement operationElement = module.PostSave();
 
-        if (operationElement[eOperationElement.RecordCreateQueueHL7Out]) { cTEMP_CreateQueueHL7Out.Execute(module); }
+        if (operationElement[eOperationElement.HL7OutSend]) { cTEMP_CreateQueueHL7Out.Execute(module); }
 
         // If the CJRR build fails, the method returns at once, which skips the locator and
         // deficiency prompts and the report launch.
-        if (operationElement[eOperationElement.SaveCJRRPrompt] && cShowMessageWindow.Execute(eMessageType.Question, "Do you want to Create, Update, Recover, and/or Delete the CJRR Records?") == eMessageResponse.Yes) { cLaunchCJRR launchCJRR = new cLaunchCJRR(); if (!launchCJRR.Build(module.ModuleDataAccess.RecordKey, 0)) { return; } cShowCJRRVisitLinkWindow.Execute(module, launchCJRR); cjrrWindowShowing = true; }
+        if (operationElement[eOperationElement.LaunchCJRR] && cShowMessageWindow.Execute(eMessageType.Question, "Do you want to Create, Update, Recover, and/or Delete the CJRR Records?") == eMessageResponse.Yes) { cLaunchCJRR launchCJRR = new cLaunchCJRR(); if (!launchCJRR.Build(module.ModuleDataAccess.RecordKey, 0)) { return; } cShowCJRRVisitLinkWindow.Execute(module, launchCJRR); cjrrWindowShowing = true; }
         // Only one follow-up window opens: an accepted CJRR or locator prompt suppresses the
         // prompts after it.
-        if (operationElement[eOperationElement.SaveLocatorPrompt])
+        if (operationElement[eOperationElement.LaunchLocator])
             if (!cjrrWindowShowing)
                 if (cShowMessageWindow.Execute(eMessageType.Question, "Do you want to Create a Chart Locator?") == eMessageResponse.Yes)
                 { cLaunchLocator.Execute(module); cjrrWindowShowing = true; }
-        if (operationElement[eOperationElement.SaveDeficiencyPrompt])
+        if (operationElement[eOperationElement.LaunchDeficiency])
             if (!cjrrWindowShowing)
                 if (cShowMessageWindow.Execute(eMessageType.Question, "Do you want to Create a Chart Deficiency?") == eMessageResponse.Yes)
                     cLaunchDeficiency.Execute(module);

@@ -11,14 +11,14 @@ internal static class cRecordVerify
 {
     public static IVerifyType Execute(IModule module, eVerifyLevel verifyLevel, eShowMessageStatus historical)
     {
-        if (!cCheckLogInStatus.GetInstance().Execute()) { return new cVerifyType(eVerifyType.NA, eVerifyType.NA); }
-        if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return new cVerifyType(eVerifyType.NA, eVerifyType.NA); }
-        if (!cRecordVerifyPre.Execute(module, historical)) { return new cVerifyType(eVerifyType.NA, eVerifyType.NA); }
+        if (!cCheckLogInStatus.GetInstance().Execute()) { return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle); }
+        if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle); }
+        if (!cRecordVerifyPre.Execute(module, historical)) { return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle); }
 
-        IVerifyType verifyType = module.Verify(verifyLevel, eEditLibrary.EMT);
+        IVerifyType verifyType = module.Verify(verifyLevel, eEditLibrary.Custom);
 
         // If either result is Fatal, the after-verify step is skipped.
-        if (verifyType.VerifyTypeSystem == eVerifyType.Fatal || verifyType.VerifyTypeEMT == eVerifyType.Fatal) { return verifyType; }
+        if (verifyType.VerifyTypeSystem == eVerifyType.Critical || verifyType.VerifyTypeEMT == eVerifyType.Critical) { return verifyType; }
 
         cRecordVerifyPost.Execute(module);
 

@@ -19,12 +19,12 @@ internal static class cRecordVerifyPre
 
         IOperationElement operationElement = module.PreVerify();
 
-        if (operationElement[eOperationElement.ValidOverrideVerifyLevel3]) { if (!cCheckOverrideVerifyLevel3.Execute()) { passPreCheck = false; } }
+        if (operationElement[eOperationElement.IsVerifyLevel3]) { if (!cCheckOverrideVerifyLevel3.Execute()) { passPreCheck = false; } }
 
         // The historical messages and the clinic date reset happen only when historical is Yes.
         if (historical == eShowMessageStatus.Yes && operationElement[eOperationElement.InvalidHistoricalVerify]) { cInvalidHistoricalVerify.Execute(); }
 
-        if (historical == eShowMessageStatus.Yes && operationElement[eOperationElement.ValidHistoricalClinicVerify])
+        if (historical == eShowMessageStatus.Yes && operationElement[eOperationElement.IsNoVerifyClinicHist])
             if (cCheckHistoricalClinicVerify.Execute(module))
             { module.IsNoVerify = false; Common.cCommonMethods.SetClinicSearchDate(module); module.ModuleElement.RecordElement.FiscalYear = Common.cCommonMethods.GetFiscalYear(module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")); }
 

@@ -119,7 +119,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand UpdateHeaderFieldsEnable(eModuleID moduleID, cControlFileField field, string profileLink)
         {
-            if (field.GroupType==eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable || field.FieldVisible == eFieldVisible.Remove))
+            if (field.GroupType==eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable || field.FieldVisible == eFieldVisible.INVISIBLE))
                 return null;
 
 
@@ -163,7 +163,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand UpdateFieldHeaderEnable(eModuleID moduleID, cControlFileField field, string profileLink)
         {
-            if (field.GroupType != eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable && field.FieldVisible == eFieldVisible.Remove))
+            if (field.GroupType != eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable && field.FieldVisible == eFieldVisible.INVISIBLE))
                 return null;
 
             StringBuilder statement = new StringBuilder();

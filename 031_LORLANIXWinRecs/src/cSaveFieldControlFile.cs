@@ -69,7 +69,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand UpdateHeaderFieldsEnable(long userID, eModuleID moduleID, cControlFileField field)
         {
-            if (field.GroupType == eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable || field.FieldVisible == eFieldVisible.Remove))
+            if (field.GroupType == eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable || field.FieldVisible == eFieldVisible.INVISIBLE))
                 return null;
 
 
@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand UpdateFieldHeaderEnable(long userID, eModuleID moduleID, cControlFileField field)
         {
-            if (field.GroupType != eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable && field.FieldVisible == eFieldVisible.Remove))
+            if (field.GroupType != eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable && field.FieldVisible == eFieldVisible.INVISIBLE))
                 return null;
 
             StringBuilder statement = new StringBuilder();

@@ -18,12 +18,12 @@ namespace LORLANIX.WinRecs
             // members leave the selection unchanged.
             switch (value)
             {
-                case eEditLibrary.Simple:
+                case eEditLibrary.System:
                     // fileManagement is false here, so SelectedValue is set directly without
                     // checking the items.
                     cSetWinComboBoxValue.Execute(comboBox, "S", false);
                     break;
-                case eEditLibrary.Common:
+                case eEditLibrary.Custom:
                     cSetWinComboBoxValue.Execute(comboBox, "C", false);
                     break;
                 case eEditLibrary.Both:

@@ -13,13 +13,13 @@ internal class cSetEditLibraryValueFC
   {
     switch (value)
     {
-      case eEditLibrary.WA2006:
+      case eEditLibrary.System:
         cSetWinRecsComboBoxKey.Execute(comboBox, 720);
         break;
-      case eEditLibrary.AccessNS2016:
+      case eEditLibrary.Custom:
         cSetWinRecsComboBoxKey.Execute(comboBox, 721);
         break;
-      case eEditLibrary.CCC2024:
+      case eEditLibrary.Both:
         cSetWinRecsComboBoxKey.Execute(comboBox, 722);
         break;
     }

@@ -25,7 +25,7 @@ namespace LORLANIX.WinRecs {
 			// The override is forced to false for every record fill and save below. Nothing
 			// restores it if a fill, verify or save throws, so the user's profile keeps false in
 			// that case.
-			module.CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.UserLogin, module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DatasetModeOnRecordFillOverride, false.ToString());
+			module.CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DatasetModeOnRecordFillOverride, false.ToString());
 			foreach (cCJRR_Record record in launchCJRR.CJRR_Records) {
 				if (record.Action == eCJRR_Action.Create) {
 					CreateCJRR_Record(module.CoreController, record);
@@ -40,7 +40,7 @@ namespace LORLANIX.WinRecs {
 					DeleteCJRR_Record(record);
 				}
 			}
-			module.CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.UserLogin, module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DatasetModeOnRecordFillOverride, value);
+			module.CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DatasetModeOnRecordFillOverride, value);
 		}
 
 		// ***********************************************
@@ -75,7 +75,7 @@ namespace LORLANIX.WinRecs {
 		// cShowCJRRVisitLinkWindow.LoadRecord
 		// ***********************************************
 		private static IModule LoadRecord(ICoreController coreController, eModuleID moduleID, long recordKey) {
-			IModule Result = coreController.GetModule(eModuleOwner.Self, moduleID, recordKey);
+			IModule Result = coreController.GetModule(eModuleOwner.Module, moduleID, recordKey);
 			// GetModule can return a module that already holds a different record, so the record
 			// is filled only when the keys differ. This avoids reloading, and losing edits to, a
 			// record that is already open.
@@ -109,7 +109,7 @@ namespace LORLANIX.WinRecs {
 			FillFieldValuesKnee(coreController, module, cjrrRecord);
 			// Verification runs with messages suppressed so a batch of records is not interrupted
 			// by prompts, and it runs before the save.
-			cRecordVerify.Execute(module, eVerifyLevel.SaveChanges, eShowMessageStatus.No);
+			cRecordVerify.Execute(module, eVerifyLevel.Save, eShowMessageStatus.No);
 			cRecordSave.Execute(module);
 		}
 

@@ -149,12 +149,12 @@ namespace LORLANIX.WinRecs
         {
             // One module is built per record type, under the user's role. Dictionary.Add throws on
             // a repeated ID, so Build must run only once per form.
-            Modules.Add(eModuleID.CurrentIRRS_06, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_06));
-            Modules.Add(eModuleID.CurrentIRRS_01, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_01));
-            Modules.Add(eModuleID.CurrentIRRS_02, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_02));
-            Modules.Add(eModuleID.CurrentIRRS_03, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_03));
-            Modules.Add(eModuleID.CurrentIRRS_04, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_04));
-            Modules.Add(eModuleID.CurrentIRRS_05, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_05));
+            Modules.Add(eModuleID.CurrentIRRS_06, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_06));
+            Modules.Add(eModuleID.CurrentIRRS_01, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_01));
+            Modules.Add(eModuleID.CurrentIRRS_02, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_02));
+            Modules.Add(eModuleID.CurrentIRRS_03, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_03));
+            Modules.Add(eModuleID.CurrentIRRS_04, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_04));
+            Modules.Add(eModuleID.CurrentIRRS_05, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_05));
 
             // No module is current until a record is picked from the message list.
             Module = null;
@@ -224,9 +224,9 @@ namespace LORLANIX.WinRecs
 
                 Module.IsBatchVerify = true;
 
-                // An unparsable IsValid or IsCustomValid value becomes eVerifyType.unknown rather
+                // An unparsable IsValid or IsCustomValid value becomes eVerifyType.Idle rather
                 // than failing the row.
-                var verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.unknown), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.unknown));
+                var verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.Idle));
                 cBatchVerify.Execute(batch, verifyType, fc_Control.BatchFileSettings, BatchFileMessages, Module, cCommonMethods.ParseLong(row["RecordID"].ToString()));
 
                 UpdateProgressBarVerify(++progress);
@@ -686,7 +686,7 @@ namespace LORLANIX.WinRecs
 
             // A save goes on only when neither the system nor the EMT verify type is invalid.
             // Otherwise the required-fields prompt is shown and the record stays as it was.
-            if (verifyType.VerifyTypeSystem == eVerifyType.invalid || verifyType.VerifyTypeEMT == eVerifyType.invalid)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
                 return;

@@ -383,7 +383,7 @@ namespace LORLANIX.WinRecs
 
          //Build Module here, fill controlFileFields
 
-         Module = CoreController.CreateModule(eModuleOwner.Client, UserAccount.UserID, moduleID);
+         Module = CoreController.CreateModule(eModuleOwner.ControlFile, UserAccount.UserID, moduleID);
 
          ControlFileFields = new cControlFileFields(
             UserAccount.UserID,

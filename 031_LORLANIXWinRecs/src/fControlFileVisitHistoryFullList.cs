@@ -45,7 +45,7 @@ public partial class fControlFileVisitHistoryFullList : Form
         this.UserAccount = userAccount;
 
         // Each Build starts a new field set for the user's role, dropping any unsaved edits.
-        this.VHFieldsCtrlFile = new cVisitHistoryFields(eVisitHistoryType.ControlFile);
+        this.VHFieldsCtrlFile = new cVisitHistoryFields(eVisitHistoryType.Full);
         this.VHFieldsCtrlFile.FillList(this.UserAccount.UserProfile.RoleID);
 
         this.Fill();

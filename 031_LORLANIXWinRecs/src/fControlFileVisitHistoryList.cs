@@ -322,7 +322,7 @@ namespace LORLANIX.WinRecs
 
             // Each Build starts from a new field set, dropping any earlier one and its unsaved
             // changes.
-            VHFieldsCtrlFile = new cVisitHistoryFields(eVisitHistoryType.ControlFileVisitHistory);
+            VHFieldsCtrlFile = new cVisitHistoryFields(eVisitHistoryType.Basic);
 
             // The field list depends on the user's role, so Build must run before the lists can be
             // shown.

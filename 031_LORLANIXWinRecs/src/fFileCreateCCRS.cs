@@ -262,18 +262,18 @@ namespace LORLANIX.WinRecs
             var roleID = this.CoreController.CoreControlDetail.User.UserProfile.RoleID;
 
             //CCRS
-            this.Modules.Add(eModuleID.CurrentCCRS_0A, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_0A));
-            this.Modules.Add(eModuleID.CurrentCCRS_17, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_17));
-            this.Modules.Add(eModuleID.CurrentCCRS_09, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_09));
-            this.Modules.Add(eModuleID.CurrentCCRS_01, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_01));
-            this.Modules.Add(eModuleID.CurrentCCRS_02, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_02));
+            this.Modules.Add(eModuleID.CurrentCCRS_0A, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_0A));
+            this.Modules.Add(eModuleID.CurrentCCRS_17, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_17));
+            this.Modules.Add(eModuleID.CurrentCCRS_09, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_09));
+            this.Modules.Add(eModuleID.CurrentCCRS_01, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_01));
+            this.Modules.Add(eModuleID.CurrentCCRS_02, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_02));
 
             //CCO
-            this.Modules.Add(eModuleID.CurrentCCRS_03, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_03));
-            this.Modules.Add(eModuleID.CurrentCCRS_05, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_05));
-            this.Modules.Add(eModuleID.CurrentCCRS_06, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_06));
-            this.Modules.Add(eModuleID.CurrentCCRS_07, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_07));
-            this.Modules.Add(eModuleID.CurrentCCRS_08, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_08));
+            this.Modules.Add(eModuleID.CurrentCCRS_03, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_03));
+            this.Modules.Add(eModuleID.CurrentCCRS_05, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_05));
+            this.Modules.Add(eModuleID.CurrentCCRS_06, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_06));
+            this.Modules.Add(eModuleID.CurrentCCRS_07, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_07));
+            this.Modules.Add(eModuleID.CurrentCCRS_08, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, roleID, eModuleID.CurrentCCRS_08));
 
             this.Module = null;
 

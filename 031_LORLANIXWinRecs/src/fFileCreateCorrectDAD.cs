@@ -168,7 +168,7 @@ namespace LORLANIX.WinRecs
         {
             // The module is created when the form loads, so it exists before any verify or record
             // edit uses it.
-            Module = (IModule)CoreController.CreateModule(eModuleOwner.Internal, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
+            Module = (IModule)CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
 
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
@@ -257,8 +257,8 @@ namespace LORLANIX.WinRecs
                 batchKey = new Guid(fc_Data.BatchKey);
                 // A flag that is empty or cannot be parsed counts as NotRun, so those rows are
                 // verified again.
-                verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(content["IsValid"].ToString(), eVerifyType.NotRun),
-                                             cCommonMethods.ParseEnum<eVerifyType>(content["IsCustomValid"].ToString(), eVerifyType.NotRun));
+                verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(content["IsValid"].ToString(), eVerifyType.Idle),
+                                             cCommonMethods.ParseEnum<eVerifyType>(content["IsCustomValid"].ToString(), eVerifyType.Idle));
 
                 cBatchVerify.Execute(batchKey,
                                      verifyType,

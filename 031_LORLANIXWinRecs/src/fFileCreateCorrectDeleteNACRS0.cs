@@ -232,7 +232,7 @@ namespace LORLANIX.WinRecs
                 // FormatException on the first row.
                 Guid batchKey = new Guid(this.fc_Data.BatchKey);
                 // A flag that does not parse as eVerifyType is treated as NoAction.
-                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.NoAction), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.NoAction));
+                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.Idle));
                 cBatchVerify.Execute(batchKey, verifyType, this.fc_Control.BatchFileSettings, this.BatchFileMessages, this.Module, cCommonMethods.ParseLong(row["RecordID"].ToString()));
                 this.UpdateProgressBarVerify(++num);
             }
@@ -581,7 +581,7 @@ namespace LORLANIX.WinRecs
             this.Module.Messages.Close();
             IVerifyType verifyType = cRecordVerifySystem.Execute(this.Module, this.Module.Messages, this.fc_Control.BatchFileSettings.EditLibrary, true);
             DateTime.Now.Subtract(now1);
-            if (verifyType.VerifyTypeSystem == eVerifyType.AllInvalid || verifyType.VerifyTypeEMT == eVerifyType.AllInvalid)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
             }

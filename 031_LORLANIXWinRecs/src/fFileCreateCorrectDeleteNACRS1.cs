@@ -129,7 +129,7 @@ namespace LORLANIX.WinRecs
 
         private void Build()
         {
-            Module = CoreController.CreateModule(eModuleOwner.ModuleProcess, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS1);
+            Module = CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS1);
 
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
@@ -176,7 +176,7 @@ namespace LORLANIX.WinRecs
                 Guid batchKey = new Guid(fc_Data.BatchKey);
                 // Both verify types fall back to Skip when the stored column value does not parse,
                 // so a row with no stored status is treated as Skip.
-                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row[BatchColumnNameC.IsValid.ToString()].ToString(), eVerifyType.Skip), cCommonMethods.ParseEnum<eVerifyType>(row[BatchColumnNameC.IsCustomValid.ToString()].ToString(), eVerifyType.Skip));
+                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row[BatchColumnNameC.IsValid.ToString()].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(row[BatchColumnNameC.IsCustomValid.ToString()].ToString(), eVerifyType.Idle));
 
                 cBatchVerify.Execute(batchKey, verifyType, fc_Control.BatchFileSettings, BatchFileMessages, Module, cCommonMethods.ParseLong(row[BatchColumnNameC.RecordID.ToString()].ToString()));
 

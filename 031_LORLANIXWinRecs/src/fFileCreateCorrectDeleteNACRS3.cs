@@ -145,7 +145,7 @@ namespace LORLANIX.WinRecs
         {
             // The module and the settings control are built when the form loads, not in the
             // constructor.
-            this.Module = CoreController.CreateModule(eModuleOwner.WINRECS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS3);
+            this.Module = CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS3);
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -200,7 +200,7 @@ namespace LORLANIX.WinRecs
             foreach (DataRow row in fc_Data.BatchDataSetC.Tables[0].Rows)
             {
                 Guid batchKey = new Guid(fc_Data.BatchKey);
-                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.NONE), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.NONE));
+                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.Idle));
 
                 // The result is discarded. Messages build up in BatchFileMessages, which is
                 // cleared once per run in ExecuteVerify.
@@ -841,7 +841,7 @@ namespace LORLANIX.WinRecs
 
             // An error in either the system or the EMT verify keeps the record from reaching the
             // dialog. Only the required-fields notice is shown.
-            if (verifyType.VerifyTypeSystem == eVerifyType.ERROR || verifyType.VerifyTypeEMT == eVerifyType.ERROR)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
             }
@@ -888,7 +888,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            _ = cLaunchReportSelect.Execute(CoreController, null, fc_Control.BatchFileSettings.InstitutionSystem, cGetReportParameter.Execute(fc_Control.BatchFileSettings, "N", "Y"), "File", null);
+            cLaunchReportSelect.Execute(CoreController, null, fc_Control.BatchFileSettings.InstitutionSystem, cGetReportParameter.Execute(fc_Control.BatchFileSettings, "N", "Y"), "File", null);
         }
 
 

@@ -210,7 +210,7 @@ namespace LORLANIX.WinRecs
 
         private void Build()
         {
-            this.Module = this.CoreController.CreateModule(eModuleOwner.FileCreate, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
             this.fc_Control.Initialize(this.CoreController);
         }
 
@@ -608,7 +608,7 @@ namespace LORLANIX.WinRecs
             System.DateTime end = System.DateTime.Now;
             System.TimeSpan diff = end.Subtract(start);
 
-            if (verifyType.VerifyTypeSystem == eVerifyType.Fails || verifyType.VerifyTypeEMT == eVerifyType.Fails)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
             }

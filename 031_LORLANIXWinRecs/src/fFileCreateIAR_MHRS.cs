@@ -251,11 +251,11 @@ namespace LORLANIX.WinRecs
 		private void Build()
 		{
 			//Set up modules
-			Modules.Add(eModuleID.CurrentMHRSA, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSA));
-			Modules.Add(eModuleID.CurrentMHRSS, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSS));
-			Modules.Add(eModuleID.CurrentMHRSC, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSC));
-			Modules.Add(eModuleID.CurrentMHRSQ, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSQ));
-			Modules.Add(eModuleID.CurrentMHRSD, CoreController.CreateModule(eModuleOwner.Record, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSD));
+			Modules.Add(eModuleID.CurrentMHRSA, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSA));
+			Modules.Add(eModuleID.CurrentMHRSS, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSS));
+			Modules.Add(eModuleID.CurrentMHRSC, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSC));
+			Modules.Add(eModuleID.CurrentMHRSQ, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSQ));
+			Modules.Add(eModuleID.CurrentMHRSD, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSD));
 			// No editor is active until a record is selected.
 			Module = null;
 
@@ -341,7 +341,7 @@ namespace LORLANIX.WinRecs
 				Module.IsBatchVerify = true;
 				// Both verify states come from the row as strings. A value that does not parse
 				// becomes NotSet.
-				cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum(item["IsValid"].ToString(), eVerifyType.NotSet), cCommonMethods.ParseEnum(item["IsCustomValid"].ToString(), eVerifyType.NotSet));
+				cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum(item["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum(item["IsCustomValid"].ToString(), eVerifyType.Idle));
 				cBatchVerify.Execute(newBatchKey, verifyType, fc_Control.BatchFileSettings, BatchFileMessages, Module, cCommonMethods.ParseLong(item["RecordID"].ToString()));
 				UpdateProgressBarVerify(++progress);
 			}

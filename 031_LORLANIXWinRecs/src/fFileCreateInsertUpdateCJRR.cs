@@ -186,8 +186,8 @@ namespace LORLANIX.WinRecs
             // Dictionary.Add throws on a duplicate key, so Build must run only once; it is called
             // from the Load handler. Both modules are created for the user's role so either joint
             // type can be opened from the message list.
-            this.Modules.Add(eModuleID.CurrentCJRRH, this.CoreController.CreateModule(eModuleOwner.WinREC, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentCJRRH));
-            this.Modules.Add(eModuleID.CurrentCJRRK, this.CoreController.CreateModule(eModuleOwner.WinREC, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentCJRRK));
+            this.Modules.Add(eModuleID.CurrentCJRRH, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentCJRRH));
+            this.Modules.Add(eModuleID.CurrentCJRRK, this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentCJRRK));
             this.Module = null;
             this.fc_Control.Initialize(this.CoreController, this.LoadBatchFileSettings);
         }
@@ -260,8 +260,8 @@ namespace LORLANIX.WinRecs
                 this.Module.IsBatchVerify = true;
 
                 cVerifyType verifyType = new cVerifyType(
-                    cCommonMethods.ParseEnum<eVerifyType>(dataRow["IsValid"].ToString(), eVerifyType.Empty),
-                    cCommonMethods.ParseEnum<eVerifyType>(dataRow["IsCustomValid"].ToString(), eVerifyType.Empty));
+                    cCommonMethods.ParseEnum<eVerifyType>(dataRow["IsValid"].ToString(), eVerifyType.Idle),
+                    cCommonMethods.ParseEnum<eVerifyType>(dataRow["IsCustomValid"].ToString(), eVerifyType.Idle));
 
                 cBatchVerify.Execute(batchKey, verifyType, this.fc_Control.BatchFileSettingsH, this.BatchFileMessages, this.Module, cCommonMethods.ParseLong(dataRow["RecordID"].ToString()));
 
@@ -888,7 +888,7 @@ namespace LORLANIX.WinRecs
             DateTime startTime = DateTime.Now;
 
             this.Module.Messages.Close();
-            IVerifyType iSystemVerifyType = cRecordVerifySystem.Execute(this.Module, this.Module.Messages, eEditLibrary.CoreLibrary, true);
+            IVerifyType iSystemVerifyType = cRecordVerifySystem.Execute(this.Module, this.Module.Messages, eEditLibrary.System, true);
             DateTime endTime = DateTime.Now;
             var timeElapse = endTime.Subtract(startTime);
 
@@ -930,7 +930,7 @@ namespace LORLANIX.WinRecs
             }
 
             this.Module.Messages.Close();
-            IVerifyType iSystemVerifyType = cRecordVerifySystem.Execute(this.Module, this.Module.Messages, eEditLibrary.CoreLibrary, true);
+            IVerifyType iSystemVerifyType = cRecordVerifySystem.Execute(this.Module, this.Module.Messages, eEditLibrary.System, true);
         }
 
         private void DoReportRecord()

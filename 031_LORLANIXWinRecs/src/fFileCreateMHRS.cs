@@ -218,11 +218,11 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Build()
         {
-            this.Modules.Add(eModuleID.CurrentMHRSA, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSA));
-            this.Modules.Add(eModuleID.CurrentMHRSS, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSS));
-            this.Modules.Add(eModuleID.CurrentMHRSC, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSC));
-            this.Modules.Add(eModuleID.CurrentMHRSQ, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSQ));
-            this.Modules.Add(eModuleID.CurrentMHRSD, CoreController.CreateModule(eModuleOwner.MHRS, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSD));
+            this.Modules.Add(eModuleID.CurrentMHRSA, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSA));
+            this.Modules.Add(eModuleID.CurrentMHRSS, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSS));
+            this.Modules.Add(eModuleID.CurrentMHRSC, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSC));
+            this.Modules.Add(eModuleID.CurrentMHRSQ, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSQ));
+            this.Modules.Add(eModuleID.CurrentMHRSD, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentMHRSD));
             this.Module = null;
             this.fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }

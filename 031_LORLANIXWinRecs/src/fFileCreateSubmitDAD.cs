@@ -151,7 +151,7 @@ namespace LORLANIX.WinRecs
         {
             // Module is created at Load, not in the constructor, so it stays null until the form
             // has loaded.
-            Module = CoreController.CreateModule(eModuleOwner.ClientEMR, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
+            Module = CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentDAD);
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -794,7 +794,7 @@ namespace LORLANIX.WinRecs
             // The verify result gates the save: an invalid system or EMT result shows the
             // required-fields prompt and goes no further. KeepDisabledValue is passed negated.
             IVerifyType verifyType = cRecordVerifySystem.Execute(Module, Module.Messages, fc_Control.BatchFileSettings.EditLibrary, !fc_Control.BatchFileSettings.KeepDisabledValue);
-            if (verifyType.VerifyTypeSystem == eVerifyType.InValid || verifyType.VerifyTypeEMT == eVerifyType.InValid)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
             }

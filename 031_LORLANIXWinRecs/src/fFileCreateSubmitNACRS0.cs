@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Build()
         {
-            this.Module = this.CoreController.CreateModule(eModuleOwner.File, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS0);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS0);
 
             this.fc_Control.Initialize(this.CoreController, this.LoadBatchFileSettings);
         }
@@ -216,8 +216,8 @@ namespace LORLANIX.WinRecs
             {
                 Guid guidBatchKey = new Guid(this.fc_Data.BatchKey);
                 cVerifyType verifyType = new cVerifyType(
-                  cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.NA),
-                  cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.NA));
+                  cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.Idle),
+                  cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.Idle));
                 cBatchVerify.Execute(guidBatchKey, verifyType, this.fc_Control.BatchFileSettings, this.BatchFileMessages, this.Module,
                   cCommonMethods.ParseLong(row["RecordID"].ToString()));
                 //

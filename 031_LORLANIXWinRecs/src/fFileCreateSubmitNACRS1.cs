@@ -145,7 +145,7 @@ namespace LORLANIX.WinRecs
       /// </summary>
       private void Build()
       {
-         this.Module = this.CoreController.CreateModule(eModuleOwner.DataFileCreate,
+         this.Module = this.CoreController.CreateModule(eModuleOwner.FileCreateBatch,
                                                         this.CoreController.CoreControlDetail.User.UserProfile.RoleID,
                                                         eModuleID.CurrentNACRS1);
 
@@ -748,7 +748,7 @@ namespace LORLANIX.WinRecs
 
          // A fatal result from either system or EMT verification blocks the save. Only the
          // required-fields notice is shown.
-         if (verifyType.VerifyTypeSystem == eVerifyType.Fatal || verifyType.VerifyTypeEMT == eVerifyType.Fatal)
+         if (verifyType.VerifyTypeSystem == eVerifyType.Critical || verifyType.VerifyTypeEMT == eVerifyType.Critical)
          {
             cInvalidRequiredFields.Execute();
 

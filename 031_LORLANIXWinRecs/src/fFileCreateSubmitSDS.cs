@@ -153,7 +153,7 @@ namespace LORLANIX.WinRecs
 
         private void Build()
         {
-            Module = CoreController.CreateModule(eModuleOwner.Sumit, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentSDS);
+            Module = CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentSDS);
             this.fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -206,7 +206,7 @@ namespace LORLANIX.WinRecs
                 // Parsed again for every row. A BatchKey that is not a valid GUID string throws a
                 // FormatException from the Guid constructor.
                 Guid batchKey = new Guid(fc_Data.BatchKey);
-                cVerifyType VerifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.NotSet), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.NotSet));
+                cVerifyType VerifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.Idle));
 
                 var test = cBatchVerify.Execute(batchKey, VerifyType, this.fc_Control.BatchFileSettings, this.BatchFileMessages, Module, cCommonMethods.ParseLong(row["RecordID"].ToString()));
 

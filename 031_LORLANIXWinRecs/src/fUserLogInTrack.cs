@@ -88,7 +88,7 @@ namespace LORLANIX.WinRecs {
             tbClearMy.Visible = true;
             tbLogOffUser.Visible = false;
             tbLogOffAll.Visible = false;
-            if (CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.IsAdmin) {
+            if (CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.YES) {
                 tbLogOffUser.Visible = true;
                 tbLogOffAll.Visible = true;
             }
