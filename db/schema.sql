@@ -846,3 +846,13 @@ INSERT INTO fld_lookuplayout (recordid, lookuptablename, regiontablename, hospit
 
 -- The record search (009 cRecordSearcher) filters every base search table by its delete flag (IsDelete).
 ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS isdelete integer NOT NULL DEFAULT 0;
+
+-- The main window's Recent Records menu (031 cRecentMenuItemsFactory reads it, cRecentMenuItemsSaver rewrites it on close).
+CREATE TABLE IF NOT EXISTS user_recentmenu (
+    recordid    integer       NOT NULL,
+    moduleid    integer       NOT NULL,
+    recordkey   integer       NOT NULL,
+    menucaption varchar(255),
+    menuorder   integer       NOT NULL DEFAULT 0
+);
+CREATE INDEX IF NOT EXISTS ix_user_recentmenu_recordid ON user_recentmenu (recordid);

@@ -103,7 +103,9 @@ namespace LORLANIX.ClassInterfaces
         All = 622,
         Last = 623,
         // A condition operand that compares a constant value (cFieldCondition), not an occurrence.
-        Value = 624
+        Value = 624,
+        // Another product's names that 031's files use.
+        None = 625
     }
 
     public enum eEditLibrary
@@ -363,7 +365,13 @@ namespace LORLANIX.ClassInterfaces
         SNOMED_CI_ID = 70,
         SNOMED_CI_ID_Discharge = 71,
         PHN = 72,
-        DateCompKey = 73
+        DateCompKey = 73,
+        // Another product's names that 031's files use.
+        FieldGroup = 207,
+        File = 208,
+        ModuleJoinKey = 209,
+        Time4Hr = 210,
+        Title = 211
     }
 
     /// <summary>
@@ -487,7 +495,10 @@ namespace LORLANIX.ClassInterfaces
     public enum eFieldVisible
     {
         VISIBLE = 1,
-        INVISIBLE = 2
+        INVISIBLE = 2,
+        // Another product's names that 031's files use.
+        BY_CLIENT = 3,
+        FindPatSummaryOnly = 4
     }
 
     /// <summary>
@@ -578,7 +589,51 @@ namespace LORLANIX.ClassInterfaces
         EditLibrary = 20,
         ResetSubmissionDate = 21,
         BatchClosed = 22,
-        FileName = 23
+        FileName = 23,
+        // Another product's file-create settings that 031's file forms write (001 reads none of them).
+        eBatchCIHI = 24,
+        DupCheckYearOnly = 25,
+        File2SingleHospital = 26,
+        OutputTypeCreated = 27,
+        FileTarget = 28,
+        OldCIHIRules = 29,
+        CovidOutput = 30,
+        ComplicationDiagDesc = 31,
+        CorrectDelete = 32,
+        DemoMasking = 33,
+        PayorClassL1 = 34,
+        BatchType = 35,
+        IncludeLocked = 36,
+        Transmit = 37,
+        CorrectionMode = 38,
+        Demo = 39,
+        EligibleRecordStatus = 40,
+        RecSubGroupCode = 41,
+        InstitutionComplex = 42,
+        InstitutionType = 43,
+        CovidCribusl = 44,
+        ProcessOffs = 45,
+        MaintenanceRecordID = 46,
+        DateFromDisplay = 47,
+        DateToDisplay = 48,
+        EncryptionStrength = 49,
+        EncryptionType = 50,
+        VerifyOnly = 51,
+        Authenticate = 52,
+        BatchExportRecordId = 53,
+        EditRecordTypeId = 54,
+        NACRSEditTableId = 55,
+        StartBundleNo = 56,
+        BatchVerifyRequest = 57,
+        ExtractType = 58,
+        PatientSearch = 59,
+        UniqueIdentifier = 60,
+        CreateFile = 61,
+        ForSubmission = 62,
+        TransferControlPerformanceData = 63,
+        IncludeDraftCaseRecords = 64,
+        UsingPreferredFolder = 65,
+        BatchDate = 66
     }
 
     /// <summary>
@@ -590,7 +645,25 @@ namespace LORLANIX.ClassInterfaces
         HEADER = 1,
         MULTI_HEADER = 3,
         LAUNCH = 4,
-        GROUPER = 5
+        GROUPER = 5,
+        // Another product's names that 031's files use.
+        Base = 6,
+        Checklist = 7,
+        CollapsiblePanel = 8,
+        Data = 9,
+        Exit = 10,
+        Field = 11,
+        First = 12,
+        FormGroup = 13,
+        Group = 14,
+        Multiple = 15,
+        Normal = 16,
+        RecordCount = 17,
+        RecordHeader = 18,
+        Regular = 19,
+        SingleOccurrence = 20,
+        Subheader = 21,
+        Top = 22
     }
 
     public enum eInputProcessStatus
@@ -601,7 +674,11 @@ namespace LORLANIX.ClassInterfaces
         InvalidSearch = 3,
         NoMatchSearch = 4,
         ManyMatchSearch = 5,
-        InChange = 6
+        InChange = 6,
+        // Another product's names that 031's files use.
+        Blank = 7,
+        FieldNotes = 8,
+        Local = 9
     }
 
     public enum eIsAdmin
@@ -622,7 +699,9 @@ namespace LORLANIX.ClassInterfaces
         Batch = 4,
         Clone = 5,
         Reports = 6,
-        EditEngine = 8
+        EditEngine = 8,
+        // Another product's names that 031's files use.
+        ID = 9
     }
 
     public enum eLookUpRefreshType
@@ -639,7 +718,10 @@ namespace LORLANIX.ClassInterfaces
         String = 2,
         Date = 3,
         Time = 4,
-        LookUp = 5
+        LookUp = 5,
+        // Another product's names that 031's files use.
+        ControlGroup = 6,
+        booleanType = 7
     }
 
     /// <summary>
@@ -1290,7 +1372,9 @@ namespace LORLANIX.ClassInterfaces
         ED = 24,
         ModifyIdentity = 25,
         CJRRNACRS = 26,
-        Abstract = 27
+        Abstract = 27,
+        // Another product's names that 031's files use.
+        ProgramGui = 28
     }
 
     public enum eModuleState
@@ -1408,7 +1492,18 @@ namespace LORLANIX.ClassInterfaces
         EMERGENCY_AIR_QUERY = 2080065,
         EMERGENCY_PHYSICIAN_QUERY = 2080066,
         RESEARCH_ANALYTICS = 2080067,
-        RECOVERY_AUDIT = 2080068
+        RECOVERY_AUDIT = 2080068,
+        // Another product's module types that 031's field-definition windows, CJRR form and close-file check name.
+        Question = 2080069,
+        DataManagement = 2080070,
+        ErrorFlag = 2080071,
+        BulkEditQuestion = 2080072,
+        Search = 2080073,
+        SearchFile = 2080074,
+        Browse = 2080075,
+        BrowseScreen = 2080076,
+        PdcApprJRR = 2080077,
+        IP_Statistics = 2080078
     }
 
     /// <summary>
@@ -1418,7 +1513,9 @@ namespace LORLANIX.ClassInterfaces
     {
         NEEDED = 1,
         NOT_NEEDED = 2,
-        GALNEVIK_CustomeScreen = 3
+        GALNEVIK_CustomeScreen = 3,
+        // Another product's names that 031's files use.
+        Optional = 4
     }
 
     /// <summary>
@@ -1437,7 +1534,15 @@ namespace LORLANIX.ClassInterfaces
         CheckDeficiencyLinks = 8,
         RemoveCJRR = 9,
         ShowNonPhysicianAssessmentService = 10,
-        ShowSpecialistRequestService = 11
+        ShowSpecialistRequestService = 11,
+        // Another product's names that 031's files use.
+        Dentist = 12,
+        EInterpretation = 13,
+        Night = 14,
+        Physician = 15,
+        ProblemEInterpretation = 16,
+        ProblemPhysician = 17,
+        Resident = 18
     }
 
     /// <summary>
@@ -1517,6 +1622,25 @@ namespace LORLANIX.ClassInterfaces
         InvalidAdmissionDate = 39,
         NoEditHistorical = 40,
         IsNoVerifyClinicHist = 41,
-        IsNoSaveClinicHist = 42
+        IsNoSaveClinicHist = 42,
+        // Another product's names that 031's files use.
+        Close = 43,
+        Complete = 44,
+        ConfirmEditRecord = 45,
+        FileCreateCorrection = 46,
+        FileCreateLevel0 = 47,
+        HistoricalClinic = 48,
+        InvalidHistoricalVerify = 49,
+        NotCurrentAssessmentForm = 50,
+        NotDetailModuleUpdate = 51,
+        Open = 52,
+        RecordFillEMDSLevel0 = 53,
+        Return = 54,
+        Save = 55,
+        SubmittedDAD = 56,
+        SubmittedNACRS = 57,
+        UpdateVerified = 58,
+        ValidHistoricalClinicEditSave = 59,
+        ValidHistoricalVerify = 60
     }
 }

@@ -308,6 +308,13 @@ namespace LORLANIX.ClassInterfaces {
         tierSiteIHF,
         Weeks,
         BabyOrdinal,
-        DispositionCount
+        DispositionCount,
+        // Another product's names that 031's files use.
+        CJRR_Module_Loaded,
+        Category,
+        RecordCategory,
+        System_FIM,
+        TransferredFrom,
+        TransferredTo
     }
 }

@@ -15,5 +15,11 @@ public enum eSuspendLevel
     Group = 4,
     Module = 5,
     DisableOff = 6,
-    Disable = 7
+    Disable = 7,
+    // Another product's names that 031's files use.
+    Dependency = 8,
+    Field = 9,
+    Formulas = 10,
+    Lock = 11,
+    RecordSearchReplaceFKAndCustomFieldCount = 12
 }

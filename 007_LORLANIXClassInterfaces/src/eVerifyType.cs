@@ -12,5 +12,7 @@ public enum eVerifyType
     Critical,
     Error,
     Warn,
-    Delete
+    Delete,
+    // Another product's names that 031's files use.
+    SuccessSave
 }
