@@ -101,7 +101,7 @@ namespace LORLANIX.WinRecs
         private void SetUpColumns()
         {
             gridControl.Columns.Clear();
-            AddColumn("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.L_FIELD_STATUS_CODE], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[this.Name + "_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumn("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Header], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[this.Name + "_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
             AddColumn("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[this.Name + "_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
             // This overrides the ButtonFace set in AddColumn. Each cell is painted ButtonFace
             // again in AddRow, so this color shows only outside the cells.

@@ -126,10 +126,10 @@ namespace LORLANIX.WinRecs
 		{
 			switch (value)
 			{
-				case eFieldStatus.None:
+				case eFieldStatus.HospitalWarn:
 					return 512;
 
-				case eFieldStatus.None:
+				case eFieldStatus.HospitalRequire:
 					return 515;
 
 				case eFieldStatus.SystemRequire:
@@ -149,10 +149,10 @@ namespace LORLANIX.WinRecs
 			switch (value)
 			{
 				case "512":
-					return eFieldStatus.None;
+					return eFieldStatus.HospitalWarn;
 
 				case "515":
-					return eFieldStatus.None;
+					return eFieldStatus.HospitalRequire;
 
 				case "518":
 					return eFieldStatus.SystemRequire;

@@ -26,7 +26,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements = maintenanceElements;
             // The validator is built from the same maintenance elements this control reads and
             // writes.
-            MaintenanceValidate = new cFileInstitutionValidate(maintenanceElements.CoreController, maintenanceElements);
+            MaintenanceValidate = new cFileContactValidateVALREFEN(maintenanceElements.CoreController);
 
             Build();
 
@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs
         private IMaintenanceElements MaintenanceElements { get; set; }
 
         // Validation
-        private cFileInstitutionValidate MaintenanceValidate { get; set; }
+        private cFileContactValidateVALREFEN MaintenanceValidate { get; set; }
         #endregion
 
         #region Build
@@ -605,7 +605,7 @@ namespace LORLANIX.WinRecs
         // vFiscalYear
         private bool vFiscalYear()
         {
-            cMaintenanceMessage Message = MaintenanceValidate.vFiscalYear(MaintenanceElements["FilterLink"], mibFiscalYear.InputText);
+            cMaintenanceMessage Message = MaintenanceValidate.vFiscalYear(mibFiscalYear.InputText, "Fiscal Year");
             if (Message.ShowMessage)
             {
                 OnMaintenanceMessageShow(Message);

@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
 			// Must be assigned before the validator is created and before Build, because both use
 			// it.
 			MaintenanceElements = maintenanceElements;
-			MaintenanceValidate = new cFileInstitutionValidate(maintenanceElements.CoreController, maintenanceElements);
+			MaintenanceValidate = new cFileFacilityValidateNACRS(maintenanceElements.CoreController);
 			
 			Build();
 
@@ -131,7 +131,7 @@ namespace LORLANIX.WinRecs
 		}
 
 		private IMaintenanceElements MaintenanceElements {get; set;}
-		private cFileInstitutionValidate MaintenanceValidate { get; set; }
+		private cFileFacilityValidateNACRS MaintenanceValidate { get; set; }
 		
 		/// <summary>
 		/// Called once from the constructor. Sets up the toolbar, fills the institution list, and
@@ -715,7 +715,7 @@ namespace LORLANIX.WinRecs
 		{
 			// FilterLink is read from MaintenanceElements on every call, so it must have been set
 			// by Fill before these checks give meaningful results.
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReportingFacilityProvinceTerritory_FIA01(MaintenanceElements["FilterLink"], mibReportingFacilityProvince.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReportingFacilityProvinceTerritory_FIA01(mibReportingFacilityProvince.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -727,7 +727,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vReportingFacilityProvinceTerritory_FIA02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReportingFacilityProvinceTerritory_FIA02(MaintenanceElements["FilterLink"], mibReportingFacilityProvince.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReportingFacilityProvinceTerritory_FIA02(mibReportingFacilityProvince.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -739,7 +739,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vAcuteCareNumber_FIC01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_AcuteCareNumber_FIC01(MaintenanceElements["FilterLink"], mibAcuteCareNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_AcuteCareNumber_FIC01(mibAcuteCareNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -751,7 +751,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vAcuteCareNumber_FIC03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_AcuteCareNumber_FIC03(MaintenanceElements["FilterLink"], mibAcuteCareNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_AcuteCareNumber_FIC03(mibAcuteCareNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -763,7 +763,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFacilityName_FID01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilityName_FID01(MaintenanceElements["FilterLink"], mibFacilityName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilityName_FID01(mibFacilityName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -775,7 +775,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFacilityName_FID02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilityName_FID02(MaintenanceElements["FilterLink"], mibFacilityName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilityName_FID02(mibFacilityName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -787,7 +787,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFacilityName_FID03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilityName_FID03(MaintenanceElements["FilterLink"], mibFacilityName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilityName_FID03(mibFacilityName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -799,7 +799,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFacilitySiteName_FIE02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilitySiteName_FIE02(MaintenanceElements["FilterLink"], mibFacilitySiteName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilitySiteName_FIE02(mibFacilitySiteName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -811,7 +811,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFacilitySiteName_FIE03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilitySiteName_FIE03(MaintenanceElements["FilterLink"], mibFacilitySiteName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FacilitySiteName_FIE03(mibFacilitySiteName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -823,7 +823,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vStreet_FIF01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_Street_FIF01(MaintenanceElements["FilterLink"], mibStreet.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_Street_FIF01(mibStreet.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -835,7 +835,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vStreet_FIF03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_Street_FIF03(MaintenanceElements["FilterLink"], mibStreet.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_Street_FIF03(mibStreet.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -847,7 +847,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSiteCity_FIG01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SiteCity_FIG01(MaintenanceElements["FilterLink"], mibSiteCity.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SiteCity_FIG01(mibSiteCity.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -859,7 +859,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSiteCity_FIG03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SiteCity_FIG03(MaintenanceElements["FilterLink"], mibSiteCity.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SiteCity_FIG03(mibSiteCity.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -871,7 +871,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vPostalCode_FIH01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_PostalCode_FIH01(MaintenanceElements["FilterLink"], mibPostalCode.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_PostalCode_FIH01(mibPostalCode.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -883,7 +883,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vPostalCode_FIH02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_PostalCode_FIH02(MaintenanceElements["FilterLink"], mibPostalCode.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_PostalCode_FIH02(mibPostalCode.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -895,7 +895,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactName_FII01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactName_FII01(MaintenanceElements["FilterLink"], mibFirstContactName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactName_FII01(mibFirstContactName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -907,7 +907,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactName_FII02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactName_FII02(MaintenanceElements["FilterLink"], mibFirstContactName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactName_FII02(mibFirstContactName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -919,7 +919,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactName_FII03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactName_FII03(MaintenanceElements["FilterLink"], mibFirstContactName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactName_FII03(mibFirstContactName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -931,7 +931,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactNumber_FIJ01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactNumber_FIJ01(MaintenanceElements["FilterLink"], mibFirstContactNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactNumber_FIJ01(mibFirstContactNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -943,7 +943,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactNumber_Valid()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactNumber_FIJ_Valid(MaintenanceElements["FilterLink"], mibFirstContactNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactNumber_FIJ_Valid(mibFirstContactNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -956,7 +956,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactNumber_FIJ03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactNumber_FIJ03(MaintenanceElements["FilterLink"], mibFirstContactNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactNumber_FIJ03(mibFirstContactNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -969,7 +969,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactExt_FIK03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactExt_FIK03(MaintenanceElements["FilterLink"], mibFirstContactExt.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactExt_FIK03(mibFirstContactExt.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -981,7 +981,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactEmail_FIL01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactEmail_FIL01(MaintenanceElements["FilterLink"], mibFirstContactEmail.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactEmail_FIL01(mibFirstContactEmail.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -993,7 +993,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactEmail_FIL02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactEmail_FIL02(MaintenanceElements["FilterLink"], mibFirstContactEmail.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactEmail_FIL02(mibFirstContactEmail.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1005,7 +1005,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vFirstContactEmail_FIL03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactEmail_FIL03(MaintenanceElements["FilterLink"], mibFirstContactEmail.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FirstContactEmail_FIL03(mibFirstContactEmail.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1017,7 +1017,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSecondContactName_FIM02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactName_FIM02(MaintenanceElements["FilterLink"], mibSecondContactName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactName_FIM02(mibSecondContactName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1029,7 +1029,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSecondContactName_FIM03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactName_FIM03(MaintenanceElements["FilterLink"], mibSecondContactName.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactName_FIM03(mibSecondContactName.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1041,7 +1041,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSecondContactNumber_Valid()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactNumber_FIN_Valid(MaintenanceElements["FilterLink"], mibSecondContactNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactNumber_FIN_Valid(mibSecondContactNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1053,7 +1053,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSecondContactNumber_FIN03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactNumber_FIN03(MaintenanceElements["FilterLink"], mibSecondContactNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactNumber_FIN03(mibSecondContactNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1065,7 +1065,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSecondContactExt_FIO03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactExt_FIO03(MaintenanceElements["FilterLink"], mibSecondContactExt.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactExt_FIO03(mibSecondContactExt.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1077,7 +1077,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSecondContactEmail_FIP02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactEmail_FIP02(MaintenanceElements["FilterLink"], mibSecondContactEmail.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactEmail_FIP02(mibSecondContactEmail.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1089,7 +1089,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vSecondContactEmail_FIP03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactEmail_FIP03(MaintenanceElements["FilterLink"], mibSecondContactEmail.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_SecondContactEmail_FIP03(mibSecondContactEmail.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1101,7 +1101,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vCareFaxNumber_FIQ01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_CareFaxNumber_FIQ01(MaintenanceElements["FilterLink"], mibCareFaxNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FaxNumber_FIQ01(mibCareFaxNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1113,7 +1113,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vCareFaxNumber_Valid()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_CareFaxNumber_FIQ_Valid(MaintenanceElements["FilterLink"], mibCareFaxNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FaxNumber_FIQ_Valid(mibCareFaxNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1125,7 +1125,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vCareFaxNumber_FIQ03()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_CareFaxNumber_FIQ03(MaintenanceElements["FilterLink"], mibCareFaxNumber.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_FaxNumber_FIQ03(mibCareFaxNumber.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1140,7 +1140,7 @@ namespace LORLANIX.WinRecs
 			// The six flags are passed by position as strings in this fixed order. Swapping two
 			// still compiles, so the order must match the validator's parameter list. This is the
 			// only rule that looks at more than one flag.
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_Flag_FIT04(MaintenanceElements["FilterLink"], mibEmergencyFlag.InputText, mibSurgicalDayNightCareFlag.InputText, mibOncologyFlag.InputText,  mibRenalDialysisFlag.InputText, mibCardiacCatheterizationFlag.InputText, mibOtherAmbulatoryCareFlag.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_Flag_FIT04(mibEmergencyFlag.InputText, mibSurgicalDayNightCareFlag.InputText, mibOncologyFlag.InputText,  mibRenalDialysisFlag.InputText, mibCardiacCatheterizationFlag.InputText, mibOtherAmbulatoryCareFlag.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1152,7 +1152,7 @@ namespace LORLANIX.WinRecs
 		
 		private bool vReprotingLevelCode_FIY01()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReprotingLevelCode_FIY01(MaintenanceElements["FilterLink"], mibReportingLevelCode.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReprotingLevelCode_FIY01(mibReportingLevelCode.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1164,7 +1164,7 @@ namespace LORLANIX.WinRecs
 
 		private bool vReprotingLevelCode_FIY02()
 		{
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReprotingLevelCode_FIY02(MaintenanceElements["FilterLink"], mibReportingLevelCode.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReprotingLevelCode_FIY02(mibReportingLevelCode.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);
@@ -1179,7 +1179,7 @@ namespace LORLANIX.WinRecs
 			// The province is passed second, after the level code. A province change reruns only
 			// FIA01 and FIA02, so this rule is checked again only when the level code changes and
 			// in the full Validation pass.
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReprotingLevelCode_FIY05(MaintenanceElements["FilterLink"], mibReportingLevelCode.InputText, mibReportingFacilityProvince.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_ReprotingLevelCode_FIY05(mibReportingLevelCode.InputText, mibReportingFacilityProvince.InputText);
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);

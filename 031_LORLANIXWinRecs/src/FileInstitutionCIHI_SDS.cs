@@ -18,7 +18,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// MaintenanceElements and the validator are assigned before Build, because Build reads
 		// MaintenanceElements.
 		MaintenanceElements = maintenanceElements;
-		MaintenanceValidate = new cFileInstitutionValidate(maintenanceElements.CoreController, maintenanceElements);
+		MaintenanceValidate = new cFileInstitutionValidateDAD(maintenanceElements.CoreController);
 		this.Build();
 
 		// Handlers are attached only after Build. Any selection or value change made while
@@ -81,7 +81,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	}
 
 	private IMaintenanceElements MaintenanceElements {get; set;}
-	private cFileInstitutionValidate MaintenanceValidate {get; set;}
+	private cFileInstitutionValidateDAD MaintenanceValidate {get; set;}
 
 	private void Build()
 	{
@@ -99,7 +99,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		this.MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
 		//Build common element
-		Common.cFillWinComboBox.Execute(this.wcboInstitutionNumber, Common.cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), this.MaintenanceElements.CoreController) , false, true, 60, false);
+		cFillWinComboBox.Execute(this.wcboInstitutionNumber, Common.cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), this.MaintenanceElements.CoreController) , false, true, 60, false);
 
 		//Bulid specific elements		
 		this.mibReportingFacilityProvinceTerritory.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.ComboValidation, eMaintenanceComboDisplay.UserCodeDescription, 40, "LU_Maintenance", "ReportingProvince"));
@@ -172,7 +172,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	{
 		// The elements for the chosen institution are built first, and every box below reads from
 		// them.
-		Institution.cBuildInstitutionElements.Execute(this.MaintenanceElements, Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
+		Institution.cBuildInstitutionElements.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
 		// Every validator receives FilterLink, so it must be set before Validation runs at the end
 		// of Fill. It is set after the element build, so the module value used here is the one the
 		// validators see. This is the same module type that filters the institution lookup in
@@ -267,8 +267,8 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// Execute passes false.
 		FileSettingsLocal[eFileSetting.BatchVerifyOnly] = batchVerifyOnly .ToString();
 		FileSettingsLocal[eFileSetting.BatchPeriod] = ((int)eInstitutionPeriodType.Yearly).ToString();
-		FileSettingsLocal[eFileSetting.InstitutionSystem] = Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
-		FileSettingsLocal[eFileSetting.InstitutionDisplay] = Common.cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
+		FileSettingsLocal[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
+		FileSettingsLocal[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
 		// The batch year comes from the fiscal year box, so changing the fiscal year changes which
 		// year the file is built for.
 		FileSettingsLocal[eFileSetting.BatchYear] = this.mibFiscalYear.InputText;
@@ -328,7 +328,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// elements hold. Validation has already run Keep, but this keeps the save tied to the
 		// current screen values.
 		this.Keep();
-		Institution.cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
+		Institution.cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
 		this.IsUpdated = false;
 
 		// Terminate runs only when system messages were requested and the tool window reports
@@ -352,7 +352,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 		// The institution is set by its display text. If this changes the selection, the
 		// index-changed handler reloads the screen through Fill.
-		Common.cSetWinComboBoxValue.Execute(this.wcboInstitutionNumber, maintenanceSettings[eMaintenanceSetting.InstitutionDisplay], false);
+		cSetWinComboBoxValue.Execute(this.wcboInstitutionNumber, maintenanceSettings[eMaintenanceSetting.InstitutionDisplay], false);
 		this.wtxtBatchYear.Text = maintenanceSettings[eMaintenanceSetting.BatchYear];
 	}
 
@@ -369,12 +369,12 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 			case eMaintenanceAction.Keep:
 				return true;
 			case eMaintenanceAction.Save:
-				Institution.cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
+				Institution.cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
 				return true;
 			case eMaintenanceAction.Print:
 				// The report selection receives the institution ID parsed as a long, plus its
 				// display text.
-				cLaunchReportSelect.Execute(this.MaintenanceElements.CoreController, null, LORLANIX.Common.cCommonMethods.ParseLong(Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString()), Common.cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber), "File", null);
+				cLaunchReportSelect.Execute(this.MaintenanceElements.CoreController, null, LORLANIX.Common.cCommonMethods.ParseLong(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString()), cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber), "File", null);
 				break;
 			case eMaintenanceAction.Verify:
 				return Verify();
@@ -780,7 +780,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	{
 		// A record ID of zero or less is treated as no institution selected. This blocks
 		// validation and file creation alike.
-		if (Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber) <= 0)
+		if (cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber) <= 0)
 		{
 			Common.cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Warning, "Cannot create CIHI SDS institution file without Institution Number");
 			return false;
@@ -795,7 +795,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	/// </summary>
 	private bool vFiscalYear()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vFiscalYear(this.MaintenanceElements["FilterLink"], this.mibFiscalYear.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vFiscalYear(this.mibFiscalYear.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -809,7 +809,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vReportingFacilityProvinceTerritory_01_13_05()
 	{
-	    cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_ReportingFacilityProvinceTerritory_01_13_05(this.MaintenanceElements["FilterLink"], this.mibReportingFacilityProvinceTerritory.InputText);
+	    cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_ReportingFacilityProvinceTerritory_01_13_05(this.mibReportingFacilityProvinceTerritory.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -826,7 +826,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// The reporting province is checked against the selected institution's display text as
 		// well as the filter. A change of institution alone does not re-run this rule until Fill
 		// validates.
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_Province_Inst(this.MaintenanceElements["FilterLink"], this.mibReportingFacilityProvinceTerritory.InputText, Common.cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber));
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_Province_Inst(this.mibReportingFacilityProvinceTerritory.InputText, cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber));
 		
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -840,7 +840,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSiteStreetAddress1_50_04_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SiteStreetAddress1_50_04_16(this.MaintenanceElements["FilterLink"], this.mibSiteStreetAddress1.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SiteStreetAddress1_50_04_16(this.mibSiteStreetAddress1.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -854,7 +854,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSiteCity_50_06_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SiteCity_50_06_16(this.MaintenanceElements["FilterLink"], this.mibSiteCity.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SiteCity_50_06_16(this.mibSiteCity.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -868,7 +868,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSiteProvince_50_07_05()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SiteProvince_50_07_05(this.MaintenanceElements["FilterLink"], this.mibSiteProvince.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SiteProvince_50_07_05(this.mibSiteProvince.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -882,7 +882,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSiteProvince_50_70_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SiteProvince_50_70_16(this.MaintenanceElements["FilterLink"], this.mibSiteProvince.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SiteProvince_50_70_16(this.mibSiteProvince.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -896,7 +896,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSitePostalCode_50_08_05()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SitePostalCode_50_08_05(this.MaintenanceElements["FilterLink"], this.mibSitePostalCode.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SitePostalCode_50_08_05(this.mibSitePostalCode.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -910,7 +910,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSitePostalCode_50_08_11()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SitePostalCode_50_08_11(this.MaintenanceElements["FilterLink"], this.mibSitePostalCode.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SitePostalCode_50_08_11(this.mibSitePostalCode.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -924,7 +924,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSitePostalCode_50_08_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SitePostalCode_50_08_16(this.MaintenanceElements["FilterLink"], this.mibSitePostalCode.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SitePostalCode_50_08_16(this.mibSitePostalCode.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -938,7 +938,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vMailingStreetAddress1_50_09_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingStreetAddress1_50_09_16(this.MaintenanceElements["FilterLink"], this.mibMailingStreetAddress1.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingStreetAddress1_50_09_16(this.mibMailingStreetAddress1.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -952,7 +952,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vMalingCity_50_11_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MalingCity_50_11_16(this.MaintenanceElements["FilterLink"], this.mibMailingCity.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MalingCity_50_11_16(this.mibMailingCity.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -966,7 +966,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vMailingProvince_50_12_05()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingProvince_50_12_05(this.MaintenanceElements["FilterLink"], this.mibMailingProvince.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingProvince_50_12_05(this.mibMailingProvince.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -980,7 +980,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vMailingProvince_50_12_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingProvince_50_12_16(this.MaintenanceElements["FilterLink"], this.mibMailingProvince.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingProvince_50_12_16(this.mibMailingProvince.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -994,7 +994,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vMailingPostalCode_50_13_05()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingPostalCode_50_13_05(this.MaintenanceElements["FilterLink"], this.mibMailingPostalCode.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingPostalCode_50_13_05(this.mibMailingPostalCode.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1008,7 +1008,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vMailingPostalCode_50_13_11()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingPostalCode_50_13_11(this.MaintenanceElements["FilterLink"], this.mibMailingPostalCode.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingPostalCode_50_13_11(this.mibMailingPostalCode.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1022,7 +1022,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vMailingPostalCode_50_13_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingPostalCode_50_13_16(this.MaintenanceElements["FilterLink"], this.mibMailingPostalCode.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_MailingPostalCode_50_13_16(this.mibMailingPostalCode.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1036,7 +1036,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vPrimaryContactName_50_14_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactName_50_14_16(this.MaintenanceElements["FilterLink"], this.mibPrimaryContactName.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactName_50_14_16(this.mibPrimaryContactName.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1050,7 +1050,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vPrimaryContactPhoneNumber_50_15_06()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactPhoneNumber_50_15_06(this.MaintenanceElements["FilterLink"], this.mibPrimaryContactPhoneNumber.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactPhoneNumber_50_15_06(this.mibPrimaryContactPhoneNumber.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1064,7 +1064,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vPrimaryContactPhoneNumber_50_15_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactPhoneNumber_50_15_16(this.MaintenanceElements["FilterLink"], this.mibPrimaryContactPhoneNumber.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactPhoneNumber_50_15_16(this.mibPrimaryContactPhoneNumber.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1078,7 +1078,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vPrimaryContactEmail_50_16_05()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactEmail_50_16_05(this.MaintenanceElements["FilterLink"], this.mibPrimaryContactEmailAddress.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactEmail_50_16_05(this.mibPrimaryContactEmailAddress.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1094,7 +1094,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	{
 		// Secondary name, phone and email are validated as a group. This rule also reads the phone
 		// and email, and the phone and email rules read the name.
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactName_50_17_16(this.MaintenanceElements["FilterLink"], this.mibSecondaryContactName.InputText, this.mibSecondaryContactPhoneNumber.InputText, this.mibSecondaryContactEmailAddress.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactName_50_17_16(this.mibSecondaryContactName.InputText, this.mibSecondaryContactPhoneNumber.InputText, this.mibSecondaryContactEmailAddress.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1108,7 +1108,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSecondaryContactPhone_50_18_06()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactPhone_50_18_06(this.MaintenanceElements["FilterLink"], this.mibSecondaryContactPhoneNumber.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactPhone_50_18_06(this.mibSecondaryContactPhoneNumber.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1122,7 +1122,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSecondaryContactPhone_50_18_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactPhone_50_18_16(this.MaintenanceElements["FilterLink"], this.mibSecondaryContactPhoneNumber.InputText, this.mibSecondaryContactName.InputText, this.mibSecondaryContactEmailAddress.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactPhone_50_18_16(this.mibSecondaryContactPhoneNumber.InputText, this.mibSecondaryContactName.InputText, this.mibSecondaryContactEmailAddress.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1136,7 +1136,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSecondaryContactEmail_50_19_05()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactEmail_50_19_05(this.MaintenanceElements["FilterLink"], this.mibSecondaryContactEmailAddress.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactEmail_50_19_05(this.mibSecondaryContactEmailAddress.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1150,7 +1150,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSecondaryContactEmail_50_19_16()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactEmail_50_19_16(this.MaintenanceElements["FilterLink"], this.mibSecondaryContactEmailAddress.InputText, this.mibSecondaryContactPhoneNumber.InputText, this.mibSecondaryContactName.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactEmail_50_19_16(this.mibSecondaryContactEmailAddress.InputText, this.mibSecondaryContactPhoneNumber.InputText, this.mibSecondaryContactName.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1164,7 +1164,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vBedSize_50_22_06()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_BedSize_50_22_06(this.MaintenanceElements["FilterLink"], this.mibBedSize.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_BedSize_50_22_06(this.mibBedSize.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1178,7 +1178,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vPrimaryContactPhoneExtension_50_25_06()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactPhoneExtension_50_25_06(this.MaintenanceElements["FilterLink"], this.mibPrimaryContactExt.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_PrimaryContactPhoneExtension_50_25_06(this.mibPrimaryContactExt.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1192,7 +1192,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	
 	private bool vSecondaryContactPhoneExt_50_26_06()
 	{
-	    cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactPhoneExt_50_26_06(this.MaintenanceElements["FilterLink"], this.mibSecondaryContactPhoneExt.InputText);
+	    cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SecondaryContactPhoneExt_50_26_06(this.mibSecondaryContactPhoneExt.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1206,7 +1206,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vCHAPpeergroupn_50_27_05()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_CHAPpeergroupn_50_27_05(this.MaintenanceElements["FilterLink"], this.mibeCHAPPeerGroup.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_CHAPpeergroupn_50_27_05(this.mibeCHAPPeerGroup.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1222,7 +1222,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	{
 		// The SDS number rules take the institution record ID, so the result depends on which
 		// institution is selected, not only on the typed value.
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_03(this.MaintenanceElements["FilterLink"], Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_03(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1239,7 +1239,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// This rule and 50_28_22 also read the NACRS DS indicator. A change to that check box
 		// re-runs neither rule; they run again only when the SDS number changes or on a full
 		// Validation.
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_21(this.MaintenanceElements["FilterLink"], Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText, this.mibNACRSDSIndicator.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_21(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText, this.mibNACRSDSIndicator.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1253,7 +1253,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSDSinstitutionNumber_50_28_22()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_22(this.MaintenanceElements["FilterLink"], Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText, this.mibNACRSDSIndicator.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_22(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText, this.mibNACRSDSIndicator.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1267,7 +1267,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vNACRSDSIndicator_50_29_03()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_NACRSDSIndicator_50_29_03(this.MaintenanceElements["FilterLink"], Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibNACRSDSIndicator.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_NACRSDSIndicator_50_29_03(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibNACRSDSIndicator.InputText);
 
 		if (maintenanceMessage.ShowMessage)
 		{

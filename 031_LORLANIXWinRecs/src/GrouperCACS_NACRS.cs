@@ -281,7 +281,7 @@ namespace LORLANIX.WinRecs
             gridControl.Columns.Clear();
 
             // Both columns default to a width of 150 when no saved width exists.
-            AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HeaderTitle], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperCACS_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Header], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperCACS_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
             AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperCACS_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }
 

@@ -490,7 +490,7 @@ namespace LORLANIX.WinRecs
             this.gridControlHIG.Columns.Clear();
 
             this.AddColumnV("Header",
-                this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cREC_emptyString],
+                this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Header],
                 cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperCMG_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
 
 

@@ -318,7 +318,7 @@ namespace LORLANIX.WinRecs
             // duplicate Header and Value columns.
             gridControl.Columns.Clear();
 
-            AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.GrouperFIMD_Header], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMD_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Header], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMD_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
             AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMD_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }
 

@@ -268,7 +268,7 @@ namespace LORLANIX.WinRecs
         void SetUpColumnsV()
         {
             this.gridControl.Columns.Clear();
-            AddColumnV("Header", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mExHeaderLabel], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMF_ColWVH_" + this.Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumnV("Header", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Header], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMF_ColWVH_" + this.Module.ModuleElement.ModuleID.ToString()], 150));
             AddColumnV("Value", this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperFIMF_ColWVV_" + this.Module.ModuleElement.ModuleID.ToString()], 150));
         }
 

@@ -383,7 +383,7 @@ namespace LORLANIX.WinRecs
       this.gridControlRUG34.Columns.Clear();
       // Widths default to 150 when no vertical setting is stored. The keys match the ones
       // KeepSettings writes in vertical mode.
-      AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HeaderColumn], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUG44_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
+      AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Header], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUG44_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
       AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUG44_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
     }
 

@@ -281,7 +281,7 @@ namespace LORLANIX.WinRecs
         {
             gridControlRUG44.Columns.Clear();
             // Both columns default to a width of 150 when no setting is saved.
-            AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.HeaderColumn], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUGIRRS_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
+            AddColumnV("Header", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Header], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUGIRRS_ColWVH_" + Module.ModuleElement.ModuleID.ToString()], 150));
             AddColumnV("Value", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Value], cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings["grouperRUGIRRS_ColWVV_" + Module.ModuleElement.ModuleID.ToString()], 150));
         }
 

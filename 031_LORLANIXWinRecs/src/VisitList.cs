@@ -130,7 +130,7 @@ iconCol.CanBeGrouped = false;
 iconCol.CanBeSorted  = false;
 
 // Attach our custom viewer
-iconCol.CellViewerManager = new LORLANIX.WinRecs.Docking.ValidIconViewer(imglValid);
+iconCol.CellViewerManager = new ValidIconViewer(imglValid);
 
 gridControl.Columns.Add(iconCol);
 

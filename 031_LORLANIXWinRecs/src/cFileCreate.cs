@@ -310,7 +310,7 @@ namespace LORLANIX.WinRecs
         {
             if (File == null)
             {
-                return eFileLoad.Failed;
+                return eFileLoad.No;
             }
 
             return File.Load();
@@ -365,28 +365,28 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public eFileCreate Create()
         {
-            if ((File == null) || (File.CanCreateFile == eCanCreateFile.NoFile))
+            if ((File == null) || (File.CanCreateFile == eCanCreateFile.NoElements))
             {
-                return eFileCreate.Failed;
+                return eFileCreate.No;
             }
             else if (File.CanCreateFile == eCanCreateFile.UnsupportedPeriod)
             {
                 cShowMessageWindow.Execute(
                     eMessageType.Warning,
                     "The file can not be created because the batch period selected is not supported");
-                return eFileCreate.Failed;
+                return eFileCreate.No;
             }
             else if (File.CanCreateFile == eCanCreateFile.BatchLock)
             {
                 cShowMessageWindow.Execute(eMessageType.Warning, "The file can not be created");
-                return eFileCreate.Failed;
+                return eFileCreate.No;
             }
             else if (File.CheckHasBatchRecordLocks())
             {
                 cShowMessageWindow.Execute(
                     eMessageType.Warning,
                     "The process can not proceed because there are records from this period that are currently being accessed.");
-                return eFileCreate.Failed;
+                return eFileCreate.No;
             }
 
             return File.Create();
@@ -398,7 +398,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public bool CreateCloseFile()
         {
-            if ((File == null) || (File.CanCreateFile == eCanCreateFile.NoFile))
+            if ((File == null) || (File.CanCreateFile == eCanCreateFile.NoElements))
             {
                 return false;
             }

@@ -87,7 +87,7 @@ namespace LORLANIX.WinRecs
             SearchCount = 0;
             lookUpResultsGrid.Clear();
 
-            pnlRecordCount.Text = CoreControlDetail.StringResource[eStringResourceLabels.AllNoMatch];
+            pnlRecordCount.Text = CoreControlDetail.StringResource[eStringResourceLabels.NO_RESULTS_FOUND];
             lblTopCount.Visible = false;
 
             txtSearchText.Focus();
