@@ -856,3 +856,27 @@ CREATE TABLE IF NOT EXISTS user_recentmenu (
     menuorder   integer       NOT NULL DEFAULT 0
 );
 CREATE INDEX IF NOT EXISTS ix_user_recentmenu_recordid ON user_recentmenu (recordid);
+
+-- The edit-engine editor's tables (EditEngine, EEngineLogical, EEngineField controls, 033's window).
+-- Columns from the statements in 032 cEEngineEdit/cEEngineLogical/cEEngineField (insert column lists), 031 cFetchEdit*List/cDeleteEdit*List,
+-- cCheckConditionUse, cEMTAudit/cFetchEditHistory, 032 cRecordLockUDE, cFetchModuleFieldList/cFetchMultiFormFieldsList.
+CREATE TABLE engn_edit (recordid bigint NOT NULL, regionid integer, hospitalid integer, moduleid integer, editname varchar(200), edittype integer,
+  messagetext varchar(2000), ruletype integer, ruleid bigint, validfrom varchar(20), validto varchar(20), isdelete integer);
+CREATE TABLE engn_logicalcondition (recordid bigint NOT NULL, regionid integer, hospitalid integer, moduleid integer, editname varchar(200),
+  operatortype integer, isdelete integer, multipleindex integer);
+CREATE TABLE engn_logicalrules (recordid bigint NOT NULL, ruletype integer, ruleid bigint);
+CREATE TABLE engn_fieldcondition (recordid bigint NOT NULL, regionid integer, hospitalid integer, moduleid integer, editname varchar(200),
+  field1 varchar(50), occtype1 integer, occurrence1 integer, operatortype integer, comparetype integer, field2 varchar(50), occtype2 integer,
+  occurrence2 integer, betweenfrom varchar(200), betweento varchar(200), isdelete integer);
+CREATE TABLE engn_fieldvalues (recordid bigint NOT NULL, fieldvalue varchar(200), fielddescription varchar(500), expressionvalue varchar(200)); -- expressionvalue: 031 cEditEngineExpressionElements (old editor)
+-- record locks of the edit-engine records ("select [State] from [dbo].[LOCK_EditUDE] ... where [UserID] <> u and [RecordID] = r and [RuleType] = t")
+CREATE TABLE lock_editude (userid bigint NOT NULL, ruletype integer NOT NULL, recordid bigint NOT NULL, state integer);
+-- audit of edit-engine saves (cEMTAudit.Insert; read by cFetchEditHistory)
+CREATE TABLE aud_emtoperation (auditid varchar(40) NOT NULL, engineruletype integer, appid integer, recordid bigint, userid bigint,
+  successful integer, operation integer, operationtime timestamp);
+-- the edit engine's field lists (032 cFetchModuleFieldList / cFetchMultiFormFieldsList: "from U_Fields f inner join U_UsersFields u on
+-- f.FieldID = u.FieldID where DataType <> 100000 and f.IsGroup = 0 and f.FieldAccess <> 1 and u.FieldVisible <> 2 and u.AppID = a and
+-- u.UserID = r ... order by SortOrder": DataType and SortOrder unqualified, so only U_UsersFields has them)
+CREATE TABLE u_fields (fieldid integer NOT NULL, isgroup integer, fieldaccess integer);
+CREATE TABLE u_usersfields (appid integer NOT NULL, userid bigint NOT NULL, fieldid integer NOT NULL, header_user varchar(200),
+  multipleindex integer, datatype integer, fieldvisible integer, sortorder integer);

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
 

@@ -90,7 +90,7 @@ public class ChartVolumeSubToolWindow : UserControl
   private void ChangeRowHeight(int height)
   {
     this.changingRowHeight = true;
-    cChangeGridRowHeight.Execute((GridControl) this.gridControl, (Row) this.columnManagerRow1, height);
+    cChangeGridRowHeight.Execute((GridControl) this.gridControl, this.columnManagerRow1, height);
     this.changingRowHeight = false;
   }
 
@@ -490,8 +490,8 @@ public class ChartVolumeSubToolWindow : UserControl
     this.panel1.SuspendLayout();
     this.panel3.SuspendLayout();
     this.gridControl.BeginInit();
-    this.dataRow1.BeginInit();
-    this.columnManagerRow1.BeginInit();
+    ((System.ComponentModel.ISupportInitialize) this.dataRow1).BeginInit();
+    ((System.ComponentModel.ISupportInitialize) this.columnManagerRow1).BeginInit();
     this.SuspendLayout();
     this.panel1.Controls.Add((Control) this.cmdVolumeVisitLink);
     this.panel1.Dock = DockStyle.Top;
@@ -548,8 +548,8 @@ public class ChartVolumeSubToolWindow : UserControl
     this.panel1.ResumeLayout(false);
     this.panel3.ResumeLayout(false);
     this.gridControl.EndInit();
-    this.dataRow1.EndInit();
-    this.columnManagerRow1.EndInit();
+    ((System.ComponentModel.ISupportInitialize) this.dataRow1).EndInit();
+    ((System.ComponentModel.ISupportInitialize) this.columnManagerRow1).EndInit();
     this.ResumeLayout(false);
   }
 }

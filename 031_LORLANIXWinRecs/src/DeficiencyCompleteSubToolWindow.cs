@@ -201,7 +201,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.OnAllRows;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
             SetUpColumnsH();//creates the column layout
             AddRowH();//put in the items

@@ -306,7 +306,7 @@ namespace LORLANIX.WinRecs {
 			// parsed but not compared, so the same key from another module is highlighted too.
 			foreach (Xceed.Grid.DataRow dataRow in this.gridControl.DataRows) {
 				long recordKeyValue = ((object)dataRow.Cells[COL_RECORD_ID].Value).ToString().ParseLong();
-				eModuleID moduleID = ((object)dataRow.Cells[COL_MODULE_ID].Value).ToString().ParseEnum<eModuleID>();
+				eModuleID moduleID = cCommonMethods.ParseEnum<eModuleID>(((object)dataRow.Cells[COL_MODULE_ID].Value).ToString());
 				if (recordKeyValue == Module.ModuleDataAccess.RecordKey) {
 					dataRow.Cells[COL_DEFICIENCY_STATUS].BackColor = Color.LightBlue;
 					dataRow.Cells[COL_HOSPITAL_ID].BackColor = Color.LightBlue;
@@ -321,7 +321,7 @@ namespace LORLANIX.WinRecs {
 		/// <param name="selectModule">The select module.</param>
 		/// <param name="selectRecord">The select record.</param>
 		private void OnDeficiencySelected(string selectModule, string selectRecord) {
-			eModuleID nModuleID = selectModule.ParseEnum<eModuleID>();
+			eModuleID nModuleID = cCommonMethods.ParseEnum<eModuleID>(selectModule);
 			long nRecordKey = selectRecord.ParseLong();
 			// Rows with a missing or non-numeric record ID parse to 0 and raise no selection.
 			if (nRecordKey == 0) {

@@ -362,7 +362,7 @@ namespace LORLANIX.WinRecs
         {
             BatchFileSettings.IsFileCreate = isCreate;
 
-            if (BatchFileSettings.SettingStatus != eFileSettingStatusType.eClear) return true;
+            if (BatchFileSettings.SettingStatus != eFileSettingStatus.NotLoaded) return true;
             if (!CheckFileSettings()) return false;
 
             BatchFileSettings.Build(eFileCreateType.CCRS_CIHI_Facility,

@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
 
             // Validation and Build run only while the settings are Empty. Otherwise the existing
             // settings are kept, and only the three values written above change.
-            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.Empty)
+            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (CheckFileSettings() == false)
                     return false;

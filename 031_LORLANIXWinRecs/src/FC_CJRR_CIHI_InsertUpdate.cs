@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
 			BatchFileSettingsH.CompleteReVerify = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify));
 			BatchFileSettingsK.CompleteReVerify = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify));
 
-			if (BatchFileSettingsH.SettingStatus == eFileSettingStatus.NotSet)
+			if (BatchFileSettingsH.SettingStatus == eFileSettingStatus.NotLoaded)
 			{
 				if (!CheckFileSettings()) { return false; }
 

@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs
 
             // Settings are built only once; later calls return true without validating again until
             // Reset.
-            if (BatchFileSettings.SettingStatus == eFileSettingStatus.Undefined)
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!CheckFileSettings())
                 {

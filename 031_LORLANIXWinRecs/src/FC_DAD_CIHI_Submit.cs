@@ -183,7 +183,7 @@ namespace LORLANIX.WinRecs
 			BatchFileSettings.CompleteReVerify = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify));
 
 			// settings are valid load the file
-			if (BatchFileSettings.SettingStatus == eFileSettingStatus.Valid)
+			if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
 			{
 				// check if run is allowed
 				if (!CheckFileSettings()) return false;

@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
             BatchFileSettings.CompleteReVerify = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify));
             // Settings are built only once. Later calls return true without re-validating until
             // btnClear resets the status.
-            if (BatchFileSettings.SettingStatus == eFileSettingStatus.Empty)
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!CheckFileSettings())
                 {

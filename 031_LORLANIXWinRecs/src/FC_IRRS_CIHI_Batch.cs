@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
             // The settings are built only once, while still in the Base state. Later calls only
             // update the create and checkbox flags, because institution and dates are locked after
             // the build.
-            if (BatchFileSettings.SettingStatus == eFileSettingStatus.Base)
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!CheckFileSettings())
                 {

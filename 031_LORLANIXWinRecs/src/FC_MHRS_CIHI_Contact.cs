@@ -251,7 +251,7 @@ public class FC_MHRS_CIHI_Contact : UserControl
     {
         this.BatchFileSettings.IsFileCreate = isCreate;
 
-        if (this.BatchFileSettings.SettingStatus == eBatchFileSettingStatus.Build)
+        if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
         {
             if (!this.CheckFileSettings())
             {

@@ -133,7 +133,7 @@ namespace LORLANIX.WinRecs
             // Settings are validated and built only while the status is Unknown. In any other
             // state the call just refreshes IsFileCreate and CompleteReVerify above and returns
             // true, with no rebuild, until Clear resets it.
-            if (BatchFileSettings.SettingStatus == eFileSettingStatus.Unknown)
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!CheckFileSettings())
                 {

@@ -107,7 +107,7 @@ namespace LORLANIX.WinRecs
             this.BatchFileSettings.CompleteReVerify = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify));
             // Validation and Build run only while the status is Default. Once settings are built,
             // later calls just refresh the two flags above and return true.
-            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.Default)
+            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!this.CheckFileSettings())
                 {

@@ -105,7 +105,7 @@ namespace LORLANIX.WinRecs
 
             // Validation and Build run only while settings are Empty. Once they are loaded, later
             // calls only update IsFileCreate and CompleteReVerify and return true.
-            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.Empty)
+            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!this.CheckFileSettings()) { return false; }
 

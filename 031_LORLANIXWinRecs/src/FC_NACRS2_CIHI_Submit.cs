@@ -129,10 +129,10 @@ namespace LORLANIX.WinRecs
 
             // Settings are validated and built only while the status is New; once built, only the
             // three flags above change on later calls.
-            if (BatchFileSettings.SettingStatus == eFileSettingStatus.New && !CheckFileSettings())
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded && !CheckFileSettings())
                 return false;
 
-            if (BatchFileSettings.SettingStatus == eFileSettingStatus.New)
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 // For example, year "2024" and a period value of "3" give the sequence name
                 // "NACRS_Submit_Sequence_20243".

@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
 			BatchFileSettings.IsFileCreate = isCreate;
             BatchFileSettings.KeepDisabledValue = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkKeepDisabled));
             BatchFileSettings.CompleteReVerify = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify));
-            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NoLoaded)
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!CheckFileSettings())
                     return false;

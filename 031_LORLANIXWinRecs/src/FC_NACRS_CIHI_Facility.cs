@@ -247,7 +247,7 @@ public class FC_NACRS_CIHI_Facility : UserControl
     public bool SyncSettings(bool isCreate)
     {
         BatchFileSettings.IsFileCreate = isCreate;
-        if (BatchFileSettings.SettingStatus == eFileSettingStatus.None)
+        if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
         {
             if (!CheckFileSettings())
             {

@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
 
             // If the file settings weren't loaded from the DataBase
             // then the values need to be set from the user's input
-            if (BatchFileSettings.SettingStatus == eFileSettingStatus.Default)
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!this.CheckFileSettings()) { return false; }
 

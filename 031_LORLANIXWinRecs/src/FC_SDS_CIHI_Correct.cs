@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
 			BatchFileSettings.CompleteReVerify = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify));
 			// Validation and Build run only while the status is Empty. Otherwise only IsFileCreate
 			// and CompleteReVerify are refreshed.
-			if (BatchFileSettings.SettingStatus == eFileSettingStatus.Empty)
+			if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
 			{
 				if (!CheckFileSettings())
 					return false;

@@ -171,7 +171,7 @@ namespace LORLANIX.WinRecs
         public bool SyncSettings(bool isCreate)
         {
             BatchFileSettings.IsFileCreate = isCreate;
-            if (BatchFileSettings.SettingStatus == eFileManagementSettingsStatus.Determine)
+            if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!CheckFileSettings())
                 {

@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs {
 
             // Validation, Build, locking and saving preferences run only while the settings are
             // still Loading.
-            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.Loading) {
+            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded) {
 
                 if (!CheckFileSettings())
                     return false;

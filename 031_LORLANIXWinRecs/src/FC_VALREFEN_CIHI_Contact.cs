@@ -256,7 +256,7 @@ namespace LORLANIX.WinRecs
 		public bool SyncSettings(bool isCreate)
 		{
 			BatchFileSettings.IsFileCreate = isCreate;
-			if (BatchFileSettings.SettingStatus == LORLANIX.ClassInterfaces.eSettingStatus.Sync)
+			if (BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
 			{
 				if (!CheckFileSettings()) return false;
 

@@ -104,7 +104,7 @@ namespace LORLANIX.WinRecs
 
             // Only New settings are checked and built. In any other status, only the two checkbox
             // values are copied and the call returns true.
-            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.New)
+            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (CheckFileSettings() == false)
                 {

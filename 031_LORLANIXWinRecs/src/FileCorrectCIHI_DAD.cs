@@ -88,9 +88,9 @@ namespace LORLANIX.WinRecs
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Verify, true);
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
-            cFillWinComboBox.Execute(this.wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eLookUpTable.NotStated).ToString(), MaintenanceElements.CoreController), false, true, 60);
-            cFillWinComboBox.Execute(this.wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod"), false, true, 40);
-            cFillWinComboBox.Execute(this.wcboCareType, cGetLookUpList.Execute("DADCareType"), false, true, 40);
+            cFillWinComboBox.Execute(this.wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.DAD).ToString(), MaintenanceElements.CoreController), false, true, 60);
+            cFillWinComboBox.Execute(this.wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40);
+            cFillWinComboBox.Execute(this.wcboCareType, cGetLookUpList.Execute("DADCareType", ""), false, true, 40);
             mibDateFrom.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Date));
             mibDateTo.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Date));
         }
@@ -282,13 +282,13 @@ namespace LORLANIX.WinRecs
         {
             // Type is set on the settings just before each cFileCreate is built. Keep the set and
             // the construction together and in this order.
-            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.CIHI_DAD_Correct).ToString();  // For some reason MADE is piggy backed and others use separate like this - so create this property here rather that in GetFileSettings
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.DAD_CIHI_Correct).ToString();  // For some reason MADE is piggy backed and others use separate like this - so create this property here rather that in GetFileSettings
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
 
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.MADE_CIHI_Correct).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.MADE_DAD_Correct).ToString();
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
 

@@ -299,7 +299,7 @@ namespace LORLANIX.WinRecs
         private cFileCreate GetFileCreateSDS(IFileSettings fileSettings)
         {
 
-            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.SDS_CIHI_CORRECT).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.SDS_CIHI_Correct).ToString();
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
 
         }
@@ -307,7 +307,7 @@ namespace LORLANIX.WinRecs
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
 
-            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.MADE_CIHI).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.MADE_SDS_Correct).ToString();
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
 
         }

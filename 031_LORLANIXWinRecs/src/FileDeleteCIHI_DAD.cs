@@ -276,7 +276,7 @@ namespace LORLANIX.WinRecs
         private bool CheckFileSettings()
         {
 
-            if (cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber) <= 0 || wtxtBatchYear.Text.Length == 0 || cGetWinComboBoxValue.Execute(wcboBatchPeriod).Length == 0 || !IsDate(mibDateFrom.InputText) || !IsDate(mibDateTo.InputText))
+            if (cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber) <= 0 || wtxtBatchYear.Text.Length == 0 || cGetWinComboBoxValue.Execute(wcboBatchPeriod).Length == 0 || !cCommonMethods.IsDate(mibDateFrom.InputText) || !cCommonMethods.IsDate(mibDateTo.InputText))
             {
                 cShowMessageWindow.Execute(eMessageType.Information, "Cannot create CIHI DAD deletion file without Institution Number, Batch Year, or Batch Period");
                 return false;
@@ -284,7 +284,7 @@ namespace LORLANIX.WinRecs
 
             // --- check to make sure time within the batch year and period ---
 
-            if (!IsDate(BatchDateFrom) || !IsDate(BatchDateTo) || DateDiffCompare(mibDateFrom.InputText, BatchDateFrom) > 0 || DateDiffCompare(BatchDateTo, mibDateTo.InputText) > 0)
+            if (!cCommonMethods.IsDate(BatchDateFrom) || !cCommonMethods.IsDate(BatchDateTo) || cCommonMethods.DateDiffCompare(mibDateFrom.InputText, BatchDateFrom) > 0 || cCommonMethods.DateDiffCompare(BatchDateTo, mibDateTo.InputText) > 0)
             {
                 // Reached when the batch bounds were never computed, when Date From falls before
                 // BatchDateFrom, or when Date To falls after BatchDateTo.
@@ -293,7 +293,7 @@ namespace LORLANIX.WinRecs
             }
 
             // -- incorrect start date ---
-            if (DateDiffCompare(mibDateTo.InputText, mibDateFrom.InputText) > 0)
+            if (cCommonMethods.DateDiffCompare(mibDateTo.InputText, mibDateFrom.InputText) > 0)
             {
                 // Equal From and To dates pass, giving a one-day range.
                 cShowMessageWindow.Execute(eMessageType.Information, "The Date From must be prior or equal to Date To");
@@ -356,12 +356,12 @@ namespace LORLANIX.WinRecs
         }
         private cFileCreate GetFileCreateDAD(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.FileDAD_CIHI_Delete).ToString(); 
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.DAD_CIHI_Delete).ToString(); 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)eFileType.FileMADE_CIHI_Delete).ToString(); 
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.MADE_DAD_Delete).ToString(); 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
         private bool Verify()

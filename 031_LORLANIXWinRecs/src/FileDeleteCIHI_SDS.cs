@@ -95,8 +95,8 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
                                  cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(),
                                                          MaintenanceElements.CoreController
                                                         ), false, true, 60, false);
-        cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute(eLookUpList.BatchPeriod.ToString(), ""), false, true, 40, false);
-        cFillWinComboBox.Execute(wcboCareType,    cGetLookUpList.Execute(eLookUpList.SDSCareType.ToString(), ""), false, true, 40, false);
+        cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40, false);
+        cFillWinComboBox.Execute(wcboCareType,    cGetLookUpList.Execute("SDSCareType", ""), false, true, 40, false);
 
         mibDateFrom.Build(MaintenanceElements.CoreController.CoreControlDetail,
                           new cMaintenanceInputProperty(eMaintenanceInputDataType.Date));

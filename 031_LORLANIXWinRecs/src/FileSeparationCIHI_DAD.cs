@@ -148,14 +148,14 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private cFileCreate GetFileCreateDAD(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)Batch.eBatchType.NationalReportingDAD).ToString(); ;
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.DAD_CIHI_Separation).ToString(); ;
 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }
 
         private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)Batch.eBatchType.NationalReportingMADE).ToString(); ;
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.MADE_DAD_Separation).ToString(); ;
 
             return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
         }

@@ -137,7 +137,7 @@ namespace LORLANIX.WinRecs {
 
             cFileSettings _FileSettings = new cFileSettings();
 
-            _FileSettings[eFileSetting.FileCreateType] = ( (int)eFileFormat.Submit_CIHI_NACRS_Records ).ToString();
+            _FileSettings[eFileSetting.FileCreateType] = ( (int)eFileCreateType.NACRS0_CIHI_Submit ).ToString();
             // VerifyOnly is always "True". BatchVerifyOnly is the only setting that differs
             // between Verify and FileCreate.
             _FileSettings[eFileSetting.VerifyOnly] = true.ToString();
@@ -256,7 +256,7 @@ namespace LORLANIX.WinRecs {
         /// base handling.
         /// </summary>
         protected override bool ProcessKeyPreview( ref Message m ) {
-            if ( ( m.Msg == (int)Win32.Message.Keydown ) && ( (int)m.WParam == (int)Win32.KeyboardAction.VK_RETURN ) ) {
+            if ( ( m.Msg == 0x0100 ) && ( (int)m.WParam == (int)Keys.Return ) ) {
                 ProcessTabKey( true );
             }
             return base.ProcessKeyPreview( ref m );

@@ -72,9 +72,9 @@ namespace LORLANIX.WinRecs
 
             // Comboboxes
             cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
-            cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute(eLookUpList.BatchPeriod.ToString(), ""));
-            cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute(eLookUpList.AmcareTypeL1.ToString(), ""));
-            cFillWinComboBox.Execute(wcboEditLibrary, cGetLookUpList.Execute(eLookUpList.EditLibrary.ToString(), ""));
+            cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""));
+            cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("AmcareTypeL1", ""));
+            cFillWinComboBox.Execute(wcboEditLibrary, cGetLookUpList.Execute("EditLibrary", ""));
             wcboEditLibrary.SelectedIndex = 2;
 
             // The default library selection still applies when the combo is disabled.
@@ -406,7 +406,7 @@ namespace LORLANIX.WinRecs
         {
             // Uses the date inputs as entered, without the batch validation that file creation
             // applies.
-            cShowReportRecordLock.Execute(MaintenanceElements.CoreController, cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber), mibDateFrom.InputText, mibDateTo.InputText );
+            cShowReportRecordLock.Execute(MaintenanceElements.CoreController, cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber), mibDateFrom.InputText, mibDateTo.InputText, false);
         }
 
         private void wbtnClearLocks_Click(object sender, EventArgs e)

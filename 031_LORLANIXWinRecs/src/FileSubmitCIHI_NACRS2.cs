@@ -69,14 +69,14 @@ namespace LORLANIX.WinRecs
             VisibleStatusBar = true;
 
             if (MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
-                MaintenanceElements.MaintenanceWorkType.ShowMenuItem(eMaintenanceMenu.FileReSetStatus);
+                MaintenanceElements.MaintenanceWorkType.ShowMenuItem(eMaintenanceMenu.FileReSetStatus, true);
 
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Find, false);
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Execute, false);
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Save, false);
-            MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Verify);
-            MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate);
-            MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports);
+            MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Verify, true);
+            MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);
+            MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
             cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
             cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false);
@@ -399,7 +399,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate);
+                MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);
             }
         }
     }

@@ -88,9 +88,9 @@ public class FileSubmitCIHI_NACRS3 : MaintenanceWorkAreaUserControl, IMaintenanc
         MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
         cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), MaintenanceElements.CoreController), false, true, 70);
-        cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod"), false, true, 40);
-        cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("AmCareType"), false, true, 40);
-        cFillWinComboBox.Execute(wcboEditLibrary, cGetLookUpList.Execute("EditLibrary"), false, true, 40);
+        cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40);
+        cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("AmCareType", ""), false, true, 40);
+        cFillWinComboBox.Execute(wcboEditLibrary, cGetLookUpList.Execute("EditLibrary", ""), false, true, 40);
         wcboEditLibrary.SelectedIndex = 2;     //CIHI
 
         // Without "Y" (any case) in ViewTestEditLibrary, the user cannot change the edit library

@@ -175,7 +175,7 @@ namespace LORLANIX.WinRecs
                 cCommonMethods.ParseBoolean(
                     Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
                         Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                        (int)eProfileElement.BoldGrid
+                        eProfileElement.BoldGrid
                     )
                 )
             )
@@ -206,7 +206,7 @@ namespace LORLANIX.WinRecs
                 cCommonMethods.ParseInteger(
                     Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
                         Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                        (int)eProfileElement.FontSize
+                        eProfileElement.FontSize
                     )
                 )
             );
@@ -326,7 +326,7 @@ namespace LORLANIX.WinRecs
                 cCommonMethods.ParseInteger(
                     Module.CoreController.CoreControlDetail.Profile.GetProfileElement(
                         Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                        (int)eProfileElement.FontSize
+                        eProfileElement.FontSize
                     )
                 )
             );

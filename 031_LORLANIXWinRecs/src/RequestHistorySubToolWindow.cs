@@ -176,7 +176,7 @@ public class RequestHistorySubToolWindow : UserControl
         gridControl.SelectionMode = SelectionMode.None;
         gridControl.ShowFocusRectangle = false;
 
-        gridControl.UIStyle = UIStyle.Flat;
+        gridControl.UIStyle = Xceed.UI.UIStyle.System;
         gridControl.RowSelectorPane.Visible = true;
 
         columnManagerRow1.AllowSort = false;

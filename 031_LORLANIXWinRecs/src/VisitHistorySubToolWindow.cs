@@ -234,7 +234,7 @@ namespace LORLANIX.WinRecs
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = true;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Near;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
             // Removing the handler before adding it keeps exactly one subscription, however many
             // times the grid is rebuilt.
             columnManagerRow1.HeightChanged -= gridControl_DataRow_HeightChanged;

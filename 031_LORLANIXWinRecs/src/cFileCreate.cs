@@ -369,14 +369,14 @@ namespace LORLANIX.WinRecs
             {
                 return eFileCreate.No;
             }
-            else if (File.CanCreateFile == eCanCreateFile.UnsupportedPeriod)
+            else if (!File.CheckBatchYear())
             {
                 cShowMessageWindow.Execute(
                     eMessageType.Warning,
                     "The file can not be created because the batch period selected is not supported");
                 return eFileCreate.No;
             }
-            else if (File.CanCreateFile == eCanCreateFile.BatchLock)
+            else if (File.CheckHasBatchLocks())
             {
                 cShowMessageWindow.Execute(eMessageType.Warning, "The file can not be created");
                 return eFileCreate.No;
@@ -402,7 +402,7 @@ namespace LORLANIX.WinRecs
             {
                 return false;
             }
-            else if (File.CanCreateFile == eCanCreateFile.UnsupportedPeriod)
+            else if (!File.CheckBatchYear())
             {
                 cShowMessageWindow.Execute(
                     eMessageType.Warning,

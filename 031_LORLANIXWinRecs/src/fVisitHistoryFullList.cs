@@ -26,7 +26,7 @@ namespace LORLANIX.WinRecs {
         private Xceed.SmartUI.Controls.StatusBar.Panel pnlRecordCount;
 
         public fVisitHistoryFullList(ICoreController coreController, DataSet dataSet) {
-            Licenser.LicenseKey = "XXXXX-XXXXX-XXXXX-XXXX";
+            Xceed.Grid.Licenser.LicenseKey = "XXXXX-XXXXX-XXXXX-XXXX";
             InitializeComponent();
             // Tells ResultsGrid which find view layout to build.
             FindName = eFindView.PatVisitHist.ToString();
@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs {
             long count = resultsGrid.Build(FindName, CoreController.CoreControlDetail.User, dataSet);
             pnlRecordCount.Text = count + CoreController.CoreControlDetail.StringResource[
                 eStringResourceLabels
-                    .fVisitHistoryFullList_RecordCount];
+                    .MatchFound];
         }
 
         private void fFindResults_Shown(object sender, EventArgs e) {

@@ -1,38 +1,40 @@
 using System;
-using System.Linq;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ModuleManagement;
+using LORLANIX.WinRecs;
 using LORLANIX.WinRecs.EditEngineControls;
 using Xunit;
 
 namespace WinRecs.Tests
 {
     /// <summary>
-    /// The edit-engine control that shows the messages of a verified record: the logical condition
-    /// editor (EEngineLogical) copies the screen into its record and verifies it (SyncControls);
-    /// the problems found are its Messages (shown in fMessageEditScreen when asked to show them).
-    /// Built for a session of 028's cCoreController (user 2 of db/schema.sql) on DAD's conditions.
+    /// The edit-engine control that shows the messages of a verified record is the logical condition
+    /// editor (EEngineLogical: SyncControls -> Verify -> Messages, shown in fMessageEditScreen). Its
+    /// constructor cannot run here (EEngineRuleInput sets an Xceed SmartUI licence key the stand-in
+    /// refuses), so the job is tested from behind the control: the record it verifies (cEEngineLogical,
+    /// saved as the editor saves it) and the check that gives its "Duplicate Logical condition name"
+    /// message (cCheckConditionNameExists with the module's AppID from cGetConvertModuleID).
+    /// Built for a session of 028's cCoreController (user 2 of db/schema.sql).
     /// </summary>
     public class EditEngineMessagesTests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
 
-        [Fact(Skip = "The editor cannot be created here: EEngineRuleInput/EEngineValueInput set a placeholder Xceed SmartUI licence key, which the stand-in licenser refuses (licence checks stay in force), and ModuleComboList reads an ImageListStreamer resource the first commit has no .resx for")]
-        public void NewLogicalCondition_LeftEmpty_IsNotValid_AndItsMessagesNameTheMissingOperator()
+        [Fact]
+        public void SavedLogicalCondition_ItsNameIsReportedInUse_ForItsOwnModuleOnly()
         {
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
-            using (var editor = new EEngineLogical())
-            {
-                editor.Build(controller, eModuleID.CurrentDAD, 0);
-                editor.DoCreateNew();
+            string name = "Both ages given " + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-                int verified = editor.SyncControls(false);
+            var condition = new cEEngineLogical(controller, eModuleID.WinTAB);
+            condition.New();
+            condition["EditName"] = name;
+            condition["OperatorType"] = "651";
+            condition.Save();
 
-                Assert.Equal(-1, verified);
-                Assert.Equal(eRecordState.New, editor.RecordState);
-                Assert.Contains("Logical condition operator has not been selected", editor.Messages.Select(m => m.MessageText));
-            }
+            Assert.True(cCheckConditionNameExists.IsNameInUse(name, cGetConvertModuleID.Execute(eModuleID.WinTAB), "2"));
+            Assert.False(cCheckConditionNameExists.IsNameInUse(name, cGetConvertModuleID.Execute(eModuleID.WinSAR), "2"));
         }
     }
 }
