@@ -795,7 +795,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				style == Xceed.SmartUI.UIStyle.UIStyle.Office2003 ||
 				style == Xceed.SmartUI.UIStyle.UIStyle.WinXP ||
 				style == Xceed.SmartUI.UIStyle.UIStyle.WindowsVista ||
-				style == Xceed.SmartUI.UIStyle.UIStyle.WindowsSeven;
+				style == Xceed.SmartUI.UIStyle.UIStyle.WindowsSeven ||
+				style.ToString().StartsWith( "Office2007" ) || style.ToString().StartsWith( "Office2010" );
 		}
 
 		protected override void OnUIStyleChanged( EventArgs e )

@@ -167,7 +167,11 @@ namespace Xceed.Editors
       set
       {
         if( value == null )
-          throw new ArgumentNullException( "DropDownButton" );
+        {
+          // No drop-down button: the current one is hidden.
+          m_dropDownButton.Visible = false;
+          return;
+        }
         if( value == m_dropDownButton )
           return;
 
