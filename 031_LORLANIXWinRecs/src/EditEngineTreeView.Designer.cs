@@ -121,7 +121,7 @@ namespace LORLANIX.WinRecs
             this.stbWinRecsMenu.Size = new System.Drawing.Size(441, 26);
             this.stbWinRecsMenu.TabIndex = 59;
             this.stbWinRecsMenu.Text = "stbWinRecsMenu";
-            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Standard;
+            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2010;
             // 
             // tbNew
             // 

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
 using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
@@ -299,7 +301,7 @@ namespace LORLANIX.WinRecs
 			}
 
 			var fileSettings = new FileCreate.cFileSettings();
-			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileCreateType] = ((int)LORLANIX.ClassInterfaces.eFileCreate.cFileFacilityCIHI_NACRS).ToString();
+			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.FileCreateType] = ((int)eFileCreateType.NACRS_CIHI_Facility).ToString();
 			// bool.ToString gives "True" or "False".
 			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
 			fileSettings[LORLANIX.ClassInterfaces.eFileSetting.MaintenanceRecordID] = (0).ToString();
@@ -1140,7 +1142,7 @@ namespace LORLANIX.WinRecs
 			// The six flags are passed by position as strings in this fixed order. Swapping two
 			// still compiles, so the order must match the validator's parameter list. This is the
 			// only rule that looks at more than one flag.
-			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_Flag_FIT04(mibEmergencyFlag.InputText, mibSurgicalDayNightCareFlag.InputText, mibOncologyFlag.InputText,  mibRenalDialysisFlag.InputText, mibCardiacCatheterizationFlag.InputText, mibOtherAmbulatoryCareFlag.InputText);
+			cMaintenanceMessage maintenanceMessage = MaintenanceValidate.vNACRS_Flag_FIT04(cCommonMethods.ParseBoolean(mibEmergencyFlag.InputText), cCommonMethods.ParseBoolean(mibSurgicalDayNightCareFlag.InputText), cCommonMethods.ParseBoolean(mibOncologyFlag.InputText),  cCommonMethods.ParseBoolean(mibRenalDialysisFlag.InputText), cCommonMethods.ParseBoolean(mibCardiacCatheterizationFlag.InputText), cCommonMethods.ParseBoolean(mibOtherAmbulatoryCareFlag.InputText));
 			if (maintenanceMessage.ShowMessage)
 			{
 				this.OnMaintenanceMessageShow(maintenanceMessage);

@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
             // reading Columns[0] and Columns[1] when they do not exist.
             if (gridControl.Columns.Count == 0) return;
 
-            if (Orientation == eGrouperOrientation.Horizonal)
+            if (Orientation == eGrouperOrientation.Horizontal)
             {
                 //UserSettings...columnWidth and RowHeight
                 foreach (Column column in gridControl.Columns)
@@ -130,7 +130,7 @@ namespace LORLANIX.WinRecs
             //Save off User Setting...width and height
             KeepSettings();
 
-            if (Orientation == eGrouperOrientation.Horizonal)
+            if (Orientation == eGrouperOrientation.Horizontal)
             {
                 BuildGridH();
             }

@@ -79,7 +79,7 @@ namespace LORLANIX.WinRecs
 			if(gridControl.Columns.Count == 0)
 				return;
 
-			if(Orientation == eGrouperOrientation.ORIENT_HORIZONTAL)
+			if(Orientation == eGrouperOrientation.Horizontal)
 			{
 				foreach(Column col in gridControl.Columns)
 				{
@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
 			// be read from the columns that currently exist.
 			this.KeepSettings();
 			
-			if(Orientation == eGrouperOrientation.ORIENT_HORIZONTAL)
+			if(Orientation == eGrouperOrientation.Horizontal)
 				BuildGridH();
 			else
 				BuildGridV();

@@ -185,7 +185,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             // set up the clumns
-            IFields grouperFields = Module.Fields.GetFieldGroup(118001L);
+            IFieldGroup grouperFields = Module.Fields.GetFieldGroup(118001L);
             foreach (IField field in grouperFields)
             {
                 AddColumnH(field);
@@ -359,7 +359,7 @@ namespace LORLANIX.WinRecs
             if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             { return; }
 
-            IFields grouperFields = Module.Fields.GetFieldGroup(118001L);
+            IFieldGroup grouperFields = Module.Fields.GetFieldGroup(118001L);
             foreach (IField field in grouperFields)
             {
                 AddRowV(field);

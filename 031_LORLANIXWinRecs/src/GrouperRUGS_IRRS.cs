@@ -174,7 +174,7 @@ namespace LORLANIX.WinRecs
 
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Show;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             //Fill column headers
@@ -265,7 +265,7 @@ namespace LORLANIX.WinRecs
 
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Show;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
             SetUpColumnsV();
 

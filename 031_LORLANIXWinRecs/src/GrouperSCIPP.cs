@@ -538,7 +538,7 @@ namespace LORLANIX.WinRecs
                 {
                     if(columnManagerRow1 != null)
                         columnManagerRow1.HeightChanged -= gridControl_DataRow_HeightChanged;
-                    foreach (Row dr in gridControl.DataRows)
+                    foreach (Xceed.Grid.DataRow dr in gridControl.DataRows)
                     {
                         foreach(Cell cell in dr.Cells)
                             cell.MouseDown -= cell_MouseDown;

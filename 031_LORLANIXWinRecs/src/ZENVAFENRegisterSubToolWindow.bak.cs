@@ -296,7 +296,7 @@ namespace LORLANIX.WinRecs
                             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                             {
                                 Xceed.Grid.DataRow newRow = this.gridControl.DataRows.AddNew();
-                                foreach (Xceed.Grid.DataCell datacell in (Xceed.Grid.CellCollection)newRow.Cells)
+                                foreach (Xceed.Grid.DataCell datacell in (Xceed.Grid.Collections.CellList)newRow.Cells)
                                 {
                                     datacell.Click += new EventHandler(cell_Click);
                                     datacell.DoubleClick += new EventHandler(cell_DoubleClick);

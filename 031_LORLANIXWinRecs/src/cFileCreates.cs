@@ -35,6 +35,9 @@ namespace LORLANIX.WinRecs
         public bool IsFileCreate { get; private set; }
         public int Count { get { return list.Count; } }
 
+        /// <summary>The file included at this position (cCheckSequenceNumberOne reads the first file's sequence number).</summary>
+        public cFileCreate this[int index] { get { return list[index]; } }
+
         public void Include(cFileCreate fileCreate)
         {
             list.Add(fileCreate);

@@ -43,12 +43,12 @@ namespace LORLANIX.WinRecs
 
             switch (fileCreates.Load())
             {
-                case eFileLoad.NoRecord:
+                case eFileLoad.No:
                     cShowMessageWindow.Execute(eMessageType.Information, "There are no records that match the selected criteria");
                     return false;
                 // A closure file is offered only when creating a file with no custom edit library.
                 // Verifying, or using a custom library, only reports that no records match.
-                case eFileLoad.ZeroDischarge:
+                case eFileLoad.CloseFile:
                     if (!CheckIsCustomEditLibrary(fileCreates) && !verify)
                     {
                         if (cCheckCloseFile.Execute(fileCreates))
@@ -62,7 +62,7 @@ namespace LORLANIX.WinRecs
                     }
 
                     return false;
-                case eFileLoad.PartialGrouper:
+                case eFileLoad.Grouper:
                     // Declining closes fileCreates before returning false.
                     if (cShowMessageWindow.Execute(eMessageType.Question, "The batch contains abstracts that do not have grouper data. Would you like to proceed anyway?") == eMessageResponse.NO)
                     {
@@ -74,7 +74,7 @@ namespace LORLANIX.WinRecs
 
                 // This is only a warning; the window still opens with the records that were
                 // loaded.
-                case eFileLoad.More_999_Records_May_Exist:
+                case eFileLoad.Count999:
                     cShowMessageWindow.Execute(eMessageType.Warning, "There may be more than the 999 maximun allowed records in this batch. This will require a re-run, after this batch is complete, to collect the remaining records.");
                     break;
             }

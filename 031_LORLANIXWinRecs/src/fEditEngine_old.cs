@@ -566,7 +566,7 @@ namespace LORLANIX.WinRecs
             this.stbWinRecsMenu.Size = new System.Drawing.Size(594, 46);
             this.stbWinRecsMenu.TabIndex = 56;
             this.stbWinRecsMenu.Text = "stbWinRecsMenu";
-            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Standard;
+            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.WindowsClassic;
             // 
             // splitter1
             // 

@@ -540,7 +540,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             stbWinRecsMenu.Size = new Size(125, 26);
             stbWinRecsMenu.TabIndex = 17;
             stbWinRecsMenu.Text = "stbWinRecsMenu";
-            stbWinRecsMenu.UIStyle = UIStyle.Standard;
+            stbWinRecsMenu.UIStyle = UIStyle.Office2010;
             // 
             // tbInsert
             // 

@@ -796,6 +796,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				style == Xceed.SmartUI.UIStyle.UIStyle.WinXP ||
 				style == Xceed.SmartUI.UIStyle.UIStyle.WindowsVista ||
 				style == Xceed.SmartUI.UIStyle.UIStyle.WindowsSeven ||
+				style == Xceed.SmartUI.UIStyle.UIStyle.WindowsClassic ||
 				style.ToString().StartsWith( "Office2007" ) || style.ToString().StartsWith( "Office2010" );
 		}
 
