@@ -564,6 +564,12 @@ namespace LORLANIX.ClassInterfaces
         CJA0_CIHI_Outpatient = 202
     }
 
+    // Another product's file-create choices whose value 031's file forms write into their file settings (nothing reads them back).
+    public enum ePayorClassL1 { CIHI }
+    public enum eFileTarget { MCFormatSingleFile }
+    public enum eExtractType { Request }
+    public enum eMRDSRecordStatusChoiceType { DataConversionsPosted }
+
     public enum eFileSetting
     {
         FileCreateType = 0,

@@ -262,27 +262,26 @@ public class FC_MHRS_CIHI_Contact : UserControl
             // four-character year the file name is "MHRS_Submit_Sequence_" plus the year plus
             // "FI", 27 characters in all.
             this.BatchFileSettings.Build(
-                fileType: eFileCreateType.MHRS_CIHI_Facility,
-                fileName: "MHRS_Submit_Sequence_" + txtBatchYear.Text + "FI",
-                editLibrary: eEditLibrary.System,
-                includeOnly: false,
-                preProc: false,
-                ignoreCheckedOutRecs: false,
-                fileStatus: "",
-                instNum: cGetWinRecsComboBoxKey.Execute(this.cboInstNum),
-                instMnem: cGetWinRecsComboBoxValue.Execute(this.cboInstNum),
-                batchYear: this.txtBatchYear.Text,
-                batchPeriod: this.txtBatchYear.Text,
-                resultsType: "FI",
-                thru: "",
-                chartList: "",
-                admitRange: "",
-                dischRange: "",
-                dateRange: "",
-                outputFile: "\\MHRS\\Submit",
-                maintenanceWorkType: eMaintenanceWorkType.FileMHRS_CIHI_Contact,
-                maintenanceESubType:
-                "FI");
+                eFileCreateType.MHRS_CIHI_Facility,
+                "MHRS_Submit_Sequence_" + txtBatchYear.Text + "FI",
+                eEditLibrary.System,
+                false,
+                false,
+                false,
+                "",
+                cGetWinRecsComboBoxKey.Execute(this.cboInstNum),
+                cGetWinRecsComboBoxValue.Execute(this.cboInstNum),
+                this.txtBatchYear.Text,
+                this.txtBatchYear.Text,
+                "FI",
+                "",
+                "",
+                "",
+                "",
+                "",
+                "\\MHRS\\Submit",
+                eMaintenanceWorkType.FileMHRS_CIHI_Contact,
+                                "FI");
 
             // Stores the institution under the same user-setting key that Initialize reads, so the
             // next session reopens on it.

@@ -255,7 +255,7 @@ public class FC_NACRS_CIHI_Facility : UserControl
             }
             // The sequence name comes from the fiscal year text: a year of "2024" gives
             // "NACRS_FI_Sequence_2024FI". The fiscal year is passed for both year arguments.
-            BatchFileSettings.Build(eFileCreateType.NACRS_CIHI_Facility, "NACRS_FI_Sequence_" + txtBatchYear.Text + "FI", eEditLibrary.System, isPriorToApril: false, isCheck: false, isRemote: false, "", cGetWinRecsComboBoxKey.Execute(cboInstNum), cGetWinRecsComboBoxValue.Execute(cboInstNum), txtBatchYear.Text, txtBatchYear.Text, "FI", "", "", "", "", "", "\\NACRS\\Submit", eMaintenanceWorkType.FileNACRS_CIHI_Facility, "FI");
+            BatchFileSettings.Build(eFileCreateType.NACRS_CIHI_Facility, "NACRS_FI_Sequence_" + txtBatchYear.Text + "FI", eEditLibrary.System, false, false, false, "", cGetWinRecsComboBoxKey.Execute(cboInstNum), cGetWinRecsComboBoxValue.Execute(cboInstNum), txtBatchYear.Text, txtBatchYear.Text, "FI", "", "", "", "", "", "\\NACRS\\Submit", eMaintenanceWorkType.FileNACRS_CIHI_Facility, "FI");
             // Stored after the build so Initialize can reselect this institution the next time the
             // panel opens.
             CoreController.CoreControlDetail.User.UserSettings["fcInstNumNACRSF"] = BatchFileSettings.InstitutionSystem.ToString();

@@ -376,7 +376,7 @@ namespace LORLANIX.WinRecs
 
             var FileSettings = new cFileSettings();
 
-            FileSettings[eFileSetting.FileCreateType] = ((int)eFileType.VALREFEN_CIHIContact).ToString();
+            FileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.VALREFEN_CIHI_Facility).ToString();
             // bool.ToString gives "True" or "False", so the setting holds one of those two words.
             FileSettings[eFileSetting.BatchVerifyOnly] = batchVerifyOnly.ToString();
             FileSettings[eFileSetting.FileTarget] = ((int)eFileTarget.MCFormatSingleFile).ToString();

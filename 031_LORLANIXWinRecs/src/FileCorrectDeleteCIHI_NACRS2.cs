@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs
 			MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.FileCreate, true);
 			MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 			
-			cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", eGenericLookupTypes.Institutions.GetHashCode().ToString(), MaintenanceElements.CoreController), false, true, 60, false);
+			cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), MaintenanceElements.CoreController), false, true, 60, false);
 
 			cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriod", ""), false, true, 40, false);                        
             cFillWinComboBox.Execute(wcboCareType, cGetLookUpList.Execute("AmCareTypeL1", ""), false, true, 40, false);

@@ -79,6 +79,27 @@ namespace WinRecs.Tests
             Assert.Equal(5, items.Count);
             Assert.Equal(new[] { eMaintenanceWorkType.UserProfile, eMaintenanceWorkType.HospitalProfile }, WorkTypes(items).Intersect(new[] { eMaintenanceWorkType.UserProfile, eMaintenanceWorkType.ControlFile, eMaintenanceWorkType.HospitalProfile }).ToArray());
         }
+
+        [Fact]
+        public void MaintenanceMenu_ReportMaintenanceNeedsReportFunctionsAndLookUpAccess()
+        {
+            // Report Maintenance needs ReportFunctions Y and look-up security R or F; Provider
+            // Maintenance follows its own element (N hides it); Auto Batch is always there.
+            SetUserElements("AccessLookUpMaintenance", "r", "AccessProviderMaintenance", "N");
+            Execute("delete from user_elements where recordid = 2 and keycode = 'ReportFunctions'; insert into user_elements values (2, 'ReportFunctions', 'y');");
+            try
+            {
+                ICoreController coreController = SignIn();
+
+                List<MenuItem> items = new cMaintenanceMenu(coreController.CoreControlDetail.Profile).Execute(null);
+
+                Assert.Equal(new[] { eMaintenanceWorkType.LookUp, eMaintenanceWorkType.Reports, eMaintenanceWorkType.AutoBatch }, WorkTypes(items));
+            }
+            finally
+            {
+                Execute("delete from user_elements where recordid = 2 and keycode = 'ReportFunctions';");
+            }
+        }
     
         /// <summary>
         /// Sign-in user 9201 (region 9202, hospital 9203 whose licence key row holds no valid key) with a
