@@ -564,6 +564,10 @@ namespace LORLANIX.ClassInterfaces
         CJA0_CIHI_Outpatient = 202
     }
 
+    // FLD_LookUpLayout record ids of the profile screens' look-up layouts. The user profile's follows its siblings, which pass
+    // the plain numbers 11 (region), 12 (hospital) and 13 (institution).
+    public enum eLookUpType { UserProfile = 14 }
+
     // Another product's file-create choices whose value 031's file forms write into their file settings (nothing reads them back).
     public enum ePayorClassL1 { CIHI }
     public enum eFileTarget { MCFormatSingleFile }

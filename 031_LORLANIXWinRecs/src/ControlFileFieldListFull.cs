@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
 
 			columnManagerRow1.AllowSort = true;
 			columnManagerRow1.AllowColumnReorder = false;
-			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Show;
+			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
 
 			Column column = new Column("FieldList");
 			column.Title = "";

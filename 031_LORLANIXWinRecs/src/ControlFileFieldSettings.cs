@@ -48,13 +48,8 @@ namespace LORLANIX.WinRecs
 
 		#region Events
 
-		// event delegates
-		public delegate void ControlFileFieldSettingUpdateEventHandler(
-			cControlFileField field);
-
+		// event delegates (declared in _Common.cs, as the forms that handle these events name them)
 		public event ControlFileFieldSettingUpdateEventHandler ControlFileFieldSettingUpdate;
-
-		public delegate void ControlFileFieldSettingSaveAllEventHandler();
 
 		public event ControlFileFieldSettingSaveAllEventHandler ControlFileFieldSettingSaveAll;
 

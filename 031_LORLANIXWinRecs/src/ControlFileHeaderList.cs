@@ -59,18 +59,18 @@ namespace LORLANIX.WinRecs
             this.gridControl.HideSelection = true;
             this.gridControl.SelectionMode = SelectionMode.None;
             this.gridControl.ShowFocusRectangle = false;
-            this.gridControl.UIStyle = UIStyle.Xceed;
+            this.gridControl.UIStyle = UIStyle.System;
 
             this.gridControl.RowSelectorPane.Visible = true;
 
-            this.gridControl.ScrollBars = GridScrollBars.Automatic;
+            this.gridControl.ScrollBars = GridScrollBars.Both;
 
             this.gridControl.DataRows.Clear();
             this.gridControl.Columns.Clear();
 
             this.columnManagerRow1.AllowSort = false;
             this.columnManagerRow1.AllowColumnReorder = false;
-            this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.True;
+            this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
 
             Column column;
 

@@ -75,7 +75,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.Columns.Clear();
             this.columnManagerRow1.AllowSort = false;
             this.columnManagerRow1.AllowColumnReorder = false;
-            this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Show;
+            this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
 
             // The only column. All other code reads and writes Cells[0].
             Xceed.Grid.Column colField = new Xceed.Grid.Column("FieldList");

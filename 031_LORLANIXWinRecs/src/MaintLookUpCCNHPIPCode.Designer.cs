@@ -261,7 +261,7 @@ namespace LORLANIX.WinRecs
 
 		protected override bool ProcessKeyPreview(ref Message m)
 		{
-			if ((m.Msg == (int)Win32.WM.KEYDOWN) && ((int)m.WParam == (int)System.Windows.Forms.Keys.Enter))
+			if ((m.Msg == (int)Msgs.WM_KEYDOWN) && ((int)m.WParam == (int)System.Windows.Forms.Keys.Enter))
 				this.ProcessTabKey(true);
 			return base.ProcessKeyPreview(ref m);
 		}

@@ -61,7 +61,7 @@ namespace LORLANIX.WinRecs
 			this.lblUserDisplayCode = new System.Windows.Forms.Label();
 			this.splitter1 = new System.Windows.Forms.Splitter();
 			this.panel2 = new System.Windows.Forms.Panel();
-			this.maintenanceInterchange1 = new LORLANIX.MaintenanceInterchange();
+			this.maintenanceInterchange1 = new LORLANIX.WinRecs.MaintenanceInterchange();
 			this.imglStatus = new System.Windows.Forms.ImageList(this.components);
 			this.imglTrigger = new System.Windows.Forms.ImageList(this.components);
 			this.panel1.SuspendLayout();

@@ -384,8 +384,8 @@ namespace LORLANIX.WinRecs
 			this.mibValidationCode.InputText = this.mibValidationCode.InputText.ToUpper();
 			// Institution type and hospital type are derived from the validation code, so changing
 			// the code overwrites any type entered by hand.
-			this.mibInstitutionType.InputText = this.cGetInstitutionTypeByValidateCode.Execute(this.mibValidationCode.InputText);
-			this.mibHospitalType.InputText = this.cGetHospitalTypeByValidateCode.Execute(this.mibValidationCode.InputText);
+			this.mibInstitutionType.InputText = cGetInstitutionTypeByValidateCode.Execute(this.mibValidationCode.InputText);
+			this.mibHospitalType.InputText = cGetHospitalTypeByValidateCode.Execute(this.mibValidationCode.InputText);
 		}
 
 		private void mibUserDescription_MaintenanceInputValueChanged(string value)

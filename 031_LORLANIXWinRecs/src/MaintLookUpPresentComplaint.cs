@@ -231,7 +231,7 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceAction.Print:
                     // The report table name comes from the layout attributes, not from a fixed
                     // name.
-                    cLaunchReportSelect.Execute( this.MaintenanceElements.CoreController, recordID: this.MaintenanceElements.RecordID, tablename: this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes[ "LookUpTableName" ], reportSubDir: "LookUp" );
+                    cLaunchReportSelect.Execute( this.MaintenanceElements.CoreController, null, this.MaintenanceElements.RecordID, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes[ "LookUpTableName" ], "LookUp" );
                     break;
 
                 case eMaintenanceAction.Verify:

@@ -655,7 +655,7 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
             mibReportName_KeyDown(sender, new KeyEventArgs(Keys.F2));
 
     private void wbtnProfileLinks_Click(object sender, System.EventArgs e) =>
-            _ = cShowMaintenanceProfileLinks.Execute(MaintenanceElements);
+            cShowMaintenanceProfileLinks.Execute(MaintenanceElements);
 
     /// <summary>
     /// Every check runs, even after one fails, so all field messages are shown together. Returns

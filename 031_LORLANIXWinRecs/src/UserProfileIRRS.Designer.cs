@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.WinRecs.EditEngineControls;
 
@@ -189,16 +190,16 @@ namespace LORLANIX.WinRecs
         {
             cClearXceedControls.Execute(this.Controls);
 
-            mibSelectAll.InputText = MaintenanceElements[(cModuleType.UserProfileIRRS).ToString() + "SelectAll"];
-            mibRead.InputText = MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Read"];
-            mibNew.InputText = MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "New"];
-            mibEdit.InputText = MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Edit"];
-            mibDelete.InputText = MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Delete"];
-            mibPurge.InputText = MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Purge"];
-            mibPrint.InputText = MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Print"];
+            mibSelectAll.InputText = MaintenanceElements[((int)eModuleID.CurrentIRRS_01).ToString() + "SelectAll"];
+            mibRead.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Read"];
+            mibNew.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "New"];
+            mibEdit.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Edit"];
+            mibDelete.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Delete"];
+            mibPurge.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Purge"];
+            mibPrint.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Print"];
             mibEditSubmit.InputText = MaintenanceElements["EditSubmitIRRS"];
-            mibCreateSubmitFile.InputText = MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Submit"];
-            mibCreateCorrectionFile.InputText = MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Correct"];
+            mibCreateSubmitFile.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Submit"];
+            mibCreateCorrectionFile.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Correct"];
             mibServiceIRRS.InputText = MaintenanceElements["ViewServiceIRRS"];
             mibShowCompleteMessage.InputText = MaintenanceElements["ShowCompleteIRRS"];
             mibUseDisch.InputText = MaintenanceElements["UseDischIRRS"];
@@ -229,17 +230,17 @@ namespace LORLANIX.WinRecs
             // this User IRRS Security screen should allow users to modify security for the current Module and ALL Submodules
             // therefore when they hit KEEP on this screen, it will default the User MaintenanceElements - Current Module Op, Acc, etc
 
-            MaintenanceElements[(cModuleType.UserProfileIRRS).ToString() + "SelectAll"] = mibSelectAll.InputText;
+            MaintenanceElements[((int)eModuleID.CurrentIRRS_01).ToString() + "SelectAll"] = mibSelectAll.InputText;
 
             //checks
-            MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Read"] = mibRead.InputText;
-            MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "New"] = mibNew.InputText;
-            MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Edit"] = mibEdit.InputText;
-            MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Delete"] = mibDelete.InputText;
-            MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Purge"] = mibPurge.InputText;
-            MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Print"] = mibPrint.InputText;
-            MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
-            MaintenanceElements["ModuleOperation" + (cModuleType.UserProfileIRRS).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
+            MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Read"] = mibRead.InputText;
+            MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "New"] = mibNew.InputText;
+            MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Edit"] = mibEdit.InputText;
+            MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Delete"] = mibDelete.InputText;
+            MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Purge"] = mibPurge.InputText;
+            MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Print"] = mibPrint.InputText;
+            MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
+            MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_01).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
 
             MaintenanceElements["ModuleOperation" + (700001).ToString() + "Read"] = mibRead.InputText;
             MaintenanceElements["ModuleOperation" + (700001).ToString() + "New"] = mibNew.InputText;
@@ -272,73 +273,73 @@ namespace LORLANIX.WinRecs
             MaintenanceElements["UseDischIRRS"] = mibUseDisch.InputText;
             if (MaintenanceElements["UseDischIRRS"] == "1")
             {
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Read"] = mibRead.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "New"] = mibNew.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Edit"] = mibEdit.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Delete"] = mibDelete.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Purge"] = mibPurge.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Print"] = mibPrint.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Correct"] = mibCreateCorrectionFile.InputText; 
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Read"] = mibRead.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "New"] = mibNew.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Edit"] = mibEdit.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Delete"] = mibDelete.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Purge"] = mibPurge.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Print"] = mibPrint.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Correct"] = mibCreateCorrectionFile.InputText; 
             }
             else
             {
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Read"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "New"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Edit"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Delete"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Purge"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Print"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Submit"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSDischarge).ToString() + "Correct"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Read"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "New"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Edit"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Delete"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Purge"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Print"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Submit"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_05).ToString() + "Correct"] = "0";
             }
 
             MaintenanceElements["UseTrackIRRS"] = mibUseTrack.InputText;
             if (MaintenanceElements["UseTrackIRRS"] == "1")
             {
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Read"] = mibRead.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "New"] = mibNew.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Edit"] = mibEdit.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Delete"] = mibDelete.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Purge"] = mibPurge.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Print"] = mibPrint.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Read"] = mibRead.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "New"] = mibNew.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Edit"] = mibEdit.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Delete"] = mibDelete.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Purge"] = mibPurge.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Print"] = mibPrint.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
             }
             else
             {
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Read"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "New"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Edit"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Delete"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Purge"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Print"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Submit"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSTracking).ToString() + "Correct"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Read"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "New"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Edit"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Delete"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Purge"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Print"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Submit"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_06).ToString() + "Correct"] = "0";
             }
 
             MaintenanceElements["UseReferralIRRS"] = mibUseReferral.InputText;
             if (MaintenanceElements["UseReferralIRRS"] == "1")
             {
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Read"] = mibRead.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "New"] = mibNew.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Edit"] = mibEdit.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Delete"] = mibDelete.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Purge"] = mibPurge.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Print"] = mibPrint.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Read"] = mibRead.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "New"] = mibNew.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Edit"] = mibEdit.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Delete"] = mibDelete.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Purge"] = mibPurge.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Print"] = mibPrint.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
             }
             else
             {
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Read"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "New"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Edit"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Delete"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Purge"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Print"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Submit"] = "0";
-                MaintenanceElements["ModuleOperation" + (cModuleType.IRRSReferral).ToString() + "Correct"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Read"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "New"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Edit"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Delete"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Purge"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Print"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Submit"] = "0";
+                MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentIRRS_0R).ToString() + "Correct"] = "0";
             }
 
             MaintenanceElements["EditSubmitIRRS"] = mibEditSubmit.InputText;

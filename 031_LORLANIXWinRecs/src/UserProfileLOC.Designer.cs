@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
       this.mibSelectAll.Location = new System.Drawing.Point(200, 31);
       this.mibSelectAll.MaintenanceInputProperty = null;
       this.mibSelectAll.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
-      this.mibSelectAll.MaxLength = ((uint)(0u));
+      this.mibSelectAll.MaxLength = 0;
       this.mibSelectAll.Name = "mibSelectAll";
       this.mibSelectAll.Size = new System.Drawing.Size(22, 18);
       this.mibSelectAll.TabIndex = 1;
@@ -124,7 +124,7 @@ namespace LORLANIX.WinRecs
       this.mibPrint.Location = new System.Drawing.Point(200, 205);
       this.mibPrint.MaintenanceInputProperty = null;
       this.mibPrint.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
-      this.mibPrint.MaxLength = ((uint)(0u));
+      this.mibPrint.MaxLength = 0;
       this.mibPrint.Name = "mibPrint";
       this.mibPrint.Size = new System.Drawing.Size(22, 18);
       this.mibPrint.TabIndex = 13;
@@ -137,7 +137,7 @@ namespace LORLANIX.WinRecs
       this.mibPurge.Location = new System.Drawing.Point(200, 177);
       this.mibPurge.MaintenanceInputProperty = null;
       this.mibPurge.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
-      this.mibPurge.MaxLength = ((uint)(0u));
+      this.mibPurge.MaxLength = 0;
       this.mibPurge.Name = "mibPurge";
       this.mibPurge.Size = new System.Drawing.Size(22, 18);
       this.mibPurge.TabIndex = 11;
@@ -150,7 +150,7 @@ namespace LORLANIX.WinRecs
       this.mibDelete.Location = new System.Drawing.Point(200, 149);
       this.mibDelete.MaintenanceInputProperty = null;
       this.mibDelete.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
-      this.mibDelete.MaxLength = ((uint)(0u));
+      this.mibDelete.MaxLength = 0;
       this.mibDelete.Name = "mibDelete";
       this.mibDelete.Size = new System.Drawing.Size(22, 18);
       this.mibDelete.TabIndex = 9;
@@ -163,7 +163,7 @@ namespace LORLANIX.WinRecs
       this.mibEdit.Location = new System.Drawing.Point(200, 122);
       this.mibEdit.MaintenanceInputProperty = null;
       this.mibEdit.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
-      this.mibEdit.MaxLength = ((uint)(0u));
+      this.mibEdit.MaxLength = 0;
       this.mibEdit.Name = "mibEdit";
       this.mibEdit.Size = new System.Drawing.Size(22, 18);
       this.mibEdit.TabIndex = 7;
@@ -176,7 +176,7 @@ namespace LORLANIX.WinRecs
       this.mibNew.Location = new System.Drawing.Point(200, 94);
       this.mibNew.MaintenanceInputProperty = null;
       this.mibNew.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
-      this.mibNew.MaxLength = ((uint)(0u));
+      this.mibNew.MaxLength = 0;
       this.mibNew.Name = "mibNew";
       this.mibNew.Size = new System.Drawing.Size(22, 18);
       this.mibNew.TabIndex = 5;
@@ -189,7 +189,7 @@ namespace LORLANIX.WinRecs
       this.mibRead.Location = new System.Drawing.Point(200, 66);
       this.mibRead.MaintenanceInputProperty = null;
       this.mibRead.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
-      this.mibRead.MaxLength = ((uint)(0u));
+      this.mibRead.MaxLength = 0;
       this.mibRead.Name = "mibRead";
       this.mibRead.Size = new System.Drawing.Size(22, 18);
       this.mibRead.TabIndex = 3;
@@ -202,7 +202,7 @@ namespace LORLANIX.WinRecs
       this.mibLoc.Location = new System.Drawing.Point(200, 232);
       this.mibLoc.MaintenanceInputProperty = null;
       this.mibLoc.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
-      this.mibLoc.MaxLength = ((uint)(0u));
+      this.mibLoc.MaxLength = 0;
       this.mibLoc.Name = "mibLoc";
       this.mibLoc.Size = new System.Drawing.Size(22, 18);
       this.mibLoc.TabIndex = 15;

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Data.Common;
 using System.Windows.Forms;
 
+using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Utility;
 using LORLANIX.DataAccess;
@@ -168,13 +169,13 @@ namespace LORLANIX.WinRecs
       // Keys are built from the numeric value n of eLOC, as "<n>SelectAll" and
       // "ModuleOperation<n>Read" and so on. Keep writes the same keys, so both lists must change
       // together.
-      mibSelectAll.InputText = MaintenanceElements[((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "SelectAll"];
-      mibRead.InputText = MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Read"];
-      mibNew.InputText = MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "New"];
-      mibEdit.InputText = MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Edit"];
-      mibDelete.InputText = MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Delete"];
-      mibPurge.InputText = MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Purge"];
-      mibPrint.InputText = MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Print"];
+      mibSelectAll.InputText = MaintenanceElements[((long)(eModuleID.ChartLocator)).ToString() + "SelectAll"];
+      mibRead.InputText = MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Read"];
+      mibNew.InputText = MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "New"];
+      mibEdit.InputText = MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Edit"];
+      mibDelete.InputText = MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Delete"];
+      mibPurge.InputText = MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Purge"];
+      mibPrint.InputText = MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Print"];
       mibLoc.InputText = MaintenanceElements["PromptLoc"];
 
       // This must come before CheckReadAccess. Run afterwards, it would re-enable the boxes that
@@ -203,13 +204,13 @@ namespace LORLANIX.WinRecs
     //--------------------------------------------------------------------------------------------
     private bool Keep()
     {
-      MaintenanceElements[((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "SelectAll"] = mibSelectAll.InputText;
-      MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Read"] = mibRead.InputText;
-      MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "New"] = mibNew.InputText;
-      MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Edit"] = mibEdit.InputText;
-      MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Delete"] = mibDelete.InputText;
-      MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Purge"] = mibPurge.InputText;
-      MaintenanceElements["ModuleOperation" + ((long)(eMaintenanceWorkAreaType.eLOC)).ToString() + "Print"] = mibPrint.InputText;
+      MaintenanceElements[((long)(eModuleID.ChartLocator)).ToString() + "SelectAll"] = mibSelectAll.InputText;
+      MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Read"] = mibRead.InputText;
+      MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "New"] = mibNew.InputText;
+      MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Edit"] = mibEdit.InputText;
+      MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Delete"] = mibDelete.InputText;
+      MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Purge"] = mibPurge.InputText;
+      MaintenanceElements["ModuleOperation" + ((long)(eModuleID.ChartLocator)).ToString() + "Print"] = mibPrint.InputText;
       MaintenanceElements["PromptLoc"] = mibLoc.InputText;
 
       return true;
@@ -262,7 +263,7 @@ namespace LORLANIX.WinRecs
     protected override bool ProcessKeyPreview(ref Message m)
     {
 
-      if (m.Msg == WM_KEYDOWN)
+      if (m.Msg == (int)Msgs.WM_KEYDOWN)
       {
         if ((int)m.WParam == (int)Keys.Enter)
         {

@@ -6,6 +6,7 @@ using Xceed.Editors;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DynamicLoad;
+using LORLANIX.Encryption.Legacy;
 using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.WinRecs;
+using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Utility;
 using LORLANIX.WinRecs.EditEngineControls;
@@ -164,15 +165,15 @@ namespace LORLANIX.WinRecs
 
 			// The SelectAll key has no "ModuleOperation" prefix. If the module value were 12, the
 			// keys would be "12SelectAll" and "ModuleOperation12Read".
-			mibSelectAll.InputText = MaintenanceElements[(long)eModule.UserProfile + "SelectAll"];
-			mibRead.InputText = MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() +"Read"];
-			mibNew.InputText = MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString()+ "New"];
-			mibEdit.InputText = MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Edit"];
-			mibDelete.InputText = MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Delete"];
-			mibPurge.InputText = MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Purge"];
-			mibPrint.InputText = MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Print"];
-			mibCreateSubmitFile.InputText = MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Submit"];
-			mibCreateCorrectionFile.InputText = MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Correct"];
+			mibSelectAll.InputText = MaintenanceElements[(long)eModuleID.CurrentNACRS2 + "SelectAll"];
+			mibRead.InputText = MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() +"Read"];
+			mibNew.InputText = MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString()+ "New"];
+			mibEdit.InputText = MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Edit"];
+			mibDelete.InputText = MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Delete"];
+			mibPurge.InputText = MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Purge"];
+			mibPrint.InputText = MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Print"];
+			mibCreateSubmitFile.InputText = MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Submit"];
+			mibCreateCorrectionFile.InputText = MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Correct"];
 
 			// Every box is enabled first, and CheckReadAccess then narrows them. Running these two
 			// in the other order would re-enable boxes that CheckReadAccess had just cleared.
@@ -202,15 +203,15 @@ namespace LORLANIX.WinRecs
 		{
 			// These keys must match the ones Fill reads, or saved values will not come back on
 			// reload.
-			MaintenanceElements[(long)eModule.UserProfile + "SelectAll"] = mibSelectAll.InputText;
-			MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Read"] = mibRead.InputText;
-			MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "New"] = mibNew.InputText;
-			MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Edit"] = mibEdit.InputText;
-			MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Delete"] = mibDelete.InputText;
-			MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Purge"] = mibPurge.InputText;
-			MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Print"] = mibPrint.InputText;
-			MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
-			MaintenanceElements["ModuleOperation" + ((long)eModule.UserProfile).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
+			MaintenanceElements[(long)eModuleID.CurrentNACRS2 + "SelectAll"] = mibSelectAll.InputText;
+			MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Read"] = mibRead.InputText;
+			MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "New"] = mibNew.InputText;
+			MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Edit"] = mibEdit.InputText;
+			MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Delete"] = mibDelete.InputText;
+			MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Purge"] = mibPurge.InputText;
+			MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Print"] = mibPrint.InputText;
+			MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
+			MaintenanceElements["ModuleOperation" + ((long)eModuleID.CurrentNACRS2).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
 
 			return true;
 		}

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
+using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Tools;
 using LORLANIX.WinRecs.EditEngineControls;
@@ -151,16 +152,16 @@ namespace LORLANIX.WinRecs
 		{
 			cClearXceedControls.Execute(Controls);
 
-			mibSelectAll.InputText = MaintenanceElements[eMaintenanceModule.UserProfileOCAN.ToString() + "SelectAll"];
+			mibSelectAll.InputText = MaintenanceElements[((int)eModuleID.CurrentOCAN_Core).ToString() + "SelectAll"];
 
-			mibRead.InputText = MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Read"];
-			mibNew.InputText = MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "New"];
-			mibEdit.InputText = MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Edit"];
-			mibDelete.InputText = MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Delete"];
-			mibPurge.InputText = MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Purge"];
-			mibPrint.InputText = MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Print"];
-			mibCreateSubmitFile.InputText = MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Submit"];
-			mibCreateCorrectionFile.InputText = MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Correct"];
+			mibRead.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Read"];
+			mibNew.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "New"];
+			mibEdit.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Edit"];
+			mibDelete.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Delete"];
+			mibPurge.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Purge"];
+			mibPrint.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Print"];
+			mibCreateSubmitFile.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Submit"];
+			mibCreateCorrectionFile.InputText = MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Correct"];
 			mibShowCompleteMessage.InputText = MaintenanceElements["ShowCompleteOCAN"];
             mibReSetSubmissions.InputText = MaintenanceElements["CanReSetOCAN"];
             mibEditHistorical.InputText = MaintenanceElements["EditHistoricalOCAN"];
@@ -195,37 +196,37 @@ namespace LORLANIX.WinRecs
 		/// </summary>
 		private bool Keep()
 		{
-			MaintenanceElements[eMaintenanceModule.UserProfileOCAN.ToString() + "SelectAll"] = mibSelectAll.InputText;
+			MaintenanceElements[((int)eModuleID.CurrentOCAN_Core).ToString() + "SelectAll"] = mibSelectAll.InputText;
 
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Read"] = mibRead.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "New"] = mibNew.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Edit"] = mibEdit.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Delete"] = mibDelete.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Purge"] = mibPurge.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Print"] = mibPrint.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Submit"] = mibCreateSubmitFile.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.UserProfileOCAN.ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Read"] = mibRead.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "New"] = mibNew.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Edit"] = mibEdit.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Delete"] = mibDelete.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Purge"] = mibPurge.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Print"] = mibPrint.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Core).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
 
 			// The same rights are also written under the OCAN and Clients module keys, so the Read
 			// to Correct boxes here set all three modules at once. Rights written for those
 			// modules elsewhere are overwritten by this screen's values on every Keep.
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.OCAN.ToString() + "Read"] = mibRead.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.OCAN.ToString() + "New"] = mibNew.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.OCAN.ToString() + "Edit"] = mibEdit.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.OCAN.ToString() + "Delete"] = mibDelete.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.OCAN.ToString() + "Purge"] = mibPurge.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.OCAN.ToString() + "Print"] = mibPrint.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.OCAN.ToString() + "Submit"] = mibCreateSubmitFile.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.OCAN.ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Self).ToString() + "Read"] = mibRead.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Self).ToString() + "New"] = mibNew.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Self).ToString() + "Edit"] = mibEdit.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Self).ToString() + "Delete"] = mibDelete.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Self).ToString() + "Purge"] = mibPurge.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Self).ToString() + "Print"] = mibPrint.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Self).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Self).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
 
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.Clients.ToString() + "Read"] = mibRead.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.Clients.ToString() + "New"] = mibNew.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.Clients.ToString() + "Edit"] = mibEdit.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.Clients.ToString() + "Delete"] = mibDelete.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.Clients.ToString() + "Purge"] = mibPurge.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.Clients.ToString() + "Print"] = mibPrint.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.Clients.ToString() + "Submit"] = mibCreateSubmitFile.InputText;
-			MaintenanceElements["ModuleOperation" + eMaintenanceModule.Clients.ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Full).ToString() + "Read"] = mibRead.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Full).ToString() + "New"] = mibNew.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Full).ToString() + "Edit"] = mibEdit.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Full).ToString() + "Delete"] = mibDelete.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Full).ToString() + "Purge"] = mibPurge.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Full).ToString() + "Print"] = mibPrint.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Full).ToString() + "Submit"] = mibCreateSubmitFile.InputText;
+			MaintenanceElements["ModuleOperation" + ((int)eModuleID.CurrentOCAN_Full).ToString() + "Correct"] = mibCreateCorrectionFile.InputText;
 
 			// These three rights and Select All are stored under their own single keys and are not
 			// copied to other modules.

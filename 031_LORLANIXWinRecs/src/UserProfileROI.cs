@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LORLANIX.ClientInterfaces;
+using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Utility;
 using LORLANIX.ClientInterfaces.Plugin;
@@ -146,13 +147,13 @@ namespace LORLANIX.WinRecs
 
 			// The select-all key has no "ModuleOperation" prefix, unlike the six rights. Keep
 			// writes the same seven keys, so the two methods must change together.
-			this.mibSelectAll.InputText = this.MaintenanceElements[((int)eModule.eModuleUserClient).ToString() + "SelectAll"];
-			this.mibRead.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Read"];
-			this.mibNew.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "New"];
-			this.mibEdit.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Edit"];
-			this.mibDelete.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Delete"];
-			this.mibPurge.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Purge"];
-			this.mibPrint.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Print"];
+			this.mibSelectAll.InputText = this.MaintenanceElements[((int)eModuleID.ReleaseInformation).ToString() + "SelectAll"];
+			this.mibRead.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Read"];
+			this.mibNew.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "New"];
+			this.mibEdit.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Edit"];
+			this.mibDelete.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Delete"];
+			this.mibPurge.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Purge"];
+			this.mibPrint.InputText = this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Print"];
 
 			SetControlsRecordState((this.MaintenanceElements.RecordState == eMaintRecordState.Edit || this.MaintenanceElements.RecordState == eMaintRecordState.New));
 			CheckReadAccess();
@@ -179,13 +180,13 @@ namespace LORLANIX.WinRecs
 		{
 			// Each key is built from the numeric value of eModuleUserClient. For example, the read
 			// right is stored under "ModuleOperation" + that number + "Read".
-			this.MaintenanceElements[((int)eModule.eModuleUserClient).ToString() + "SelectAll"] = this.mibSelectAll.InputText;
-			this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Read"] = this.mibRead.InputText;
-			this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "New"] = this.mibNew.InputText;
-			this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Edit"] = this.mibEdit.InputText;
-			this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Delete"] = this.mibDelete.InputText;
-			this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Purge"] = this.mibPurge.InputText;
-			this.MaintenanceElements["ModuleOperation" + ((int)eModule.eModuleUserClient).ToString() + "Print"] = this.mibPrint.InputText;
+			this.MaintenanceElements[((int)eModuleID.ReleaseInformation).ToString() + "SelectAll"] = this.mibSelectAll.InputText;
+			this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Read"] = this.mibRead.InputText;
+			this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "New"] = this.mibNew.InputText;
+			this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Edit"] = this.mibEdit.InputText;
+			this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Delete"] = this.mibDelete.InputText;
+			this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Purge"] = this.mibPurge.InputText;
+			this.MaintenanceElements["ModuleOperation" + ((int)eModuleID.ReleaseInformation).ToString() + "Print"] = this.mibPrint.InputText;
 
 			return true;
 		}

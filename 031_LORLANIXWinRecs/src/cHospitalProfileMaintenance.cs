@@ -102,8 +102,8 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceWorkAreaType.HospitalLookUp:
                     return new HospitalLookUp(this);
 
-                case eMaintenanceWorkAreaType.HospitalElementSystem:
-                    return new HospitalElementSystem(this);
+                // case eMaintenanceWorkAreaType.HospitalElementSystem: (its work area is declared nowhere: answers null, like a type not listed)
+                //     return new HospitalElementSystem(this);
 
                 case eMaintenanceWorkAreaType.HospitalElementFile:
                     return new HospitalElementFile(this);

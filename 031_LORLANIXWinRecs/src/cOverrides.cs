@@ -23,7 +23,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.PatientHospitalizationRecordSystem ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.MHRS ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             // The record key is read once and shared by all three updates, so they all act on the
@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
             commands.Include(Command_MHRS_SecAA(recordID));
             commands.Include(Command_MHRS_Medication(recordID));
 
-            ((cDataAccess)cDataAccess.GetInstance()).ExecuteStatements(commands);
+            cDataAccess.GetInstance().ExecuteStatements(commands);
         }
 
         private static ICommand Command_VH_Status(long recordID)
@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.PatientHospitalizationRecordSystem ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.MHRS ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             //Reset themantic and specific fields.
@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return false;
 
             //Check module and record states.
-            if (null != module && eModule.NationalAmbulatoryCareReportingSystem == module.ModuleElement.ModuleType)
+            if (null != module && eModuleType.NACRS == module.ModuleElement.ModuleType)
             {
                 // No branch here changes the result. The switch only lists the record states.
                 switch (module.ModuleElement.RecordElement.RecordState)
@@ -231,7 +231,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.NationalAmbulatoryCareReportingSystem ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.NACRS ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             if (module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] != "4002" &&
@@ -284,7 +284,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.NationalAmbulatoryCareReportingSystem ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.NACRS ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             long recordID = module.ModuleDataAccess.RecordKey;
@@ -295,7 +295,7 @@ namespace LORLANIX.WinRecs
             commands.Include(Command_NACRS_Abstract(recordID));
             commands.Include(Command_VH_CJRR(recordID));
 
-            ((cDataAccess)cDataAccess.GetInstance()).ExecuteStatements(commands);
+            cDataAccess.GetInstance().ExecuteStatements(commands);
         }
 
         private static ICommand Command_VH_Status(long recordID)
@@ -332,7 +332,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.NationalAmbulatoryCareReportingSystem ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.NACRS ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             // The default reset status is "4001". Only category "D" or "E" records with facility
@@ -393,7 +393,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (null != module && eModule.NationalAmbulatoryCareReportingSystem == module.ModuleElement.ModuleType)
+            if (null != module && eModuleType.NACRS == module.ModuleElement.ModuleType)
             {
                 switch (module.ModuleElement.RecordElement.RecordState)
                 {
@@ -424,12 +424,12 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.NationalRehabilitationReportingSystem ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.VALREFEN ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             cCommand command = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 9981 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            ((cDataAccess)cDataAccess.GetInstance()).ExecuteStatement(command);
+            cDataAccess.GetInstance().ExecuteStatement(command);
         }
     }
 
@@ -449,7 +449,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.NationalRehabilitationReportingSystem ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.VALREFEN ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] = "9971";
@@ -475,7 +475,7 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.OntarioCancerAnalysisNetwork ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.OCAN ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             module.Fields["FK607906"].FieldElements[1][eFieldValueKey.System] = "321340";
@@ -501,12 +501,12 @@ namespace LORLANIX.WinRecs
             if (cCheckLogInStatus.GetInstance().Execute() == false) return;
 
             //Check module and record states.
-            if (module == null || module.ModuleElement.ModuleType != eModule.SpecialtyDataSet ||
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.SDS ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
 
             cCommand command = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 16091 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            ((cDataAccess)cDataAccess.GetInstance()).ExecuteStatement(command);
+            cDataAccess.GetInstance().ExecuteStatement(command);
         }
     }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
 
 using LORLANIX.DynamicLoad;
 

@@ -97,8 +97,8 @@ namespace LORLANIX.WinRecs
             {
                 case eMaintenanceWorkAreaType.RegionLookUp:
                     return new RegionLookup(this);
-                case eMaintenanceWorkAreaType.RegionElementSystem:
-                    return new RegionElementSystem(this);
+                // case eMaintenanceWorkAreaType.RegionElementSystem: (its work area is declared nowhere: answers null, like a type not listed)
+                //     return new RegionElementSystem(this);
                 case eMaintenanceWorkAreaType.RegionElementFile:
                     return new RegionElementFile(this);
                 case eMaintenanceWorkAreaType.RegionElementCPI:

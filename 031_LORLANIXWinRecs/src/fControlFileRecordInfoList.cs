@@ -142,8 +142,8 @@ namespace LORLANIX.WinRecs
 
       // These setting keys must match the ones written in FormClosing, or the saved widths are
       // never read back.
-      pnlHistory.Width = cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["ctrlRHistoryW_" + ((int)eModule.ControlFile).ToString()], 150);
-      pnlGroupList.Width = cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["ctrlRGroupW_" + ((int)eModule.ControlFile).ToString()], 150);
+      pnlHistory.Width = cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["ctrlRHistoryW_" + ((int)eModuleOwner.ControlFile).ToString()], 150);
+      pnlGroupList.Width = cCheckUserSizeSetting.Execute(CoreController.CoreControlDetail.User.UserSettings["ctrlRGroupW_" + ((int)eModuleOwner.ControlFile).ToString()], 150);
     }
 
     private void FormKeyDown_EventHandler(object sender, KeyEventArgs e)
@@ -188,8 +188,8 @@ namespace LORLANIX.WinRecs
 
       maintenanceHistory1.KeepSettings();
 
-      CoreController.CoreControlDetail.User.UserSettings["ctrlRHistoryW_" + ((int)eModule.ControlFile).ToString()] = pnlHistory.Width.ToString();
-      CoreController.CoreControlDetail.User.UserSettings["ctrlRGroupW_" + ((int)eModule.ControlFile).ToString()] = pnlGroupList.Width.ToString();
+      CoreController.CoreControlDetail.User.UserSettings["ctrlRHistoryW_" + ((int)eModuleOwner.ControlFile).ToString()] = pnlHistory.Width.ToString();
+      CoreController.CoreControlDetail.User.UserSettings["ctrlRGroupW_" + ((int)eModuleOwner.ControlFile).ToString()] = pnlGroupList.Width.ToString();
 
       cScreenSettingsKeep.Execute(CoreController.CoreControlDetail.User, this);
     }

@@ -115,6 +115,7 @@ namespace Xceed.SmartUI.Controls.TreeView
     public Node( string text, int imageIndex ) : base( text, imageIndex ) { }
 
     public event EventHandler ExpandedChanged;
+    public event CancelEventHandler ExpandedChanging;
 
     public bool Expanded
     {
@@ -123,6 +124,13 @@ namespace Xceed.SmartUI.Controls.TreeView
       {
         if( m_expanded == value )
           return;
+        if( this.ExpandedChanging != null )
+        {
+          CancelEventArgs e = new CancelEventArgs();
+          this.ExpandedChanging( this, e );
+          if( e.Cancel )
+            return;
+        }
         m_expanded = value;
         if( this.ExpandedChanged != null )
           this.ExpandedChanged( this, EventArgs.Empty );
