@@ -62,7 +62,7 @@ namespace LORLANIX.ModuleManagement
 			if (hospital != null)
 			{
 				fieldElement[eFieldValueKey.Display] = hospital.UserCode;
-				fieldElement[eFieldValueKey.System] = hospital.UserCode;
+				fieldElement[eFieldValueKey.Entry] = hospital.UserCode;
 				fieldElement[eFieldValueKey.Validate] = hospital.ValidateCode;
 				fieldElement[eFieldValueKey.Description] = hospital.UserDescription;
 				fieldElement[eFieldValueKey.ValidDesc] = hospital.ValidateDescription;

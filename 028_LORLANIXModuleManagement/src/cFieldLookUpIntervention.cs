@@ -78,11 +78,11 @@ namespace LORLANIX.ModuleManagement
             // Input and output values both take the user code, while the interface, export and
             // label values each come from their own layout column.
             fieldElement[eFieldValueKey.Input] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-            fieldElement[eFieldValueKey.InterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
+            fieldElement[eFieldValueKey.Display] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+            fieldElement[eFieldValueKey.Validate] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
             fieldElement[eFieldValueKey.InterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
-            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.Description] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.ValidDesc] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
         }
 
         public DataView Find(IFieldElement fieldElement, String criteria)

@@ -69,17 +69,17 @@ namespace LORLANIX.ModuleManagement
             // Unlike the intervention lookup, the values come from the entered code and only the
             // labels come from the matched row.
             fieldElement[eFieldValueKey.Input] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.Display] = fieldElement[eFieldValueKey.System];
             // Codes longer than three characters get a space after the third in the output and
             // export values; for example "K1A0B1" becomes "K1A 0B1".
             if (fieldElement[eFieldValueKey.System].Length > 3)
             {
-                fieldElement[eFieldValueKey.System] = cCommonMethods.SubString(fieldElement[eFieldValueKey.System], 0, 3) + ' ' + cCommonMethods.SubString(fieldElement[eFieldValueKey.System], 3);
+                fieldElement[eFieldValueKey.Display] = cCommonMethods.SubString(fieldElement[eFieldValueKey.System], 0, 3) + ' ' + cCommonMethods.SubString(fieldElement[eFieldValueKey.System], 3);
             }
-            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.Validate] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.Display];
+            fieldElement[eFieldValueKey.Description] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.ValidDesc] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
         }
 
         public DataView Find(IFieldElement fieldElement, String criteria)

@@ -68,7 +68,7 @@ namespace LORLANIX.ModuleManagement
             // Visits have no interchange code, so any earlier value is cleared.
             fieldElement[eFieldValueKey.InterfaceOut] = "";
             fieldElement[eFieldValueKey.Display] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.Description] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
         }
 
         #endregion Fill

@@ -5,7 +5,7 @@ using System.Runtime.Remoting.Proxies;
 namespace ModuleManagement.Tests
 {
     /// <summary>
-    /// Test double for the 007 interfaces: property getters and one-argument indexers answer from the given values
+    /// Test double for the 007 interfaces: property getters and one-argument indexers answer from the given values, indexer setters store into them
     /// (by property name, or by the indexer argument's text); anything not given returns "" for strings, else the default.
     /// </summary>
     internal sealed class Fake<T> : RealProxy where T : class
@@ -22,6 +22,7 @@ namespace ModuleManagement.Tests
             System.Reflection.MethodInfo method = (System.Reflection.MethodInfo)call.MethodBase;
             string key = method.Name.StartsWith("get_") ? method.Name.Substring(4) : method.Name;
             if (key == "Item" && call.ArgCount == 1) key = call.Args[0].ToString();
+            if (method.Name == "set_Item" && call.ArgCount == 2) values[call.Args[0].ToString()] = call.Args[1];
             object result;
             if (!values.TryGetValue(key, out result))
             {
