@@ -880,3 +880,77 @@ CREATE TABLE aud_emtoperation (auditid varchar(40) NOT NULL, engineruletype inte
 CREATE TABLE u_fields (fieldid integer NOT NULL, isgroup integer, fieldaccess integer);
 CREATE TABLE u_usersfields (appid integer NOT NULL, userid bigint NOT NULL, fieldid integer NOT NULL, header_user varchar(200),
   multipleindex integer, datatype integer, fieldvisible integer, sortorder integer);
+
+-- The record find (031 fFind -> 009 cRecordSearcher) joins the patient index's sensitivity level (LU_LookUps).
+ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS sensitivitylevel bigint;
+-- The database's date-text function dbo.ConvertToDateString(value, style) (purge/recover lists, look-up merge): a T-SQL CONVERT style.
+CREATE OR REPLACE FUNCTION converttodatestring(value timestamp, style integer) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT tsql_style(value, style) $$;
+CREATE OR REPLACE FUNCTION converttodatestring(value text, style integer) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT tsql_style(value, style) $$;
+-- every record find is audited (009 cRecordSearcher.Audit), with the matching keys when the profile asks for it
+CREATE TABLE IF NOT EXISTS aud_search (auditid bigint NOT NULL, moduletype integer, appid integer, userid integer, searchdate timestamp,
+  searchsql varchar(8000));
+CREATE TABLE IF NOT EXISTS aud_searchrecords (auditid bigint NOT NULL, recordid bigint);
+
+-- the main window's dock manager (031 cDockWindowManager.Build -> DefaultDocking) builds the IRRS submit lists at start:
+-- IRRS_SubmitCheckSubToolWindow (cFecthSubmitApproveIRRS: VH_Record.AssessmentType, VH_Visit.VisitNurseArea, LU_NurseAreas) and
+-- IRRS_SubmitFailSubToolWindow (cFecthSubmitHistoryIRRS: IRRS_SubmitHistory). Build swallows the failure and leaves the later tool windows
+-- unset, so closing the main window (cDockWindowManager.Save -> KeepSettings) throws NullReferenceException. Columns as the client reads them
+-- (LU_NurseAreas as 003 CachedTableQueries.LookUpNurseAreasTable selects it, typed like LU_Maintenance).
+ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS assessmenttype bigint;
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS visitnursearea bigint;
+CREATE TABLE IF NOT EXISTS lu_nurseareas (
+    recordid            integer      NOT NULL PRIMARY KEY,
+    regionid            integer,
+    hospitalid          integer,
+    filterlink          varchar(50)  NOT NULL DEFAULT '',
+    usercode            varchar(50)  NOT NULL DEFAULT '',
+    validatecode        varchar(50)  NOT NULL DEFAULT '',
+    userdescription     varchar(255) NOT NULL DEFAULT '',
+    validatedescription varchar(255) NOT NULL DEFAULT '',
+    lookupnote          varchar(255) NOT NULL DEFAULT '',
+    validfrom           timestamp,
+    validto             timestamp,
+    interfaceout        varchar(50)  NOT NULL DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS irrs_submithistory (
+    appid             integer,
+    recordid          bigint,
+    patientid         bigint,
+    assessmenttype    bigint,
+    dischargetype     bigint,
+    visitdate         timestamp,
+    institutionnumber integer,
+    visitnursearea    bigint,
+    submittype        bigint,
+    processtype       bigint,
+    pass              integer,
+    transid           varchar(50),
+    processdatetime   timestamp,
+    userid            bigint
+);
+-- Data: the Modules menu (cModuleMenuItems) and the record actions read UserModuleOperations[module] for every module; the seed user
+-- WINRECS (2) had rows for appid 1 and 10000 only, so the main window's start (cWinRecsScreenModuleMenu) threw NullReferenceException.
+-- One row per eModuleID value (007 Enumerations.cs, values > 0), read only, for user 2 (the rows it has stay as they are).
+INSERT INTO user_moduleoperations (recordid, appid, read, new, edit, delete, purge, print, submit, correct)
+SELECT 2, m, 1, 0, 0, 0, 0, 0, 0, 0 FROM unnest(ARRAY[1,200,201,202,401,10000,10001,20000,30000,30001,30002,30003,40000,50000,100000,100001,100002,100003,100004,200000,200001,200002,200003,200004,200005,200006,200007,200008,200009,200010,200011,300000,300001,300002,300003,300004,400000,410000,420000,600000,600001,600002,700000,700001,700002,700003,700004,700005,700015,900001,900002,900003,900004,900005,900006,900007,900008,900009,900010,900011,900012,900013,900015,900016,900017,900019,900020,900021,900025,900027,900028,900029,900030,900031,900032,900035,900038,900039,900041,900042,900043,900044,900045,900046,900047,900048,900049,900050,900051,900052,900053,900054,900055,900056,900058,900059,900060,900061,900062,900063,900064,900065,900066,900067,900068,900069,900070,900071,900072,900073,900074,900075,900076,900077,900078,900079,900080,900081,900082,900083,900084,900085,900086,900087,900088,900089,900090,900091,900092,900094,900095,900096,900097,900098,900099,900100,900101,900102,900103,900104,900105,900106,900107,900108,900109,900110,900111,900112,900113,900114,900115,900116,900117,900118,900119,900120,900121,900122,900123,900124,900125,900126,900127,900128,900129,900130,900131,900132,900133,900134,900135,900136,900137,900140,900141,900142,900143,900144,900145,900146,900147,900148,900153,900154,900155,900156,900157,900158,900159,900160,900165,900166,900167,900168,900169,900170,900171,900172,900173,900174,900175,900176,900177,900178,900179,900180,900181,900182,900183,900184,900185,900186,900187,900188,900189,900190,900191,900192,900193,900194,900195,900196,900197,900198,900199,900200,900201,900202,900203,900204,900205,900206,900207,900208,900209,900210,900211,900212,900213,900214,900215,900216,900217,900218,900219,900220,900221,900222,900223,900224,900225,900226,900227,900228,900229,900230,900231,900232,900233,900234,900235,900236,900237,900238,900239,900240,900241,900242,900243,900244,900245,900246,900247,900248,900249,900250,900251,900252,900256,900257,900258,900259,900260,900261,900262,900263,900264,900265,900266,900267,900268,900269,900270,900271,900272,900273,900274,900275,900276,900277,900278,900279,900280,900281,900282,900283,900284,900285,900287,900288,900289,900290,900291,900292,900293,900294,900295,900296,900297,900298,900299,900300,900301,900302,900303,900304,900305,900306,900307,900308,900309,900310,900311,900312,900313,900314,900315,900316,900317,900318,900320,900321,900322,900323,900324,900325,900326,900327,900328,900400,900401,900402,900403,900404,900410,900411,900412,900413,900414,900415,900416,900417,900418,900419,900420,900421,900422,900423,900424,900425,900430,900431,900432,900433,900434,900435,900436,900437,900440,900441,900442,900443,900444,900445,900450,900451,900452,900453,900454,900455,900456,900457,900458,900459,900460,900461,900462,900463,900464,900465,900466,900467,900468,900470,900471,900472,900473,900474,900475,900476,900477,900480,900481,900482,900483,900484,900485,900486,900487,900488,900489,900490,900491,900492,900493,900494,900495,900496,900497,900498,900499,900500,900510,900511,900512,900513,900514,1010000,1020000,1030000,1030001,1030002,1040000,1050000,1100000,1110000,1110001,1120000,1120001,1200000,1210000,1220000,1230000,1240000,1300000,1310000,1320000,1330000,1340000,1400000,1410000,1420000,2010000,2020000,2030000,2040000,2050000,2060000,2070000,2080000]) AS m
+WHERE NOT EXISTS (SELECT 1 FROM user_moduleoperations o WHERE o.recordid = 2 AND o.appid = m);
+-- The main window keeps the user's dock layout (031 cFetchDockLayout at start, cSaveDockLayout on close: delete + insert [RecordID],[XceedDock]
+-- as a binary stream); without the table closing the main window throws SqlException (relation does not exist).
+CREATE TABLE IF NOT EXISTS user_xceeddocklayout (
+    recordid  integer NOT NULL,
+    xceeddock bytea
+);
+
+-- Tools > Purge/Recover (PurgeRecover builds all its lists at once: cFecthDeleted_CPI/DAD/NACRS/VH/DEF/IRRS; any failing query
+-- answers null and the window stops). Columns each query reads that the schema lacks (checked against winrecs at 17:10):
+ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS deletereason varchar(255);
+ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS deletereason varchar(255);
+ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS universalepisodeidentifier varchar(50);
+CREATE TABLE IF NOT EXISTS cpi_demographic (recordid bigint NOT NULL, lastname varchar(100), firstname varchar(100), middlename varchar(100));
+CREATE TABLE IF NOT EXISTS vh_demographic (recordid bigint NOT NULL, lastname varchar(100), firstname varchar(100), middlename varchar(100));
+CREATE TABLE IF NOT EXISTS dad_abstract (recordid bigint NOT NULL, batchyear integer, batchperiod bigint, batchnumber integer, abstractnumber integer);
+CREATE TABLE IF NOT EXISTS nacrs_abstract (recordid bigint NOT NULL, batchyear integer, batchperiod bigint, abstractnumber integer);
+CREATE TABLE IF NOT EXISTS irrs_visit (recordid bigint NOT NULL, batchyear integer, batchperiod bigint);
+CREATE TABLE IF NOT EXISTS def_record (recordid bigint NOT NULL, patientid bigint, regionid bigint, hospitalid bigint, deficiencynumber varchar(50),
+  isdelete integer, deletereason varchar(255));
+CREATE TABLE IF NOT EXISTS def_demographic (recordid bigint NOT NULL, lastname varchar(100), firstname varchar(100));

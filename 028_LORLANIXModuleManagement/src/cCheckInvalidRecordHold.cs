@@ -25,7 +25,7 @@ namespace LORLANIX.ModuleManagement
             }
 
             // Any state other than Valid counts as held.
-            if (cRecordLock.CheckRecord(module) == eRecordState.Read)
+            if (cRecordLock.CheckRecord(module) == eRecordState.Idle)
             {
                 return false;
             }

@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
                 return false;
             }
 
-            if (cRecordLock.CheckRecord(module) == eRecordState.Read)
+            if (cRecordLock.CheckRecord(module) == eRecordState.Idle)
             {
                 return false;
             }

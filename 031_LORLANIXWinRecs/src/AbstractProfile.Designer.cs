@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AbstractProfile));
             this.pnlList = new System.Windows.Forms.Panel();
             this.abstractProfileList1 = new LORLANIX.WinRecs.AbstractProfileList();
-            this.moduleComboListVisit1 = new LORLANIX.WinRecs.ModuleComboListVisit();
+            this.moduleComboListVisit1 = new LORLANIX.WinRecs.ModuleComboList();
             this.spltList = new System.Windows.Forms.Splitter();
             this.pnlWorkArea = new System.Windows.Forms.Panel();
             this.pnlModule = new System.Windows.Forms.Panel();
@@ -175,7 +175,7 @@ namespace LORLANIX.WinRecs
         private System.Windows.Forms.Panel pnlList;
         private System.Windows.Forms.Splitter spltList;
         private System.Windows.Forms.Panel pnlWorkArea;
-        private ModuleComboListVisit moduleComboListVisit1;
+        private ModuleComboList moduleComboListVisit1;
         private AbstractProfileList abstractProfileList1;
         private System.Windows.Forms.Panel pnlModule;
         private System.Windows.Forms.Panel pnlName;

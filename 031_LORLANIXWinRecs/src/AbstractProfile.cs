@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
         {
             CoreController = coreController;
 
-            moduleComboListVisit1.Build(coreController, eModuleComboListType.Type);
+            moduleComboListVisit1.Build(coreController, eModuleComboListType.Type, eModuleID.None);
 
             BuildUpdateHistory();
         }

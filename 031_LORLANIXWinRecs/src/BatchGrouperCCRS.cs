@@ -285,7 +285,7 @@ namespace LORLANIX.WinRecs
             // through FormatVarchar.
             sql.AppendLine(@"where v.InstitutionNumber = " + cCommonMethods.ParseLong(settings[eBatchGrouperSetting.InstitutionSystem]) + " ");
             // A null IsProfile counts as 0, and only the four listed applications are selected.
-            sql.AppendLine(@"and (r.IsProfile is null or r.IsProfile = 0) and r.AppID in (" + (int)eApp.RCI + ", " + (int)eApp.RCD + ", " + (int)eApp.RCR + ", " + (int)eApp.FPR + ") ");
+            sql.AppendLine(@"and (r.IsProfile is null or r.IsProfile = 0) and r.AppID in (" + (int)eModuleID.CurrentCCRS_01 + ", " + (int)eModuleID.CurrentCCRS_02 + ", " + (int)eModuleID.CurrentCCRS_03 + ", " + (int)eModuleID.CurrentCCRS_05 + ") ");
             sql.AppendLine(@"and (r.IsDelete is null or r.IsDelete = 0) ");
             // BETWEEN includes both the from date and the to date.
             sql.AppendLine(@"and v.VisitDate between " + cCommonMethods.FormatVarchar(settings[eBatchGrouperSetting.DateFrom])

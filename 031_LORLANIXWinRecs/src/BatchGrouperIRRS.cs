@@ -403,7 +403,7 @@ namespace LORLANIX.WinRecs
         {
             // Enter moves to the next control as Tab would, and the key is still passed on to the
             // base handler.
-            if ((m.Msg == WM_KEYDOWN) && ((int)m.WParam == VK_RETURN))
+            if ((m.Msg == (int)Msgs.WM_KEYDOWN) && ((int)m.WParam == (int)Keys.Return))
             {
                 ProcessTabKey(true);
             }

@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
 				eMaintenanceInputDataType.ComboSystem,
 				eMaintenanceComboDisplay.UserCodeDescription,
 				50,
-				"INST_LookUp", "", " FilterLink = '" + cConstant.Module.NEDST + "'" + 
+				"INST_LookUp", "", " FilterLink = '" + (int)eModuleType.VALREFEN + "'" + 
 				(
 				cGetInstitutionByUserProfileLink.Execute(this.MaintenanceElements.CoreController.CoreControlDetail.User)
 				) + " "));
@@ -375,7 +375,7 @@ namespace LORLANIX.WinRecs
 			// The institution goes through ParseLong, so only a number reaches the query text.
 			sb.AppendLine("where v.InstitutionNumber = " + cCommonMethods.ParseLong(settings[eBatchGrouperSetting.InstitutionSystem]).ToString() + " ");
 			// Profile and deleted rows are left out, and a null flag counts as 0.
-			sb.AppendLine("and (r.IsProfile is null or r.IsProfile = 0) " + "and r.AppType = " + cConstant.Module.NEDST + " ");
+			sb.AppendLine("and (r.IsProfile is null or r.IsProfile = 0) " + "and r.AppType = " + (int)eModuleType.VALREFEN + " ");
 			sb.AppendLine("and (r.IsDelete is null or r.IsDelete = 0) ");
 
 			// BETWEEN includes both Date From and Date To.
@@ -414,7 +414,7 @@ namespace LORLANIX.WinRecs
 			//
 			// Open a NEDST module control
 			//
-			IModule nedst = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.Grouper, (eModuleID)cConstant.Module.NEDST);
+			IModule nedst = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.Grouper, (eModuleID)(int)eModuleType.VALREFEN);
 			// The module stays in batch-verify mode only while the grouper runs, and it is closed
 			// afterwards.
 			nedst.IsBatchVerify = true;

@@ -98,7 +98,7 @@ namespace LORLANIX.WinRecs
 			// Message types other than these three get no node and null is returned.
 			switch (message.MessageType)
 			{
-				case InterchangeMessageType.Info:
+				case InterchangeMessageType.InterfaceIn:
 				case InterchangeMessageType.Warning:
 				case InterchangeMessageType.Error:
 

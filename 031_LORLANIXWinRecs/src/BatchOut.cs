@@ -198,7 +198,7 @@ namespace LORLANIX.WinRecs
                 var label = NewLabel($"label{i}", field.FieldDetail.UserHeader);
                 table.Controls.Add(label, 0, i);
 
-                if (criteria.SearchType != LayoutCriteriaSearchType.Range)
+                if (criteria.SearchType != LayoutCriteriaSearchType.Between)
                 {
                     var control = NewInput($"input{i}", criteria, field);
                     table.Controls.Add(control, 1, i);

@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
 	/// f2 is passed through from the box's F2 event and is false for a lookup started by leaving
 	/// the box; criteria is the text to search with.
 	/// </summary>
-	public delegate void ExecuteLookUpEvent(Control control, IField field, IFieldElement fieldElement, bool f2, string criteria);
+	public delegate void ExecuteLookUpEvent(FieldInputBox fieldInputBox, IField field, IFieldElement fieldElement, bool f2, string criteria);
 
 	/// <summary>
 	/// One implant part: manufacturer code with description, free-text other manufacturer, product

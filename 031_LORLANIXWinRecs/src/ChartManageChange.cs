@@ -14,7 +14,7 @@ namespace LORLANIX.WinRecs
 	public class ChartManageChange: MaintenanceWorkAreaUserControl, IMaintenanceWorkAreaType
 	{
 		private System.ComponentModel.Container components = null;
-		private VisitListFileCreate chartManageVisitList1;
+		private VisitList chartManageVisitList1;
 		private System.Windows.Forms.Splitter splitter1;
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.Label lblSource;
@@ -204,7 +204,7 @@ namespace LORLANIX.WinRecs
             // built from ChartManage and would otherwise show the previous chart.
             ChartManage.SetSourceChart(cCommonMethods.ParseLong(mibSource.InputText), mibSource.DisplayText);
             lblSourceDescription.Text = mibSource.DescriptionText;
-            chartManageVisitList1.Build(MaintenanceElements.CoreController, ChartManage);
+            chartManageVisitList1.Build(eVisitHistoryListType.FileCreate, ChartManage);
         }
 
         private void mibTarget_MaintenanceInputValueChanged(string value)
@@ -240,7 +240,7 @@ namespace LORLANIX.WinRecs
             mibSource = new MaintenanceInputBox();
             lblTarget = new System.Windows.Forms.Label();
             lblSource = new System.Windows.Forms.Label();
-            chartManageVisitList1 = new VisitListFileCreate();
+            chartManageVisitList1 = new VisitList();
             lblSourceDescription = new System.Windows.Forms.Label();
             panel1.SuspendLayout();
             SuspendLayout();

@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
 	public class ChartManageMerge: MaintenanceWorkAreaUserControl, IMaintenanceWorkAreaType
 	{
 		private System.ComponentModel.Container components = null;
-        private VisitListFileCreate chartManageVisitList1;
+        private VisitList chartManageVisitList1;
 		private System.Windows.Forms.Splitter splitter1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label lblSource;
@@ -213,7 +213,7 @@ namespace LORLANIX.WinRecs
             // built from ChartManage.
             ChartManage.SetSourceChart(cCommonMethods.ParseLong(mibSource.InputText), mibSource.DisplayText);
             lblSourceDescription.Text = mibSource.DescriptionText;
-            chartManageVisitList1.Build(MaintenanceElements.CoreController, ChartManage);
+            chartManageVisitList1.Build(eVisitHistoryListType.FileCreate, ChartManage);
         }
 
         private void mibTarget_MaintenanceInputValueChanged(string value)
@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
             // it is rebuilt after either chart changes.
             ChartManage.SetTargetChart(cCommonMethods.ParseLong(mibTarget.InputText), mibTarget.DisplayText);
             lblTargetDescription.Text = mibTarget.DescriptionText;
-            chartManageVisitList1.Build(MaintenanceElements.CoreController, ChartManage);
+            chartManageVisitList1.Build(eVisitHistoryListType.FileCreate, ChartManage);
         }
         #region Windows Form Designer generated code
 		/// <summary>
@@ -255,7 +255,7 @@ namespace LORLANIX.WinRecs
             lblTarget = new System.Windows.Forms.Label();
             lblSource = new System.Windows.Forms.Label();
             splitter1 = new System.Windows.Forms.Splitter();
-            chartManageVisitList1 = new VisitListFileCreate();
+            chartManageVisitList1 = new VisitList();
             lblSourceDescription = new System.Windows.Forms.Label();
             panel1.SuspendLayout();
             SuspendLayout();

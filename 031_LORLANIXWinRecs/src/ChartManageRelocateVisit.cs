@@ -198,8 +198,8 @@ namespace LORLANIX.WinRecs
             ChartManage.SetSourceChart(cCommonMethods.ParseLong(mibSource.InputText), mibSource.DisplayText);
             lblSourceDescription.Text = mibSource.DescriptionText;
 
-            chartManageListRelocate1.Build(ChartManage);
-            chartManageVisitList1.Build(MaintenanceElements.CoreController, ChartManage);
+            chartManageListRelocate1.Build(eVisitHistoryListType.Relocate, ChartManage);
+            chartManageVisitList1.Build(eVisitHistoryListType.FileCreate, ChartManage);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace LORLANIX.WinRecs
             ChartManage.SetTargetChart(cCommonMethods.ParseLong(mibTarget.InputText), mibTarget.DisplayText);
             lblTargetDescription.Text = mibTarget.DescriptionText;
 
-            chartManageVisitList1.Build(MaintenanceElements.CoreController, ChartManage);
+            chartManageVisitList1.Build(eVisitHistoryListType.FileCreate, ChartManage);
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void chartManageListRelocate1_VisitHistorySelectChange()
         {
-            chartManageVisitList1.Build(MaintenanceElements.CoreController, ChartManage);
+            chartManageVisitList1.Build(eVisitHistoryListType.FileCreate, ChartManage);
         }
 
         #region Windows Form Designer generated code
@@ -247,9 +247,9 @@ namespace LORLANIX.WinRecs
         private MaintenanceInputBox mibSource;
         private System.Windows.Forms.Label lblTarget;
         private System.Windows.Forms.Label lblSource;
-        private VisitListRelocate chartManageListRelocate1;
+        private VisitList chartManageListRelocate1;
         private System.Windows.Forms.Splitter splitter2;
-        private VisitListFileCreate chartManageVisitList1;
+        private VisitList chartManageVisitList1;
         private Label lblTargetDescription;
         private Label lblSourceDescription;
 
@@ -261,9 +261,9 @@ namespace LORLANIX.WinRecs
             this.mibSource = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblTarget = new System.Windows.Forms.Label();
             this.lblSource = new System.Windows.Forms.Label();
-            this.chartManageListRelocate1 = new LORLANIX.WinRecs.VisitListRelocate();
+            this.chartManageListRelocate1 = new LORLANIX.WinRecs.VisitList();
             this.splitter2 = new System.Windows.Forms.Splitter();
-            this.chartManageVisitList1 = new LORLANIX.WinRecs.VisitListFileCreate();
+            this.chartManageVisitList1 = new LORLANIX.WinRecs.VisitList();
             this.lblTargetDescription = new System.Windows.Forms.Label();
             this.lblSourceDescription = new System.Windows.Forms.Label();
             this.panel1.SuspendLayout();

@@ -187,7 +187,7 @@ namespace LORLANIX.WinRecs
         }
 
         private System.ComponentModel.IContainer components;
-        private VisitListFileCreate chartManageVisitList1;
+        private VisitList chartManageVisitList1;
         private System.Windows.Forms.Splitter splitter1;
         private System.Windows.Forms.Panel panel1;
         private MaintenanceInputBox mibChart;
@@ -206,7 +206,7 @@ namespace LORLANIX.WinRecs
             this.unMergeList = new LORLANIX.WinRecs.MergeList();
             this.mibChart = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblChart = new System.Windows.Forms.Label();
-            this.chartManageVisitList1 = new LORLANIX.WinRecs.VisitListFileCreate();
+            this.chartManageVisitList1 = new LORLANIX.WinRecs.VisitList();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             //

@@ -44,6 +44,10 @@ namespace System.Windows.Forms
         /// </summary>
         public class CBItem
         {
+            public CBItem()
+            {
+            }
+
             public CBItem(string text, int imageIndex, object tag)
             {
                 this.Text = text;

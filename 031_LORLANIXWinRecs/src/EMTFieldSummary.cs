@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
                     this.lblOccTypeText1.Text = "Last";
                     break;
 
-                case eEMTOccurrenceType.Others:
+                case eEMTOccurrenceType.Other:
                     this.lblOccTypeText1.Text = "Other";
                     break;
             }
@@ -274,7 +274,7 @@ namespace LORLANIX.WinRecs
                     this.lblOccTypeText2.Text = "Last";
                     break;
 
-                case eEMTOccurrenceType.Others:
+                case eEMTOccurrenceType.Other:
                     this.lblOccTypeText2.Text = "Other";
                     break;
             }

@@ -119,7 +119,7 @@ namespace LORLANIX.WinRecs
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.UpToFixedColumns;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
             SetUpColumnsH();
             using (dataSet)

@@ -151,6 +151,14 @@ namespace LORLANIX.WinRecs
             this.ResetTextBox();
         }
 
+        public void FillValues(long ruleKey, eEMTRuleType type, string ruleValue, string multipleIndex)
+        {
+            this.RuleKey = ruleKey;
+            this.cboRuleType.SelectedItem = type;
+            this.TextInput.Text = ruleValue ?? string.Empty;
+            this.MultipleIndex = multipleIndex;
+        }
+
         public override void ResetTextBox()
         {
             base.ResetTextBox();

@@ -196,7 +196,7 @@ namespace LORLANIX.WinRecs
 
         public eRecordState New(bool checkSave)
         {
-            if (checkSave && !this.Closing()) { return eRecordState.Edit; }
+            if (checkSave && this.Closing()) { return eRecordState.Edit; }
             this.FieldData.New(this.ModuleID);
             this.summary.New();
             return eRecordState.New;
@@ -222,12 +222,13 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// True when the editor may close: nothing changed, or the user agrees to drop the changes.
+        /// True when the close must stop (fEMTFieldMaint keeps the form open): there are changes and
+        /// the user does not agree to drop them.
         /// </summary>
         public bool Closing()
         {
-            if (this.FieldData == null || !this.FieldData.IsUpdateValue()) { return true; }
-            return cShowMessageWindow.Execute(eMessageType.Question, "Changes have not been saved. Close anyway?") == eMessageResponse.Yes;
+            if (this.FieldData == null || !this.FieldData.IsUpdateValue()) { return false; }
+            return cShowMessageWindow.Execute(eMessageType.Question, "Changes have not been saved. Close anyway?") != eMessageResponse.Yes;
         }
 
         public void Close()

@@ -106,7 +106,7 @@ namespace LORLANIX.WinRecs
 
 				// Tag "0" pairs with MultipleIndex 0, so a condition with no group selects this
 				// entry.
-				CBItem item = new CBItem
+				ComboBoxEx.CBItem item = new ComboBoxEx.CBItem
 				{						
 					Text = "--- N/A ---",
 					Tag = "0"
@@ -116,7 +116,7 @@ namespace LORLANIX.WinRecs
 
 				foreach (DataRow r in ds.Tables[0].Rows)
 				{
-					item = new CBItem
+					item = new ComboBoxEx.CBItem
 					{
 						Text = r["UserHeader"].ToString(),
 						Tag = r["MultipleIndex"].ToString()
@@ -136,7 +136,7 @@ namespace LORLANIX.WinRecs
 				return;
 			}
 
-			foreach (CBItem r in cboMultiList.Items)
+			foreach (ComboBoxEx.CBItem r in cboMultiList.Items)
 			{
 				// Tags are compared as strings, so index 5 matches only a Tag of exactly "5".
 				if (r.Tag.ToString() == multipleIndex.ToString())

@@ -8,8 +8,8 @@ using LORLANIX.DataAccess;
 namespace LORLANIX.WinRecs
 {
     /// <summary>
-    /// The batch data panel of the CCRS, MHRS, IAR MHRS and VALREFEN file-create windows
-    /// (fFileCreateCCRS/MHRS/IAR_MHRS/VALREFEN: fc_Data). These four panels are declared nowhere;
+    /// The batch data panel of the CCRS, MHRS, IAR MHRS, VALREFEN and OCAN file-create windows
+    /// (fFileCreateCCRS/MHRS/IAR_MHRS/VALREFEN/OCAN: fc_Data). These five panels are declared nowhere;
     /// written from their callers with the members they call. Unlike the DAD/NACRS/SDS panels
     /// (FC_*_CIHI_SubmitData), the batch queries of these file types are not in this version, so
     /// loading a batch tells the user so and answers eLoadFile.Fail, which stops the window's
@@ -100,4 +100,6 @@ namespace LORLANIX.WinRecs
     public class FC_IAR_MHRS_CIHI_FileData : FC_CIHI_FileData { public FC_IAR_MHRS_CIHI_FileData() : base("IAR MHRS") { } }
 
     public class FC_VALREFEN_CIHI_FileData : FC_CIHI_FileData { public FC_VALREFEN_CIHI_FileData() : base("VALREFEN") { } }
+
+    public class FC_OCAN_CIHI_FileData : FC_CIHI_FileData { public FC_OCAN_CIHI_FileData() : base("OCAN") { } }
 }

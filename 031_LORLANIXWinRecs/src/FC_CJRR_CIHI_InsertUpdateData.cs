@@ -116,8 +116,8 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         // The locks are taken only after the record list is loaded. Reset releases the same two
         // locks with the same arguments, so any change to the arguments here has to be mirrored
         // there.
-        cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, (eModuleType)eApplicationID.CJRR_HIP_FILE_CREATE, BatchFileSettingsH.CareType, (long)BatchFileSettingsH.InstitutionSystem, BatchFileSettingsH.DateFrom, BatchFileSettingsH.DateTo);
-        cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, (eModuleType)eApplicationID.CJRR_KNEE_FILE_CREATE, BatchFileSettingsK.CareType, (long)BatchFileSettingsK.InstitutionSystem, BatchFileSettingsK.DateFrom, BatchFileSettingsK.DateTo);
+        cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRH, BatchFileSettingsH.CareType, (long)BatchFileSettingsH.InstitutionSystem, BatchFileSettingsH.DateFrom, BatchFileSettingsH.DateTo);
+        cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRK, BatchFileSettingsK.CareType, (long)BatchFileSettingsK.InstitutionSystem, BatchFileSettingsK.DateFrom, BatchFileSettingsK.DateTo);
         SetBatchSummaryCurrent();
         SetBatchCountH();
         SetBatchCountK();
@@ -308,8 +308,8 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         if (BatchLoaded)
         {
             ClearFileCreateRecordList();
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, (eModuleType)eApplicationID.CJRR_HIP_FILE_CREATE, BatchFileSettingsH.CareType, (long)BatchFileSettingsH.InstitutionSystem, BatchFileSettingsH.DateFrom, BatchFileSettingsH.DateTo);
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, (eModuleType)eApplicationID.CJRR_KNEE_FILE_CREATE, BatchFileSettingsK.CareType, (long)BatchFileSettingsK.InstitutionSystem, BatchFileSettingsK.DateFrom, BatchFileSettingsK.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRH, BatchFileSettingsH.CareType, (long)BatchFileSettingsH.InstitutionSystem, BatchFileSettingsH.DateFrom, BatchFileSettingsH.DateTo);
+            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRK, BatchFileSettingsK.CareType, (long)BatchFileSettingsK.InstitutionSystem, BatchFileSettingsK.DateFrom, BatchFileSettingsK.DateTo);
         }
         // This runs even without a load. DropBatchDataTableSQL returns "" when no name is set, and
         // the SQL checks that the table exists before dropping it.

@@ -403,7 +403,7 @@ namespace LORLANIX.WinRecs
 
         protected override bool ProcessKeyPreview(ref Message m)
         {
-            if (m.Msg == cConstants.WM_KEYDOWN)
+            if (m.Msg == (int)Msgs.WM_KEYDOWN)
             {
                 Keys keyPressed = (Keys)m.WParam.ToInt32();
 

@@ -380,7 +380,7 @@ namespace LORLANIX.WinRecs
 			// Each audit row gets a new AuditID, so the CIHI and MADE rows never share one.
 			sql.Append(System.Guid.NewGuid());
 			sql.Append("',");
-			sql.Append((int)eFCModuleType.WinFile);
+			sql.Append((int)eModuleType.DAD);
 			sql.Append(",");
 			sql.Append((int)eFileCreateType.DAD_CIHI_Delete);
 			sql.Append(",");
@@ -419,7 +419,7 @@ namespace LORLANIX.WinRecs
 			sql.Append("insert into	AUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber],[RecordCount]) values('");
 			sql.Append(System.Guid.NewGuid());
 			sql.Append("',");
-			sql.Append((int)eFCModuleType.WinFile);
+			sql.Append((int)eModuleType.DAD);
 			sql.Append(",");
 			sql.Append((int)eFileCreateType.MADE_DAD_Delete);
 			sql.Append(",");

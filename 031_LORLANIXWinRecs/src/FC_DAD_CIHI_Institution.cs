@@ -144,7 +144,7 @@ namespace LORLANIX.WinRecs {
             FilleCHAPpeergroup();
             // The setting holds the institution key that SyncSettings stores. Only a positive
             // parsed key is restored; anything else leaves the combo unselected.
-            Int32 fcInst = ParseInteger(this.CoreController.CoreControlDetail.User.UserSettings["fcInstNumDADF"]);
+            Int32 fcInst = cCommonMethods.ParseInteger(this.CoreController.CoreControlDetail.User.UserSettings["fcInstNumDADF"]);
             if (fcInst > 0) {
                 // When this changes the selection, it raises SelectedIndexChanged, which loads the
                 // institution through Fill.
@@ -211,7 +211,7 @@ namespace LORLANIX.WinRecs {
             // Settings are rebuilt only while INVALID. Otherwise the existing settings are kept,
             // including the institution and year captured at that build, and the method returns
             // true.
-            if (this.BatchFileSettings.SettingStatus == eSettingStatus.INVALID) {
+            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded) {
                 // Without a selected institution, nothing is built and the stored user setting is
                 // left unchanged.
                 if (!CheckFileSettings()) {
@@ -349,7 +349,7 @@ namespace LORLANIX.WinRecs {
                 // The combo key is column 0 parsed as an integer. CheckFileSettings, SyncSettings
                 // and the SDS edits all read this key.
                 this.cboInstNum.Items.Add(new WRComboBoxItem(
-                    ParseInteger(drlTemp[0].ToString()), 
+                    cCommonMethods.ParseInteger(drlTemp[0].ToString()), 
                     dtInstitutionCode, dtInstitutionName));
             }
         }
@@ -374,15 +374,15 @@ namespace LORLANIX.WinRecs {
                 // lists share keys and order. Unlike the institution list, these values are not
                 // trimmed.
                 cboReportProvince.Items.Add(new WRComboBoxItem(
-                    ParseInteger(drlTemp[0].ToString()), 
+                    cCommonMethods.ParseInteger(drlTemp[0].ToString()), 
                     drlTemp[1].ToString(), 
                     drlTemp[2].ToString()));
                 cboSiteProvince.Items.Add(new WRComboBoxItem(
-                    ParseInteger(drlTemp[0].ToString()), 
+                    cCommonMethods.ParseInteger(drlTemp[0].ToString()), 
                     drlTemp[1].ToString(), 
                     drlTemp[2].ToString()));
                 cboMailProvince.Items.Add(new WRComboBoxItem(
-                    ParseInteger(drlTemp[0].ToString()), 
+                    cCommonMethods.ParseInteger(drlTemp[0].ToString()), 
                     drlTemp[1].ToString(), 
                     drlTemp[2].ToString()));
             }
@@ -401,7 +401,7 @@ namespace LORLANIX.WinRecs {
             // Build drop-down list.
             foreach (DataRow drlTemp in PrimaryDataSet.Tables[0].Rows) {
                 this.cboEChapGroup.Items.Add(new WRComboBoxItem(
-                    ParseInteger(drlTemp[0].ToString()), 
+                    cCommonMethods.ParseInteger(drlTemp[0].ToString()), 
                     drlTemp[1].ToString(), 
                     drlTemp[2].ToString()));
             }
@@ -462,9 +462,9 @@ namespace LORLANIX.WinRecs {
             this.txtContactEMailS.Text = this.FileElements["DFI_SecondaryContactEmailAddress"];
             this.txtBedSize.Text = this.FileElements["DFI_BedSize"];
             // Flags are stored as text and read back with ParseBoolean.
-            this.chkFrecnhFlag.Checked = ParseBoolean(this.FileElements["DFI_FrenchEditFlag"]);
+            this.chkFrecnhFlag.Checked = cCommonMethods.ParseBoolean(this.FileElements["DFI_FrenchEditFlag"]);
             cSetWinRecsComboBoxValue.Execute(this.cboEChapGroup, this.FileElements["DFI_ECHAPPeerGroup"]);
-            this.chkDSFlag.Checked = ParseBoolean(this.FileElements["DFI_NACRSDSIndicator"]);
+            this.chkDSFlag.Checked = cCommonMethods.ParseBoolean(this.FileElements["DFI_NACRSDSIndicator"]);
             // Validation(false) shows the field messages for the loaded data without the summary
             // box. It also runs Keep, which copies the controls back into FileElements.
             Validation(false);
@@ -532,47 +532,47 @@ namespace LORLANIX.WinRecs {
             // trailing spaces. PadLeft and PadRight never shorten a string, so each field is also
             // passed through Left with the same width. Changing any width moves every field after
             // it.
-            SB.Append(Left(this.FileElements["DFI_ReportingFacilityProvince"].PadLeft(2, ' '), 2));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_ReportingFacilityProvince"].PadLeft(2, ' '), 2));
             // The institution is taken from BatchFileSettings.InstitutionDisplay, not from the
             // combo box. It is therefore the value captured by the last SyncSettings build,
             // left-justified in five characters.
-            SB.Append(Left(this.BatchFileSettings.InstitutionDisplay.PadRight(5, ' '), 5));
+            SB.Append(cCommonMethods.Left(this.BatchFileSettings.InstitutionDisplay.PadRight(5, ' '), 5));
             SB.Append("D");
             // The year is also taken from BatchFileSettings.BatchYear rather than from
             // txtBatchYear, and is right-justified in four characters.
-            SB.Append(Left(this.BatchFileSettings.BatchYear.PadLeft(4, ' '), 4));
-            SB.Append(Left(this.FileElements["DFI_SiteStreetAddress1"].PadRight(50, ' '), 50));
-            SB.Append(Left(this.FileElements["DFI_SiteStreetAddress2"].PadRight(50, ' '), 50));
-            SB.Append(Left(this.FileElements["DFI_SiteCity"].PadRight(35, ' '), 35));
+            SB.Append(cCommonMethods.Left(this.BatchFileSettings.BatchYear.PadLeft(4, ' '), 4));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SiteStreetAddress1"].PadRight(50, ' '), 50));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SiteStreetAddress2"].PadRight(50, ' '), 50));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SiteCity"].PadRight(35, ' '), 35));
             // Province codes at the reporting, site and mailing positions are right-justified in
             // two characters, so a one-character code gets a leading space.
-            SB.Append(Left(this.FileElements["DFI_SiteProvince"].PadLeft(2, ' '), 2));
-            SB.Append(Left(this.FileElements["DFI_SitePostalCode"].PadRight(6, ' '), 6));
-            SB.Append(Left(this.FileElements["DFI_MailingStreetAddress1"].PadRight(50, ' '), 50));
-            SB.Append(Left(this.FileElements["DFI_MailingStreetAddress2"].PadRight(50, ' '), 50));
-            SB.Append(Left(this.FileElements["DFI_MailingCity"].PadRight(35, ' '), 35));
-            SB.Append(Left(this.FileElements["DFI_Mailingprovince"].PadLeft(2, ' '), 2));
-            SB.Append(Left(this.FileElements["DFI_MailingPostalCode"].PadRight(6, ' '), 6));
-            SB.Append(Left(this.FileElements["DFI_PrimaryContactName"].PadRight(35, ' '), 35));
-            SB.Append(Left(this.FileElements["DFI_PrimaryContactPhoneNumber"].PadRight(10, ' '), 10));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SiteProvince"].PadLeft(2, ' '), 2));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SitePostalCode"].PadRight(6, ' '), 6));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_MailingStreetAddress1"].PadRight(50, ' '), 50));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_MailingStreetAddress2"].PadRight(50, ' '), 50));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_MailingCity"].PadRight(35, ' '), 35));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_Mailingprovince"].PadLeft(2, ' '), 2));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_MailingPostalCode"].PadRight(6, ' '), 6));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_PrimaryContactName"].PadRight(35, ' '), 35));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_PrimaryContactPhoneNumber"].PadRight(10, ' '), 10));
             // Extensions are right-justified with spaces, so "123" is written as "   123" in its
             // six positions.
-            SB.Append(Left(this.FileElements["DFI_PrimaryContactPhoneExtension"].PadLeft(6, ' '), 6));
-            SB.Append(Left(this.FileElements["DFI_PrimaryContactEmailAddress"].PadRight(50, ' '), 50));
-            SB.Append(Left(this.FileElements["DFI_SecondaryContactName"].PadRight(35, ' '), 35));
-            SB.Append(Left(this.FileElements["DFI_SecondaryContactPhoneNumber"].PadRight(10, ' '), 10));
-            SB.Append(Left(this.FileElements["DFI_SecondaryContactPhoneExtension"].PadLeft(6, ' '), 6));
-            SB.Append(Left(this.FileElements["DFI_SecondaryContactEmailAddress"].PadRight(50, ' '), 50));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_PrimaryContactPhoneExtension"].PadLeft(6, ' '), 6));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_PrimaryContactEmailAddress"].PadRight(50, ' '), 50));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SecondaryContactName"].PadRight(35, ' '), 35));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SecondaryContactPhoneNumber"].PadRight(10, ' '), 10));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SecondaryContactPhoneExtension"].PadLeft(6, ' '), 6));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_SecondaryContactEmailAddress"].PadRight(50, ' '), 50));
             // Positions 501 to 510 hold two fixed five-character values written exactly as they
             // stand. No entry on the control affects them.
             SB.Append("M0044");
             SB.Append("M0044"); 
             // Bed size is the only field padded with '0'. It is right-justified, so "75" is
             // written as "0075".
-            SB.Append(Left(this.FileElements["DFI_BedSize"].PadLeft(4, '0'), 4));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_BedSize"].PadLeft(4, '0'), 4));
             // Keep stored the flags as bool.ToString() text, and ParseBoolean turns them back into
             // Y or N. Anything it does not read as true is written as N.
-            if (ParseBoolean(this.FileElements["DFI_FrenchEditFlag"])) {
+            if (cCommonMethods.ParseBoolean(this.FileElements["DFI_FrenchEditFlag"])) {
                 SB.Append("Y");
             }
             else {
@@ -580,9 +580,9 @@ namespace LORLANIX.WinRecs {
             }
             // The peer group fills a single character. A longer stored value keeps only its first
             // character, and an empty one becomes a space.
-            SB.Append(Left(this.FileElements["DFI_ECHAPPeerGroup"].PadRight(1, ' '), 1));
-            SB.Append(Left(this.FileElements["DFI_eCHAPDADDaySurgeryInstitutionNumber"].PadRight(5, ' '), 5));
-            if (ParseBoolean(this.FileElements["DFI_NACRSDSIndicator"])) {
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_ECHAPPeerGroup"].PadRight(1, ' '), 1));
+            SB.Append(cCommonMethods.Left(this.FileElements["DFI_eCHAPDADDaySurgeryInstitutionNumber"].PadRight(5, ' '), 5));
+            if (cCommonMethods.ParseBoolean(this.FileElements["DFI_NACRSDSIndicator"])) {
                 SB.Append("Y");
             }
             else {
@@ -1147,7 +1147,7 @@ namespace LORLANIX.WinRecs {
         /// <returns>False -- indicating key needs further processing.</returns>
         protected override Boolean ProcessKeyPreview(ref Message m) {
             // Only the WM_KEYDOWN will be handled
-            if (m.Msg == cWindowsConstants.WM_KEYDOWN && m.WParam.ToInt32() == cWindowsConstants.VK_RETURN) {
+            if (m.Msg == (int)Msgs.WM_KEYDOWN && m.WParam.ToInt32() == (int)Keys.Return) {
                 // Enter moves focus forward in the tab order, the same as Tab.
                 ProcessTabKey(true);
             }

@@ -123,7 +123,7 @@ namespace LORLANIX.WinRecs
 			{
 				int intCareType = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcCareTypeDADS"]);
                 // A missing or unparsable saved care type parses to 0 and falls back to Acute.
-                if (intCareType == 0) intCareType = (int)eDADCareType.Acute;
+                if (intCareType == 0) intCareType = 1091; // Acute: the DADCareType key FC_DAD_CIHI_Correct/Delete fall back to (eDADCareType declared nowhere)
 				cSetWinRecsComboBoxKey.Execute(this.cboCareType, intCareType);
 
                 int intEditLib = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcEditLibDADS"]);
@@ -496,7 +496,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Creation is allowed only when the edit library is not UserDefined and Include
 			// Submitted is unchecked.
-			bool inEditLibCheck = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.System || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkSubmitted));
+			bool inEditLibCheck = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkSubmitted));
 			if (FileAllowCreate != null) FileAllowCreate(!inEditLibCheck);
 		}
 		private void OnFileSettingsReset()

@@ -202,7 +202,7 @@ namespace LORLANIX.WinRecs
         {
             this.cboInstNum.DropDownHeight = 500;
             this.cboInstNum.Items.Clear();
-            using (DataSet ds = cGetLookUpTable.Execute(nameof(eLookUpTable.INST_LookUp), ((int)eModuleType.NACRS).ToString(), CoreController))
+            using (DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), CoreController))
             {
                 if (ds == null || ds.Tables[0].Rows.Count == 0) { return; }
                 foreach (DataRow dr in ds.Tables[0].Rows)
@@ -401,7 +401,7 @@ namespace LORLANIX.WinRecs
         {
             // The handler receives true only when the edit library is not Quality Assurance and
             // Include Submitted is unchecked.
-            bool allowCreate = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.System || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
+            bool allowCreate = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
             if (this.FileAllowCreate != null)
             {
                 this.FileAllowCreate(!allowCreate);

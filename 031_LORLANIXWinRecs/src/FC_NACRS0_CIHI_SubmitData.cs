@@ -712,7 +712,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(BatchFileSettings.DateTo));//[DateTo],
             sb.Append(",");
-            sb.Append(cCommonMethods.FormatVarchar(BatchFileSettings.GetFileName(eFileFormatType.CIHI))); //[FileName],
+            sb.Append(cCommonMethods.FormatVarchar(BatchFileSettings.GetFileName(0))); //[FileName],
             sb.Append(",getdate(), ");          //[CreateDate],
             sb.Append(CoreController.CoreControlDetail.User.UserID);        //[CoderNumber],
             sb.Append(",");

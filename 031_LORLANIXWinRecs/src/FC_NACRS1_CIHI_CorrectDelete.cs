@@ -156,7 +156,7 @@ namespace LORLANIX.WinRecs
             this.cboInstNum.DropDownHeight = 500;
             this.cboInstNum.Items.Clear();
 
-            DataSet ds = cGetLookUpTable.Execute("INST_LookUp", eDatabaseLibrary.eEDIT_COMMON.ToString(), this.CoreController);
+            DataSet ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), this.CoreController);
             using (ds)
             {
                 if (ds == null || ds.Tables[0].Rows.Count == 0) return;

@@ -56,7 +56,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
         if (batchFileSettings == null)
         {
             // An unsaved or unparsable setting parses to 0, which falls back to care type 320.
-            var careType = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings[eUserSettingsKey.fcCareTypeNACRS1S.ToString()]);
+            var careType = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcCareTypeNACRS1S"]);
             if (careType == 0)
             {
                 careType = 320;
@@ -64,7 +64,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
             cSetWinRecsComboBoxKey.Execute(cboCareType, careType);
 
 
-            var editLibraryID = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings[eUserSettingsKey.fcEditLibNACRS1S.ToString()]);
+            var editLibraryID = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcEditLibNACRS1S"]);
             // Library 720 is forced when none was saved, or when the EditEngine profile element is
             // not "Y" in any letter case.
             if (editLibraryID == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
@@ -74,7 +74,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
             cSetWinRecsComboBoxKey.Execute(cboEditLibrary, editLibraryID);
 
 
-            var instNum = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings[eUserSettingsKey.fcInstNumNACRS1S.ToString()]);
+            var instNum = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcInstNumNACRS1S"]);
             // Without a saved positive institution the combo stays unselected, so batch year,
             // period and dates are not derived.
             if (instNum > 0)
@@ -159,9 +159,9 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
 
             // Preferences are saved only after a successful build. The institution comes from the
             // built settings, not the combo.
-            CoreController.CoreControlDetail.User.UserSettings[eUserSettingsKey.fcCareTypeNACRS1S.ToString()] = cGetWinRecsComboBoxKey.Execute(cboCareType).ToString();
-            CoreController.CoreControlDetail.User.UserSettings[eUserSettingsKey.fcEditLibNACRS1S.ToString()] = cGetWinRecsComboBoxKey.Execute(cboEditLibrary).ToString();
-            CoreController.CoreControlDetail.User.UserSettings[eUserSettingsKey.fcInstNumNACRS1S.ToString()] = BatchFileSettings.InstitutionSystem.ToString();
+            CoreController.CoreControlDetail.User.UserSettings["fcCareTypeNACRS1S"] = cGetWinRecsComboBoxKey.Execute(cboCareType).ToString();
+            CoreController.CoreControlDetail.User.UserSettings["fcEditLibNACRS1S"] = cGetWinRecsComboBoxKey.Execute(cboEditLibrary).ToString();
+            CoreController.CoreControlDetail.User.UserSettings["fcInstNumNACRS1S"] = BatchFileSettings.InstitutionSystem.ToString();
         }
 
         return true;
@@ -449,7 +449,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
         // Creation is reported as not allowed when the library is Abstractor or Include Submitted
         // is checked. The event is raised only from the edit library and Include Submitted
         // handlers.
-        bool create = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.System || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
+        bool create = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
 
         if (FileAllowCreate != null)
         {

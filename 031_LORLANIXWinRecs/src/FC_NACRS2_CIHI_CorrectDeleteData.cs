@@ -172,7 +172,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         var procedureName = cGetStoredProcedureNameNACRS.Execute("Correct_CIHI2", this.BatchFileSettings.BatchYear);
 
         // The timeout is 3600 seconds (one hour). The load procedures use the default timeout.
-        var command = new cCommand(eCommandType.StoredProcedure, procedureName, commandTimeOut: 3600);
+        var command = new cCommand(eCommandType.StoredProcedure, procedureName, "", 3600);
         command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableNameC));
         command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
         command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
@@ -187,7 +187,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
     {
         var procedureName = cGetStoredProcedureNameNACRS.Execute("Delete_CIHI", this.BatchFileSettings.BatchYear);
 
-        var command = new cCommand(eCommandType.StoredProcedure, procedureName, commandTimeOut: 3600);
+        var command = new cCommand(eCommandType.StoredProcedure, procedureName, "", 3600);
         command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableNameD));
         command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
         command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));

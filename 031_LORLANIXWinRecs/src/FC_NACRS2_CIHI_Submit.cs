@@ -449,7 +449,7 @@ namespace LORLANIX.WinRecs
         {
             // Creation is refused when the edit library is Development or Include Submitted is
             // checked.
-            bool editDevelopment = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.System;
+            bool editDevelopment = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.Custom;
             if (cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted)) == true)
                 editDevelopment = true;
 

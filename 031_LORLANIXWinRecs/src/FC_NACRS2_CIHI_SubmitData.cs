@@ -617,7 +617,7 @@ namespace LORLANIX.WinRecs
             cmdText.Append(",");
             cmdText.Append(cCommonMethods.FormatVarchar(this.BatchFileSettings.DateTo));
             cmdText.Append(",");
-            cmdText.Append(cCommonMethods.FormatVarchar(this.BatchFileSettings.GetFileName(eBatchOutputFile.Data_All)));
+            cmdText.Append(cCommonMethods.FormatVarchar(this.BatchFileSettings.GetFileName(0)));
             cmdText.Append(",");
             cmdText.Append("getdate(), ");
             cmdText.Append(this.CoreController.CoreControlDetail.User.UserID);

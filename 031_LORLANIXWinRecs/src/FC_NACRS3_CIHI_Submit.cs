@@ -54,7 +54,7 @@ namespace LORLANIX.WinRecs
             {
                 int selectedCareType = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcCareTypeNACRS3S"]);
                 if (selectedCareType == 0)
-                    selectedCareType = (int)eCareType.Treatment;
+                    selectedCareType = 320; // Treatment: the AmCareType key FC_NACRS3_CIHI_CorrectDelete falls back to (eCareType declared nowhere)
                 cSetWinRecsComboBoxKey.Execute(cboCareType, selectedCareType);
 
                 int selectedEditLibrary = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcEditLibNACRS3S"]);
@@ -389,7 +389,7 @@ namespace LORLANIX.WinRecs
         {
             // Creation is allowed for Element Edits or when submitted records are included.
             // Handlers receive the negation of this value.
-            Boolean allowCreate = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.System || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
+            Boolean allowCreate = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
             if (FileAllowCreate != null)	
                 FileAllowCreate.Invoke(!allowCreate);
         }

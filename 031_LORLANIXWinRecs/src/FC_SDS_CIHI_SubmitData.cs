@@ -963,7 +963,7 @@ namespace LORLANIX.WinRecs
             sb.Append("',");
             sb.Append((int)eModuleType.SDS);
             sb.Append(",");
-            sb.Append((int)eRecordType.DataBatchHeaderSDS);
+            sb.Append((int)eFileCreateType.SDS_CIHI_Submit);
             sb.Append(",'',0,");
             sb.Append(BatchFileSettings.InstitutionSystem);
             sb.Append(",");
@@ -1028,7 +1028,7 @@ namespace LORLANIX.WinRecs
             sb.Append("',");
             sb.Append((int)eModuleType.SDS);
             sb.Append(",");
-            sb.Append((int)eRecordType.DataBatchHeaderMADE);
+            sb.Append((int)eFileCreateType.MADE_SDS_Submit);
             sb.Append(",'',0,");
             sb.Append(BatchFileSettings.InstitutionSystem);
             sb.Append(",");

@@ -263,7 +263,7 @@ namespace LORLANIX.WinRecs
 				// The sequence name joins the fiscal year between a fixed prefix and suffix; for
 				// example, year 2024 gives "VALREFEN_Submit_Sequence_2024FI".
 				BatchFileSettings.Build(
-					eFileCreateType.VALREFEN_CIHI_Facility,
+					LORLANIX.ClassInterfaces.eFileCreateType.VALREFEN_CIHI_Facility,
 					string.Concat("VALREFEN_Submit_Sequence_", txtBatchYear.Text, "FI"),
 					LORLANIX.ClassInterfaces.eEditLibrary.System,
 					false,

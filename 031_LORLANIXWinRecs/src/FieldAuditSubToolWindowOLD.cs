@@ -199,7 +199,7 @@ namespace LORLANIX.WinRecs
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.HideFixedColumnSplitterOnEmptyColumnManagerCells;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
             SetUpColumnsH();

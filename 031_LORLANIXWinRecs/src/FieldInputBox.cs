@@ -19,6 +19,11 @@ namespace LORLANIX.WinRecs
 
         public event ExecuteF2Event ExecuteF2;
 
+        /// <summary>
+        /// Raised with the typed text whenever it changes (not while the field is being set up).
+        /// </summary>
+        public event InputValueChangedEvent InputValueChanged;
+
         public FieldInputBox()
         {
             this.lblHeader = new Label();
@@ -50,6 +55,16 @@ namespace LORLANIX.WinRecs
         /// Set false by the grids once the field element is enabled for input.
         /// </summary>
         public bool UnLock { get; set; }
+
+        /// <summary>
+        /// Set by the designers (null); kept as given.
+        /// </summary>
+        public string FakeText { get; set; }
+
+        /// <summary>
+        /// Set true by screens that place the box outside a grid (CJRR panels).
+        /// </summary>
+        public bool NotGrid { get; set; }
 
         public override string Text
         {
@@ -106,10 +121,16 @@ namespace LORLANIX.WinRecs
             return this.txtInput.Focus();
         }
 
+        public void SelectAll()
+        {
+            this.txtInput.SelectAll();
+        }
+
         private void txtInput_TextChanged(object sender, EventArgs e)
         {
             if (this.settingUp) { return; }
             this.systemText = this.txtInput.Text;
+            if (this.InputValueChanged != null) { this.InputValueChanged(this.txtInput.Text); }
         }
 
         private void txtInput_KeyDown(object sender, KeyEventArgs e)

@@ -157,7 +157,7 @@ namespace LORLANIX.WinRecs
             IFileSettings fileSettings = new cFileSettings();
 
             // Every setting is stored as a string, including the enum and boolean values.
-            fileSettings[eFileSetting.FileCreateType] = ((int)eBatchExportType.FileCIHI_CCRS_InsertUpdate).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.CCRS_CIHI_File).ToString();
             fileSettings[eFileSetting.eBatchCIHI]               = false.ToString();
             fileSettings[eFileSetting.BatchVerifyOnly]         = batchVerifyOnly.ToString();
             fileSettings[eFileSetting.ModuleID]              = ((int)eModuleType.CCRS).ToString();
@@ -254,7 +254,7 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceAction.Print:
                     // Print and FileCreate return false even after running, so only Verify can
                     // report a completed action.
-                    cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, cCommonMethods.ParseLong(cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString()), cGetWinComboBoxValue.Execute(wcboInstitutionNumber), eMEDForms.File.ToString(), null);
+                    cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, cCommonMethods.ParseLong(cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString()), cGetWinComboBoxValue.Execute(wcboInstitutionNumber), "File", null);
                     break;
                 case eMaintenanceAction.Verify:
                     return (Verify());

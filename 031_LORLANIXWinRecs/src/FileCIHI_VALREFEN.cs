@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
             cFillWinComboBox.Execute(wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", 100000.ToString(), MaintenanceElements.CoreController), false, true, 60);
-            cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute(eLookUpList.BatchPeriodQ.ToString()), false, true, 40);
+            cFillWinComboBox.Execute(wcboBatchPeriod, cGetLookUpList.Execute("BatchPeriodQ", ""), false, true, 40);
 
             mibClinicYear.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Numeric));
             mibDateFrom.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Date));
@@ -239,7 +239,7 @@ namespace LORLANIX.WinRecs
                     return true;
                     
                 case eMaintenanceAction.Print: // View Print
-                    cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, cCommonMethods.ParseLong(cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString()), cGetWinComboBoxValue.Execute(wcboInstitutionNumber), eReportTopType.File.ToString(), null);
+                    cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, cCommonMethods.ParseLong(cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString()), cGetWinComboBoxValue.Execute(wcboInstitutionNumber), "File", null);
                     break;
                     
                 case eMaintenanceAction.Verify: // Execute Verify

@@ -116,7 +116,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SetBatchDates()
         {
-            LORLANIX.FileCreate.cFileCreateBatchDates theFileCreateBatchDates = new LORLANIX.FileCreate.cFileCreateBatchDates(
+            cFileCreateBatchDates theFileCreateBatchDates = new cFileCreateBatchDates(
                 this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber),
                 this.wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
             theFileCreateBatchDates.SetBatchPeriodDates();

@@ -101,7 +101,7 @@ namespace LORLANIX.WinRecs
         {
             // Dates come from the profile's batch period definition together with the current year
             // text and period value.
-            IFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), this.wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
+            cFileCreateBatchDates fileCreateBatchDates = new cFileCreateBatchDates(this.MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber), this.wtxtBatchYear.TextBoxArea.Text, cGetWinComboBoxValue.Execute(this.wcboBatchPeriod));
             fileCreateBatchDates.SetBatchPeriodDates();
             this.mibDateTo.InputText = fileCreateBatchDates.BatchDateTo;
             this.mibDateFrom.InputText = fileCreateBatchDates.BatchDateFrom;
@@ -176,19 +176,19 @@ namespace LORLANIX.WinRecs
         
         private cFileCreate GetFileCreateNACRS(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)eMSSFileType.FileCreateNACR_DAD_S3C).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.NACRS3_CIHI_CorrectDelete).ToString();
             return new cFileCreate(this.MaintenanceElements.CoreController, fileSettings);
         }
 
         private cFileCreate GetFileCreateCJRRC(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)eMSSFileType.FileCreateCJRRC_CIHI_WORK).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.NACRS_CJRR3_CIHI_Correct).ToString();
             return new cFileCreate(this.MaintenanceElements.CoreController, fileSettings);
         }
 
         private cFileCreate GetFileCreateCJRRD(IFileSettings fileSettings)
         {
-            fileSettings[eFileSetting.FileCreateType] = ((int)eMSSFileType.FileCreateCJRRD_CIHI_WORK).ToString();
+            fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.NACRS_CJRR3_CIHI_Delete).ToString();
             return new cFileCreate(this.MaintenanceElements.CoreController, fileSettings);
         }
 

@@ -204,7 +204,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
     {
         cFileCreateBatchDates batchDates = new(
                                                MaintenanceElements.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement
-                                                .BatchProcessFile),
+                                                .ProvinceNumber),
                                                wtxtBatchYear.TextBoxArea.Text,
                                                cGetWinComboBoxValue.Execute(wcboBatchPeriod)
                                               );
@@ -350,13 +350,13 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
 
     private cFileCreate GetFileCreateSDS(IFileSettings fileSettings)
     {
-        fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreate.SDS_CIHI_Delete).ToString();
+        fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.SDS_CIHI_Delete).ToString();
         return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
     }
 
     private cFileCreate GetFileCreateMADE(IFileSettings fileSettings)
     {
-        fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreate.MADE_Variance_Delete).ToString();
+        fileSettings[eFileSetting.FileCreateType] = ((int)eFileCreateType.MADE_SDS_Delete).ToString();
         return new cFileCreate(MaintenanceElements.CoreController, fileSettings);
     }
 
@@ -426,7 +426,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
             case eMaintenanceAction.Print:
                 cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null,
                                             cCommonMethods.ParseLong(cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber).ToString()),
-                                            cGetWinComboBoxValue.Execute(wcboInstitutionNumber), ReportCategoryType.File.ToString(), null);
+                                            cGetWinComboBoxValue.Execute(wcboInstitutionNumber), "File", null);
                 break;
             case eMaintenanceAction.Verify:
                 return Verify();
@@ -617,7 +617,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         // 
         // wcboInstitutionNumber
         // 
-        ((TextBoxBase)wcboInstitutionNumber).BorderStyle = EnhancedBorderStyle.FixedSingle;
+        wcboInstitutionNumber.BorderStyle = EnhancedBorderStyle.FixedSingle;
         wcboInstitutionNumber.Columns.AddRange(new[]
         {
             new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.None, true)
@@ -638,7 +638,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         // 
         ((Control)winButton2).BackColor = SystemColors.Control;
         winButton2.ButtonType = new ButtonType(ButtonBackgroundImageType.Frameless, ButtonImageType.DownArrow);
-        ((ThemedControl)winButton2).CanSelect    = false;
+        winButton2.CanSelect    = false;
         ((Control)winButton2).CausesValidation   = false;
         winButton2.Dock                          = DockStyle.Right;
         ((Control)winButton2).ForeColor          = SystemColors.ControlText;
@@ -650,7 +650,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         // 
         // wtxtBatchYear
         // 
-        ((TextBoxBase)wtxtBatchYear).BorderStyle = EnhancedBorderStyle.FixedSingle;
+        wtxtBatchYear.BorderStyle = EnhancedBorderStyle.FixedSingle;
         wtxtBatchYear.DropDownButton                             = null;
         ((Control)wtxtBatchYear).Location                        = new Point(236, 74);
         ((Control)wtxtBatchYear).Margin                          = new Padding(4, 5, 4, 5);
@@ -663,7 +663,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         // 
         // wcboBatchPeriod
         // 
-        ((TextBoxBase)wcboBatchPeriod).BorderStyle = EnhancedBorderStyle.FixedSingle;
+        wcboBatchPeriod.BorderStyle = EnhancedBorderStyle.FixedSingle;
         wcboBatchPeriod.Columns.AddRange(new[]
         {
             new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.None, true)
@@ -684,7 +684,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         // 
         ((Control)winButton1).BackColor = SystemColors.Control;
         winButton1.ButtonType = new ButtonType(ButtonBackgroundImageType.Frameless, ButtonImageType.DownArrow);
-        ((ThemedControl)winButton1).CanSelect    = false;
+        winButton1.CanSelect    = false;
         ((Control)winButton1).CausesValidation   = false;
         winButton1.Dock                          = DockStyle.Right;
         ((Control)winButton1).ForeColor          = SystemColors.ControlText;
@@ -702,7 +702,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         wbtnCheckLocks.ImageAlign  = ContentAlignment.MiddleLeft;
         ((Control)wbtnCheckLocks).Location = new Point(236, 311);
         ((Control)wbtnCheckLocks).Margin   = new Padding(4, 5, 4, 5);
-        wbtnCheckLocks.Margins             = new Margins(5, 15, 0, 0);
+        wbtnCheckLocks.Margins             = new Xceed.Editors.Margins(5, 15, 0, 0);
         ((Control)wbtnCheckLocks).Name     = "wbtnCheckLocks";
         ((Control)wbtnCheckLocks).Size     = new Size(196, 62);
         ((Control)wbtnCheckLocks).TabIndex = 12;
@@ -718,7 +718,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         wbtnClearLocks.ImageAlign  = ContentAlignment.MiddleLeft;
         ((Control)wbtnClearLocks).Location = new Point(440, 310);
         ((Control)wbtnClearLocks).Margin   = new Padding(4, 5, 4, 5);
-        wbtnClearLocks.Margins             = new Margins(7, 20, 0, 0);
+        wbtnClearLocks.Margins             = new Xceed.Editors.Margins(7, 20, 0, 0);
         ((Control)wbtnClearLocks).Name     = "wbtnClearLocks";
         ((Control)wbtnClearLocks).Size     = new Size(196, 62);
         ((Control)wbtnClearLocks).TabIndex = 13;
@@ -727,7 +727,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         // 
         // wcboCareType
         // 
-        ((TextBoxBase)wcboCareType).BorderStyle = EnhancedBorderStyle.FixedSingle;
+        wcboCareType.BorderStyle = EnhancedBorderStyle.FixedSingle;
         wcboCareType.Columns.AddRange(new[]
         {
             new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.None, true)
@@ -748,7 +748,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         // 
         ((Control)winButton3).BackColor = SystemColors.Control;
         winButton3.ButtonType           = new ButtonType(ButtonBackgroundImageType.Frameless, ButtonImageType.DownArrow);
-        ((ThemedControl)winButton3).CanSelect    = false;
+        winButton3.CanSelect    = false;
         ((Control)winButton3).CausesValidation   = false;
         winButton3.Dock                          = DockStyle.Right;
         ((Control)winButton3).ForeColor          = SystemColors.ControlText;

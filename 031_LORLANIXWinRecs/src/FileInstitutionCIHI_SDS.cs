@@ -99,7 +99,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		this.MaintenanceElements.MaintenanceWorkType.ShowToolItem(eMaintenanceAction.Reports, true);
 
 		//Build common element
-		cFillWinComboBox.Execute(this.wcboInstitutionNumber, Common.cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), this.MaintenanceElements.CoreController) , false, true, 60, false);
+		cFillWinComboBox.Execute(this.wcboInstitutionNumber, cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.SDS).ToString(), this.MaintenanceElements.CoreController) , false, true, 60, false);
 
 		//Bulid specific elements		
 		this.mibReportingFacilityProvinceTerritory.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.ComboValidation, eMaintenanceComboDisplay.UserCodeDescription, 40, "LU_Maintenance", "ReportingProvince"));
@@ -172,7 +172,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	{
 		// The elements for the chosen institution are built first, and every box below reads from
 		// them.
-		Institution.cBuildInstitutionElements.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
+		cBuildInstitutionElements.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
 		// Every validator receives FilterLink, so it must be set before Validation runs at the end
 		// of Fill. It is set after the element build, so the module value used here is the one the
 		// validators see. This is the same module type that filters the institution lookup in
@@ -262,11 +262,11 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 		// The settings are all strings. The type, period and institution are enum or ID values
 		// turned into their numbers as text.
-		FileSettingsLocal[eFileSetting.FileCreateType] = ((int)eFileTypes.SDSInstitutions).ToString();
+		FileSettingsLocal[eFileSetting.FileCreateType] = ((int)eFileCreateType.SDS_CIHI_Institution).ToString();
 		// bool.ToString gives "True" or "False", and that text is what the file settings carry.
 		// Execute passes false.
 		FileSettingsLocal[eFileSetting.BatchVerifyOnly] = batchVerifyOnly .ToString();
-		FileSettingsLocal[eFileSetting.BatchPeriod] = ((int)eInstitutionPeriodType.Yearly).ToString();
+		FileSettingsLocal[eFileSetting.BatchPeriod] = "FI";
 		FileSettingsLocal[eFileSetting.InstitutionSystem] = cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber).ToString();
 		FileSettingsLocal[eFileSetting.InstitutionDisplay] = cGetWinComboBoxValue.Execute(this.wcboInstitutionNumber);
 		// The batch year comes from the fiscal year box, so changing the fiscal year changes which
@@ -284,7 +284,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	private bool Verify()
 	{
 		// When the login check fails, Verify returns false at once and runs no field rules.
-		if (!Common.cCheckLogInStatus.GetInstance().Execute())
+		if (!cCheckLogInStatus.GetInstance().Execute())
 		{
 			return false;
 		}
@@ -296,7 +296,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 	{
 		// The login check comes first, so an expired session never reaches validation, the save or
 		// file creation.
-		if (!Common.cCheckLogInStatus.GetInstance().Execute())
+		if (!cCheckLogInStatus.GetInstance().Execute())
 		{
 			return;
 		}
@@ -313,7 +313,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 		// Yes builds the file with system messages and No builds it without them. Any other
 		// response returns before Keep and the save, so nothing is written.
-		switch (Common.cCheckSequenceNumberOne.Execute(FileCreates))
+		switch (cCheckSequenceNumberOne.Execute(FileCreates))
 		{
 			case eMessageResponse.Yes:
 				blnCreateSystemMessages = true;
@@ -328,14 +328,14 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// elements hold. Validation has already run Keep, but this keeps the save tied to the
 		// current screen values.
 		this.Keep();
-		Institution.cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
+		cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
 		this.IsUpdated = false;
 
 		// Terminate runs only when system messages were requested and the tool window reports
 		// success. Otherwise the screen stays open after the save.
 		if (blnCreateSystemMessages)
 		{
-			if (Common.cLaunchBatchMessagesToolWindow.Execute(false, FileCreates))
+			if (cLaunchBatchMessagesToolWindow.Execute(false, FileCreates))
 			{
 				this.MaintenanceElements.Terminate();
 			}
@@ -369,7 +369,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 			case eMaintenanceAction.Keep:
 				return true;
 			case eMaintenanceAction.Save:
-				Institution.cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
+				cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
 				return true;
 			case eMaintenanceAction.Print:
 				// The report selection receives the institution ID parsed as a long, plus its
@@ -769,7 +769,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 			// by the checks above either way.
 			if (showMessage)
 			{
-				ClassInterfaces.cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Warning, "Cannot create CIHI SDS institution file until all errors have been corrected ");
+				cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Warning, "Cannot create CIHI SDS institution file until all errors have been corrected ");
 			}
 			return false;
 		}
@@ -782,7 +782,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// validation and file creation alike.
 		if (cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber) <= 0)
 		{
-			Common.cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Warning, "Cannot create CIHI SDS institution file without Institution Number");
+			cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Warning, "Cannot create CIHI SDS institution file without Institution Number");
 			return false;
 		}
 		return true;
@@ -1239,7 +1239,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// This rule and 50_28_22 also read the NACRS DS indicator. A change to that check box
 		// re-runs neither rule; they run again only when the SDS number changes or on a full
 		// Validation.
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_21(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText, this.mibNACRSDSIndicator.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_21(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText, LORLANIX.Common.cCommonMethods.ParseBoolean(this.mibNACRSDSIndicator.InputText));
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1253,7 +1253,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vSDSinstitutionNumber_50_28_22()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_22(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText, this.mibNACRSDSIndicator.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_SDSinstitutionNumber_50_28_22(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibSDSinstitutionNumber.InputText, LORLANIX.Common.cCommonMethods.ParseBoolean(this.mibNACRSDSIndicator.InputText));
 
 		if (maintenanceMessage.ShowMessage)
 		{
@@ -1267,7 +1267,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 
 	private bool vNACRSDSIndicator_50_29_03()
 	{
-		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_NACRSDSIndicator_50_29_03(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), this.mibNACRSDSIndicator.InputText);
+		cMaintenanceMessage maintenanceMessage = this.MaintenanceValidate.vDAD_NACRSDSIndicator_50_29_03(cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber), LORLANIX.Common.cCommonMethods.ParseBoolean(this.mibNACRSDSIndicator.InputText));
 
 		if (maintenanceMessage.ShowMessage)
 		{

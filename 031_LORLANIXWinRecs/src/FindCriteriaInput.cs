@@ -78,11 +78,11 @@ namespace LORLANIX.WinRecs
                     // while a blank like-match goes to the worklist instead.
                     if (wckExact.Checked || searchCriteriaValue.Length > 0)
                     {
-                        showInResults = eShowInResults.ShowResultsInList;
+                        showInResults = eShowInResults.YesWhere;
                     }
                     else
                     {
-                        showInResults = eShowInResults.ShowResultsInWorklist;
+                        showInResults = eShowInResults.YesSelect;
                     }
                 }
                 if (!wckExact.Checked)
@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
             field = null;
             fieldEntryBox1.SetUpFieldInput(null, null, null);
             fieldEntryBox1.UnLock = false;
-            wbtnSearch.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.ButtonSelectSearchField];
+            wbtnSearch.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.SelectSearchField];
             wbtnSearch.ForeColor = SystemColors.ControlLight;
             fieldEntryBox1.Text = "";
             wckExact.Checked = false;
@@ -205,10 +205,10 @@ namespace LORLANIX.WinRecs
 
         private void SetUpStrings()
         {
-            wbtnSearch.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.ButtonSelectSearchField];
+            wbtnSearch.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.SelectSearchField];
             wbtnSearch.ForeColor = SystemColors.ControlLight;
-            lblExact.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.ButtonShowExactMatches];
-            lblShow.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.ButtonShowResults];
+            lblExact.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.ExactMatch];
+            lblShow.Text = Module.CoreController.CoreControlDetail.StringResource[eStringResourceButtons.ShowResults];
         }
 
         private void SetFieldSelect()
@@ -266,7 +266,7 @@ namespace LORLANIX.WinRecs
             {
                 IProfile profile = Module.CoreController.CoreControlDetail.Profile;
                 IProfileElementLinks profileElementLinks = Module.ModuleElement.RecordProfileLinks.ProfileElementLinks;
-                return cCommonMethods.FormatDateSystem(profile.GetProfileElement(profileElementLinks, eProfileElement.Yymd), fieldEntryBox1.Text, true);
+                return cCommonMethods.FormatDateSystem(profile.GetProfileElement(profileElementLinks, eProfileElement.DateFormat), fieldEntryBox1.Text, true);
             }
             return fieldEntryBox1.Text;
         }

@@ -319,7 +319,7 @@ namespace LORLANIX.WinRecs
                 // The row for F38009_CedLicnc is added only when the CACSON_Grouper permission is
                 // not Override and the implementation name is "ON" or "5". All other fields in
                 // group 38001 are always passed on to AddRowV.
-                if (field.FieldDetail.FieldID == cFieldNACRS.F38009_CedLicnc)
+                if (field.FieldDetail.FieldKey == FieldKeysNACRS.CACS_ACW_HBAM)
                 {
                     if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACSON_Grouper != eCDKeyPermission.FULL &&
                         (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "ON" || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "5"))

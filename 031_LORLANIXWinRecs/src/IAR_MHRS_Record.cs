@@ -4,6 +4,7 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using LORLANIX.Tools;
+using LORLANIX.FileCreate;
 
 namespace LORLANIX.WinRecs
 {

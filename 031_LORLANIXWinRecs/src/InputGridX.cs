@@ -1187,24 +1187,24 @@ namespace LORLANIX.WinRecs
         /// </summary>
         protected override bool ProcessKeyPreview(ref Message m)
         {
-            bool isChar = m.Msg == SharedWinMethods.WM_CHAR || m.Msg == SharedWinMethods.WM_SYSCHAR || m.Msg == SharedWinMethods.WM_IME_CHAR;
+            bool isChar = m.Msg == (int)Msgs.WM_CHAR || m.Msg == (int)Msgs.WM_SYSCHAR || m.Msg == (int)Msgs.WM_IME_CHAR;
             if (isChar && removePendingChars) { removePendingChars = false; return true; }
             if (!isChar) { removePendingChars = false; }
             KeyEventArgs e = null;
 
             //we dont want to process any cell editor inputs that will cause an invalid cast to CellRow or error
-            if (m.Msg != SharedWinMethods.WM_CHAR && m.Msg != SharedWinMethods.WM_SYSCHAR && m.Msg != SharedWinMethods.WM_IME_CHAR)
+            if (m.Msg != (int)Msgs.WM_CHAR && m.Msg != (int)Msgs.WM_SYSCHAR && m.Msg != (int)Msgs.WM_IME_CHAR)
             {
                 // Builds KeyEventArgs from the virtual-key code in WParam plus the current
                 // modifier state. That lets the handlers test e.Shift, which is how Shift+Enter
                 // and Shift+Tab are told apart from a plain Enter or Tab.
                 e = new KeyEventArgs((Keys)(int)m.WParam.ToInt64() | ModifierKeys);
 
-                if (m.Msg == SharedWinMethods.WM_KEYDOWN || m.Msg == SharedWinMethods.WM_SYSKEYDOWN)
+                if (m.Msg == (int)Msgs.WM_KEYDOWN || m.Msg == (int)Msgs.WM_SYSKEYDOWN)
                 {
                     TrappedKeyDown(e);
                 }
-                else if (m.Msg == SharedWinMethods.WM_KEYUP || m.Msg == SharedWinMethods.WM_SYSKEYUP)
+                else if (m.Msg == (int)Msgs.WM_KEYUP || m.Msg == (int)Msgs.WM_SYSKEYUP)
                 {
                     TrappedKeyUp(e);
                 }
@@ -1214,9 +1214,9 @@ namespace LORLANIX.WinRecs
                 // also typing into the cell editor after navigation has moved on.
                 if (e.SuppressKeyPress)
                 {                    
-                    RemovePendingMessages(SharedWinMethods.WM_CHAR, SharedWinMethods.WM_CHAR);
-                    RemovePendingMessages(SharedWinMethods.WM_SYSCHAR, SharedWinMethods.WM_SYSCHAR);
-                    RemovePendingMessages(SharedWinMethods.WM_IME_CHAR, SharedWinMethods.WM_IME_CHAR); 
+                    RemovePendingMessages((int)Msgs.WM_CHAR, (int)Msgs.WM_CHAR);
+                    RemovePendingMessages((int)Msgs.WM_SYSCHAR, (int)Msgs.WM_SYSCHAR);
+                    RemovePendingMessages((int)Msgs.WM_IME_CHAR, (int)Msgs.WM_IME_CHAR); 
                 }
 
                 if (e.Handled)

@@ -338,7 +338,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void wbtnProfileLinks_Click(object sender, EventArgs e)
         {
-            MaintenanceForms.cShowMaintenanceProfileLinks.Execute(MaintenanceElements);
+            cShowMaintenanceProfileLinks.Execute(MaintenanceElements);
         }
 
         #endregion

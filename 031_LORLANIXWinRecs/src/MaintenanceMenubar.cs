@@ -63,7 +63,7 @@ namespace LORLANIX.WinRecs
 			 switch(maintenanceMenu)
 				 {
 				 // The File menu and its reset item are shown or hidden together.
-				 case eMaintenanceMenu.FileMenu:
+				 case eMaintenanceMenu.FileReSetStatus:
 					 mnuFile.Visible = show;
 					 mnuResetStatus.Visible = show;
 					 break;
@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
 			{
 			 switch(maintenanceMenu)
 				 {
-				 case eMaintenanceMenu.FileMenu:
+				 case eMaintenanceMenu.FileReSetStatus:
 					 // Only the reset item is enabled or disabled; the File menu stays clickable.
 					 mnuResetStatus.Enabled = unlock;
 					 break;

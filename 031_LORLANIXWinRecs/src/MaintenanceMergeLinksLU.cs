@@ -311,9 +311,8 @@ namespace LORLANIX.WinRecs
             this.gridControl.DataRowTemplate = this.dataRow1;
             this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl.FixedColumnSplitter.AllowRepositioning = false;
-            this.gridControl.FixedHeaderRows.AddRange(new Xceed.Grid.Row[] {
-            this.groupByRow2,
-            this.columnManagerRow1});
+            this.gridControl.FixedHeaderRows.Add(this.groupByRow2);
+            this.gridControl.FixedHeaderRows.Add(this.columnManagerRow1);
             this.gridControl.HideSelection = true;
             this.gridControl.Location = new System.Drawing.Point(0, 0);
             this.gridControl.Name = "gridControl";

@@ -50,12 +50,12 @@ namespace LORLANIX.WinRecs
             {
                 ListViewItem listViewItem = new ListViewItem(unMergeElement[eUnMergeElement.ChartNumber]);
                 listViewItem.SubItems.Add(unMergeElement[eUnMergeElement.Region]);
-                listViewItem.SubItems.Add(unMergeElement[eUnMergeElement.Location]);
+                listViewItem.SubItems.Add(unMergeElement[eUnMergeElement.Hospital]);
                 // The audit ID rides in Tag so the selected row can report it through AuditID.
                 listViewItem.Tag = (object)unMergeElement[eUnMergeElement.AuditID];
                 // Only a Deleted value of exactly 1 keeps the default look; every other value is
                 // drawn bold maroon.
-                if (cCommonMethods.ParseInteger(unMergeElement[eUnMergeElement.Deleted]) != 1)
+                if (cCommonMethods.ParseInteger(unMergeElement[eUnMergeElement.UnDoState]) != 1)
                 {
                     listViewItem.ForeColor = Color.Maroon;
                     listViewItem.Font = new Font(this.lvList.Font.FontFamily, this.lvList.Font.Size, FontStyle.Bold);

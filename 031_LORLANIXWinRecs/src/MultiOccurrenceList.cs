@@ -192,7 +192,7 @@ namespace LORLANIX.WinRecs
 			gridControl.RowSelectorPane.Visible = false; // remove the row selector pane
 			this.columnManagerRow1.AllowSort = false;
 			this.columnManagerRow1.AllowColumnReorder = false;
-			this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.HideWhenEmpty;
+			this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
 			// Columns must exist before AddRow writes cells by index.
 			SetUpColumns();
 

@@ -214,7 +214,7 @@ namespace LORLANIX.WinRecs
                         // before RemoveAt drops the row.
                         cAuditPurgeCPI.Execute(
                             CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement
-                                .DatabaseLocation),
+                                .DateFormat),
                             CoreController.CoreControlDetail.User.UserID,
                             CoreController.CoreControlDetail.User.UserProfile.CoderNumber,
                             (long) lvRecords.Items[i].Tag,

@@ -269,7 +269,7 @@ namespace LORLANIX.WinRecs
             // row to read.
             gridControl.SelectionMode = SelectionMode.One;
             gridControl.ShowFocusRectangle = false;
-            gridControl.UIStyle = UIStyle.ExplorerBar;
+            gridControl.UIStyle = UIStyle.WindowsXP;
             gridControl.RowSelectorPane.Visible = true;
 
             // This must run before the template loop below, because the template only has one cell
@@ -412,7 +412,7 @@ namespace LORLANIX.WinRecs
             gridControl.ShowFocusRectangle = false;
             gridControl.Size = new Size(528, 273);
             gridControl.TabIndex = 6;
-            gridControl.UIStyle = UIStyle.ExplorerBar;
+            gridControl.UIStyle = UIStyle.WindowsXP;
 
             //groupByRow2
             groupByRow2.CellBackColor = SystemColors.Control;

@@ -244,12 +244,12 @@ gridControl.Columns.Add(iconCol);
             {
                 foreach (cVisitElement visitElement in ChartManage.ReLocateElements)
                 {
-                    if (visitElement[eVisitElement.appId] == element[eVisitElement.appId])
+                    if (visitElement[eVisitElement.RecordID] == element[eVisitElement.RecordID])
                     {
                         // The link is kept so later selection changes on this row can be mirrored
                         // onto the matching relocate entry.
                         element.RelocateElement = visitElement;
-                        return cCommonMethods.ParseBoolean(visitElement[eVisitElement.relocate]);
+                        return cCommonMethods.ParseBoolean(visitElement[eVisitElement.ReLocate]);
                     }
                 }
             }
@@ -285,7 +285,7 @@ gridControl.Columns.Add(iconCol);
                             // AddRow has just reset relocate to "0". This line must come after it
                             // so that FileCreate lists end with relocate "1" on every row they
                             // show. Relocate lists keep the "0" from AddRow.
-                            visitElement[eVisitElement.relocate] = "1";
+                            visitElement[eVisitElement.ReLocate] = "1";
                         }
                     }
                 }
@@ -297,33 +297,33 @@ gridControl.Columns.Add(iconCol);
         {
             DataRow row = gridControl.DataRows.AddNew();
             row.Tag = visitElement;
-            row.Cells[COL_RECORD_ID].Value = visitElement[eVisitElement.appId];
-            row.Cells[COL_APP_TYPE].Value = visitElement[eVisitElement.hospitalId];
-            row.Cells[COL_APP_ID].Value = visitElement[eVisitElement.moduleType];
-            row.Cells[COL_HOSPITAL_ID].Value = visitElement[eVisitElement.moduleID];
+            row.Cells[COL_RECORD_ID].Value = visitElement[eVisitElement.RecordID];
+            row.Cells[COL_APP_TYPE].Value = visitElement[eVisitElement.ModuleType];
+            row.Cells[COL_APP_ID].Value = visitElement[eVisitElement.ModuleID];
+            row.Cells[COL_HOSPITAL_ID].Value = visitElement[eVisitElement.HospitalID];
             row.Cells[COL_PATIENT_ID].Value = visitElement[eVisitElement.PatientID];
             row.Cells[COL_CHART].Value = GetChartNumber(cCommonMethods.ParseLong(visitElement[eVisitElement.PatientID]));
-            row.Cells[COL_HOSPITAL_LINK].Value = visitElement[eVisitElement.patVisitID];
-            row.Cells[COL_APP_LINK].Value = visitElement[eVisitElement.instNumber];
-            row.Cells[COL_INST_NUMBER].Value = visitElement[eVisitElement.visitDate];
-            row.Cells[COL_VISIT_DATE].Value = visitElement[eVisitElement.visitTime];
-            row.Cells[COL_VISIT_TIME].Value = visitElement[eVisitElement.admitDate];
-            row.Cells[COL_ADMIT_DATE].Value = visitElement[eVisitElement.admitTime];
-            row.Cells[COL_ADMIT_TIME].Value = visitElement[eVisitElement.dischDate];
-            row.Cells[COL_DISCH_DATE].Value = visitElement[eVisitElement.dischTime];
-            row.Cells[COL_DISCH_TIME].Value = visitElement[eVisitElement.encNo];
-            row.Cells[COL_ENC_NUMBER].Value = visitElement[eVisitElement.encSeq];
-            row.Cells[COL_ENC_SEQ].Value = visitElement[eVisitElement.isValid];
-            row.Cells[COL_IS_VALID].Value = visitElement[eVisitElement.isFile];
-            row.Cells[COL_IS_FILE].Value = visitElement[eVisitElement.submitDate];
-            row.Cells[COL_FILE_DATE].Value = visitElement[eVisitElement.batchYear];
-            row.Cells[COL_BATCH_YEAR].Value = visitElement[eVisitElement.batchPeriod];
-            row.Cells[COL_BATCH_PERIOD].Value = visitElement[eVisitElement.RecordName];
+            row.Cells[COL_HOSPITAL_LINK].Value = visitElement[eVisitElement.HospitalLink];
+            row.Cells[COL_APP_LINK].Value = visitElement[eVisitElement.AppLink];
+            row.Cells[COL_INST_NUMBER].Value = visitElement[eVisitElement.InstitutionNumber];
+            row.Cells[COL_VISIT_DATE].Value = visitElement[eVisitElement.VisitDate];
+            row.Cells[COL_VISIT_TIME].Value = visitElement[eVisitElement.VisitTime];
+            row.Cells[COL_ADMIT_DATE].Value = visitElement[eVisitElement.AdmitDate];
+            row.Cells[COL_ADMIT_TIME].Value = visitElement[eVisitElement.AdmitTime];
+            row.Cells[COL_DISCH_DATE].Value = visitElement[eVisitElement.DischargeDate];
+            row.Cells[COL_DISCH_TIME].Value = visitElement[eVisitElement.DischargeTime];
+            row.Cells[COL_ENC_NUMBER].Value = visitElement[eVisitElement.EncounterNumber];
+            row.Cells[COL_ENC_SEQ].Value = visitElement[eVisitElement.EncounterSequence];
+            row.Cells[COL_IS_VALID].Value = visitElement[eVisitElement.IsValid];
+            row.Cells[COL_IS_FILE].Value = visitElement[eVisitElement.IsFile];
+            row.Cells[COL_FILE_DATE].Value = visitElement[eVisitElement.FileDate];
+            row.Cells[COL_BATCH_YEAR].Value = visitElement[eVisitElement.BatchYear];
+            row.Cells[COL_BATCH_PERIOD].Value = visitElement[eVisitElement.BatchPeriod];
 
             // Both flags are cleared before the selection rules below, so a rebuilt list never
             // keeps a tick from an earlier Build.
-            visitElement[eVisitElement.selected] = "0";
-            visitElement[eVisitElement.relocate] = "0";
+            visitElement[eVisitElement.ReSend] = "0";
+            visitElement[eVisitElement.ReLocate] = "0";
 
             //set default - may be changed by the selection logic below
             row.Cells[COL_SELECTED].Value = false;
@@ -345,13 +345,13 @@ gridControl.Columns.Add(iconCol);
                 // the tick back to it.
                 if (visitElement.RelocateElement == null && CheckValidReSubmit(row))
                 {
-                    visitElement[eVisitElement.selected] = "1";
+                    visitElement[eVisitElement.ReSend] = "1";
                     row.Cells[COL_SELECTED].Value = true;
                 }
-                else if (visitElement.RelocateElement != null && cCommonMethods.ParseBoolean(visitElement.RelocateElement[eVisitElement.selected]))
+                else if (visitElement.RelocateElement != null && cCommonMethods.ParseBoolean(visitElement.RelocateElement[eVisitElement.ReSend]))
                 {
-                    visitElement[eVisitElement.selected] = "1";
-                    visitElement.RelocateElement[eVisitElement.selected] = "1";
+                    visitElement[eVisitElement.ReSend] = "1";
+                    visitElement.RelocateElement[eVisitElement.ReSend] = "1";
                     row.Cells[COL_SELECTED].Value = true;
                 }
             }
@@ -643,14 +643,14 @@ gridControl.Columns.Add(iconCol);
                         // In a Relocate list the tick means relocate. In other lists it means
                         // selected, and it is copied onto any linked relocate entry so both lists
                         // agree.
-                        visitElement[eVisitElement.relocate] = cCommonMethods.ParseBoolean(dataRow.Cells[COL_SELECTED].Value.ToString()).ToString();
+                        visitElement[eVisitElement.ReLocate] = cCommonMethods.ParseBoolean(dataRow.Cells[COL_SELECTED].Value.ToString()).ToString();
                     }
                     else
                     {
-                        visitElement[eVisitElement.selected] = cCommonMethods.ParseBoolean(dataRow.Cells[COL_SELECTED].Value.ToString()).ToString();
+                        visitElement[eVisitElement.ReSend] = cCommonMethods.ParseBoolean(dataRow.Cells[COL_SELECTED].Value.ToString()).ToString();
                         if (visitElement.RelocateElement != null)
                         {
-                            visitElement.RelocateElement[eVisitElement.selected] = visitElement[eVisitElement.selected];
+                            visitElement.RelocateElement[eVisitElement.ReSend] = visitElement[eVisitElement.ReSend];
                         }
                     }
                 }

@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(IModule module)
         {
-            if (module.ModuleElement.ModuleType == eModuleID.Volumes)
+            if (module.ModuleElement.ModuleType == eModuleType.VOL)
             {
                 cPromptSaveRecordChanges.Execute(module);
                 return true;

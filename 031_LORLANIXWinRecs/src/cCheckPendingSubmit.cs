@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(IModule module)
         {
-            if (module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Territory][eOperation.Submit] != eOperationAccess.No)
+            if (module.CoreController.CoreControlDetail.UserModuleOperations[module.ModuleElement.ModuleID][eOperation.Submit] != eOperationAccess.No)
             {
                 if (cShowMessageWindow.Execute(eMessageType.Question, "Is this record ready to send for submission?") == eMessageResponse.Yes)
                 {

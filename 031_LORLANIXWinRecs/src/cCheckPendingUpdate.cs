@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static int Execute(IModule module)
         {
-            if (module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Territory][eOperation.Edit] == eOperationAccess.No)
+            if (module.CoreController.CoreControlDetail.UserModuleOperations[module.ModuleElement.ModuleID][eOperation.Edit] == eOperationAccess.No)
                 return 0;
 
             switch (cShowMessageWindow.Execute(eMessageType.SubmitUpdateCorrect, "There are changes to fields that can be updated or corrected. Is this assessment ready to be updated or corrected? "))

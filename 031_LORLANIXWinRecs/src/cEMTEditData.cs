@@ -476,7 +476,7 @@ namespace LORLANIX.WinRecs
             sql.Append(", ");
             sql.Append(CoreController.CoreControlDetail.User.UserID);
             sql.Append(", 1, ");
-            sql.Append((int)eRecordOperation.Save);
+            sql.Append((int)eOperation.Save);
             sql.Append(", GetDate()) ");
 
             return new cCommand(eCommandType.TextStatement, sql.ToString(), "");

@@ -140,7 +140,7 @@ namespace LORLANIX.WinRecs
       sql.Append(" from ENGN_LogicalCondition with(nolock) ");
       sql.Append(" where RecordID = @RecordID ");
       cCommand command = new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
-      command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, eParameterDirection.Input, RecordID));
+      command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
       return cDataAccess.GetInstance().RetrieveStatement(command);
     }
     #endregion Retrieve Methods

@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
             cms.Include(SaveElementValue(recordID, "NFI_ReportingLevelCode", elements["NFI_ReportingLevelCode"]));
 
 
-            cDataAccess da = cDataAccess.GetInstance();
+            IDataAccess da = cDataAccess.GetInstance();
             da.ExecuteStatements(cms);
 
 

@@ -134,8 +134,8 @@ internal class cMenuAutoCodeNACRS:IDisposable
 
     // Candidate profiles are fetched before the dialog opens, filtered by module type and by the
     // values in FK30013 and FK30012.
-    fFindRecordProfile fFindRecordProfile=
-      new fFindRecordProfile(CoreController, 
+    fFindResults fFindRecordProfile=
+      new fFindResults("fFindRecordProfile", CoreController, 
       cFetchRecordProfile.Execute(CoreController, 
       Module.ModuleElement.ModuleType, cCommonMethods.ParseLong(Module.GetFieldElement("FK30013", 1).SystemValue), cCommonMethods.ParseLong(Module.GetFieldElement("FK30012", 1).SystemValue)));
     fFindRecordProfile.ShowDialog();
@@ -175,8 +175,8 @@ internal class cMenuAutoCodeNACRS:IDisposable
    
     // Clone candidates are fetched by the current record key, the client id, the module type and
     // the FK30405 MIS code.
-    fFindRecordClone fFindRecordClone=
-      new fFindRecordClone(CoreController,
+    fFindResults fFindRecordClone=
+      new fFindResults("fFindRecordClone", CoreController,
       cFetchRecordClone.Execute(Module.ModuleDataAccess.RecordKey, //current recordkey
       cCommonMethods.ParseLong(Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System]), //client id
       Module.ModuleElement.ModuleType, //module type

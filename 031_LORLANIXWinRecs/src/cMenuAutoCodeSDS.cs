@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
 
       long userID = cCommonMethods.ParseLong(Module.GetFieldElement("FK20013", 1).SystemValue);
       long dataCollectionID = cCommonMethods.ParseLong(Module.GetFieldElement("FK20012", 1).SystemValue);
-      fFindRecordProfile findRecordProfile = new fFindRecordProfile(CoreController, cFetchRecordProfile.Execute(CoreController, Module.ModuleElement.ModuleType, userID, dataCollectionID));
+      fFindResults findRecordProfile = new fFindResults("fFindRecordProfile", CoreController, cFetchRecordProfile.Execute(CoreController, Module.ModuleElement.ModuleType, userID, dataCollectionID));
       findRecordProfile.ShowDialog();
 
       // A null result means the dialog closed without a selection.
@@ -153,7 +153,7 @@ namespace LORLANIX.WinRecs
 
       // The clone list is fetched for the current record key and the parsed system value of the
       // first FK20020 field element.
-      fFindRecordClone findRecordClone = new fFindRecordClone(CoreController, cFetchRecordClone.Execute(Module.ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Module.Fields["FK20020"].FieldElements[1][eFieldValueKey.System]), Module.ModuleElement.ModuleType, 0));
+      fFindResults findRecordClone = new fFindResults("fFindRecordClone", CoreController, cFetchRecordClone.Execute(Module.ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Module.Fields["FK20020"].FieldElements[1][eFieldValueKey.System]), Module.ModuleElement.ModuleType, 0));
       findRecordClone.ShowDialog();
 
       Utility.cSearchResult searchResult = findRecordClone.SearchResult;

@@ -89,8 +89,8 @@ namespace LORLANIX.WinRecs
     private void mnuReSetFileCorrect_Click( object sender, EventArgs e )
     {
       // Unlike the auto code handlers, this one also refuses a record in the PendingAdd state.
-      if (Module == null || Module.ModuleElement.RecordElement.RecordState == ClassInt.eRecordState.InvalidFetch ||
-                            Module.ModuleElement.RecordElement.RecordState == ClassInt.eRecordState.PendingAdd )
+      if (Module == null || Module.ModuleElement.RecordElement.RecordState == ClassInt.eRecordState.Idle ||
+                            Module.ModuleElement.RecordElement.RecordState == ClassInt.eRecordState.New )
         return;
 
       // 16091 = No

@@ -25,7 +25,7 @@ namespace LORLANIX.WinRecs
                 case eModuleActionSelectType.Modules:
                     moduleListSelect.ShowDialog();
                     return moduleListSelect.ModuleID;
-                case eModuleActionSelectType.None:
+                case eModuleActionSelectType.NoModule:
                 default:
                     return eModuleID.None;
                 }

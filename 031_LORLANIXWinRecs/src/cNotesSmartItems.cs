@@ -139,7 +139,7 @@ namespace LORLANIX.WinRecs
 			}
 
 
-			Task task = new Task("Create a new Note");
+			Xceed.SmartUI.Controls.ExplorerTaskPane.Task task = new Xceed.SmartUI.Controls.ExplorerTaskPane.Task("Create a new Note");
 			task.Click += new SmartItemClickEventHandler(SmartItemClickEvent);
 			task.Key = "-1";
 			task.Tag = -1;

@@ -18,7 +18,7 @@ namespace LORLANIX.WinRecs
 
         public static void Execute(int institution, string institutionDisplay, string batchYear, string batchPeriod, string dateFrom, string dateTo, string careType)
         {
-            _ = cDataAccess.GetInstance().ExecuteStatements(Commands(institution, institutionDisplay, batchYear, batchPeriod, dateFrom, dateTo, careType));
+            cDataAccess.GetInstance().ExecuteStatements(Commands(institution, institutionDisplay, batchYear, batchPeriod, dateFrom, dateTo, careType));
         }
         /// <summary>
         /// Statements are added in a fixed order: status flags, batch fields, then the audit row.

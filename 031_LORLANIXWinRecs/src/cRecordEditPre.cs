@@ -47,9 +47,9 @@ namespace LORLANIX.WinRecs
             {
                 cInvalidRecordHold.Execute(module);
             }
-            // NotApplicable skips the historical check; No blocks without a message and Yes blocks
+            // Skip skips the historical check; No blocks without a message and Yes blocks
             // with one.
-            if(eShowMessageStatus.NotApplicable != historical && operationElement[eOperationElement.NoEditHistorical])
+            if(eShowMessageStatus.Skip != historical && operationElement[eOperationElement.NoEditHistorical])
             {
                 if(historical == eShowMessageStatus.Yes)
                 {

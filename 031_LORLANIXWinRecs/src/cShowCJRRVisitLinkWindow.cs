@@ -27,16 +27,16 @@ namespace LORLANIX.WinRecs {
 			// that case.
 			module.CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DatasetModeOnRecordFillOverride, false.ToString());
 			foreach (cCJRR_Record record in launchCJRR.CJRR_Records) {
-				if (record.Action == eCJRR_Action.Create) {
+				if (record.Action == eCJRR_Action.create) {
 					CreateCJRR_Record(module.CoreController, record);
-				} else if (record.Action == eCJRR_Action.Update) {
+				} else if (record.Action == eCJRR_Action.update) {
 					UpdateCJRR_Record(module.CoreController, record);
-				} else if (record.Action == eCJRR_Action.Recover) {
+				} else if (record.Action == eCJRR_Action.recover) {
 					// A recovered record is then updated like any existing record, so it is loaded
 					// and refilled from the visit as well.
 					RecoverCJRR_Record(record);
 					UpdateCJRR_Record(module.CoreController, record);
-				} else if (record.Action == eCJRR_Action.Delete) {
+				} else if (record.Action == eCJRR_Action.delete) {
 					DeleteCJRR_Record(record);
 				}
 			}
@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs {
 		// ***********************************************
 		private static void FillFieldValues(ICoreController coreController, IModule module, cCJRR_Record cjrrRecord) {
 			// A NoAction record is neither changed nor verified nor saved.
-			if (cjrrRecord.Action == eCJRR_Action.NoAction) return;
+			if (cjrrRecord.Action == eCJRR_Action.skip) return;
 			// Both fill methods are called; each returns at once unless the record's module
 			// matches its own hip or knee ID, so only one of them writes.
 			FillFieldValuesHip(coreController, module, cjrrRecord);
@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs {
 		// cShowCJRRVisitLinkWindow.FillFieldValuesHip
 		// ***********************************************
 		static private void FillFieldValuesHip(ICoreController coreController, IModule module, cCJRR_Record cjrrRecord) {
-			if (cjrrRecord.Action == eCJRR_Action.NoAction) return;
+			if (cjrrRecord.Action == eCJRR_Action.skip) return;
 			if (cjrrRecord.CJRR_ModuleID != eModuleID.CurrentCJRRH) return;
 			// The abstract identifiers, diagnosis and intervention codes are always overwritten,
 			// so the record tracks the visit it is linked to, even when the user has locked the
@@ -216,7 +216,7 @@ namespace LORLANIX.WinRecs {
 		// cShowCJRRVisitLinkWindow.FillFieldValuesKnee
 		// ***********************************************
 		static private void FillFieldValuesKnee(ICoreController coreController, IModule module, cCJRR_Record cjrrRecord) {
-			if (cjrrRecord.Action == eCJRR_Action.NoAction) return;
+			if (cjrrRecord.Action == eCJRR_Action.skip) return;
 			if (cjrrRecord.CJRR_ModuleID != eModuleID.CurrentCJRRK) return;
 			module.Fields["FK50014"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AbstractRecordID.ToString();
 			module.Fields["FK50017"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AbstractInstitutionNumber.ToString();

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
 		public static void Execute(IModule module)
 		{
 			// Each call inserts one row, with no check for an existing row for the same record.
-			cDataAccess dal = cDataAccess.GetInstance();
+			IDataAccess dal = cDataAccess.GetInstance();
 			dal.ExecuteStatement(Command(module));
 		}
 

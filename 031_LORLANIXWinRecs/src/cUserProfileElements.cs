@@ -171,8 +171,8 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceWorkAreaType.UserNACRS3:
                     return new UserProfileNACRS3(this);
 
-                // case eMaintenanceWorkAreaType.UserCCR: (its work area UserProfileCCR is declared nowhere: answers null, like a type not listed)
-                //     return new UserProfileCCR(this);
+                case eMaintenanceWorkAreaType.UserCCR:
+                    return new UserProfileCCR(this);
 
                 case eMaintenanceWorkAreaType.UserDAD:
                     return new UserProfileDAD(this);
@@ -186,8 +186,8 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceWorkAreaType.UserVALREFEN:
                     return new UserProfileVALREFEN(this);
 
-                // case eMaintenanceWorkAreaType.UserMDS: (its work area UserProfileCCRS is declared nowhere: answers null, like a type not listed)
-                //     return new UserProfileCCRS(this);
+                case eMaintenanceWorkAreaType.UserMDS:
+                    return new UserProfileCCRS(this);
 
                 case eMaintenanceWorkAreaType.UserIRRS:
                     return new UserProfileIRRS(this);

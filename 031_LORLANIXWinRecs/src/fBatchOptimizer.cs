@@ -250,7 +250,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SaveGrouperValues()
         {
-            cDataAccess da = cDataAccess.GetInstance();
+            IDataAccess da = cDataAccess.GetInstance();
             da.ExecuteStatements(Module.ModuleGrouper.Commands(Module));
         }
 

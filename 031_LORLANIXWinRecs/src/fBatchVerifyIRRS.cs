@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs
             // Both a failure and an empty result stop here, before BatchFileMessages is replaced,
             // so the earlier collection stays in place.
             if (result == eLoadFile.Fail) { return false; }
-            if (result == eLoadFile.Nothing) { return false; }
+            if (result == eLoadFile.No) { return false; }
 
             // A fresh collection bound to the current settings replaces any earlier one on each
             // successful load.

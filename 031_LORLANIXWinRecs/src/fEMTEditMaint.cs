@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
 
             this.HideMessages = false;
             // Starts at the enum's zero value until the module combo raises a selection. New
-            // refuses while the module maps to eEMTRulePlusIDType.None.
+            // refuses while the module maps to eModuleID.None.
             this.ModuleID     = ( eModuleID )0;
 
             this.emtData = new cEMTEditData( coreController );
@@ -218,10 +218,10 @@ namespace LORLANIX.WinRecs
                 this.Clear();    
             }
             
-            // Both IDs are cast to eEMTRulePlusIDType so they can be compared against None. The
+            // Both IDs are cast to eModuleID so they can be compared against None. The
             // module switches only when the search returned a real module that differs from the
             // current one. This must happen before New(false), which uses this.ModuleID.
-            if ( ( ( eEMTRulePlusIDType )emtSearch.ModuleID != eEMTRulePlusIDType.None ) && ( ( eEMTRulePlusIDType )emtSearch.ModuleID != ( eEMTRulePlusIDType )this.ModuleID ) )
+            if ( ( ( eModuleID )emtSearch.ModuleID != eModuleID.None ) && ( ( eModuleID )emtSearch.ModuleID != ( eModuleID )this.ModuleID ) )
             {
                 this.moduleComboList1.ResetModuleSelected( ( eModuleID )emtSearch.ModuleID );
             }
@@ -266,7 +266,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void New( bool checkSave )
         {
-            if ( ( eEMTRulePlusIDType )this.ModuleID == eEMTRulePlusIDType.None )
+            if ( ( eModuleID )this.ModuleID == eModuleID.None )
             {
                 cShowMessageWindow.Execute( eMessageType.Warning, "Please select a module." );
                 return;

@@ -69,7 +69,7 @@ namespace LORLANIX.WinRecs
         {
 
             // The deleted-records option is enabled only when the profile element is exactly "1".
-            viewDeletedFlagRecordsToolStripMenuItem.Enabled = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DisplayDeletedModulesAndRecords) == "1";
+            viewDeletedFlagRecordsToolStripMenuItem.Enabled = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ViewDeleteRecord) == "1";
 
             WhenKeyM_Control();
         }

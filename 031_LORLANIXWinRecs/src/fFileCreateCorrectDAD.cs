@@ -550,8 +550,8 @@ namespace LORLANIX.WinRecs
                 result = fc_Data.LoadBatchData(Module.CoreController, fc_Control.BatchFileSettings);
             }
 
-            // Both Default and Fail stop the operation. BatchFileMessages is then left as it was.
-            if (result == eLoadFile.Default)
+            // Both No and Fail stop the operation. BatchFileMessages is then left as it was.
+            if (result == eLoadFile.No)
             {
                 return false;
             }

@@ -418,7 +418,7 @@ namespace LORLANIX.WinRecs
                         this.UpdateProgressBarCreate(++num2);
                     }
                 }
-                int num3 = (int)cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
+                bool num3 = cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
             }
             return true;
         }
@@ -629,7 +629,7 @@ namespace LORLANIX.WinRecs
         {
             if (!cCheckLogInStatus.GetInstance().Execute() || !this.SetFileSettings(false))
                 return;
-            cLaunchReportSelect.Execute(this.CoreController, (IModule)null, this.fc_Control.BatchFileSettings.InstitutionSystem, cGetReportParameter.Execute(this.fc_Control.BatchFileSettings, "N", "Y"), "File", (Dictionary<string, string>)null);
+            cLaunchReportSelect.Execute(this.CoreController, (IModule)null, this.fc_Control.BatchFileSettings.InstitutionSystem, cGetReportParameter.Execute(this.fc_Control.BatchFileSettings, "N", "Y"), "File", (DataSet)null);
         }
 
         /// <summary>

@@ -332,7 +332,7 @@ namespace LORLANIX.WinRecs
             // Each flag is true whenever its branch ran, because both CJRR create methods always
             // return true.
             ICommands commands = fc_Data.BatchRecordCommands(isCorrectCJRRCreate, isDeleteCJRRCreate);
-            _ = cDataAccess.GetInstance().ExecuteStatements(commands);
+            cDataAccess.GetInstance().ExecuteStatements(commands);
 
             // The advanced sequence number is stored only after all files are written and the
             // record commands have run.
@@ -813,7 +813,7 @@ namespace LORLANIX.WinRecs
             // it.
             if (Module.Fields[fieldKey] is IField field)
             {
-                _ = cFieldNavigate.Move(Module.Fields, field, field.FieldDetail.MultipleIndex, occurrence);
+                cFieldNavigate.Move(Module.Fields, field, field.FieldDetail.MultipleIndex, occurrence);
             }
         }
 
@@ -876,7 +876,7 @@ namespace LORLANIX.WinRecs
 
         private void DoReportRecord()
         {
-            _ = cShowReportViewWindow.Execute(CoreController, Module, "", "");
+            cShowReportViewWindow.Execute(CoreController, Module, "", "");
         }
 
 
@@ -1166,7 +1166,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            _ = cShowReportRecordLock.Execute(CoreController, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo, false);
+            cShowReportRecordLock.Execute(CoreController, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo, false);
         }
 
 
@@ -1177,7 +1177,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            _ = cClearRecordLockExcute.Execute(CoreController, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
+            cClearRecordLockExcute.Execute(CoreController, fc_Control.BatchFileSettings.InstitutionSystem, fc_Control.BatchFileSettings.DateFrom, fc_Control.BatchFileSettings.DateTo);
         }
 
 
@@ -1387,7 +1387,7 @@ namespace LORLANIX.WinRecs
 
             if (Module.Fields[messageField.FieldKey] is IField field)
             {
-                _ = cFieldNavigate.Move(Module.Fields, field, field.FieldDetail.MultipleIndex, messageField.OccurrenceNumber);
+                cFieldNavigate.Move(Module.Fields, field, field.FieldDetail.MultipleIndex, messageField.OccurrenceNumber);
             }
         }
     }

@@ -429,8 +429,8 @@ namespace LORLANIX.WinRecs
                 loaded = fc_Data.LoadBatchData(Module.CoreController, fc_Control.BatchFileSettings);
             }
 
-            // Empty and Fail both stop here without a message of their own.
-            if (loaded == eLoadFile.Empty)
+            // No and Fail both stop here without a message of their own.
+            if (loaded == eLoadFile.No)
             {
                 return false;
             }

@@ -302,7 +302,7 @@ namespace LORLANIX.WinRecs
 
             switch (returnValue)
             {
-                case eLoadFile.Abandon:
+                case eLoadFile.No:
                     return false;
 
                 case eLoadFile.Fail:

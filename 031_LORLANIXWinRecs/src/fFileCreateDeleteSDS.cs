@@ -289,7 +289,7 @@ namespace LORLANIX.WinRecs
                 loadResult = this.fc_Data.LoadBatchData(this.Module.CoreController, this.fc_Control.BatchFileSettings);
             }
 
-            if (loadResult == eLoadFile.None) {
+            if (loadResult == eLoadFile.No) {
                 return false;
             }
             if (loadResult == eLoadFile.Fail) {

@@ -460,7 +460,7 @@ namespace LORLANIX.WinRecs
 			// The batch record statements are run after the file is written, so they describe the
 			// file just created.
 			ICommands commands = fc_Data.BatchRecordCommands();
-			cDataAccess dataAccess = cDataAccess.GetInstance();
+			IDataAccess dataAccess = cDataAccess.GetInstance();
 			dataAccess.ExecuteStatements(commands);
 
 			fc_Control.BatchFileSettings.UpdateSequenceNumber();
@@ -1002,7 +1002,7 @@ namespace LORLANIX.WinRecs
 
 		private void DoReportRecord()
 		{
-			_ = cShowReportViewWindow.Execute(CoreController, Module, "", "");
+			cShowReportViewWindow.Execute(CoreController, Module, "", "");
 		}
 
 		private void DoReportBatch()

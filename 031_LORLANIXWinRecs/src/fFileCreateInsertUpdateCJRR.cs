@@ -436,7 +436,7 @@ namespace LORLANIX.WinRecs
                 switch (this.fc_Data.SyncBatchData(this.fc_Control.BatchFileSettingsH, this.fc_Control.BatchFileSettingsK))
                 {
                     case eLoadFile.Fail: return false;
-                    case eLoadFile.Empty: return false;
+                    case eLoadFile.No: return false;
                 }
             }
             else
@@ -444,7 +444,7 @@ namespace LORLANIX.WinRecs
                 switch (this.fc_Data.LoadBatchData(this.CoreController, this.fc_Control.BatchFileSettingsH, this.fc_Control.BatchFileSettingsK))
                 {
                     case eLoadFile.Fail: return false;
-                    case eLoadFile.Empty: return false;
+                    case eLoadFile.No: return false;
                 }
             }
 

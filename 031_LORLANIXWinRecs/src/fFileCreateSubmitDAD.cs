@@ -295,7 +295,7 @@ namespace LORLANIX.WinRecs
             // Records are updated only after the files are written, and isMADEfile tells
             // BatchRecordCommands whether a MADE file exists. The sequence number is updated after
             // this, so both file names above use the same pre-update number.
-            cDataAccess dataAccess = cDataAccess.GetInstance();
+            IDataAccess dataAccess = cDataAccess.GetInstance();
             dataAccess.ExecuteStatements(commandList);
 
             // Update Sequence Number, Period Close, Batch Period

@@ -407,7 +407,7 @@ namespace LORLANIX.WinRecs
                 case eLoadFile.Grouper:
                     return false;
                 case eLoadFile.Yes:
-                case eLoadFile.Edit:
+                case eLoadFile.Ignore:
                 default:
                     this.BatchFileMessages = new cBatchFileMessages(this.fc_Control.BatchFileSettings);
                     break;

@@ -847,7 +847,7 @@ namespace LORLANIX.WinRecs
             this.Module.Messages.Close();
             var verifyTypeResult = cRecordVerifySystem.Execute(Module, this.Module.Messages, this.fc_Control.BatchFileSettings.EditLibrary, !this.fc_Control.BatchFileSettings.KeepDisabledValue);
 
-            DateTime timerVerify = DateTime.Now.Subtract(timer);
+            TimeSpan timerVerify = DateTime.Now.Subtract(timer);
 
             if (verifyTypeResult.VerifyTypeSystem == eVerifyType.Error || verifyTypeResult.VerifyTypeEMT == eVerifyType.Error)
             {
@@ -859,7 +859,7 @@ namespace LORLANIX.WinRecs
             fSplash splash = new fSplash(Module);
             splash.ShowDialog();
 
-            DateTime timerSplash = DateTime.Now.Subtract(timer);
+            TimeSpan timerSplash = DateTime.Now.Subtract(timer);
 
             DoEditRecord();
         }

@@ -745,7 +745,7 @@ namespace LORLANIX.WinRecs
 
         private void DoReportRecord()
         {
-            cShowReportViewWindow.Execute(CoreController, Module);
+            cShowReportViewWindow.Execute(CoreController, Module, "", "");
         }
 
         private void DoReportBatch()
@@ -859,7 +859,7 @@ namespace LORLANIX.WinRecs
 
         private void FormLoad_EventHandler(object sender, EventArgs e)
         {
-            cScreenSettingsSetup.Execute(CoreController.CoreControlDetail.User, this, VisibleHeight: 100, VisibleWidth: 100);
+            cScreenSettingsSetup.Execute(CoreController.CoreControlDetail.User, this, heightPercent: 100, widthPercent: 100);
             Build();
         }
 

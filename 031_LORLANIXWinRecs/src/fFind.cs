@@ -387,7 +387,7 @@ namespace LORLANIX.WinRecs
 			var UserProfile = CoreController.CoreControlDetail.User.UserProfile;
 			foreach (var SearchItem in Module.Fields.FieldSearchList)
 			{
-				IncludeSearchField(recordSearch, cSearchField.CreateLikeMatchSearch(UserProfile, eShowInResults.ContainsResults, SearchItem, ""));
+				IncludeSearchField(recordSearch, cSearchField.CreateLikeMatchSearch(UserProfile, eShowInResults.YesSelect, SearchItem, ""));
 			}
 		}
 

@@ -80,10 +80,10 @@ namespace LORLANIX.WinRecs
             cRosterListSearcherVALREFEN rosterListSearch = new cRosterListSearcherVALREFEN(new cRosterListElements(Module.CoreController.CoreControlDetail, Module.ModuleElement.ModuleType, Module.ModuleElement.ModuleID));
 
             // The flag is passed as the text form of a bool, "True" or "False", not as "1" or "0".
-            rosterListSearch.RosterListElements[eRosterListElement.DeletedFlagEnabled] = viewDeletedFlagRecordsToolStripMenuItem.Checked.ToString();
+            rosterListSearch.RosterListElements[eRosterListElement.ViewDeleteFlagRecord] = viewDeletedFlagRecordsToolStripMenuItem.Checked.ToString();
             // A null search field adds no chart number criterion, so the query runs on the deleted
             // flag alone.
-            IncludeSearchField(rosterListSearch, eRosterListElement.ChartNumber, fciChartNumber.SearchField);
+            IncludeSearchField(rosterListSearch, eRosterListElement.ChartNumberValue, fciChartNumber.SearchField);
 
             // Keep runs before the query, so the entered criteria are kept even when nothing
             // matches.

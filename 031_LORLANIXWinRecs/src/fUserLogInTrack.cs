@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs {
         private Tool tbClearMy;
 
         public fUserLogInTrack(ICoreController coreController) {
-            Licenser.LicenseKey = "XXXXX-XXXXX-XXXXX-XXXX";
+            Xceed.Grid.Licenser.LicenseKey = "XXXXX-XXXXX-XXXXX-XXXX";
             InitializeComponent();
             // CoreController must be assigned before the setup calls below, because they all read
             // it.
@@ -230,7 +230,7 @@ namespace LORLANIX.WinRecs {
                 columnManagerRow1.AllowSort = true;
                 columnManagerRow1.AllowColumnReorder = false;
 
-                columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Move;
+                columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
                 columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
                 SetUpColumnsH();

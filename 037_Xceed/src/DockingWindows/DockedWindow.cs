@@ -95,7 +95,8 @@ namespace Xceed.DockingWindows
 					if( m_mustRemoveFromDockManager )
 					{
 						m_dockManager.RemoveDockedWindow( this );
-						if( m_dockManager.DockHost != null )
+						// A host being disposed removes its children itself; removing one then loops in Mono's SelectNextControl.
+						if( m_dockManager.DockHost != null && !m_dockManager.DockHost.Disposing )
 							m_dockManager.DockHost.Controls.Remove( this );
 					}
 

@@ -206,7 +206,11 @@ namespace Xceed.SmartUI.Controls.MenuBar
           || ( style == Xceed.SmartUI.UIStyle.UIStyle.Office2007Black )
           || ( style == Xceed.SmartUI.UIStyle.UIStyle.Office2007Blue )
           || ( style == Xceed.SmartUI.UIStyle.UIStyle.Native )
-          || ( style == Xceed.SmartUI.UIStyle.UIStyle.Office2003Silver ) );
+          || ( style == Xceed.SmartUI.UIStyle.UIStyle.Office2003Silver )
+          || ( style == Xceed.SmartUI.UIStyle.UIStyle.Office2007Silver )
+          || ( style == Xceed.SmartUI.UIStyle.UIStyle.MSOffice2007 )
+          || ( style == Xceed.SmartUI.UIStyle.UIStyle.Office2010 )
+          || ( style == Xceed.SmartUI.UIStyle.UIStyle.IDE ) );
     }
 
     protected override Size DefaultSize

@@ -25,6 +25,8 @@ namespace Xceed.Editors
     public WinTextBox( Type callerType, EnhancedBorderStyle borderStyle )
     {
       m_borderStyle = borderStyle;
+      // An editor has its own back colour, not the parent's ambient one.
+      this.BackColor = SystemColors.Window;
 
       m_textBoxArea = this.CreateTextBoxArea();
       m_textBoxArea.SetParentWinTextBox( this );

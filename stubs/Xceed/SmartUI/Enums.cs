@@ -29,6 +29,8 @@ namespace Xceed.SmartUI.UIStyle
     Office2007R2Blend,
     Office2010,
     Office2013,
+    Office2007Silver,
+    IDE,
     OfficeWinXP,
     OfficeXP,
     OfficeXP2003,

@@ -48,6 +48,9 @@ namespace Xceed.SmartUI
     /// <summary>Raised when any item of the control (at any depth) is clicked.</summary>
     public event SmartItemClickEventHandler ItemClick;
 
+    /// <summary>Raised when an item of the control is double-clicked.</summary>
+    public event SmartItemEventHandler ItemDoubleClick;
+
     public event EventHandler UIStyleChanged;
 
     internal void OnItemClickInternal( SmartItemClickEventArgs e )
@@ -621,7 +624,11 @@ namespace Xceed.SmartUI
     {
       base.OnDoubleClick( e );
       if( m_mouseOverItem != null )
+      {
         m_mouseOverItem.DoubleClickInternal();
+        if( this.ItemDoubleClick != null )
+          this.ItemDoubleClick( this, new SmartItemEventArgs( m_mouseOverItem ) );
+      }
     }
 
     protected override bool IsInputKey( Keys keyData )

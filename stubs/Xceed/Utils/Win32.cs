@@ -1,5 +1,5 @@
 // Stand-in (stubs/Xceed): Xceed.Utils.Win32 wrappers (User32, Gdi32, Messages, Constants, WindowMessages):
-// the user32/gdi32 entry points and constants the controls call, declared as plain P/Invokes. Called members only.
+// the user32/gdi32 entry points and constants the controls call, declared as plain P/Invokes (GetParent: from the WinForms control of the handle). Called members only.
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -138,8 +138,12 @@ namespace Xceed.Utils.Win32
     [DllImport( "user32.dll", CharSet = CharSet.Auto )]
     public static extern bool SystemParametersInfo( int uiAction, int uiParam, ref NONCLIENTMETRICS pvParam, int fWinIni );
 
-    [DllImport( "user32.dll" )]
-    public static extern IntPtr GetParent( IntPtr hWnd );
+    // user32.dll is not there under Mono on Linux: the parent comes from the WinForms control of the handle.
+    public static IntPtr GetParent( IntPtr hWnd )
+    {
+      System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle( hWnd );
+      return ( control == null || control.Parent == null ) ? IntPtr.Zero : control.Parent.Handle;
+    }
 
     [DllImport( "user32.dll" )]
     public static extern IntPtr GetWindow( IntPtr hWnd, int uCmd );

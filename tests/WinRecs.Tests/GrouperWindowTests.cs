@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.ModuleManagement;
+using LORLANIX.WinRecs;
+using Microsoft.Data.SqlClient;
+using Xunit;
+
+namespace WinRecs.Tests
+{
+    /// <summary>
+    /// The grouper tool window (View > Grouper: GrouperToolWindow -> GrouperSubToolWindow -> GrouperCACS_NACRS) over a
+    /// level-3 NACRS visit of the signed-in user (WINRECS, user 2): entering the diagnosis fires the module's grouper
+    /// trigger, the CACS grouper (024, methodology 2019 rows added here) groups the visit and the window shows the result.
+    /// Behind the licence: the hospital licence grants no grouper, so the CACS grouper permission is granted on the
+    /// signed-in profile; the NACRS3 fields the grouper reads are added for user 2 (FLD_Fields/FLD_UsersFields).
+    /// </summary>
+    public class GrouperWindowTests : IDisposable
+    {
+        private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
+
+        private static readonly int[] VisitFields = { 30001, 30002, 30003, 30007, 30008, 30012, 30013, 30015, 30016, 30017, 30018, 30020, 30022, 30023,
+            30026, 30027, 30028, 30029, 30030, 30037, 30108, 30109, 30117, 30118, 30119, 30122, 30123, 30210, 30211, 30403, 30404, 30408, 30409,
+            30411, 30417, 31007, 32302, 32303, 32304, 32305, 32306, 32307, 32308, 32309, 32905, 32917, 39997 };
+
+        private static IEnumerable<int> AllFields =>
+            VisitFields.Concat(new[] { 30703, 30704 }).Concat(Enumerable.Range(38002, 17)).Concat(Enumerable.Range(38052, 23));
+
+        private static void Execute(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        public GrouperWindowTests()
+        {
+            Dispose();
+            var fields = new List<string>();
+            var userFields = new List<string>();
+            void Add(int id, int group, eFieldDataType type, eFieldTrigger trigger)
+            {
+                fields.Add($"({id}, '', '', {(int)eMainDataType.String}, {(int)type}, {(int)trigger}, {(int)eAccessLevel.Full})");
+                userFields.Add($"(30000, 2, {id}, {fields.Count}, {group}, 'Field {id}', {(int)eFieldVisible.VISIBLE})");
+            }
+            foreach (int id in VisitFields) Add(id, 30001, eFieldDataType.VarChar, eFieldTrigger.None);
+            Add(30703, 30701, eFieldDataType.Occurrence, eFieldTrigger.None);
+            Add(30704, 30701, eFieldDataType.VarChar, eFieldTrigger.Green);
+            foreach (int id in Enumerable.Range(38002, 17)) Add(id, 38001, id == 38002 ? eFieldDataType.Occurrence : eFieldDataType.VarChar, eFieldTrigger.None);
+            foreach (int id in Enumerable.Range(38052, 23)) Add(id, 38051, id == 38052 ? eFieldDataType.Occurrence : eFieldDataType.VarChar, eFieldTrigger.None);
+            Execute(
+                "insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype, fieldtrigger, accesslevel) values " + string.Join(", ", fields) + "; " +
+                "insert into fld_usersfields (appid, userid, fieldid, sortorder, groupid, userheader, fieldvisible) values " + string.Join(", ", userFields) + "; " +
+                "insert into user_elements values (2, 'ThreeM_System', '5'); " +
+                "insert into tGrouper_CACS_Logic (methodology_year, logic_type_code, cacs_partition_code, branch_code, cacs_split1_code, cacs_split2_code, cacs_split3_code, cacs_split4_code, mac_code, cacs_code) values (2019, '0', 'D', '002', '000', '000', '000', '000', '99', 'Q901'); " +
+                "insert into tGrouper_CACS_Age_Category_Assign (methodology_year, age_code, age_num, cacs_age_category_code) values (2019, 'Y', 40, 'A'); " +
+                "insert into tGrouper_CACS_Base_Riw (methodology_year, cacs_code, cacs_age_category_code, cacs_anaesthetic_code, cacs_base_riw) values (2019, 'Q901', 'A', '8', 0.0512); " +
+                "insert into tGrouper_CACS_CACS (methodology_year, cacs_code, cacs_long_e_desc) values (2019, 'Q901', 'Test group for disposition 61');");
+        }
+
+        public void Dispose()
+        {
+            Execute(
+                "delete from fld_usersfields where appid = 30000 and userid = 2; delete from fld_fields where fieldid in (" + string.Join(", ", AllFields) + "); " +
+                "delete from user_elements where recordid = 2 and keycode in ('ThreeM_System', 'ProvinceNumber'); " +
+                "delete from tGrouper_CACS_Logic where methodology_year = 2019 and cacs_code = 'Q901'; " +
+                "delete from tGrouper_CACS_Age_Category_Assign where methodology_year = 2019 and age_code = 'Y' and age_num = 40; " +
+                "delete from tGrouper_CACS_Base_Riw where methodology_year = 2019 and cacs_code = 'Q901'; delete from tGrouper_CACS_CACS where methodology_year = 2019 and cacs_code = 'Q901';");
+        }
+
+        /// <summary>The licence's grouper permissions with the CACS groupers granted (as a licence granting them reports them).</summary>
+        private class CacsGranted : IProfileCDKey
+        {
+            public long HospitalLink => 1;
+            public eCDKeyPermission this[eModuleID key] => eCDKeyPermission.NONE;
+            public eCDKeyPermission SubmitIAR => eCDKeyPermission.NONE;
+            public eCDKeyPermission BatchInterface => eCDKeyPermission.NONE;
+            public eCDKeyPermission ProviderInterface => eCDKeyPermission.NONE;
+            public eCDKeyPermission BatchGrouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission EditEngine => eCDKeyPermission.NONE;
+            public eCDKeyPermission CodeFinder3M => eCDKeyPermission.NONE;
+            public eCDKeyPermission CMG_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission DPG_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission CACS_Grouper => eCDKeyPermission.READ;
+            public eCDKeyPermission VALREFEN_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission MHRS_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission MDS_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission HIG_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission CACSON_Grouper => eCDKeyPermission.READ;
+            public eCDKeyPermission CheckEditEngine(long hospitalLink) => eCDKeyPermission.NONE;
+        }
+
+        /// <summary>A new level-3 NACRS visit open in the grouper window, as View > Grouper shows it for the active module.</summary>
+        private static GrouperToolWindow GrouperWindowOnNewVisit(out IModule module)
+        {
+            var coreController = new cCoreController();
+            coreController.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            IProfile profile = coreController.CoreControlDetail.Profile;
+            profile.GetType().GetProperty(nameof(IProfile.ProfileCDKey)).SetValue(profile, new CacsGranted());
+
+            module = coreController.GetModule(eModuleOwner.Module, eModuleID.CurrentNACRS3);
+            var window = new GrouperToolWindow("grouper", coreController);
+            window.CreateSubTool(module);
+            window.ActivateSubTool(module);
+            module.New();
+            window.ShowSubTool(module);
+            return window;
+        }
+
+        /// <summary>The visit's fields as the coder enters them (FK30704, the diagnosis, last: it carries the grouper trigger).</summary>
+        private static void EnterVisit(IModule module)
+        {
+            module.ModuleElement.RecordElement.FiscalYear = 2019;
+            module.Fields["FK30109"].FieldElements[1][eFieldValueKey.NoRule] = "1979/01/01";
+            module.Fields["FK30122"].FieldElements[1][eFieldValueKey.NoRule] = "Y";
+            module.Fields["FK30123"].FieldElements[1][eFieldValueKey.NoRule] = "40";
+            module.Fields["FK30108"].FieldElements[1][eFieldValueKey.NoRule] = "F";
+            module.Fields["FK30409"].FieldElements[1][eFieldValueKey.NoRule] = "61";
+            module.Fields["FK30704"].FieldElements[1][eFieldValueKey.NoRule] = "R51";
+        }
+
+        private static Dictionary<string, string> Shown(Control window)
+        {
+            Xceed.Grid.GridControl grid = Controls(window).OfType<Xceed.Grid.GridControl>().Single();
+            return grid.DataRows.Cast<Xceed.Grid.DataRow>().ToDictionary(row => ((IFieldElement)row.Tag).FieldDetail.FieldKey, row => (string)row.Cells[1].Value);
+        }
+
+        private static IEnumerable<Control> Controls(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control inner in Controls(child)) yield return inner;
+            }
+        }
+
+        [Fact]
+        public void EnteringTheDiagnosis_GroupsTheVisit_AndTheGrouperWindowShowsItsCacs()
+        {
+            GrouperToolWindow window = GrouperWindowOnNewVisit(out IModule module);
+
+            EnterVisit(module);
+
+            Dictionary<string, string> shown = Shown(window);
+            Assert.Equal("Q901", shown["FK38005"]);
+            Assert.Equal("Test group for disposition 61", shown["FK38006"]);
+            Assert.Equal("99", shown["FK38007"]);
+            Assert.Equal("0.0512", shown["FK38008"]);
+            window.Dispose();
+        }
+
+        [Theory]
+        [InlineData("ON", true)]
+        [InlineData("BC", false)]
+        public void HbamWeightRow_IsShownForOntarioOnly(string province, bool shown)
+        {
+            Execute("insert into user_elements values (2, 'ProvinceNumber', '" + province + "');");
+            GrouperToolWindow window = GrouperWindowOnNewVisit(out IModule module);
+
+            EnterVisit(module);
+
+            Assert.Equal(shown, Shown(window).ContainsKey("FK38009"));
+            Assert.True(Shown(window).ContainsKey("FK38005"));
+            window.Dispose();
+        }
+    }
+}

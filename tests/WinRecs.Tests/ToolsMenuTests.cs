@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+using LORLANIX.ModuleManagement;
+using LORLANIX.WinRecs;
+using Microsoft.Data.SqlClient;
+using Xceed.SmartUI;
+using Xunit;
+using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
+
+namespace WinRecs.Tests
+{
+    /// <summary>
+    /// The main window's Tools menu as cWinRecsScreenToolsMenu builds it for the signed-in user (WINRECS,
+    /// user 2): a click opens the tool through cLoadToolsWorkType. The tools are modal windows, so each
+    /// test closes every modal window that opens (after noting it) from a timer on the UI thread.
+    /// </summary>
+    public class ToolsMenuTests
+    {
+        private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
+
+        private static fWinRecs WindowWithTools(params string[] keysAndValues)
+        {
+            string sql = "delete from user_elements where recordid = 2 and keycode like 'Access%'; ";
+            for (int i = 0; i < keysAndValues.Length; i += 2)
+            {
+                sql += "insert into user_elements values (2, '" + keysAndValues[i] + "', '" + keysAndValues[i + 1] + "'); ";
+            }
+            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+
+            var controller = new cCoreController();
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            // Behind the licence check: the module operations it hands on when the licence grants the modules.
+            controller.CoreControlDetail.GetType().GetProperty(nameof(ICoreControlDetail.UserModuleOperations)).SetValue(controller.CoreControlDetail, new Granted());
+            fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
+            // As the window's load does (its dock windows and the other menus are not needed here).
+            cCheckLogInStatus.CreateInstance(window);
+            new cWinRecsScreenToolsMenu(window);
+            return window;
+        }
+
+        /// <summary>
+        /// The menu entry that opens the work type, in the Tools menu or one of its submenus.
+        /// </summary>
+        private static MenuItem Tool(fWinRecs window, eMaintenanceWorkType workType)
+        {
+            return Items(window.mnuTools).OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == workType);
+        }
+
+        private static IEnumerable<SmartItem> Items(SmartItem item)
+        {
+            return item.Items.Cast<SmartItem>().SelectMany(i => new[] { i }.Concat(Items(i)));
+        }
+
+        /// <summary>
+        /// Clicks the menu item. Each modal window that opens is noted and handed to onOpen (posted, so
+        /// the windows it opens in turn are handled too); once it is on top again it is closed.
+        /// </summary>
+        private static List<Form> Open(MenuItem item, Action<Form> onOpen = null)
+        {
+            var opened = new List<Form>();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
+                    if (top == null) { return; }
+                    if (opened.Contains(top)) { top.Close(); return; }
+                    opened.Add(top);
+                    if (onOpen != null) { top.BeginInvoke(new Action(() => onOpen(top))); }
+                };
+                timer.Start();
+                item.PerformClick();
+            }
+            return opened;
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        [Fact]
+        public void FileCreationErrorFile_OpensTheFileManagementWindowOnItsErrorImportWorkArea()
+        {
+            fWinRecs window = WindowWithTools("AccessFileCreate", "Y");
+            Assert.True(window.mnuTools.Visible);
+
+            List<Form> opened = Open(Tool(window, eMaintenanceWorkType.FileDAD_CIHI_Error));
+
+            Form maintenance = Assert.Single(opened);
+            Assert.IsAssignableFrom<fMaintenance>(maintenance);
+            Assert.Single(All(maintenance).OfType<FileImportErrorCIHI_DAD>());
+            window.Dispose();
+        }
+
+        [Fact]
+        public void FileCreationInstitutionFile_RefusesToCreateAFileWithoutAnInstitution()
+        {
+            fWinRecs window = WindowWithTools("AccessFileCreate", "Y");
+
+            List<Form> opened = Open(Tool(window, eMaintenanceWorkType.FileDAD_CIHI_Institution), form =>
+            {
+                if (form is fFileCreateInstitutionDAD)
+                {
+                    All(form).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "Create File [F12]").PerformClick();
+                }
+            });
+
+            Assert.IsType<fFileCreateInstitutionDAD>(opened[0]);
+            Form message = Assert.Single(opened.Skip(1));
+            Assert.Contains("Cannot create CIHI DAD institution file without Institution Number", All(message).OfType<Label>().Select(l => l.Text));
+            Assert.DoesNotContain(All(opened[0]).OfType<ListBox>().SelectMany(l => l.Items.Cast<object>()), m => m.ToString().StartsWith("File created"));
+            window.Dispose();
+        }
+
+        private class Granted : IUserModuleOperations
+        {
+            public IUserModuleOperation this[eModuleID key] => new Operation(key);
+            public IEnumerator<IUserModuleOperation> GetEnumerator() => new List<IUserModuleOperation>().GetEnumerator();
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+        }
+
+        private class Operation : IUserModuleOperation
+        {
+            public Operation(eModuleID moduleId) => ModuleID = moduleId;
+            public eModuleID ModuleID { get; }
+            public eOperationAccess this[eOperation key] => eOperationAccess.Yes;
+        }
+    }
+}
