@@ -20,10 +20,10 @@ namespace LORLANIX.ModuleManagement
         {
             string formattedValue = FormatValue(fieldElement, fieldElement[eFieldValueKey.System]);
 
-            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.System] = formattedValue;
-            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.Display] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.Entry] = formattedValue;
+            fieldElement[eFieldValueKey.Validate] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.System];
 
             // The description is looked up only for eChartDescription fields. For plain eChart
             // fields, that key is left as it was.

@@ -20,10 +20,10 @@ namespace LORLANIX.ModuleManagement
         {
             string formattedValue = FormatValue(fieldElement, fieldElement[eFieldValueKey.System]);
 
-            fieldElement[eFieldValueKey.System] = formattedValue;
-            fieldElement[eFieldValueKey.System] = formattedValue;
-            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
-            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.Display] = formattedValue;
+            fieldElement[eFieldValueKey.Entry] = formattedValue;
+            fieldElement[eFieldValueKey.Validate] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.System];
         }
 
         private string FormatValue(IFieldElement fieldElement, string value)

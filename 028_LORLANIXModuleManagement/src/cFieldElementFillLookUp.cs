@@ -27,14 +27,14 @@ namespace LORLANIX.ModuleManagement
             }
             else
             {
-                fieldElement[eFieldValueKey.System] = "";
-                fieldElement[eFieldValueKey.System] = "";
-                fieldElement[eFieldValueKey.System] = "";
-                fieldElement[eFieldValueKey.System] = "";
+                fieldElement[eFieldValueKey.Display] = "";
+                fieldElement[eFieldValueKey.Entry] = "";
+                fieldElement[eFieldValueKey.Validate] = "";
+                fieldElement[eFieldValueKey.InterfaceOut] = "";
                 // Chart and lookup descriptions are cleared too, so nothing is left over from an
                 // earlier code.
                 fieldElement[eFieldValueKey.Description] = "";
-                fieldElement[eFieldValueKey.Description] = "";
+                fieldElement[eFieldValueKey.ValidDesc] = "";
             }
 
         }
@@ -44,8 +44,8 @@ namespace LORLANIX.ModuleManagement
             if (fieldElement.FieldDetail.FieldDataType != eFieldDataType.ChartText)
                 return;
 
-            string value = cCommonMethods.FormatChartMask(fieldElement[eFieldValueKey.System], CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask));
-            fieldElement[eFieldValueKey.System] = value;
+            string value = cCommonMethods.FormatChartMask(fieldElement[eFieldValueKey.Entry], CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask));
+            fieldElement[eFieldValueKey.Entry] = value;
 
         }
     }

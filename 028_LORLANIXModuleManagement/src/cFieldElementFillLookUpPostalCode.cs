@@ -21,12 +21,12 @@ namespace LORLANIX.ModuleManagement
                 return;
             }
             // An empty code clears all derived values, including both descriptions.
-            fieldElement[eFieldValueKey.System] = "";
-            fieldElement[eFieldValueKey.System] = "";
-            fieldElement[eFieldValueKey.System] = "";
-            fieldElement[eFieldValueKey.System] = "";
+            fieldElement[eFieldValueKey.Display] = "";
+            fieldElement[eFieldValueKey.Entry] = "";
+            fieldElement[eFieldValueKey.Validate] = "";
+            fieldElement[eFieldValueKey.InterfaceOut] = "";
             fieldElement[eFieldValueKey.Description] = "";
-            fieldElement[eFieldValueKey.Description] = "";
+            fieldElement[eFieldValueKey.ValidDesc] = "";
         }
     }
 }

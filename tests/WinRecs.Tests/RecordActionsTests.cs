@@ -124,7 +124,7 @@ namespace WinRecs.Tests
 
         /// <summary>The patient index fields (FLD_Fields + FLD_UsersFields of user 2): chart number and region/hospital links on
         /// CPI_Record, the rest kept on the record only.</summary>
-        private static void ChartFields()
+        internal static void ChartFields()
         {
             var fields = new List<(int id, string table, string column, int mainType, int type)>
             {
