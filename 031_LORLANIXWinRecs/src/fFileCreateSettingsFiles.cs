@@ -96,7 +96,7 @@ namespace LORLANIX.WinRecs
             string folder = BatchFileSettings.FileFolder;
             if (!Directory.Exists(folder)) { Directory.CreateDirectory(folder); }
             string fileFullPath = Path.Combine(folder, BatchFileSettings.GetFileName(0));
-            File.WriteAllText(fileFullPath, content + Environment.NewLine);
+            cCreateBatchFileStream.Execute(fileFullPath, new List<string> { content });
 
             BatchFileSettings.UpdateSequenceNumber();
             // The next file builds its settings again, with the next sequence number.
