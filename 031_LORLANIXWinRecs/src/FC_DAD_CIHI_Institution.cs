@@ -208,7 +208,7 @@ namespace LORLANIX.WinRecs {
             // IsFileCreate is updated on every call, even when the settings are already built and
             // nothing else changes.
             this.BatchFileSettings.IsFileCreate = isCreate;
-            // Settings are rebuilt only while INVALID. Otherwise the existing settings are kept,
+            // Settings are rebuilt only while NotLoaded. Otherwise the existing settings are kept,
             // including the institution and year captured at that build, and the method returns
             // true.
             if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded) {

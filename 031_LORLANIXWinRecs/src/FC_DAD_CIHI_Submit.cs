@@ -494,7 +494,7 @@ namespace LORLANIX.WinRecs
 
 		private void OnFileAllowCreate()
 		{
-			// Creation is allowed only when the edit library is not UserDefined and Include
+			// Creation is allowed only when the edit library is not Custom and Include
 			// Submitted is unchecked.
 			bool inEditLibCheck = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkSubmitted));
 			if (FileAllowCreate != null) FileAllowCreate(!inEditLibCheck);

@@ -399,7 +399,7 @@ namespace LORLANIX.WinRecs
 
         private void OnFileAllowCreate()
         {
-            // The handler receives true only when the edit library is not Quality Assurance and
+            // The handler receives true only when the edit library is not Custom and
             // Include Submitted is unchecked.
             bool allowCreate = cGetEditLibraryValueFC.Execute(this.cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
             if (this.FileAllowCreate != null)

@@ -446,7 +446,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
     public event FileSettingsResetHandler FileSettingsReset;
     private void OnFileAllowCreate()
     {
-        // Creation is reported as not allowed when the library is Abstractor or Include Submitted
+        // Creation is reported as not allowed when the library is Custom or Include Submitted
         // is checked. The event is raised only from the edit library and Include Submitted
         // handlers.
         bool create = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));

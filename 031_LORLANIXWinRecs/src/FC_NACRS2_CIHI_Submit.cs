@@ -447,7 +447,7 @@ namespace LORLANIX.WinRecs
         // Function that calls the FileAllowCreate method for the FC_Main form, if the edit library is ICD or with the combo box for and submitted selected it cannot create a data dump
         private void OnFileAllowCreate()
         {
-            // Creation is refused when the edit library is Development or Include Submitted is
+            // Creation is refused when the edit library is Custom or Include Submitted is
             // checked.
             bool editDevelopment = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.Custom;
             if (cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted)) == true)

@@ -387,7 +387,7 @@ namespace LORLANIX.WinRecs
 
         private void OnFileAllowCreate()
         {
-            // Creation is allowed for Element Edits or when submitted records are included.
+            // Creation is allowed for the Custom library or when submitted records are included.
             // Handlers receive the negation of this value.
             Boolean allowCreate = cGetEditLibraryValueFC.Execute(cboEditLibrary) == eEditLibrary.Custom || cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted));
             if (FileAllowCreate != null)	

@@ -316,7 +316,7 @@ namespace LORLANIX.WinRecs
 
             foreach (IField field in Module.Fields.GetFieldGroup(38001))
             {
-                // The row for F38009_CedLicnc is added only when the CACSON_Grouper permission is
+                // The row for FK38009 (CACS_ACW_HBAM) is added only when the CACSON_Grouper permission is
                 // not Override and the implementation name is "ON" or "5". All other fields in
                 // group 38001 are always passed on to AddRowV.
                 if (field.FieldDetail.FieldKey == FieldKeysNACRS.CACS_ACW_HBAM)

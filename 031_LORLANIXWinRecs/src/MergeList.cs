@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
                 listViewItem.SubItems.Add(unMergeElement[eUnMergeElement.Hospital]);
                 // The audit ID rides in Tag so the selected row can report it through AuditID.
                 listViewItem.Tag = (object)unMergeElement[eUnMergeElement.AuditID];
-                // Only a Deleted value of exactly 1 keeps the default look; every other value is
+                // Only an UnDoState value of exactly 1 keeps the default look; every other value is
                 // drawn bold maroon.
                 if (cCommonMethods.ParseInteger(unMergeElement[eUnMergeElement.UnDoState]) != 1)
                 {

@@ -231,7 +231,7 @@ gridControl.Columns.Add(iconCol);
 
         /// <summary>
         /// Decides whether a visit is shown. Relocate lists, or a missing relocate list, show every
-        /// visit. Otherwise the visit is matched by appId against the relocate list and is shown
+        /// visit. Otherwise the visit is matched by RecordID against the relocate list and is shown
         /// only if that entry's relocate flag parses as true. A visit with no match is shown.
         /// </summary>
         private bool CheckRow(cVisitElement element)

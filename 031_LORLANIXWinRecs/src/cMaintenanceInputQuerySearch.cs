@@ -5,8 +5,7 @@ namespace LORLANIX.WinRecs
 {
     /// <summary>
     /// The look-up search of a maintenance input (cShowMaintenanceLookUp): the input property's look-up
-    /// rows whose display code starts with/contains the criteria, else those whose description does
-    /// (cFetchLookUpSearchResult); a chart look-up (LookChart) searches charts by number
+    /// rows whose display code starts with/contains the criteria (cFetchLookUpSearchResult); a chart look-up (LookChart) searches charts by number
     /// (cFetchLookUpChartSearchResult). Written from its caller.
     /// </summary>
     public class cMaintenanceInputQuerySearch : IQuerySearch
@@ -36,14 +35,7 @@ namespace LORLANIX.WinRecs
                 return cFetchLookUpChartSearchResult.Execute(CoreControlDetail, eLookUpSearchClause.DisplayLike, MaintenanceInputProperty, Criteria);
             }
 
-            DataSet dataSet = cFetchLookUpSearchResult.Execute(eLookUpSearchClause.DisplayLike, MaintenanceInputProperty, "", Criteria);
-            // No match on the display code: the description is searched instead.
-            if (dataSet != null && dataSet.Tables[0].Rows.Count == 0)
-            {
-                dataSet.Dispose();
-                return cFetchLookUpSearchResult.Execute(eLookUpSearchClause.DescriptionLike, MaintenanceInputProperty, "", Criteria);
-            }
-            return dataSet;
+            return cFetchLookUpSearchResult.Execute(eLookUpSearchClause.DisplayLike, MaintenanceInputProperty, "", Criteria);
         }
     }
 }

@@ -88,7 +88,7 @@ namespace LORLANIX.WinRecs
     /// </summary>
     private void mnuReSetFileCorrect_Click( object sender, EventArgs e )
     {
-      // Unlike the auto code handlers, this one also refuses a record in the PendingAdd state.
+      // Unlike the auto code handlers, this one also refuses a record in the New state.
       if (Module == null || Module.ModuleElement.RecordElement.RecordState == ClassInt.eRecordState.Idle ||
                             Module.ModuleElement.RecordElement.RecordState == ClassInt.eRecordState.New )
         return;

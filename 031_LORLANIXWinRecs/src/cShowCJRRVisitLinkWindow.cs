@@ -101,7 +101,7 @@ namespace LORLANIX.WinRecs {
 		// cShowCJRRVisitLinkWindow.FillFieldValues
 		// ***********************************************
 		private static void FillFieldValues(ICoreController coreController, IModule module, cCJRR_Record cjrrRecord) {
-			// A NoAction record is neither changed nor verified nor saved.
+			// A skip record is neither changed nor verified nor saved.
 			if (cjrrRecord.Action == eCJRR_Action.skip) return;
 			// Both fill methods are called; each returns at once unless the record's module
 			// matches its own hip or knee ID, so only one of them writes.

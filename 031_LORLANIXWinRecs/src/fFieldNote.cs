@@ -5,7 +5,7 @@ namespace LORLANIX.WinRecs
 {
     /// <summary>
     /// The note window of the current field, opened with F2 from the input grids (InputGrid,
-    /// InputGridX). Declared nowhere: a plain form written from its callers (ctor, ShowDialog).
+    /// InputGridX). Declared nowhere: a plain form written from its callers (ctor, ShowDialog) showing the field's note.
     /// </summary>
     public class fFieldNote : Form
     {
@@ -14,10 +14,12 @@ namespace LORLANIX.WinRecs
             this.CoreController = coreController;
             this.FieldElement = fieldElement;
             this.StartPosition = FormStartPosition.CenterParent;
+            // The field's user note, read only.
+            this.Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, Text = fieldElement.FieldDetail.UserNote });
         }
 
-        public ICoreController CoreController { get; private set; }
+        private ICoreController CoreController { get; set; }
 
-        public IFieldElement FieldElement { get; private set; }
+        private IFieldElement FieldElement { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace LORLANIX.WinRecs
 {
     /// <summary>
     /// Lists the other users holding a lock on the module's record (cRecordLock.ListRecord), or the
-    /// conflicting batch locks (cRecordLock.ListBatch). Written from its callers (cInvalidRecordLock,
+    /// other users' batch locks covering the record (cBatchLock.ListRecord, the list of cBatchLock.CheckRecord's check). Written from its callers (cInvalidRecordLock,
     /// cInvalidRecordHold, cInvalidRecordBatch: ctor(eRecordLockListType, module, fileSettings), ShowDialog).
     /// </summary>
     public class fRecordLockUserList : Form
@@ -19,8 +19,7 @@ namespace LORLANIX.WinRecs
             Size = new System.Drawing.Size(420, 300);
             DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-            DataSet users = listType == eRecordLockListType.SameBatch || listType == eRecordLockListType.BatchLock
-                ? cRecordLock.ListBatch(module, fileSettings) : cRecordLock.ListRecord(module);
+            DataSet users = listType == eRecordLockListType.BatchLock ? cBatchLock.ListRecord(module) : cRecordLock.ListRecord(module);
             if (users != null && users.Tables.Count > 0) grid.DataSource = users.Tables[0];
             Controls.Add(grid);
         }
