@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
     /// elements, validates the year, saves them, and produces the fixed-width contact record used
     /// for the submission file.
     /// </summary>
-    public class FC_CCRS_CIHI_Contact : UserControl
+    public class FC_CCRS_CIHI_Contact : UserControl, IFileCreateSettingsPanel
     {
         private System.ComponentModel.IContainer components;
 

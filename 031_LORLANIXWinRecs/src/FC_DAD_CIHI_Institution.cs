@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs {
     /// Provides a user control that manages the creation and submission of the
     /// CIHI DAD institution file.
     /// </summary>
-    public partial class FC_DAD_CIHI_Institution : UserControl {
+    public partial class FC_DAD_CIHI_Institution : UserControl, IFileCreateSettingsPanel {
 
         /// <summary>
         /// Tool tip for the user control.

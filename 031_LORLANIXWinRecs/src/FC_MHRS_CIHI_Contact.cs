@@ -14,7 +14,7 @@ using LORLANIX.Common;
 #endregion
 
 namespace LORLANIX.WinRecs;
-public class FC_MHRS_CIHI_Contact : UserControl
+public class FC_MHRS_CIHI_Contact : UserControl, IFileCreateSettingsPanel
 {
     #region Events
 

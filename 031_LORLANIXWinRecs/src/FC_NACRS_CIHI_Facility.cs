@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs;
 /// Edit panel for one institution's facility profile. It loads stored elements into the controls,
 /// checks each field as it changes, saves the result and builds the fixed-width facility record.
 /// </summary>
-public class FC_NACRS_CIHI_Facility : UserControl
+public class FC_NACRS_CIHI_Facility : UserControl, IFileCreateSettingsPanel
 {
     private ToolTip ToolTip = new ToolTip();
 

@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
     /// member, since it creates the validator, the batch settings and the lookup lists the rest of
     /// the class relies on.
     /// </summary>
-    public class FC_SDS_CIHI_Institution : System.Windows.Forms.UserControl
+    public class FC_SDS_CIHI_Institution : System.Windows.Forms.UserControl, IFileCreateSettingsPanel
     {
         #region Events
 

@@ -8,7 +8,7 @@ namespace LORLANIX.WinRecs
 	/// field, saves them and builds the contact record for the submission file. Execute reads the
 	/// sequence number and institution from BatchFileSettings, which SyncSettings builds.
 	/// </summary>
-	public class FC_VALREFEN_CIHI_Contact : UserControl
+	public class FC_VALREFEN_CIHI_Contact : UserControl, IFileCreateSettingsPanel
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label lblInstNum;

@@ -18,10 +18,10 @@ namespace LORLANIX.WinRecs
     {
         private readonly ToolStrip tsTools;
         private readonly ListBox lstMessages;
+        private readonly IFileCreateSettingsPanel fc_Control;
 
-        protected fFileCreateSettingsFile(ICoreController coreController, Control panel, string caption)
+        protected fFileCreateSettingsFile(ICoreController coreController, IFileCreateSettingsPanel panel, string caption)
         {
-            CoreController = coreController;
             Text = caption;
             KeyPreview = true;
             Width = 800;
@@ -32,34 +32,33 @@ namespace LORLANIX.WinRecs
             tsTools.Items.Add(new ToolStripButton("Save", null, (s, e) => ExecuteSave()));
             tsTools.Items.Add(new ToolStripButton("Create File [F12]", null, (s, e) => ExecuteFile()));
             lstMessages = new ListBox { Dock = DockStyle.Bottom, Height = 90, IntegralHeight = false };
-            panel.Dock = DockStyle.Fill;
-            Controls.Add(panel);
+            ((Control)panel).Dock = DockStyle.Fill;
+            Controls.Add((Control)panel);
             Controls.Add(lstMessages);
             Controls.Add(tsTools);
 
             KeyDown += new KeyEventHandler(Form_KeyDown);
-        }
 
-        protected ICoreController CoreController { get; private set; }
+            fc_Control = panel;
+            fc_Control.MaintenanceMessageShow += MaintenanceMessageShow;
+            fc_Control.MaintenanceMessageHide += MaintenanceMessageHide;
+            fc_Control.Initialize(coreController);
+        }
 
         /// <summary>
         /// The panel's settings once SyncSettings has built them (folder, year, institution,
         /// sequence number).
         /// </summary>
-        protected abstract cBatchFileSettings BatchFileSettings { get; }
+        protected cBatchFileSettings BatchFileSettings { get { return fc_Control.BatchFileSettings; } }
 
-        protected abstract bool SyncSettings(bool isCreate);
-        protected abstract bool Verify();
-        protected abstract bool Save();
-        protected abstract string Execute();
         protected abstract string FileName();
 
-        protected void MaintenanceMessageShow(string maintenanceInputControl, string messageKey, string messageText)
+        private void MaintenanceMessageShow(string maintenanceInputControl, string messageKey, string messageText)
         {
             lstMessages.Items.Add(messageText);
         }
 
-        protected void MaintenanceMessageHide(string maintenanceInputControl)
+        private void MaintenanceMessageHide(string maintenanceInputControl)
         {
             lstMessages.Items.Clear();
         }
@@ -67,7 +66,7 @@ namespace LORLANIX.WinRecs
         private void ExecuteVerify()
         {
             lstMessages.Items.Clear();
-            if (Verify())
+            if (fc_Control.Verify())
             {
                 lstMessages.Items.Add("No errors found.");
             }
@@ -75,7 +74,7 @@ namespace LORLANIX.WinRecs
 
         private void ExecuteSave()
         {
-            if (Save())
+            if (fc_Control.Save())
             {
                 lstMessages.Items.Add("Saved.");
             }
@@ -87,9 +86,9 @@ namespace LORLANIX.WinRecs
         private void ExecuteFile()
         {
             lstMessages.Items.Clear();
-            if (!SyncSettings(true)) { return; }
+            if (!fc_Control.SyncSettings(true)) { return; }
 
-            string content = Execute();
+            string content = fc_Control.Execute();
             if (content.Length == 0) { return; }
 
             BatchFileSettings.SetFileName(0, FileName());
@@ -111,141 +110,60 @@ namespace LORLANIX.WinRecs
         }
     }
 
+    /// <summary>
+    /// The members the dialogs use of their FC_* panel; the six panels declare them alike.
+    /// </summary>
+    public interface IFileCreateSettingsPanel
+    {
+        cBatchFileSettings BatchFileSettings { get; }
+        event MaintenanceMessageShowEvent MaintenanceMessageShow;
+        event MaintenanceMessageHideEvent MaintenanceMessageHide;
+        void Initialize(ICoreController coreController);
+        bool SyncSettings(bool isCreate);
+        bool Verify();
+        bool Save();
+        string Execute();
+    }
+
     public class fFileCreateInstitutionDAD : fFileCreateSettingsFile
     {
-        private readonly FC_DAD_CIHI_Institution fc_Control;
+        public fFileCreateInstitutionDAD(ICoreController coreController) : base(coreController, new FC_DAD_CIHI_Institution(), " WinRecs Tools - DAD File Create - Institution ") { }
 
-        public fFileCreateInstitutionDAD(ICoreController coreController) : this(coreController, new FC_DAD_CIHI_Institution()) { }
-
-        private fFileCreateInstitutionDAD(ICoreController coreController, FC_DAD_CIHI_Institution control)
-            : base(coreController, control, " WinRecs Tools - DAD File Create - Institution ")
-        {
-            fc_Control = control;
-            fc_Control.MaintenanceMessageShow += MaintenanceMessageShow;
-            fc_Control.MaintenanceMessageHide += MaintenanceMessageHide;
-            fc_Control.Initialize(coreController);
-        }
-
-        protected override cBatchFileSettings BatchFileSettings { get { return fc_Control.BatchFileSettings; } }
-        protected override bool SyncSettings(bool isCreate) { return fc_Control.SyncSettings(isCreate); }
-        protected override bool Verify() { return fc_Control.Verify(); }
-        protected override bool Save() { return fc_Control.Save(); }
-        protected override string Execute() { return fc_Control.Execute(); }
         protected override string FileName() { return cGetFileNameInstitutionCIHI_DAD.Execute(BatchFileSettings.BatchYear, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
     }
 
     public class fFileCreateInstitutionSDS : fFileCreateSettingsFile
     {
-        private readonly FC_SDS_CIHI_Institution fc_Control;
+        public fFileCreateInstitutionSDS(ICoreController coreController) : base(coreController, new FC_SDS_CIHI_Institution(), " WinRecs Tools - SDS File Create - Institution ") { }
 
-        public fFileCreateInstitutionSDS(ICoreController coreController) : this(coreController, new FC_SDS_CIHI_Institution()) { }
-
-        private fFileCreateInstitutionSDS(ICoreController coreController, FC_SDS_CIHI_Institution control)
-            : base(coreController, control, " WinRecs Tools - SDS File Create - Institution ")
-        {
-            fc_Control = control;
-            fc_Control.MaintenanceMessageShow += MaintenanceMessageShow;
-            fc_Control.MaintenanceMessageHide += MaintenanceMessageHide;
-            fc_Control.Initialize(coreController);
-        }
-
-        protected override cBatchFileSettings BatchFileSettings { get { return fc_Control.BatchFileSettings; } }
-        protected override bool SyncSettings(bool isCreate) { return fc_Control.SyncSettings(isCreate); }
-        protected override bool Verify() { return fc_Control.Verify(); }
-        protected override bool Save() { return fc_Control.Save(); }
-        protected override string Execute() { return fc_Control.Execute(); }
         protected override string FileName() { return cGetFileNameInstitutionCIHI_SDS.Execute(BatchFileSettings.BatchYear, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
     }
 
     public class fFileCreateFacilityNACRS : fFileCreateSettingsFile
     {
-        private readonly FC_NACRS_CIHI_Facility fc_Control;
+        public fFileCreateFacilityNACRS(ICoreController coreController) : base(coreController, new FC_NACRS_CIHI_Facility(), " WinRecs Tools - NACRS File Create - Facility ") { }
 
-        public fFileCreateFacilityNACRS(ICoreController coreController) : this(coreController, new FC_NACRS_CIHI_Facility()) { }
-
-        private fFileCreateFacilityNACRS(ICoreController coreController, FC_NACRS_CIHI_Facility control)
-            : base(coreController, control, " WinRecs Tools - NACRS File Create - Facility ")
-        {
-            fc_Control = control;
-            fc_Control.MaintenanceMessageShow += MaintenanceMessageShow;
-            fc_Control.MaintenanceMessageHide += MaintenanceMessageHide;
-            fc_Control.Initialize(coreController);
-        }
-
-        protected override cBatchFileSettings BatchFileSettings { get { return fc_Control.BatchFileSettings; } }
-        protected override bool SyncSettings(bool isCreate) { return fc_Control.SyncSettings(isCreate); }
-        protected override bool Verify() { return fc_Control.Verify(); }
-        protected override bool Save() { return fc_Control.Save(); }
-        protected override string Execute() { return fc_Control.Execute(); }
         protected override string FileName() { return cGetFileNameFacilityCIHI_NACRS.Execute(BatchFileSettings.BatchYear, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
     }
 
     public class fFileCreateContactCCRS : fFileCreateSettingsFile
     {
-        private readonly FC_CCRS_CIHI_Contact fc_Control;
+        public fFileCreateContactCCRS(ICoreController coreController) : base(coreController, new FC_CCRS_CIHI_Contact(), " WinRecs Tools - CCRS File Create - Contact Information ") { }
 
-        public fFileCreateContactCCRS(ICoreController coreController) : this(coreController, new FC_CCRS_CIHI_Contact()) { }
-
-        private fFileCreateContactCCRS(ICoreController coreController, FC_CCRS_CIHI_Contact control)
-            : base(coreController, control, " WinRecs Tools - CCRS File Create - Contact Information ")
-        {
-            fc_Control = control;
-            fc_Control.MaintenanceMessageShow += MaintenanceMessageShow;
-            fc_Control.MaintenanceMessageHide += MaintenanceMessageHide;
-            fc_Control.Initialize(coreController);
-        }
-
-        protected override cBatchFileSettings BatchFileSettings { get { return fc_Control.BatchFileSettings; } }
-        protected override bool SyncSettings(bool isCreate) { return fc_Control.SyncSettings(isCreate); }
-        protected override bool Verify() { return fc_Control.Verify(); }
-        protected override bool Save() { return fc_Control.Save(); }
-        protected override string Execute() { return fc_Control.Execute(); }
         protected override string FileName() { return cGetFileNameCIHI_CCRS.Execute(BatchFileSettings.ClinicYear, BatchFileSettings.BatchYear, BatchFileSettings.BatchPeriod, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
     }
 
     public class fFileCreateContactMHRS : fFileCreateSettingsFile
     {
-        private readonly FC_MHRS_CIHI_Contact fc_Control;
+        public fFileCreateContactMHRS(ICoreController coreController) : base(coreController, new FC_MHRS_CIHI_Contact(), " WinRecs Tools - MHRS File Create - Contact Information ") { }
 
-        public fFileCreateContactMHRS(ICoreController coreController) : this(coreController, new FC_MHRS_CIHI_Contact()) { }
-
-        private fFileCreateContactMHRS(ICoreController coreController, FC_MHRS_CIHI_Contact control)
-            : base(coreController, control, " WinRecs Tools - MHRS File Create - Contact Information ")
-        {
-            fc_Control = control;
-            fc_Control.MaintenanceMessageShow += MaintenanceMessageShow;
-            fc_Control.MaintenanceMessageHide += MaintenanceMessageHide;
-            fc_Control.Initialize(coreController);
-        }
-
-        protected override cBatchFileSettings BatchFileSettings { get { return fc_Control.BatchFileSettings; } }
-        protected override bool SyncSettings(bool isCreate) { return fc_Control.SyncSettings(isCreate); }
-        protected override bool Verify() { return fc_Control.Verify(); }
-        protected override bool Save() { return fc_Control.Save(); }
-        protected override string Execute() { return fc_Control.Execute(); }
         protected override string FileName() { return cGetFileNameCIHI_MHRS.Execute(BatchFileSettings.ClinicYear, BatchFileSettings.BatchYear, BatchFileSettings.BatchPeriod, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
     }
 
     public class fFileCreateContactVALREFEN : fFileCreateSettingsFile
     {
-        private readonly FC_VALREFEN_CIHI_Contact fc_Control;
+        public fFileCreateContactVALREFEN(ICoreController coreController) : base(coreController, new FC_VALREFEN_CIHI_Contact(), " WinRecs Tools - VALREFEN File Create - Contact Information ") { }
 
-        public fFileCreateContactVALREFEN(ICoreController coreController) : this(coreController, new FC_VALREFEN_CIHI_Contact()) { }
-
-        private fFileCreateContactVALREFEN(ICoreController coreController, FC_VALREFEN_CIHI_Contact control)
-            : base(coreController, control, " WinRecs Tools - VALREFEN File Create - Contact Information ")
-        {
-            fc_Control = control;
-            fc_Control.MaintenanceMessageShow += MaintenanceMessageShow;
-            fc_Control.MaintenanceMessageHide += MaintenanceMessageHide;
-            fc_Control.Initialize(coreController);
-        }
-
-        protected override cBatchFileSettings BatchFileSettings { get { return fc_Control.BatchFileSettings; } }
-        protected override bool SyncSettings(bool isCreate) { return fc_Control.SyncSettings(isCreate); }
-        protected override bool Verify() { return fc_Control.Verify(); }
-        protected override bool Save() { return fc_Control.Save(); }
-        protected override string Execute() { return fc_Control.Execute(); }
         protected override string FileName() { return cGetFileNameCIHI_VALREFEN.Execute(BatchFileSettings.ClinicYear, BatchFileSettings.BatchYear, BatchFileSettings.BatchPeriod, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
     }
 
