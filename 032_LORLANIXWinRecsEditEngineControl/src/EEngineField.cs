@@ -279,7 +279,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 eEngineFieldList1.ReSetSelectedIndex(EditValues.RecordID);
                 return;
             }
-            if (cRecordLockEdit.CheckRecord(CoreController.CoreControlDetail.User, e.RecordKey, eEngineRuleType.Field) != eRecordState.Idle)
+            if (cRecordLockUDE.CheckRecord(CoreController.CoreControlDetail.User, e.RecordKey, eEngineRuleType.Field) != eRecordState.Idle)
                 EEFieldShowUserLockList?.Invoke(e.RecordKey);
             Fill(e.RecordKey);
             EditValues.SetFieldRecordLock();
