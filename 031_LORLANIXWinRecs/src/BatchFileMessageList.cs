@@ -9,13 +9,16 @@ namespace LORLANIX.WinRecs
     /// The messages of a file-create batch: one row per message field of every record's IMessages.
     /// A double-click raises BatchFileMessageRecordSelect with the record's module, key, field and
     /// occurrence so the caller can open the record at that field. Written from its callers, the
-    /// fFileCreate* windows and BatchVerifyToolWindow (Build, Clear, SetFontSize, the event).
+    /// fFileCreate* windows and BatchVerifyToolWindow (Build, Clear, SetFontSize, the event), and the batch messages
+    /// tool windows (Fill, MessageBatchFieldSelected with the record's messages, the message and the field).
     /// </summary>
     public class BatchFileMessageList : UserControl
     {
         private readonly ListView lvMessages;
 
         public event BatchFileMessageRecordSelected BatchFileMessageRecordSelect;
+
+        public event MessageBatchFieldSelectedEvent MessageBatchFieldSelected;
 
         public BatchFileMessageList()
         {
@@ -36,6 +39,24 @@ namespace LORLANIX.WinRecs
         public void Build(ICoreController coreController, IMessagesBatch batchFileMessages)
         {
             this.Clear();
+            this.Add(batchFileMessages);
+        }
+
+        /// <summary>
+        /// The messages of every cFileCreate of a file create (the batch messages tool windows).
+        /// </summary>
+        public void Fill(cFileCreates fileCreates)
+        {
+            this.Clear();
+            if (fileCreates == null) { return; }
+            foreach (cFileCreate fileCreate in fileCreates)
+            {
+                this.Add(fileCreate.MessagesBatch);
+            }
+        }
+
+        private void Add(IMessagesBatch batchFileMessages)
+        {
             if (batchFileMessages == null) { return; }
             this.lvMessages.BeginUpdate();
             foreach (IMessages messages in batchFileMessages)
@@ -76,8 +97,10 @@ namespace LORLANIX.WinRecs
 
         private void lvMessages_DoubleClick(object sender, EventArgs e)
         {
-            if (this.lvMessages.SelectedItems.Count == 0 || this.BatchFileMessageRecordSelect == null) { return; }
+            if (this.lvMessages.SelectedItems.Count == 0) { return; }
             var tag = (Tuple<IMessages, IMessage, IMessageField>)this.lvMessages.SelectedItems[0].Tag;
+            if (this.MessageBatchFieldSelected != null) { this.MessageBatchFieldSelected(tag.Item1, tag.Item2, tag.Item3); }
+            if (this.BatchFileMessageRecordSelect == null) { return; }
             string fieldKey = tag.Item3 == null ? string.Empty : tag.Item3.FieldKey;
             int occurrence = tag.Item3 == null ? tag.Item2.OccurrenceNumber : tag.Item3.OccurrenceNumber;
             this.BatchFileMessageRecordSelect(tag.Item1.ModuleID, tag.Item1.RecordKey, fieldKey, occurrence);

@@ -11,7 +11,7 @@ namespace LORLANIX.WinRecs
     /// </summary>
     public class BatchMessagesToolWindowCCRS : ToolWindow
     {
-        private readonly BatchMessagesView messagesView;
+        private readonly BatchFileMessageList messagesView;
 
         public event MessageBatchFieldSelectedEvent MessageBatchFieldSelected;
 
@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
             this.Key = key;
             this.CoreController = coreController;
             this.Text = "Batch Messages";
-            this.messagesView = new BatchMessagesView();
+            this.messagesView = new BatchFileMessageList();
             this.messagesView.Dock = DockStyle.Fill;
             this.messagesView.MessageBatchFieldSelected += (messages, message, field) =>
             {

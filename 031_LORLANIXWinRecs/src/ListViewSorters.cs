@@ -25,7 +25,7 @@ namespace LORLANIX.WinRecs
             return this.Order == SortOrder.Descending ? -result : result;
         }
 
-        internal static string ColumnText(ListViewItem item, int column)
+        private static string ColumnText(ListViewItem item, int column)
         {
             if (item == null) { return string.Empty; }
             return column < item.SubItems.Count ? item.SubItems[column].Text : string.Empty;
@@ -35,21 +35,11 @@ namespace LORLANIX.WinRecs
     /// <summary>
     /// The tools' list view sorter: one column's text, in the list's sort order.
     /// </summary>
-    public class cToolsListSorter : IComparer
+    public class cToolsListSorter : ListViewItemComparer
     {
-        private readonly int column;
-        private readonly SortOrder order;
-
-        public cToolsListSorter(int column, SortOrder order)
+        public cToolsListSorter(int column, SortOrder order) : base(column)
         {
-            this.column = column;
-            this.order = order;
-        }
-
-        public int Compare(object x, object y)
-        {
-            int result = string.Compare(ListViewItemComparer.ColumnText(x as ListViewItem, this.column), ListViewItemComparer.ColumnText(y as ListViewItem, this.column), StringComparison.CurrentCulture);
-            return this.order == SortOrder.Descending ? -result : result;
+            this.Order = order;
         }
     }
 }

@@ -186,10 +186,7 @@ namespace LORLANIX.WinRecs
                 MaintenanceElements.Clear();
             }
 
-            if (WorkAreaType != null)
-            {
-                WorkAreaType.ExecuteAction(eMaintenanceAction.Fill);
-            }
+            DoExecuteAction(eMaintenanceAction.Fill);
         }
 
         private long SelectRecord(IQuerySearch querySearch)
@@ -245,10 +242,7 @@ namespace LORLANIX.WinRecs
 
             MaintenanceElements.New(selectID);
 
-            if (WorkAreaType != null)
-            {
-                WorkAreaType.ExecuteAction(eMaintenanceAction.New);
-            }
+            DoExecuteAction(eMaintenanceAction.New);
         }
 
         private void DoEditRecord()
@@ -261,10 +255,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements.RecordState = eMaintRecordState.Edit;
             UpdateTools(eMaintRecordState.Edit);
 
-            if (WorkAreaType != null)
-            {
-                WorkAreaType.ExecuteAction(eMaintenanceAction.Edit);
-            }
+            DoExecuteAction(eMaintenanceAction.Edit);
         }
 
         /// <summary>
@@ -315,10 +306,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private bool DoVerifyRecord()
         {
-            if (WorkAreaType != null)
-            {
-                WorkAreaType.ExecuteAction(eMaintenanceAction.Verify);
-            }
+            DoExecuteAction(eMaintenanceAction.Verify);
 
             if (MaintenanceElements.MaintenanceValidate == null)
             {

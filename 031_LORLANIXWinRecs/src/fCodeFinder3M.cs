@@ -6,26 +6,26 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.WinRecs
 {
     /// <summary>
-    /// Waits while the 3M code finder bridge runs (cLaunchCodeFinder): when shown, starts the bridge
-    /// program with the argument (its INTERFACE/BATCHOUT files) and closes once it has ended.
-    /// IsUpdated: the bridge ended normally (exit code 0); a bridge that cannot start or fails, or a
-    /// dialog closed before it ends, leaves it false. Written from its caller.
+    /// Waits while an outside program runs (the 3M code finder bridge, the Folio viewer): when shown,
+    /// starts the program with its arguments and closes once it has ended. Written from its callers.
     /// </summary>
-    public class fCodeFinder3M : Form
+    public abstract class fOutsideProgramWait : Form
     {
         private readonly Label lblWait;
-        private Process bridge;
+        private readonly string startFailure;
+        private readonly string fileName;
+        private readonly string arguments;
+        private Process program;
 
-        public fCodeFinder3M(IModule module, string bridgeFileName, string argument)
+        protected fOutsideProgramWait(IModule module, string waitText, string startFailure, string fileName, string arguments)
         {
-            Module = module;
-            BridgeFileName = bridgeFileName;
-            Argument = argument;
-            IsUpdated = false;
+            this.startFailure = startFailure;
+            this.fileName = fileName;
+            this.arguments = arguments;
             this.lblWait = new Label();
             this.lblWait.Dock = DockStyle.Fill;
             this.lblWait.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblWait.Text = "3M Code Finder is running ...";
+            this.lblWait.Text = waitText;
             this.Controls.Add(this.lblWait);
             this.ClientSize = new System.Drawing.Size(320, 80);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -33,38 +33,57 @@ namespace LORLANIX.WinRecs
             this.MinimizeBox = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = module.ModuleElement.ModuleTitle;
-            this.Shown += new EventHandler(this.fCodeFinder3M_Shown);
+            this.Shown += new EventHandler(this.fOutsideProgramWait_Shown);
         }
 
-        private IModule Module { get; set; }
-        private string BridgeFileName { get; set; }
-        private string Argument { get; set; }
+        /// <summary>Called once the program has ended, before the dialog closes.</summary>
+        protected virtual void ProgramExited(int exitCode)
+        {
+        }
 
-        public bool IsUpdated { get; private set; }
-
-        private void fCodeFinder3M_Shown(object sender, EventArgs e)
+        private void fOutsideProgramWait_Shown(object sender, EventArgs e)
         {
             try
             {
-                bridge = new Process();
-                bridge.StartInfo = new ProcessStartInfo(BridgeFileName, Argument);
-                bridge.StartInfo.UseShellExecute = false;
-                bridge.EnableRaisingEvents = true;
-                bridge.SynchronizingObject = this;
-                bridge.Exited += new EventHandler(this.bridge_Exited);
-                bridge.Start();
+                program = new Process();
+                program.StartInfo = new ProcessStartInfo(fileName, arguments);
+                program.StartInfo.UseShellExecute = false;
+                program.EnableRaisingEvents = true;
+                program.SynchronizingObject = this;
+                program.Exited += new EventHandler(this.program_Exited);
+                program.Start();
             }
             catch (Exception ex)
             {
-                cShowMessageWindow.Execute(eMessageType.Error, "Winrecs ~ 3M Bridge could not be started: " + ex.Message);
+                cShowMessageWindow.Execute(eMessageType.Error, startFailure + ex.Message);
                 Close();
             }
         }
 
-        private void bridge_Exited(object sender, EventArgs e)
+        private void program_Exited(object sender, EventArgs e)
         {
-            IsUpdated = bridge.ExitCode == 0;
+            ProgramExited(program.ExitCode);
             Close();
+        }
+    }
+
+    /// <summary>
+    /// Waits while the 3M code finder bridge runs (cLaunchCodeFinder) with the argument (its
+    /// INTERFACE/BATCHOUT files). IsUpdated: the bridge ended normally (exit code 0); a bridge that
+    /// cannot start or fails, or a dialog closed before it ends, leaves it false.
+    /// </summary>
+    public class fCodeFinder3M : fOutsideProgramWait
+    {
+        public fCodeFinder3M(IModule module, string bridgeFileName, string argument)
+            : base(module, "3M Code Finder is running ...", "Winrecs ~ 3M Bridge could not be started: ", bridgeFileName, argument)
+        {
+        }
+
+        public bool IsUpdated { get; private set; }
+
+        protected override void ProgramExited(int exitCode)
+        {
+            IsUpdated = exitCode == 0;
         }
     }
 }

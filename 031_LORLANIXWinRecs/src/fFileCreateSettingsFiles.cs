@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
 
             BatchFileSettings.SetFileName(0, FileName());
             string folder = BatchFileSettings.FileFolder;
-            if (!Directory.Exists(folder)) { Directory.CreateDirectory(folder); }
+            Directory.CreateDirectory(folder);
             string fileFullPath = Path.Combine(folder, BatchFileSettings.GetFileName(0));
             cCreateBatchFileStream.Execute(fileFullPath, new List<string> { content });
 

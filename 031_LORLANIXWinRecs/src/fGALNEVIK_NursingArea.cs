@@ -4,14 +4,14 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.WinRecs
 {
     /// <summary>
-    /// The GALNEVIK custom screen opened from the input grids (InputGrid, InputGridX) on its field.
+    /// A GALNEVIK custom screen opened from the input grids (InputGrid, InputGridX) on its field.
     /// MultiReturnNavigation tells the caller where to go next; KeyState is the key the screen was
     /// closed with (F7 runs the population steps). Declared nowhere: a plain form written from its
     /// callers (ctor, ShowDialog, MultiReturnNavigation, KeyState).
     /// </summary>
-    public class fGALNEVIK_NursingArea : Form
+    public abstract class fGALNEVIK_Screen : Form
     {
-        public fGALNEVIK_NursingArea(ICoreController coreController, IModule module)
+        protected fGALNEVIK_Screen(ICoreController coreController, IModule module)
         {
             this.CoreController = coreController;
             this.Module = module;
@@ -19,9 +19,9 @@ namespace LORLANIX.WinRecs
             this.StartPosition = FormStartPosition.CenterParent;
         }
 
-        public ICoreController CoreController { get; private set; }
+        private ICoreController CoreController { get; set; }
 
-        public IModule Module { get; private set; }
+        private IModule Module { get; set; }
 
         public eMultiReturnNavigation MultiReturnNavigation { get; private set; }
 
@@ -33,5 +33,11 @@ namespace LORLANIX.WinRecs
             if (e.KeyCode == Keys.F7) { this.Close(); }
             base.OnKeyDown(e);
         }
+    }
+
+    /// <summary>The GALNEVIK nursing area screen.</summary>
+    public class fGALNEVIK_NursingArea : fGALNEVIK_Screen
+    {
+        public fGALNEVIK_NursingArea(ICoreController coreController, IModule module) : base(coreController, module) { }
     }
 }

@@ -1,37 +1,10 @@
-using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.WinRecs
 {
-    /// <summary>
-    /// The GALNEVIK custom screen opened from the input grids (InputGrid, InputGridX) on its field.
-    /// MultiReturnNavigation tells the caller where to go next; KeyState is the key the screen was
-    /// closed with (F7 runs the population steps). Declared nowhere: a plain form written from its
-    /// callers (ctor, ShowDialog, MultiReturnNavigation, KeyState).
-    /// </summary>
-    public class fGALNEVIK_SurgicalScreen : Form
+    /// <summary>The GALNEVIK surgical screen (see fGALNEVIK_Screen).</summary>
+    public class fGALNEVIK_SurgicalScreen : fGALNEVIK_Screen
     {
-        public fGALNEVIK_SurgicalScreen(ICoreController coreController, IModule module)
-        {
-            this.CoreController = coreController;
-            this.Module = module;
-            this.KeyPreview = true;
-            this.StartPosition = FormStartPosition.CenterParent;
-        }
-
-        public ICoreController CoreController { get; private set; }
-
-        public IModule Module { get; private set; }
-
-        public eMultiReturnNavigation MultiReturnNavigation { get; private set; }
-
-        public Keys KeyState { get; private set; }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            this.KeyState = e.KeyCode;
-            if (e.KeyCode == Keys.F7) { this.Close(); }
-            base.OnKeyDown(e);
-        }
+        public fGALNEVIK_SurgicalScreen(ICoreController coreController, IModule module) : base(coreController, module) { }
     }
 }
