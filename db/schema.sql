@@ -787,12 +787,9 @@ CREATE TABLE msg_messagelist (
 -- 008 MIS batch job (MIS_BatchJob, run by BatchJobRunner for a layout of type MIS_Batch_Job): the columns it selects from
 --   VH_Record/VH_Visit/VH_Status and its MIS code lookup.
 ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS regionid bigint;
-ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS hospitalid bigint;
 ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS chartnumber varchar(50);
 ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS isusersave integer;
 ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS miscode bigint;
-ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS encounternumber varchar(50);
-ALTER TABLE vh_status ADD COLUMN IF NOT EXISTS isvalid bigint;
 CREATE TABLE lu_miscodes (
     recordid      bigint PRIMARY KEY,
     validatecode  varchar(20),
@@ -826,8 +823,7 @@ create table if not exists msg_messages (messageid uuid, batchkey uuid, recordid
 create table if not exists msg_messagefields (messageid uuid, batchkey uuid, recordid bigint, fieldkey varchar(50), fieldname varchar(200), fieldvalue varchar(2000));
 -- CPI_LastVisitDate(@recordID) (028 cSaveChartLastVisitDate, after every record save: "write last date in charts"): the patient's
 -- latest visit date into CPI_Admin.LastVisitDate (the column 031's volume/chart searches read as [Last Visit Date]).
-create table if not exists cpi_admin (recordid bigint not null primary key);
-alter table cpi_admin add column if not exists lastvisitdate timestamp;
+create table if not exists cpi_admin (recordid bigint not null primary key, lastvisitdate timestamp);
 create or replace function cpi_lastvisitdate(recordid bigint) returns void language sql as $$
     update cpi_admin set lastvisitdate = (select max(v.visitdate) from vh_record r join vh_visit v on v.recordid = r.recordid
                                           where r.patientid = cpi_lastvisitdate.recordid)

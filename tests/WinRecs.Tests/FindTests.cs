@@ -35,38 +35,16 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
-        /// The patient index module's chart number field (1016 on CPI_Record) for user 2 and one chart; user 2 also gets a
-        /// USER_ModuleOperations row (no access) for each module it has none for, as the user profile screen keeps them
-        /// (the find's module list reads every module's). Returns the modules added, removed again by RemoveOperations.
+        /// The patient index module's chart number field (1016 on CPI_Record) for user 2 and one chart (user 2's
+        /// USER_ModuleOperations rows for every module, which the find's module list reads, are seeded by the schema).
         /// </summary>
-        private static string AddChart()
+        private static void AddChart()
         {
-            string modules = string.Join(", ", Enum.GetValues(typeof(eModuleID)).Cast<int>().Where(id => id > 0).Distinct().Select(id => "(" + id + ")"));
-            string added = "select appid from user_moduleoperations where recordid = 2";
-            string before = Scalar("select string_agg(cast(appid as varchar), ',') from user_moduleoperations where recordid = 2");
-            Execute("insert into user_moduleoperations (recordid, appid, read, new, edit, delete, purge, print, submit, correct) " +
-                $"select 2, m.id, 0, 0, 0, 0, 0, 0, 0, 0 from (values {modules}) m (id) where m.id not in ({added}); " +
-                "delete from fld_usersfields where userid = 2 and appid = 1; delete from fld_fields where fieldid = 1016; " +
+            Execute("delete from fld_usersfields where userid = 2 and appid = 1; delete from fld_fields where fieldid = 1016; " +
                 "insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype) values (1016, 'CPI_Record', 'ChartNumber', 2, 11); " +
                 "insert into fld_usersfields (appid, userid, fieldid, sortorder, userheader) values (1, 2, 1016, 1, 'Chart'); " +
                 $"delete from cpi_record where recordid = {ChartRecordID}; " +
                 $"insert into cpi_record (recordid, chartnumber, regionid, hospitalid, isdelete) values ({ChartRecordID}, 'T990901', 1, 1, 0);");
-            return before;
-        }
-
-        private static void RemoveOperations(string before)
-        {
-            Execute("delete from user_moduleoperations where recordid = 2 and appid not in (" + before + ")");
-        }
-
-        private static string Scalar(string sql)
-        {
-            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                return Convert.ToString(command.ExecuteScalar());
-            }
         }
 
         private static T Private<T>(object owner, string name)
@@ -85,42 +63,35 @@ namespace WinRecs.Tests
         /// </summary>
         private static cSearchResult RecordFind(string chartNumber, Action<fFind> whileOpen)
         {
-            string operations = AddChart();
-            try
-            {
-                var controller = new cCoreController();
-                controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
-                fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
-                cCheckLogInStatus.CreateInstance(window); // as the window's OnLoad (BuildDockWindows) does; the dock windows are not needed here
-                IModule patientIndex = controller.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
-                var settings = controller.CoreControlDetail.User.UserSettings;
-                string key = eModuleID.CentralPatientIndex + "findCriteriaInput1";
-                settings["FK" + key] = "FK1016";
-                settings["Exact" + key] = "True";
-                settings["Show" + key] = "True";
-                settings["Val" + key] = chartNumber;
+            AddChart();
+            var controller = new cCoreController();
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
+            cCheckLogInStatus.CreateInstance(window); // as the window's OnLoad (BuildDockWindows) does; the dock windows are not needed here
+            IModule patientIndex = controller.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
+            var settings = controller.CoreControlDetail.User.UserSettings;
+            string key = eModuleID.CentralPatientIndex + "findCriteriaInput1";
+            settings["FK" + key] = "FK1016";
+            settings["Exact" + key] = "True";
+            settings["Show" + key] = "True";
+            settings["Val" + key] = chartNumber;
 
-                Exception failure = null;
-                var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
-                    if (find == null) { return; }
-                    timer.Stop();
-                    try { whileOpen(find); } catch (Exception ex) { failure = ex; }
-                    find.Close();
-                };
-                timer.Start();
-                cSearchResult result = cRecordFind.Execute(controller, patientIndex);
-                timer.Dispose();
-                window.Dispose();
-                if (failure != null) { throw new Exception("while the find was open", failure); }
-                return result;
-            }
-            finally
+            Exception failure = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
             {
-                RemoveOperations(operations);
-            }
+                fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
+                if (find == null) { return; }
+                timer.Stop();
+                try { whileOpen(find); } catch (Exception ex) { failure = ex; }
+                find.Close();
+            };
+            timer.Start();
+            cSearchResult result = cRecordFind.Execute(controller, patientIndex);
+            timer.Dispose();
+            window.Dispose();
+            if (failure != null) { throw new Exception("while the find was open", failure); }
+            return result;
         }
 
         [Fact]

@@ -39,7 +39,7 @@ namespace WinRecs.Tests
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             ICoreControlDetail detail = controller.CoreControlDetail;
-            detail.GetType().GetProperty(nameof(ICoreControlDetail.UserModuleOperations)).SetValue(detail, new Granted());
+            BehindTheLicence.Grant(detail);
             fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
             window.Show();
 
@@ -49,20 +49,6 @@ namespace WinRecs.Tests
             Assert.IsType<LicenseException>(error.InnerException);
             Assert.Contains("<XCEED_GRID_LICENSE_KEY>", error.InnerException.Message);
             Assert.False(cDockWindowManager.GetInstance().CheckModuleToolWindow(eModuleType.CPI));
-        }
-
-        private class Granted : IUserModuleOperations
-        {
-            public IUserModuleOperation this[eModuleID key] => new Operation(key);
-            public IEnumerator<IUserModuleOperation> GetEnumerator() => new List<IUserModuleOperation>().GetEnumerator();
-            IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        }
-
-        private class Operation : IUserModuleOperation
-        {
-            public Operation(eModuleID moduleId) => ModuleID = moduleId;
-            public eModuleID ModuleID { get; }
-            public eOperationAccess this[eOperation key] => eOperationAccess.Yes;
         }
     }
 }

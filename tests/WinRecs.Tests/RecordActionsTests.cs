@@ -91,7 +91,7 @@ namespace WinRecs.Tests
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             coreController = controller;
-            controller.CoreControlDetail.GetType().GetProperty(nameof(ICoreControlDetail.UserModuleOperations)).SetValue(controller.CoreControlDetail, new Granted());
+            BehindTheLicence.Grant(controller.CoreControlDetail);
             new fWinRecs(eLaunchCode.NORMAL, controller).Show();
             ChartFields();
             Answer = "OK";
@@ -149,21 +149,6 @@ namespace WinRecs.Tests
         {
             using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
             using (var command = new SqlCommand(sql, connection)) { connection.Open(); return Convert.ToString(command.ExecuteScalar()); }
-        }
-
-        /// <summary>The module operations the licence check hands on when the licence grants the modules: every operation allowed.</summary>
-        private class Granted : IUserModuleOperations
-        {
-            public IUserModuleOperation this[eModuleID key] => new Operation(key);
-            public IEnumerator<IUserModuleOperation> GetEnumerator() => new List<IUserModuleOperation>().GetEnumerator();
-            IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        }
-
-        private class Operation : IUserModuleOperation
-        {
-            public Operation(eModuleID moduleId) => ModuleID = moduleId;
-            public eModuleID ModuleID { get; }
-            public eOperationAccess this[eOperation key] => eOperationAccess.Yes;
         }
     }
 }

@@ -39,7 +39,7 @@ namespace WinRecs.Tests
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             // Behind the licence check: the module operations it hands on when the licence grants the modules.
-            controller.CoreControlDetail.GetType().GetProperty(nameof(ICoreControlDetail.UserModuleOperations)).SetValue(controller.CoreControlDetail, new Granted());
+            BehindTheLicence.Grant(controller.CoreControlDetail);
             fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
             // As the window's load does (its dock windows and the other menus are not needed here).
             cCheckLogInStatus.CreateInstance(window);
@@ -121,20 +121,6 @@ namespace WinRecs.Tests
             Assert.Contains("Cannot create CIHI DAD institution file without Institution Number", All(message).OfType<Label>().Select(l => l.Text));
             Assert.DoesNotContain(All(opened[0]).OfType<ListBox>().SelectMany(l => l.Items.Cast<object>()), m => m.ToString().StartsWith("File created"));
             window.Dispose();
-        }
-
-        private class Granted : IUserModuleOperations
-        {
-            public IUserModuleOperation this[eModuleID key] => new Operation(key);
-            public IEnumerator<IUserModuleOperation> GetEnumerator() => new List<IUserModuleOperation>().GetEnumerator();
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
-        }
-
-        private class Operation : IUserModuleOperation
-        {
-            public Operation(eModuleID moduleId) => ModuleID = moduleId;
-            public eModuleID ModuleID { get; }
-            public eOperationAccess this[eOperation key] => eOperationAccess.Yes;
         }
     }
 }
