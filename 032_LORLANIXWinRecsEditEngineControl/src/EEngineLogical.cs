@@ -1163,21 +1163,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		#region F7 Trap
 
 		/// <summary>
-		/// The field order and types must match the native message structure, because PeekMessage
-		/// fills it by reference.
-		/// </summary>
-		private struct MSG
-		{
-			public IntPtr hwnd;
-			public Int32 message;
-			public IntPtr wParam;
-			public IntPtr lParam;
-			public Int32 time;
-			public Int32 pt_x;
-			public Int32 pt_y;
-		}
-
-		/// <summary>
 		/// Previews keystrokes for the whole control so F7 saves from any child control. Character
 		/// messages (258, 262, 646) carry no key code and are passed straight to the base class.
 		/// Only key-down messages (256, 260) reach the F7 trap.
@@ -1221,17 +1206,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			if(this.IsDisposed)
 				return;
 
-			MSG msg = new MSG();
-			IntPtr hWnd = this.Handle;
-			// A remove flag of 1 takes each matching message off the queue, so the loop runs until
-			// none are left. Only messages for this control's own window handle are drained.
 			dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 		}
-
-		[System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-		static extern bool PeekMessage([System.Runtime.InteropServices.In,
-			 System.Runtime.InteropServices.Out] ref MSG msg, System.Runtime.InteropServices.HandleRef hwnd,
-			 int msgMin, int msgMax, int remove);
 
 		private void TrappedKeyDown(KeyEventArgs e)
 		{

@@ -433,33 +433,12 @@ namespace LORLANIX.WinRecs.EditEngineControls
             return base.ProcessKeyPreview(ref m);
         }
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern bool PeekMessage([In, Out] ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
-
-        [StructLayout(LayoutKind.Sequential)]
-        private struct MSG
-        {
-            public IntPtr hwnd;
-            public int message;
-            public IntPtr wParam;
-            public IntPtr lParam;
-            public int time;
-            public int pt_x;
-            public int pt_y;
-        }
-
-        /// <summary>
-        /// Handle would throw on a disposed control, and reading it also creates the window if it
-        /// does not exist yet.
-        /// </summary>
         private bool dropCharMessages;
 
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
             if (!this.IsDisposed)
             {
-                MSG msg = new MSG();
-                IntPtr hWnd = this.Handle;
                 dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
         }

@@ -629,21 +629,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
             }
         }
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        static extern bool PeekMessage([In, Out] ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
-
-        [StructLayout(LayoutKind.Sequential)]
-        private struct MSG
-        {
-            public IntPtr hwnd;
-            public int message;
-            public IntPtr wParam;
-            public IntPtr lParam;
-            public int time;
-            public int pt_x;
-            public int pt_y;
-        }
-
         private bool WhenKeyEscape()
         {
             return false;
@@ -785,12 +770,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
-            // Reading Handle on a disposed control would fail, so nothing is drained after
-            // disposal.
             if (!IsDisposed)
             {
-                MSG msg = new MSG();
-                IntPtr hWnd = Handle;
                 dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
         }

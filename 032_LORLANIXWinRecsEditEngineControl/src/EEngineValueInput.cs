@@ -15,26 +15,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
 {
     public partial class EEngineValueInput : UserControl
     {
-        /// <summary>
-        /// The field order and sizes must match the native Win32 MSG structure, because PeekMessage
-        /// writes into it directly.
-        /// </summary>
-        [StructLayout(LayoutKind.Sequential)]
-        private struct MSG
-        {
-            public IntPtr hwnd;
-            public Int32 message;
-            public IntPtr wParam;
-            public IntPtr lParam;
-            public Int32 time;
-            public Int32 pt_x;
-            public Int32 pt_y;
-        }
-
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern bool PeekMessage([In, Out] ref MSG msg, System.Runtime.InteropServices.HandleRef hwnd, int msgMin, int msgMax, int remove);
-
-
         private eModuleID ModuleID { get; set; }
         private string FieldHeader { get; set; }
         private string FieldKey { get; set; }
@@ -450,20 +430,12 @@ namespace LORLANIX.WinRecs.EditEngineControls
             return base.ProcessKeyPreview(ref m);
         }
 
-        /// <summary>
-        /// Loops until no message in the range is left. Passing 1 as the remove flag (PM_REMOVE)
-        /// takes each message out of the queue instead of only peeking at it.
-        /// </summary>
         private bool dropCharMessages;
 
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
             if (!this.IsDisposed)
             {
-                MSG msg = new MSG();
-                // Reading Handle creates the window handle if it does not exist yet, which is why
-                // a disposed control is skipped first.
-                HandleRef hwnd = new HandleRef(this, this.Handle);
                 dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
         }

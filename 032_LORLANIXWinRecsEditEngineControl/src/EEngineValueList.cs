@@ -181,43 +181,12 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
 
 		#region Windows GetMessage
-		/// <summary>
-		/// Mirrors the Win32 MSG layout that PeekMessage fills in, so field order and types must
-		/// not change.
-		/// </summary>
-		private struct MSG
-		{
-			public IntPtr hwnd;
-			public int message;
-			public IntPtr wParam;
-			public IntPtr lParam;
-			public int time;
-			public int pt_x;
-			public int pt_y;
-		}
-
-		#region Windows PeekMessage
-		[System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-		static extern bool PeekMessage(ref MSG msg,
-			 System.Runtime.InteropServices.HandleRef hwnd, int msgMin,
-			 int msgMax, int remove);
-		#endregion
-
-		/// <summary>
-		/// Drains every queued message for this control's window whose id lies between msgMin and
-		/// msgMax. Skipped once disposed, since reading Handle then is not valid.
-		/// </summary>
 		private bool dropCharMessages;
 
 		private void RemovePendingMessages(int msgMin, int msgMax)
 		{
 			if (!this.IsDisposed)
 			{
-				System.Runtime.InteropServices.HandleRef hWnd;
-				MSG msg = new MSG();
-				hWnd = new System.Runtime.InteropServices.HandleRef(this, this.Handle);
-				// A remove flag of 1 (PM_REMOVE) takes each message off the queue; the loop stops
-				// when none in the range is left.
 				dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 			}
 		}

@@ -17,7 +17,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         private const int WM_SYSKEYDOWN = 0x104;
         private const int WM_SYSCHAR = 0x106;
         private const int WM_IME_CHAR = 0x286;
-        private const int PM_REMOVE = 1;
 
         private System.ComponentModel.IContainer components;
 
@@ -229,8 +228,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
                     // to run amouk with this
 
                     RemovePendingMessages(WM_CHAR, WM_CHAR);
-                    // PeekMessage filters a contiguous range, so each message type is purged
-                    // separately. One span would also remove the messages numbered between them.
                     RemovePendingMessages(WM_SYSCHAR, WM_SYSCHAR);
                     RemovePendingMessages(WM_IME_CHAR, WM_IME_CHAR);
                 }
@@ -247,22 +244,16 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             return base.ProcessKeyPreview(ref m);
         }
 
+        private bool dropCharMessages;
+
         /// <summary>
         /// Removes pending message
         /// </summary>
-        private bool dropCharMessages;
-
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
             // if the form has been disposed of then just skip the APIs
             if (this.IsDisposed != true)
             {
-                // PM_REMOVE removes one message per call, so the loop repeats until the range is
-                // empty. The IsDisposed check avoids touching Handle after disposal.
-                MSG msg;
-
-                msg = new MSG();
-
                 // Get any pending keystrokes and destroy them
                 dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
@@ -307,29 +298,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
                 }
             }
         }
-        #endregion
-        #region MSG Structure
-        /// <summary>
-        /// Must match the Win32 MSG structure that PeekMessage fills. Keep field order and types.
-        /// </summary>
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
-        private struct MSG
-        {
-            public IntPtr hwnd;
-            public int message;
-            public IntPtr wParam;
-            public IntPtr lParam;
-            public int time;
-            public int pt_x;
-            public int pt_y;
-        }
-        #endregion
-        #region PeekMessage
-        /// <summary>
-        /// Returns true when a message was found. PM_REMOVE also dequeues it.
-        /// </summary>
-        [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-        private static extern bool PeekMessage([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref MSG msg, System.Runtime.InteropServices.HandleRef hwnd, int msgMin, int msgMax, int remove);
         #endregion
         #endregion
         #region Class Destructor

@@ -17,7 +17,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         private const int WM_SYSKEYDOWN = 0x104;
         private const int WM_SYSCHAR = 0x106;
         private const int WM_IME_CHAR = 0x286;
-        private const int PM_REMOVE = 1;
         private System.ComponentModel.IContainer components;
         private LORLANIX.WinRecs.EditEngineControls.EEngineLogical eEngineLogical1;
         #region Constructors and Destructor
@@ -281,9 +280,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 					// to run amouk with this
 
 					RemovePendingMessages(WM_CHAR,		WM_CHAR);
-					// Each message type is purged on its own because PeekMessage filters a
-					// contiguous range. One min/max span from WM_CHAR to WM_IME_CHAR would also
-					// remove every message between them.
 					RemovePendingMessages(WM_SYSCHAR,	WM_SYSCHAR);
 					RemovePendingMessages(WM_IME_CHAR,	WM_IME_CHAR);
 				}
@@ -300,23 +296,16 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 			return base.ProcessKeyPreview(ref m);
 		}
 
+		private bool dropCharMessages;
+
 		/// <summary>
 		/// Removes pending message
 		/// </summary>
-		private bool dropCharMessages;
-
 		private void RemovePendingMessages(int msgMin, int msgMax)
 		{
 			// if the form has been disposed of then just skip the APIs
 			if (this.IsDisposed != true)
 			{
-				// With PM_REMOVE each call takes one message, so the loop runs until none in the
-				// range remain. The IsDisposed check keeps Handle from being read on a disposed
-				// form.
-				MSG msg;
-				
-				msg = new MSG();
-				
 				// Get any pending keystrokes and destroy them
 				dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 			}
@@ -362,31 +351,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 				}
 			}
 		}
-		#endregion
-		#region MSG Structure
-		/// <summary>
-		/// Sequential layout makes the fields match the Win32 MSG structure that PeekMessage fills.
-		/// Field order and types must not change.
-		/// </summary>
-		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
-		private struct MSG
-		{
-			public IntPtr hwnd;
-			public int message;
-			public IntPtr wParam;
-			public IntPtr lParam;
-			public int time;
-			public int pt_x;
-			public int pt_y;
-		}
-		#endregion
-		#region PeekMessage
-		/// <summary>
-		/// Returns true when a message in the range was found. With PM_REMOVE that message is also
-		/// taken off the queue.
-		/// </summary>
-		[System.Runtime.InteropServices.DllImport("user32.dll", CharSet=System.Runtime.InteropServices.CharSet.Auto)]
-		private static extern bool PeekMessage([System.Runtime.InteropServices.In,System.Runtime.InteropServices.Out] ref MSG msg, System.Runtime.InteropServices.HandleRef hwnd, int msgMin, int msgMax, int remove);
 		#endregion
 		#endregion
 		#region Class Destructor

@@ -18,7 +18,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         private const int WM_SYSKEYDOWN = 0x104;
         private const int WM_SYSCHAR = 0x106;
         private const int WM_IME_CHAR = 0x286;
-        private const int PM_REMOVE = 1;
 
         private System.ComponentModel.IContainer components;
 
@@ -305,9 +304,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 					// to run amouk with this
 
 					RemovePendingMessages(WM_CHAR,		WM_CHAR);
-					// Purged one type at a time because PeekMessage takes a contiguous range. A
-					// single span would also remove the unrelated messages lying between these
-					// IDs.
 					RemovePendingMessages(WM_SYSCHAR,	WM_SYSCHAR);
 					RemovePendingMessages(WM_IME_CHAR,	WM_IME_CHAR);
 				}
@@ -325,23 +321,16 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 			return base.ProcessKeyPreview(ref m);
 		}
 
+		private bool dropCharMessages;
+
 		/// <summary>
 		/// Removes pending message
 		/// </summary>
-		private bool dropCharMessages;
-
 		private void RemovePendingMessages(int msgMin, int msgMax)
 		{
 			// if the form has been disposed of then just skip the APIs
 			if (this.IsDisposed != true)
 			{
-				// Each PM_REMOVE call takes at most one message, so the loop drains until
-				// PeekMessage returns false. The IsDisposed check avoids reading Handle on a
-				// disposed form.
-				MSG msg;
-				
-				msg = new MSG();
-				
 				// Get any pending keystrokes and destroy them
 				dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 			}
@@ -387,30 +376,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 			}
 		}
 		#endregion
-		#region MSG Structure
-		/// <summary>
-		/// Layout must match the Win32 MSG structure that PeekMessage writes into. Do not reorder
-		/// or retype the fields.
-		/// </summary>
-		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
-		private struct MSG
-		{
-			public IntPtr hwnd;
-			public int message;
-			public IntPtr wParam;
-			public IntPtr lParam;
-			public int time;
-			public int pt_x;
-			public int pt_y;
-		}
-        #endregion
-        #region PeekMessage
-        /// <summary>
-        /// Returns true when a message was found, and with PM_REMOVE it also removes it.
-        /// </summary>
-        [System.Runtime.InteropServices.DllImport("user32.dll", CharSet=System.Runtime.InteropServices.CharSet.Auto)]
-		private static extern bool PeekMessage([System.Runtime.InteropServices.In,System.Runtime.InteropServices.Out] ref MSG msg, System.Runtime.InteropServices.HandleRef hwnd, int msgMin, int msgMax, int remove);
-        #endregion
 		#endregion
 		#region Class Destructor
 		/// <summary>
