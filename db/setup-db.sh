@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs PostgreSQL if missing, starts it, and creates a fresh database from db/schema.sql
-# (after the SQL Server stand-in's T-SQL functions, stubs/SqlClient/tsql-functions.sql).
+# (after the SQL Server stand-in's T-SQL functions, stubs/SqlClient/tsql-functions.sql), then db/seed/*.sql.
 # Usage: db/setup-db.sh [database]   (default: winrecs). Settings: WINRECS_PGUSER / WINRECS_PGPASSWORD (default winrecs/winrecs).
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
@@ -29,4 +29,9 @@ su postgres -c "psql -qc 'create database \"$db\" owner $user'"
 export PGPASSWORD="$password"
 psql -q -h localhost -U "$user" -d "$db" -v ON_ERROR_STOP=1 -f "$here/../stubs/SqlClient/tsql-functions.sql"
 psql -q -h localhost -U "$user" -d "$db" -v ON_ERROR_STOP=1 -f "$here/schema.sql"
+# The seed files beside the schema (field definitions, look-ups, texts, ...), in name order.
+for seed in "$here"/seed/*.sql; do
+    [ -e "$seed" ] || continue
+    psql -q -h localhost -U "$user" -d "$db" -v ON_ERROR_STOP=1 -f "$seed"
+done
 echo "database $db ready on localhost"

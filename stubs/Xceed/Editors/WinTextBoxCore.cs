@@ -247,9 +247,10 @@ namespace Xceed.Editors
       {
         if( m_dropDownControl == null )
         {
+          // The default control is stored as it is: a derived control may refuse the public assignment (SetDropDownControlCore).
           Control control = this.CreateDefaultDropDownControl();
           if( control != null )
-            this.SetDropDownControlCore( control );
+            this.StoreDropDownControl( control );
         }
         return m_dropDownControl;
       }
@@ -257,6 +258,11 @@ namespace Xceed.Editors
     }
 
     protected virtual void SetDropDownControlCore( Control control )
+    {
+      this.StoreDropDownControl( control );
+    }
+
+    private void StoreDropDownControl( Control control )
     {
       m_dropDownControl = control;
       m_dropDownButton.Visible = ( control != null );
