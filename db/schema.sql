@@ -557,8 +557,7 @@ CREATE TABLE w3_stringresource (languageid integer NOT NULL, recordid integer NO
 -- Visit-history column layouts (cVisitHistoryFieldsFiller at sign-in; may be empty).
 CREATE TABLE fld_visithistory (userid integer NOT NULL, listtype integer NOT NULL, visitcolumnid varchar(50), header varchar(200), sortorder integer);
 -- Written at sign-in by 009 code that cCoreController.Initialize calls: cUserLogInTrack.Insert (TRAC_CurrentLogIn) and cLogInAudit.Insert
--- (AUD_LogInAttempts). (DEF_CalculateDays_Login, a stored procedure called by cCalculateDaysLogin, is not written: its logic is not
--- in the code; the call's error is caught and logged.)
+-- (AUD_LogInAttempts). (DEF_CalculateDays_Login, the stored procedure cCalculateDaysLogin calls, is in db/seed/11_records.sql.)
 CREATE TABLE trac_currentlogin (logid varchar(50) NOT NULL, userid integer NOT NULL, logintime timestamp);
 CREATE TABLE aud_loginattempts (auditid varchar(50) NOT NULL, successful integer, username varchar(50), invalidpassword varchar(50),
   logintime timestamp, logouttime timestamp);

@@ -1008,9 +1008,7 @@ namespace LORLANIX.EditsRules
         public override void EDInterventionPicklist_173b02(string ambulatoryModuleLevel, string ambulatoryCareGroup,
             IMessages messages, int occurrenceNumber, List<IFieldEdit> eDInterventionPickLists)
         {
-            // Unlike its siblings, this checks the second entry, so the list must hold at least
-            // two elements.
-            LORLANIX.EditsRules.EditRuleBase.CheckPicklist(this, eDInterventionPickLists[1], eDInterventionPickLists, listOfValues.edInterventionPicklist);
+            LORLANIX.EditsRules.EditRuleBase.CheckPicklist(this, eDInterventionPickLists[0], eDInterventionPickLists, listOfValues.edInterventionPicklist);
         }
 
         public override void EDInterventionPicklist_173a03(string ambulatoryModuleLevel, string ambulatoryCareGroup,
@@ -1035,13 +1033,13 @@ namespace LORLANIX.EditsRules
           IMessages messages, int occurrenceNumber, List<IFieldEdit> numberOfEDInvestigativeTechnologiesPerformed, List<IFieldEdit> eDInvestigativeTechnologys)
         {
 
-            // occurrenceNumber is used directly as a 0-based index into both lists. A blank count
-            // skips the picklist check for that occurrence.
-            if (occurrenceNumber >= 0)
+            // A positive occurrence number is 1-based, as in 175a01. A blank count skips the
+            // picklist check for that occurrence.
+            if (occurrenceNumber > 0)
             {
-                if (numberOfEDInvestigativeTechnologiesPerformed[occurrenceNumber].ValidateValue.Trim().Length > 0)
+                if (numberOfEDInvestigativeTechnologiesPerformed[occurrenceNumber - 1].ValidateValue.Trim().Length > 0)
                 {
-                    LORLANIX.EditsRules.EditRuleBase.CheckPicklist(this, eDInvestigativeTechnologys[occurrenceNumber], eDInvestigativeTechnologys, listOfValues.eDInvestigativeTechnology);
+                    LORLANIX.EditsRules.EditRuleBase.CheckPicklist(this, eDInvestigativeTechnologys[occurrenceNumber - 1], eDInvestigativeTechnologys, listOfValues.eDInvestigativeTechnology);
                 }
             }
         }
@@ -1114,11 +1112,11 @@ namespace LORLANIX.EditsRules
             IMessages messages, int occurrenceNumber, List<IFieldEdit> numberOfEDInvestigativeTechnologiesPerformeds)
         {
 
-            if (occurrenceNumber >= 0)
+            if (occurrenceNumber > 0)
             {
-                // Counts are checked against the range 1 to 99 at a 0-based occurrence index.
-                // Negative occurrence numbers skip the check.
-                LORLANIX.EditsRules.EditRuleBase.CheckIntegerWithinRange(this, numberOfEDInvestigativeTechnologiesPerformeds[occurrenceNumber], 1, 99);
+                // Counts are checked against the range 1 to 99 at a 1-based occurrence number.
+                // Other occurrence numbers skip the check.
+                LORLANIX.EditsRules.EditRuleBase.CheckIntegerWithinRange(this, numberOfEDInvestigativeTechnologiesPerformeds[occurrenceNumber - 1], 1, 99);
             }
         }
 
@@ -1126,8 +1124,8 @@ namespace LORLANIX.EditsRules
             IMessages messages, int occurrenceNumber, List<IFieldEdit> numberOfEDInvestigativeTechnologiesPerformeds)
         {
 
-            if (occurrenceNumber >= 0)
-                LORLANIX.EditsRules.EditRuleBase.CheckIntegerWithinRange(this, numberOfEDInvestigativeTechnologiesPerformeds[occurrenceNumber], 1, 99);
+            if (occurrenceNumber > 0)
+                LORLANIX.EditsRules.EditRuleBase.CheckIntegerWithinRange(this, numberOfEDInvestigativeTechnologiesPerformeds[occurrenceNumber - 1], 1, 99);
         }
 
         public override void Cryoprecipitate_17701(IMessages messages, string ambulatoryModuleLevel, IFieldEdit cryoprecipitateComponent)
@@ -1391,41 +1389,40 @@ namespace LORLANIX.EditsRules
                     messages.Create("W15808", projectNumbers[0]);
 
             }
-            else if (occurrenceNumber >= 0)
+            else if (occurrenceNumber > 0)
             {
-                // A single occurrence indexes every list by occurrenceNumber directly, with no
-                // bounds checks. Each list must therefore hold at least occurrenceNumber + 1
-                // entries.
+                // A single occurrence is 1-based and indexes every list directly, with no bounds
+                // checks. Each list must therefore hold at least occurrenceNumber entries.
                 List<IFieldEdit> projectFields = new List<IFieldEdit>();
 
                 // An empty or "0000" field 13 opens the whole check. The project number is added
                 // once for that and once more for each further blank field, so the list can hold
                 // the same field several times. The project number "0" never adds anything.
-                if (projectField13s[occurrenceNumber].ValidateValue.Trim().Length == 0 || projectField13s[occurrenceNumber].ValidateValue == "0000")
+                if (projectField13s[occurrenceNumber - 1].ValidateValue.Trim().Length == 0 || projectField13s[occurrenceNumber - 1].ValidateValue == "0000")
                 {
-                    if (projectNumbers[occurrenceNumber].ValidateValue != "0")
-                        projectFields.Add(projectNumbers[occurrenceNumber]);
-                    if (projectField14s[occurrenceNumber].ValidateValue.Trim().Length == 0)
-                        if (projectNumbers[occurrenceNumber].ValidateValue != "0")
-                            projectFields.Add(projectNumbers[occurrenceNumber]);
-                    if (projectField15s[occurrenceNumber].ValidateValue.Trim().Length == 0)
-                        if (projectNumbers[occurrenceNumber].ValidateValue != "0")
-                            projectFields.Add(projectNumbers[occurrenceNumber]);
-                    if (projectField16s[occurrenceNumber].ValidateValue.Trim().Length == 0)
-                        if (projectNumbers[occurrenceNumber].ValidateValue != "0")
-                            projectFields.Add(projectNumbers[occurrenceNumber]);
-                    if (projectField17s[occurrenceNumber].ValidateValue.Trim().Length == 0)
-                        if (projectNumbers[occurrenceNumber].ValidateValue != "0")
-                            projectFields.Add(projectNumbers[occurrenceNumber]);
-                    if (projectField18s[occurrenceNumber].ValidateValue.Trim().Length == 0)
-                        if (projectNumbers[occurrenceNumber].ValidateValue != "0")
-                            projectFields.Add(projectNumbers[occurrenceNumber]);
-                    if (projectField19s[occurrenceNumber].ValidateValue.Trim().Length == 0)
-                        if (projectNumbers[occurrenceNumber].ValidateValue != "0")
-                            projectFields.Add(projectNumbers[occurrenceNumber]);
-                    if (projectField20s[occurrenceNumber].ValidateValue.Trim().Length == 0)
-                        if (projectNumbers[occurrenceNumber].ValidateValue != "0")
-                            projectFields.Add(projectNumbers[occurrenceNumber]);
+                    if (projectNumbers[occurrenceNumber - 1].ValidateValue != "0")
+                        projectFields.Add(projectNumbers[occurrenceNumber - 1]);
+                    if (projectField14s[occurrenceNumber - 1].ValidateValue.Trim().Length == 0)
+                        if (projectNumbers[occurrenceNumber - 1].ValidateValue != "0")
+                            projectFields.Add(projectNumbers[occurrenceNumber - 1]);
+                    if (projectField15s[occurrenceNumber - 1].ValidateValue.Trim().Length == 0)
+                        if (projectNumbers[occurrenceNumber - 1].ValidateValue != "0")
+                            projectFields.Add(projectNumbers[occurrenceNumber - 1]);
+                    if (projectField16s[occurrenceNumber - 1].ValidateValue.Trim().Length == 0)
+                        if (projectNumbers[occurrenceNumber - 1].ValidateValue != "0")
+                            projectFields.Add(projectNumbers[occurrenceNumber - 1]);
+                    if (projectField17s[occurrenceNumber - 1].ValidateValue.Trim().Length == 0)
+                        if (projectNumbers[occurrenceNumber - 1].ValidateValue != "0")
+                            projectFields.Add(projectNumbers[occurrenceNumber - 1]);
+                    if (projectField18s[occurrenceNumber - 1].ValidateValue.Trim().Length == 0)
+                        if (projectNumbers[occurrenceNumber - 1].ValidateValue != "0")
+                            projectFields.Add(projectNumbers[occurrenceNumber - 1]);
+                    if (projectField19s[occurrenceNumber - 1].ValidateValue.Trim().Length == 0)
+                        if (projectNumbers[occurrenceNumber - 1].ValidateValue != "0")
+                            projectFields.Add(projectNumbers[occurrenceNumber - 1]);
+                    if (projectField20s[occurrenceNumber - 1].ValidateValue.Trim().Length == 0)
+                        if (projectNumbers[occurrenceNumber - 1].ValidateValue != "0")
+                            projectFields.Add(projectNumbers[occurrenceNumber - 1]);
 
                     if (projectFields.Count > 0)
                         messages.Create("W15808", projectFields.ToArray());

@@ -785,7 +785,8 @@ namespace Xceed.Grid
             else
             {
                // Make sure the type are the same, otherwise delete it.
-               if( ( this.CachedDefaultCellEditorManager == null ) || ( this.CachedDefaultCellEditorManager.GetType() != defaultCellEditor ) )
+               // Without CellEditorManager support the default type is that of the editor control, not of its manager.
+               if( ( this.CachedDefaultCellEditorManager == null ) || ( ( supportCellEditorManager ? this.CachedDefaultCellEditorManager.GetType() : this.CachedDefaultCellEditorManager.CellEditor?.GetType() ) != defaultCellEditor ) )
                {
                   if( supportCellEditorManager == true )
                      this.SetCachedDefaultCellEditorManager( CellEditorManagerCore.CreateDefaultCellEditorManager( m_dataType, gc ), false );

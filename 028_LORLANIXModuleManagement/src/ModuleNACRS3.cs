@@ -33,7 +33,7 @@ namespace LORLANIX.ModuleManagement
                     return verify;
                 }
                 //System Verification Status
-                switch (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default])
+                switch (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "3981":
                         verify.VerifyTypeSystem = eVerifyType.Idle;
@@ -50,7 +50,7 @@ namespace LORLANIX.ModuleManagement
                         break;
                 }
                 //View Verification Status
-                switch (this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default])
+                switch (this.Fields["FK32308"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "3988":
                     case "4010":
@@ -79,7 +79,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostFill()
         {
             // The profile flag is stored as "1" or "0".
-            this.Fields["FK39997"].FieldElements[1][eFieldValueKey.Default] = Convert.ToInt32(this.ModuleElement.IsProfile).ToString();
+            this.Fields["FK39997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(this.ModuleElement.IsProfile).ToString();
 
             cOperationElement operations = new cOperationElement
             {
@@ -121,18 +121,18 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostNew(Int64 parentID, Int64 linkID, Int64 enctrID)
         {
             //Set Profile Flag
-            this.Fields["FK39997"].FieldElements[1][eFieldValueKey.Default] = Convert.ToInt32(this.ModuleElement.IsProfile).ToString();
+            this.Fields["FK39997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(this.ModuleElement.IsProfile).ToString();
 
             //Set Default Values
-            this.Fields["FK30002"].FieldElements[1][eFieldValueKey.Default] = "30000";
-            this.Fields["FK30003"].FieldElements[1][eFieldValueKey.Default] = "30000";
-            this.Fields["FK32306"].FieldElements[1][eFieldValueKey.Default] = "0";
-            this.Fields["FK32305"].FieldElements[1][eFieldValueKey.Default] = "4011";
-            this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] = "4001";
-            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Default] = "3994";
-            this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] = "4005";
-            this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "4006";
-            this.Fields["FK32309"].FieldElements[1][eFieldValueKey.Default] = "4552";
+            this.Fields["FK30002"].FieldElements[1][eFieldValueKey.System] = "30000";
+            this.Fields["FK30003"].FieldElements[1][eFieldValueKey.System] = "30000";
+            this.Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "0";
+            this.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
+            this.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = "3994";
+            this.Fields["FK32302"].FieldElements[1][eFieldValueKey.System] = "4005";
+            this.Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "4006";
+            this.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] = "4552";
 
             //Default Chart Defaults
             cDefaultChartNACRS.Execute(this, parentID);
@@ -230,9 +230,9 @@ namespace LORLANIX.ModuleManagement
             //Update A&Q complete status.
             if (!this.ModuleElement.IsProfile)
             {
-                if (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] == "3981" ||
-                    this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] == "3982" ||
-                    this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] == "3985")
+                if (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.System] == "3981" ||
+                    this.Fields["FK32302"].FieldElements[1][eFieldValueKey.System] == "3982" ||
+                    this.Fields["FK32302"].FieldElements[1][eFieldValueKey.System] == "3985")
                 {
                     cAQ_Complete.Execute(this.CoreController.CoreControlDetail, this.ModuleDataAccess.RecordKey);
                 }
@@ -275,7 +275,7 @@ namespace LORLANIX.ModuleManagement
 
             // The provider name is built before the purge because cPurgeNACRS removes the record
             // the fields came from. The purge log must likewise be saved first.
-            providerNbrType = cGetFullName.Execute(this.Fields["FK30117"].FieldElements[1][eFieldValueKey.Default], this.Fields["FK30119"].FieldElements[1][eFieldValueKey.Default], this.Fields["FK30118"].FieldElements[1][eFieldValueKey.Default]);
+            providerNbrType = cGetFullName.Execute(this.Fields["FK30117"].FieldElements[1][eFieldValueKey.System], this.Fields["FK30119"].FieldElements[1][eFieldValueKey.System], this.Fields["FK30118"].FieldElements[1][eFieldValueKey.System]);
 
 
             cSavePurgeLog.Execute(this.CoreController.CoreControlDetail,
@@ -288,9 +288,9 @@ namespace LORLANIX.ModuleManagement
                 providerNbrType,
                 this.Fields["FK30403"].FieldElements[1][eFieldValueKey.Display], 
                 this.Fields["FK30404"].FieldElements[1][eFieldValueKey.Display],
-                this.Fields["FK30007"].FieldElements[1][eFieldValueKey.Default],
-                this.Fields["FK30008"].FieldElements[1][eFieldValueKey.Default], 
-                this.Fields["FK30018"].FieldElements[1][eFieldValueKey.Default],
+                this.Fields["FK30007"].FieldElements[1][eFieldValueKey.System],
+                this.Fields["FK30008"].FieldElements[1][eFieldValueKey.System], 
+                this.Fields["FK30018"].FieldElements[1][eFieldValueKey.System],
                 this.Fields["FK30016"].FieldElements[1][eFieldValueKey.Display], 
                 this.Fields["FK30017"].FieldElements[1][eFieldValueKey.Display],
                 "",
@@ -347,19 +347,19 @@ namespace LORLANIX.ModuleManagement
 
         public override void SaveChartDefaultValue()
         {
-            cSaveChartNACRS.Execute(this, cCommonMethods.ParseLong(this.Fields["FK30022"].FieldElements[1][eFieldValueKey.Default]));
+            cSaveChartNACRS.Execute(this, cCommonMethods.ParseLong(this.Fields["FK30022"].FieldElements[1][eFieldValueKey.System]));
         }
 
         public override void SetComplete()
         {
-            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Default] = "3991"; //complete
+            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = "3991"; //complete
 
             // An existing finish date is kept. Otherwise the date and the HH:mm time are both
             // stamped now.
-            if (!cCommonMethods.IsDate(this.Fields["FK30029"].FieldElements[1][eFieldValueKey.Default])) //If a date has already been entered do not supersede
+            if (!cCommonMethods.IsDate(this.Fields["FK30029"].FieldElements[1][eFieldValueKey.System])) //If a date has already been entered do not supersede
             {
-                this.Fields["FK30029"].FieldElements[1][eFieldValueKey.Default] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK30030"].FieldElements[1][eFieldValueKey.Default] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK30029"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK30030"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -370,7 +370,7 @@ namespace LORLANIX.ModuleManagement
             // File status "4002" (Transferred) yields TRANSFER, unless the deleted-file rule below
             // applies. A deleted file ("4003") maps to "4015" for sources C and A, and for sources
             // E and D only when the module code is "ED". Otherwise it falls back to ORIGINAL.
-            if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4002") //Transferred File
+            if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002") //Transferred File
             {
                 newFile = "4012"; // TRANSFER
             }
@@ -379,14 +379,14 @@ namespace LORLANIX.ModuleManagement
             {
                 case "C":
                 case "A":
-                    if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003") //Deleted file
+                    if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4003") //Deleted file
                     {
                         newFile = "4015"; 
                     }
                     break;
                 case "E":
                 case "D":
-                    if (this.ModuleElement.RecordElement[eRecordSettingKey.RecordType] == "ED" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003") //Deleted file
+                    if (this.ModuleElement.RecordElement[eRecordSettingKey.RecordType] == "ED" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4003") //Deleted file
                     {
                         newFile = "4015"; 
                     }
@@ -396,19 +396,19 @@ namespace LORLANIX.ModuleManagement
 
             // FK32305 always receives a value here, so any earlier file-correction code is
             // replaced.
-            this.Fields["FK32305"].FieldElements[1][eFieldValueKey.Default] = newFile;
+            this.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = newFile;
             
             //MIQ#1142, reset patient flag
             if (newFile == "4012")
             {
                 if (cCommonMethods.ParseInteger(cCommonMethods.GetFieldElementSystem(this.Fields["FK32905"], 1)) > 0)
                 {
-                    this.Fields["FK32917"].FieldElements[1][eFieldValueKey.Default] = "1";
+                    this.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "1";
                 }
                 
                 if (cCommonMethods.ParseInteger(cCommonMethods.GetFieldElementSystem(this.Fields["FK32905"], 2)) > 0)
                 {
-                    this.Fields["FK32917"].FieldElements[2][eFieldValueKey.Default] = "1";
+                    this.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "1";
                 }
             }
         }
@@ -421,11 +421,11 @@ namespace LORLANIX.ModuleManagement
             {
                 // Only EMS-owned records whose FK30026 holds no valid date get today's date and
                 // time and the current user.
-                if (!cCommonMethods.IsDate(this.Fields["FK30026"].FieldElements[1][eFieldValueKey.Default]))
+                if (!cCommonMethods.IsDate(this.Fields["FK30026"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    this.Fields["FK30026"].FieldElements[1][eFieldValueKey.Default] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                    this.Fields["FK30027"].FieldElements[1][eFieldValueKey.Default] = DateTime.Now.ToString("HH:mm");
-                    this.Fields["FK30028"].FieldElements[1][eFieldValueKey.Default] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                    this.Fields["FK30026"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                    this.Fields["FK30027"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                    this.Fields["FK30028"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }
@@ -445,7 +445,7 @@ namespace LORLANIX.ModuleManagement
             if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE && 
                 this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
             {
-                cUpdateDeficiencyVOL.Execute(this.ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(this.Fields["FK30023"].FieldElements[1][eFieldValueKey.Default]));
+                cUpdateDeficiencyVOL.Execute(this.ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(this.Fields["FK30023"].FieldElements[1][eFieldValueKey.System]));
             }
         }
 
@@ -483,18 +483,18 @@ namespace LORLANIX.ModuleManagement
             command.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
             command.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleID.CurrentNACRS3)); 
             command.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(this.ModuleDataAccess.RecordKey.ToString())));
-            command.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30012"].FieldElements[1][eFieldValueKey.Default])));
-            command.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30013"].FieldElements[1][eFieldValueKey.Default])));
+            command.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30012"].FieldElements[1][eFieldValueKey.System])));
+            command.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30013"].FieldElements[1][eFieldValueKey.System])));
             // The patient ID is passed raw, without the zero default used for the other keys.
-            command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, this.Fields["FK30022"].FieldElements[1][eFieldValueKey.Default]));
-            command.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30015"].FieldElements[1][eFieldValueKey.Default])));
+            command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, this.Fields["FK30022"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30015"].FieldElements[1][eFieldValueKey.System])));
             // Admit date and time are compared as stored strings, so a difference in format alone
             // is enough to miss a duplicate.
-            command.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, this.Fields["FK30210"].FieldElements[1][eFieldValueKey.Default])); 
-            command.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, this.Fields["FK30211"].FieldElements[1][eFieldValueKey.Default])); 
-            command.Parameters.Include(new cParameter("@encounterNumber", DbType.String, 50, this.Fields["FK30403"].FieldElements[1][eFieldValueKey.Default])); 
-            command.Parameters.Include(new cParameter("@encounterSequence", DbType.String, 50, this.Fields["FK30404"].FieldElements[1][eFieldValueKey.Default])); 
-            command.Parameters.Include(new cParameter("@abstractNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30020"].FieldElements[1][eFieldValueKey.Default])));
+            command.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, this.Fields["FK30210"].FieldElements[1][eFieldValueKey.System])); 
+            command.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, this.Fields["FK30211"].FieldElements[1][eFieldValueKey.System])); 
+            command.Parameters.Include(new cParameter("@encounterNumber", DbType.String, 50, this.Fields["FK30403"].FieldElements[1][eFieldValueKey.System])); 
+            command.Parameters.Include(new cParameter("@encounterSequence", DbType.String, 50, this.Fields["FK30404"].FieldElements[1][eFieldValueKey.System])); 
+            command.Parameters.Include(new cParameter("@abstractNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30020"].FieldElements[1][eFieldValueKey.System])));
 
             return cCheckRecordDuplicate.Execute(command);
 
@@ -514,7 +514,7 @@ namespace LORLANIX.ModuleManagement
 
             // Codes missing from this switch keep status at "E", so an unlisted previous value
             // leads to ASH or AQIP rather than a finished state.
-            switch (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default])
+            switch (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.System])
             {
                 case "3981": //ACF
                 case "3984": //SAF
@@ -585,7 +585,7 @@ namespace LORLANIX.ModuleManagement
             // The status read above comes from the value this method is about to overwrite, so the
             // previous FK32302 code decides which new code is chosen. An unrecognised verify type
             // leaves databystatus empty and clears the field.
-            this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] = databystatus;
+            this.Fields["FK32302"].FieldElements[1][eFieldValueKey.System] = databystatus;
 
         }
 
@@ -594,17 +594,17 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType)
             {
                 case eVerifyType.Warn: // stands for VerifyAll: no declared member of its own
-                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "4010"; // EMT Verification Partially Complete
+                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "4010"; // EMT Verification Partially Complete
                     break;
                 case eVerifyType.Idle:
-                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3988"; // O : Not Coded
+                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3988"; // O : Not Coded
                     break;
                 case eVerifyType.Pass: 
-                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3989"; // Q : EMT Verification (QA)
+                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3989"; // Q : EMT Verification (QA)
                     break;
                 case eVerifyType.Information: // stands for Column: no declared member of its own
                 case eVerifyType.Critical: // stands for Custom: no declared member of its own
-                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3990"; // E : EMT Verification In Progress
+                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3990"; // E : EMT Verification In Progress
                     break;
                 default:  // Unrecognized Verify Type
                     break;
@@ -629,7 +629,7 @@ namespace LORLANIX.ModuleManagement
                     break;
                 case eVerifyType.Pass: //AQIP
                     complete = "3992"; //Unknown
-                    if (this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Default] == "3991") complete = "3991"; //Complete
+                    if (this.Fields["FK32303"].FieldElements[1][eFieldValueKey.System] == "3991") complete = "3991"; //Complete
                     // This reads the field's configured default, not its current value. With the
                     // prompt off and the default set to "3991", the finish date is stamped even
                     // when the record still says Unknown.
@@ -645,13 +645,13 @@ namespace LORLANIX.ModuleManagement
             }
             // Every path writes FK32303, so a Column result always replaces an earlier "3991" with
             // "3993". This is why the Column case also turns the prompt off.
-            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Default] = complete;
+            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = complete;
             return completePrompt;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4002") 
+            if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002") 
             {
                 return true;
             }
@@ -660,7 +660,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckFileCreateAny()
         {
-            if (this.CheckFileCreate() || this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003")
+            if (this.CheckFileCreate() || this.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4003")
             {
                 return true;
             }
@@ -677,14 +677,14 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckFileCorrectManual()
         {
-            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc) == "M" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003") //Deleted file
+            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc) == "M" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4003") //Deleted file
                 return true;
             return false;
         }
 
         private bool CheckFileCorrectPrompt()
         {
-            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc) == "P" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003") //Deleted file
+            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc) == "P" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4003") //Deleted file
                 return true;
 
             return false;
@@ -701,12 +701,12 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckNACRSLevelNotMatch()
         {
-            return cCheckInstitutionReportLevel.Execute(eModuleID.CurrentNACRS3, cCommonMethods.ParseLong(this.Fields["FK30015"].FieldElements[1][eFieldValueKey.Default]));
+            return cCheckInstitutionReportLevel.Execute(eModuleID.CurrentNACRS3, cCommonMethods.ParseLong(this.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
         }
 
         private bool CheckNACRSLiteFlag()
         {
-            if (this.Fields["FK32309"].FieldElements[1][eFieldValueKey.Default] == "4550") // NACRS-LITE Flag
+            if (this.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "4550") // NACRS-LITE Flag
                 return true;
             
             return false;
@@ -714,7 +714,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckNACRSLiteSubmit()
         {
-            if (this.Fields["FK32309"].FieldElements[1][eFieldValueKey.Default] == "4551") // NACRS-LITE Submit
+            if (this.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "4551") // NACRS-LITE Submit
                 return true;
             
             return false;
@@ -745,13 +745,13 @@ namespace LORLANIX.ModuleManagement
 
         private void SetReciporBillFileCorrection()
         {
-            long reciprocalBilling = cCommonMethods.ParseLong(this.Fields["FK32307"].FieldElements[1][eFieldValueKey.Default]);
+            long reciprocalBilling = cCommonMethods.ParseLong(this.Fields["FK32307"].FieldElements[1][eFieldValueKey.System]);
 
             // Reciprocal billing values 4111 and 4114 are both rewritten to 4113 on every save.
             // Other values are left unchanged.
             if (reciprocalBilling == 4111 || reciprocalBilling == 4114)
             {
-                this.Fields["FK32307"].FieldElements[1][eFieldValueKey.Default] = "4113";
+                this.Fields["FK32307"].FieldElements[1][eFieldValueKey.System] = "4113";
             }
         }
         #endregion

@@ -24,17 +24,17 @@ namespace LORLANIX.ModuleManagement
             cp.Fill();
 
             // Links the visit to the patient before any values are copied.
-            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.InputSearch] = patientID.ToString();
+            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             // These two fields are copied only when the CPI value parses to a positive number. A
             // zero or empty ID is never written into the visit.
-            if (cCommonMethods.ParseLong(cp.Fields["FK1012"].FieldElements[1][eFieldValueKey.InputSearch]) > 0)
+            if (cCommonMethods.ParseLong(cp.Fields["FK1012"].FieldElements[1][eFieldValueKey.System]) > 0)
                 AssignValue(module, cp, "FK10012", "FK1012");
 
-            if (cCommonMethods.ParseLong(cp.Fields["FK1013"].FieldElements[1][eFieldValueKey.InputSearch]) > 0)
+            if (cCommonMethods.ParseLong(cp.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]) > 0)
                 AssignValue(module, cp, "FK10013", "FK1013");
 
-            // Plain values copy SearchValue across as it is. The visit field is filled only when
+            // Plain values copy the system value across as it is. The visit field is filled only when
             // its FormattedValue is blank after trimming.
             AssignValue(module,cp, "FK10025", "FK1017");
             AssignValue(module,cp, "FK10033", "FK1014");
@@ -69,7 +69,7 @@ namespace LORLANIX.ModuleManagement
         private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
             if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputSearch] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.InputSearch];
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
         }
 
         private static void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
@@ -79,7 +79,7 @@ namespace LORLANIX.ModuleManagement
             string value = cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Display]);
 
             if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputSearch] = value;
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = value;
         }
 
         private static string GetGenderSystemValue(IModule module)

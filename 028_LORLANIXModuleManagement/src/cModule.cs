@@ -1054,8 +1054,8 @@ namespace LORLANIX.ModuleManagement
             if (Fields.DisableClearValue != eDisableClearValue.Always)
                 Fields.SuspendStateDisableClear = eSuspendLevel.Group;
 
-            // The system edit type comes from the most severe system message type. When a value is
-            // not listed, VerifyTypeSystem keeps its initial None.
+            // The system edit type comes from the most severe system message type; a verify that raised
+            // no message passes. When a value is not listed, VerifyTypeSystem keeps its initial Idle.
             switch (messages.MajorMessageTypeSystem)
             {
                 case eMessageType.Error:
@@ -1068,7 +1068,7 @@ namespace LORLANIX.ModuleManagement
                     verifyType.VerifyTypeSystem = eVerifyType.Information;
                     break;
                 case eMessageType.None:
-                    verifyType.VerifyTypeSystem = eVerifyType.Idle;
+                    verifyType.VerifyTypeSystem = eVerifyType.Pass;
                     break;
             }
 
@@ -1083,9 +1083,8 @@ namespace LORLANIX.ModuleManagement
                 case eMessageType.EMT_Information:
                     verifyType.VerifyTypeEMT = eVerifyType.Information;
                     break;
-                // An Undefined major EMT message type maps to Internal rather than None.
                 case eMessageType.None:
-                    verifyType.VerifyTypeEMT = eVerifyType.Idle;
+                    verifyType.VerifyTypeEMT = eVerifyType.Pass;
                     break;
             }
 

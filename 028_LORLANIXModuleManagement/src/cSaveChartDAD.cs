@@ -15,7 +15,7 @@ namespace LORLANIX.ModuleManagement
         {
             // FK10020 holds the patient ID set when the chart was defaulted. Without a positive ID
             // nothing is saved.
-            long recordID = cCommonMethods.ParseLong(module.Fields["FK10020"].FieldElements[1][eFieldValueKey.InputSearch]);
+            long recordID = cCommonMethods.ParseLong(module.Fields["FK10020"].FieldElements[1][eFieldValueKey.System]);
             if (recordID <= 0)
             {
                 return;
@@ -46,20 +46,20 @@ namespace LORLANIX.ModuleManagement
             // Only the address row of type 251 is updated. If the patient has no such row, nothing
             // happens to the address.
             command.Parameters.Add(new SqlParameter("@addressType", (object)251));
-            command.Parameters.Add(new SqlParameter("@fixChart", module.Fields["FK10025"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@uniqueLifetimeID", module.Fields["FK10505"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@maidenName", module.Fields["FK10118"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@lastName", module.Fields["FK10115"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@middleName", module.Fields["FK10116"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@firstName", module.Fields["FK10117"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@birthDate", module.Fields["FK10109"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@residenceCode", module.Fields["FK10105"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@healthCareNumber", module.Fields["FK10102"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@hcnVersion", module.Fields["FK10103"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@postalCode", module.Fields["FK10104"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@address1", module.Fields["FK10704"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@address2", module.Fields["FK10705"].FieldElements[1][eFieldValueKey.InputSearch]));
-            command.Parameters.Add(new SqlParameter("@deathDate", module.Fields["FK10402"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@fixChart", module.Fields["FK10025"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@uniqueLifetimeID", module.Fields["FK10505"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@maidenName", module.Fields["FK10118"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@lastName", module.Fields["FK10115"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@middleName", module.Fields["FK10116"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@firstName", module.Fields["FK10117"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@birthDate", module.Fields["FK10109"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@residenceCode", module.Fields["FK10105"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@healthCareNumber", module.Fields["FK10102"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@hcnVersion", module.Fields["FK10103"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@postalCode", module.Fields["FK10104"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@address1", module.Fields["FK10704"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@address2", module.Fields["FK10705"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@deathDate", module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System]));
             // Lookup fields pass their displayed code, not an ID. The SQL resolves the code to a
             // lookup ID using the version in force on @searchDate.
             command.Parameters.Add(new SqlParameter("@sensitivityLevel", module.Fields["FK10512"].FieldElements[1][eFieldValueKey.Display]));
@@ -78,13 +78,13 @@ namespace LORLANIX.ModuleManagement
 
         private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.InputSearch] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputSearch];
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System];
         }
 
         private static void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
             string value = cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display]);
-            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.InputSearch] = value;
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = value;
         }
 
         private static string CPI_RecordUpdate()

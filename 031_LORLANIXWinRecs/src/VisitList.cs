@@ -664,14 +664,15 @@ gridControl.Columns.Add(iconCol);
         /// </summary>
         private void gridControl_ActivatingControl(object sender, CellEditorEventArgs e)
         {
-            if (e.Control is WinCheckBox)
-                ((WinCheckBox)e.Control).CheckedChanged += new EventHandler(cell_CheckedChanged);
+            // The unlicensed grid edits a Boolean column with its GridCheckBox, the licensed one with a WinCheckBox.
+            if (e.Control is System.Windows.Forms.CheckBox)
+                ((System.Windows.Forms.CheckBox)e.Control).CheckedChanged += new EventHandler(cell_CheckedChanged);
         }
 
         private void gridControl_DeactivatingControl(object sender, CellEditorEventArgs e)
         {
-            if (e.Control is WinCheckBox)
-                ((WinCheckBox)e.Control).CheckedChanged -= new EventHandler(cell_CheckedChanged);
+            if (e.Control is System.Windows.Forms.CheckBox)
+                ((System.Windows.Forms.CheckBox)e.Control).CheckedChanged -= new EventHandler(cell_CheckedChanged);
 
         }
 

@@ -42,7 +42,8 @@ namespace LORLANIX.WinRecs
             // Idle.
             OnUpdateRecordState(eMaintRecordState.Idle);
 
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
             SetUpInterchange();
         }
@@ -208,45 +209,46 @@ namespace LORLANIX.WinRecs
             // inserts, so only the remaining keys are saved as element rows.
             foreach (KeyValuePair<string, string> pair in dictionary)
             {
-                switch (pair.Key)
+                // The keys compare without case, as the dictionary holds them.
+                switch (pair.Key.ToUpperInvariant())
                 {
-                    case "RecordID":
+                    case "RECORDID":
                         break;
 
-                    case "RegionID":
+                    case "REGIONID":
                         break;
 
-                    case "UserCode":
+                    case "USERCODE":
                         break;
 
-                    case "HospitalID":
+                    case "HOSPITALID":
                         break;
 
-                    case "FilterLink":
+                    case "FILTERLINK":
                         break;
 
-                    case "LookUpNote":
+                    case "LOOKUPNOTE":
                         break;
 
-                    case "ValidateCode":
+                    case "VALIDATECODE":
                         break;
 
-                    case "InterfaceOut":
+                    case "INTERFACEOUT":
                         break;
 
-                    case "UserDescription":
+                    case "USERDESCRIPTION":
                         break;
 
-                    case "ValidateDescription":
+                    case "VALIDATEDESCRIPTION":
                         break;
 
-                    case "ValidFrom":
+                    case "VALIDFROM":
                         break;
 
-                    case "ValidTo":
+                    case "VALIDTO":
                         break;
 
-                    case "PrivacyMessage":
+                    case "PRIVACYMESSAGE":
                         break;
 
                     // Null values are skipped, so a cleared option has no row after the delete
@@ -298,7 +300,7 @@ namespace LORLANIX.WinRecs
         {
             foreach (KeyValuePair<string, string> pair in dictionary)
             {
-                if (pair.Key != "RecordID")
+                if (!string.Equals(pair.Key, "RecordID", StringComparison.OrdinalIgnoreCase))
                 {
                     elements[pair.Key] = this[pair.Key];
                 }

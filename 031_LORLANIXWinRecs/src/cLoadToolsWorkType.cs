@@ -21,6 +21,12 @@ namespace LORLANIX.WinRecs
                     cLaunchMaintenanceWindow.Execute(coreController, oMaintWorkType2);
                     break;
 
+                // Chart Management
+                case eMaintenanceWorkType.ChartManagement:
+                    MaintenanceWorkType oMaintWorkType3 = new MaintenanceWorkType(maintenanceWorkType, new cChartManagementElements(coreController));
+                    cLaunchMaintenanceWindow.Execute(coreController, oMaintWorkType3);
+                    break;
+
                 // Batch Interchange
                 case eMaintenanceWorkType.BatchInterchange:
                     BatchInterchange oWork = new BatchInterchange(coreController);
@@ -415,7 +421,7 @@ namespace LORLANIX.WinRecs
                 {
                     // Falls back to the directory e-mail of the current Windows user when the
                     // profile has none.
-                    email = System.DirectoryServices.AccountManagement.UserPrincipal.Current.EmailAddress;
+                    email = CurrentUserEmailAddress();
                 }
             }
             catch
@@ -545,6 +551,9 @@ namespace LORLANIX.WinRecs
             oStart = null;
             sArgument = null;
         }
+
+        // In a method of its own so that a runtime without System.DirectoryServices.AccountManagement (Mono) fails inside the caller's try.
+        private static string CurrentUserEmailAddress() => System.DirectoryServices.AccountManagement.UserPrincipal.Current.EmailAddress;
 
         /// <summary>
         /// Only one HDIU window is kept. A second request brings the open one back instead of

@@ -54,7 +54,8 @@ namespace LORLANIX.WinRecs
             OnUpdateRecordState(eMaintRecordState.Idle);
 
             // The dictionary must exist before any Clear, since Clear empties it.
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             // Grid index 0 holds interchange codes, 1 project links, 2 diagnosis links and 3
             // intervention links. Save and Build refer to them by these indices.
             SetUpInterchange();
@@ -415,7 +416,7 @@ namespace LORLANIX.WinRecs
         {
             foreach (KeyValuePair<string, string> keyVal in dictionary)
             {
-                if (keyVal.Key == @"RecordID")
+                if (string.Equals(keyVal.Key, @"RecordID", StringComparison.OrdinalIgnoreCase))
                 { continue; }
 
                 elements[keyVal.Key] = this[keyVal.Key];
@@ -727,7 +728,7 @@ namespace LORLANIX.WinRecs
             {
                 // RecordID is already written as the first value under RecordKeyColumn. Letting it
                 // through here would name the column twice.
-                if (keyVal.Key == @"RecordID")
+                if (string.Equals(keyVal.Key, @"RecordID", StringComparison.OrdinalIgnoreCase))
                 { continue; }
 
                 statement.Append(CheckColumnName(keyVal.Key));

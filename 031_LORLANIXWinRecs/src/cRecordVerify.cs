@@ -15,7 +15,7 @@ internal static class cRecordVerify
         if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle); }
         if (!cRecordVerifyPre.Execute(module, historical)) { return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle); }
 
-        IVerifyType verifyType = module.Verify(verifyLevel, eEditLibrary.Custom);
+        IVerifyType verifyType = module.Verify(verifyLevel, eEditLibrary.Both);
 
         // If either result is Fatal, the after-verify step is skipped.
         if (verifyType.VerifyTypeSystem == eVerifyType.Critical || verifyType.VerifyTypeEMT == eVerifyType.Critical) { return verifyType; }

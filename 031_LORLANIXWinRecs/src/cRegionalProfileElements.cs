@@ -67,7 +67,8 @@ namespace LORLANIX.WinRecs
             // just above, so this call must come after that assignment.
             cFetchLookUpLayout.Execute(11L,MaintenanceWorkAreaTypeAttributes);
             OnUpdateRecordState(eMaintRecordState.Idle);
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             // Must run after MaintenanceMultipleList is assigned, because it registers the grid
             // fields at index zero.
             SetUpInterchange();
@@ -188,20 +189,21 @@ namespace LORLANIX.WinRecs
             {
                 // Keys that belong to the lookup row or the privacy message are stored by their
                 // own statements. Every other non-null key becomes an element row.
-                switch (item.Key)
+                // The keys compare without case, as the dictionary holds them.
+                switch (item.Key.ToUpperInvariant())
                 {
-                    case "RecordID":
-                    case "RegionID":
-                    case "UserCode":
-                    case "HospitalID":
-                    case "FilterLink":
-                    case "LookUpNote":
-                    case "ValidateCode":
-                    case "UserDescription":
-                    case "ValidateDescription":
-                    case "ValidFrom":
-                    case "ValidTo":
-                    case "PrivacyMessage":
+                    case "RECORDID":
+                    case "REGIONID":
+                    case "USERCODE":
+                    case "HOSPITALID":
+                    case "FILTERLINK":
+                    case "LOOKUPNOTE":
+                    case "VALIDATECODE":
+                    case "USERDESCRIPTION":
+                    case "VALIDATEDESCRIPTION":
+                    case "VALIDFROM":
+                    case "VALIDTO":
+                    case "PRIVACYMESSAGE":
                         break;
                     default:
                         if (item.Value != null)
@@ -248,7 +250,7 @@ namespace LORLANIX.WinRecs
             {
                 // RecordID is left out so the target keeps its own identity while taking every
                 // other value.
-                if (item.Key != "RecordID")
+                if (!string.Equals(item.Key, "RecordID", StringComparison.OrdinalIgnoreCase))
                 {
                     elements[item.Key] = this[item.Key];
                 }

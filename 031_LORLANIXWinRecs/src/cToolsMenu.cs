@@ -39,6 +39,7 @@ namespace LORLANIX.WinRecs
                 BuildCreateFileMenu(),
                 BuildBatchGrouperMenu(),
                 BuildBatchInterchangeMenu(),
+                BuildChartManagementMenu(),
                 BuildPurgeRecoverMenu(),
                 BuildEditEngineMenu(),
                 BuildAbstractProfileMenu(),
@@ -77,6 +78,16 @@ namespace LORLANIX.WinRecs
             if (CheckElementAccess(eProfileElement.AccessBatchInterface, CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchInterface) != eCDKeyPermission.NONE)
             {
                 return CreateMenu(CoreController.CoreControlDetail.StringResource[eStringResourceMenus.ToolBatchInterface], eMaintenanceWorkType.BatchInterchange);
+            }
+
+            return null;
+        }
+
+        private MenuItem BuildChartManagementMenu()
+        {
+            if (LORLANIX.Common.cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ModifyCharts)))
+            {
+                return CreateMenu("Chart Management", eMaintenanceWorkType.ChartManagement);
             }
 
             return null;

@@ -40,7 +40,8 @@ namespace LORLANIX.WinRecs
             cFetchLookUpLayout.Execute((long)eLookUpType.UserProfile, MaintenanceWorkAreaTypeAttributes);
             OnUpdateRecordState(eMaintRecordState.Idle);
 
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
             // Registers the interchange grid that later code reaches as
             // MaintenanceMultipleList[0]. It runs last in the constructor, so Clear must not be
@@ -360,47 +361,48 @@ namespace LORLANIX.WinRecs
             // SaveModuleOperations writes them. Every other key becomes a USER_Elements row.
             foreach (KeyValuePair<string, string> kvp in dictionary)
             {
-                switch (kvp.Key)
+                // The keys compare without case, as the dictionary holds them.
+                switch (kvp.Key.ToUpperInvariant())
                 {
-                    case "RecordID":
+                    case "RECORDID":
                         break;
-                    case "RegionID":
+                    case "REGIONID":
                         break;
-                    case "LastName":
+                    case "LASTNAME":
                         break;
-                    case "UserCode":
+                    case "USERCODE":
                         break;
-                    case "UserName":
+                    case "USERNAME":
                         break;
-                    case "HospitalID":
+                    case "HOSPITALID":
                         break;
-                    case "MiddleName":
+                    case "MIDDLENAME":
                         break;
-                    case "RoleID":
+                    case "ROLEID":
                         break;
-                    case "IsAdmin":
+                    case "ISADMIN":
                         break;
-                    case "ValidTo":
+                    case "VALIDTO":
                         break;
-                    case "ChartPrefix":
+                    case "CHARTPREFIX":
                         break;
-                    case "CoderNumber":
+                    case "CODERNUMBER":
                         break;
-                    case "SensitvityLevel":
+                    case "SENSITVITYLEVEL":
                         break;
-                    case "UserDescription":
+                    case "USERDESCRIPTION":
                         break;
-                    case "UserPasswordNew":
+                    case "USERPASSWORDNEW":
                         break;
-                    case "FirstName":
+                    case "FIRSTNAME":
                         break;
-                    case "ValidFrom":
+                    case "VALIDFROM":
                         break;
-                    case "ValidateDescription":
+                    case "VALIDATEDESCRIPTION":
                         break;
-                    case "UserPassword":
+                    case "USERPASSWORD":
                         break;
-                    case "InterfaceOut":
+                    case "INTERFACEOUT":
                         break;
                     default:
                         // The length test must come first, because Substring(0, 15) throws on a
@@ -504,73 +506,74 @@ namespace LORLANIX.WinRecs
         {
             foreach (KeyValuePair<string, string> kvp in dictionary)
             {
-                switch (kvp.Key)
+                // The keys compare without case, as the dictionary holds them.
+                switch (kvp.Key.ToUpperInvariant())
                 {
-                    case "RecordID":
+                    case "RECORDID":
                         break;
-                    case "UserName":
+                    case "USERNAME":
                         break;
-                    case "UserCode":
+                    case "USERCODE":
                         break;
-                    case "LastName":
+                    case "LASTNAME":
                         break;
-                    case "RoleID":
+                    case "ROLEID":
                         break;
-                    case "UserPassword":
+                    case "USERPASSWORD":
                         break;
-                    case "ValidateCode":
+                    case "VALIDATECODE":
                         break;
-                    case "InterfaceOut":
+                    case "INTERFACEOUT":
                         break;
-                    case "UserPasswordNew":
+                    case "USERPASSWORDNEW":
                         break;
-                    case "UserDescription":
+                    case "USERDESCRIPTION":
                         break;
-                    case "SkipLoginScreen":
+                    case "SKIPLOGINSCREEN":
                         break;
-                    case "CoderNumber":
+                    case "CODERNUMBER":
                         break;
-                    case "NTAuthPass1":
+                    case "NTAUTHPASS1":
                         break;
-                    case "NTAuthPass2":
+                    case "NTAUTHPASS2":
                         break;
-                    case "NTAuthPass3":
+                    case "NTAUTHPASS3":
                         break;
-                    case "NTAuthPass4":
+                    case "NTAUTHPASS4":
                         break;
-                    case "NTAuthPass5":
+                    case "NTAUTHPASS5":
                         break;
-                    case "ValidateDescription":
+                    case "VALIDATEDESCRIPTION":
                         break;
-                    case "FirstPasswordAccess":
+                    case "FIRSTPASSWORDACCESS":
                         break;
-                    case "ValidFrom":
+                    case "VALIDFROM":
                         break;
-                    case "FirstName":
+                    case "FIRSTNAME":
                         break;
-                    case "ValidTo":
+                    case "VALIDTO":
                         break;
-                    case "NTAuth1":
+                    case "NTAUTH1":
                         break;
-                    case "NTAuth2":
+                    case "NTAUTH2":
                         break;
-                    case "NTAuth3":
+                    case "NTAUTH3":
                         break;
-                    case "NTAuth4":
+                    case "NTAUTH4":
                         break;
-                    case "NTAuth5":
+                    case "NTAUTH5":
                         break;
-                    case "MiddleName":
+                    case "MIDDLENAME":
                         break;
-                    case "NTAuthPass1New":
+                    case "NTAUTHPASS1NEW":
                         break;
-                    case "NTAuthPass2New":
+                    case "NTAUTHPASS2NEW":
                         break;
-                    case "NTAuthPass3New":
+                    case "NTAUTHPASS3NEW":
                         break;
-                    case "NTAuthPass4New":
+                    case "NTAUTHPASS4NEW":
                         break;
-                    case "NTAuthPass5New":
+                    case "NTAUTHPASS5NEW":
                         break;
                     default:
                         elements[kvp.Key] = this[kvp.Key];

@@ -159,11 +159,14 @@ namespace LORLANIX.WinRecs
             // If no sender is set in the profile, the current Windows account's e-mail address is
             // used.
             if (string.IsNullOrEmpty(omailFrom))
-                omailFrom = UserPrincipal.Current.EmailAddress;
+                omailFrom = CurrentUserEmailAddress();
             command.Append($"/M {omailFrom} ");
 
             LaunchReport(command.ToString());
         }
+
+        // In a method of its own so that a runtime without System.DirectoryServices.AccountManagement (Mono) fails only when it is called.
+        private static string CurrentUserEmailAddress() => UserPrincipal.Current.EmailAddress;
 
         /// <summary>
         /// Public method to close the report on the screen

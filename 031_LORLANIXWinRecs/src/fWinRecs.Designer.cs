@@ -21,6 +21,14 @@ namespace LORLANIX.WinRecs
             this.mnuFile = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuModules = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuRecentRecords = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuActions = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuActionsFind = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuActionsNew = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuActionsEdit = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuActionsSave = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuActionsCancel = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuActionsDelete = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuActionsVerify = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuView = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuTools = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuMaintenance = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
@@ -58,7 +66,7 @@ namespace LORLANIX.WinRecs
             // menuBar
             // 
             this.menuBar.Dock = System.Windows.Forms.DockStyle.Top;
-            this.menuBar.Items.AddRange(new Xceed.SmartUI.SmartItem[] { this.mnuFile, this.mnuModules, this.mnuRecentRecords, this.mnuView, this.mnuTools, this.mnuMaintenance, this.mnuOptions });
+            this.menuBar.Items.AddRange(new Xceed.SmartUI.SmartItem[] { this.mnuFile, this.mnuModules, this.mnuRecentRecords, this.mnuActions, this.mnuView, this.mnuTools, this.mnuMaintenance, this.mnuOptions });
             this.menuBar.Location = new System.Drawing.Point(0, 0);
             this.menuBar.Name = "menuBar";
             this.menuBar.TabIndex = 0;
@@ -74,6 +82,32 @@ namespace LORLANIX.WinRecs
             this.mnuExit.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuExit_Click);
             this.mnuModules.Text = "Modules";
             this.mnuRecentRecords.Text = "Recent Records";
+            // 
+            // mnuActions: the record commands on the dock window manager's active module
+            // 
+            this.mnuActions.Items.AddRange(new Xceed.SmartUI.SmartItem[] { this.mnuActionsFind, this.mnuActionsNew, this.mnuActionsEdit, this.mnuActionsSave, this.mnuActionsCancel, this.mnuActionsDelete, this.mnuActionsVerify });
+            this.mnuActions.Text = "Actions";
+            this.mnuActionsFind.Text = "Find";
+            this.mnuActionsFind.ShortcutText = "F4";
+            this.mnuActionsFind.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuActionsFind_Click);
+            this.mnuActionsNew.Text = "New";
+            this.mnuActionsNew.ShortcutText = "F5";
+            this.mnuActionsNew.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuActionsNew_Click);
+            this.mnuActionsEdit.Text = "Edit";
+            this.mnuActionsEdit.ShortcutText = "F6";
+            this.mnuActionsEdit.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuActionsEdit_Click);
+            this.mnuActionsSave.Text = "Save";
+            this.mnuActionsSave.ShortcutText = "F7";
+            this.mnuActionsSave.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuActionsSave_Click);
+            this.mnuActionsCancel.Text = "Cancel";
+            this.mnuActionsCancel.ShortcutText = "F8";
+            this.mnuActionsCancel.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuActionsCancel_Click);
+            this.mnuActionsDelete.Text = "Delete";
+            this.mnuActionsDelete.ShortcutText = "F9";
+            this.mnuActionsDelete.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuActionsDelete_Click);
+            this.mnuActionsVerify.Text = "Verify";
+            this.mnuActionsVerify.ShortcutText = "F11";
+            this.mnuActionsVerify.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuActionsVerify_Click);
             // 
             // mnuView: the side panels of the dock window manager
             // 
@@ -113,6 +147,8 @@ namespace LORLANIX.WinRecs
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Controls.Add(this.menuBar);
             this.IsMdiContainer = true;
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.fWinRecs_KeyDown);
             this.Name = "fWinRecs";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WinRecs " + Global.WinRecsVersion;
@@ -128,6 +164,14 @@ namespace LORLANIX.WinRecs
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuFile;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuModules;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuRecentRecords;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActions;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsFind;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsNew;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsEdit;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsSave;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsCancel;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsDelete;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsVerify;
         private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuView;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuTools;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuMaintenance;

@@ -8,7 +8,7 @@ namespace LORLANIX.WinRecs
 {
     /// <summary>
     /// The main window: an MDI host for the dock window manager's module and side panels, with the
-    /// main menu bar (File, Modules, Recent Records, View, Tools, Maintenance, Options). Written from
+    /// main menu bar (File, Modules, Recent Records, Actions, View, Tools, Maintenance, Options). Written from
     /// its callers: cDynamicLoad (ctor, LogOff), the cWinRecsScreen*Menu builders (CoreController,
     /// mnu* items, RecentMenu) and cCheckLogInStatus (Close).
     /// </summary>
@@ -76,6 +76,14 @@ namespace LORLANIX.WinRecs
             this.mnuExit.Text = text[eStringResourceMenus.Exit];
             this.mnuModules.Text = text[eStringResourceMenus.Modules];
             this.mnuRecentRecords.Text = text[eStringResourceMenus.RecentRecords];
+            this.mnuActions.Text = text[eStringResourceMenus.Actions];
+            this.mnuActionsFind.Text = text[eStringResourceMenus.Find];
+            this.mnuActionsNew.Text = text[eStringResourceMenus.New];
+            this.mnuActionsEdit.Text = text[eStringResourceMenus.Edit];
+            this.mnuActionsSave.Text = text[eStringResourceMenus.Save];
+            this.mnuActionsCancel.Text = text[eStringResourceMenus.Cancel];
+            this.mnuActionsDelete.Text = text[eStringResourceMenus.Delete];
+            this.mnuActionsVerify.Text = text[eStringResourceMenus.Verify];
             this.mnuViewModuleMenu.Text = text[eStringResourceMenus.ViewModuleMenu];
             this.mnuTools.Text = text[eStringResourceMenus.Tools];
             this.mnuMaintenance.Text = text[eStringResourceMenus.Maintenance];

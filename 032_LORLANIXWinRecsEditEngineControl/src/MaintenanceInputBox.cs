@@ -182,6 +182,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 // Both lookup kinds share one lookup editor, and both combo kinds below share one
                 // combo editor.
                 case eMaintenanceInputDataType.LookSystem:
+                case eMaintenanceInputDataType.LookChart:
                     MaintenanceInputControl = maintenanceInputLookUp1;
                     maintenanceInputLookUp1.Visible = true;
                     break;

@@ -82,7 +82,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
       // While SearchMode is true, the lost-focus handler does not start another search.
       SearchMode = true;
 
-      using (DataSet dataSet = cFetchLookUpSearchResult.Execute(eLookUpSearchClause.Record, MaintenanceInputProperty, "", value))
+      // A chart look-up finds its chart as the chart search does (cMaintenanceInputQuerySearch).
+      using (DataSet dataSet = MaintenanceInputProperty.MaintenanceInputDataType == eMaintenanceInputDataType.LookChart ? cFetchLookUpChartSearchResult.Execute(CoreControlDetail, eLookUpSearchClause.Record, MaintenanceInputProperty, value) : cFetchLookUpSearchResult.Execute(eLookUpSearchClause.Record, MaintenanceInputProperty, "", value))
       {
         if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
         {

@@ -91,7 +91,7 @@ namespace Microsoft.Data.SqlClient
             {
                 value = DBNull.Value;
             }
-            NpgsqlParameter parameter = new NpgsqlParameter("@" + BareName, value) { Direction = Direction };
+            NpgsqlParameter parameter = new NpgsqlParameter("@" + BareName, ToDeclaredType(value, DbType)) { Direction = Direction };
             switch (DbType)
             {
                 case DbType.String:
@@ -147,6 +147,28 @@ namespace Microsoft.Data.SqlClient
                     break;
             }
             return parameter;
+        }
+
+        /// <summary>As SQL Server does, text given to a parameter declared numeric or uniqueidentifier is converted to that type ("5" for Int).</summary>
+        private static object ToDeclaredType(object value, DbType type)
+        {
+            if (!(value is string text))
+            {
+                return value;
+            }
+            System.Globalization.CultureInfo invariant = System.Globalization.CultureInfo.InvariantCulture;
+            switch (type)
+            {
+                case DbType.Int32: return Convert.ToInt32(text, invariant);
+                case DbType.Int64: return Convert.ToInt64(text, invariant);
+                case DbType.Int16:
+                case DbType.Byte: return Convert.ToInt16(text, invariant);
+                case DbType.Double: return Convert.ToDouble(text, invariant);
+                case DbType.Decimal:
+                case DbType.Currency: return Convert.ToDecimal(text, invariant);
+                case DbType.Guid: return new Guid(text);
+                default: return value;
+            }
         }
 
         private static DbType InferDbType(object value)

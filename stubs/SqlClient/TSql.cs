@@ -137,6 +137,8 @@ namespace Microsoft.Data.SqlClient
             code = Regex.Replace(code, @"\bDROP\s+TABLE\s+#", "DROP TABLE IF EXISTS tmp_", Options);
             code = Regex.Replace(code, @"#(\w)", "tmp_$1");
             code = Regex.Replace(code, @"@@IDENTITY|\bSCOPE_IDENTITY\s*\(\s*\)", "lastval()", Options);
+            // A list joined into one text: (select ', ' + x as 'text()' from ... for xml path('')) -> string_agg.
+            code = Regex.Replace(code, @"\(\s*SELECT\s+(.+?)\s+AS\s+\u0001\d+\u0002\s+(FROM\s+.+?)\s+FOR\s+XML\s+PATH\s*\(\s*\u0001\d+\u0002\s*\)\s*\)", "(SELECT string_agg(($1)::text, '') $2)", Options | RegexOptions.Singleline);
             code = Regex.Replace(code, @"\bISNULL\s*\(", "coalesce(", Options);
             code = Regex.Replace(code, @"\b(DATEADD|DATEDIFF|DATEPART|DATENAME)\s*\(\s*([A-Za-z]+)\s*,", m => m.Groups[1].Value + "('" + m.Groups[2].Value.ToLowerInvariant() + "',", Options);
             code = Regex.Replace(code, @"\bINSERT\s+(?!INTO\b)", "INSERT INTO ", Options);
@@ -201,7 +203,8 @@ namespace Microsoft.Data.SqlClient
             {
                 Match piece = Regex.Match(pieces[i], @"^\s*(?:(?:INNER\s+|LEFT\s+(?:OUTER\s+)?)?JOIN\s+)?(?<table>\S+?)(?:\s+(?:AS\s+)?(?<alias>(?!ON\b)[\w\u0001\u0002]+))?(?:\s+ON\s+(?<on>.*))?\s*$", Options | RegexOptions.Singleline);
                 string alias = piece.Groups["alias"].Success ? piece.Groups["alias"].Value : piece.Groups["table"].Value;
-                if (targetTable == null && piece.Success && string.Equals(alias, target, StringComparison.OrdinalIgnoreCase))
+                if (targetTable == null && piece.Success && (string.Equals(alias, target, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(piece.Groups["table"].Value, target, StringComparison.OrdinalIgnoreCase)))
                 {
                     targetTable = piece.Groups["table"].Value + (piece.Groups["alias"].Success ? " " + alias : "");
                     joinCondition = piece.Groups["on"].Success ? piece.Groups["on"].Value : null;
@@ -211,7 +214,13 @@ namespace Microsoft.Data.SqlClient
             }
             if (targetTable == null)
             {
-                return statement;
+                if (!update)
+                {
+                    return statement;
+                }
+                // UPDATE T SET T.c = ... FROM (other) u: T.c names T's own column, which PostgreSQL writes unqualified.
+                string assignments = Regex.Replace(statement.Substring(setAt + 3, fromAt - setAt - 3), @"(^|,)(\s*)" + Regex.Escape(target) + @"\.", "$1$2", Options);
+                return statement.Substring(0, setAt + 3) + assignments + statement.Substring(fromAt);
             }
             if (rest.Count > 0 && joinCondition == null)
             {
@@ -372,7 +381,7 @@ namespace Microsoft.Data.SqlClient
             return code.Length;
         }
 
-        /// <summary>CONVERT(type, expr[, style]) becomes CAST, or tsql_style for a text with a date style.</summary>
+        /// <summary>CONVERT(type, expr[, style]) becomes CAST, or tsql_style for a text with a date style (cut to the text's length).</summary>
         private static string Convert(string code)
         {
             Match match;
@@ -383,9 +392,13 @@ namespace Microsoft.Data.SqlClient
                 List<string> arguments = SplitTop(code.Substring(open, close - open), ',');
                 string type = arguments[0].Trim();
                 string expression = arguments.Count > 1 ? arguments[1].Trim() : "NULL";
-                string replacement = arguments.Count > 2 && Regex.IsMatch(type, @"^n?(var)?char", Options)
-                    ? "tsql_style(" + expression + ", " + arguments[2].Trim() + ")"
-                    : "CAST(" + expression + " AS " + type + ")";
+                string replacement = "CAST(" + expression + " AS " + type + ")";
+                if (arguments.Count > 2 && Regex.IsMatch(type, @"^n?(var)?char", Options))
+                {
+                    // A styled text is cut to the declared length, as T-SQL does (varchar(5) of style 14 is hh:mi).
+                    string styled = "tsql_style(" + expression + ", " + arguments[2].Trim() + ")";
+                    replacement = Regex.IsMatch(type, @"\(\s*\d+\s*\)") ? "CAST(" + styled + " AS " + type + ")" : styled;
+                }
                 code = code.Substring(0, match.Index) + replacement + code.Substring(Math.Min(close + 1, code.Length));
             }
             return code;

@@ -13,7 +13,7 @@ namespace EditsRules.Tests
     /// <summary>
     /// Rule sets as a module gets them: the family's *_RuleSetFactory is initialised with the module and builds the rule set of
     /// one field (cRuleSet over the family's functions/states/edits factories and the EMT catalog); messages go into 009's
-    /// cMessages, whose texts come from the test database's message master (MSG_MessageList: /tmp/requests/db-016.sql).
+    /// cMessages, whose texts come from the test database's message master (MSG_MessageList: db/seed/31_messages.sql).
     /// The module, its fields and field elements are test doubles (Fake): a real module needs 028's cModuleFactory and a database.
     /// </summary>
     public class RuleSetTests
@@ -23,23 +23,6 @@ namespace EditsRules.Tests
         static RuleSetTests()
         {
             cDataAccessFactory.Create(false, eDataSource.MSSQL, "localhost", Db);
-            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Db))
-            {
-                connection.Open();
-                foreach (string[] row in new[] { new[] { "01 08 05", "DAD", "010805", "Coder number is required" },
-                                                 new[] { "MB04 13 16", "DAD", "041316", "Date patient left ED is required for entry code E" },
-                                                 new[] { "03 02 06", "CPI", "030206", "Postal code must have a digit in positions 2, 4 and 6" },
-                                                 new[] { "03 02 11", "CPI", "030211", "Postal code must be letter, digit, letter, digit, letter, digit" } })
-                    using (SqlCommand command = new SqlCommand("delete from msg_messagelist where messagekey = @key; " +
-                        "insert into msg_messagelist (messagekey, apptype, messagetype, messagenumber, messagetext) values (@key, @app, 'Error', @number, @text)", connection))
-                    {
-                        command.Parameters.AddWithValue("@key", row[0]);
-                        command.Parameters.AddWithValue("@app", row[1]);
-                        command.Parameters.AddWithValue("@number", row[2]);
-                        command.Parameters.AddWithValue("@text", row[3]);
-                        command.ExecuteNonQuery();
-                    }
-            }
         }
 
         /// <summary>A record of the given module and fiscal year holding one field with the given value and field element.</summary>

@@ -18,8 +18,7 @@ namespace ModuleManagement.Tests
         internal static void Open() => cDataAccessFactory.Create(false, eDataSource.MSSQL, "localhost", Name);
 
         /// <summary>
-        /// Sign-in user 9101 (region 9102, hospital 9103 with a licence key row) with two modules: patient index and DAD;
-        /// plus the one text the module record info needs.
+        /// Sign-in user 9101 (region 9102, hospital 9103 with a licence key row) with two modules: patient index and DAD.
         /// </summary>
         internal static void AddSignInUser()
         {
@@ -35,8 +34,7 @@ namespace ModuleManagement.Tests
                 " (9101, 1, 1, 1, 1, 0, 0, 1, 0, 0), (9101, 10000, 1, 0, 1, 0, 0, 0, 0, 0); " +
                 "insert into regn_lookup (recordid, usercode, userdescription) values (9102, 'R1', 'Region one'); " +
                 "insert into hosp_lookup (recordid, regionid, usercode, userdescription) values (9103, 9102, 'H1', 'Hospital one'); " +
-                "insert into hosp_cdkey (recordid, cdkey, productkey) values (9103, 'ABCD-EFGH', 'P-1'); " +
-                "delete from w3_stringresource where recordid = 5144; insert into w3_stringresource values (1, 5144, 'Record ID');");
+                "insert into hosp_cdkey (recordid, cdkey, productkey) values (9103, 'ABCD-EFGH', 'P-1');");
         }
 
         internal static void Execute(string sql)

@@ -15,12 +15,6 @@ namespace ModuleManagement.Tests
         private static ICoreController SignedIn()
         {
             Database.AddSignInUser();
-            // One field each (the field a module names as its title field): FK1016 for the patient index, FK2080202 for release of information.
-            Database.Execute(
-                "delete from fld_lookuplayout where recordid = 9104; delete from fld_fields where fieldid in (1016, 2080202); delete from fld_usersfields where userid = 9101; " +
-                "insert into fld_lookuplayout (recordid, lookuptablename) values (9104, ''); " +
-                "insert into fld_fields (fieldid, tablename, columnname) values (1016, 'CPI_Record', 'LastName'), (2080202, 'ROI_Record', 'RequestName'); " +
-                "insert into fld_usersfields (appid, userid, fieldid, sortorder) values (1, 9101, 1016, 1), (2080000, 9101, 2080202, 1);");
             Database.Open();
             var coreController = new cCoreController();
             var detail = (cCoreControlDetail)coreController.CoreControlDetail;
@@ -35,8 +29,9 @@ namespace ModuleManagement.Tests
         {
             ICoreController coreController = SignedIn();
 
-            IModule patientIndex = cModuleFactory.Create(9101, coreController, eModuleID.CentralPatientIndex, false);
-            IModule release = cModuleFactory.Create(9101, coreController, eModuleID.ReleaseInformation, false);
+            // The field definitions are those shipped for the seeded WINRECS role (user 2).
+            IModule patientIndex = cModuleFactory.Create(2, coreController, eModuleID.CentralPatientIndex, false);
+            IModule release = cModuleFactory.Create(2, coreController, eModuleID.ReleaseInformation, false);
 
             Assert.IsType<ModuleCPI>(patientIndex);
             Assert.Equal(eModuleType.CPI, patientIndex.ModuleElement.ModuleType);

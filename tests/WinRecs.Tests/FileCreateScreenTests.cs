@@ -133,10 +133,6 @@ namespace WinRecs.Tests
                     "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'); " +
                     "insert into inst_settings (recordid, keycode, keyvalue) values (" + Institution + ", 'DAD_FI_2024', '1'); " +
                     "insert into lock_batch (userid, apptype, caretype, institutionnumber, datefrom, dateto) values (3, 10000, 'A', " + Institution + ", '" + period.BatchDateFrom + "', '" + period.BatchDateTo + "');");
-            // The DAD module the window builds for its batch (its title field and verify status fields).
-            Execute("delete from fld_usersfields where userid = 2 and appid = 10000; " + string.Concat(new[] { 10020, 12602, 12608 }.Select((id, i) =>
-                $"delete from fld_fields where fieldid = {id}; insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype) values ({id}, '', '', 1, 10); " +
-                $"insert into fld_usersfields (appid, userid, fieldid, sortorder) values (10000, 2, {id}, {i + 1}); ")));
             ICoreController controller = SignedIn(out fWinRecs window);
             var settings = new cBatchFileSettings(controller, eModuleType.DAD);
             settings.Build(eFileCreateType.DAD_CIHI_Submit, "DAD_Submit_Sequence_202412", eEditLibrary.System, false, false, false, "A", Institution, "51234",

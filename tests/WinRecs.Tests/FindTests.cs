@@ -35,15 +35,12 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
-        /// The patient index module's chart number field (1016 on CPI_Record) for user 2 and one chart (user 2's
+        /// One chart (the patient index fields are those db/seed ships; user 2's
         /// USER_ModuleOperations rows for every module, which the find's module list reads, are seeded by the schema).
         /// </summary>
         private static void AddChart()
         {
-            Execute("delete from fld_usersfields where userid = 2 and appid = 1; delete from fld_fields where fieldid = 1016; " +
-                "insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype) values (1016, 'CPI_Record', 'ChartNumber', 2, 11); " +
-                "insert into fld_usersfields (appid, userid, fieldid, sortorder, userheader) values (1, 2, 1016, 1, 'Chart'); " +
-                $"delete from cpi_record where recordid = {ChartRecordID}; " +
+            Execute($"delete from cpi_record where recordid = {ChartRecordID}; " +
                 $"insert into cpi_record (recordid, chartnumber, regionid, hospitalid, isdelete) values ({ChartRecordID}, 'T990901', 1, 1, 0);");
         }
 

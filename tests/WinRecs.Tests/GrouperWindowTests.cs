@@ -15,18 +15,11 @@ namespace WinRecs.Tests
     /// level-3 NACRS visit of the signed-in user (WINRECS, user 2): entering the diagnosis fires the module's grouper
     /// trigger, the CACS grouper (024, methodology 2019 rows added here) groups the visit and the window shows the result.
     /// Behind the licence: the hospital licence grants no grouper, so the CACS grouper permission is granted on the
-    /// signed-in profile; the NACRS3 fields the grouper reads are added for user 2 (FLD_Fields/FLD_UsersFields).
+    /// signed-in profile; the NACRS3 fields are those db/seed ships, the problem code set to trigger the grouper.
     /// </summary>
     public class GrouperWindowTests : IDisposable
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
-
-        private static readonly int[] VisitFields = { 30001, 30002, 30003, 30007, 30008, 30012, 30013, 30015, 30016, 30017, 30018, 30020, 30022, 30023,
-            30026, 30027, 30028, 30029, 30030, 30037, 30108, 30109, 30117, 30118, 30119, 30122, 30123, 30210, 30211, 30403, 30404, 30408, 30409,
-            30411, 30417, 31007, 32302, 32303, 32304, 32305, 32306, 32307, 32308, 32309, 32905, 32917, 39997 };
-
-        private static IEnumerable<int> AllFields =>
-            VisitFields.Concat(new[] { 30703, 30704 }).Concat(Enumerable.Range(38002, 17)).Concat(Enumerable.Range(38052, 23));
 
         private static void Execute(string sql)
         {
@@ -41,21 +34,9 @@ namespace WinRecs.Tests
         public GrouperWindowTests()
         {
             Dispose();
-            var fields = new List<string>();
-            var userFields = new List<string>();
-            void Add(int id, int group, eFieldDataType type, eFieldTrigger trigger)
-            {
-                fields.Add($"({id}, '', '', {(int)eMainDataType.String}, {(int)type}, {(int)trigger}, {(int)eAccessLevel.Full})");
-                userFields.Add($"(30000, 2, {id}, {fields.Count}, {group}, 'Field {id}', {(int)eFieldVisible.VISIBLE})");
-            }
-            foreach (int id in VisitFields) Add(id, 30001, eFieldDataType.VarChar, eFieldTrigger.None);
-            Add(30703, 30701, eFieldDataType.Occurrence, eFieldTrigger.None);
-            Add(30704, 30701, eFieldDataType.VarChar, eFieldTrigger.Green);
-            foreach (int id in Enumerable.Range(38002, 17)) Add(id, 38001, id == 38002 ? eFieldDataType.Occurrence : eFieldDataType.VarChar, eFieldTrigger.None);
-            foreach (int id in Enumerable.Range(38052, 23)) Add(id, 38051, id == 38052 ? eFieldDataType.Occurrence : eFieldDataType.VarChar, eFieldTrigger.None);
+            // The problem code triggers the grouper (a site's field setup: FLD_Fields.FieldTrigger of the shipped NACRS field).
             Execute(
-                "insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype, fieldtrigger, accesslevel) values " + string.Join(", ", fields) + "; " +
-                "insert into fld_usersfields (appid, userid, fieldid, sortorder, groupid, userheader, fieldvisible) values " + string.Join(", ", userFields) + "; " +
+                $"update fld_fields set fieldtrigger = {(int)eFieldTrigger.Green} where fieldid = 30704; " +
                 "insert into user_elements values (2, 'ThreeM_System', '5'); " +
                 "insert into tGrouper_CACS_Logic (methodology_year, logic_type_code, cacs_partition_code, branch_code, cacs_split1_code, cacs_split2_code, cacs_split3_code, cacs_split4_code, mac_code, cacs_code) values (2019, '0', 'D', '002', '000', '000', '000', '000', '99', 'Q901'); " +
                 "insert into tGrouper_CACS_Age_Category_Assign (methodology_year, age_code, age_num, cacs_age_category_code) values (2019, 'Y', 40, 'A'); " +
@@ -66,7 +47,7 @@ namespace WinRecs.Tests
         public void Dispose()
         {
             Execute(
-                "delete from fld_usersfields where appid = 30000 and userid = 2; delete from fld_fields where fieldid in (" + string.Join(", ", AllFields) + "); " +
+                "update fld_fields set fieldtrigger = 0 where fieldid = 30704; " +
                 "delete from user_elements where recordid = 2 and keycode in ('ThreeM_System', 'ProvinceNumber'); " +
                 "delete from tGrouper_CACS_Logic where methodology_year = 2019 and cacs_code = 'Q901'; " +
                 "delete from tGrouper_CACS_Age_Category_Assign where methodology_year = 2019 and age_code = 'Y' and age_num = 40; " +

@@ -18,24 +18,8 @@ namespace WinRecs.Tests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
 
-        /// <summary>
-        /// The user's texts (language 1) for three of the window's menus.
-        /// </summary>
-        private static void AddMenuTexts()
-        {
-            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
-            using (SqlCommand command = new SqlCommand(
-                "delete from w3_stringresource where languageid = 1 and recordid in (1001, 1006, 1018); " +
-                "insert into w3_stringresource values (1, 1001, 'Fichier'), (1, 1006, 'Fermer la session'), (1, 1018, 'Préférences');", connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-        }
-
         private static fWinRecs SignedInWindow(out ICoreController coreController)
         {
-            AddMenuTexts();
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             coreController = controller;
@@ -47,9 +31,10 @@ namespace WinRecs.Tests
         {
             fWinRecs window = SignedInWindow(out ICoreController coreController);
 
-            Assert.Equal("Fichier", window.mnuFile.Text);
-            Assert.Equal("Fermer la session", window.mnuLogOff.Text);
-            Assert.Equal("Préférences", window.mnuOptions.Text);
+            // The shipped texts of the user's language (db/seed/30_strings.sql).
+            Assert.Equal("File", window.mnuFile.Text);
+            Assert.Equal("Log Off", window.mnuLogOff.Text);
+            Assert.Equal("Options", window.mnuOptions.Text);
             Assert.Same(coreController, window.CoreController);
             Assert.False(window.LogOff);
             window.Dispose();

@@ -30,20 +30,14 @@ namespace WinRecs.Tests
             }
         }
 
-        /// <summary>The NACRS fields the module and its Actions menu read (FLD_Fields + FLD_UsersFields of user 2): the title
-        /// field, the module ID field and the submit status field.</summary>
         public ModuleMenuTests()
         {
             Dispose();
-            Execute("insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype) values " +
-                    "(30001, '', '', 1, 10), (30022, '', '', 2, 11), (30003, '', '', 2, 11), (32304, '', '', 2, 11); " +
-                    "insert into fld_usersfields (appid, userid, fieldid, sortorder) values (30000, 2, 30001, 1), (30000, 2, 30022, 2), (30000, 2, 30003, 3), (30000, 2, 32304, 4);");
         }
 
         public void Dispose()
         {
-            Execute("delete from fld_usersfields where appid = 30000 and userid = 2; delete from fld_fields where fieldid in (30001, 30022, 30003, 32304); " +
-                    "delete from user_elements where recordid = 2 and keycode = 'RecordProfileNACRS';");
+            Execute("delete from user_elements where recordid = 2 and keycode = 'RecordProfileNACRS';");
         }
 
         private static IModule NacrsLevel3(string recordProfileNACRS)

@@ -35,7 +35,6 @@ namespace WinRecs.Tests
         [Fact]
         public void ModulesMenu_OpensTheModuleForTheUser_AndItsRecordGridStopsAtItsLicenceKey()
         {
-            RecordActionsTests.ChartFields();
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             ICoreControlDetail detail = controller.CoreControlDetail;

@@ -93,7 +93,6 @@ namespace WinRecs.Tests
             coreController = controller;
             BehindTheLicence.Grant(controller.CoreControlDetail);
             new fWinRecs(eLaunchCode.NORMAL, controller).Show();
-            ChartFields();
             Answer = "OK";
             Shown.Clear();
             Answering.Start();
@@ -121,23 +120,6 @@ namespace WinRecs.Tests
         }
 
         private static IEnumerable<Control> Controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
-
-        /// <summary>The patient index fields (FLD_Fields + FLD_UsersFields of user 2): chart number and region/hospital links on
-        /// CPI_Record, the rest kept on the record only.</summary>
-        internal static void ChartFields()
-        {
-            var fields = new List<(int id, string table, string column, int mainType, int type)>
-            {
-                (1016, "CPI_Record", "ChartNumber", 2, 11), (1001, "", "", 1, 1), (1012, "CPI_Record", "RegionID", 1, 10),
-                (1013, "CPI_Record", "HospitalID", 1, 10), (1003, "", "", 1, 10), (1005, "", "", 2, 11), (1014, "", "", 2, 11), (1017, "", "", 2, 11),
-                (1022, "", "", 1, 10), (1027, "", "", 2, 11)
-            };
-            fields.AddRange(new[] { 1502, 1515, 1602, 1617, 1702, 1709, 1802, 1804, 1902, 1905, 2002, 2007, 2102, 2109, 2202, 2207, 2302, 2311, 2402,
-                2409, 2502, 2505, 1103, 1104, 1105, 1106, 1109, 1113, 1202, 1203, 1204, 1509 }.Select(id => (id, "", "", 1, 10)));
-            Sql("delete from fld_usersfields where userid = 2 and appid = 1; " + string.Concat(fields.Select((f, i) =>
-                $"delete from fld_fields where fieldid = {f.id}; insert into fld_fields (fieldid, tablename, columnname, maindatatype, fielddatatype) values ({f.id}, '{f.table}', '{f.column}', {f.mainType}, {f.type}); " +
-                $"insert into fld_usersfields (appid, userid, fieldid, sortorder) values (1, 2, {f.id}, {i + 1}); ")));
-        }
 
         private static void Sql(string sql)
         {

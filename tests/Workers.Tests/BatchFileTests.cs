@@ -19,7 +19,6 @@ namespace Workers.Tests
         [Fact]
         public void Batch_export_writes_one_delimited_line_per_selected_visit()
         {
-            Database.VisitHistoryFields(7);
             Database.Execute(
                 "delete from user_moduleoperations where recordid = 7 and appid = 2050000; insert into user_moduleoperations values (7, 2050000, 1, 1, 1, 0, 0, 1, 0, 0); " +
                 "delete from vh_record where recordid in (9401, 9402); " +
@@ -53,11 +52,7 @@ namespace Workers.Tests
         [Fact]
         public void Batch_file_exported_from_a_visit_and_imported_back_adds_a_visit_to_the_chart_found_by_its_number()
         {
-            Database.VisitHistoryFields(7);
-            Database.ChartFields(7);
-            Database.VisitFromChartFields(7);
             Database.Execute(
-                "update fld_fields set tablename = 'VH_Record', columnname = 'ChartNumber' where fieldid = 2050005; " +
                 "delete from user_moduleoperations where recordid = 7 and appid = 2050000; insert into user_moduleoperations values (7, 2050000, 1, 1, 1, 0, 0, 1, 0, 0); " +
                 "delete from vh_record where recordid = 9501 or patientid in (select recordid from cpi_record where chartnumber = 'C9501'); delete from cpi_record where chartnumber = 'C9501'; " +
                 "insert into cpi_record (recordid, chartnumber) values (9511, 'C9501'); insert into vh_record (recordid, patientid, appid, regionid, hospitalid, chartnumber, usercode) values (9501, 9511, 2050000, 1, 1, 'C9501', 'U1'); " +

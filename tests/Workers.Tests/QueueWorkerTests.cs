@@ -8,8 +8,8 @@ namespace Workers.Tests
     public class QueueWorkerTests
     {
         /// <summary>
-        /// A queued ADT A01 as the worker takes it: the event list names A01, the empty institution (PV1-39) selects the
-        /// visit history mapping, whose HL7 layout pair (chart 9300 + visit 9301) goes to 011's incoming interface processor
+        /// A queued ADT A01 as the worker takes it, on the shipped rows (db/seed/32_hl7.sql): the event list names A01, the empty
+        /// institution (PV1-39) selects the visit history mapping, whose HL7 layout pair (chart 1 + visit 2) goes to 011's incoming interface processor
         /// through 015's WinRecsApi. There the chart record's save meets the licence check: the hospital's licence key grants no
         /// module operation in this build, so the save is refused, nothing is written and the refusal is audited.
         /// </summary>
@@ -29,7 +29,7 @@ namespace Workers.Tests
 
         /// <summary>
         /// The same A01 behind the licence check (the module operations a granting licence hands on): the chart layout creates
-        /// the patient index record from PID-3 and the visit layout the visit history record linked to it.
+        /// the patient index record from PID-3 and the visit layout the visit history record linked to it (visit number PV1-19).
         /// </summary>
         [Fact]
         public void Queued_A01_behind_the_licence_check_creates_the_chart_and_its_visit()
@@ -49,21 +49,9 @@ namespace Workers.Tests
         private static QueueWorker QueuedA01(out QueueInitializer initializer)
         {
             Database.Execute(
-                "delete from hl7_audit; delete from hl7_queue; delete from hl7_eventlist where eventid = 'A01'; " +
-                "insert into hl7_eventlist values (0, 0, 'A01', 'Admit', 'A01', 'None'); " +
-                "delete from hl7_mapfieldlist where mapfield = 'Institution'; " +
-                "insert into hl7_mapfieldlist (mapfield, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) values ('Institution', 'PV1', 1, 39, 1, 1, 1, 0); " +
-                "delete from hl7_mappinglist where recordid = 9301; insert into hl7_mappinglist values (9301, 2, 2050000, '', 3, 0, 9301); " +
-                "delete from bat_layoutlist where recordid in (9300, 9301); delete from bat_layout where recordid in (9300, 9301); " +
-                "insert into bat_layoutlist (recordid, hospitalid, layouttype, layoutname, moduleid, chartlayoutid, allowcreate, allowupdate) values " +
-                " (9300, 0, 11, 'ADT charts', 1, 0, 1, 1), (9301, 0, 12, 'ADT visits', 2050000, 9300, 1, 1); " +
-                "insert into bat_layout (recordid, indexkey, fieldkey, occurrence, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) values " +
-                " (9300, 'chart', 'FK1016', 1, 'PID', 1, 3, 1, 1, 1, 0), (9301, 'ward', 'FK2050110', 1, 'PV1', 1, 3, 1, 1, 1, 0)");
-            Database.ChartFields(6);
-            Database.VisitHistoryFields(6);
-            Database.VisitFromChartFields(6);
+                "delete from hl7_audit; delete from hl7_queue");
             Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20240105101500||ADT^A01|MSG0001|P|2.3\r" +
-                             "EVN|A01|20240105101500\rPID|1||12345^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1\r");
+                             "EVN|A01|20240105101500\rPID|1||12345^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1||||||||||||||||W1\r");
 
             initializer = new QueueInitializer(eDataSource.MSSQL, "localhost", Database.Name, Log.GetLogger());
             initializer.Initialize();

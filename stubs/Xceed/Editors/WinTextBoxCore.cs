@@ -438,6 +438,13 @@ namespace Xceed.Editors
       return new TextBoxArea( this );
     }
 
+    /// <summary>With a mask, an empty text area reads as the mask with the prompt in its empty positions.</summary>
+    public override string Text
+    {
+      get { string text = base.Text; return string.IsNullOrEmpty( m_mask ) || text.Length > 0 ? text : this.FormatToEditText( text ); }
+      set { base.Text = value; }
+    }
+
     internal void SetParentWinTextBox( WinTextBox parent )
     {
       m_parent = parent;

@@ -323,7 +323,7 @@ namespace Xceed.SmartUI.Controls.StatusBar
     private int m_width;
   }
 
-  /// <summary>A status-bar panel that shows a progress bar between Minimum and Maximum.</summary>
+  /// <summary>A status-bar panel that shows a progress bar between Minimum and Maximum (a new range brings the value into it).</summary>
   public class ProgressPanel : Panel
   {
     public ProgressPanel() : base() { }
@@ -335,7 +335,7 @@ namespace Xceed.SmartUI.Controls.StatusBar
       {
         m_minimum = value;
         if( m_maximum < value ) m_maximum = value;
-        this.Value = m_value;
+        this.Value = Math.Min( Math.Max( m_value, m_minimum ), m_maximum );
       }
     }
 
@@ -346,7 +346,7 @@ namespace Xceed.SmartUI.Controls.StatusBar
       {
         m_maximum = value;
         if( m_minimum > value ) m_minimum = value;
-        this.Value = m_value;
+        this.Value = Math.Min( Math.Max( m_value, m_minimum ), m_maximum );
       }
     }
 

@@ -182,6 +182,7 @@ namespace LORLANIX.DataAccess
                 case DbType.DateTime:
                     BuildParameterDate(parameter, sqlParam, useValue);
                     break;
+                case DbType.AnsiString:
                 case DbType.String:
                     BuildParameterString(parameter, sqlParam, useValue);
                     break;

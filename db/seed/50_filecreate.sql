@@ -1,0 +1,589 @@
+-- Submission files (031 FC_DAD/SDS/NACRS0-3_CIHI_SubmitData behind Tools > DAD/SDS/NACRS > CIHI Submission File):
+-- the stored procedures their Create File calls (cGetStoredProcedureNameDAD/SDS/NACRS: "DAD_2022_" + piece, ...), as
+-- functions under those names, and the tables the code's own SQL then updates (VH_Status, DAD_/NACRS_/SDS_Abstract,
+-- VH_FileCreateHistory, AUD_FileCreate) from W3_FileCreateRecordList.
+-- The CIHI record layouts are not in the repository: a record's line is, for each element column the code joins, the
+-- record's own field values of that column's field group, in the field definitions' order, each padded or cut to the
+-- field's size (FLD_Fields.FieldSize); FC_SubmitGroup names the group (FLD_UsersFields.GroupID) of each element column.
+
+SET client_min_messages = warning;
+
+-- Record status columns the load, the sync and the later updates read and write.
+ALTER TABLE vh_status ADD COLUMN IF NOT EXISTS islitesubmit bigint;
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS miscode bigint;
+ALTER TABLE lu_miscodes ADD COLUMN IF NOT EXISTS amcaregroup varchar(10);
+CREATE TABLE IF NOT EXISTS sds_abstract (recordid bigint NOT NULL, batchyear integer, batchperiod bigint, batchnumber integer, abstractnumber integer);
+ALTER TABLE sds_abstract ADD COLUMN IF NOT EXISTS batchyear integer;
+ALTER TABLE sds_abstract ADD COLUMN IF NOT EXISTS batchperiod bigint;
+ALTER TABLE sds_abstract ADD COLUMN IF NOT EXISTS batchnumber integer;
+ALTER TABLE sds_abstract ADD COLUMN IF NOT EXISTS abstractnumber integer;
+CREATE TABLE IF NOT EXISTS nacrs_assessment (recordid bigint NOT NULL);
+ALTER TABLE nacrs_assessment ADD COLUMN IF NOT EXISTS submissionlevelcode bigint;
+
+-- W3_FileCreateRecordList: the records of a file being created (one row per record and layout), kept until the
+-- file's updates have run (the screens delete them by layout, institution, batch year and period).
+CREATE TABLE IF NOT EXISTS w3_filecreaterecordlist (
+    layouttype        integer NOT NULL,
+    institutionnumber integer NOT NULL,
+    batchyear         integer,
+    batchperiod       varchar(2),
+    batchperiodid     bigint,
+    batchnumber       integer,
+    abstractnumber    integer,
+    recordid          bigint NOT NULL
+);
+
+-- AUD_FileCreate: one row per file created (or reset).
+CREATE TABLE IF NOT EXISTS aud_filecreate (
+    auditid     varchar(40) NOT NULL,
+    apptype     integer,
+    filetype    integer,
+    caretype    varchar(50),
+    isreset     integer,
+    instsystem  integer,
+    instnumber  varchar(50),
+    batchyear   integer,
+    batchperiod varchar(2),
+    datefrom    varchar(20),
+    dateto      varchar(20),
+    filename    varchar(255),
+    createdate  timestamp,
+    codernumber integer,
+    recordcount integer
+);
+
+-- The group of fields each element column of a layout holds (layout 132 DAD, 172 DAD MADE, 162 SDS, 182 SDS MADE,
+-- 155/135/137/139 NACRS 0-3, 159 NACRS CJRR).
+-- A column with no row is empty. Rows name FLD_UsersFields.GroupID of the module's field definitions.
+CREATE TABLE IF NOT EXISTS fc_submitgroup (
+    layouttype    integer NOT NULL,
+    elementcolumn varchar(100) NOT NULL,
+    groupid       integer NOT NULL
+);
+
+DELETE FROM fc_submitgroup;
+INSERT INTO fc_submitgroup (layouttype, elementcolumn, groupid) VALUES
+  -- DAD (132) and its MADE copy (172); SDS (162, MADE 182) has the same groups numbered 10000 higher.
+  (132, 'ControlElements', 10000), (132, 'DemographicElements', 10100), (132, 'AdmissionElements', 10300), (132, 'DischargeElements', 10400),
+  (132, 'PatServiceElements', 10901), (132, 'ProviderElements', 11001), (132, 'DiagnosisElements', 11101), (132, 'CancerStageElements', 11200),
+  (132, 'InterventionElements', 11301), (132, 'SCUElements', 11401), (132, 'BOPElements', 11500), (132, 'MentalElements', 11600),
+  (132, 'ProjectElements', 11701), (132, 'BloodElements', 11800), (132, 'ReproductiveElements', 11900), (132, 'GrouperElements', 18001),
+  (132, 'CJRRIntervElements', 12902), (132, 'CJRR1Elements', 12952),
+  (172, 'ControlElements', 10000), (172, 'DemographicElements', 10100), (172, 'AbstractIdentificationElements', 10600),
+  (172, 'NonResidentInfoElements', 10700), (172, 'DeathInfoElements', 12200), (172, 'ObstetricalInformationElements', 12000),
+  (172, 'NewbornStillbornInformationElements', 12100), (172, 'AlternateLevelCareElements', 12301), (172, 'MentalHealthElements', 11600),
+  (172, 'DesignationNonALCDelayElements', 12401), (172, 'FacilityTransfersElements', 12501),
+  -- NACRS, every level (155, 135, 137, 139), and the level 3 CJRR file (159).
+  (155, 'ControlElements', 30000), (155, 'DemographicElements', 30100), (155, 'AdmissionElements', 30200), (155, 'DischargeElements', 30300),
+  (155, 'ClinicalElements', 30400), (155, 'DischargeElements2', 30500), (155, 'ProviderElements', 30601), (155, 'DiagnosisElements', 30701),
+  (155, 'InterventionElements', 30801), (155, 'BloodElements', 30900), (155, 'ReproductiveElements', 31000), (155, 'MISElements', 31101),
+  (155, 'ProjectElements', 31201), (155, 'MentalElements', 32000), (155, 'EDElements', 31601), (155, 'EDElements', 31701), (155, 'EDVSElements', 32562),
+  (159, 'ControlElements', 30000), (159, 'CJRRIntervElements', 32902), (159, 'CJRR1Elements', 32952);
+INSERT INTO fc_submitgroup (layouttype, elementcolumn, groupid)
+  SELECT 162, elementcolumn, groupid + 10000 FROM fc_submitgroup WHERE layouttype = 132 AND groupid < 18000
+  UNION ALL SELECT 162, 'GrouperElements', 28001
+  UNION ALL SELECT 182, elementcolumn, groupid + 10000 FROM fc_submitgroup WHERE layouttype = 172
+  UNION ALL SELECT l.layouttype, s.elementcolumn, s.groupid FROM fc_submitgroup s CROSS JOIN (VALUES (135), (137), (139)) l (layouttype) WHERE s.layouttype = 155;
+
+-- The drop of the load's work table asks "if exists (select * from dbo.sysobjects where id = object_id(N'[name]') and
+-- OBJECTPROPERTY(id, N'IsUserTable') = 1)".
+CREATE OR REPLACE VIEW sysobjects AS SELECT c.oid AS id, c.relname::varchar AS name FROM pg_class c WHERE c.relkind IN ('r', 'v');
+CREATE OR REPLACE FUNCTION objectproperty(id oid, property text) RETURNS integer LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN lower(property) = 'isusertable' THEN (SELECT CASE WHEN c.relkind = 'r' THEN 1 ELSE 0 END FROM pg_class c WHERE c.oid = id) END $$;
+
+-- The load: the records of the institution whose period date (DAD/SDS discharge, NACRS visit) falls in the dates, of the
+-- module (AppType) and, for NACRS, of the submission level (lite = 1: level 0 records, IsLiteSubmit 4550/4551; lite = 0:
+-- the other levels, as the screens count them); records already submitted (a status of submittedCodes) only when
+-- includeSubmit is 1; for NACRS care types B-C, B-D and B-E.. only the visits of the MIS codes of that ambulatory care group.
+-- They go into the work table named tableName and are returned, with IsValid and IsCustomValid read from VH_Status as the
+-- screen's own sync reads them (0 verified, 4 verified with warnings, 3 to verify: the batch verify runs the edits on these).
+CREATE OR REPLACE FUNCTION fc_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text,
+    apptype integer, lite integer, datecolumn text, submittedcodes bigint[], caretype text,
+    validcodes bigint[], warncodes bigint[], customvalidcodes bigint[], customwarncodes bigint[])
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE plpgsql AS $$
+DECLARE
+    work text := lower(tablename);
+    care text := coalesce(caretype, '');
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', work);
+    EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, isvalid integer, iscustomvalid integer)', work);
+    EXECUTE format('INSERT INTO %I (recordid, isvalid, iscustomvalid) '
+        || 'SELECT r.recordid, CASE WHEN s.isvalid = ANY ($9) THEN 0 WHEN s.isvalid = ANY ($10) THEN 4 ELSE 3 END, '
+        || 'CASE WHEN s.iscustomvalid = ANY ($11) THEN 0 WHEN s.iscustomvalid = ANY ($12) THEN 4 ELSE 3 END FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid LEFT JOIN vh_status s ON s.recordid = r.recordid '
+        || 'WHERE coalesce(r.isprofile, 0) = 0 AND coalesce(r.isdelete, 0) = 0 AND r.apptype = $1 '
+        || 'AND ($2 = -1 OR ($2 = 1 AND s.islitesubmit IN (4550, 4551)) OR ($2 = 0 AND coalesce(s.islitesubmit, 0) IN (0, 4552))) '
+        || 'AND v.institutionnumber = $3 AND v.%I::date BETWEEN $4::date AND $5::date '
+        || 'AND ($6 = 1 OR s.isfilecreate IS NULL OR NOT (s.isfilecreate = ANY ($7))) '
+        || 'AND ($8 NOT LIKE %L OR EXISTS (SELECT 1 FROM lu_miscodes m WHERE m.recordid = v.miscode AND ('
+        ||      '($8 = %L AND m.amcaregroup IN (%L, %L, %L)) OR ($8 = %L AND m.amcaregroup = %L) OR ($8 LIKE %L AND m.amcaregroup = %L)))) '
+        || 'ORDER BY r.recordid', work, datecolumn, 'B-%', 'B-C', 'CL', 'DI', 'OT', 'B-D', 'DS', 'B-E%', 'ED')
+        USING apptype, lite, institution, datefrom, dateto, coalesce(includesubmit, 0), submittedcodes, care, validcodes, warncodes, customvalidcodes, customwarncodes;
+    RETURN QUERY EXECUTE format('SELECT recordid, isvalid, iscustomvalid FROM %I ORDER BY recordid', work);
+END $$;
+
+-- A record's values of one field group, fixed width: for each occurrence the record has in the group's tables (1 when
+-- none has an Occurrence column), each field of the group (in its order in the module's field definitions) read from its
+-- table and column, dates as stored (yyyy/mm/dd), padded or cut to the field's size (FLD_Fields.FieldSize).
+CREATE OR REPLACE FUNCTION fc_group_elements(record bigint, module integer, grp integer) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    f record;
+    line text := '';
+    value text;
+    occurrences integer := 1;
+    n integer;
+    k integer;
+    t text;
+BEGIN
+    FOR t IN SELECT DISTINCT lower(ff.tablename) FROM fld_fields ff JOIN fld_usersfields uf ON uf.fieldid = ff.fieldid
+             WHERE uf.appid = module AND uf.groupid = grp AND coalesce(ff.fieldsize, 0) > 0
+               AND EXISTS (SELECT 1 FROM information_schema.columns c WHERE c.table_schema = current_schema() AND c.table_name = lower(ff.tablename) AND c.column_name = 'occurrence') LOOP
+        EXECUTE format('SELECT count(*) FROM %I WHERE recordid = $1', t) INTO n USING record;
+        occurrences := greatest(occurrences, n);
+    END LOOP;
+    FOR k IN 1..occurrences LOOP
+        FOR f IN SELECT ff.fieldid, lower(ff.tablename) AS tablename, lower(ff.columnname) AS columnname, ff.fieldsize,
+                        EXISTS (SELECT 1 FROM information_schema.columns c WHERE c.table_schema = current_schema() AND c.table_name = lower(ff.tablename) AND c.column_name = 'occurrence') AS occurs,
+                        EXISTS (SELECT 1 FROM information_schema.columns c WHERE c.table_schema = current_schema() AND c.table_name = lower(ff.tablename) AND c.column_name = lower(ff.columnname))
+                        AND EXISTS (SELECT 1 FROM information_schema.columns c WHERE c.table_schema = current_schema() AND c.table_name = lower(ff.tablename) AND c.column_name = 'recordid') AS stored
+                 FROM fld_fields ff JOIN (SELECT uf.fieldid, min(uf.sortorder) AS sortorder FROM fld_usersfields uf
+                                          WHERE uf.appid = module AND uf.groupid = grp GROUP BY uf.fieldid) u ON u.fieldid = ff.fieldid
+                 WHERE coalesce(ff.fieldsize, 0) > 0 ORDER BY u.sortorder, ff.fieldid LOOP
+            value := NULL;
+            IF f.stored AND (f.occurs OR k = 1) THEN
+                EXECUTE format('SELECT CASE WHEN pg_typeof(t.%1$I) IN (''timestamp without time zone''::regtype, ''date''::regtype) '
+                    || 'THEN to_char(t.%1$I::timestamp, ''YYYY/MM/DD'') ELSE t.%1$I::text END FROM %2$I t WHERE t.recordid = $1 %3$s',
+                    f.columnname, f.tablename, CASE WHEN f.occurs THEN 'ORDER BY t.occurrence OFFSET ' || (k - 1) || ' LIMIT 1' ELSE 'LIMIT 1' END)
+                    INTO value USING record;
+            END IF;
+            line := line || rpad(coalesce(value, ''), f.fieldsize);
+        END LOOP;
+    END LOOP;
+    RETURN line;
+END $$;
+
+-- One element column of a layout for a record: its group's values (empty when the layout names no group for it).
+CREATE OR REPLACE FUNCTION fc_elements(layout integer, elementcolumn text, record bigint, module integer) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+    line text := '';
+    g integer;
+BEGIN
+    FOR g IN SELECT s.groupid FROM fc_submitgroup s WHERE s.layouttype = layout AND lower(s.elementcolumn) = lower(fc_elements.elementcolumn) ORDER BY s.groupid LOOP
+        line := line || fc_group_elements(record, module, g);
+    END LOOP;
+    RETURN line;
+END $$;
+
+-- The file content: the verified records of the work table (IsValid or IsCustomValid not 3) in record order, numbered in runs of 100 per
+-- batch from the batch after batchNumberI (DAD/SDS; NACRS numbers abstracts from abstractNumberI), listed in
+-- W3_FileCreateRecordList for the screen's later updates, and returned with BatchNumber, AbstractNumber and the layout's
+-- element columns.
+CREATE OR REPLACE FUNCTION fc_submit_list(tablename text, layout integer, institution integer, batchyear text, batchperiod text,
+    batchnumberi integer, abstractnumberi integer) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = layout AND l.institutionnumber = institution
+        AND l.batchyear = fc_submit_list.batchyear::integer AND l.batchperiod = fc_submit_list.batchperiod;
+    EXECUTE format('INSERT INTO w3_filecreaterecordlist (layouttype, institutionnumber, batchyear, batchperiod, batchperiodid, batchnumber, abstractnumber, recordid) '
+        || 'SELECT $1, $2, $3, $4, $5, $6 + (n - 1) / 100 + 1, $7 + n, recordid '
+        || 'FROM (SELECT t.recordid, row_number() OVER (ORDER BY t.recordid) AS n FROM %I t WHERE coalesce(t.isvalid, 3) <> 3 OR coalesce(t.iscustomvalid, 3) <> 3) x', lower(tablename))
+        USING layout, institution, fc_submit_list.batchyear::integer, fc_submit_list.batchperiod, fc_submit_list.batchperiod::bigint, coalesce(batchnumberi, 0), coalesce(abstractnumberi, 0);
+END $$;
+
+-- DAD (layout 132, module 10000).
+CREATE OR REPLACE FUNCTION dad_2022_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 10000, -1, 'dischargedate', ARRAY[2082]::bigint[], caretype,
+        ARRAY[2061]::bigint[], ARRAY[2062]::bigint[], ARRAY[2176, 2179]::bigint[], ARRAY[2177]::bigint[]) $$;
+
+CREATE OR REPLACE FUNCTION dad_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text,
+    batchnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, fiscal2022elements text, controlelements2 text,
+    demographicelements text, admissionelements text, dischargeelements text, patserviceelements text, providerelements text,
+    diagnosiselements text, cancerstageelements text, interventionelements text, scuelements text, bopelements text, mentalelements text,
+    bloodelements text, reproductiveelements text, grouperelements text, projectelements text, fiscal2018elements text, cjrrintervelements text,
+    cjrr1elements text, cjrr2elements text, cjrr3elements text, cjrr4elements text, mental2elements text, blood2elements text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 132, institution, batchyear, batchperiod, batchnumberi, 0);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(132, 'ControlElements', l.recordid, 10000), fc_elements(132, 'Fiscal2022Elements', l.recordid, 10000),
+        fc_elements(132, 'ControlElements2', l.recordid, 10000), fc_elements(132, 'DemographicElements', l.recordid, 10000),
+        fc_elements(132, 'AdmissionElements', l.recordid, 10000), fc_elements(132, 'DischargeElements', l.recordid, 10000),
+        fc_elements(132, 'PatServiceElements', l.recordid, 10000), fc_elements(132, 'ProviderElements', l.recordid, 10000),
+        fc_elements(132, 'DiagnosisElements', l.recordid, 10000), fc_elements(132, 'CancerStageElements', l.recordid, 10000),
+        fc_elements(132, 'InterventionElements', l.recordid, 10000), fc_elements(132, 'SCUElements', l.recordid, 10000),
+        fc_elements(132, 'BOPElements', l.recordid, 10000), fc_elements(132, 'MentalElements', l.recordid, 10000),
+        fc_elements(132, 'BloodElements', l.recordid, 10000), fc_elements(132, 'ReproductiveElements', l.recordid, 10000),
+        fc_elements(132, 'GrouperElements', l.recordid, 10000), fc_elements(132, 'ProjectElements', l.recordid, 10000),
+        fc_elements(132, 'Fiscal2018Elements', l.recordid, 10000), fc_elements(132, 'CJRRIntervElements', l.recordid, 10000),
+        fc_elements(132, 'CJRR1Elements', l.recordid, 10000), fc_elements(132, 'CJRR2Elements', l.recordid, 10000),
+        fc_elements(132, 'CJRR3Elements', l.recordid, 10000), fc_elements(132, 'CJRR4Elements', l.recordid, 10000),
+        fc_elements(132, 'Mental2Elements', l.recordid, 10000), fc_elements(132, 'Blood2Elements', l.recordid, 10000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 132 AND l.institutionnumber = institution AND l.batchyear = dad_2022_submit_cihi.batchyear::integer AND l.batchperiod = dad_2022_submit_cihi.batchperiod
+    ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+-- DAD MADE copy (layout 172): the same records as the CIHI file of the batch.
+CREATE OR REPLACE FUNCTION dad_2022_submit_made(tablename text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, abstractidentificationelements text, nonresidentinfoelements text, deathinfoelements text, obstetricalinformationelements text, newbornstillborninformationelements text, alternatelevelcareelements text, mentalhealthelements text, supplementaldataelements text, designationnonalcdelayelements text, facilitytransferselements text, emergencyroomelements text, newfield2008_2009elements text, newfield2011_2012elements text, newfield2013_2014elements text, newfield2014_2015elements text, alternatelevelcareelements2 text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 172, institution, batchyear, batchperiod, batchnumberi, 0);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(172, 'ControlElements', l.recordid, 10000),
+        fc_elements(172, 'DemographicElements', l.recordid, 10000),
+        fc_elements(172, 'AbstractIdentificationElements', l.recordid, 10000),
+        fc_elements(172, 'NonResidentInfoElements', l.recordid, 10000),
+        fc_elements(172, 'DeathInfoElements', l.recordid, 10000),
+        fc_elements(172, 'ObstetricalInformationElements', l.recordid, 10000),
+        fc_elements(172, 'NewbornStillbornInformationElements', l.recordid, 10000),
+        fc_elements(172, 'AlternateLevelCareElements', l.recordid, 10000),
+        fc_elements(172, 'MentalHealthElements', l.recordid, 10000),
+        fc_elements(172, 'SupplementalDataElements', l.recordid, 10000),
+        fc_elements(172, 'DesignationNonALCDelayElements', l.recordid, 10000),
+        fc_elements(172, 'FacilityTransfersElements', l.recordid, 10000),
+        fc_elements(172, 'EmergencyRoomElements', l.recordid, 10000),
+        fc_elements(172, 'NewField2008_2009Elements', l.recordid, 10000),
+        fc_elements(172, 'NewField2011_2012Elements', l.recordid, 10000),
+        fc_elements(172, 'NewField2013_2014Elements', l.recordid, 10000),
+        fc_elements(172, 'NewField2014_2015Elements', l.recordid, 10000),
+        fc_elements(172, 'AlternateLevelCareElements2', l.recordid, 10000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 172 AND l.institutionnumber = dad_2022_submit_made.institution AND l.batchyear = dad_2022_submit_made.batchyear::integer
+        AND l.batchperiod = dad_2022_submit_made.batchperiod
+    ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+-- SDS (layout 162, MADE 182, module 20000).
+CREATE OR REPLACE FUNCTION sds_2022_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 20000, -1, 'dischargedate', ARRAY[16082]::bigint[], caretype,
+        ARRAY[16061]::bigint[], ARRAY[16062]::bigint[], ARRAY[16064, 16067]::bigint[], ARRAY[]::bigint[]) $$;
+
+CREATE OR REPLACE FUNCTION sds_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, fiscal2022elements text, controlelements2 text, demographicelements text, admissionelements text, dischargeelements text, patserviceelements text, providerelements text, diagnosiselements text, cancerstageelements text, interventionelements text, scuelements text, bopelements text, mentalelements text, bloodelements text, reproductiveelements text, grouperelements text, projectelements text, fiscal2018elements text, cjrrintervelements text, cjrr1elements text, cjrr2elements text, cjrr3elements text, cjrr4elements text, mental2elements text, blood2elements text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 162, institution, batchyear, batchperiod, batchnumberi, 0);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(162, 'ControlElements', l.recordid, 20000),
+        fc_elements(162, 'Fiscal2022Elements', l.recordid, 20000),
+        fc_elements(162, 'ControlElements2', l.recordid, 20000),
+        fc_elements(162, 'DemographicElements', l.recordid, 20000),
+        fc_elements(162, 'AdmissionElements', l.recordid, 20000),
+        fc_elements(162, 'DischargeElements', l.recordid, 20000),
+        fc_elements(162, 'PatServiceElements', l.recordid, 20000),
+        fc_elements(162, 'ProviderElements', l.recordid, 20000),
+        fc_elements(162, 'DiagnosisElements', l.recordid, 20000),
+        fc_elements(162, 'CancerStageElements', l.recordid, 20000),
+        fc_elements(162, 'InterventionElements', l.recordid, 20000),
+        fc_elements(162, 'SCUElements', l.recordid, 20000),
+        fc_elements(162, 'BOPElements', l.recordid, 20000),
+        fc_elements(162, 'MentalElements', l.recordid, 20000),
+        fc_elements(162, 'BloodElements', l.recordid, 20000),
+        fc_elements(162, 'ReproductiveElements', l.recordid, 20000),
+        fc_elements(162, 'GrouperElements', l.recordid, 20000),
+        fc_elements(162, 'ProjectElements', l.recordid, 20000),
+        fc_elements(162, 'Fiscal2018Elements', l.recordid, 20000),
+        fc_elements(162, 'CJRRIntervElements', l.recordid, 20000),
+        fc_elements(162, 'CJRR1Elements', l.recordid, 20000),
+        fc_elements(162, 'CJRR2Elements', l.recordid, 20000),
+        fc_elements(162, 'CJRR3Elements', l.recordid, 20000),
+        fc_elements(162, 'CJRR4Elements', l.recordid, 20000),
+        fc_elements(162, 'Mental2Elements', l.recordid, 20000),
+        fc_elements(162, 'Blood2Elements', l.recordid, 20000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 162 AND l.institutionnumber = sds_2022_submit_cihi.institution AND l.batchyear = sds_2022_submit_cihi.batchyear::integer
+        AND l.batchperiod = sds_2022_submit_cihi.batchperiod
+    ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+CREATE OR REPLACE FUNCTION sds_2022_submit_made(tablename text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, abstractidentificationelements text, nonresidentinfoelements text, deathinfoelements text, obstetricalinformationelements text, newbornstillborninformationelements text, alternatelevelcareelements text, mentalhealthelements text, supplementaldataelements text, designationnonalcdelayelements text, facilitytransferselements text, emergencyroomelements text, newfield2008_2009elements text, newfield2011_2012elements text, newfield2013_2014elements text, newfield2014_2015elements text, alternatelevelcareelements2 text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 182, institution, batchyear, batchperiod, batchnumberi, 0);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(182, 'ControlElements', l.recordid, 20000),
+        fc_elements(182, 'DemographicElements', l.recordid, 20000),
+        fc_elements(182, 'AbstractIdentificationElements', l.recordid, 20000),
+        fc_elements(182, 'NonResidentInfoElements', l.recordid, 20000),
+        fc_elements(182, 'DeathInfoElements', l.recordid, 20000),
+        fc_elements(182, 'ObstetricalInformationElements', l.recordid, 20000),
+        fc_elements(182, 'NewbornStillbornInformationElements', l.recordid, 20000),
+        fc_elements(182, 'AlternateLevelCareElements', l.recordid, 20000),
+        fc_elements(182, 'MentalHealthElements', l.recordid, 20000),
+        fc_elements(182, 'SupplementalDataElements', l.recordid, 20000),
+        fc_elements(182, 'DesignationNonALCDelayElements', l.recordid, 20000),
+        fc_elements(182, 'FacilityTransfersElements', l.recordid, 20000),
+        fc_elements(182, 'EmergencyRoomElements', l.recordid, 20000),
+        fc_elements(182, 'NewField2008_2009Elements', l.recordid, 20000),
+        fc_elements(182, 'NewField2011_2012Elements', l.recordid, 20000),
+        fc_elements(182, 'NewField2013_2014Elements', l.recordid, 20000),
+        fc_elements(182, 'NewField2014_2015Elements', l.recordid, 20000),
+        fc_elements(182, 'AlternateLevelCareElements2', l.recordid, 20000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 182 AND l.institutionnumber = sds_2022_submit_made.institution AND l.batchyear = sds_2022_submit_made.batchyear::integer
+        AND l.batchperiod = sds_2022_submit_made.batchperiod
+    ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+-- NACRS level 0 (layout 155, module 30003; the period date is the visit date).
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_load0(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 1, 'admitdate', ARRAY[4002, 4003]::bigint[], caretype,
+        ARRAY[3981]::bigint[], ARRAY[3982, 3985, 3986]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
+
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi0(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, abstractnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 155, institution, batchyear, batchperiod, 0, abstractnumberi);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(155, 'ControlElements', l.recordid, 30000),
+        fc_elements(155, 'DemographicElements', l.recordid, 30000),
+        fc_elements(155, 'AdmissionElements', l.recordid, 30000),
+        fc_elements(155, 'DischargeElements', l.recordid, 30000),
+        fc_elements(155, 'ProviderElements', l.recordid, 30000),
+        fc_elements(155, 'DiagnosisElements', l.recordid, 30000),
+        fc_elements(155, 'InterventionElements', l.recordid, 30000),
+        fc_elements(155, 'IntervAnaestElements', l.recordid, 30000),
+        fc_elements(155, 'BloodElements', l.recordid, 30000),
+        fc_elements(155, 'ReproductiveElements', l.recordid, 30000),
+        fc_elements(155, 'MISElements', l.recordid, 30000),
+        fc_elements(155, 'IntervDateElements', l.recordid, 30000),
+        fc_elements(155, 'DischargeElements2', l.recordid, 30000),
+        fc_elements(155, 'ClusterElements', l.recordid, 30000),
+        fc_elements(155, 'ClinicalElements', l.recordid, 30000),
+        fc_elements(155, 'ProjectElements', l.recordid, 30000),
+        fc_elements(155, 'MentalElements', l.recordid, 30000),
+        fc_elements(155, 'EDElements', l.recordid, 30000),
+        fc_elements(155, 'BloodElements2', l.recordid, 30000),
+        fc_elements(155, 'EDVSElements', l.recordid, 30000),
+        fc_elements(155, 'Fiscal2022Elements', l.recordid, 30000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 155 AND l.institutionnumber = nacrs_2022_submit_cihi0.institution AND l.batchyear = nacrs_2022_submit_cihi0.batchyear::integer
+        AND l.batchperiod = nacrs_2022_submit_cihi0.batchperiod
+    ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+-- NACRS level 1 (layout 135, module 30001; the period date is the visit date).
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_load1(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 0, 'admitdate', ARRAY[4002, 4003]::bigint[], caretype,
+        ARRAY[3981, 3984, 3985, 3986]::bigint[], ARRAY[3982, 3987, 4007]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
+
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi1(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 135, institution, batchyear, batchperiod, 0, abstractnumberi);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(135, 'ControlElements', l.recordid, 30000),
+        fc_elements(135, 'DemographicElements', l.recordid, 30000),
+        fc_elements(135, 'AdmissionElements', l.recordid, 30000),
+        fc_elements(135, 'DischargeElements', l.recordid, 30000),
+        fc_elements(135, 'ProviderElements', l.recordid, 30000),
+        fc_elements(135, 'DiagnosisElements', l.recordid, 30000),
+        fc_elements(135, 'InterventionElements', l.recordid, 30000),
+        fc_elements(135, 'IntervAnaestElements', l.recordid, 30000),
+        fc_elements(135, 'BloodElements', l.recordid, 30000),
+        fc_elements(135, 'ReproductiveElements', l.recordid, 30000),
+        fc_elements(135, 'MISElements', l.recordid, 30000),
+        fc_elements(135, 'IntervDateElements', l.recordid, 30000),
+        fc_elements(135, 'DischargeElements2', l.recordid, 30000),
+        fc_elements(135, 'ClusterElements', l.recordid, 30000),
+        fc_elements(135, 'ClinicalElements', l.recordid, 30000),
+        fc_elements(135, 'ProjectElements', l.recordid, 30000),
+        fc_elements(135, 'MentalElements', l.recordid, 30000),
+        fc_elements(135, 'EDElements', l.recordid, 30000),
+        fc_elements(135, 'BloodElements2', l.recordid, 30000),
+        fc_elements(135, 'EDVSElements', l.recordid, 30000),
+        fc_elements(135, 'Fiscal2022Elements', l.recordid, 30000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 135 AND l.institutionnumber = nacrs_2022_submit_cihi1.institution AND l.batchyear = nacrs_2022_submit_cihi1.batchyear::integer
+        AND l.batchperiod = nacrs_2022_submit_cihi1.batchperiod
+    ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+-- NACRS level 2 (layout 137, module 30002; the period date is the visit date).
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_load2(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 0, 'admitdate', ARRAY[4002, 4003]::bigint[], caretype,
+        ARRAY[3981, 3984, 3985, 3986]::bigint[], ARRAY[3982, 3987, 4007]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
+
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi2(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer, usegrouper integer DEFAULT 0)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 137, institution, batchyear, batchperiod, 0, abstractnumberi);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(137, 'ControlElements', l.recordid, 30000),
+        fc_elements(137, 'DemographicElements', l.recordid, 30000),
+        fc_elements(137, 'AdmissionElements', l.recordid, 30000),
+        fc_elements(137, 'DischargeElements', l.recordid, 30000),
+        fc_elements(137, 'ProviderElements', l.recordid, 30000),
+        fc_elements(137, 'DiagnosisElements', l.recordid, 30000),
+        fc_elements(137, 'InterventionElements', l.recordid, 30000),
+        fc_elements(137, 'IntervAnaestElements', l.recordid, 30000),
+        fc_elements(137, 'BloodElements', l.recordid, 30000),
+        fc_elements(137, 'ReproductiveElements', l.recordid, 30000),
+        fc_elements(137, 'MISElements', l.recordid, 30000),
+        fc_elements(137, 'IntervDateElements', l.recordid, 30000),
+        fc_elements(137, 'DischargeElements2', l.recordid, 30000),
+        fc_elements(137, 'ClusterElements', l.recordid, 30000),
+        fc_elements(137, 'ClinicalElements', l.recordid, 30000),
+        fc_elements(137, 'ProjectElements', l.recordid, 30000),
+        fc_elements(137, 'MentalElements', l.recordid, 30000),
+        fc_elements(137, 'EDElements', l.recordid, 30000),
+        fc_elements(137, 'BloodElements2', l.recordid, 30000),
+        fc_elements(137, 'EDVSElements', l.recordid, 30000),
+        fc_elements(137, 'Fiscal2022Elements', l.recordid, 30000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 137 AND l.institutionnumber = nacrs_2022_submit_cihi2.institution AND l.batchyear = nacrs_2022_submit_cihi2.batchyear::integer
+        AND l.batchperiod = nacrs_2022_submit_cihi2.batchperiod
+    ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+-- NACRS level 3 (layout 139, module 30000; the period date is the visit date).
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_load3(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 0, 'admitdate', ARRAY[4002]::bigint[], caretype,
+        ARRAY[3981]::bigint[], ARRAY[3982, 3985]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
+
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi3(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 139, institution, batchyear, batchperiod, 0, abstractnumberi);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(139, 'ControlElements', l.recordid, 30000),
+        fc_elements(139, 'DemographicElements', l.recordid, 30000),
+        fc_elements(139, 'AdmissionElements', l.recordid, 30000),
+        fc_elements(139, 'DischargeElements', l.recordid, 30000),
+        fc_elements(139, 'ProviderElements', l.recordid, 30000),
+        fc_elements(139, 'DiagnosisElements', l.recordid, 30000),
+        fc_elements(139, 'InterventionElements', l.recordid, 30000),
+        fc_elements(139, 'IntervAnaestElements', l.recordid, 30000),
+        fc_elements(139, 'BloodElements', l.recordid, 30000),
+        fc_elements(139, 'ReproductiveElements', l.recordid, 30000),
+        fc_elements(139, 'MISElements', l.recordid, 30000),
+        fc_elements(139, 'IntervDateElements', l.recordid, 30000),
+        fc_elements(139, 'DischargeElements2', l.recordid, 30000),
+        fc_elements(139, 'ClusterElements', l.recordid, 30000),
+        fc_elements(139, 'ClinicalElements', l.recordid, 30000),
+        fc_elements(139, 'ProjectElements', l.recordid, 30000),
+        fc_elements(139, 'MentalElements', l.recordid, 30000),
+        fc_elements(139, 'EDElements', l.recordid, 30000),
+        fc_elements(139, 'BloodElements2', l.recordid, 30000),
+        fc_elements(139, 'EDVSElements', l.recordid, 30000),
+        fc_elements(139, 'Fiscal2022Elements', l.recordid, 30000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 139 AND l.institutionnumber = nacrs_2022_submit_cihi3.institution AND l.batchyear = nacrs_2022_submit_cihi3.batchyear::integer
+        AND l.batchperiod = nacrs_2022_submit_cihi3.batchperiod
+    ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+-- NACRS level 3 CJRR file (layout 159): the verified records of the batch that have CJRR data (VH_CJRR).
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cjrr3(tablename text, province text, institution integer, batchyear text, batchperiod text,
+    datefrom text, dateto text, caretype text, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, cjrrintervelements text, cjrr1elements text, cjrr2elements text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = 159 AND l.institutionnumber = nacrs_2022_submit_cjrr3.institution
+        AND l.batchyear = nacrs_2022_submit_cjrr3.batchyear::integer AND l.batchperiod = nacrs_2022_submit_cjrr3.batchperiod;
+    EXECUTE format('INSERT INTO w3_filecreaterecordlist (layouttype, institutionnumber, batchyear, batchperiod, batchperiodid, batchnumber, abstractnumber, recordid) '
+        || 'SELECT 159, $1, $2, $3, $4, 0, row_number() OVER (ORDER BY t.recordid), t.recordid FROM %I t '
+        || 'WHERE (coalesce(t.isvalid, 3) <> 3 OR coalesce(t.iscustomvalid, 3) <> 3) AND EXISTS (SELECT 1 FROM vh_cjrr cj WHERE cj.recordid = t.recordid)', lower(tablename))
+        USING nacrs_2022_submit_cjrr3.institution, nacrs_2022_submit_cjrr3.batchyear::integer, nacrs_2022_submit_cjrr3.batchperiod, nacrs_2022_submit_cjrr3.batchperiod::bigint;
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(159, 'ControlElements', l.recordid, 30000), fc_elements(159, 'CJRRIntervElements', l.recordid, 30000),
+        fc_elements(159, 'CJRR1Elements', l.recordid, 30000), fc_elements(159, 'CJRR2Elements', l.recordid, 30000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 159 AND l.institutionnumber = nacrs_2022_submit_cjrr3.institution AND l.batchyear = nacrs_2022_submit_cjrr3.batchyear::integer
+        AND l.batchperiod = nacrs_2022_submit_cjrr3.batchperiod
+    ORDER BY l.abstractnumber;
+END $$;
+
+-- The module save's post-save step of DAD, SDS and NACRS (028 ModuleCCR/ModuleSDS/ModuleNACRS3.PostSave, reached from Create
+-- File when the batch verify saves a record): copies the record's first intervention (and, for DAD/SDS, first diagnosis)
+-- code to the visit's search columns (VH_Detail.MainInterventionCode/MainDiagnosisCode).
+CREATE OR REPLACE FUNCTION fc_replicate_intervention(record bigint, module text, hasdiagnosis boolean) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    interv text;
+    diag text;
+BEGIN
+    EXECUTE format('SELECT interventioncode::text FROM %I WHERE recordid = $1 ORDER BY occurrence LIMIT 1', module || '_intervention') INTO interv USING record;
+    IF hasdiagnosis THEN
+        EXECUTE format('SELECT diagnosiscode::text FROM %I WHERE recordid = $1 ORDER BY occurrence LIMIT 1', module || '_diagnosis') INTO diag USING record;
+    END IF;
+    IF NOT EXISTS (SELECT 1 FROM vh_detail d WHERE d.recordid = record) THEN
+        INSERT INTO vh_detail (recordid) VALUES (record);
+    END IF;
+    UPDATE vh_detail d SET maininterventioncode = interv,
+        maindiagnosiscode = CASE WHEN hasdiagnosis THEN diag ELSE d.maindiagnosiscode END
+    WHERE d.recordid = record;
+END $$;
+CREATE OR REPLACE FUNCTION dad_replicateintervention(recordid integer) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN PERFORM fc_replicate_intervention(recordid, 'dad', true); END $$;
+CREATE OR REPLACE FUNCTION sds_replicateintervention(recordid integer) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN PERFORM fc_replicate_intervention(recordid, 'sds', true); END $$;
+CREATE OR REPLACE FUNCTION nacrs_replicateintervention(recordid integer) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN PERFORM fc_replicate_intervention(recordid, 'nacrs', false); END $$;
+
+-- The abstract queue (031 cAQ_Save assigns a record to a coder; 028 cAQ_Complete, run when a save completes a record, e.g.
+-- after the batch verify of Create File, moves its queue row into the audit).
+CREATE TABLE IF NOT EXISTS vh_abstractqueue (recordid bigint NOT NULL, coder bigint, assignedby bigint, assignedtime timestamp);
+CREATE TABLE IF NOT EXISTS aud_abstractqueueaudit (recordid bigint NOT NULL, userid bigint, assignedby bigint, assignedtime timestamp,
+  iscompleted varchar(1), completedby bigint, completedtime timestamp);
+
+-- Tools > File Management's NACRS submission work areas (001 cFileLayoutSubmitCIHI_NACRS0-3 and _NACRSCJRR3 through
+-- cFileFactory; 001 cGetStoredProcedureNameNACRS names "FC_NACRSn_SubmitLoad" / "FC_NACRSn_Submit" + "2022" for fiscal 2022 on):
+-- the same load and content as the screens' procedures above (these work areas offer no "include submitted").
+CREATE OR REPLACE FUNCTION fc_nacrs0_submitload2022(tablename text, institution integer, datefrom text, dateto text, caretype text, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM nacrs_2022_submit_load0(tablename, 0, institution, datefrom, dateto, caretype) $$;
+CREATE OR REPLACE FUNCTION fc_nacrs0_submit2022(tablename text, province text, institution integer, batchyear text, batchperiod text,
+    datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
+LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_submit_cihi0(tablename, province, institution, batchyear, batchperiod, datefrom, dateto, abstractnumberi, lorlanixcoder) $$;
+CREATE OR REPLACE FUNCTION fc_nacrs1_submitload2022(tablename text, institution integer, datefrom text, dateto text, caretype text, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM nacrs_2022_submit_load1(tablename, 0, institution, datefrom, dateto, caretype) $$;
+CREATE OR REPLACE FUNCTION fc_nacrs1_submit2022(tablename text, province text, institution integer, batchyear text, batchperiod text,
+    datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
+LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_submit_cihi1(tablename, province, institution, batchyear, batchperiod, datefrom, dateto, caretype, abstractnumberi, lorlanixcoder) $$;
+CREATE OR REPLACE FUNCTION fc_nacrs2_submitload2022(tablename text, institution integer, datefrom text, dateto text, caretype text, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM nacrs_2022_submit_load2(tablename, 0, institution, datefrom, dateto, caretype) $$;
+CREATE OR REPLACE FUNCTION fc_nacrs2_submit2022(tablename text, province text, institution integer, batchyear text, batchperiod text,
+    datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
+LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_submit_cihi2(tablename, province, institution, batchyear, batchperiod, datefrom, dateto, caretype, abstractnumberi, lorlanixcoder) $$;
+CREATE OR REPLACE FUNCTION fc_nacrs3_submitload2022(tablename text, institution integer, datefrom text, dateto text, caretype text, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM nacrs_2022_submit_load3(tablename, 0, institution, datefrom, dateto, caretype) $$;
+CREATE OR REPLACE FUNCTION fc_nacrs3_submit2022(tablename text, province text, institution integer, batchyear text, batchperiod text,
+    datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
+LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_submit_cihi3(tablename, province, institution, batchyear, batchperiod, datefrom, dateto, caretype, abstractnumberi, lorlanixcoder) $$;
+CREATE OR REPLACE FUNCTION fc_nacrs3_submitcjrr2022(tablename text, province text, institution integer, batchyear text, batchperiod text,
+    datefrom text, dateto text, caretype text, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, cjrrintervelements text, cjrr1elements text, cjrr2elements text)
+LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_submit_cjrr3(tablename, province, institution, batchyear, batchperiod, datefrom, dateto, caretype, lorlanixcoder) $$;
+
+-- The submission screens' look-up codes (031 FC_*_CIHI_Submit: cGetLookUpList "EditLibrary", "DADCareType", "SDSCareType",
+-- "AmcareTypeL0", "BatchPeriod"; 720, 1091 and 315 are the keys the screens select by default).
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription) VALUES
+  (720, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'S', 'S', 'System', 'System'),
+  (721, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'C', 'C', 'Custom', 'Custom'),
+  (722, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'B', 'B', 'Both', 'Both'),
+  (1091, '', '2000-01-01', '2099-12-31', 'DADCareType', 'A', 'A', 'Acute', 'Acute'),
+  (1092, '', '2000-01-01', '2099-12-31', 'SDSCareType', 'D', 'D', 'Day Surgery', 'Day Surgery'),
+  (315, '', '2000-01-01', '2099-12-31', 'AmcareTypeL0', 'B', 'B', 'Ambulatory Care', 'Ambulatory Care')
+ON CONFLICT (recordid) DO NOTHING;
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
+  SELECT 70000 + p, '', '2000-01-01', '2099-12-31', 'BatchPeriod', lpad(p::text, 2, '0'), lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0')
+  FROM generate_series(1, 13) p
+ON CONFLICT (recordid) DO NOTHING;

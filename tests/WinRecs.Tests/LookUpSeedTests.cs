@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+using LORLANIX.ModuleManagement;
+using LORLANIX.WinRecs;
+using LORLANIX.WinRecs.EditEngineControls;
+using Microsoft.Data.SqlClient;
+using Xceed.SmartUI;
+using Xceed.SmartUI.Controls.TreeView;
+using Xunit;
+using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
+
+namespace WinRecs.Tests
+{
+    /// <summary>
+    /// The profile screens (Options) and the look-up work areas (Maintenance > Look Up Code Maintenance) on the
+    /// look-up layouts and tables that db/seed/20_lookups.sql ships, opened from the main window's menus for the
+    /// signed-in user (WINRECS, user 2) behind the licence check. The maintenance window is modal: each test works
+    /// in it from a timer on the UI thread, then closes it. The results window of Find cannot open (its grid's
+    /// licence key is refused by design), so a record is picked as its selection hands it on (the work type's
+    /// FillRecord), and the rows it would list are the work area's query search.
+    /// </summary>
+    public class LookUpSeedTests
+    {
+        private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
+
+        private static object Scalar(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// The main window with its Options and Maintenance menus for user 2, whose profile (as an administrator
+        /// sets it) grants the profile screens and look-up maintenance in full.
+        /// </summary>
+        private static fWinRecs Window()
+        {
+            Scalar("delete from user_elements where recordid = 2 and keycode like 'Access%'; " +
+                "insert into user_elements values (2, 'AccessUserProfile', 'F'), (2, 'AccessRegionalProfile', 'F'), " +
+                "(2, 'AccessHospitalProfile', 'F'), (2, 'AccessLookUpMaintenance', 'F');");
+            var controller = new cCoreController();
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            BehindTheLicence.Grant(controller.CoreControlDetail);
+            fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
+            cCheckLogInStatus.CreateInstance(window);
+            new cWinRecsScreenOptionsMenu(window);
+            new cWinRecsScreenMaintenanceMenu(window);
+            return window;
+        }
+
+        private static MenuItem Item(MenuItem menu, eMaintenanceWorkType workType)
+        {
+            return menu.Items.OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == workType);
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>
+        /// Clicks the menu item; once the maintenance window is up, whileOpen works in it, then it is closed. Any other
+        /// window that opens meanwhile (a message) is closed.
+        /// </summary>
+        private static void Open(MenuItem item, Action<fMaintenance> whileOpen)
+        {
+            Exception failure = null;
+            bool opened = false;
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is fMaintenance) && !before.Contains(f));
+                    if (other != null)
+                    {
+                        other.Close();
+                        return;
+                    }
+                    fMaintenance maintenance = Application.OpenForms.OfType<fMaintenance>().FirstOrDefault(f => f.Visible);
+                    if (maintenance == null || opened) { return; }
+                    opened = true;
+                    maintenance.BeginInvoke(new Action(() =>
+                    {
+                        try { whileOpen(maintenance); } catch (Exception ex) { failure = ex; }
+                        Tool(maintenance, "tbCancel"); // changes left unsaved are dropped, as the user would before closing
+                        maintenance.Close();
+                    }));
+                };
+                timer.Start();
+                item.PerformClick();
+            }
+            if (failure != null) { throw new Exception("while the maintenance window was open", failure); }
+            Assert.True(opened);
+        }
+
+        private static MaintenanceWorkType WorkType(fMaintenance maintenance)
+        {
+            return All(maintenance).OfType<MaintenanceWorkType>().Single();
+        }
+
+        private static IMaintenanceElements Elements(fMaintenance maintenance)
+        {
+            return (IMaintenanceElements)typeof(MaintenanceWorkType).GetProperty("MaintenanceElements", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(WorkType(maintenance));
+        }
+
+        /// <summary>The record the Find's results window hands on when a row is picked.</summary>
+        private static void Pick(fMaintenance maintenance, long recordID)
+        {
+            typeof(MaintenanceWorkType).GetMethod("FillRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(WorkType(maintenance), new object[] { recordID });
+        }
+
+        /// <summary>A click on the maintenance toolbar's tool (Edit, Save, New, ...).</summary>
+        private static void Tool(fMaintenance maintenance, string name)
+        {
+            MaintenanceToolbar toolbar = All(maintenance).OfType<MaintenanceToolbar>().Single();
+            ((SmartItem)typeof(MaintenanceToolbar).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolbar)).PerformClick();
+        }
+
+        /// <summary>The messages the work area's message view shows.</summary>
+        private static string[] Messages(fMaintenance maintenance)
+        {
+            return All(All(maintenance).OfType<MaintenanceMessageView>().Single()).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        private static MaintenanceInputBox Input(fMaintenance maintenance, string name)
+        {
+            return All(maintenance).OfType<MaintenanceInputBox>().First(b => b.Name == name && b.Visible);
+        }
+
+        /// <summary>
+        /// Opens the profile from the Options menu, picks the record, edits its description, saves, and answers what the
+        /// screen shows once the saved record is read again, with what the table then holds.
+        /// </summary>
+        private static string[] ChangeDescription(eMaintenanceWorkType workType, long recordID, string description, string table)
+        {
+            fWinRecs window = Window();
+            string shown = null;
+            Open(Item(window.mnuOptions, workType), maintenance =>
+            {
+                Pick(maintenance, recordID);
+                Tool(maintenance, "tbEdit");
+                Input(maintenance, "mibUserDescription").InputText = description;
+                Tool(maintenance, "tbSave");
+                Pick(maintenance, recordID);
+                shown = Input(maintenance, "mibUserDescription").InputText;
+            });
+            window.Dispose();
+            return new[] { shown, (string)Scalar("select userdescription from " + table + " where recordid = " + recordID) };
+        }
+
+        [Fact]
+        public void UserProfile_Opens_AndAChangedDescriptionIsSavedAndReadBack()
+        {
+            // A user of the site (its own role, region and hospital one, coder number T1, the same password as WINRECS).
+            Scalar("delete from user_authenticate where recordid = 990201; delete from user_profile where recordid = 990201; " +
+                "delete from user_elements where recordid = 990201; delete from user_moduleoperations where recordid = 990201; " +
+                "insert into user_authenticate (recordid, username, userpassword, passwordattempt) values (990201, 'TTESTER', 'B1Pw3bzLBaS9TgwWozHoeA==', 0); " +
+                "insert into user_profile (recordid, lastname, firstname, userdescription, validfrom, validto, roleid, regionid, hospitalid, codernumber) " +
+                "values (990201, 'Tester', 'Terry', 'Test user', '2000-01-01', '2199-12-31', 0, 1, 1, 'T1');");
+            string[] readBack = ChangeDescription(eMaintenanceWorkType.UserProfile, 990201, "Test user, records office", "user_profile");
+            Assert.Equal(new[] { "Test user, records office", "Test user, records office" }, readBack);
+        }
+
+        [Fact]
+        public void RegionalProfile_Opens_AndAChangedDescriptionIsSavedAndReadBack()
+        {
+            string[] readBack = ChangeDescription(eMaintenanceWorkType.RegionProfile, 1, "Region one (north)", "regn_lookup");
+            Assert.Equal(new[] { "Region one (north)", "Region one (north)" }, readBack);
+        }
+
+        [Fact]
+        public void HospitalProfile_Opens_AndAChangedDescriptionIsSavedAndReadBack()
+        {
+            string[] readBack = ChangeDescription(eMaintenanceWorkType.HospitalProfile, 1, "Hospital one (main site)", "hosp_lookup");
+            Assert.Equal(new[] { "Hospital one (main site)", "Hospital one (main site)" }, readBack);
+        }
+
+        /// <summary>
+        /// Opens Maintenance > Look Up Code Maintenance on its Sites work area (General > LU_Sites) and starts a new site
+        /// as the user types it: display code T, description Test site, valid from the given date to 2199.
+        /// </summary>
+        private static void NewSite(fMaintenance maintenance, string validFrom)
+        {
+            SmartItem sites = Nodes(All(maintenance).OfType<SmartTreeView>().Single().Items)
+                .Single(n => n.Tag is eMaintenanceWorkAreaType && (eMaintenanceWorkAreaType)n.Tag == eMaintenanceWorkAreaType.LookUpSites);
+            sites.PerformClick();
+            Tool(maintenance, "tbNew");
+            Input(maintenance, "mibUserDisplayCode").InputText = "T";
+            Input(maintenance, "mibUserDescription").InputText = "Test site";
+            Input(maintenance, "mibValidFrom").InputText = validFrom;
+            Input(maintenance, "mibValidTo").InputText = "2199/12/31";
+            Tool(maintenance, "tbSave");
+        }
+
+        private static IEnumerable<SmartItem> Nodes(SmartItemCollection items)
+        {
+            return items.Cast<SmartItem>().SelectMany(i => new[] { i }.Concat(Nodes(i.Items)));
+        }
+
+        [Fact]
+        public void LookUpSites_ListsTheSavedSite_AndAChangedDescriptionIsSavedAndReadBack()
+        {
+            Scalar("delete from lu_sites where usercode = 'T'");
+            fWinRecs window = Window();
+            string[] listed = null;
+            string shown = null;
+            Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
+            {
+                NewSite(maintenance, "2024/01/01");
+                long recordID = Elements(maintenance).RecordID;
+                // The rows the Find lists for this work area (its results window cannot open here).
+                listed = Elements(maintenance).GetQuerySearch().Query().Tables[0].Select().Select(r => r["UserCode"] + " " + r["UserDescription"]).ToArray();
+                Tool(maintenance, "tbEdit");
+                Input(maintenance, "mibUserDescription").InputText = "Test site, east wing";
+                Tool(maintenance, "tbSave");
+                Pick(maintenance, recordID);
+                shown = Input(maintenance, "mibUserDescription").InputText;
+            });
+            window.Dispose();
+
+            Assert.Contains("T Test site", listed);
+            Assert.Equal("Test site, east wing", shown);
+            Assert.Equal("Test site, east wing", Scalar("select userdescription from lu_sites where usercode = 'T'"));
+        }
+
+        [Fact]
+        public void LookUpSites_ABlankValidFromDate_IsRefusedWithTheRulesMessage()
+        {
+            Scalar("delete from lu_sites where usercode = 'T'");
+            fWinRecs window = Window();
+            string[] messages = null;
+            Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
+            {
+                NewSite(maintenance, "");
+                messages = Messages(maintenance);
+            });
+            window.Dispose();
+
+            Assert.Contains("Valid From Date must not be blank and must be a valid date", messages);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lu_sites where usercode = 'T'")));
+        }
+    }
+}

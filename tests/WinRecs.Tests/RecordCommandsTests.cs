@@ -1,0 +1,202 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+using LORLANIX.ModuleManagement;
+using LORLANIX.Utility;
+using LORLANIX.WinRecs;
+using Microsoft.Data.SqlClient;
+using Xceed.SmartUI;
+using Xunit;
+
+namespace WinRecs.Tests
+{
+    /// <summary>
+    /// The main window's Actions menu (Find, New, Edit, Save, Cancel, Delete, Verify) on the active module, for the signed-in
+    /// user (WINRECS, user 2) behind the licence check, the window built as cDynamicLoad.Run builds it. A module opened from the
+    /// Modules menu stops at its record grid's Xceed licence key (refused by design); the test goes on from just behind that
+    /// stop: the module the menu takes from the controller becomes the active module (as the dock manager does when the
+    /// module window shows), and a value typed into the record grid goes in as the grid commits it (the field's Input).
+    /// The find's results list stops at its grid's key the same way: the search it runs is run, and the row is picked as
+    /// the list hands it back. Message boxes are answered with the button named Answer.
+    /// </summary>
+    public class RecordCommandsTests : IDisposable
+    {
+        private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
+
+        [Fact]
+        public void ActionsMenu_KeepsAChartAndItsDadVisit_FoundEditedVerifiedAndDeleted()
+        {
+            // The user's Show Quick Search option, as Options > User Profile saves it.
+            Sql("delete from cpi_record where chartnumber like 'A26%'; delete from user_elements where recordid = 2 and keycode = 'ShowQuickSearch'; " +
+                "insert into user_elements (recordid, keycode, keyvalue) values (2, 'ShowQuickSearch', 'True')");
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            IModule patientIndex = OpenFromModulesMenu(window, controller, eModuleID.CentralPatientIndex);
+
+            window.mnuActionsNew.PerformClick();
+            Type(patientIndex, FieldKeysCPI.ChartNumber, "A26CMD");
+            Type(patientIndex, FieldKeysCPI.LastName, "Tremblay");
+            window.mnuActionsSave.PerformClick();
+            long chartKey = long.Parse(Scalar("select recordid from cpi_record where chartnumber = 'A26CMD'"));
+            Assert.Equal("Tremblay", Scalar($"select lastname from cpi_demographic where recordid = {chartKey}"));
+
+            Color mark = Color.Empty;
+            WithFind(controller, "A26NONE", window.mnuActionsFind, find =>
+            {
+                Call(find, "FindRecord");
+                mark = Private<FieldInputBox>(Private<FindCriteriaInput>(find, "findCriteriaInput1"), "fieldEntryBox1").BackColor;
+            });
+            Assert.Equal(Color.Salmon, mark);
+
+            WithFind(controller, "A26CMD", window.mnuActionsFind, PickTheChart);
+            Assert.Equal(chartKey, patientIndex.ModuleDataAccess.RecordKey);
+            window.mnuActionsEdit.PerformClick();
+            Type(patientIndex, FieldKeysCPI.LastName, "Gagnon");
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal("Gagnon", Scalar($"select lastname from cpi_demographic where recordid = {chartKey}"));
+
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            window.mnuActionsNew.PerformClick();
+            Type(dad, FieldKeysDAD.CoderNumber, "4711");
+            window.mnuActionsSave.PerformClick();
+            long visitKey = dad.ModuleDataAccess.RecordKey;
+            Assert.Equal("10000", Scalar($"select appid from vh_record where recordid = {visitKey}"));
+            Assert.Equal("4711", Scalar($"select codernumber from dad_abstract where recordid = {visitKey}"));
+
+            window.mnuActionsEdit.PerformClick();
+            Type(dad, FieldKeysDAD.CoderNumber, "zz");
+            window.mnuActionsVerify.PerformClick();
+            Assert.Contains(dad.Messages, m => m.MessageKey == "01 08 05");
+
+            Answer = "Yes";
+            window.mnuActionsDelete.PerformClick();
+            Assert.Equal(new[] { "Are you sure you would like to delete this record?" }, Shown);
+            Assert.Equal("1", Scalar($"select isdelete from vh_record where recordid = {visitKey}"));
+            window.Dispose();
+        }
+
+        private static fWinRecs SignedInWindow(out ICoreController coreController)
+        {
+            var controller = new cCoreController();
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            coreController = controller;
+            BehindTheLicence.Grant(controller.CoreControlDetail);
+            fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
+            window.Show();
+            Answer = "OK";
+            Shown.Clear();
+            Answering.Start();
+            return window;
+        }
+
+        /// <summary>Modules > (module): stops at the record grid's licence key; the module taken from the controller as
+        /// cModuleCreate takes it becomes the dock manager's active module, as showing its window would make it.</summary>
+        private static IModule OpenFromModulesMenu(fWinRecs window, ICoreController controller, eModuleID moduleID)
+        {
+            SmartItem item = AllItems(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
+            SystemException error = Assert.Throws<SystemException>(() => item.PerformClick());
+            Assert.IsType<LicenseException>(error.InnerException);
+
+            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
+            typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
+            return module;
+        }
+
+        /// <summary>A value typed into the record grid, as the grid commits free text (InputGrid.ProcessInputValue).</summary>
+        private static void Type(IModule module, string fieldKey, string text)
+        {
+            module.GetFieldElement(fieldKey)[eFieldValueKey.Input] = text;
+        }
+
+        /// <summary>A command that opens the find (Find, or New asking for the chart): the find opens with the user's last
+        /// criteria (the chart number, exact match, the given value); whileOpen runs once it is up, then the window is closed
+        /// if it is still open.</summary>
+        private static void WithFind(ICoreController controller, string chartNumber, SmartItem command, Action<fFind> whileOpen)
+        {
+            var settings = controller.CoreControlDetail.User.UserSettings;
+            string key = eModuleID.CentralPatientIndex + "findCriteriaInput1";
+            settings["FK" + key] = FieldKeysCPI.ChartNumber;
+            settings["Exact" + key] = "True";
+            settings["Show" + key] = "True";
+            settings["Val" + key] = chartNumber;
+            WhileFindOpen = whileOpen;
+            Failure = null;
+            command.PerformClick();
+            Assert.Null(WhileFindOpen);
+            if (Failure != null) { throw new Exception("while the find was open", Failure); }
+        }
+
+        /// <summary>The search the find runs for its criteria, its one row picked as the results list hands it back
+        /// (ResultsGrid: record, module, link, encounter); the find then closes with it.</summary>
+        private static void PickTheChart(fFind find)
+        {
+            var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
+            DataRow row = searcher.Query().Tables[0].Select().Single();
+            var result = new cSearchResult(Convert.ToInt64(row[0]), cCommonMethods.ParseEnum<eModuleID>(Convert.ToString(row[1]), eModuleID.None),
+                cCommonMethods.ParseLong(Convert.ToString(row[2])), cCommonMethods.ParseLong(Convert.ToString(row[3])));
+            typeof(fFind).GetProperty("SearchResult").SetValue(find, result);
+            find.Close();
+        }
+
+        private static string Answer = "OK";
+        private static readonly List<string> Shown = new List<string>();
+        private static Action<fFind> WhileFindOpen;
+        private static Exception Failure;
+        private static readonly System.Windows.Forms.Timer Answering = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public void Dispose() => Answering.Stop();
+
+        static RecordCommandsTests()
+        {
+            Answering.Tick += (s, e) =>
+            {
+                foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(f => f.Visible).ToList())
+                {
+                    Shown.Add(Controls(box).OfType<Label>().First().Text);
+                    Controls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == Answer).PerformClick();
+                }
+                fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
+                // Once shown, the find builds its module and restores its criteria (fFind_Shown).
+                if (find == null || WhileFindOpen == null || typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) == null) { return; }
+                Action<fFind> whileOpen = WhileFindOpen;
+                WhileFindOpen = null;
+                try { whileOpen(find); } catch (Exception ex) { Failure = ex; }
+                if (!find.IsDisposed && find.Visible) { find.Close(); }
+            };
+        }
+
+        private static IEnumerable<SmartItem> AllItems(IEnumerable items)
+        {
+            foreach (SmartItem item in items)
+            {
+                yield return item;
+                foreach (SmartItem child in AllItems(item.Items)) { yield return child; }
+            }
+        }
+
+        private static IEnumerable<Control> Controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+
+        private static T Private<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        private static void Call(object owner, string name) => owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, null);
+
+        private static void Sql(string sql)
+        {
+            using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (var command = new SqlCommand(sql, connection)) { connection.Open(); command.ExecuteNonQuery(); }
+        }
+
+        private static string Scalar(string sql)
+        {
+            using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (var command = new SqlCommand(sql, connection)) { connection.Open(); return Convert.ToString(command.ExecuteScalar()); }
+        }
+    }
+}
