@@ -22,14 +22,14 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
         #region indexers
 
-        public string this[eStringResourceCaptions key] => "";
+        public string this[eStringResourceCaptions key] => this[(int)key];
 
-        public string this[eStringResourceMenus key] => "";
-        public string this[eStringResourceLabels key] => "";
+        public string this[eStringResourceMenus key] => this[(int)key];
+        public string this[eStringResourceLabels key] => this[(int)key];
 
-        public string this[eStringResourceButtons key] => "";
+        public string this[eStringResourceButtons key] => this[(int)key];
 
-        public string this[eStringResourceMessages key] => "";
+        public string this[eStringResourceMessages key] => this[(int)key];
 
         public string this[string key] => this[cCommonMethods.ParseInteger(key)];
 

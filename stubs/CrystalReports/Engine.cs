@@ -3,8 +3,6 @@
 // parameter values and a database logon, and its Export writes a plain-text file naming the report, its connection and
 // its parameter values: it renders nothing and reads no data.
 using System.Collections.Generic;
-using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Text;
 using CrystalDecisions.ReportAppServer.ClientDoc;
@@ -202,23 +200,11 @@ namespace CrystalDecisions.CrystalReports.Engine
             File.WriteAllText(disk.DiskFileName, Describe(options.ExportFormatType.ToString()));
         }
 
-        /// <summary>Prints the report's description as text; a printer that is not installed is refused.</summary>
+        /// <summary>Prints the report's description as text on the stand-in printer (Printer.cs), which keeps each job.</summary>
         public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
         {
             if (!IsLoaded) throw new LoadSaveReportException("Load report failed.");
-            string printerName = PrintOptions.PrinterName;
-            bool installed = false;
-            foreach (string name in PrinterSettings.InstalledPrinters) installed |= name == printerName || string.IsNullOrEmpty(printerName);
-            if (!installed) throw new InvalidArgumentException("Invalid printer specified.");
-            string text = Describe("Printer");
-            using (PrintDocument document = new PrintDocument())
-            {
-                if (!string.IsNullOrEmpty(printerName)) document.PrinterSettings.PrinterName = printerName;
-                document.PrinterSettings.Copies = (short)Math.Max(1, nCopies);
-                document.PrinterSettings.Collate = collated;
-                document.PrintPage += (s, e) => e.Graphics.DrawString(text, SystemFonts.DefaultFont, Brushes.Black, e.MarginBounds);
-                document.Print();
-            }
+            Printer.Print(PrintOptions.PrinterName, Math.Max(1, nCopies), Describe("Printer"));
         }
 
         /// <summary>The stand-in's output: the report, its title, its data source logon and every parameter's values.</summary>

@@ -192,6 +192,10 @@ namespace Microsoft.Data.SqlClient
                     case TSqlNodeKind.Return:
                         batch.Returned = true;
                         break;
+                    case TSqlNodeKind.Exec:
+                        // EXEC (@sql): the variable's text is a batch of its own, translated and run in turn.
+                        Interpret(TSql.Parse(System.Convert.ToString(batch.Variables[node.Variables[0]]), CommandType.Text, parameters), batch);
+                        break;
                     default:
                         using (NpgsqlDataReader reader = NewCommand(node.Text, batch.Variables).ExecuteReader())
                         {

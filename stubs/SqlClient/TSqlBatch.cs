@@ -1,5 +1,5 @@
 // Stand-in (stubs/SqlClient): the control flow of a T-SQL batch (IF/ELSE, BEGIN/END, DECLARE/SET/SELECT @variable = ...,
-// RETURN), which PostgreSQL has only inside functions. The command runs these nodes one by one (SqlCommand.Interpret).
+// RETURN, EXEC (@variable)), which PostgreSQL has only inside functions. The command runs these nodes one by one (SqlCommand.Interpret).
 using System.Text.RegularExpressions;
 
 namespace Microsoft.Data.SqlClient
@@ -12,6 +12,7 @@ namespace Microsoft.Data.SqlClient
         Set,
         SelectAssign,
         Return,
+        Exec,
     }
 
     internal sealed class TSqlNode
@@ -27,7 +28,7 @@ namespace Microsoft.Data.SqlClient
         /// <summary>The statement (Sql), the condition (If), the value expression (Declare, Set) or the query (SelectAssign).</summary>
         internal string Text { get; }
 
-        /// <summary>The variables set: Declare and Set one, SelectAssign one per column of its query.</summary>
+        /// <summary>The variables set: Declare and Set one, SelectAssign one per column of its query; Exec the one holding its batch.</summary>
         internal List<string> Variables { get; } = new List<string>();
 
         internal List<TSqlNode> Then { get; } = new List<TSqlNode>();
@@ -154,6 +155,13 @@ namespace Microsoft.Data.SqlClient
             {
                 TSqlNode node = new TSqlNode(TSqlNodeKind.Set, restore(set.Groups["value"].Value));
                 node.Variables.Add(set.Groups[1].Value);
+                return node;
+            }
+            Match exec = Regex.Match(text, @"^EXEC(?:UTE)?\s*\(\s*@(\w+)\s*\)$", Options);
+            if (exec.Success)
+            {
+                TSqlNode node = new TSqlNode(TSqlNodeKind.Exec, "");
+                node.Variables.Add(exec.Groups[1].Value);
                 return node;
             }
             if (Regex.IsMatch(text, @"^RETURN\b", Options))

@@ -89,3 +89,14 @@ DO $$ BEGIN
         CREATE OPERATOR + (LEFTARG = varchar, RIGHTARG = varchar, FUNCTION = tsql_concat);
     END IF;
 END $$;
+
+-- Text given for a datetime: as SQL Server, an empty or blank text is 1900-01-01 (which the code reads back as an empty date);
+-- other text is read as PostgreSQL reads a timestamp. The cast is implicit, as SQL Server converts text to datetime in
+-- assignments and comparisons alike. The stand-in sends an empty text parameter as text (SqlParameter.ToNpgsql).
+CREATE OR REPLACE FUNCTION tsql_datetime(value text) RETURNS timestamp LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN btrim(value) = '' THEN timestamp '1900-01-01' ELSE timestamp_in(value::cstring, 0, -1) END $$;
+DO $$ BEGIN
+    IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'timestamp'::regtype) THEN
+        CREATE CAST (text AS timestamp) WITH FUNCTION tsql_datetime(text) AS IMPLICIT;
+    END IF;
+END $$;

@@ -15,8 +15,8 @@ namespace WinRecs.Tests
     /// <summary>
     /// The edit-engine program's start (033 start/Program): its command line signs the seeded user in through cEditEngineController,
     /// and fEditEngineWR2 for the app id stops at the SmartUI licence key its rule controls set (refused by design). Behind that stop
-    /// (module operations granted), the window's module list selects the app id's module and its edit list (032) lists the module's
-    /// edit rules, as the window's Load builds them.
+    /// (module operations granted), the window's module list names its modules from U_ResourceStrings, selects the app id's module,
+    /// and its edit list (032) lists the module's edit rules, as the window's Load builds them.
     /// </summary>
     public class EditEngineStartTests
     {
@@ -50,8 +50,25 @@ namespace WinRecs.Tests
             modules.ModuleComboSelectID += moduleID => edits.Build(moduleID);
             modules.Build(controller, eModuleComboListType.EMT, (eModuleID)cCommonMethods.ParseInteger(appID));
 
+            // The module list shows each module by its name from U_ResourceStrings.
+            string[] shown = modules.Controls.OfType<ComboBoxEx>().Single().Items.Cast<ComboBoxEx.CBItem>().Select(item => item.Text).ToArray();
+            Assert.NotEmpty(shown);
+            Assert.DoesNotContain("", shown);
+            Assert.Contains(ResourceString((int)eStringResourceLabels.ModuleDAD), shown);
+
             ListBox list = edits.Controls.OfType<ListBox>().Single();
             Assert.Contains(name, list.Items.Cast<DataRowView>().Select(row => row["EditName"].ToString()));
+        }
+
+        private static string ResourceString(int id)
+        {
+            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            {
+                connection.Open();
+                var command = new SqlCommand("select StringE from U_ResourceStrings where RecordID = @id", connection);
+                command.Parameters.AddWithValue("@id", id);
+                return (string)command.ExecuteScalar();
+            }
         }
     }
 }

@@ -266,6 +266,24 @@ namespace Xceed.Editors
     {
       m_dropDownControl = control;
       m_dropDownButton.Visible = ( control != null );
+      // Hosted in its container at once: a list bound before it first opens finds its text box through the container.
+      if( control != null )
+        this.HostDropDownControl( control );
+    }
+
+    private void HostDropDownControl( Control control )
+    {
+      if( m_dropDownForm == null || m_dropDownForm.IsDisposed )
+      {
+        m_dropDownForm = new DropDownContainer( this );
+        m_dropDownForm.Deactivate += new EventHandler( this.DropDownForm_Deactivate );
+      }
+
+      if( control.Parent != m_dropDownForm )
+      {
+        control.Dock = DockStyle.Fill;
+        m_dropDownForm.Controls.Add( control );
+      }
     }
 
     protected virtual Control CreateDefaultDropDownControl()
@@ -289,18 +307,7 @@ namespace Xceed.Editors
           if( control == null )
             return;
 
-          if( m_dropDownForm == null || m_dropDownForm.IsDisposed )
-          {
-            m_dropDownForm = new DropDownContainer( this );
-            m_dropDownForm.Deactivate += new EventHandler( this.DropDownForm_Deactivate );
-          }
-
-          if( control.Parent != m_dropDownForm )
-          {
-            control.Dock = DockStyle.Fill;
-            m_dropDownForm.Controls.Add( control );
-          }
-
+          this.HostDropDownControl( control );
           Point location = this.IsHandleCreated ? this.PointToScreen( new Point( 0, this.Height ) ) : Point.Empty;
           m_dropDownForm.Bounds = new Rectangle( location, new Size( Math.Max( this.Width, control.Width ), Math.Max( 100, control.Height ) ) );
           m_dropDownForm.Show();

@@ -1,5 +1,5 @@
 // Stand-in (stubs/Xceed): Xceed.Utils.Win32 wrappers (User32, Gdi32, Messages, Constants, WindowMessages):
-// the user32/gdi32 entry points and constants the controls call, declared as plain P/Invokes (GetParent: from the WinForms control of the handle). Called members only.
+// the user32/gdi32 entry points and constants the controls call, declared as plain P/Invokes (GetParent: from the WinForms control of the handle; no window device context under Mono). Called members only.
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -151,17 +151,26 @@ namespace Xceed.Utils.Win32
     [DllImport( "user32.dll" )]
     public static extern bool IsWindowVisible( IntPtr hWnd );
 
-    [DllImport( "user32.dll" )]
-    public static extern IntPtr GetWindowDC( IntPtr hWnd );
+    // Mono's WinForms hands out no device context of a window (no user32 under Linux): the callers' "no context" answer.
+    public static IntPtr GetWindowDC( IntPtr hWnd )
+    {
+      return IntPtr.Zero;
+    }
 
-    [DllImport( "user32.dll" )]
-    public static extern IntPtr GetDCEx( IntPtr hWnd, IntPtr hrgnClip, uint flags );
+    public static IntPtr GetDCEx( IntPtr hWnd, IntPtr hrgnClip, uint flags )
+    {
+      return IntPtr.Zero;
+    }
 
-    [DllImport( "user32.dll" )]
-    public static extern IntPtr GetDesktopWindow();
+    public static IntPtr GetDesktopWindow()
+    {
+      return IntPtr.Zero;
+    }
 
-    [DllImport( "user32.dll" )]
-    public static extern int ReleaseDC( IntPtr hWnd, IntPtr hDC );
+    public static int ReleaseDC( IntPtr hWnd, IntPtr hDC )
+    {
+      return 0;
+    }
 
     [DllImport( "user32.dll" )]
     public static extern bool GetWindowRect( IntPtr hWnd, out RECT rect );
