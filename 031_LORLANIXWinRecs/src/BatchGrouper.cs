@@ -328,7 +328,7 @@ namespace LORLANIX.WinRecs
 		{
 			StringBuilder SQL = new StringBuilder();
 			// Profile and deleted records are left out, and a null flag counts as not set.
-			SQL.Append(" select r.RecordID from VH_Record r with (nolock) inner join VH_Visit v  with (nolock) on r.RecordID = v.RecordID inner join VH_Status s  with (nolock) on r.RecordID = s.RecordID where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 10000 ");
+			SQL.Append(" select r.RecordID, r.AppID from VH_Record r with (nolock) inner join VH_Visit v  with (nolock) on r.RecordID = v.RecordID inner join VH_Status s  with (nolock) on r.RecordID = s.RecordID where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 10000 ");
 			SQL.Append(" and (r.IsDelete is null or r.IsDelete = 0) and v.InstitutionNumber = ");
 			// Only the parsed number reaches the SQL text, and a value that will not parse still
 			// yields a number.

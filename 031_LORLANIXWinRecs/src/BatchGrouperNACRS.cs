@@ -252,7 +252,7 @@ namespace LORLANIX.WinRecs
 		private string GetBatchRecordListSQL(cBatchGrouperSettings settings)
 		{
 			System.Text.StringBuilder sql = new System.Text.StringBuilder();
-			sql.Append(" select r.RecordID "); 
+			sql.Append(" select r.RecordID, r.AppID "); 
 			sql.Append(" from VH_Record r with (nolock)  inner join VH_Visit v  with (nolock) on r.RecordID = v.RecordID inner join VH_Status s  with (nolock) on r.RecordID = s.RecordID ");
 			// Profile and deleted rows are excluded, with null counted as not set.
 			sql.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 30000 ");

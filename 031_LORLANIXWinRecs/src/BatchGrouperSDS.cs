@@ -259,7 +259,7 @@ namespace LORLANIX.WinRecs
 			// Profile and deleted records are excluded, and null counts as neither. The
 			// institution goes through ParseLong, so only a number is placed in the text. BETWEEN
 			// includes both end dates.
-			sql.Append(" select r.RecordID from VH_Record r inner join VH_Visit v on r.RecordID = v.RecordID inner join VH_Status s on r.RecordID = s.RecordID " +
+			sql.Append(" select r.RecordID, r.AppID from VH_Record r inner join VH_Visit v on r.RecordID = v.RecordID inner join VH_Status s on r.RecordID = s.RecordID " +
 						"where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 20000 " + " and (r.IsDelete is null or r.IsDelete = 0) " +
 						"and v.InstitutionNumber = " + cCommonMethods.ParseLong(settings[eBatchGrouperSetting.InstitutionSystem]) +
 					" and v.DischargeDate between " + cCommonMethods.FormatVarchar(settings[eBatchGrouperSetting.DateFrom]) +

@@ -186,6 +186,8 @@ namespace LORLANIX.WinRecs
                 MaintenanceElements.Clear();
             }
 
+            // The elements raise Read before they load the record's values: the label is read once they are loaded.
+            UpdateTools(MaintenanceElements.RecordState);
             DoExecuteAction(eMaintenanceAction.Fill);
         }
 
@@ -302,11 +304,15 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// Shows every message of the elements' rules whose ShowMessage is set, hides the others.
+        /// The work area's own checks come first: a work area whose Verify fails (it shows its message)
+        /// stops here. Then shows every message of the elements' rules whose ShowMessage is set, hides the others.
         /// </summary>
         private bool DoVerifyRecord()
         {
-            DoExecuteAction(eMaintenanceAction.Verify);
+            if (WorkAreaType != null && !WorkAreaType.ExecuteAction(eMaintenanceAction.Verify))
+            {
+                return false;
+            }
 
             if (MaintenanceElements.MaintenanceValidate == null)
             {

@@ -36,7 +36,8 @@ namespace LORLANIX.WinRecs
             // Raised before the dictionary is created, so a handler attached at this point would
             // see no values; in practice none can be attached yet inside the constructor.
             OnUpdateRecordState(eMaintRecordState.Idle);
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         }
 
         public event UpdateMaintenanceStateEventHandler UpdateRecordState;
@@ -166,10 +167,10 @@ namespace LORLANIX.WinRecs
         /// <param name="recordID"></param>
         public void Fill(long recordID)
         {
-            // The state is not changed here, unlike Clear, so RecordState keeps whatever value it
-            // had before the fill.
+            // A filled record is Read, as the other maintenance elements set it, so Edit is offered.
             dictionary.Clear();
             RecordID = recordID;
+            OnUpdateRecordState(eMaintRecordState.Read);
             // If no row matches recordID the dictionary stays empty and every value reads as an
             // empty string.
             BuildListTable();
@@ -243,7 +244,7 @@ namespace LORLANIX.WinRecs
             {
                 // The target keeps its own key, so copying defaults into it never makes two
                 // elements point at one row.
-                if (kp.Key == "RecordID")
+                if (string.Equals(kp.Key, "RecordID", StringComparison.OrdinalIgnoreCase))
                 {
                     // do not copy the RecordID
                     continue;

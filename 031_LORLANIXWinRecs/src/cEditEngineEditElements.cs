@@ -35,7 +35,8 @@ namespace LORLANIX.WinRecs
             // the dictionary; any UpdateRecordState handler attached later misses this Idle state.
             OnUpdateRecordState(eMaintRecordState.Idle);
 
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         }
 
         private eModuleID ModuleID { get; set; }
@@ -236,7 +237,7 @@ namespace LORLANIX.WinRecs
         {
             foreach (KeyValuePair<string, string> kvp in dictionary)
             {
-                if (kvp.Key != "RecordID")
+                if (!string.Equals(kvp.Key, "RecordID", StringComparison.OrdinalIgnoreCase))
                 {
                     elements[kvp.Key] = this[kvp.Key];
                 }

@@ -42,7 +42,8 @@ namespace LORLANIX.WinRecs
             // No handler can be attached yet, so this call only sets RecordState to Idle.
             OnUpdateRecordState(eMaintRecordState.Idle);
             // Initialize the data dictionary object to handle data access with the dictionary object
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             // Setup the field name and system values lists
             SetupValueField();
         }
@@ -292,7 +293,7 @@ namespace LORLANIX.WinRecs
         {
             foreach(KeyValuePair<string, string> pair in dictionary)
             {
-                if(pair.Key == "RecordID")
+                if(string.Equals(pair.Key, "RecordID", StringComparison.OrdinalIgnoreCase))
                 {
                     continue;
                 }

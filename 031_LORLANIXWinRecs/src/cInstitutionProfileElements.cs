@@ -45,7 +45,8 @@ namespace LORLANIX.WinRecs
             OnUpdateRecordState(eMaintRecordState.Idle);
             // Created after the first state update, so nothing that runs during that update may
             // read or write fields through the indexer.
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             // Must run after MaintenanceMultipleList exists, because it registers list 0, which
             // Clear, Fill and Save all index directly.
             SetUpInterchange();
@@ -172,19 +173,20 @@ namespace LORLANIX.WinRecs
             {
                 // These keys belong to the lookup row, which SaveLookUpTable writes; every other
                 // key is stored as an INST_Elements row.
-                switch (item.Key)
+                // The keys compare without case, as the dictionary holds them.
+                switch (item.Key.ToUpperInvariant())
                 {
-                    case "RecordID": break;
-                    case "RegionID": break;
-                    case "UserCode": break;
-                    case "HospitalID": break;
-                    case "FilterLink": break;
-                    case "LookUpNote": break;
-                    case "ValidateCode": break;
-                    case "UserDescription": break;
-                    case "ValidateDescription": break;
-                    case "ValidFrom": break;
-                    case "ValidTo": break;
+                    case "RECORDID": break;
+                    case "REGIONID": break;
+                    case "USERCODE": break;
+                    case "HOSPITALID": break;
+                    case "FILTERLINK": break;
+                    case "LOOKUPNOTE": break;
+                    case "VALIDATECODE": break;
+                    case "USERDESCRIPTION": break;
+                    case "VALIDATEDESCRIPTION": break;
+                    case "VALIDFROM": break;
+                    case "VALIDTO": break;
                     default:
                         commands.Include(SaveElementValue(item.Key, item.Value));
                         break;
@@ -216,7 +218,7 @@ namespace LORLANIX.WinRecs
             // Copies every field but RecordID, so the target keeps its own identity.
             foreach (KeyValuePair<string, string> item in dictionary)
             {
-                if (item.Key != "RecordID")
+                if (!string.Equals(item.Key, "RecordID", StringComparison.OrdinalIgnoreCase))
                 {
                     elements[item.Key] = this[item.Key];
                 }

@@ -45,7 +45,8 @@ namespace LORLANIX.WinRecs
             // RecordState to Idle.
             OnUpdateRecordState(eMaintRecordState.Idle);
             // allocate new dictionary
-            dictionary = new System.Collections.Generic.Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            dictionary = new System.Collections.Generic.Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             // set up any multiples
             SetUpInterchange();
             // Data-field lists 1 to 13 are created here. Fill, Save and Clear assume these slots
@@ -435,7 +436,7 @@ namespace LORLANIX.WinRecs
             foreach (var valuePair in dictionary)
             {
                 // do not reset the system record ids
-                if (valuePair.Key != "RecordID")
+                if (!string.Equals(valuePair.Key, "RecordID", StringComparison.OrdinalIgnoreCase))
                 {
                     elements[valuePair.Key] = this[valuePair.Key];
                 }

@@ -53,7 +53,8 @@ namespace LORLANIX.WinRecs
 
             // The dictionary must exist before any indexer use. The setups below use only the
             // multiple list and do not touch it.
-            this.dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            this.dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
             //[User code InterchangeIn]
             this.SetUpInterchange();
@@ -282,22 +283,23 @@ namespace LORLANIX.WinRecs
             // saved as an element.
             foreach (KeyValuePair<string, string> pair in this.dictionary)
             {
-                switch (pair.Key)
+                // The keys compare without case, as the dictionary holds them.
+                switch (pair.Key.ToUpperInvariant())
                 {
                     // RecordID is never written as an element. The key comes from the loaded row,
                     // and the record's real id is the RecordID property.
-                    case "RecordID":                    break;
-                    case "RegionID":                    break;
-                    case "UserCode":                    break;
-                    case "HospitalID":                  break;
-                    case "FilterLink":                  break;
-                    case "LookUpNote":                  break;
-                    case "ValidateCode":                break;
-                    case "InterfaceOut":                break;
-                    case "UserDescription":             break;
-                    case "ValidateDescription":         break;
-                    case "ValidFrom":                   break;
-                    case "ValidTo":                     break;
+                    case "RECORDID":                    break;
+                    case "REGIONID":                    break;
+                    case "USERCODE":                    break;
+                    case "HOSPITALID":                  break;
+                    case "FILTERLINK":                  break;
+                    case "LOOKUPNOTE":                  break;
+                    case "VALIDATECODE":                break;
+                    case "INTERFACEOUT":                break;
+                    case "USERDESCRIPTION":             break;
+                    case "VALIDATEDESCRIPTION":         break;
+                    case "VALIDFROM":                   break;
+                    case "VALIDTO":                     break;
                     default:                            commands.Include(this.SaveElementValue(pair.Key, pair.Value)); break;
                 }
             }
@@ -336,9 +338,9 @@ namespace LORLANIX.WinRecs
         {
             foreach (KeyValuePair<string, string> pair in this.dictionary)
             {
-                switch (pair.Key)
+                switch (pair.Key.ToUpperInvariant())
                 {
-                    case "RecordID":        break;
+                    case "RECORDID":        break;
                     default:                elements[pair.Key] = this[pair.Key]; break;
                 }
             }

@@ -41,7 +41,8 @@ namespace LORLANIX.WinRecs {
             // layout never depends on which record is shown.
             cFetchLookUpLayout.Execute(316, this.MaintenanceWorkAreaTypeAttributes);
             this.OnUpdateRecordState(eMaintRecordState.Idle);
-            this.dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            this.dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             this.SetUpInterchange();
             this.SetUpSchedule();
         }
@@ -162,6 +163,8 @@ namespace LORLANIX.WinRecs {
         public void Fill(long recordID) {
             this.dictionary.Clear();
             this.RecordID = recordID;
+            // A filled record is Read, as the other maintenance elements set it, so Edit is offered.
+            this.OnUpdateRecordState(eMaintRecordState.Read);
             this.BuildLookUp();
             this.BuildRegionLinks();
             this.BuildHospitalLinks();
@@ -207,7 +210,7 @@ namespace LORLANIX.WinRecs {
         /// </summary>
         public void DefaultElements(IMaintenanceElements elements) {
             foreach (KeyValuePair<string, string> pair in this.dictionary) {
-                if (!pair.Key.Equals("RecordID")) {
+                if (!pair.Key.Equals("RecordID", StringComparison.OrdinalIgnoreCase)) {
                     elements[pair.Key] = this[pair.Key];
                 }
             }

@@ -17,7 +17,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
         internal cEEngineEdit(ICoreController coreController, eModuleID moduleID)
         {
-            dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it come back in the database's case.
+            dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
             this.CoreController = coreController;
             this.ModuleID = moduleID;

@@ -31,7 +31,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
         ///<param name="moduleID">Module ID.</param>
         internal cEEngineField(ICoreController coreController, eModuleID moduleID)
         {
-            this.dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            this.dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
             // CoreController supplies the user for the record lock, and ModuleID is written to the
             // ModuleID column on save.

@@ -31,7 +31,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
         ///<param name="moduleID">Module ID.</param>
         internal cEEngineLogical(ICoreController coreController, eModuleID moduleID)
         {
-            this.dictionary = new Dictionary<string, string>();
+            // Keys ignore case: the column names that fill it (select *) come back in the database's case.
+            this.dictionary = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
             this.CoreController = coreController;
             this.ModuleID = moduleID;

@@ -47,7 +47,7 @@ namespace WinRecs.Tests
         {
             Scalar("delete from user_elements where recordid = 2 and keycode like 'Access%'; " +
                 "insert into user_elements values (2, 'AccessUserProfile', 'F'), (2, 'AccessRegionalProfile', 'F'), " +
-                "(2, 'AccessHospitalProfile', 'F'), (2, 'AccessLookUpMaintenance', 'F');");
+                "(2, 'AccessHospitalProfile', 'F'), (2, 'AccessInstitutionProfile', 'F'), (2, 'AccessLookUpMaintenance', 'F');");
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             BehindTheLicence.Grant(controller.CoreControlDetail);
@@ -136,6 +136,12 @@ namespace WinRecs.Tests
         private static MaintenanceInputBox Input(fMaintenance maintenance, string name)
         {
             return All(maintenance).OfType<MaintenanceInputBox>().First(b => b.Name == name && b.Visible);
+        }
+
+        /// <summary>The label the maintenance toolbar shows for the record.</summary>
+        private static string Label(fMaintenance maintenance)
+        {
+            return All(maintenance).OfType<MaintenanceToolbar>().Single().Label;
         }
 
         /// <summary>
@@ -249,6 +255,73 @@ namespace WinRecs.Tests
 
             Assert.Contains("Valid From Date must not be blank and must be a valid date", messages);
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lu_sites where usercode = 'T'")));
+        }
+
+        [Fact]
+        public void InstitutionProfile_ShowsTheStoredInstitution()
+        {
+            // An institution as the site enters it (its row in INST_LookUp).
+            Scalar("delete from inst_lookup where recordid = 990313; delete from inst_elements where recordid = 990313; " +
+                "insert into inst_lookup (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto) " +
+                "values (990313, 1, 1, '', '99931', '99931', 'Test institution', 'Test institution', '2000-01-01', '2199-12-31');");
+            fWinRecs window = Window();
+            string[] shown = null;
+            Open(Item(window.mnuOptions, eMaintenanceWorkType.InstitutionProfile), maintenance =>
+            {
+                Pick(maintenance, 990313);
+                shown = new[] { Label(maintenance), Input(maintenance, "mibInstitutionFacilityNumb").InputText, Input(maintenance, "mibUserDescription").InputText,
+                    Input(maintenance, "mibValidTo").InputText };
+            });
+            window.Dispose();
+
+            Assert.Equal(new[] { "99931: Test institution", "99931", "Test institution", "2199/12/31" }, shown);
+        }
+
+        [Fact]
+        public void UserProfile_ProfilePage_ListsTheSensitivityLevels_AndTakesTheChosenOnesCode()
+        {
+            // A sensitivity level as the site enters it (Look Up, LU_SensitvityLevel).
+            Scalar("delete from lu_sensitvitylevel where recordid = 990315; insert into lu_sensitvitylevel (recordid, usercode, validatecode, userdescription, validatedescription, validfrom, validto) " +
+                "values (990315, 'S1', 'S1', 'Standard', 'Standard', '2000-01-01', '2199-12-31');");
+            fWinRecs window = Window();
+            int listed = -1;
+            string chosen = null;
+            Open(Item(window.mnuOptions, eMaintenanceWorkType.UserProfile), maintenance =>
+            {
+                Pick(maintenance, 2);
+                Tool(maintenance, "tbEdit");
+                MaintenanceInputBox level = Input(maintenance, "mibSensitivityLevel");
+                listed = All(level).OfType<Xceed.Editors.WinComboBox>().Single().DropDownControl.DataRows.Count;
+                All(level).OfType<MaintenanceInputCombo>().Single().Text = "S1";
+                chosen = level.InputText;
+            });
+            window.Dispose();
+
+            Assert.Equal(Convert.ToInt32(Scalar("select count(*) from lu_sensitvitylevel")), listed);
+            Assert.Equal("S1", chosen);
+        }
+
+        [Fact]
+        public void LookUp_AModuleNode_ListsTheModulesLookUpFields()
+        {
+            fWinRecs window = Window();
+            string[] fields = null;
+            Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
+            {
+                Xceed.SmartUI.Controls.TreeView.Node dad = Nodes(All(maintenance).OfType<SmartTreeView>().Single().Items).OfType<Xceed.SmartUI.Controls.TreeView.Node>()
+                    .Single(n => n.Tag is eMaintenanceWorkAreaType && (eMaintenanceWorkAreaType)n.Tag == eMaintenanceWorkAreaType.CtrlFileDAD);
+                dad.Expanded = true;
+                fields = dad.Items.Cast<SmartItem>().Select(i => i.Text).ToArray();
+            });
+            window.Dispose();
+
+            // The DAD fields the signed-in user's role (without one, the user's own) sees whose look-up is maintained (FLD_Fields, FLD_UsersFields).
+            long expected = Convert.ToInt64(Scalar(
+                "select count(*) from fld_fields f join fld_usersfields u on f.fieldid = u.fieldid join user_profile p on u.userid = (case when p.roleid > 0 then p.roleid else p.recordid end) " +
+                "where p.recordid = 2 and u.appid = 10000 and coalesce(f.lookupignoremaint, 0) = 0 and f.accesslevel <> 3 and f.maindatatype = 5 " +
+                "and (f.lookupid > 1000 or f.lookupworkareatype > 0)"));
+            Assert.Contains("Gender", fields);
+            Assert.Equal(expected, fields.Length);
         }
     }
 }

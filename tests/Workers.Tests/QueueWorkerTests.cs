@@ -16,6 +16,7 @@ namespace Workers.Tests
         [Fact]
         public void Queued_A01_reaches_the_record_save_through_its_layout_and_the_unlicensed_save_is_refused_and_audited()
         {
+            Database.Execute("delete from vh_record where patientid in (select recordid from cpi_record where chartnumber = '12345'); delete from cpi_record where chartnumber = '12345'");
             string charts = Database.Scalar("select count(*) from cpi_record");
             var worker = QueuedA01(out _);
 
@@ -42,8 +43,39 @@ namespace Workers.Tests
 
             Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
             Assert.Equal("W1", Database.Scalar("select v.usercode from cpi_record c join vh_record v on v.patientid = c.recordid where c.chartnumber = '12345'"));
-            Assert.Equal("A01|A01|Processed [CPI]: None on DataBase(" + Database.Name + ") \nProcessed [VHIST]: None on DataBase(" + Database.Name + ") ",
+            Assert.Equal("A01|A01|Processed [CPI]: None on DataBase(" + Database.Name + ") [KeySet 1] () \"12345\" \nProcessed [VHIST]: None on DataBase(" + Database.Name + ") [KeySet 1] () \"W1\" ",
                 Database.Scalar("select hl7event || '|' || processevent || '|' || notes from hl7_audit"));
+        }
+
+        /// <summary>
+        /// Behind the licence check, an A01 and then an A08 for the same MRN (PID-3) on the shipped rows: the chart layout's key
+        /// (BAT_LayoutKeys of layout 1) finds the A01's chart again, so the A08 updates its name instead of adding a chart, and the
+        /// A01's visit, found again by its visit number (PV1-19), has its VH_Visit row with the admit date and time (PV1-44).
+        /// </summary>
+        [Fact]
+        public void Queued_A01_then_A08_for_one_MRN_leave_one_chart_with_the_A08_name_and_the_visit_with_its_admit_date()
+        {
+            Database.Execute("delete from hl7_audit; delete from hl7_queue; " +
+                             "delete from vh_visit where recordid in (select v.recordid from vh_record v join cpi_record c on c.recordid = v.patientid where c.chartnumber = '35035'); " +
+                             "delete from vh_record where patientid in (select recordid from cpi_record where chartnumber = '35035'); delete from cpi_record where chartnumber = '35035'");
+            Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20241001081500||ADT^A01|MSG3501|P|2.3\r" +
+                             "EVN|A01|20241001081500\rPID|1||35035^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1||||||||||||||||V3501|||||||||||||||||||||||||202410010815\r");
+            Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20241002090000||ADT^A08|MSG3502|P|2.3\r" +
+                             "EVN|A08|20241002090000\rPID|1||35035^^^MRN||DOE-SMITH^JANE||19800101|F\rPV1|1|I|W1^101^1||||||||||||||||V3501|||||||||||||||||||||||||202410010815\r");
+            var initializer = new QueueInitializer(eDataSource.MSSQL, "localhost", Database.Name, Log.GetLogger());
+            initializer.Initialize();
+            var worker = new QueueWorker(initializer.Api, new QueueWorkerContext(), initializer.MapFieldList, initializer.ProcessEventAndRecodeGetter,
+                initializer.InterchangeLayoutFactory, initializer.MappingListFactory.CreateMappings(), initializer.ClientProfile);
+            BehindTheLicence.Grant(initializer.Api);
+
+            worker.Execute();
+            worker.Execute();
+
+            Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
+            Assert.Equal("1 DOE-SMITH JANE", Database.Scalar("select count(*) || ' ' || max(d.lastname) || ' ' || max(d.firstname) from cpi_record c join cpi_demographic d on d.recordid = c.recordid where c.chartnumber = '35035'"));
+            Assert.Equal("V3501 2024-10-01 08:15", Database.Scalar(
+                "select string_agg(v.usercode || ' ' || to_char(s.admitdate, 'YYYY-MM-DD') || ' ' || s.admittime, '|') " +
+                "from cpi_record c join vh_record v on v.patientid = c.recordid join vh_visit s on s.recordid = v.recordid where c.chartnumber = '35035'"));
         }
 
         private static QueueWorker QueuedA01(out QueueInitializer initializer)

@@ -503,7 +503,9 @@ namespace Xceed.Grid.Collections
     }
 
     private int m_lastDataIndexForUnboundColumn = -1;
-    private Hashtable m_columnDictionary = new Hashtable();
+    // Names compare without case, as a DataTable's columns do: a column bound to a table whose names the
+    // database returns in its own case is found under the name its caller declares.
+    private Hashtable m_columnDictionary = new Hashtable( StringComparer.OrdinalIgnoreCase );
 
     // Column IList when visible are sorted according to their VisibleIndex
     private ArrayList m_visibleColumns = new ArrayList();

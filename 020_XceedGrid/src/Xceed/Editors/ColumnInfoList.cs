@@ -17,9 +17,10 @@ namespace Xceed.Editors
     {
       get
       {
+        // Names compare without case, as the grid's columns (and a DataTable's) do.
         foreach( ColumnInfo item in this )
         {
-          if( item.Name == columnName )
+          if( string.Equals( item.Name, columnName, StringComparison.OrdinalIgnoreCase ) )
           {
             return item;
           }

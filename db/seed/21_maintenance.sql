@@ -1,0 +1,123 @@
+-- Maintenance (issue 31). Provider: the tables a provider is read from and written to beside PRVDR_LookUp and PRVDR_Elements
+-- (cProviderMaintenanceElements: Fill reads them all, Save deletes and re-inserts them), and the list of module types its Services
+-- page offers (ProviderServices, a drop-down over LU_MaintProvServModuleType; sites add their own rows).
+CREATE TABLE IF NOT EXISTS prvdr_unavailable (recordid integer NOT NULL, occurrence integer NOT NULL, typeid integer,
+  validfrom timestamp, validto timestamp);
+CREATE TABLE IF NOT EXISTS prvdr_recordnotes (recordid integer NOT NULL, occurrence integer NOT NULL, userid integer,
+  notedatetime timestamp, note varchar(4000), fieldid integer);
+CREATE TABLE IF NOT EXISTS lu_maintprovservmoduletype (recordid integer PRIMARY KEY, usercode varchar(50) NOT NULL DEFAULT '',
+  userdescription varchar(255) NOT NULL DEFAULT '', validfrom timestamp, validto timestamp);
+
+-- Maintenance > Look Up, a module's node (cFetchModuleLookUpList): the field definitions' look-up work area (a field's own
+-- look-up screen) and the flag that keeps a field's look-up out of maintenance; unset, a field's look-up is listed by its LookUpID.
+ALTER TABLE fld_fields ADD COLUMN IF NOT EXISTS lookupworkareatype integer, ADD COLUMN IF NOT EXISTS lookupignoremaint integer;
+-- Maintenance and Options (issue 34): the seeded administrator's access elements, the provider elements table, the report
+-- distribution's region, the look-up codes the maintenance and profile screens list, the batch layout types and the region,
+-- hospital and global elements the profile pages read.
+
+-- The seeded user WINRECS (2) is the installation's first administrator: full access to the Options and Maintenance entries
+-- (cOptionsMenu, cMaintenanceMenu: R or F, the User Profile also A; the work areas' CheckAccess: F), the tools
+-- (cToolsMenu: Y), and Report Maintenance (ReportFunctions Y; its elements' CheckAccess: ClinicalObjectsMaintenance F).
+INSERT INTO user_elements (recordid, keycode, keyvalue)
+SELECT 2, e.keycode, e.keyvalue FROM (VALUES
+  ('AccessUserProfile', 'F'), ('AccessControlFileMaintenance', 'F'), ('AccessRegionalProfile', 'F'), ('AccessHospitalProfile', 'F'),
+  ('AccessInstitutionProfile', 'F'), ('AccessLookUpMaintenance', 'F'), ('AccessProviderMaintenance', 'F'), ('AccessProjectMaintenance', 'F'),
+  ('AccessUpdateHistory', 'Y'), ('AccessScheduler', 'Y'), ('AccessFileCreate', 'Y'), ('AccessBatchGrouper', 'Y'), ('AccessBatchInterface', 'Y'),
+  ('AccessPurgeUndelete', 'Y'), ('AccessEditsEngine', 'Y'), ('AccessAbstractProfile', 'Y'), ('AccessWinRecsPatchWRP', 'Y'),
+  ('AccessDatabaseUpdate', 'Y'), ('AccessHDIU', 'Y'), ('ReportFunctions', 'Y'), ('ClinicalObjectsMaintenance', 'F')
+) AS e (keycode, keyvalue)
+WHERE NOT EXISTS (SELECT 1 FROM user_elements u WHERE u.recordid = 2 AND u.keycode = e.keycode);
+
+-- Maintenance > Provider: the provider's own key/values (cProviderMaintenanceElements; the deficiency tools read and write
+-- MaxLetter, CurrentLetter, CurrentLevel, MininumDeficiency, State there too).
+CREATE TABLE IF NOT EXISTS prvdr_elements (recordid integer NOT NULL, keycode varchar(50) NOT NULL, keyvalue varchar(1000));
+
+-- Maintenance > Report, Schedule: the distribution rows are read with their RegionID (cReportMaintenanceElements).
+ALTER TABLE lu_reportdistribution ADD COLUMN IF NOT EXISTS regionid integer;
+
+-- The general look-up codes (LU_Maintenance, by LookUpID) the screens list, as the code that reads them tests them:
+--   AccessLevel (User Profile, Access Options / Access Maint): validate code N, R or F (the menus show R and F; F may change).
+--   UserAccessLevel (Access Options, User Profile): N, R, A or F (A: may add users; cUserProfileElements.CheckAccess).
+--   YN (Access Tools, Access Maint, the account pages): Y or N (the tools menu tests Y).
+--   FrequencySchedule (Report schedule, Auto Batch): the record keys fReportSchedule and the AutoBatch enums test, 730 daily,
+--     731 weekly, 732 every two weeks, 733 monthly, 734 hourly; the report scheduler (035) reads the description's first
+--     letter (D, W, B, M, H).
+--   DayOfWeek: 740 Monday .. 746 Sunday (AutoBatch enums); the report scheduler compares the validate code with the day of the
+--     week (Sunday 0 .. Saturday 6).
+--   DayOfMonth: 750 first, 751 last, 752 middle (AutoBatch enums); the report scheduler reads the validate code as the day
+--     (31: the month's last day).
+--   HourlyOfDay (Report schedule, hourly): the validate code is the number of hours between runs.
+--   FileFormat (Report, e-mail format; a new report takes 791): the validate code is the export format 034 tests.
+--   AlphaCareType (Report, module; required): the record keys ReportInformation.CheckModule tests, 850 .. 863.
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
+SELECT c.id, '', '2000-01-01', '2199-12-31', c.lookupid, c.code, c.code, c.descr, c.descr FROM (VALUES
+  (700, 'AccessLevel', 'N', 'No Access'), (701, 'AccessLevel', 'R', 'Read Only'), (702, 'AccessLevel', 'F', 'Full Access'),
+  (703, 'UserAccessLevel', 'N', 'No Access'), (704, 'UserAccessLevel', 'R', 'Read Only'), (705, 'UserAccessLevel', 'A', 'Add Users'),
+  (706, 'UserAccessLevel', 'F', 'Full Access'),
+  (710, 'YN', 'Y', 'Yes'), (711, 'YN', 'N', 'No'),
+  (730, 'FrequencySchedule', 'D', 'Daily'), (731, 'FrequencySchedule', 'W', 'Weekly'), (732, 'FrequencySchedule', 'B', 'Bi-Weekly'),
+  (733, 'FrequencySchedule', 'M', 'Monthly'), (734, 'FrequencySchedule', 'H', 'Hourly'),
+  (740, 'DayOfWeek', '1', 'Monday'), (741, 'DayOfWeek', '2', 'Tuesday'), (742, 'DayOfWeek', '3', 'Wednesday'), (743, 'DayOfWeek', '4', 'Thursday'),
+  (744, 'DayOfWeek', '5', 'Friday'), (745, 'DayOfWeek', '6', 'Saturday'), (746, 'DayOfWeek', '0', 'Sunday'),
+  (750, 'DayOfMonth', '1', 'First Day'), (751, 'DayOfMonth', '31', 'Last Day'), (752, 'DayOfMonth', '15', 'Middle Day'),
+  (761, 'HourlyOfDay', '1', 'Every Hour'), (762, 'HourlyOfDay', '2', 'Every 2 Hours'), (763, 'HourlyOfDay', '3', 'Every 3 Hours'),
+  (764, 'HourlyOfDay', '4', 'Every 4 Hours'), (766, 'HourlyOfDay', '6', 'Every 6 Hours'), (768, 'HourlyOfDay', '8', 'Every 8 Hours'),
+  (772, 'HourlyOfDay', '12', 'Every 12 Hours'),
+  (790, 'FileFormat', 'DOC', 'Word'), (791, 'FileFormat', 'PDF', 'PDF'), (792, 'FileFormat', 'XLS', 'Excel'), (793, 'FileFormat', 'XML', 'XML'),
+  (794, 'FileFormat', 'RTF', 'Rich Text'), (795, 'FileFormat', 'HTML', 'HTML'),
+  (850, 'AlphaCareType', 'VH', 'Visit History'), (851, 'AlphaCareType', 'A', 'DAD'), (852, 'AlphaCareType', 'D', 'SDS'),
+  (853, 'AlphaCareType', 'B', 'NACRS'), (854, 'AlphaCareType', 'CJRR', 'CJRR'), (856, 'AlphaCareType', 'ZENVAFEN', 'ZENVAFEN'),
+  (857, 'AlphaCareType', 'VALREFEN', 'VALREFEN'), (858, 'AlphaCareType', 'CCRS', 'CCRS'), (859, 'AlphaCareType', 'MHRS', 'MHRS'),
+  (860, 'AlphaCareType', 'VOL', 'Volumes'), (861, 'AlphaCareType', 'LOC', 'Chart Locator'), (862, 'AlphaCareType', 'DEF', 'Chart Deficiency'),
+  (863, 'AlphaCareType', 'ROI', 'Release of Information'),
+  -- PullFormat (Module Options LOC, pull list number): the formats LOC_SetPullListNumber builds.
+  (880, 'PullFormat', 'DateLocBorr', 'Date, Location, Borrower'), (881, 'PullFormat', 'DateLocation', 'Date, Location'),
+  (882, 'PullFormat', 'DateBorrower', 'Date, Borrower'), (883, 'PullFormat', 'LocBorrDate', 'Location, Borrower, Date'),
+  (884, 'PullFormat', 'LocationDate', 'Location, Date'), (885, 'PullFormat', 'BorrowerDate', 'Borrower, Date'),
+  (886, 'PullFormat', 'Date-Seq', 'Date, Sequence')
+) AS c (id, lookupid, code, descr)
+ON CONFLICT (recordid) DO NOTHING;
+
+-- Maintenance > Auto Batch: the layout types (record key = the 011 LayoutType number the AutoBatch worker runs: batch in,
+-- batch out, MIS batch job; 2 and 5 find their layout themselves) and the layouts of a type (LU_BatchLayoutID, FilterLink =
+-- the type), which are the batch layouts themselves.
+CREATE TABLE IF NOT EXISTS lu_batchlayouttype (recordid integer PRIMARY KEY, usercode varchar(50) NOT NULL DEFAULT '',
+  userdescription varchar(255) NOT NULL DEFAULT '', validfrom timestamp, validto timestamp);
+INSERT INTO lu_batchlayouttype (recordid, usercode, userdescription, validfrom, validto)
+SELECT t.id, t.id::text, t.descr, '2000-01-01', '2199-12-31' FROM (VALUES
+  (1, 'Batch In: Fixed Chart'), (2, 'Batch In: Fixed Visit (Auto Detect)'), (3, 'Batch In: Fixed Visit (Select)'),
+  (4, 'Batch In: Delimited Chart'), (5, 'Batch In: Delimited Visit (Auto Detect)'), (6, 'Batch In: Delimited Visit (Select)'),
+  (31, 'Batch In: Fixed Chart Index (Select)'), (32, 'Batch In: Delimited Chart Index (Select)'),
+  (21, 'Batch Out: Fixed Visit'), (22, 'Batch Out: Delimited Visit'), (23, 'Batch Out: HL7 Visit'),
+  (1000001, 'MIS Batch Job')
+) AS t (id, descr)
+ON CONFLICT (recordid) DO NOTHING;
+CREATE OR REPLACE VIEW lu_batchlayoutid AS
+  SELECT recordid, layouttype::varchar AS filterlink, recordid::varchar AS usercode, layoutname AS userdescription,
+         timestamp '2000-01-01' AS validfrom, timestamp '2199-12-31' AS validto
+  FROM bat_layoutlist;
+
+-- Options > Regional / Hospital Profile: the account pages show each element of the region (hospital) or, where it holds
+-- none, the global one (W3_Elements; the Global Account Access page shows those), the Module Options pages the region's and
+-- hospital's own. Every element they read, as a site starts: the three global ones the sign-in rows lack (0: no password
+-- expiry), and the module options off.
+INSERT INTO w3_elements (recordid, keycode, keyvalue)
+SELECT e.id, e.keycode, e.keyvalue FROM (VALUES
+  (13, 'ChangePasswordDays', '0'), (14, 'SaveMultipleUserAccess', 'N'), (15, 'ShowMulitplerUserAccess', 'N')
+) AS e (id, keycode, keyvalue)
+WHERE NOT EXISTS (SELECT 1 FROM w3_elements w WHERE w.keycode = e.keycode);
+INSERT INTO regn_elements (recordid, keycode, keyvalue)
+SELECT 1, e.keycode, e.keyvalue FROM (VALUES
+  ('ReIssueChartNumber', '0'), ('UniqueChartNumber', '0'), ('AutoGenerateChartNum', '0'), ('StartChartNum', ''), ('FixChartLength', ''),
+  ('UniqueVolNum', '0'), ('MaintainSiteSpecificChartVol', '0'), ('NumOfLablesQueueBeforePrint', ''), ('BatchVolPrinter', ''), ('VolumeSort', ''),
+  ('FormatPullID', ''), ('ManualReturnLocation', '0')
+) AS e (keycode, keyvalue)
+WHERE NOT EXISTS (SELECT 1 FROM regn_elements r WHERE r.recordid = 1 AND r.keycode = e.keycode);
+INSERT INTO hosp_elements (recordid, keycode, keyvalue)
+SELECT 1, e.keycode, e.keyvalue FROM (VALUES
+  ('ReIssueChartNumber', '0'), ('AutoGenChartNumber', '0'), ('UniqueChartNumber', '0'), ('StartChartNumber', ''), ('FixChartLength', ''),
+  ('UniqueVolumeNumber', '0'), ('SiteSpecificVolumes', '0'), ('VolumePrintQue', ''), ('BatchVolumePrinter', ''), ('VolumeSort', ''),
+  ('FormatPullID', ''), ('ManualReturnLocation', '0'), ('RegionalCancerCentres', 'N'), ('ZENVAFENSearchHCN', 'N'),
+  ('ZENVAFEN_NACRS_Submission', '0')
+) AS e (keycode, keyvalue)
+WHERE NOT EXISTS (SELECT 1 FROM hosp_elements h WHERE h.recordid = 1 AND h.keycode = e.keycode);

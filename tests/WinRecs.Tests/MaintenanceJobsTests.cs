@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+using LORLANIX.ModuleManagement;
+using LORLANIX.WinRecs;
+using LORLANIX.WinRecs.EditEngineControls;
+using Microsoft.Data.SqlClient;
+using Xceed.SmartUI;
+using Xceed.SmartUI.Controls.TreeView;
+using Xunit;
+using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
+
+namespace WinRecs.Tests
+{
+    /// <summary>
+    /// Maintenance and Options screens on the shipped rows (the seeded administrator's access elements, the look-up codes of
+    /// LU_Maintenance, the batch layout types), opened from the main window's menus for the signed-in user (WINRECS, user 2)
+    /// behind the licence check. The maintenance window is modal: each test works in it from a timer on the UI thread, then
+    /// closes it; a message window it shows meanwhile is read and closed, as the user answers it.
+    /// </summary>
+    public class MaintenanceJobsTests
+    {
+        private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
+
+        private static object Scalar(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        private static fWinRecs Window()
+        {
+            var controller = new cCoreController();
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            BehindTheLicence.Grant(controller.CoreControlDetail);
+            fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
+            cCheckLogInStatus.CreateInstance(window);
+            new cWinRecsScreenOptionsMenu(window);
+            new cWinRecsScreenMaintenanceMenu(window);
+            return window;
+        }
+
+        private static MenuItem Item(MenuItem menu, eMaintenanceWorkType workType)
+        {
+            return menu.Items.OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == workType);
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>
+        /// Clicks the menu item; once the maintenance window is up, whileOpen works in it, then it is closed. The texts of the
+        /// other windows that open meanwhile (messages) are collected, and those windows closed.
+        /// </summary>
+        private static List<string> Open(MenuItem item, Action<fMaintenance> whileOpen)
+        {
+            Exception failure = null;
+            bool opened = false;
+            var shown = new List<string>();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is fMaintenance) && !before.Contains(f));
+                    if (other != null)
+                    {
+                        shown.Add(string.Join(" ", new[] { other.Text }.Concat(All(other).Where(c => c is Label || c is TextBox).Select(c => c.Text))));
+                        other.Close();
+                        return;
+                    }
+                    fMaintenance maintenance = Application.OpenForms.OfType<fMaintenance>().FirstOrDefault(f => f.Visible);
+                    if (maintenance == null || opened) { return; }
+                    opened = true;
+                    maintenance.BeginInvoke(new Action(() =>
+                    {
+                        try { whileOpen(maintenance); } catch (Exception ex) { failure = ex; }
+                        Tool(maintenance, "tbCancel");
+                        maintenance.Close();
+                    }));
+                };
+                timer.Start();
+                item.PerformClick();
+            }
+            if (failure != null) { throw new Exception("while the maintenance window was open", failure); }
+            Assert.True(opened);
+            return shown;
+        }
+
+        private static MaintenanceWorkType WorkType(fMaintenance maintenance)
+        {
+            return All(maintenance).OfType<MaintenanceWorkType>().Single();
+        }
+
+        private static IMaintenanceElements Elements(fMaintenance maintenance)
+        {
+            return (IMaintenanceElements)typeof(MaintenanceWorkType).GetProperty("MaintenanceElements", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(WorkType(maintenance));
+        }
+
+        /// <summary>The record the Find's results window hands on when a row is picked.</summary>
+        private static void Pick(fMaintenance maintenance, long recordID)
+        {
+            typeof(MaintenanceWorkType).GetMethod("FillRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(WorkType(maintenance), new object[] { recordID });
+        }
+
+        private static void Tool(fMaintenance maintenance, string name)
+        {
+            MaintenanceToolbar toolbar = All(maintenance).OfType<MaintenanceToolbar>().Single();
+            ((SmartItem)typeof(MaintenanceToolbar).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolbar)).PerformClick();
+        }
+
+        private static MaintenanceInputBox Input(fMaintenance maintenance, string name)
+        {
+            return All(maintenance).OfType<MaintenanceInputBox>().First(b => b.Name == name && b.Visible);
+        }
+
+        private static IEnumerable<SmartItem> Nodes(SmartItemCollection items)
+        {
+            return items.Cast<SmartItem>().SelectMany(i => new[] { i }.Concat(Nodes(i.Items)));
+        }
+
+        private static void Node(fMaintenance maintenance, eMaintenanceWorkAreaType workArea)
+        {
+            Nodes(All(maintenance).OfType<SmartTreeView>().Single().Items)
+                .First(n => n.Tag is eMaintenanceWorkAreaType && (eMaintenanceWorkAreaType)n.Tag == workArea).PerformClick();
+        }
+
+        /// <summary>
+        /// Maintenance > Auto Batch, New: an item as the user types it (description, folder, layout type, schedule, time).
+        /// </summary>
+        private static void NewAutoBatchItem(fMaintenance maintenance, string description, string schedule, string time)
+        {
+            Tool(maintenance, "tbNew");
+            Input(maintenance, "mibUserDescription").InputText = description;
+            Input(maintenance, "mibBatchFolder").InputText = "/tmp/autobatch-in";
+            Input(maintenance, "mibLayoutType").InputText = "5";
+            Input(maintenance, "mibSchedule").InputText = schedule;
+            Input(maintenance, "mibTime").InputText = time;
+            Tool(maintenance, "tbSave");
+        }
+
+        [Fact]
+        public void AutoBatch_ADailyItem_IsSavedAndReadBack_WithTheShippedScheduleAndLayoutType()
+        {
+            Scalar("delete from w3_autobatchlist where userdescription = 'Nightly visits import'");
+            fWinRecs window = Window();
+            string[] shown = null;
+            Open(Item(window.mnuMaintenance, eMaintenanceWorkType.AutoBatch), maintenance =>
+            {
+                // The boxes take only codes they list: the shipped daily schedule (730) and delimited visit layout type (5).
+                NewAutoBatchItem(maintenance, "Nightly visits import", "730", "02:30");
+                long recordID = Elements(maintenance).RecordID;
+                Pick(maintenance, recordID);
+                shown = new[] { Input(maintenance, "mibUserDescription").InputText, Input(maintenance, "mibLayoutType").InputText, Input(maintenance, "mibSchedule").InputText, Input(maintenance, "mibTime").InputText };
+            });
+            window.Dispose();
+
+            Assert.Equal(new[] { "Nightly visits import", "5", "730", "02:30" }, shown);
+            Assert.Equal("730 5", Scalar("select frequencyschedule || ' ' || layouttype from w3_autobatchlist where userdescription = 'Nightly visits import'"));
+        }
+
+        [Fact]
+        public void AutoBatch_AnItemWithoutASchedule_IsRefusedWithItsMessage_AndNothingIsStored()
+        {
+            Scalar("delete from w3_autobatchlist where userdescription = 'Unscheduled import'");
+            fWinRecs window = Window();
+            List<string> messages = Open(Item(window.mnuMaintenance, eMaintenanceWorkType.AutoBatch), maintenance =>
+            {
+                NewAutoBatchItem(maintenance, "Unscheduled import", "", "02:30");
+            });
+            window.Dispose();
+
+            Assert.Contains(messages, m => m.Contains("\"Frequency Schedule\" cannot be blank."));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from w3_autobatchlist where userdescription = 'Unscheduled import'")));
+        }
+    }
+}
