@@ -729,6 +729,10 @@ namespace LORLANIX.WinRecs
                 // as no permission.
                 var s = new DirectoryInfo(folder).GetAccessControl();
             }
+            catch (PlatformNotSupportedException)
+            {
+                // Mono keeps no access control lists: the folder's permissions are the file system's, met when the file is written.
+            }
             catch
             {
                 return false;

@@ -7,7 +7,8 @@ namespace LORLANIX.WinRecs
 {
     /// <summary>
     /// The messages (edit results) of one module, shown in MessageToolWindow: one row per message
-    /// field, kept in step with the module's IMessages (MessageAdded/MessageRemoved/MessagesClosed).
+    /// field of every message the module holds (the rules' keyed messages keep ShowMessage false, a flag
+    /// the validation screens set), kept in step with the module's IMessages (MessageAdded/MessageRemoved/MessagesClosed).
     /// A double-click raises MessageFieldSelected so the record screen can go to the field.
     /// Written from its caller, MessageToolWindow.
     /// </summary>
@@ -60,7 +61,6 @@ namespace LORLANIX.WinRecs
 
         private void AddMessage(IMessage message)
         {
-            if (!message.ShowMessage) { return; }
             bool added = false;
             if (message.MessageFields != null)
             {
@@ -82,6 +82,8 @@ namespace LORLANIX.WinRecs
 
         private void Messages_MessageAdded(IMessage message)
         {
+            // A message raised again replaces the one of its key (cMessages.Include raises no MessageRemoved for it).
+            this.Messages_MessageRemoved(message);
             this.AddMessage(message);
         }
 
@@ -89,7 +91,7 @@ namespace LORLANIX.WinRecs
         {
             for (int i = this.lvMessages.Items.Count - 1; i >= 0; i--)
             {
-                if (((Tuple<IMessage, IMessageField>)this.lvMessages.Items[i].Tag).Item1.MessageID == message.MessageID)
+                if (((Tuple<IMessage, IMessageField>)this.lvMessages.Items[i].Tag).Item1.MessageKey == message.MessageKey)
                 {
                     this.lvMessages.Items.RemoveAt(i);
                 }

@@ -46,6 +46,8 @@ namespace LORLANIX.WinRecs
 
         public void SetValues()
         {
+            // A module window opened with no record yet (Idle) has no field occurrence to read: no chart, blank details.
+            if (Module != null && Module.ModuleElement.RecordElement.RecordState == ClassInterfaces.eRecordState.Idle) { HospitalID = RecordKey = 0; ChartNumber = HealthCareNumber = FirstName = LastName = Gender = BirthDate = ""; return; }
             // These three come from shared helpers and are read even for a new record. The five
             // getters below return "" for a new record or a null Module.
             HospitalID = Common.cCommonMethods.GetModuleHospitalID(Module);

@@ -75,8 +75,13 @@ namespace LORLANIX.WinRecs
             cRecordDelete.Execute(this.ActiveModule);
         }
 
+        /// <summary>
+        /// As the profile screens do: the module's messages are marked stale first, so a message whose rule
+        /// now passes leaves the message list and only this check's results count as fresh.
+        /// </summary>
         private void VerifyRecord()
         {
+            this.ActiveModule?.Messages.MakeFreshMessagesStale();
             cRecordVerify.Execute(this.ActiveModule, eVerifyLevel.Full, eShowMessageStatus.Yes);
         }
 

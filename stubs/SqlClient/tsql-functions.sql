@@ -95,8 +95,19 @@ END $$;
 -- assignments and comparisons alike. The stand-in sends an empty text parameter as text (SqlParameter.ToNpgsql).
 CREATE OR REPLACE FUNCTION tsql_datetime(value text) RETURNS timestamp LANGUAGE sql STABLE AS $$
     SELECT CASE WHEN btrim(value) = '' THEN timestamp '1900-01-01' ELSE timestamp_in(value::cstring, 0, -1) END $$;
+-- Likewise an empty text stored into an integer column is 0.
+CREATE OR REPLACE FUNCTION tsql_integer(value text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN btrim(value) = '' THEN 0 ELSE int4in(value::cstring) END $$;
+CREATE OR REPLACE FUNCTION tsql_bigint(value text) RETURNS bigint LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN btrim(value) = '' THEN 0 ELSE int8in(value::cstring) END $$;
 DO $$ BEGIN
     IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'timestamp'::regtype) THEN
         CREATE CAST (text AS timestamp) WITH FUNCTION tsql_datetime(text) AS IMPLICIT;
+    END IF;
+    IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'integer'::regtype) THEN
+        CREATE CAST (text AS integer) WITH FUNCTION tsql_integer(text) AS ASSIGNMENT;
+    END IF;
+    IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'bigint'::regtype) THEN
+        CREATE CAST (text AS bigint) WITH FUNCTION tsql_bigint(text) AS ASSIGNMENT;
     END IF;
 END $$;
