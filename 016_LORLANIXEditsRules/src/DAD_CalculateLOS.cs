@@ -80,7 +80,7 @@ public class DAD_CalculateLOS : cFunction
         Module.ModuleElement.RecordElement[eRecordSettingKey.InpatLevelServiceDay] = losDays.ToString();
         Module.ModuleElement.RecordElement[eRecordSettingKey.InpatLevelServiceCarebasedlevelNumber] = losBbln.ToString();
         Module.ModuleElement.RecordElement[eRecordSettingKey.InpatLevelServiceMinute] = losMins.ToString();
-        Module.ModuleElement.RecordElement[eRecordSettingKey.losDays] = losTime;
+        Module.ModuleElement.RecordElement[eRecordSettingKey.losDays] = losDays.ToString();
 
         Module.Fields["FK12702"].FieldElements[1][eFieldValueKey.System] = losDays.ToString();
         Module.Fields["FK12703"].FieldElements[1][eFieldValueKey.System] = losBbln.ToString();

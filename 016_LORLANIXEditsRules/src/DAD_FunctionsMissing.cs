@@ -4,7 +4,7 @@ namespace LORLANIX.EditsRules
 {
     // DAD functions (and one edit) that DAD_FunctionsManagers.cs / DAD_*_Functions.cs / DAD_PatientService_Edits.cs include but that exist
     // nowhere in the repository. Written from their callers only, as no-ops (same decision as the rule methods implemented nowhere):
-    // they compute/raise nothing. Lead to confirm.
+    // they compute/raise nothing, except DAD_SetFiscalYear (the grouper reads the fiscal year it sets).
     public class DAD_AutoFillProject12 : cFunction
     {
         public DAD_AutoFillProject12(IModule module) : base(module, "DAD_AutoFillProject12") { }
@@ -143,7 +143,8 @@ namespace LORLANIX.EditsRules
     public class DAD_SetFiscalYear : cFunction
     {
         public DAD_SetFiscalYear(IModule module) : base(module, "DAD_SetFiscalYear") { }
-        public override void Execute(int occurrenceNumber) { }
+        // The record's fiscal year (read by the CMG grouper) is that of its discharge date, as NACRS_SetFiscalYear takes its date's.
+        public override void Execute(int occurrenceNumber) { Module.ModuleElement.RecordElement.FiscalYear = LORLANIX.Common.cCommonMethods.GetFiscalYear(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System]); }
     }
     public class DAD_SetInstitutionCareType : cFunction
     {

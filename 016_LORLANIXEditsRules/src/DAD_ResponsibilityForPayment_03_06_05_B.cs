@@ -20,10 +20,10 @@ namespace LORLANIX.EditsRules
         {
             DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            // The argument order must match the factory method's signature: start date, then
+            // The argument order must match the factory method's signature: submitting province (the record's province code, DAD_SetProvinceCode), then
             // FK10108, then FK10107. A null factory skips the edit.
             factory?.ResponsibilityForPayment_03_06_05_B(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.StartDateFY],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry],
                 Module.Fields["FK10108"].FieldEdit(1),
                 Module.Fields["FK10107"].FieldEdit(1)
              );

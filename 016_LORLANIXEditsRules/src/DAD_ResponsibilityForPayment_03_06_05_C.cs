@@ -21,10 +21,10 @@ namespace LORLANIX.EditsRules
         {
             DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            // Keep the order start date, FK10108, FK10107. A fiscal year without a rule set leaves
+            // Keep the order submitting province (the record's province code, DAD_SetProvinceCode), FK10108, FK10107. A fiscal year without a rule set leaves
             // the record unchecked.
             factory?.ResponsibilityForPayment_03_06_05_C(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.StartDateFY],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry],
                 Module.Fields["FK10108"].FieldEdit(1),
                 Module.Fields["FK10107"].FieldEdit(1)
              );

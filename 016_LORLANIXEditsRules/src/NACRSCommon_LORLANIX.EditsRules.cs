@@ -876,9 +876,9 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            // Takes the unformatted value so the hidden field keeps the bare chart number the user
-            // keyed, not the masked display text.
-            string chartNumber = Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System];
+            // Takes the chart number as the chart look-up shows it, unmasked (the system value is
+            // the chart's record key, the entry text is masked).
+            string chartNumber = Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.Display];
 
             // FK30005 has no edits in the factory, so this copy is the only thing that fills it.
             // It must run after FK30022 is entered, or the hidden field keeps its previous value.

@@ -175,7 +175,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement Operation = new cOperationElement()
             {
-                [eOperationElement.InvalidEditSubmit] = !ModuleElement.IsProfile
+                [eOperationElement.NeedDefaultChart] = !ModuleElement.IsProfile
             };
 
             Operation.Import(base.PreNew());

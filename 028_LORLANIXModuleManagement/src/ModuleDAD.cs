@@ -150,7 +150,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.IsIdleMode] = !ModuleElement.IsProfile
+                [eOperationElement.NeedDefaultChart] = !ModuleElement.IsProfile
             };
             operationElement.Import(base.PreNew());
             return operationElement;

@@ -12,5 +12,18 @@ namespace LORLANIX.ModuleManagement
             : base(userID, coreController, moduleElement, moduleDataAccess, moduleTrigger, moduleGrouper)
         {
         }
+
+        /// <summary>
+        /// A new record of this module is a Clinic Lite record: its module id, link and lite status as the change to NACRS
+        /// Clinic Lite writes them (031 cMenuActionNACRS), which the level 0 submission load selects on (IsLiteSubmit 4550).
+        /// </summary>
+        public override IOperationElement PostNew(long parentID, long linkID, long enctrID)
+        {
+            IOperationElement operations = base.PostNew(parentID, linkID, enctrID);
+            Fields["FK30003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentNACRS0).ToString();
+            Fields["FK30004"].FieldElements[1][eFieldValueKey.System] = "7004";
+            Fields["FK32309"].FieldElements[1][eFieldValueKey.System] = "4550";
+            return operations;
+        }
     }
 }

@@ -111,7 +111,7 @@ namespace LORLANIX.ModuleManagement
 
 			var operationElement = new cOperationElement
 			{
-				[eOperationElement.WarnDuplicateRecord] = !ModuleElement.IsProfile
+				[eOperationElement.NeedDefaultChart] = !ModuleElement.IsProfile
 			};
 
 			operationElement.Import(base.PreNew());

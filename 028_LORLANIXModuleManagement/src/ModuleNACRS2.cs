@@ -106,7 +106,7 @@ namespace LORLANIX.ModuleManagement
 
 			cOperationElement operationElements = new cOperationElement()
 			{
-				[eOperationElement.IsReadMode] = (!ModuleElement.IsProfile)
+				[eOperationElement.NeedDefaultChart] = (!ModuleElement.IsProfile)
 			};
 
 			operationElements.Import(base.PreNew());

@@ -111,7 +111,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operations = new cOperationElement
             {
-                [eOperationElement.WarnDuplicateRecord] = !this.ModuleElement.IsProfile
+                [eOperationElement.NeedDefaultChart] = !this.ModuleElement.IsProfile
 
             };
             operations.Import(base.PreNew());

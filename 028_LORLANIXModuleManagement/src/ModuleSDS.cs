@@ -158,7 +158,7 @@ namespace LORLANIX.ModuleManagement
         }///END BuildCustomScreen_GALNEVIK
 
         /// <summary>
-        /// The discharge-date security check is requested only for non-profile records.
+        /// A new non-profile record asks for its chart first.
         /// </summary>
         public override IOperationElement PreNew()
         {
@@ -167,7 +167,7 @@ namespace LORLANIX.ModuleManagement
             #region 檢查要做何種動作
             cOperationElement operation = new cOperationElement
             {
-                [eOperationElement.InvalidAdmissionDate] = !ModuleElement.IsProfile
+                [eOperationElement.NeedDefaultChart] = !ModuleElement.IsProfile
             };
 
             operation.Import(base.PreNew());

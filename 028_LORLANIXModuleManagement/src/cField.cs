@@ -269,9 +269,9 @@ namespace LORLANIX.ModuleManagement
                     FieldDetail.UserHeader,
                     fieldElement.OccurrenceNumber,
                     fieldElement.FieldStatus,
-                    fieldElement[eFieldValueKey.Entry],
                     fieldElement[eFieldValueKey.System],
-                    fieldElement[eFieldValueKey.Display]);
+                    fieldElement[eFieldValueKey.Display],
+                    fieldElement[eFieldValueKey.Validate]);
             }
 
             return fieldEdit;
@@ -372,7 +372,12 @@ namespace LORLANIX.ModuleManagement
 
                 //special case for Inpatient
                 if (updateRuleSet)
+                {
+                    // A changed value runs the field's functions, as an interface value does (OnUpdateInterface):
+                    // e.g. the visit's chart sets its hidden chart number.
+                    OnUpdateInterface(fieldElement);
                     OnUpdateRuleSet(fieldElement);
+                }
             }
 
             if (updateValueCallback != null)

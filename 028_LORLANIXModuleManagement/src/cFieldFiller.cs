@@ -101,7 +101,10 @@ namespace LORLANIX.ModuleManagement
 
         private static string GetDataValue(DataRow dataRow, string columnName)
         {
-            return dataRow[columnName].ToString();
+            // A datetime column reads back as the date text the date fields keep (yyyy/MM/dd), its empty
+            // date (1900-01-01) as "".
+            object value = dataRow[columnName];
+            return value is DateTime ? cCommonMethods.FormatDateDataType(cCommonMethods.FormatDateDataType(value)) : value.ToString();
         }
 
         private static string GetDataValue(DataTable dataTable, string columnName, int row)

@@ -62,7 +62,7 @@ namespace LORLANIX.ModuleManagement
 			if (institution != null)
 			{
 				fieldElement[eFieldValueKey.Display] = institution.UserCode;
-				fieldElement[eFieldValueKey.System] = institution.UserCode;
+				fieldElement[eFieldValueKey.Entry] = institution.UserCode;
 				fieldElement[eFieldValueKey.Validate] = institution.ValidateCode;
 				fieldElement[eFieldValueKey.Description] = institution.UserDescription;
 				fieldElement[eFieldValueKey.ValidDesc] = institution.ValidateDescription;

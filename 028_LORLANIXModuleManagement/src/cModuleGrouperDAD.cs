@@ -355,45 +355,45 @@ namespace LORLANIX.ModuleManagement
             // This maps the grouped occurrence's own diagnosis back to its stored system value.
             // The search covers rows 1..occurrence, which includes the row being grouped.
             module.Fields["FK18005"].FieldElements[occurrence][eFieldValueKey.Input] = this.GetSystemCode(module.Fields["FK11104"], cCommonMethods.GetFieldElementValidate(module.Fields["FK11104"], occurrence), occurrence);
-            module.Fields["FK18006"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.GetFieldElementValidate(module.Fields["FK11105"], occurrence);
+            module.Fields["FK18006"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.GetFieldElementValidate(module.Fields["FK11105"], occurrence);
             // The engine reports which intervention code it used. GetSystemCode maps it back to
             // this record's stored value for the matching row among the 20 intervention rows, or
             // "0" if none matches.
             module.Fields["FK18007"].FieldElements[occurrence][eFieldValueKey.Input] = this.GetSystemCode(module.Fields["FK11309"], grouper.GetInterventionUsed_CIHI(), 20);
-            module.Fields["FK18008"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGValue();
-            module.Fields["FK18009"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetMCCValue();
+            module.Fields["FK18008"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCMGValue();
+            module.Fields["FK18009"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMCCValue();
 
             // Numeric results are parsed and then formatted to fixed places. A RIW of 1.23456
             // shows as "1.2346", a dollar value shows with 2 places, and expected stay shows with
             // 1 place.
-            module.Fields["FK18010"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetRIWValue()).ToString("0.0000");
-            module.Fields["FK18011"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetRIWDollarValue()).ToString("0.00");
-            module.Fields["FK18012"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetELOS()).ToString("0.0");
-            module.Fields["FK18013"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetTRIM();
-            module.Fields["FK18014"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGDescription();
-            module.Fields["FK18015"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetAgeCategoryCode();
-            module.Fields["FK18016"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetComorbidity_Level();
+            module.Fields["FK18010"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetRIWValue()).ToString("0.0000");
+            module.Fields["FK18011"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetRIWDollarValue()).ToString("0.00");
+            module.Fields["FK18012"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetELOS()).ToString("0.0");
+            module.Fields["FK18013"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetTRIM();
+            module.Fields["FK18014"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCMGDescription();
+            module.Fields["FK18015"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetAgeCategoryCode();
+            module.Fields["FK18016"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetComorbidity_Level();
 
             // From fiscal year 2015 this field holds the flagged intervention status code. For
             // 2013 and 2014 it holds the flagged intervention count code, so the same field means
             // different things depending on the year.
             if (module.ModuleElement.RecordElement.FiscalYear > 2014)
             {
-                module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFlaggedInterventionStatusCode();
+                module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFlaggedInterventionStatusCode();
             }
             else
             {
-                module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFlaggedIntervCountCode();
+                module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFlaggedIntervCountCode();
             }
 
-            module.Fields["FK18018"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetIntervEventCount();
-            module.Fields["FK18019"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetIP_RIW_ATypical_Code();
-            module.Fields["FK18020"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetOOHCountCode();
-            module.Fields["FK18021"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetIP_RI_Level();
-            module.Fields["FK18022"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetMCCPartition();
-            module.Fields["FK18023"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetCMG_10th_Percentile()).ToString("0.00");
-            module.Fields["FK18024"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetCMG_25th_Percentile()).ToString("0.00");
-            module.Fields["FK18025"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetCMG_50th_Percentile()).ToString("0.00");
+            module.Fields["FK18018"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetIntervEventCount();
+            module.Fields["FK18019"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetIP_RIW_ATypical_Code();
+            module.Fields["FK18020"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetOOHCountCode();
+            module.Fields["FK18021"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetIP_RI_Level();
+            module.Fields["FK18022"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMCCPartition();
+            module.Fields["FK18023"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetCMG_10th_Percentile()).ToString("0.00");
+            module.Fields["FK18024"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetCMG_25th_Percentile()).ToString("0.00");
+            module.Fields["FK18025"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetCMG_50th_Percentile()).ToString("0.00");
             // These three values are copied from the record's first FK12702, FK12706 and FK12707
             // elements into every occurrence, so they are the same across all groupings.
             module.Fields["FK18031"].FieldElements[occurrence][eFieldValueKey.Input] = module.Fields["FK12702"].FieldElements[1][eFieldValueKey.Input];

@@ -140,6 +140,7 @@ namespace Microsoft.Data.SqlClient
             // A list joined into one text: (select ', ' + x as 'text()' from ... for xml path('')) -> string_agg.
             code = Regex.Replace(code, @"\(\s*SELECT\s+(.+?)\s+AS\s+\u0001\d+\u0002\s+(FROM\s+.+?)\s+FOR\s+XML\s+PATH\s*\(\s*\u0001\d+\u0002\s*\)\s*\)", "(SELECT string_agg(($1)::text, '') $2)", Options | RegexOptions.Singleline);
             code = Regex.Replace(code, @"\bISNULL\s*\(", "coalesce(", Options);
+            code = Regex.Replace(code, @"\bFORMAT\s*\(", "tsql_format(", Options);
             code = Regex.Replace(code, @"\b(DATEADD|DATEDIFF|DATEPART|DATENAME)\s*\(\s*([A-Za-z]+)\s*,", m => m.Groups[1].Value + "('" + m.Groups[2].Value.ToLowerInvariant() + "',", Options);
             code = Regex.Replace(code, @"\bINSERT\s+(?!INTO\b)", "INSERT INTO ", Options);
             code = Regex.Replace(code, @"\bDELETE\s+(?!FROM\b)(?=[\w\u0001])(?!\S+\s+FROM\b)", "DELETE FROM ", Options);

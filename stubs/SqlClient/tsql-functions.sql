@@ -79,6 +79,11 @@ CREATE OR REPLACE FUNCTION tsql_style(value text, style integer) RETURNS text LA
     SELECT CASE WHEN isdate(value) = 1 THEN tsql_style(value::timestamp, style) ELSE value END $$;
 CREATE OR REPLACE FUNCTION tsql_style(value numeric, style integer) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT value::text $$;
 
+-- FORMAT(datetime, pattern) (TSql.cs sends it as tsql_format, PostgreSQL's format being another function): the .NET date
+-- pattern's parts as to_char's.
+CREATE OR REPLACE FUNCTION tsql_format(value timestamp, pattern text) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT to_char(value, replace(replace(replace(replace(replace(pattern, 'yyyy', 'YYYY'), 'dd', 'DD'), 'HH', 'HH24'), 'mm', 'MI'), 'ss', 'SS')) $$;
+
 -- '+' between strings concatenates, as in T-SQL.
 DO $$ BEGIN
     IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '+' AND oprleft = 'text'::regtype AND oprright = 'text'::regtype) THEN
@@ -90,7 +95,7 @@ DO $$ BEGIN
     END IF;
 END $$;
 
--- Text given for a datetime: as SQL Server, an empty or blank text is 1900-01-01 (which the code reads back as an empty date);
+-- Text (or varchar) given for a datetime: as SQL Server, an empty or blank text is 1900-01-01 (which the code reads back as an empty date);
 -- other text is read as PostgreSQL reads a timestamp. The cast is implicit, as SQL Server converts text to datetime in
 -- assignments and comparisons alike. The stand-in sends an empty text parameter as text (SqlParameter.ToNpgsql).
 CREATE OR REPLACE FUNCTION tsql_datetime(value text) RETURNS timestamp LANGUAGE sql STABLE AS $$
@@ -103,6 +108,9 @@ CREATE OR REPLACE FUNCTION tsql_bigint(value text) RETURNS bigint LANGUAGE sql I
 DO $$ BEGIN
     IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'timestamp'::regtype) THEN
         CREATE CAST (text AS timestamp) WITH FUNCTION tsql_datetime(text) AS IMPLICIT;
+    END IF;
+    IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'varchar'::regtype AND casttarget = 'timestamp'::regtype) THEN
+        CREATE CAST (varchar AS timestamp) WITH FUNCTION tsql_datetime(text) AS IMPLICIT;
     END IF;
     IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'integer'::regtype) THEN
         CREATE CAST (text AS integer) WITH FUNCTION tsql_integer(text) AS ASSIGNMENT;

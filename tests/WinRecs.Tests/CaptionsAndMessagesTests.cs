@@ -38,27 +38,17 @@ namespace WinRecs.Tests
         [Fact]
         public void MainWindowMenus_ShowACaptionOnEveryItem()
         {
-            // The user's access to tools, look-ups and profiles, as Options > User Profile keeps it.
-            Sql("delete from user_elements where recordid = 2 and keycode like 'Access%'; insert into user_elements values " +
-                "(2, 'AccessFileCreate', 'Y'), (2, 'AccessAbstractProfile', 'Y'), (2, 'AccessDatabaseUpdate', 'Y'), (2, 'AccessLookUpMaintenance', 'F'), " +
-                "(2, 'AccessUserProfile', 'F'), (2, 'AccessHospitalProfile', 'F')");
-            try
-            {
-                fWinRecs window = SignedInWindow(out _);
+            // The user's shipped access to tools, look-ups and profiles (the seeded administrator).
+            fWinRecs window = SignedInWindow(out _);
 
-                List<SmartItem> shown = Visible(window.Controls.OfType<SmartMenuBar>().Single().Items).ToList();
+            List<SmartItem> shown = Visible(window.Controls.OfType<SmartMenuBar>().Single().Items).ToList();
 
-                Assert.Empty(shown.Where(i => string.IsNullOrWhiteSpace(i.Text)).Select(i => i.Name));
-                Assert.Equal(new[] { "Log Off", "Exit" }, window.mnuFile.Items.Cast<SmartItem>().Select(i => i.Text).ToArray());
-                Assert.Contains(shown, i => i.Text == "Tool Abstract Profile" && i.Tag is eMaintenanceWorkType);
-                Assert.Contains(window.mnuMaintenance, shown);
-                Assert.Contains(window.mnuOptions, shown);
-                window.Dispose();
-            }
-            finally
-            {
-                Sql("delete from user_elements where recordid = 2 and keycode like 'Access%'");
-            }
+            Assert.Empty(shown.Where(i => string.IsNullOrWhiteSpace(i.Text)).Select(i => i.Name));
+            Assert.Equal(new[] { "Log Off", "Exit" }, window.mnuFile.Items.Cast<SmartItem>().Select(i => i.Text).ToArray());
+            Assert.Contains(shown, i => i.Text == "Tool Abstract Profile" && i.Tag is eMaintenanceWorkType);
+            Assert.Contains(window.mnuMaintenance, shown);
+            Assert.Contains(window.mnuOptions, shown);
+            window.Dispose();
         }
 
         [Fact]
@@ -67,7 +57,7 @@ namespace WinRecs.Tests
             fWinRecs window = SignedInWindow(out ICoreController controller);
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
 
-            window.mnuActionsNew.PerformClick();
+            cRecordNew.Execute(controller, dad, false); // a new record without the chart prompt of Actions > New
             dad.GetFieldElement(FieldKeysDAD.CoderNumber)[eFieldValueKey.Input] = "ZZ";
             window.mnuActionsVerify.PerformClick();
 

@@ -50,7 +50,7 @@ namespace WinRecs.Tests
                 "delete from aud_chartmanagecpi where sourcepatientid in " + charts + "; delete from vh_record where patientid in " + charts + "; " +
                 "delete from cpi_chartlocked where recordid in " + charts + "; delete from cpi_record where recordid in " + charts + "; " +
                 "insert into cpi_record (recordid, chartnumber, userdescription, ismerge) values (" + Source + ", 'M930001', 'SOURCE, ANN', 0), (" + Target + ", 'M930002', 'TARGET, ANN', 0); " +
-                "delete from user_elements where recordid = 2 and (keycode like 'Access%' or keycode = 'ModifyCharts'); insert into user_elements values (2, 'ModifyCharts', '1');");
+                "delete from user_elements where recordid = 2 and keycode = 'ModifyCharts'; insert into user_elements values (2, 'ModifyCharts', '1');");
 
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);

@@ -13,7 +13,7 @@ namespace WinRecs.Tests
     /// <summary>
     /// The grouper tool window (View > Grouper: GrouperToolWindow -> GrouperSubToolWindow -> GrouperCACS_NACRS) over a
     /// level-3 NACRS visit of the signed-in user (WINRECS, user 2): entering the diagnosis fires the module's grouper
-    /// trigger, the CACS grouper (024, methodology 2019 rows added here) groups the visit and the window shows the result.
+    /// trigger, the CACS grouper (024, the shipped methodology rows of 2019) groups the visit and the window shows the result.
     /// Behind the licence: the hospital licence grants no grouper, so the CACS grouper permission is granted on the
     /// signed-in profile; the NACRS3 fields are those db/seed ships, the problem code set to trigger the grouper.
     /// </summary>
@@ -37,21 +37,14 @@ namespace WinRecs.Tests
             // The problem code triggers the grouper (a site's field setup: FLD_Fields.FieldTrigger of the shipped NACRS field).
             Execute(
                 $"update fld_fields set fieldtrigger = {(int)eFieldTrigger.Green} where fieldid = 30704; " +
-                "insert into user_elements values (2, 'ThreeM_System', '5'); " +
-                "insert into tGrouper_CACS_Logic (methodology_year, logic_type_code, cacs_partition_code, branch_code, cacs_split1_code, cacs_split2_code, cacs_split3_code, cacs_split4_code, mac_code, cacs_code) values (2019, '0', 'D', '002', '000', '000', '000', '000', '99', 'Q901'); " +
-                "insert into tGrouper_CACS_Age_Category_Assign (methodology_year, age_code, age_num, cacs_age_category_code) values (2019, 'Y', 40, 'A'); " +
-                "insert into tGrouper_CACS_Base_Riw (methodology_year, cacs_code, cacs_age_category_code, cacs_anaesthetic_code, cacs_base_riw) values (2019, 'Q901', 'A', '8', 0.0512); " +
-                "insert into tGrouper_CACS_CACS (methodology_year, cacs_code, cacs_long_e_desc) values (2019, 'Q901', 'Test group for disposition 61');");
+                "insert into user_elements values (2, 'ThreeM_System', '5');");
         }
 
         public void Dispose()
         {
             Execute(
                 "update fld_fields set fieldtrigger = 0 where fieldid = 30704; " +
-                "delete from user_elements where recordid = 2 and keycode in ('ThreeM_System', 'ProvinceNumber'); " +
-                "delete from tGrouper_CACS_Logic where methodology_year = 2019 and cacs_code = 'Q901'; " +
-                "delete from tGrouper_CACS_Age_Category_Assign where methodology_year = 2019 and age_code = 'Y' and age_num = 40; " +
-                "delete from tGrouper_CACS_Base_Riw where methodology_year = 2019 and cacs_code = 'Q901'; delete from tGrouper_CACS_CACS where methodology_year = 2019 and cacs_code = 'Q901';");
+                "delete from user_elements where recordid = 2 and keycode in ('ThreeM_System', 'ProvinceNumber');");
         }
 
         /// <summary>The licence's grouper permissions with the CACS groupers granted (as a licence granting them reports them).</summary>
@@ -129,7 +122,7 @@ namespace WinRecs.Tests
 
             Dictionary<string, string> shown = Shown(window);
             Assert.Equal("Q901", shown["FK38005"]);
-            Assert.Equal("Test group for disposition 61", shown["FK38006"]);
+            Assert.Equal("Visit disposition 61", shown["FK38006"]);
             Assert.Equal("99", shown["FK38007"]);
             Assert.Equal("0.0512", shown["FK38008"]);
             window.Dispose();

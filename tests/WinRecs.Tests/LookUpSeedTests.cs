@@ -40,14 +40,11 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
-        /// The main window with its Options and Maintenance menus for user 2, whose profile (as an administrator
-        /// sets it) grants the profile screens and look-up maintenance in full.
+        /// The main window with its Options and Maintenance menus for user 2, whose shipped profile (the seeded
+        /// administrator) grants the profile screens and look-up maintenance in full.
         /// </summary>
         private static fWinRecs Window()
         {
-            Scalar("delete from user_elements where recordid = 2 and keycode like 'Access%'; " +
-                "insert into user_elements values (2, 'AccessUserProfile', 'F'), (2, 'AccessRegionalProfile', 'F'), " +
-                "(2, 'AccessHospitalProfile', 'F'), (2, 'AccessInstitutionProfile', 'F'), (2, 'AccessLookUpMaintenance', 'F');");
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             BehindTheLicence.Grant(controller.CoreControlDetail);

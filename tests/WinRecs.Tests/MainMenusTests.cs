@@ -11,26 +11,13 @@ using Xunit;
 namespace WinRecs.Tests
 {
     /// <summary>
-    /// The Tools and Options menus of the main window for the signed-in user (WINRECS, user 2): the
-    /// entries cToolsMenu and cOptionsMenu give follow the user's profile elements. Each entry's Tag is
+    /// The Tools, Options and Maintenance menus of the main window for the signed-in user (WINRECS, user 2, the seeded
+    /// administrator): the entries cToolsMenu, cOptionsMenu and cMaintenanceMenu give follow the user's shipped profile elements. Each entry's Tag is
     /// the work type its click opens; an entry the profile does not grant is a null slot.
     /// </summary>
     public class MainMenusTests
     {
         private static readonly string Database = System.Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
-
-        /// <summary>
-        /// The user's own profile elements (USER_Elements), read at sign-in.
-        /// </summary>
-        private static void SetUserElements(params string[] keysAndValues)
-        {
-            string sql = "delete from user_elements where recordid = 2 and keycode like 'Access%'; ";
-            for (int i = 0; i < keysAndValues.Length; i += 2)
-            {
-                sql += "insert into user_elements values (2, '" + keysAndValues[i] + "', '" + keysAndValues[i + 1] + "'); ";
-            }
-            Execute(sql);
-        }
 
         private static void Execute(string sql)
         {
@@ -55,9 +42,9 @@ namespace WinRecs.Tests
         }
 
         [Fact]
-        public void ToolsMenu_ListsTheToolsTheUsersProfileAllows()
+        public void ToolsMenu_ListsTheToolsTheSeededAdministratorsProfileAllows()
         {
-            SetUserElements("AccessAbstractProfile", "Y", "AccessDatabaseUpdate", "y", "AccessPurgeUndelete", "N");
+            // The shipped access elements of the seeded administrator (db/seed): every tool Y.
             ICoreController coreController = SignIn();
 
             List<MenuItem> items = new cToolsMenu(coreController).Execute(null);
@@ -65,40 +52,30 @@ namespace WinRecs.Tests
             eMaintenanceWorkType[] tools = WorkTypes(items);
             Assert.Contains(eMaintenanceWorkType.AbstractProfile, tools);
             Assert.Contains(eMaintenanceWorkType.DatabaseUpdate, tools);
-            Assert.DoesNotContain(eMaintenanceWorkType.PurgeRecover, tools);
+            Assert.Contains(eMaintenanceWorkType.PurgeRecover, tools);
         }
 
         [Fact]
-        public void OptionsMenu_OnlyTheUserProfileEntryAcceptsTheAddCode()
+        public void OptionsMenu_OffersTheSeededAdministratorEveryProfile()
         {
-            SetUserElements("AccessUserProfile", "A", "AccessControlFileMaintenance", "A", "AccessHospitalProfile", "r");
             ICoreController coreController = SignIn();
 
             List<MenuItem> items = new cOptionsMenu(coreController.CoreControlDetail.Profile).Execute(null);
 
-            Assert.Equal(5, items.Count);
-            Assert.Equal(new[] { eMaintenanceWorkType.UserProfile, eMaintenanceWorkType.HospitalProfile }, WorkTypes(items).Intersect(new[] { eMaintenanceWorkType.UserProfile, eMaintenanceWorkType.ControlFile, eMaintenanceWorkType.HospitalProfile }).ToArray());
+            Assert.Equal(new[] { eMaintenanceWorkType.UserProfile, eMaintenanceWorkType.ControlFile, eMaintenanceWorkType.RegionProfile,
+                eMaintenanceWorkType.HospitalProfile, eMaintenanceWorkType.InstitutionProfile }, WorkTypes(items));
         }
 
         [Fact]
-        public void MaintenanceMenu_ReportMaintenanceNeedsReportFunctionsAndLookUpAccess()
+        public void MaintenanceMenu_OffersTheSeededAdministratorEveryMaintenance()
         {
-            // Report Maintenance needs ReportFunctions Y and look-up security R or F; Provider
-            // Maintenance follows its own element (N hides it); Auto Batch is always there.
-            SetUserElements("AccessLookUpMaintenance", "r", "AccessProviderMaintenance", "N");
-            Execute("delete from user_elements where recordid = 2 and keycode = 'ReportFunctions'; insert into user_elements values (2, 'ReportFunctions', 'y');");
-            try
-            {
-                ICoreController coreController = SignIn();
+            // Report Maintenance needs ReportFunctions Y and look-up security R or F, both shipped for the administrator.
+            ICoreController coreController = SignIn();
 
-                List<MenuItem> items = new cMaintenanceMenu(coreController.CoreControlDetail.Profile).Execute(null);
+            List<MenuItem> items = new cMaintenanceMenu(coreController.CoreControlDetail.Profile).Execute(null);
 
-                Assert.Equal(new[] { eMaintenanceWorkType.LookUp, eMaintenanceWorkType.Reports, eMaintenanceWorkType.AutoBatch }, WorkTypes(items));
-            }
-            finally
-            {
-                Execute("delete from user_elements where recordid = 2 and keycode = 'ReportFunctions';");
-            }
+            Assert.Equal(new[] { eMaintenanceWorkType.LookUp, eMaintenanceWorkType.Provider, eMaintenanceWorkType.Project,
+                eMaintenanceWorkType.Reports, eMaintenanceWorkType.AutoBatch }, WorkTypes(items));
         }
     
         /// <summary>

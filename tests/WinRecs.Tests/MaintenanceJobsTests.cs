@@ -169,6 +169,45 @@ namespace WinRecs.Tests
             Assert.Equal("730 5", Scalar("select frequencyschedule || ' ' || layouttype from w3_autobatchlist where userdescription = 'Nightly visits import'"));
         }
 
+        private static void GridButton(fMaintenance maintenance, string handler)
+        {
+            typeof(MaintenanceMultipleGrid).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(All(maintenance).OfType<MaintenanceMultipleGrid>().Single(), null);
+        }
+
+        [Fact]
+        public void Report_AReportWithADailySchedule_IsSavedAndReadBack()
+        {
+            Scalar("delete from lu_reportdistribution where recordid in (select recordid from lu_reports where usercode = 'MVIS'); delete from lu_reports where usercode = 'MVIS'");
+            fWinRecs window = Window();
+            string[] shown = null;
+            Open(Item(window.mnuMaintenance, eMaintenanceWorkType.Reports), maintenance =>
+            {
+                // The report as the user types it (the DAD module, 851; the report file is required), then on the
+                // Schedule page a row mailed daily at 06:00 (the shipped daily schedule, 730).
+                Tool(maintenance, "tbNew");
+                Input(maintenance, "mibUserDisplayCode").InputText = "MVIS";
+                Input(maintenance, "mibUserDescription").InputText = "Monthly visits";
+                Input(maintenance, "mibValidFrom").InputText = "2020/01/01";
+                Input(maintenance, "mibValidTo").InputText = "2199/12/31";
+                Input(maintenance, "mibModule").InputText = "851";
+                All(maintenance).OfType<TextBox>().Single(t => t.Name == "txtReportName").Text = @"C:\Reports\MonthlyVisits.rpt";
+                Node(maintenance, eMaintenanceWorkAreaType.ReportSchedule);
+                GridButton(maintenance, "OnInsertRow");
+                Input(maintenance, "mibEmail").InputText = "coder@example.test";
+                Input(maintenance, "mibSchedule").InputText = "730";
+                Input(maintenance, "mibTime").InputText = "06:00";
+                GridButton(maintenance, "OnKeepRow");
+                Tool(maintenance, "tbSave");
+                Pick(maintenance, Elements(maintenance).RecordID);
+                Xceed.Grid.DataRow row = All(maintenance).OfType<Xceed.Grid.GridControl>().Single().DataRows.Cast<Xceed.Grid.DataRow>().Single();
+                shown = new[] { Elements(maintenance).Label, (string)row.Cells["EMailAddress"].Value, (string)row.Cells["FrequencySchedule"].Value, (string)row.Cells["FrequencyTime"].Value };
+            });
+            window.Dispose();
+
+            Assert.Equal(new[] { "MVIS: Monthly visits", "coder@example.test", "D", "06:00" }, shown);
+            Assert.Equal(@"C:\Reports\MonthlyVisits.rpt 851 730", Scalar("select r.reportpath || ' ' || r.appid || ' ' || d.frequencyschedule from lu_reports r join lu_reportdistribution d on d.recordid = r.recordid where r.usercode = 'MVIS'"));
+        }
+
         [Fact]
         public void AutoBatch_AnItemWithoutASchedule_IsRefusedWithItsMessage_AndNothingIsStored()
         {

@@ -58,11 +58,13 @@ namespace WinRecs.Tests
             Assert.True(cRecordClose.Execute(module));
 
             Assert.Equal("10000", Scalar($"select appid from vh_record where recordid = {record} and patientid = {patient}"));
-            Assert.Equal("J189", Scalar($"select diagnosiscode from dad_diagnosis where recordid = {record}"));
+            // The diagnosis is a look-up of the shipped ICD-10 codes: the record keeps the code's key.
+            string diagnosis = Scalar("select recordid from icd_diagnosis10 where usercode = 'J189'");
+            Assert.Equal(diagnosis, Scalar($"select diagnosiscode from dad_diagnosis where recordid = {record}"));
 
             IModule fresh = controller.GetModule(eModuleOwner.System, eModuleID.CurrentDAD);
             Assert.True(cRecordFill.Execute(controller, fresh, record), string.Join(" | ", Shown));
-            Assert.Equal("J189", fresh.GetFieldElement(FieldKeysDAD.DiagnosisCode).SystemValue);
+            Assert.Equal(diagnosis, fresh.GetFieldElement(FieldKeysDAD.DiagnosisCode).SystemValue);
             Assert.Equal(patient.ToString(), fresh.GetFieldElement(FieldKeysDAD.ChartNumber).SystemValue);
 
             Assert.True(cRecordDelete.Execute(fresh), string.Join(" | ", Shown));

@@ -63,7 +63,7 @@ namespace WinRecs.Tests
             Assert.Equal("Gagnon", Scalar($"select lastname from cpi_demographic where recordid = {chartKey}"));
 
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
-            window.mnuActionsNew.PerformClick();
+            WithFind(controller, "A26CMD", window.mnuActionsNew, PickTheChart);
             Type(dad, FieldKeysDAD.CoderNumber, "4711");
             window.mnuActionsSave.PerformClick();
             long visitKey = dad.ModuleDataAccess.RecordKey;
@@ -80,6 +80,84 @@ namespace WinRecs.Tests
             Assert.Equal(new[] { "Are you sure you would like to delete this record?" }, Shown);
             Assert.Equal("1", Scalar($"select isdelete from vh_record where recordid = {visitKey}"));
             window.Dispose();
+        }
+
+        [Fact]
+        public void ActionsMenu_NewDadAbstractWithNoDischargeDate_IsSavedAndReadBackEmpty()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A33EMPTY");
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+
+            WithFind(controller, "A33EMPTY", window.mnuActionsNew, PickTheChart);
+            Type(dad, FieldKeysDAD.AdmissionDate, "2026/01/05");
+            Type(dad, FieldKeysDAD.DischargeDate, "");
+            window.mnuActionsSave.PerformClick();
+            long visitKey = dad.ModuleDataAccess.RecordKey;
+            Assert.Equal("2026/01/05", Scalar($"select to_char(admitdate, 'YYYY/MM/DD') from vh_visit where recordid = {visitKey}"));
+
+            window.Dispose();
+
+            // Read back in a new session, as the find loads a record (cRecordLoad: the record key, then the module's fill).
+            window = SignedInWindow(out controller);
+            dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            dad.ModuleDataAccess.RecordKey = visitKey;
+            dad.Fill();
+            Assert.Equal("2026/01/05", dad.GetFieldElement(FieldKeysDAD.AdmissionDate)[eFieldValueKey.System]);
+            Assert.Equal("", dad.GetFieldElement(FieldKeysDAD.DischargeDate)[eFieldValueKey.System]);
+            window.Dispose();
+        }
+
+        [Fact]
+        public void ActionsMenu_NewDadAndNacrsRecords_AreLinkedToTheChartPickedByFind()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A33LINK");
+
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            WithFind(controller, "A33LINK", window.mnuActionsNew, PickTheChart);
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal($"{chartKey} A33LINK", Scalar($"select patientid || ' ' || chartnumber from vh_record where recordid = {dad.ModuleDataAccess.RecordKey}"));
+
+            IModule nacrs = OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS3);
+            WithFind(controller, "A33LINK", window.mnuActionsNew, PickTheChart);
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal($"{chartKey} A33LINK", Scalar($"select patientid || ' ' || chartnumber from vh_record where recordid = {nacrs.ModuleDataAccess.RecordKey}"));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void ActionsMenu_FindsADadAbstractByItsChartNumber_AndLoadsIt()
+        {
+            Sql("delete from user_elements where recordid = 2 and keycode = 'ShowQuickSearch'; " +
+                "insert into user_elements (recordid, keycode, keyvalue) values (2, 'ShowQuickSearch', 'True')");
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A33FIND");
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            WithFind(controller, "A33FIND", window.mnuActionsNew, PickTheChart);
+            Type(dad, FieldKeysDAD.AdmissionDate, "2026/02/01");
+            Type(dad, FieldKeysDAD.DischargeDate, "2026/02/03"); // the DAD find lists discharged visits
+            window.mnuActionsSave.PerformClick();
+            long visitKey = dad.ModuleDataAccess.RecordKey;
+            window.Dispose();
+
+            window = SignedInWindow(out controller);
+            dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            WithFind(controller, "A33FIND", window.mnuActionsFind, PickTheChart, eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber);
+            Assert.Equal(visitKey, dad.ModuleDataAccess.RecordKey);
+            Assert.Equal("A33FIND", dad.GetFieldElement(FieldKeysDAD.ChartNumber)[eFieldValueKey.Display]);
+            window.Dispose();
+        }
+
+        /// <summary>A chart kept from the patient index module (Actions > New, its number typed, Save); its record key.</summary>
+        private static long NewChart(fWinRecs window, ICoreController controller, string chartNumber)
+        {
+            Sql($"update cpi_record set chartnumber = null where chartnumber = '{chartNumber}'");
+            IModule patientIndex = OpenFromModulesMenu(window, controller, eModuleID.CentralPatientIndex);
+            window.mnuActionsNew.PerformClick();
+            Type(patientIndex, FieldKeysCPI.ChartNumber, chartNumber);
+            window.mnuActionsSave.PerformClick();
+            return long.Parse(Scalar($"select recordid from cpi_record where chartnumber = '{chartNumber}'"));
         }
 
         private static fWinRecs SignedInWindow(out ICoreController coreController)
@@ -116,13 +194,14 @@ namespace WinRecs.Tests
         }
 
         /// <summary>A command that opens the find (Find, or New asking for the chart): the find opens with the user's last
-        /// criteria (the chart number, exact match, the given value); whileOpen runs once it is up, then the window is closed
-        /// if it is still open.</summary>
-        private static void WithFind(ICoreController controller, string chartNumber, SmartItem command, Action<fFind> whileOpen)
+        /// criteria for the module (its chart number field, exact match, the given value); whileOpen runs once it is up, then
+        /// the window is closed if it is still open.</summary>
+        private static void WithFind(ICoreController controller, string chartNumber, SmartItem command, Action<fFind> whileOpen,
+            eModuleID moduleID = eModuleID.CentralPatientIndex, string chartField = FieldKeysCPI.ChartNumber)
         {
             var settings = controller.CoreControlDetail.User.UserSettings;
-            string key = eModuleID.CentralPatientIndex + "findCriteriaInput1";
-            settings["FK" + key] = FieldKeysCPI.ChartNumber;
+            string key = moduleID + "findCriteriaInput1";
+            settings["FK" + key] = chartField;
             settings["Exact" + key] = "True";
             settings["Show" + key] = "True";
             settings["Val" + key] = chartNumber;
@@ -163,8 +242,14 @@ namespace WinRecs.Tests
                     Controls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == Answer).PerformClick();
                 }
                 fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
-                // Once shown, the find builds its module and restores its criteria (fFind_Shown).
-                if (find == null || WhileFindOpen == null || typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) == null) { return; }
+                if (find == null || WhileFindOpen == null) { return; }
+                // Once shown, the find builds its module and restores its criteria (fFind_Shown); a find not held to one
+                // module only selects the active module's node, which the user clicks to set its criteria up.
+                if (typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) == null)
+                {
+                    Private<SmartControl>(Private<ModuleList>(find, "findModuleList1"), "smartTreeView1").SelectedItem?.PerformClick();
+                    return;
+                }
                 Action<fFind> whileOpen = WhileFindOpen;
                 WhileFindOpen = null;
                 try { whileOpen(find); } catch (Exception ex) { Failure = ex; }

@@ -145,8 +145,9 @@ namespace WinRecs.Tests
         [Fact]
         public void ToolsScheduleReport_StartsTheSchedulerForTheUsersDatabase_WithTheProfilesSender()
         {
-            Execute("delete from user_elements where recordid = 2 and keycode in ('AccessScheduler', 'FLAG_UserEmail'); " +
-                    "insert into user_elements values (2, 'AccessScheduler', 'Y'), (2, 'FLAG_UserEmail', 'coder@example.test');");
+            // The user's e-mail address, as Options > User Profile keeps it (the scheduler access ships).
+            Execute("delete from user_elements where recordid = 2 and keycode = 'FLAG_UserEmail'; " +
+                    "insert into user_elements values (2, 'FLAG_UserEmail', 'coder@example.test');");
             try
             {
                 var controller = new cCoreController();
@@ -169,7 +170,7 @@ namespace WinRecs.Tests
             }
             finally
             {
-                Execute("delete from user_elements where recordid = 2 and keycode in ('AccessScheduler', 'FLAG_UserEmail')");
+                Execute("delete from user_elements where recordid = 2 and keycode = 'FLAG_UserEmail'");
             }
         }
 

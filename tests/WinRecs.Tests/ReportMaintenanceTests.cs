@@ -7,7 +7,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.ModuleManagement;
 using LORLANIX.WinRecs;
-using Microsoft.Data.SqlClient;
 using Xunit;
 using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
 
@@ -22,16 +21,6 @@ namespace WinRecs.Tests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
 
-        private static void Execute(string sql)
-        {
-            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-        }
-
         private static IEnumerable<Control> All(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
@@ -40,45 +29,37 @@ namespace WinRecs.Tests
         [Fact]
         public void ReportMaintenance_OpensOnTheReportInformationPage()
         {
-            // Report Maintenance is offered to a user with report functions and look-up maintenance access.
-            Execute("delete from user_elements where recordid = 2 and (keycode like 'Access%' or keycode = 'ReportFunctions'); " +
-                "insert into user_elements values (2, 'AccessLookUpMaintenance', 'F'), (2, 'ReportFunctions', 'Y');");
-            try
-            {
-                var controller = new cCoreController();
-                controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
-                BehindTheLicence.Grant(controller.CoreControlDetail);
-                fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
-                cCheckLogInStatus.CreateInstance(window);
-                new cWinRecsScreenMaintenanceMenu(window);
-                MenuItem reports = window.mnuMaintenance.Items.OfType<MenuItem>().Single(i => eMaintenanceWorkType.Reports.Equals(i.Tag));
+            // Report Maintenance is offered to a user with report functions and look-up maintenance access: the shipped
+            // profile of the seeded administrator.
+            var controller = new cCoreController();
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            BehindTheLicence.Grant(controller.CoreControlDetail);
+            fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
+            cCheckLogInStatus.CreateInstance(window);
+            new cWinRecsScreenMaintenanceMenu(window);
+            MenuItem reports = window.mnuMaintenance.Items.OfType<MenuItem>().Single(i => eMaintenanceWorkType.Reports.Equals(i.Tag));
 
-                string[] pages = null;
-                Exception failure = null;
-                ThreadExceptionEventHandler record = (s, e) => failure = e.Exception;
-                Application.ThreadException += record;
-                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            string[] pages = null;
+            Exception failure = null;
+            ThreadExceptionEventHandler record = (s, e) => failure = e.Exception;
+            Application.ThreadException += record;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
                 {
-                    timer.Tick += (s, e) =>
-                    {
-                        fMaintenance maintenance = Application.OpenForms.OfType<fMaintenance>().FirstOrDefault(f => f.Visible);
-                        if (maintenance == null || pages != null) { return; }
-                        pages = All(All(maintenance).OfType<MaintenanceWorkArea>().Single()).OfType<IMaintenanceWorkAreaType>().Select(p => p.GetType().Name).ToArray();
-                        maintenance.BeginInvoke(new Action(maintenance.Close));
-                    };
-                    timer.Start();
-                    reports.PerformClick();
-                }
-                Application.ThreadException -= record;
-                window.Dispose();
+                    fMaintenance maintenance = Application.OpenForms.OfType<fMaintenance>().FirstOrDefault(f => f.Visible);
+                    if (maintenance == null || pages != null) { return; }
+                    pages = All(All(maintenance).OfType<MaintenanceWorkArea>().Single()).OfType<IMaintenanceWorkAreaType>().Select(p => p.GetType().Name).ToArray();
+                    maintenance.BeginInvoke(new Action(maintenance.Close));
+                };
+                timer.Start();
+                reports.PerformClick();
+            }
+            Application.ThreadException -= record;
+            window.Dispose();
 
-                Assert.Null(failure);
-                Assert.Equal(new[] { nameof(ReportInformation) }, pages);
-            }
-            finally
-            {
-                Execute("delete from user_elements where recordid = 2 and keycode = 'ReportFunctions';");
-            }
+            Assert.Null(failure);
+            Assert.Equal(new[] { nameof(ReportInformation) }, pages);
         }
     }
 }

@@ -6,7 +6,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.ModuleManagement;
 using LORLANIX.WinRecs;
-using Microsoft.Data.SqlClient;
 using Xceed.SmartUI;
 using Xunit;
 using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
@@ -22,20 +21,11 @@ namespace WinRecs.Tests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
 
-        private static fWinRecs WindowWithTools(params string[] keysAndValues)
+        /// <summary>
+        /// The main window with its Tools menu for user 2, whose shipped profile (the seeded administrator) grants every tool.
+        /// </summary>
+        private static fWinRecs WindowWithTools()
         {
-            string sql = "delete from user_elements where recordid = 2 and keycode like 'Access%'; ";
-            for (int i = 0; i < keysAndValues.Length; i += 2)
-            {
-                sql += "insert into user_elements values (2, '" + keysAndValues[i] + "', '" + keysAndValues[i + 1] + "'); ";
-            }
-            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             // Behind the licence check: the module operations it hands on when the licence grants the modules.
@@ -92,7 +82,7 @@ namespace WinRecs.Tests
         [Fact]
         public void FileCreationErrorFile_OpensTheFileManagementWindowOnItsErrorImportWorkArea()
         {
-            fWinRecs window = WindowWithTools("AccessFileCreate", "Y");
+            fWinRecs window = WindowWithTools();
             Assert.True(window.mnuTools.Visible);
 
             List<Form> opened = Open(Tool(window, eMaintenanceWorkType.FileDAD_CIHI_Error));
@@ -106,7 +96,7 @@ namespace WinRecs.Tests
         [Fact]
         public void FileCreationInstitutionFile_RefusesToCreateAFileWithoutAnInstitution()
         {
-            fWinRecs window = WindowWithTools("AccessFileCreate", "Y");
+            fWinRecs window = WindowWithTools();
 
             List<Form> opened = Open(Tool(window, eMaintenanceWorkType.FileDAD_CIHI_Institution), form =>
             {

@@ -37,7 +37,7 @@ namespace Workers.Tests
             new AutoBatchWorker(initializer.CoreController, initializer.AutoBatchWorkerContext, initializer.InterchangeLayoutFactory, initializer.InterchangeService).Execute();
 
             string file = Directory.GetFiles(folder, "DAD visits*").Single();
-            Assert.Equal(new[] { "C9401,10/01/2024 00:00:00,,U1", "C9402,10/02/2024 00:00:00,,U2" }, File.ReadAllLines(file).Where(l => l.StartsWith("C940")).ToArray());
+            Assert.Equal(new[] { "C9401,2024/10/01,,U1", "C9402,2024/10/02,,U2" }, File.ReadAllLines(file).Where(l => l.StartsWith("C940")).ToArray());
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 // Stand-in (stubs/Xceed): Xceed.Utils.Win32 wrappers (User32, Gdi32, Messages, Constants, WindowMessages):
-// the user32/gdi32 entry points and constants the controls call, declared as plain P/Invokes (GetParent: from the WinForms control of the handle; no window device context under Mono). Called members only.
+// the user32/gdi32 entry points and constants the controls call, declared as plain P/Invokes (GetParent, WindowFromPoint: from WinForms; no window device context under Mono). Called members only.
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -132,8 +132,23 @@ namespace Xceed.Utils.Win32
     [DllImport( "user32.dll" )]
     public static extern bool ShowWindow( IntPtr hWnd, int nCmdShow );
 
-    [DllImport( "user32.dll" )]
-    public static extern IntPtr WindowFromPoint( POINT point );
+    // The window under a screen point, from WinForms (no user32 under Mono): the innermost visible control of an open form that holds it.
+    public static IntPtr WindowFromPoint( POINT point )
+    {
+      Point screenPoint = new Point( point.X, point.Y );
+      foreach( System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms )
+      {
+        if( !form.Visible || !form.Bounds.Contains( screenPoint ) )
+          continue;
+
+        System.Windows.Forms.Control control = form;
+        System.Windows.Forms.Control child;
+        while( ( child = control.GetChildAtPoint( control.PointToClient( screenPoint ), System.Windows.Forms.GetChildAtPointSkip.Invisible ) ) != null )
+          control = child;
+        return control.Handle;
+      }
+      return IntPtr.Zero;
+    }
 
     [DllImport( "user32.dll", CharSet = CharSet.Auto )]
     public static extern bool SystemParametersInfo( int uiAction, int uiParam, ref NONCLIENTMETRICS pvParam, int fWinIni );

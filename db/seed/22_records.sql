@@ -1,0 +1,58 @@
+-- Records (issue 33): the chart link of the visit modules, the relations the record find and the module windows read, the field
+-- audit procedure and the reciprocal billing flag's type. Plainest working form.
+
+-- The chart a visit belongs to: the visit's chart field (VH_Record.PatientID: FK10020 DAD, FK20020 SDS, FK30022 NACRS) is a
+-- chart-number look-up over the patient index (layout 200): its system value is the chart's record key (cDefaultChartDAD/NACRS/SDS
+-- set it from the chart picked when New asks for it, cSaveChart* write back through it), its display and entry the chart number
+-- (cFieldElementFillLookUp; the entry masked as ChartText), which the hidden chart number (FK10005/FK30005, VH_Record.ChartNumber)
+-- takes from it and 005 GetModuleChartNumberDisplay/Validate read; the record find matches it by CPI_Record.ChartNumber (009
+-- cWhereBuilder.BuildLookUpClause). cFieldLookUp.Check takes a PatientID column as valid without asking.
+INSERT INTO fld_lookuplayout (recordid, refreshlookup, lookuptablename, regiontablename, hospitaltablename, interchangetablename,
+  interchangecolumn, recordkeycolumn, filterlinkcolumn, usercodecolumn, userdescriptioncolumn, validatecodecolumn,
+  validatedescriptioncolumn, lookupnotecolumn, validfromcolumn, validtocolumn, interfaceoutcolumn, listtablename,
+  listrecordkeycolumn, listfilterlinkcolumn)
+SELECT 200, 0, 'CPI_Record', '', '', '', '', 'RecordID', '', 'ChartNumber', 'UserDescription', '', '', '', '', '', '', '', '', ''
+WHERE NOT EXISTS (SELECT 1 FROM fld_lookuplayout WHERE recordid = 200);
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0
+WHERE fieldid IN (10020, 20020, 30022);
+
+-- DAD_Visit / SDS_Visit / NACRS_Visit: the visit's sensitivity level, which the record find joins (009 cSensitiveLevel.BuildTable:
+-- sv.RecordID, sv.SensitivityLevel) and the purge deletes by RecordID; the module keeps it in its abstract table.
+CREATE OR REPLACE VIEW dad_visit AS SELECT recordid, sensitivitylevel FROM dad_abstract;
+CREATE OR REPLACE VIEW sds_visit AS SELECT recordid, sensitivitylevel FROM sds_abstract;
+CREATE OR REPLACE VIEW nacrs_visit AS SELECT recordid, sensitivitylevel FROM nacrs_abstract;
+
+-- VH_Record.VolumeID: the key of the visit's volume (VOL_Record.RecordID), which the code joins and compares as a number
+-- (031 cSaveVolumeVisitLink, cLoadVisitHistoryGrid, cAQ_GetAbstract*).
+ALTER TABLE vh_record ALTER COLUMN volumeid TYPE bigint USING nullif(btrim(volumeid), '')::bigint;
+
+-- VOL_Management: a volume's locations (LU_LOC_Location keys) and its destruction date; the abstract queue and the locator lists
+-- join it by the volume's RecordID, the interface post-fills (011 cUpdateVolume*) insert and update it.
+CREATE TABLE IF NOT EXISTS vol_management (recordid bigint NOT NULL, permanentlocation bigint, previouslocation bigint,
+  currentlocation bigint, destructiondate timestamp);
+
+-- AUD_FieldAudit: a record's field changes (028 cModuleFieldAuditItem inserts one row per audited change); AUD_GetFieldAudit
+-- (@ModuleType, @RecordID, @DateFormat) hands them back for the module's record (cModuleFieldAudit.Fill), read by field and
+-- occurrence, newest first; the field audit window shows UserID (the coder), DateChanged, OldValue, NewValue and Executed.
+CREATE TABLE IF NOT EXISTS aud_fieldaudit (moduleowner integer, moduletype integer, appid integer, recordid bigint, occurrence integer,
+  fieldid integer, userid integer, datechanged timestamp, oldvalue varchar(255), newvalue varchar(255), oldsystem varchar(255),
+  newsystem varchar(255));
+CREATE OR REPLACE FUNCTION aud_getfieldaudit(moduletype integer, recordid integer, dateformat integer)
+RETURNS TABLE (fieldid integer, occurrence integer, userid varchar, datechanged timestamp, oldvalue varchar, newvalue varchar,
+  oldsystem varchar, newsystem varchar, executed varchar) LANGUAGE sql STABLE AS $$
+  SELECT a.fieldid, a.occurrence, coalesce(u.usercode, a.userid::varchar), a.datechanged, a.oldvalue, a.newvalue, a.oldsystem,
+         a.newsystem, a.moduleowner::varchar
+  FROM aud_fieldaudit a LEFT JOIN user_profile u ON u.recordid = a.userid
+  WHERE a.moduletype = $1 AND a.recordid = $2
+  ORDER BY a.datechanged DESC $$;
+
+-- IsReciprocalBill holds the reciprocal billing status look-up (DAD 2761-2764, NACRS 4111-4114: 028 ModuleDAD/ModuleNACRS3 and
+-- 008 cUpdateReciproalBillFlag compare it with those numbers), a number like the other status fields beside it.
+ALTER TABLE dad_abstract ALTER COLUMN isreciprocalbill TYPE bigint USING nullif(btrim(isreciprocalbill), '')::bigint;
+ALTER TABLE nacrs_abstract ALTER COLUMN isreciprocalbill TYPE bigint USING nullif(btrim(isreciprocalbill), '')::bigint;
+UPDATE fld_fields SET maindatatype = 1, fielddatatype = 10 WHERE fieldid IN (12609, 32307);
+
+-- The patient index keeps no module type: the record find names the visit modules' AppType unqualified (009 cWhereBuilder, the
+-- module's ModuleTypeName) beside the chart look-up's CPI_Record, so CPI_Record has no AppType column; its FK1002 is not stored.
+UPDATE fld_fields SET tablename = '', columnname = '' WHERE fieldid = 1002;
+ALTER TABLE cpi_record DROP COLUMN IF EXISTS apptype;

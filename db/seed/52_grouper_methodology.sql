@@ -1,0 +1,62 @@
+-- Grouper methodology (issue 37): the plainest rows that let the grouper engine (024) group, for the years the groupers
+-- ask for (the record's fiscal year): CMG 2024 (inpatient, DAD: pneumonia J189, MCC 05, CMG 139) and CACS 2019
+-- (ambulatory, NACRS: visit disposition 61, CACS Q901). A site loads the full methodology of each year the same way.
+INSERT INTO tgrouper_cmg_mcc_assign (methodology_year, classification_code, diag_code, gender_code, mcc_code, mcc_subpartition_code, branch_code)
+  VALUES (2024, '0', 'J189', null, '05', '1', '001');
+INSERT INTO tgrouper_cmg_mcc_logic (methodology_year, mcc_code, logic_type_code) VALUES (2024, '05', '2');
+INSERT INTO tgrouper_cmg_branch_logic (methodology_year, mcc_code, mcc_partition_code, mcc_subpartition_code, branch_code, branch_rank, number_of_splits,
+  cmg_split1_code, cmg_split2_code, cmg_split3_code, cmg_split4_code, cmg_split5_code, cmg_split6_code, cmg_split7_code)
+  VALUES (2024, '05', 'D', '1', '001', 1, 0, '000', '000', '000', '000', '000', '000', '000');
+INSERT INTO tgrouper_cmg_cmg_logic (methodology_year, mcc_code, mcc_subpartition_code, mcc_partition_code, branch_code,
+  cmg_split1_code, cmg_split2_code, cmg_split3_code, cmg_split4_code, cmg_split5_code, cmg_split6_code, cmg_split7_code, cmg_code)
+  VALUES (2024, '05', '1', 'D', '001', '000', '000', '000', '000', '000', '000', '000', '139');
+INSERT INTO tgrouper_cmg_cmg (methodology_year, cmg_code, cmg_long_e_desc, comorbidity_assign_code) VALUES (2024, '139', 'Pneumonia', 'N');
+INSERT INTO tgrouper_cmg_cmg_age_category_assign (methodology_year, mcc_code, age_code, age_units, cmg_age_category_code) VALUES (2024, '05', 'Y', 70, 'F');
+INSERT INTO tgrouper_cmg_base_elos_riw (methodology_year, cmg_code, cmg_age_category_code, base_elos_days, base_ip_riw, base_opd, base_pd, base_trim_days)
+  VALUES (2024, '139', 'F', 6.2, 1.2345, 0, 0, 21);
+
+INSERT INTO tgrouper_cacs_logic (methodology_year, logic_type_code, cacs_partition_code, branch_code, cacs_split1_code, cacs_split2_code, cacs_split3_code,
+  cacs_split4_code, mac_code, cacs_code) VALUES (2019, '0', 'D', '002', '000', '000', '000', '000', '99', 'Q901');
+INSERT INTO tgrouper_cacs_age_category_assign (methodology_year, age_code, age_num, cacs_age_category_code) VALUES (2019, 'Y', 40, 'A');
+INSERT INTO tgrouper_cacs_base_riw (methodology_year, cacs_code, cacs_age_category_code, cacs_anaesthetic_code, cacs_base_riw) VALUES (2019, 'Q901', 'A', '8', 0.0512);
+INSERT INTO tgrouper_cacs_cacs (methodology_year, cacs_code, cacs_long_e_desc) VALUES (2019, 'Q901', 'Visit disposition 61');
+
+-- The grouping results the module groupers (028) write and read back: the DAD flagged-intervention and HIG results
+-- (cSaveGrouperCMG_FI / cFetchGrouperCMG_FI, cSaveGrouperCMG_HIG / cFetchGrouperCMG_HIG; the batch grouper's purge of stored
+-- data, cDeleteOptimizedData, clears both) and the NACRS CACS results (cSaveGrouperCACS_NACRS, cSaveGrouperCACS_Investigate_NACRS
+-- and their fetches), one row per record, grouper year and occurrence.
+CREATE TABLE IF NOT EXISTS dad_groupercmg_fi (recordid bigint NOT NULL, occurrence integer NOT NULL, grouperyear integer NOT NULL,
+  cmgreturncode varchar(50), intervattstatus varchar(50), intervattlocation varchar(50), intervattextent varchar(50), intervepisode varchar(50),
+  inpatientritotalfactor varchar(50), comorbiditytotalfactor varchar(50), predeliveryflag varchar(50), fi_cardioversionflag varchar(50),
+  fi_cellsaverflag varchar(50), fi_chemotherapyflag varchar(50), fi_dialysisflag varchar(50), fi_heartresuscitationflag varchar(50),
+  fi_mechanicalventgreat96hours varchar(50), fi_mechanicalventless96hours varchar(50), fi_feedingtubeflag varchar(50), fi_paracentesisflag varchar(50),
+  fi_parenteralnutritionflag varchar(50), fi_pleurocentesisflag varchar(50), fi_radiotherapyflag varchar(50), fi_tracheostomyflag varchar(50),
+  fi_vascularaccessddeviceflag varchar(50), fi_biopsyflag varchar(50), fi_endoscopyflag varchar(50), fi_ecmoflag varchar(50), medicalcmg varchar(50),
+  inpatienttypicalriw varchar(50), hl_cmg varchar(50), cmgcarelevel varchar(50), cmgproviderservice varchar(50), cmgproviderservicegroup varchar(50),
+  cmgtransplantflag varchar(50));
+CREATE TABLE IF NOT EXISTS dad_grouperhig (recordid bigint NOT NULL, occurrence integer NOT NULL, grouperyear integer NOT NULL,
+  hig_code varchar(50), hig_weight varchar(50), hig_description varchar(250), hig_agecategory varchar(50), hig_atypicalcode varchar(50),
+  hig_elos varchar(50), hig_fi_totalcount varchar(50), hig_homecareflag varchar(50), hig_maternalageflag varchar(50),
+  hig_palliativecareflag varchar(50), hig_oohflag varchar(50), hig_scuflag varchar(50), hig_longstaytrimdays varchar(50),
+  hig_shortstaytrimdays varchar(50));
+CREATE TABLE IF NOT EXISTS nacrs_groupercacs (recordid bigint NOT NULL, occurrence integer NOT NULL, grouperyear integer NOT NULL,
+  interventioncode varchar(50), cacscell varchar(50), cacsdescription varchar(255), mac varchar(50), acw varchar(50), acw_hbam varchar(50),
+  acw_base varchar(50), agecategory varchar(50), anaestheticcategory varchar(50), mittotalcount varchar(50), cacsinterventionstatus varchar(50),
+  cacsinterventionlocation varchar(50), cacsinterventionextent varchar(50), batchgroupdate timestamp, isfixed integer);
+CREATE TABLE IF NOT EXISTS nacrs_groupercacs_investigative (recordid bigint NOT NULL, occurrence integer NOT NULL, grouperyear integer NOT NULL,
+  cacspartition varchar(50), mit_category_01 varchar(50), mit_category_count_01 varchar(50), mit_category_02 varchar(50), mit_category_count_02 varchar(50),
+  mit_category_03 varchar(50), mit_category_count_03 varchar(50), mit_category_04 varchar(50), mit_category_count_04 varchar(50),
+  mit_category_05 varchar(50), mit_category_count_05 varchar(50), mit_category_06 varchar(50), mit_category_count_06 varchar(50),
+  mit_category_07 varchar(50), mit_category_count_07 varchar(50), mit_category_08 varchar(50), mit_category_count_08 varchar(50),
+  mit_category_09 varchar(50), mit_category_count_09 varchar(50), mit_category_10 varchar(50), mit_category_count_10 varchar(50));
+
+-- The DAD CMG grouper fields (FK18002-FK18033, group 18001) are kept where the grouper stores and reads them: DAD_GrouperCMG,
+-- per grouper year, through cSaveGrouperCMG / cFetchGrouperCMG (the submission files, recodes and batch export read it too).
+-- They are not saved as record fields to DAD_CMG_Grouper (nothing reads that table; a record save would replace every year's rows).
+UPDATE fld_fields SET tablename = '' WHERE fieldid BETWEEN 18002 AND 18033 AND tablename = 'DAD_CMG_Grouper';
+
+-- The NACRS visit's facility and registration date are its visit's institution and admit date (VH_Visit), as the code
+-- reads them: ModuleNACRS3's duplicate check (v.InstitutionNumber = FK30015, v.AdmitDate = FK30210) and the NACRS
+-- batch grouper's record list (VH_Visit.InstitutionNumber, VH_Visit.AdmitDate).
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'InstitutionNumber' WHERE fieldid = 30015;
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'AdmitDate' WHERE fieldid = 30210;

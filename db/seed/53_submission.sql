@@ -1,0 +1,51 @@
+-- Submission files from the records entered through the client (issue 36): the record fields the submission loads
+-- (db/seed/50_filecreate.sql fc_submit_load, and the screens' own counts in 031 FC_*_CIHI_SubmitData) match on.
+
+-- The abstract's institution is the institution's key (INST_LookUp.RecordID, look-up layout 13), as the loads and the file
+-- screens' InstitutionSystem match VH_Visit.InstitutionNumber on; the user types the institution's code (028
+-- cFieldLookUpInstitution finds it by its UserCode). DAD FK10014 and SDS FK20014 (FieldKeysDAD/SDS.InstitutionNumber).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0 WHERE fieldid IN (10014, 20014);
+
+-- NACRS: the reporting facility (FK30015, the institution the modules look up by key: cGetAbstractInstitutionNumber,
+-- cCheckInstitutionReportLevel, the duplicate check's @institutionNumber) is VH_Visit.InstitutionNumber; the registration
+-- date (FK30210, the duplicate check's @admitDate, the grouper's admit date) is VH_Visit.AdmitDate; the Clinic Lite status
+-- (FK32309: 4550 lite, 4551 lite submitted, 4552 not lite) is VH_Status.IsLiteSubmit, which the level 0 load and the
+-- screen's file update use.
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'InstitutionNumber', maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0
+  WHERE fieldid = 30015;
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'AdmitDate' WHERE fieldid = 30210;
+UPDATE fld_fields SET tablename = 'VH_Status', columnname = 'IsLiteSubmit', maindatatype = 1, fielddatatype = 10 WHERE fieldid = 32309;
+
+-- NACRS Institution From / To (FK30213, FK30303) hold the key of a provincial institution (LU_Institutions, look-up layout
+-- 101): the "Institution To defaults to Institution From" function (016 NACRS_DefaultInstitutionTo) reads and writes them as
+-- keys (LU_Institutions.DefeaultInstToNACRS), and the edits (3202, 3902) test their CIHI code (Right(4) "ZZZZ", "99999",
+-- province digit). As plain text fields the function's "0" (no default) was taken as the code and edit 3902 failed on it.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 101, lookupid = 0 WHERE fieldid IN (30213, 30303);
+
+-- The code lists a site loads for the DAD record's look-up fields (LU_LookUps, look-up layout 1, LookUpID = the field's id), the
+-- plainest set the system edits accept: Gender FK10106 (03 04 05A: M F O U), Province issuing the health care number FK10107
+-- (03 05 05, 03 05 16: the provinces' codes), Provider type FK11003 (09 01 05A: the most responsible provider M).
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (3610601, 0, 0, 0, 'M', 'M', 'Male', 'Male', '2000-01-01', '2099-12-31', 10106),
+  (3610602, 0, 0, 0, 'F', 'F', 'Female', 'Female', '2000-01-01', '2099-12-31', 10106),
+  (3610603, 0, 0, 0, 'O', 'O', 'Other', 'Other', '2000-01-01', '2099-12-31', 10106),
+  (3610604, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 10106),
+  (3610701, 0, 0, 0, 'ON', 'ON', 'Ontario', 'Ontario', '2000-01-01', '2099-12-31', 10107),
+  (3610702, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 10107),
+  (3610703, 0, 0, 0, '99', '99', 'Not applicable', 'Not applicable', '2000-01-01', '2099-12-31', 10107),
+  (3610704, 0, 0, 0, 'M', 'M', 'Most responsible provider', 'Most responsible provider', '2000-01-01', '2099-12-31', 11003);
+-- Diagnosis type FK11105 (10 04 05A: M most responsible diagnosis).
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (3611101, 0, 0, 0, 'M', 'M', 'Most responsible diagnosis', 'Most responsible diagnosis', '2000-01-01', '2099-12-31', 11105);
+
+-- A few ICD-10-CA diagnosis codes (ICD_Diagnosis10, the diagnosis look-up the DAD edits read: 10 02 53 its ages, 10 02 67 its
+-- most responsible diagnosis flag).
+INSERT INTO icd_diagnosis10 (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto,
+  shortdescription, cihiflag, mrdxflag, newbornflag, dxtypeflag, gender, agelow, agehigh) VALUES
+  (3610001, 0, 0, '', 'J189', 'J189', 'Pneumonia, unspecified', 'Pneumonia, unspecified', '2000-01-01', '2099-12-31', 'Pneumonia', 'P', 'Y', 'N', '', '', 0, 124),
+  (3610002, 0, 0, '', 'I214', 'I214', 'Acute subendocardial myocardial infarction', 'Acute subendocardial myocardial infarction', '2000-01-01', '2099-12-31', 'NSTEMI', 'P', 'Y', 'N', '', '', 0, 124),
+  (3610003, 0, 0, '', 'K358', 'K358', 'Acute appendicitis, other and unspecified', 'Acute appendicitis, other and unspecified', '2000-01-01', '2099-12-31', 'Appendicitis', 'P', 'Y', 'N', '', '', 0, 124);
+
+-- The DAD diagnosis code FK11104 is a look-up of ICD_Diagnosis10 (layout 212) storing the code's key, as the edits read it
+-- (016 DAD_EditMethodsBase.GetDiagnosisRow: ICD_Diagnosis10 by RecordID = the field's system value).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0 WHERE fieldid = 11104;
