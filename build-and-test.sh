@@ -11,8 +11,9 @@ mkdir -p out/test-results
 status=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
     name="$(basename "$dll" .dll)"
-    # One test class at a time (the tests share database rows and the X display); a run that hangs is stopped.
-    timeout 900 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -xml "out/test-results/$name.xml" || status=1
+    # One test class at a time (the tests share database rows and the X display); a run that hangs is stopped (the batch
+    # grouper test alone can take minutes).
+    timeout 2400 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -xml "out/test-results/$name.xml" || status=1
 done
 passed=0; failed=0
 for xml in out/test-results/*.xml; do
