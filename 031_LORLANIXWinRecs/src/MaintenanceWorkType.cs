@@ -309,7 +309,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private bool DoVerifyRecord()
         {
-            if (WorkAreaType != null && !WorkAreaType.ExecuteAction(eMaintenanceAction.Verify))
+            if (!DoExecuteAction(eMaintenanceAction.Verify))
             {
                 return false;
             }
@@ -345,12 +345,10 @@ namespace LORLANIX.WinRecs
             return isValid;
         }
 
-        private void DoExecuteAction(eMaintenanceAction maintenanceAction)
+        /// <summary>The work area's answer to the action; true when no work area is shown.</summary>
+        private bool DoExecuteAction(eMaintenanceAction maintenanceAction)
         {
-            if (WorkAreaType != null)
-            {
-                WorkAreaType.ExecuteAction(maintenanceAction);
-            }
+            return WorkAreaType == null || WorkAreaType.ExecuteAction(maintenanceAction);
         }
 
         /// <summary>
