@@ -19,7 +19,9 @@ VALUES (3, 26, 4, 31, '3.26.4.31', '3.26.4.31', '31', '2024', '');
 
 -- Key procedures: each hands back a new key as its return value (NewChartNumber / NewEncounterNumber in an output).
 CREATE SEQUENCE record_key START 1000;
-CREATE SEQUENCE lookup_key START 1000;
+-- Look-up keys (NewLookUpKey) start at 100000: what users make (a report made with New, ...) is theirs, and ids below 100000
+-- are the system's own (031 ReportInformation locks and refuses to delete them, the report list lists RecordID >= 100000).
+CREATE SEQUENCE lookup_key START 100000;
 CREATE SEQUENCE batch_key START 1000;
 CREATE SEQUENCE chart_number START 100000;
 CREATE SEQUENCE encounter_number START 100000;
@@ -452,18 +454,22 @@ CREATE TABLE aud_chartmanagevisit (
 
 -- FetchPatientVisitList(@SourcePatientID, @TargetPatientID): the visits of both patients, one row per visit, in the column
 -- order cVisitElements.AddElement reads by index (0 RecordID .. 20 BatchPeriod). HospitalLink/AppLink are display texts.
+-- IsFile is Y/N, as its readers take it (031 VisitList offers a visit for resubmission when it starts with "Y", 017
+-- cChartManageMerge asks "Merge Review Records Confirm" when it parses as true): Y for the status codes of a visit already in a
+-- submission file, the ones the chart tools count as such (017 cAccessVisitFileCreateCount: 2082, 4002, 4003, 5152, 6152).
 CREATE FUNCTION fetchpatientvisitlist(sourcepatientid integer, targetpatientid integer)
 RETURNS TABLE (recordid bigint, apptype integer, appid integer, hospitalid bigint, patientid bigint,
                hospitallink varchar, applink varchar, institutionnumber integer,
                visitdate timestamp, visittime varchar, admitdate timestamp, admittime varchar,
                dischargedate timestamp, dischargetime varchar, encounternumber varchar, encountersequence varchar,
-               isvalid bigint, isfile bigint, filedate varchar, batchyear integer, batchperiod varchar)
+               isvalid bigint, isfile varchar, filedate varchar, batchyear integer, batchperiod varchar)
 LANGUAGE sql AS $$
     SELECT r.recordid, r.apptype, r.appid, r.hospitalid, r.patientid,
            COALESCE(r.hospitalid::varchar, ''), COALESCE(r.appid::varchar, ''), v.institutionnumber,
            v.visitdate, v.visittime, v.admitdate, v.admittime, v.dischargedate, v.dischargetime,
            v.encounternumber, v.encountersequence,
-           s.isvalid, s.isfilecreate, s.filecreatedate, v.batchyear, v.batchperiod
+           s.isvalid, CASE WHEN COALESCE(s.isfilecreate, 0) IN (2082, 4002, 4003, 5152, 6152) THEN 'Y' ELSE 'N' END::varchar,
+           s.filecreatedate, v.batchyear, v.batchperiod
     FROM vh_record r
     LEFT JOIN vh_visit v ON v.recordid = r.recordid
     LEFT JOIN vh_status s ON s.recordid = r.recordid
@@ -779,7 +785,7 @@ CREATE TABLE msg_messagelist (
     messagekey    varchar(50) PRIMARY KEY,
     apptype       varchar(20),
     messagetype   varchar(20),
-    messagenumber varchar(20),
+    messagenumber varchar(50),
     messagetext   varchar(500)
 );
 
@@ -801,7 +807,9 @@ CREATE TABLE lu_miscodes (
 -- The hospital's licence row carries no key: the licence check refuses it, so no module is licensed (as without a purchase).
 INSERT INTO user_authenticate (recordid, username, passwordattempt) VALUES (6, 'hl7', 0), (7, 'batch', 0);
 INSERT INTO user_profile (recordid, lastname, firstname, roleid, regionid, hospitalid) VALUES (6, 'Queue', 'HL7', 0, 1, 1), (7, 'Batch', 'Auto', 0, 1, 1);
-UPDATE user_profile SET roleid = 0, regionid = 1, hospitalid = 1 WHERE recordid = 2;
+-- WINRECS is the site's administrator (IsAdmin 1, as the User Profile screen writes it): Options > Control File lists the
+-- site's users only for an administrator (cControlFileQuerySearch).
+UPDATE user_profile SET roleid = 0, regionid = 1, hospitalid = 1, isadmin = 1 WHERE recordid = 2;
 INSERT INTO user_regionlink VALUES (2, 1), (6, 1), (7, 1);
 INSERT INTO user_hospitallink VALUES (2, 1), (6, 1), (7, 1);
 INSERT INTO user_moduleoperations (recordid, appid, read, new, edit, delete, purge, print, submit, correct) VALUES
@@ -830,14 +838,21 @@ create or replace function cpi_lastvisitdate(recordid bigint) returns void langu
 -- the main lookup table the lookup cache (003) loads ("select RecordID, RegionID, HospitalID, FilterLink, UserCode, ValidateCode,
 -- UserDescription, ValidateDescription, LookUpNote, ValidFrom, ValidTo, InterfaceOut, LookUpID from LU_LookUps"); without it every
 -- lookup field whose layout names LU_LookUps fails (NullReference in CachedLookUps.Searcher), e.g. 028 cDefaultChartVHST on every new visit.
-create table if not exists lu_lookups (recordid bigint, regionid bigint, hospitalid bigint, filterlink bigint, usercode varchar(50),
+-- Maintenance > Look Up writes a new code without FilterLink (0, as the shipped codes hold it, so a change writes back what it read;
+-- PostgreSQL takes no '' for a number) and its Default Referred To box (DefaultValue) with every code.
+create table if not exists lu_lookups (recordid bigint, regionid bigint, hospitalid bigint, filterlink bigint default 0, usercode varchar(50),
   validatecode varchar(50), userdescription varchar(200), validatedescription varchar(200), lookupnote varchar(1000),
-  validfrom timestamp, validto timestamp, interfaceout varchar(50), lookupid integer);
--- The main lookup table's layout: modules load the lookup layouts when they open (at least one row required).
-INSERT INTO fld_lookuplayout (recordid, lookuptablename, regiontablename, hospitaltablename, recordkeycolumn, usercodecolumn,
-  userdescriptioncolumn, validatecodecolumn, validatedescriptioncolumn, lookupnotecolumn, validfromcolumn, validtocolumn, interfaceoutcolumn)
-  VALUES (1, 'LU_LookUps', 'LU_LookUps', 'LU_LookUps', 'RecordID', 'UserCode', 'UserDescription', 'ValidateCode', 'ValidateDescription',
-  'LookUpNote', 'ValidFrom', 'ValidTo', 'InterfaceOut');
+  validfrom timestamp, validto timestamp, interfaceout varchar(50), lookupid integer, defaultvalue varchar(50));
+-- The main lookup table's layout: modules load the lookup layouts when they open (at least one row required). Maintenance >
+-- Look Up's module field nodes (MaintLookUpStandard) read it too: cMaintLookUpElements saves a code into LU_LookUps and its
+-- interface values into the interchange table, with the code's LookUpID, as the caches read them (003 CachedTableQueries
+-- "select RecordID, InterchangeCode, LookUpID from LU_LookUp_Interchange").
+INSERT INTO fld_lookuplayout (recordid, refreshlookup, lookuptablename, regiontablename, hospitaltablename, interchangetablename,
+  interchangecolumn, recordkeycolumn, filterlinkcolumn, usercodecolumn, userdescriptioncolumn, validatecodecolumn,
+  validatedescriptioncolumn, lookupnotecolumn, validfromcolumn, validtocolumn, interfaceoutcolumn, listtablename, listrecordkeycolumn,
+  listfilterlinkcolumn)
+  VALUES (1, 1, 'LU_LookUps', 'LU_LookUps', 'LU_LookUps', 'LU_LookUp_Interchange', 'InterchangeCode', 'RecordID', '', 'UserCode',
+  'UserDescription', 'ValidateCode', 'ValidateDescription', 'LookUpNote', 'ValidFrom', 'ValidTo', 'InterfaceOut', '', '', '');
 
 -- The record search (009 cRecordSearcher) filters every base search table by its delete flag (IsDelete).
 ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS isdelete integer NOT NULL DEFAULT 0;
@@ -925,10 +940,11 @@ CREATE TABLE IF NOT EXISTS irrs_submithistory (
 );
 -- Data: the Modules menu (cModuleMenuItems) and the record actions read UserModuleOperations[module] for every module; the seed user
 -- WINRECS (2) had rows for appid 1 and 10000 only, so the main window's start (cWinRecsScreenModuleMenu) threw NullReferenceException.
--- One row per eModuleID value (007 Enumerations.cs, values > 0), read only, for user 2 (the rows it has stay as they are).
+-- One row per eModuleID value (007 Enumerations.cs, values > 0), read only, for user 2 and for the batch user 7, who reads records
+-- through the modules its layouts name (layout 3 through VisitHistory 2050000); the rows they have stay as they are.
 INSERT INTO user_moduleoperations (recordid, appid, read, new, edit, delete, purge, print, submit, correct)
-SELECT 2, m, 1, 0, 0, 0, 0, 0, 0, 0 FROM unnest(ARRAY[1,200,201,202,401,10000,10001,20000,30000,30001,30002,30003,40000,50000,100000,100001,100002,100003,100004,200000,200001,200002,200003,200004,200005,200006,200007,200008,200009,200010,200011,300000,300001,300002,300003,300004,400000,410000,420000,600000,600001,600002,700000,700001,700002,700003,700004,700005,700015,900001,900002,900003,900004,900005,900006,900007,900008,900009,900010,900011,900012,900013,900015,900016,900017,900019,900020,900021,900025,900027,900028,900029,900030,900031,900032,900035,900038,900039,900041,900042,900043,900044,900045,900046,900047,900048,900049,900050,900051,900052,900053,900054,900055,900056,900058,900059,900060,900061,900062,900063,900064,900065,900066,900067,900068,900069,900070,900071,900072,900073,900074,900075,900076,900077,900078,900079,900080,900081,900082,900083,900084,900085,900086,900087,900088,900089,900090,900091,900092,900094,900095,900096,900097,900098,900099,900100,900101,900102,900103,900104,900105,900106,900107,900108,900109,900110,900111,900112,900113,900114,900115,900116,900117,900118,900119,900120,900121,900122,900123,900124,900125,900126,900127,900128,900129,900130,900131,900132,900133,900134,900135,900136,900137,900140,900141,900142,900143,900144,900145,900146,900147,900148,900153,900154,900155,900156,900157,900158,900159,900160,900165,900166,900167,900168,900169,900170,900171,900172,900173,900174,900175,900176,900177,900178,900179,900180,900181,900182,900183,900184,900185,900186,900187,900188,900189,900190,900191,900192,900193,900194,900195,900196,900197,900198,900199,900200,900201,900202,900203,900204,900205,900206,900207,900208,900209,900210,900211,900212,900213,900214,900215,900216,900217,900218,900219,900220,900221,900222,900223,900224,900225,900226,900227,900228,900229,900230,900231,900232,900233,900234,900235,900236,900237,900238,900239,900240,900241,900242,900243,900244,900245,900246,900247,900248,900249,900250,900251,900252,900256,900257,900258,900259,900260,900261,900262,900263,900264,900265,900266,900267,900268,900269,900270,900271,900272,900273,900274,900275,900276,900277,900278,900279,900280,900281,900282,900283,900284,900285,900287,900288,900289,900290,900291,900292,900293,900294,900295,900296,900297,900298,900299,900300,900301,900302,900303,900304,900305,900306,900307,900308,900309,900310,900311,900312,900313,900314,900315,900316,900317,900318,900320,900321,900322,900323,900324,900325,900326,900327,900328,900400,900401,900402,900403,900404,900410,900411,900412,900413,900414,900415,900416,900417,900418,900419,900420,900421,900422,900423,900424,900425,900430,900431,900432,900433,900434,900435,900436,900437,900440,900441,900442,900443,900444,900445,900450,900451,900452,900453,900454,900455,900456,900457,900458,900459,900460,900461,900462,900463,900464,900465,900466,900467,900468,900470,900471,900472,900473,900474,900475,900476,900477,900480,900481,900482,900483,900484,900485,900486,900487,900488,900489,900490,900491,900492,900493,900494,900495,900496,900497,900498,900499,900500,900510,900511,900512,900513,900514,1010000,1020000,1030000,1030001,1030002,1040000,1050000,1100000,1110000,1110001,1120000,1120001,1200000,1210000,1220000,1230000,1240000,1300000,1310000,1320000,1330000,1340000,1400000,1410000,1420000,2010000,2020000,2030000,2040000,2050000,2060000,2070000,2080000]) AS m
-WHERE NOT EXISTS (SELECT 1 FROM user_moduleoperations o WHERE o.recordid = 2 AND o.appid = m);
+SELECT u, m, 1, 0, 0, 0, 0, 0, 0, 0 FROM unnest(ARRAY[2, 7]) AS u, unnest(ARRAY[1,200,201,202,401,10000,10001,20000,30000,30001,30002,30003,40000,50000,100000,100001,100002,100003,100004,200000,200001,200002,200003,200004,200005,200006,200007,200008,200009,200010,200011,300000,300001,300002,300003,300004,400000,410000,420000,600000,600001,600002,700000,700001,700002,700003,700004,700005,700015,900001,900002,900003,900004,900005,900006,900007,900008,900009,900010,900011,900012,900013,900015,900016,900017,900019,900020,900021,900025,900027,900028,900029,900030,900031,900032,900035,900038,900039,900041,900042,900043,900044,900045,900046,900047,900048,900049,900050,900051,900052,900053,900054,900055,900056,900058,900059,900060,900061,900062,900063,900064,900065,900066,900067,900068,900069,900070,900071,900072,900073,900074,900075,900076,900077,900078,900079,900080,900081,900082,900083,900084,900085,900086,900087,900088,900089,900090,900091,900092,900094,900095,900096,900097,900098,900099,900100,900101,900102,900103,900104,900105,900106,900107,900108,900109,900110,900111,900112,900113,900114,900115,900116,900117,900118,900119,900120,900121,900122,900123,900124,900125,900126,900127,900128,900129,900130,900131,900132,900133,900134,900135,900136,900137,900140,900141,900142,900143,900144,900145,900146,900147,900148,900153,900154,900155,900156,900157,900158,900159,900160,900165,900166,900167,900168,900169,900170,900171,900172,900173,900174,900175,900176,900177,900178,900179,900180,900181,900182,900183,900184,900185,900186,900187,900188,900189,900190,900191,900192,900193,900194,900195,900196,900197,900198,900199,900200,900201,900202,900203,900204,900205,900206,900207,900208,900209,900210,900211,900212,900213,900214,900215,900216,900217,900218,900219,900220,900221,900222,900223,900224,900225,900226,900227,900228,900229,900230,900231,900232,900233,900234,900235,900236,900237,900238,900239,900240,900241,900242,900243,900244,900245,900246,900247,900248,900249,900250,900251,900252,900256,900257,900258,900259,900260,900261,900262,900263,900264,900265,900266,900267,900268,900269,900270,900271,900272,900273,900274,900275,900276,900277,900278,900279,900280,900281,900282,900283,900284,900285,900287,900288,900289,900290,900291,900292,900293,900294,900295,900296,900297,900298,900299,900300,900301,900302,900303,900304,900305,900306,900307,900308,900309,900310,900311,900312,900313,900314,900315,900316,900317,900318,900320,900321,900322,900323,900324,900325,900326,900327,900328,900400,900401,900402,900403,900404,900410,900411,900412,900413,900414,900415,900416,900417,900418,900419,900420,900421,900422,900423,900424,900425,900430,900431,900432,900433,900434,900435,900436,900437,900440,900441,900442,900443,900444,900445,900450,900451,900452,900453,900454,900455,900456,900457,900458,900459,900460,900461,900462,900463,900464,900465,900466,900467,900468,900470,900471,900472,900473,900474,900475,900476,900477,900480,900481,900482,900483,900484,900485,900486,900487,900488,900489,900490,900491,900492,900493,900494,900495,900496,900497,900498,900499,900500,900510,900511,900512,900513,900514,1010000,1020000,1030000,1030001,1030002,1040000,1050000,1100000,1110000,1110001,1120000,1120001,1200000,1210000,1220000,1230000,1240000,1300000,1310000,1320000,1330000,1340000,1400000,1410000,1420000,2010000,2020000,2030000,2040000,2050000,2060000,2070000,2080000]) AS m
+WHERE NOT EXISTS (SELECT 1 FROM user_moduleoperations o WHERE o.recordid = u AND o.appid = m);
 -- The main window keeps the user's dock layout (031 cFetchDockLayout at start, cSaveDockLayout on close: delete + insert [RecordID],[XceedDock]
 -- as a binary stream); without the table closing the main window throws SqlException (relation does not exist).
 CREATE TABLE IF NOT EXISTS user_xceeddocklayout (

@@ -343,7 +343,7 @@ namespace LORLANIX.Common
         /// </summary>
         public static long GetModuleHospitalID(IModule module)
         {
-            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
+            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return 0;
             }
@@ -360,7 +360,7 @@ namespace LORLANIX.Common
 
         public static long GetModulePatientID(IModule module)
         {
-            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
+            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return 0;
             }
@@ -384,7 +384,7 @@ namespace LORLANIX.Common
 
         public static string GetModuleChartNumberValidate(IModule module)
         {
-            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
+            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return "";
             }
@@ -400,7 +400,7 @@ namespace LORLANIX.Common
 
         public static string GetModuleChartNumberDisplay(IModule module)
         {
-            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
+            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return "";
             }

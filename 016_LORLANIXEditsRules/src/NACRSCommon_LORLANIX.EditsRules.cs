@@ -898,16 +898,16 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Upper-cases before masking, so a chart typed in lower case maps to the same stored
-            // value as one typed in upper case.
-            string chartNumber = Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System].ToUpper();
+            // value as one typed in upper case. FK30022 stores the chart's key; its number is its
+            // display (as NACRS_SetHiddenChartNumber reads it).
+            string chartNumber = Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.Display].ToUpper();
 
             // The mask comes from the facility profile linked to this record. Whatever
             // ParseInteger returns for a missing or non-numeric profile entry becomes the format
             // code passed on, so a bad profile value still reaches FormatFixChart.
             int chartFormat = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask));
 
-            // The unformatted chart number is the source, so any display mask on FK30022 does not
-            // carry into FK30033. Only the first occurrence of each field is read and written.
+            // Only the first occurrence of each field is read and written.
             Module.Fields["FK30033"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.FormatFixChart(chartNumber, chartFormat);
 
         }

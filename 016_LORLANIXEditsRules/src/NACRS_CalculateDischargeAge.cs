@@ -6,8 +6,7 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules 
 {
     /// <summary>
-    /// Same age calculation as at admission, but from the discharge date, and it writes only the
-    /// display values of the two coded fields.
+    /// Same age calculation as at admission, but from the discharge date.
     /// </summary>
     public class NACRS_CalculateDischargeAge : cFunction
     {
@@ -76,8 +75,8 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            Module.Fields["FK30311"].FieldElements[1][eFieldValueKey.Display] = resultAge;
-            Module.Fields["FK30312"].FieldElements[1][eFieldValueKey.Display] = resultUOAge;
+            Module.Fields["FK30311"].FieldElements[1][eFieldValueKey.System] = resultAge;
+            Module.Fields["FK30312"].FieldElements[1][eFieldValueKey.System] = resultUOAge;
         }
     }
 }

@@ -1389,10 +1389,11 @@ namespace LORLANIX.EditsRules
                     messages.Create("W15808", projectNumbers[0]);
 
             }
-            else if (occurrenceNumber > 0)
+            else if (occurrenceNumber > 0 && projectNumbers[occurrenceNumber - 1].ValidateValue.Trim().Length > 0)
             {
                 // A single occurrence is 1-based and indexes every list directly, with no bounds
-                // checks. Each list must therefore hold at least occurrenceNumber entries.
+                // checks. Each list must therefore hold at least occurrenceNumber entries. An occurrence
+                // with no project number (the blank occurrence of a visit without a project) is not a project.
                 List<IFieldEdit> projectFields = new List<IFieldEdit>();
 
                 // An empty or "0000" field 13 opens the whole check. The project number is added

@@ -11,6 +11,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_DischargeDate_Functions(IModule module)
         {
+            Include(new SDS_SetModuleLink(module));
             Include(new SDS_SetFiscalYear(module));
             Include(new SDS_SetSearchDate(module));
             Include(new SDS_CalculateLOS(module));

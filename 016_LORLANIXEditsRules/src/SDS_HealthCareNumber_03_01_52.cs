@@ -4,7 +4,7 @@ namespace LORLANIX.EditsRules
     /// <summary>
     /// Each class here checks the health card number for the province or territory in its name. All
     /// of them pass the same three fields, FK20102, FK20107 and FK20306, plus the record's
-    /// V1010Version setting.
+    /// submitting province (SDS_SetProvinceCode).
     /// </summary>
     public class SDS_HealthCareNumberNS_03_01_52 : cEdit
     {
@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // 03 01 52 NS
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberNS_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberNS_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
         }
     }
 
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // 03 01 52 NB/ 03 01 52 SK/ 03 01 52 AB
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberNB_SK_AB_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberNB_SK_AB_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
         }
     }
 
@@ -52,7 +52,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // 03 01 52 ON
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberON_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberON_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
         }
     }
 
@@ -65,7 +65,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // 03 01 52 BC
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberBC_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberBC_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
         }
     }
 
@@ -81,7 +81,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // 03 01 52 YT/ 03 01 52 NU
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberYT_NU_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberYT_NU_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
         }
     }
 
@@ -94,7 +94,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // 03 01 52 MB
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberMB_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberMB_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
         }
     }
 
@@ -111,7 +111,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // 03 01 52 CA
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberCA_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.HealthCareNumberCA_03_01_52(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20102"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
         }
     }
 

@@ -17,8 +17,7 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// Passes the V1010Version setting along with FK20107, so the result can vary with the record
-    /// version as well as the fiscal year.
+    /// Passes the record's submitting province (SDS_SetProvinceCode) along with FK20108 and FK20107.
     /// </summary>
     public class SDS_ResponsibilityForPayment_03_06_05_B : cEdit
     {
@@ -28,7 +27,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibilityForPayment_03_06_05_B(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibilityForPayment_03_06_05_B(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1));
         }
     }
 
@@ -43,7 +42,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibilityForPayment_03_06_05_C(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.V1010Version], Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibilityForPayment_03_06_05_C(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry], Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1));
         }
     }
 

@@ -386,8 +386,9 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Derives the fiscal year from the date in FK30210 and, when FK32304 holds "N" and that
-        /// date parses, also fills the fiscal year field and the period lookup from it. An
+        /// Derives the fiscal year from the date in FK30210 and, while the visit is not yet in a
+        /// submission file (FK32304 holds 4001, as a new visit is set; 4002/4003 once filed) and
+        /// that date parses, also fills the fiscal year field and the period lookup from it. An
         /// unparseable date still sets RecordElement.FiscalYear from whatever GetFiscalYear returns
         /// for it.
         /// </summary>
@@ -397,7 +398,7 @@ namespace LORLANIX.EditsRules
             Module.ModuleElement.RecordElement.FiscalYear = cCommonMethods.GetFiscalYear(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]);
 
             string sDate = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System];
-            if (cCommonMethods.IsDate(sDate) && Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "N")
+            if (cCommonMethods.IsDate(sDate) && Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4001")
             {
                 if (Module.Fields["FK30016"].FieldElements[1][eFieldValueKey.System] != Module.ModuleElement.RecordElement.FiscalYear.ToString())
                 {

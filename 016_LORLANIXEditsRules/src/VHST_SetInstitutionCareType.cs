@@ -9,10 +9,10 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            // Clears any barcode value stored on FK2050202. The other values of the field are left
-            // as they are.
-            if (Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System].Length > 0)
-                Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System] = "";
+            // Clears any care type stored in the Extra value of FK2050202. The other values of the
+            // field are left as they are.
+            if (Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Extra].Length > 0)
+                Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Extra] = "";
         }
     }
 }

@@ -127,8 +127,8 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement();
 
-            // Access is checked for normal records but not for profile records.
-            operationElement[ eOperationElement.InvalidOperationAccess ] = !ModuleElement.IsProfile;
+            // A normal record asks for its chart; a profile record does not.
+            operationElement[ eOperationElement.NeedDefaultChart ] = !ModuleElement.IsProfile;
             operationElement.Import( base.PreNew() );
 
             return operationElement;

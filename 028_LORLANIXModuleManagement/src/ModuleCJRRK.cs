@@ -94,7 +94,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.IsIdleMode] = !(ModuleElement.IsProfile)
+                [eOperationElement.NeedDefaultChart] = !(ModuleElement.IsProfile)
             };
             operationElement.Import(base.PreNew());
 
@@ -151,7 +151,7 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement
             {
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.IsIdleMode] = CheckDuplicate(),
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
                 [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
                 [eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
                 [eOperationElement.IsNoSaveClinicHist] = CheckHistoricalNoSave(),

@@ -1059,7 +1059,7 @@ namespace LORLANIX.ModuleManagement
             switch (messages.MajorMessageTypeSystem)
             {
                 case eMessageType.Error:
-                    verifyType.VerifyTypeSystem = eVerifyType.Critical;
+                    verifyType.VerifyTypeSystem = eVerifyType.Error;
                     break;
                 case eMessageType.Warning:
                     verifyType.VerifyTypeSystem = eVerifyType.Warn;
@@ -1075,7 +1075,7 @@ namespace LORLANIX.ModuleManagement
             switch (messages.MajorMessageTypeEMT)
             {
                 case eMessageType.EMT_Error:
-                    verifyType.VerifyTypeEMT = eVerifyType.Critical;
+                    verifyType.VerifyTypeEMT = eVerifyType.Error;
                     break;
                 case eMessageType.EMT_Warning:
                     verifyType.VerifyTypeEMT = eVerifyType.Warn;
@@ -1522,7 +1522,7 @@ namespace LORLANIX.ModuleManagement
 #nullable enable
             switch (ModuleOwner)
             {
-                case eModuleOwner.Module:
+                case eModuleOwner.System:
                 case eModuleOwner.Grouper:
                     if (ModuleGrouper != null)
                         ModuleGrouper.Fill(this);
@@ -1547,7 +1547,7 @@ namespace LORLANIX.ModuleManagement
         {
             switch (ModuleOwner)
             {
-                case eModuleOwner.Module:
+                case eModuleOwner.System:
                 case eModuleOwner.Grouper:
                     // Grouper commands are added only when the grouper reports a change.
                     if (ModuleGrouper != null && ModuleGrouper.CheckChange(this))

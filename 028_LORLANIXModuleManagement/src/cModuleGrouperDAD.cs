@@ -215,7 +215,7 @@ namespace LORLANIX.ModuleManagement
             grouper.SetGrouperYear(module.ModuleElement.RecordElement.FiscalYear.ToString());
             grouper.SetGrouperDataOnServer(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_Overwrite)));
             grouper.SetAgeUnits(module.Fields["FK10111"].FieldElements[1][eFieldValueKey.Input]);
-            grouper.SetAgeCode(module.Fields["FK10112"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetAgeCode(module.Fields["FK10112"].FieldElements[1][eFieldValueKey.Validate]);
             // If FK10109 does not hold a valid date, the age code sent is "U". This replaces the
             // FK10112 code set on the line above, so the order of these two calls matters.
             if (!cCommonMethods.IsDate(module.Fields["FK10109"].FieldElements[1][eFieldValueKey.Input]))
@@ -415,40 +415,40 @@ namespace LORLANIX.ModuleManagement
                 module.Fields["FK18102"].FieldElements[occurrence][eFieldValueKey.Input] = occurrence.ToString();
                 module.Fields["FK18103"].FieldElements[occurrence][eFieldValueKey.Input] = module.ModuleElement.RecordElement.FiscalYear.ToString();
                 
-                module.Fields["FK18112"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_CardioversionFlag();
-                module.Fields["FK18113"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_CellSaverFlag();
-                module.Fields["FK18114"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ChemotherapyFlag();
-                module.Fields["FK18115"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_DialysisFlag();
-                module.Fields["FK18116"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_HeartResuscitationFlag();
-                module.Fields["FK18117"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_MechanicalVentGreat96Hours();
-                module.Fields["FK18118"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_MechanicalVentLess96Hours();
-                module.Fields["FK18119"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_FeedingTubeFlag();
-                module.Fields["FK18120"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ParacentesisFlag();
-                module.Fields["FK18121"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ParenteralNutritionFlag();
-                module.Fields["FK18122"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_PleurocentesisFlag();
-                module.Fields["FK18123"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_RadiotherapyFlag();
-                module.Fields["FK18124"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_TracheostomyFlag();
-                module.Fields["FK18125"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_VascularAccessDdeviceFlag();
-                module.Fields["FK18127"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ENDOSCOPY_Flag();
-                module.Fields["FK18126"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_BIOPSY_Flag();
+                module.Fields["FK18112"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_CardioversionFlag();
+                module.Fields["FK18113"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_CellSaverFlag();
+                module.Fields["FK18114"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_ChemotherapyFlag();
+                module.Fields["FK18115"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_DialysisFlag();
+                module.Fields["FK18116"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_HeartResuscitationFlag();
+                module.Fields["FK18117"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_MechanicalVentGreat96Hours();
+                module.Fields["FK18118"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_MechanicalVentLess96Hours();
+                module.Fields["FK18119"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_FeedingTubeFlag();
+                module.Fields["FK18120"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_ParacentesisFlag();
+                module.Fields["FK18121"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_ParenteralNutritionFlag();
+                module.Fields["FK18122"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_PleurocentesisFlag();
+                module.Fields["FK18123"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_RadiotherapyFlag();
+                module.Fields["FK18124"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_TracheostomyFlag();
+                module.Fields["FK18125"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_VascularAccessDdeviceFlag();
+                module.Fields["FK18127"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_ENDOSCOPY_Flag();
+                module.Fields["FK18126"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_BIOPSY_Flag();
                 // Engine text is trimmed, then cut to 12 characters here and to 10 for the next
                 // two fields, so longer engine output is truncated before it is stored.
-                module.Fields["FK18109"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInpatientRITotalFactor().Trim(), 0, 12);
-                module.Fields["FK18110"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetComorbidityTotalFactor().Trim(), 0, 10);
-                module.Fields["FK18108"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInterventionEpisode().Trim(), 0, 10);
-                module.Fields["FK18105"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInterventionAttributeStatus().Trim(), 0, 12);
-                module.Fields["FK18106"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInterventionAttributeLocation().Trim(), 0, 12);
-                module.Fields["FK18107"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInterventionAttributeExtent().Trim(), 0, 12);
-                module.Fields["FK18128"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ECMO_FLAG();
+                module.Fields["FK18109"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.SubString(grouper.GetInpatientRITotalFactor().Trim(), 0, 12);
+                module.Fields["FK18110"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.SubString(grouper.GetComorbidityTotalFactor().Trim(), 0, 10);
+                module.Fields["FK18108"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.SubString(grouper.GetInterventionEpisode().Trim(), 0, 10);
+                module.Fields["FK18105"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.SubString(grouper.GetInterventionAttributeStatus().Trim(), 0, 12);
+                module.Fields["FK18106"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.SubString(grouper.GetInterventionAttributeLocation().Trim(), 0, 12);
+                module.Fields["FK18107"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.SubString(grouper.GetInterventionAttributeExtent().Trim(), 0, 12);
+                module.Fields["FK18128"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetFI_ECMO_FLAG();
 
-                module.Fields["FK18129"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetMedicalCMG();
-                module.Fields["FK18130"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetInpatientTypicalRIW()).ToString("0.0000");
-                module.Fields["FK18131"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHL_CMG();
+                module.Fields["FK18129"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMedicalCMG();
+                module.Fields["FK18130"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetInpatientTypicalRIW()).ToString("0.0000");
+                module.Fields["FK18131"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHL_CMG();
 
-                module.Fields["FK18132"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGCareLevel();
-                module.Fields["FK18133"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGProviderService();
-                module.Fields["FK18134"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGProviderServiceGroup();
-                module.Fields["FK18135"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGTransplantFlag();
+                module.Fields["FK18132"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCMGCareLevel();
+                module.Fields["FK18133"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCMGProviderService();
+                module.Fields["FK18134"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCMGProviderServiceGroup();
+                module.Fields["FK18135"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCMGTransplantFlag();
             }
             #endregion
 
@@ -465,22 +465,22 @@ namespace LORLANIX.ModuleManagement
                 module.Fields["FK18152"].FieldElements[occurrence][eFieldValueKey.Input] = occurrence.ToString();
                 module.Fields["FK18153"].FieldElements[occurrence][eFieldValueKey.Input] = module.ModuleElement.RecordElement.FiscalYear.ToString();
 
-                // The HIG code goes to the edit value, while the other HIG results are display
-                // values, in line with the CMG group keys above.
+                // The HIG code goes to the edit value, while the other HIG results go to the stored
+                // value, as the CMG results above do.
                 module.Fields["FK18154"].FieldElements[occurrence][eFieldValueKey.Input] = grouper.GetHIG_Code();
-                module.Fields["FK18155"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetHIG_Weight()).ToString("0.0000");
-                module.Fields["FK18156"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Code_Description();
-                module.Fields["FK18157"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Age_Category_Code();
-                module.Fields["FK18158"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Atypical_Code();
-                module.Fields["FK18159"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetHIG_ELOS()).ToString("0.0");
-                module.Fields["FK18160"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_FI_Total_Count();
-                module.Fields["FK18161"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_HomeCare_Flag();
-                module.Fields["FK18162"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Maternal_Age_Flag();
-                module.Fields["FK18163"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Palliative_Care_Flag();
-                module.Fields["FK18164"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_OOH_Flag();
-                module.Fields["FK18165"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_SCU_Flag();
-                module.Fields["FK18166"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetHIG_LongStay_Trim_Days()).ToString("0.0");
-                module.Fields["FK18167"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetHIG_ShortStay_Trim_Days()).ToString("0.0");
+                module.Fields["FK18155"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetHIG_Weight()).ToString("0.0000");
+                module.Fields["FK18156"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_Code_Description();
+                module.Fields["FK18157"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_Age_Category_Code();
+                module.Fields["FK18158"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_Atypical_Code();
+                module.Fields["FK18159"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetHIG_ELOS()).ToString("0.0");
+                module.Fields["FK18160"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_FI_Total_Count();
+                module.Fields["FK18161"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_HomeCare_Flag();
+                module.Fields["FK18162"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_Maternal_Age_Flag();
+                module.Fields["FK18163"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_Palliative_Care_Flag();
+                module.Fields["FK18164"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_OOH_Flag();
+                module.Fields["FK18165"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetHIG_SCU_Flag();
+                module.Fields["FK18166"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetHIG_LongStay_Trim_Days()).ToString("0.0");
+                module.Fields["FK18167"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetHIG_ShortStay_Trim_Days()).ToString("0.0");
             }
             #endregion
 

@@ -106,7 +106,7 @@ namespace LORLANIX.WinRecs
 			// Only plain fields the user may see and edit are listed. Group entries, hidden or
 			// protected fields and entries with MultipleIndex above zero are skipped, so the grid
 			// can hold fewer rows than there are fields.
-			if (field.GroupType != eGroupType.Field || field.AccessLevel == eAccessLevel.None ||
+			if (field.GroupType != eGroupType.NONE || field.AccessLevel == eAccessLevel.None ||
 				 field.AccessLevel == eAccessLevel.Grouper || field.AccessLevel == eAccessLevel.AltVisible ||
 				 field.MultipleIndex > 0)
 			{

@@ -130,7 +130,7 @@ namespace LORLANIX.WinRecs
 				// The default library is used when none was saved or the edit engine profile
 				// element is not "Y".
 				if (intEditLib == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
-					intEditLib = (int)eEditLibrary.System;
+					intEditLib = 720; // System: the EditLibrary key the sibling screens select by default
 				cSetWinRecsComboBoxKey.Execute(this.cboEditLibrary, intEditLib);
 
 				int intInstNum = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcInstNumDADS"]);

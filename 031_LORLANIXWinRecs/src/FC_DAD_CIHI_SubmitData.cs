@@ -162,6 +162,7 @@ namespace LORLANIX.WinRecs
             cmCIHI.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
             cmCIHI.Parameters.Include(new cParameter("@batchNumberI", ParameterDirection.Input, DbType.Int32, 0, BatchNumberSeed));
             cmCIHI.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.LORLANIXCoder));
+            cmCIHI.Parameters.Include(new cParameter("@editLibrary", ParameterDirection.Input, DbType.Int32, 0, (int)BatchFileSettings.EditLibrary));
 
             return cDataAccess.GetInstance().RetrieveStatement(cmCIHI);
 
@@ -185,6 +186,7 @@ namespace LORLANIX.WinRecs
             cmMADE.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
             cmMADE.Parameters.Include(new cParameter("@batchNumberI", ParameterDirection.Input, DbType.Int32, 0, BatchNumberSeed));
             cmMADE.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.LORLANIXCoder));
+            cmMADE.Parameters.Include(new cParameter("@editLibrary", ParameterDirection.Input, DbType.Int32, 0, (int)BatchFileSettings.EditLibrary));
 
             return cDataAccess.GetInstance().RetrieveStatement(cmMADE);
         }

@@ -173,6 +173,7 @@ namespace LORLANIX.WinRecs
             cmd.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.DateTo));
             cmd.Parameters.Include(new cParameter("@abstractNumberI", ParameterDirection.Input, DbType.Int32, 0, abstractNumber));
             cmd.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.LORLANIXCoder));
+            cmd.Parameters.Include(new cParameter("@editLibrary", ParameterDirection.Input, DbType.Int32, 0, (int)BatchFileSettings.EditLibrary));
 
             return cDataAccess.GetInstance().RetrieveStatement(cmd);
         }

@@ -168,6 +168,7 @@ namespace LORLANIX.WinRecs
             dbCommand.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.CareType));
             dbCommand.Parameters.Include(new cParameter("@abstractNumberI", ParameterDirection.Input, DbType.Int32, 0, sequence));
             dbCommand.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.LORLANIXCoder));
+            dbCommand.Parameters.Include(new cParameter("@editLibrary", ParameterDirection.Input, DbType.Int32, 0, (int)this.BatchFileSettings.EditLibrary));
 
             return cDataAccess.GetInstance().RetrieveStatement(dbCommand);
         }

@@ -160,6 +160,7 @@ namespace LORLANIX.WinRecs
             cmd.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.CareType));
             cmd.Parameters.Include(new cParameter("@abstractNumberI", ParameterDirection.Input, DbType.Int32, 0, abstractNumberS));
             cmd.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.LORLANIXCoder));
+            cmd.Parameters.Include(new cParameter("@editLibrary", ParameterDirection.Input, DbType.Int32, 0, (int)this.BatchFileSettings.EditLibrary));
             cmd.Parameters.Include(new cParameter("@useGrouper", ParameterDirection.Input, DbType.Int32, 0, useGrouper));
             return cDataAccess.GetInstance().RetrieveStatement(cmd);
         }

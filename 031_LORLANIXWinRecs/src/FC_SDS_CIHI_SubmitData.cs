@@ -252,6 +252,7 @@ namespace LORLANIX.WinRecs
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
             command.Parameters.Include(new cParameter("@batchNumberI", ParameterDirection.Input, DbType.Int32, 0, BatchNumberSeed));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.LORLANIXCoder));
+            command.Parameters.Include(new cParameter("@editLibrary", ParameterDirection.Input, DbType.Int32, 0, (int)BatchFileSettings.EditLibrary));
 
             DataSet ds = cDataAccess.GetInstance().RetrieveStatement(command);
             return ds;
@@ -275,6 +276,7 @@ namespace LORLANIX.WinRecs
             // procedures receive the same batch number.
             command.Parameters.Include(new cParameter("@batchNumberI", ParameterDirection.Input, DbType.Int32, 0, BatchNumberSeed));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.LORLANIXCoder));
+            command.Parameters.Include(new cParameter("@editLibrary", ParameterDirection.Input, DbType.Int32, 0, (int)BatchFileSettings.EditLibrary));
 
             DataSet ds = cDataAccess.GetInstance().RetrieveStatement(command);
             return ds;

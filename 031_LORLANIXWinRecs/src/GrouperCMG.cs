@@ -244,7 +244,7 @@ namespace LORLANIX.WinRecs
         #region Horizonatal Layout
 
         /// <summary>
-        /// Horizontal layout has one data row, where each read-only field is a column. Fields from
+        /// Horizontal layout has one data row, where each full-access field is a column. Fields from
         /// group 18001 come first, then group 18101, then group 18151 when HIG is enabled. A record
         /// in state None leaves the grid cleared and empty.
         /// </summary>
@@ -319,12 +319,12 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// Only read-only fields get columns; other access levels are skipped. Each field gets a
+        /// Only full-access fields get columns; other access levels are skipped. Each field gets a
         /// matching column in both grids, with the same key, title and Tag.
         /// </summary>
         private void AddColumnH(IField field)
         {
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
             {
                 return;
             }
@@ -438,7 +438,7 @@ namespace LORLANIX.WinRecs
         #region BuildGridV
 
         /// <summary>
-        /// Vertical layout has one row per read-only field, with a Header column for the label and
+        /// Vertical layout has one row per full-access field, with a Header column for the label and
         /// a Value column for the value. Both grids are cleared first. A record in state None
         /// leaves them empty.
         /// </summary>
@@ -589,7 +589,7 @@ namespace LORLANIX.WinRecs
         {
 
 
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
             {
                 return;
             }
@@ -633,7 +633,7 @@ namespace LORLANIX.WinRecs
 
         private void AddRowV_HIG(IField field)
         {
-            if (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Full)
             {
                 return;
             }

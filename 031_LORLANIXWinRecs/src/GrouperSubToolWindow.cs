@@ -36,20 +36,20 @@ namespace LORLANIX.WinRecs
         #region private methods
 
         /// <summary>
-        /// Creates at most one grouper, chosen by module type. When BatchGrouper is Enabled,
+        /// Creates at most one grouper, chosen by module type. When BatchGrouper is NONE,
         /// nothing is created. Otherwise, each type's grouper is created only when its own
-        /// permission is not Enabled. Module types not listed get no grouper.
+        /// permission is not NONE. Module types not listed get no grouper.
         /// </summary>
         private void Fill()
         {
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchGrouper == eCDKeyPermission.FULL)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.BatchGrouper == eCDKeyPermission.NONE)
                 return;
 
             switch (Module.ModuleElement.ModuleType)
             {
                 case eModuleType.DAD:
                     {
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper != eCDKeyPermission.FULL)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper != eCDKeyPermission.NONE)
                         {
                             Grouper = new GrouperCMG(eGrouperOrientation.Vertical, CoreController, Module);
                         }
@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
                     }
                 case eModuleType.SDS:
                     {
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper != eCDKeyPermission.FULL)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper != eCDKeyPermission.NONE)
                         {
                             Grouper = new GrouperCACS_SDS(eGrouperOrientation.Vertical, CoreController, Module);
                         }
@@ -65,7 +65,7 @@ namespace LORLANIX.WinRecs
                     }
                 case eModuleType.NACRS:
 
-                    if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper != eCDKeyPermission.FULL)
+                    if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper != eCDKeyPermission.NONE)
                     {
                         // Within CACS, only the CACS and CACS_CCC module IDs get a grouper.
                         if (Module.ModuleElement.ModuleID == eModuleID.CurrentNACRS3 || Module.ModuleElement.ModuleID == eModuleID.CurrentNACRS1)
@@ -75,7 +75,7 @@ namespace LORLANIX.WinRecs
 
                 case eModuleType.VALREFEN:
                     {
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.VALREFEN_Grouper != eCDKeyPermission.FULL)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.VALREFEN_Grouper != eCDKeyPermission.NONE)
                         {
                             Grouper = new GrouperFIM(eGrouperOrientation.Vertical, CoreController, Module);
                         }
@@ -83,7 +83,7 @@ namespace LORLANIX.WinRecs
                     }
                 case eModuleType.CCRS:
                     {
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.FULL)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.NONE)
                         {
                             Grouper = new GrouperRUGS(eGrouperOrientation.Vertical, CoreController, Module);
                         }
@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
                     case eModuleType.IRRS:
                         {
                             // IRRS is checked against the MDS_Grouper permission.
-                            if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.FULL)
+                            if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.NONE)
                             {
                                 Grouper = new GrouperRUGS_IRRS(eGrouperOrientation.Vertical, CoreController, Module);
                             }
@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
                 case eModuleType.MHRS:
                     {
                         // SCIPP is checked against the MHRS_Grouper permission.
-                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MHRS_Grouper != eCDKeyPermission.FULL)
+                        if (Module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MHRS_Grouper != eCDKeyPermission.NONE)
                         {
                             Grouper = new GrouperSCIPP(eGrouperOrientation.Vertical, CoreController, Module);
                         }

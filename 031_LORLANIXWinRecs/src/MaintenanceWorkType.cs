@@ -367,6 +367,9 @@ namespace LORLANIX.WinRecs
             maintenanceToolbar1.UnlockToolItem(eMaintenanceAction.Verify, hasRecord);
             maintenanceToolbar1.UnlockToolItem(eMaintenanceAction.Reports, hasRecord);
 
+            // The pages of a record that spans several work areas show that record: they open once one is read or new.
+            maintenanceTreeView1.Enabled = hasRecord || !MaintenanceElements.UseMultipleWorkArea;
+
             maintenanceToolbar1.Label = hasRecord ? MaintenanceElements.Label : CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NoRecordSelect];
         }
 

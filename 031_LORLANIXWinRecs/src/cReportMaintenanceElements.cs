@@ -332,9 +332,9 @@ namespace LORLANIX.WinRecs {
                         this.MaintenanceMultipleList[1]["FrequencyTime"].MaintenanceMultipleGridFieldValues[occurrence][eMaintenanceMultipleGridFieldValue.System] = "";
                     }
                     // The query returns LastPrintDate as "yyyy/mm/dd hh:mi:ss", or "" when it is
-                    // null. This line parses that text and reformats it, and the check below
-                    // decides whether a usable date came out.
-                    string lastPrintDate = cCommonMethods.FormatDateTime(cCommonMethods.ParseDateTime(scheduleDataSet.Tables[0].Rows[idx]["LastPrintDate"].ToString()).ToString());
+                    // null. This line reformats that text ("" when it is no date), and the check
+                    // below decides whether a usable date came out.
+                    string lastPrintDate = cCommonMethods.FormatDateTime(scheduleDataSet.Tables[0].Rows[idx]["LastPrintDate"].ToString());
                     if (cCommonMethods.IsDate(lastPrintDate)) {
                         // Display follows the user's profile date format. System keeps the
                         // backslash form that SaveScheduleValue writes back.

@@ -763,7 +763,7 @@ namespace LORLANIX.WinRecs
 
             DateTime.Now.Subtract(timeVerify);
 
-            if (verifyType.VerifyTypeSystem == eVerifyType.Critical || verifyType.VerifyTypeEMT == eVerifyType.Critical)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
             }

@@ -11,7 +11,8 @@ namespace LORLANIX.WinRecs
     /// information) that cLoadToolsWorkType opens: the module's FC_* panel, Verify, Save and Create
     /// File (F12). Create File syncs the panel's batch settings, lets the panel build the record
     /// (Execute: log-in, edits, sequence check, save), writes it under the settings' file folder
-    /// with the module's CIHI file name and moves the sequence number on. The dialogs are declared
+    /// with the module's CIHI file name, moves the sequence number on and records the file as created
+    /// for its fiscal year (the institution setting the submission screens require). The dialogs are declared
     /// nowhere: written from their caller (ctor(coreController), ShowDialog) over the FC_* panels.
     /// </summary>
     public abstract class fFileCreateSettingsFile : Form
@@ -19,6 +20,7 @@ namespace LORLANIX.WinRecs
         private readonly ToolStrip tsTools;
         private readonly ListBox lstMessages;
         private readonly IFileCreateSettingsPanel fc_Control;
+        private readonly Dictionary<string, string> shownMessages = new Dictionary<string, string>();
 
         protected fFileCreateSettingsFile(ICoreController coreController, IFileCreateSettingsPanel panel, string caption)
         {
@@ -53,14 +55,30 @@ namespace LORLANIX.WinRecs
 
         protected abstract string FileName();
 
+        /// <summary>
+        /// The institution setting that records the file as created for its fiscal year (the key the
+        /// module's submission screens check, cFileCreateCommon.ValidFacilityFile), without the year.
+        /// </summary>
+        protected abstract string FacilityFileKey();
+
+        /// <summary>
+        /// The panels show a failing check's message and hide it by its message key (MessageNumber)
+        /// when the check passes, so a passing check takes away its own message only.
+        /// </summary>
         private void MaintenanceMessageShow(string maintenanceInputControl, string messageKey, string messageText)
         {
+            MaintenanceMessageHide(messageKey);
+            shownMessages[messageKey] = messageText;
             lstMessages.Items.Add(messageText);
         }
 
-        private void MaintenanceMessageHide(string maintenanceInputControl)
+        private void MaintenanceMessageHide(string messageKey)
         {
-            lstMessages.Items.Clear();
+            if (shownMessages.TryGetValue(messageKey, out string messageText))
+            {
+                shownMessages.Remove(messageKey);
+                lstMessages.Items.Remove(messageText);
+            }
         }
 
         private void ExecuteVerify()
@@ -89,7 +107,8 @@ namespace LORLANIX.WinRecs
             if (!fc_Control.SyncSettings(true)) { return; }
 
             string content = fc_Control.Execute();
-            if (content.Length == 0) { return; }
+            // A refused file leaves no settings behind: the next try builds them from the screen as it is then.
+            if (content.Length == 0) { BatchFileSettings.Reset(); return; }
 
             BatchFileSettings.SetFileName(0, FileName());
             string folder = BatchFileSettings.FileFolder;
@@ -98,6 +117,7 @@ namespace LORLANIX.WinRecs
             cCreateBatchFileStream.Execute(fileFullPath, new List<string> { content });
 
             BatchFileSettings.UpdateSequenceNumber();
+            BatchFileSettings.UpdateFacilityFileCreate(FacilityFileKey());
             // The next file builds its settings again, with the next sequence number.
             BatchFileSettings.Reset();
             lstMessages.Items.Add("File created: " + fileFullPath);
@@ -130,6 +150,8 @@ namespace LORLANIX.WinRecs
         public fFileCreateInstitutionDAD(ICoreController coreController) : base(coreController, new FC_DAD_CIHI_Institution(), " WinRecs Tools - DAD File Create - Institution ") { }
 
         protected override string FileName() { return cGetFileNameInstitutionCIHI_DAD.Execute(BatchFileSettings.BatchYear, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
+
+        protected override string FacilityFileKey() { return "DAD_FI_"; }
     }
 
     public class fFileCreateInstitutionSDS : fFileCreateSettingsFile
@@ -137,6 +159,8 @@ namespace LORLANIX.WinRecs
         public fFileCreateInstitutionSDS(ICoreController coreController) : base(coreController, new FC_SDS_CIHI_Institution(), " WinRecs Tools - SDS File Create - Institution ") { }
 
         protected override string FileName() { return cGetFileNameInstitutionCIHI_SDS.Execute(BatchFileSettings.BatchYear, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
+
+        protected override string FacilityFileKey() { return "SDS_FI_"; }
     }
 
     public class fFileCreateFacilityNACRS : fFileCreateSettingsFile
@@ -144,6 +168,8 @@ namespace LORLANIX.WinRecs
         public fFileCreateFacilityNACRS(ICoreController coreController) : base(coreController, new FC_NACRS_CIHI_Facility(), " WinRecs Tools - NACRS File Create - Facility ") { }
 
         protected override string FileName() { return cGetFileNameFacilityCIHI_NACRS.Execute(BatchFileSettings.BatchYear, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
+
+        protected override string FacilityFileKey() { return "NACRS_FI_"; }
     }
 
     public class fFileCreateContactCCRS : fFileCreateSettingsFile
@@ -151,6 +177,8 @@ namespace LORLANIX.WinRecs
         public fFileCreateContactCCRS(ICoreController coreController) : base(coreController, new FC_CCRS_CIHI_Contact(), " WinRecs Tools - CCRS File Create - Contact Information ") { }
 
         protected override string FileName() { return cGetFileNameCIHI_CCRS.Execute(BatchFileSettings.ClinicYear, BatchFileSettings.BatchYear, BatchFileSettings.BatchPeriod, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
+
+        protected override string FacilityFileKey() { return "MDS_CI"; }
     }
 
     public class fFileCreateContactMHRS : fFileCreateSettingsFile
@@ -158,6 +186,8 @@ namespace LORLANIX.WinRecs
         public fFileCreateContactMHRS(ICoreController coreController) : base(coreController, new FC_MHRS_CIHI_Contact(), " WinRecs Tools - MHRS File Create - Contact Information ") { }
 
         protected override string FileName() { return cGetFileNameCIHI_MHRS.Execute(BatchFileSettings.ClinicYear, BatchFileSettings.BatchYear, BatchFileSettings.BatchPeriod, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
+
+        protected override string FacilityFileKey() { return "MHRS_CI"; }
     }
 
     public class fFileCreateContactVALREFEN : fFileCreateSettingsFile
@@ -165,6 +195,8 @@ namespace LORLANIX.WinRecs
         public fFileCreateContactVALREFEN(ICoreController coreController) : base(coreController, new FC_VALREFEN_CIHI_Contact(), " WinRecs Tools - VALREFEN File Create - Contact Information ") { }
 
         protected override string FileName() { return cGetFileNameCIHI_VALREFEN.Execute(BatchFileSettings.ClinicYear, BatchFileSettings.BatchYear, BatchFileSettings.BatchPeriod, BatchFileSettings.InstitutionDisplay, BatchFileSettings.SequenceNumber); }
+
+        protected override string FacilityFileKey() { return "VALREFEN_CI"; }
     }
 
     /// <summary>

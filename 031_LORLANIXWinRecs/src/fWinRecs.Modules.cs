@@ -1,5 +1,6 @@
 using System;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Utility;
 using Xceed.SmartUI;
 
 namespace LORLANIX.WinRecs
@@ -42,6 +43,9 @@ namespace LORLANIX.WinRecs
         {
             if (!cCheckLogInStatus.GetInstance().Execute()) { return; }
             IModule module = cModuleCreate.Execute(this.CoreController, moduleID);
+            // A module opened with no record offers the quick search when the profile's option is on.
+            cSearchResult found = (recordKey > 0 || module == null) ? null : cShowQuickSearch.Execute(this.CoreController, module);
+            if (found != null) { if (found.ModuleID == moduleID) { recordKey = found.RecordKey; } found.Dispose(); }
             if (recordKey > 0 && module != null)
             {
                 cRecordLoad.Execute(module, recordKey);

@@ -18,14 +18,14 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// The quick search (shown when the profile's quick-search option is on); the chosen record
-        /// is loaded into the active module, or opened in a module window of its own module.
+        /// The find window; the chosen record is loaded into the active module, or opened in a module
+        /// window of its own module.
         /// </summary>
         private void FindRecord()
         {
             IModule module = this.ActiveModule;
             if (module == null) { return; }
-            cSearchResult searchResult = cShowQuickSearch.Execute(this.CoreController, module);
+            cSearchResult searchResult = cRecordFind.Execute(this.CoreController, module);
             if (searchResult == null) { return; }
             eModuleID moduleID = searchResult.ModuleID;
             long recordKey = searchResult.RecordKey;
@@ -50,12 +50,14 @@ namespace LORLANIX.WinRecs
 
         /// <summary>
         /// As the save prompt does: the record is verified at the save level first, and a required
-        /// value missing (system or EMT) stops the save.
+        /// value missing (system or EMT) stops the save. As the profile screens' save does, the module's
+        /// messages are marked stale first, so only this check's results count.
         /// </summary>
         private void SaveRecord()
         {
             IModule module = this.ActiveModule;
             if (module == null) { return; }
+            module.Messages.MakeFreshMessagesStale();
             IVerifyType verifyType = cRecordVerify.Execute(module, eVerifyLevel.Save, eShowMessageStatus.Yes);
             if (eVerifyType.Error == verifyType.VerifyTypeSystem || eVerifyType.Error == verifyType.VerifyTypeEMT)
             {

@@ -200,7 +200,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
             {
                 return 0;
             }
-            TimeSpan dateDiff = cCommonMethods.ParseDateTime(date2).Subtract(cCommonMethods.ParseDateTime(date1));
+            TimeSpan dateDiff = cCommonMethods.ParseDateTime(date2).Date.Subtract(cCommonMethods.ParseDateTime(date1).Date);
             return dateDiff.TotalDays;
         }
 

@@ -51,9 +51,9 @@ ALTER TABLE lu_reportdistribution ADD COLUMN IF NOT EXISTS regionid integer;
 --   AlphaCareType (Report, module; required): the record keys ReportInformation.CheckModule tests, 850 .. 863.
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
 SELECT c.id, '', '2000-01-01', '2199-12-31', c.lookupid, c.code, c.code, c.descr, c.descr FROM (VALUES
-  (700, 'AccessLevel', 'N', 'No Access'), (701, 'AccessLevel', 'R', 'Read Only'), (702, 'AccessLevel', 'F', 'Full Access'),
-  (703, 'UserAccessLevel', 'N', 'No Access'), (704, 'UserAccessLevel', 'R', 'Read Only'), (705, 'UserAccessLevel', 'A', 'Add Users'),
-  (706, 'UserAccessLevel', 'F', 'Full Access'),
+  (690, 'AccessLevel', 'N', 'No Access'), (691, 'AccessLevel', 'R', 'Read Only'), (692, 'AccessLevel', 'F', 'Full Access'),
+  (693, 'UserAccessLevel', 'N', 'No Access'), (694, 'UserAccessLevel', 'R', 'Read Only'), (695, 'UserAccessLevel', 'A', 'Add Users'),
+  (696, 'UserAccessLevel', 'F', 'Full Access'),
   (710, 'YN', 'Y', 'Yes'), (711, 'YN', 'N', 'No'),
   (730, 'FrequencySchedule', 'D', 'Daily'), (731, 'FrequencySchedule', 'W', 'Weekly'), (732, 'FrequencySchedule', 'B', 'Bi-Weekly'),
   (733, 'FrequencySchedule', 'M', 'Monthly'), (734, 'FrequencySchedule', 'H', 'Hourly'),
@@ -121,3 +121,128 @@ SELECT 1, e.keycode, e.keyvalue FROM (VALUES
   ('ZENVAFEN_NACRS_Submission', '0')
 ) AS e (keycode, keyvalue)
 WHERE NOT EXISTS (SELECT 1 FROM hosp_elements h WHERE h.recordid = 1 AND h.keycode = e.keycode);
+
+-- The seeded hospital's report settings, which no screen writes: the report audit (fReportManager, ReportManagerToolWindow:
+--    EnableReportAudit, "None" or empty = off) and the report scheduler's mail (035 cGetSMTPSetting: SMTPServer,
+--    SMTPServerPort, ScheduleEMail (the sender), SMTPServerUserName/Password (empty: no sign-in), SMTPServerSSL (N: plain)),
+--    the mail server being this machine's. A site changes the rows.
+INSERT INTO hosp_elements (recordid, keycode, keyvalue)
+SELECT 1, e.keycode, e.keyvalue FROM (VALUES
+  ('EnableReportAudit', 'Y'),
+  ('SMTPServer', 'localhost'), ('SMTPServerPort', '25'), ('ScheduleEMail', 'winrecs@localhost'),
+  ('SMTPServerUserName', ''), ('SMTPServerPassword', ''), ('SMTPServerSSL', 'N')
+) AS e (keycode, keyvalue)
+WHERE NOT EXISTS (SELECT 1 FROM hosp_elements h WHERE h.recordid = 1 AND h.keycode = e.keycode);
+
+-- Provider import (027 ProviderMaintenanceService.TryValidate, through Batch In / the interfaces with the provider interface):
+--    a service code of the message is found in LU_ProviderService_Interchange, its record in LU_ProviderServices; the service type
+--    (LU_ProviderServiceList.Type) is the LU_Maintenance row whose validate code or description the message names, and a type
+--    already held is moved to the DefaultPrvdrServ rows "Other Service 1" / "Other Service 2". The types are LookUpID
+--    'DefaultPrvdrServ' (the Services page's type list, 031 ProviderServices; its description shown by cProviderMaintenanceElements),
+--    whose keys the code tests by number: 701 main service (all modules: 003 CachedLookUps, 005 cDefaultProviderService
+--    PROV_CLASS_ANY, 031 cProviderQuerySearch "Main Service (All)"), 702 main service DAD, 703 main service NACRS.
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
+SELECT c.id, '', '2000-01-01', '2199-12-31', 'DefaultPrvdrServ', c.code, c.code, c.descr, c.descr FROM (VALUES
+  (701, 'MAIN', 'Main Service (All)'), (702, 'MAINDAD', 'Main Service (DAD)'), (703, 'MAINNACRS', 'Main Service (NACRS)'),
+  (707, 'OTHER1', 'Other Service 1'), (708, 'OTHER2', 'Other Service 2')
+) AS c (id, code, descr)
+ON CONFLICT (recordid) DO NOTHING;
+-- The provider services a site offers (LU_ProviderServices, look-up layout 105), the plainest set, each with its interface code
+-- (LU_ProviderService_Interchange, the code a provider message names); 50 is the anaesthesia service 005
+-- cDefaultAnesthesiologyService looks for.
+INSERT INTO lu_providerservices (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription,
+  lookupnote, validfrom, validto)
+SELECT s.id, 0, 0, '', s.code, s.code, s.descr, s.descr, '', '2000-01-01', '2199-12-31' FROM (VALUES
+  (1, 'FM', 'Family Medicine'), (2, 'IM', 'Internal Medicine'), (3, 'GS', 'General Surgery'), (50, 'AN', 'Anaesthesia')
+) AS s (id, code, descr)
+ON CONFLICT (recordid) DO NOTHING;
+INSERT INTO lu_providerservice_interchange (recordid, interchangecode)
+SELECT s.recordid, s.usercode FROM lu_providerservices s
+WHERE s.recordid IN (1, 2, 3, 50) AND NOT EXISTS (SELECT 1 FROM lu_providerservice_interchange i WHERE i.recordid = s.recordid);
+-- The chart screens' switches of the seeded administrator (user 2), with its other access elements (above):
+--    LockForMergeRelocate (017 cSaveChartManageAuditChart: whether a merged or relocated source chart is locked,
+--    CPI_ChartLocked), which no screen sets: N, not locked. Modify Charts (Tools > Chart Management, 031 cToolsMenu) is not
+--    shipped: Options > User Profile > Module > CPI sets it (UserProfileCPI, its Modify Charts box).
+INSERT INTO user_elements (recordid, keycode, keyvalue)
+SELECT 2, 'LockForMergeRelocate', 'N'
+WHERE NOT EXISTS (SELECT 1 FROM user_elements u WHERE u.recordid = 2 AND u.keycode = 'LockForMergeRelocate');
+
+-- Options > Institution Profile (and Maintenance > Project's Module Link): the LU_Maintenance code lists its boxes offer.
+--   InstCareType (Care Type, kept in INST_LookUp.FilterLink; Project's Module Link, LU_Projects.FilterLink): the validate code is
+--     the module's eModuleType number, which the file screens filter the institutions by (cGetLookUpTable "INST_LookUp" '10000')
+--     and 011/013 cGeInstitutionModule parses.
+--   CollectSubmit (Use Mental Health Data, INST_Elements UseMentalHealth; 011 reciprocal billing tests "1").
+--   InstitutionType (INST_Elements InstitutionType; the DAD file screens test "1", acute).
+--   AutoProject12 (Institution Settings; cCommonMethods tests blank or "N" as off), CopyAssessment (CCRS/IRRS defaults test
+--     blank, "N" or "Y"), FormatAA1: Y or N.
+--   ProjectMaintFieldState (Basic Options' states; the option's rule takes "D" as disabled).
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
+SELECT c.id, '', '2000-01-01', '2199-12-31', c.lookupid, c.code, c.vcode, c.descr, c.descr FROM (VALUES
+  (900, 'InstCareType', 'DAD', '10000', 'DAD - Inpatient'), (901, 'InstCareType', 'SDS', '20000', 'SDS - Day Surgery'),
+  (902, 'InstCareType', 'NACRS', '30000', 'NACRS - Ambulatory Care'), (903, 'InstCareType', 'CJRRH', '40000', 'CJRR Hip'),
+  (904, 'InstCareType', 'CJRRK', '50000', 'CJRR Knee'), (905, 'InstCareType', 'VALREFEN', '100000', 'VALREFEN'),
+  (906, 'InstCareType', 'CCRS', '200000', 'CCRS - Continuing Care'), (907, 'InstCareType', 'MHRS', '300000', 'MHRS - Mental Health'),
+  (908, 'InstCareType', 'ZENVAFEN', '400000', 'ZENVAFEN'), (909, 'InstCareType', 'OCAN', '600000', 'OCAN'),
+  (910, 'InstCareType', 'IRRS', '700000', 'IRRS - Rehabilitation'),
+  (920, 'CollectSubmit', '0', '0', 'Not collected'), (921, 'CollectSubmit', '1', '1', 'Collected and submitted'),
+  (925, 'InstitutionType', '0', '0', 'Not acute care'), (926, 'InstitutionType', '1', '1', 'Acute care'),
+  (930, 'AutoProject12', 'Y', 'Y', 'Yes'), (931, 'AutoProject12', 'N', 'N', 'No'),
+  (932, 'CopyAssessment', 'Y', 'Y', 'Yes'), (933, 'CopyAssessment', 'N', 'N', 'No'),
+  (934, 'FormatAA1', 'Y', 'Y', 'Yes'), (935, 'FormatAA1', 'N', 'N', 'No'),
+  (940, 'ProjectMaintFieldState', 'O', 'O', 'Optional'), (941, 'ProjectMaintFieldState', 'R', 'R', 'Required'),
+  (942, 'ProjectMaintFieldState', 'D', 'D', 'Disabled')
+) AS c (id, lookupid, code, vcode, descr)
+ON CONFLICT (recordid) DO NOTHING;
+
+-- The plainest institutions of the seeded hospital (HOSP_LookUp 1, region 1), one per abstracting module, as a site
+-- sets them up in Options > Institution Profile (cInstitutionProfileElements: INST_LookUp, INST_Interchange, INST_Elements).
+-- FilterLink is the care type (the InstCareType code list's validate code = the eModuleType number), which the file screens
+-- filter by (cGetLookUpTable "INST_LookUp" '10000' ...) and the HL7 side reads through the interchange code (011/013
+-- cGeInstitutionModule: PV1-39 = INST_Interchange.InterchangeCode -> INST_LookUp.FilterLink).
+-- UserCode / ValidateCode: the institution's (CIHI) number, typed in the records (028 cFieldLookUpInstitution finds it by
+-- UserCode); the record stores the RecordID (VH_Visit.InstitutionNumber).
+--   1  DAD    51001  PV1-39 H1DAD
+--   2  SDS    51002  PV1-39 H1SDS
+--   3  NACRS  51003  PV1-39 H1NACRS
+INSERT INTO inst_lookup (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription,
+  lookupnote, validfrom, validto, interfaceout)
+SELECT i.id, 1, 1, i.caretype, i.code, i.code, i.descr, i.descr, '', '2000-01-01', '2199-12-31', '' FROM (VALUES
+  (1, '10000', '51001', 'Hospital one - Inpatient'),
+  (2, '20000', '51002', 'Hospital one - Day Surgery'),
+  (3, '30000', '51003', 'Hospital one - Emergency')
+) AS i (id, caretype, code, descr)
+WHERE NOT EXISTS (SELECT 1 FROM inst_lookup l WHERE l.recordid = i.id);
+INSERT INTO inst_interchange (recordid, interchangecode)
+SELECT i.id, i.code FROM (VALUES (1, 'H1DAD'), (2, 'H1SDS'), (3, 'H1NACRS')) AS i (id, code)
+WHERE NOT EXISTS (SELECT 1 FROM inst_interchange c WHERE c.recordid = i.id);
+-- The elements the Institution Profile requires (Use Mental Health Data, LU_Maintenance CollectSubmit: 0 not collected) and
+-- the institution type (LU_Maintenance InstitutionType: 1 acute, which the DAD file screens test).
+INSERT INTO inst_elements (recordid, keycode, keyvalue)
+SELECT e.id, e.keycode, e.keyvalue FROM (VALUES
+  (1, 'UseMentalHealth', '0'), (1, 'InstitutionType', '1'),
+  (2, 'UseMentalHealth', '0'), (2, 'InstitutionType', '0'),
+  (3, 'UseMentalHealth', '0'), (3, 'InstitutionType', '0')
+) AS e (id, keycode, keyvalue)
+WHERE NOT EXISTS (SELECT 1 FROM inst_elements x WHERE x.recordid = e.id AND x.keycode = e.keycode);
+
+-- Options > Institution Profile, Save (cInstitutionProfileElements.SaveLookUpTable): the institution's look-up row through the stored
+-- procedure INST_SaveLookUp (its row is changed, or added when the institution has none).
+CREATE OR REPLACE FUNCTION inst_savelookup(recordid integer, regionid integer, hospitalid integer, filterlink varchar, usercode varchar,
+    validatecode varchar, userdescription varchar, validatedescription varchar, lookupnote varchar, validfrom timestamp, validto timestamp)
+RETURNS void LANGUAGE sql AS $$
+  UPDATE inst_lookup SET regionid = inst_savelookup.regionid, hospitalid = inst_savelookup.hospitalid, filterlink = inst_savelookup.filterlink,
+    usercode = inst_savelookup.usercode, validatecode = inst_savelookup.validatecode, userdescription = inst_savelookup.userdescription,
+    validatedescription = inst_savelookup.validatedescription, lookupnote = inst_savelookup.lookupnote, validfrom = inst_savelookup.validfrom,
+    validto = inst_savelookup.validto
+  WHERE inst_lookup.recordid = inst_savelookup.recordid;
+  INSERT INTO inst_lookup (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, lookupnote, validfrom, validto)
+  SELECT inst_savelookup.recordid, inst_savelookup.regionid, inst_savelookup.hospitalid, inst_savelookup.filterlink, inst_savelookup.usercode,
+    inst_savelookup.validatecode, inst_savelookup.userdescription, inst_savelookup.validatedescription, inst_savelookup.lookupnote,
+    inst_savelookup.validfrom, inst_savelookup.validto
+  WHERE NOT EXISTS (SELECT 1 FROM inst_lookup l WHERE l.recordid = inst_savelookup.recordid);
+$$;
+
+-- Options > Control File: reading a user's module writes the maintenance audit (031 cMaintenanceAudit.Insert) and its history
+-- panel lists it (cFetchMaintenanceHistory); the columns as the insert names them.
+CREATE TABLE IF NOT EXISTS aud_maintenanceaudit (auditid varchar(50) NOT NULL, maintid integer, recordid bigint, filterkey varchar(50),
+  userid integer, successful integer, operation integer, operationtime timestamp);

@@ -56,3 +56,21 @@ UPDATE fld_fields SET maindatatype = 1, fielddatatype = 10 WHERE fieldid IN (126
 -- module's ModuleTypeName) beside the chart look-up's CPI_Record, so CPI_Record has no AppType column; its FK1002 is not stored.
 UPDATE fld_fields SET tablename = '', columnname = '' WHERE fieldid = 1002;
 ALTER TABLE cpi_record DROP COLUMN IF EXISTS apptype;
+
+-- What the CJRR knee and hip duplicate checks read (028 ModuleCJRRK/ModuleCJRRH CheckDuplicate): the record type and
+-- replacement type in CJRRK_/CJRRH_Abstract.RecordType / ReplacementType, the institution number and surgery date of the visit in
+-- VH_Visit.InstitutionNumber / VisitDate (the fields that the check's parameters take: FK50102/FK50124/FK50120/FK50122 and
+-- FK40102/FK40124/FK40120/FK40122).
+ALTER TABLE cjrrk_abstract ADD COLUMN IF NOT EXISTS recordtype bigint, ADD COLUMN IF NOT EXISTS replacementtype bigint;
+ALTER TABLE cjrrh_abstract ADD COLUMN IF NOT EXISTS recordtype bigint, ADD COLUMN IF NOT EXISTS replacementtype bigint;
+UPDATE fld_fields SET columnname = 'RecordType' WHERE fieldid IN (40102, 50102);
+UPDATE fld_fields SET columnname = 'ReplacementType' WHERE fieldid IN (40124, 50124);
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'InstitutionNumber' WHERE fieldid IN (40120, 50120);
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'VisitDate' WHERE fieldid IN (40122, 50122);
+
+-- The chart a CJRR record belongs to: its chart field (FK40121 hip, FK50121 knee; VH_Record.PatientID), which cDefaultChartCJRRH/K
+-- set to the chart picked when New asks for it, is a chart-number look-up over the patient index (layout 200) as the DAD, SDS and
+-- NACRS chart fields are (db/seed/22_records.sql): its display the chart number, which the hidden chart number (FK40005/FK50005,
+-- VH_Record.ChartNumber) takes, and the record find matches by CPI_Record.ChartNumber. The same statement as the
+-- one above for 10020, 20020, 30022.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (40121, 50121);

@@ -1,9 +1,10 @@
 -- The message master list (MSG_MessageList, read by 009 cMessageMasterList): the rules (016) raise their messages with
 -- cMessages.Create(masterKey, ...), and a key with no master row gives no message. One row per master key the rules name
--- (a literal, a constant, or the key a helper is called with); the code gives no text, number or severity for them, so the
--- text is the key itself and every message is an Error of the rule family's module type.
+-- (a literal, a constant, or the key a helper is called with); the code gives no text or severity for them, so the text is
+-- the key itself and every message is an Error of the rule family's module type. Its number is its key, as the rules' own
+-- message helper makes it (016 MessageHelper: "The message key is passed as both key and message number").
 INSERT INTO msg_messagelist (messagekey, apptype, messagetype, messagenumber, messagetext)
-SELECT v.messagekey, v.apptype, 'Error', NULL, v.messagekey FROM (VALUES
+SELECT v.messagekey, v.apptype, 'Error', v.messagekey, v.messagekey FROM (VALUES
   ('AB10b_C1072', 'CCRS'),
   ('AB10c_C1074', 'CCRS'),
   ('AB10d_C1076', 'CCRS'),

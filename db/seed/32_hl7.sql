@@ -27,3 +27,9 @@ INSERT INTO bat_layout (recordid, indexkey, fieldkey, occurrence, segment, setid
  (1, 'first name', 'FK1105', 1, 'PID', 1, 5, 1, 2, 1, 0), (2, 'visit number', 'FK2050110', 1, 'PV1', 1, 19, 1, 1, 1, 0);
 INSERT INTO hl7_mappinglist (recordid, mappingtype, moduleid, institutionfieldkey, mappingcheckid, postfillid, layoutid) VALUES
  (1, 2, 2050000, '', 3, 0, 2);
+
+-- HL7 ADT visits (layout 2 maps PV1-39 into FK2050202, after HL7_CrossReference): the visit history record's institution is the
+--    institution's key (INST_LookUp.RecordID, look-up layout 13, its interchange codes in INST_Interchange), as the DAD, SDS and
+--    NACRS institution fields are (db/seed/53_submission.sql:7,14); as a plain integer field an interchange code (PV1-39) was refused
+--    ("PV1.39[VHIST].[InstitutionNumber] has invalid value").
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0 WHERE fieldid = 2050202;

@@ -12,11 +12,18 @@ INSERT INTO bat_layoutlist (recordid, hospitalid, layouttype, layoutname, module
  (4, 0, 32, 'Charts in', 1, 0, ',', 1, 1, 9999999, null);
 INSERT INTO bat_layout (recordid, indexkey, fieldkey, occurrence, position, fieldlen) VALUES
  (3, 'chart', 'FK2050005', 1, 1, 20), (3, 'admit date', 'FK2050205', 1, 2, 10), (3, 'discharge date', 'FK2050207', 1, 3, 10),
- (3, 'user code', 'FK2050110', 1, 4, 20),
- (4, 'chart', 'FK1016', 1, 1, 20), (4, 'last name', 'FK1103', 1, 2, 50), (4, 'first name', 'FK1105', 1, 3, 50);
+ (3, 'user code', 'FK2050110', 1, 4, 20);
+-- "Charts in" updates charts (allowupdate 1): its fields are updatable, also on a chart a user saved (011 IncomingInterfaceProcessor).
+INSERT INTO bat_layout (recordid, indexkey, fieldkey, occurrence, position, fieldlen, isupdatable) VALUES
+ (4, 'chart', 'FK1016', 1, 1, 20, 1), (4, 'last name', 'FK1103', 1, 2, 50, 1), (4, 'first name', 'FK1105', 1, 3, 50, 1);
 INSERT INTO bat_layoutkeys (recordid, fieldkey, occurrence, sequence, checkkey) VALUES
  (1, 'FK1016', 1, 1, 1), (2, 'FK2050110', 1, 1, 1), (4, 'FK1016', 1, 1, 1);
 INSERT INTO bat_layout (recordid, indexkey, fieldkey, occurrence, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) VALUES
  (2, 'institution', 'FK2050202', 1, 'PV1', 1, 39, 1, 1, 1, 2),
  (2, 'admit date', 'FK2050205', 1, 'PV1', 1, 44, 1, 1, 1, 11), (2, 'admit time', 'FK2050206', 1, 'PV1', 1, 44, 1, 1, 1, 13),
  (2, 'discharge date', 'FK2050207', 1, 'PV1', 1, 45, 1, 1, 1, 11), (2, 'discharge time', 'FK2050208', 1, 'PV1', 1, 45, 1, 1, 1, 13);
+
+-- 008 cUpdateReciproalBillFlag (after every Batch Out file) stamps the reciprocal billing file date into DAD_Abstract (layout 101) or
+--    NACRS_Abstract (every other layout): "RPB_FileCreateDate = convert(varchar(20), getdate(), 111)", a yyyy/MM/dd text.
+ALTER TABLE dad_abstract ADD COLUMN IF NOT EXISTS rpb_filecreatedate varchar(10);
+ALTER TABLE nacrs_abstract ADD COLUMN IF NOT EXISTS rpb_filecreatedate varchar(10);

@@ -173,19 +173,27 @@ BEGIN
     RETURN line;
 END $$;
 
--- The file content: the verified records of the work table (IsValid or IsCustomValid not 3) in record order, numbered in runs of 100 per
--- batch from the batch after batchNumberI (DAD/SDS; NACRS numbers abstracts from abstractNumberI), listed in
--- W3_FileCreateRecordList for the screen's later updates, and returned with BatchNumber, AbstractNumber and the layout's
--- element columns.
+-- The file content follows the edit library the screen chose, as the screen's own count does
+--    (FC_*_CIHI_SubmitData.BatchSummaryInvalidSQL): Both - a record is left out when IsValid or IsCustomValid is 3; System -
+--    when IsValid is 3; Custom - when IsCustomValid is 3 (the work table's codes: 0 verified, 4 with warnings, 3 not verified).
+--    The screens pass their library (eEditLibrary: 0 System, 1 Custom, 2 Both) as @editLibrary; File Management's work areas
+--    (fc_nacrsN_submit2022), whose count reads the system status only, take the System default.
+-- The file content: the verified records of the work table under the screen's edit library (see above) in record order,
+-- numbered in runs of 100 per batch from the batch after batchNumberI (DAD/SDS; NACRS numbers abstracts from abstractNumberI),
+-- listed in W3_FileCreateRecordList for the screen's later updates, and returned with BatchNumber, AbstractNumber and the
+-- layout's element columns.
 CREATE OR REPLACE FUNCTION fc_submit_list(tablename text, layout integer, institution integer, batchyear text, batchperiod text,
-    batchnumberi integer, abstractnumberi integer) RETURNS void LANGUAGE plpgsql AS $$
+    batchnumberi integer, abstractnumberi integer, editlibrary integer) RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
     DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = layout AND l.institutionnumber = institution
         AND l.batchyear = fc_submit_list.batchyear::integer AND l.batchperiod = fc_submit_list.batchperiod;
     EXECUTE format('INSERT INTO w3_filecreaterecordlist (layouttype, institutionnumber, batchyear, batchperiod, batchperiodid, batchnumber, abstractnumber, recordid) '
         || 'SELECT $1, $2, $3, $4, $5, $6 + (n - 1) / 100 + 1, $7 + n, recordid '
-        || 'FROM (SELECT t.recordid, row_number() OVER (ORDER BY t.recordid) AS n FROM %I t WHERE coalesce(t.isvalid, 3) <> 3 OR coalesce(t.iscustomvalid, 3) <> 3) x', lower(tablename))
-        USING layout, institution, fc_submit_list.batchyear::integer, fc_submit_list.batchperiod, fc_submit_list.batchperiod::bigint, coalesce(batchnumberi, 0), coalesce(abstractnumberi, 0);
+        || 'FROM (SELECT t.recordid, row_number() OVER (ORDER BY t.recordid) AS n FROM %I t WHERE '
+        || 'CASE $8 WHEN 2 THEN coalesce(t.isvalid, 3) <> 3 AND coalesce(t.iscustomvalid, 3) <> 3 WHEN 0 THEN coalesce(t.isvalid, 3) <> 3 '
+        || 'WHEN 1 THEN coalesce(t.iscustomvalid, 3) <> 3 ELSE false END) x', lower(tablename))
+        USING layout, institution, fc_submit_list.batchyear::integer, fc_submit_list.batchperiod, fc_submit_list.batchperiod::bigint, coalesce(batchnumberi, 0), coalesce(abstractnumberi, 0),
+            editlibrary;
 END $$;
 
 -- DAD (layout 132, module 10000).
@@ -195,7 +203,7 @@ RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE
         ARRAY[2061]::bigint[], ARRAY[2062]::bigint[], ARRAY[2176, 2179]::bigint[], ARRAY[2177]::bigint[]) $$;
 
 CREATE OR REPLACE FUNCTION dad_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text,
-    batchnumberi integer, lorlanixcoder integer)
+    batchnumberi integer, lorlanixcoder integer, editlibrary integer DEFAULT 0)
 RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, fiscal2022elements text, controlelements2 text,
     demographicelements text, admissionelements text, dischargeelements text, patserviceelements text, providerelements text,
     diagnosiselements text, cancerstageelements text, interventionelements text, scuelements text, bopelements text, mentalelements text,
@@ -203,7 +211,7 @@ RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, con
     cjrr1elements text, cjrr2elements text, cjrr3elements text, cjrr4elements text, mental2elements text, blood2elements text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fc_submit_list(tablename, 132, institution, batchyear, batchperiod, batchnumberi, 0);
+    PERFORM fc_submit_list(tablename, 132, institution, batchyear, batchperiod, batchnumberi, 0, editlibrary);
     RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
         fc_elements(132, 'ControlElements', l.recordid, 10000), fc_elements(132, 'Fiscal2022Elements', l.recordid, 10000),
         fc_elements(132, 'ControlElements2', l.recordid, 10000), fc_elements(132, 'DemographicElements', l.recordid, 10000),
@@ -224,11 +232,11 @@ BEGIN
 END $$;
 
 -- DAD MADE copy (layout 172): the same records as the CIHI file of the batch.
-CREATE OR REPLACE FUNCTION dad_2022_submit_made(tablename text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer)
+CREATE OR REPLACE FUNCTION dad_2022_submit_made(tablename text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer, editlibrary integer DEFAULT 0)
 RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, abstractidentificationelements text, nonresidentinfoelements text, deathinfoelements text, obstetricalinformationelements text, newbornstillborninformationelements text, alternatelevelcareelements text, mentalhealthelements text, supplementaldataelements text, designationnonalcdelayelements text, facilitytransferselements text, emergencyroomelements text, newfield2008_2009elements text, newfield2011_2012elements text, newfield2013_2014elements text, newfield2014_2015elements text, alternatelevelcareelements2 text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fc_submit_list(tablename, 172, institution, batchyear, batchperiod, batchnumberi, 0);
+    PERFORM fc_submit_list(tablename, 172, institution, batchyear, batchperiod, batchnumberi, 0, editlibrary);
     RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
         fc_elements(172, 'ControlElements', l.recordid, 10000),
         fc_elements(172, 'DemographicElements', l.recordid, 10000),
@@ -260,11 +268,11 @@ RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE
     SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 20000, -1, 'dischargedate', ARRAY[16082]::bigint[], caretype,
         ARRAY[16061]::bigint[], ARRAY[16062]::bigint[], ARRAY[16064, 16067]::bigint[], ARRAY[]::bigint[]) $$;
 
-CREATE OR REPLACE FUNCTION sds_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer)
+CREATE OR REPLACE FUNCTION sds_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer, editlibrary integer DEFAULT 0)
 RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, fiscal2022elements text, controlelements2 text, demographicelements text, admissionelements text, dischargeelements text, patserviceelements text, providerelements text, diagnosiselements text, cancerstageelements text, interventionelements text, scuelements text, bopelements text, mentalelements text, bloodelements text, reproductiveelements text, grouperelements text, projectelements text, fiscal2018elements text, cjrrintervelements text, cjrr1elements text, cjrr2elements text, cjrr3elements text, cjrr4elements text, mental2elements text, blood2elements text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fc_submit_list(tablename, 162, institution, batchyear, batchperiod, batchnumberi, 0);
+    PERFORM fc_submit_list(tablename, 162, institution, batchyear, batchperiod, batchnumberi, 0, editlibrary);
     RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
         fc_elements(162, 'ControlElements', l.recordid, 20000),
         fc_elements(162, 'Fiscal2022Elements', l.recordid, 20000),
@@ -298,11 +306,11 @@ BEGIN
     ORDER BY l.batchnumber, l.abstractnumber;
 END $$;
 
-CREATE OR REPLACE FUNCTION sds_2022_submit_made(tablename text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer)
+CREATE OR REPLACE FUNCTION sds_2022_submit_made(tablename text, institution integer, batchyear text, batchperiod text, batchnumberi integer, lorlanixcoder integer, editlibrary integer DEFAULT 0)
 RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, abstractidentificationelements text, nonresidentinfoelements text, deathinfoelements text, obstetricalinformationelements text, newbornstillborninformationelements text, alternatelevelcareelements text, mentalhealthelements text, supplementaldataelements text, designationnonalcdelayelements text, facilitytransferselements text, emergencyroomelements text, newfield2008_2009elements text, newfield2011_2012elements text, newfield2013_2014elements text, newfield2014_2015elements text, alternatelevelcareelements2 text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fc_submit_list(tablename, 182, institution, batchyear, batchperiod, batchnumberi, 0);
+    PERFORM fc_submit_list(tablename, 182, institution, batchyear, batchperiod, batchnumberi, 0, editlibrary);
     RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
         fc_elements(182, 'ControlElements', l.recordid, 20000),
         fc_elements(182, 'DemographicElements', l.recordid, 20000),
@@ -334,11 +342,11 @@ RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE
     SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 1, 'admitdate', ARRAY[4002, 4003]::bigint[], caretype,
         ARRAY[3981]::bigint[], ARRAY[3982, 3985, 3986]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
 
-CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi0(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, abstractnumberi integer, lorlanixcoder integer)
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi0(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, abstractnumberi integer, lorlanixcoder integer, editlibrary integer DEFAULT 0)
 RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fc_submit_list(tablename, 155, institution, batchyear, batchperiod, 0, abstractnumberi);
+    PERFORM fc_submit_list(tablename, 155, institution, batchyear, batchperiod, 0, abstractnumberi, editlibrary);
     RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
         fc_elements(155, 'ControlElements', l.recordid, 30000),
         fc_elements(155, 'DemographicElements', l.recordid, 30000),
@@ -373,11 +381,11 @@ RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE
     SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 0, 'admitdate', ARRAY[4002, 4003]::bigint[], caretype,
         ARRAY[3981, 3984, 3985, 3986]::bigint[], ARRAY[3982, 3987, 4007]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
 
-CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi1(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer)
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi1(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer, editlibrary integer DEFAULT 0)
 RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fc_submit_list(tablename, 135, institution, batchyear, batchperiod, 0, abstractnumberi);
+    PERFORM fc_submit_list(tablename, 135, institution, batchyear, batchperiod, 0, abstractnumberi, editlibrary);
     RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
         fc_elements(135, 'ControlElements', l.recordid, 30000),
         fc_elements(135, 'DemographicElements', l.recordid, 30000),
@@ -412,11 +420,11 @@ RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE
     SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 0, 'admitdate', ARRAY[4002, 4003]::bigint[], caretype,
         ARRAY[3981, 3984, 3985, 3986]::bigint[], ARRAY[3982, 3987, 4007]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
 
-CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi2(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer, usegrouper integer DEFAULT 0)
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi2(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer, usegrouper integer DEFAULT 0, editlibrary integer DEFAULT 0)
 RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fc_submit_list(tablename, 137, institution, batchyear, batchperiod, 0, abstractnumberi);
+    PERFORM fc_submit_list(tablename, 137, institution, batchyear, batchperiod, 0, abstractnumberi, editlibrary);
     RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
         fc_elements(137, 'ControlElements', l.recordid, 30000),
         fc_elements(137, 'DemographicElements', l.recordid, 30000),
@@ -451,11 +459,11 @@ RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE
     SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 0, 'admitdate', ARRAY[4002]::bigint[], caretype,
         ARRAY[3981]::bigint[], ARRAY[3982, 3985]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
 
-CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi3(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer)
+CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi3(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer, editlibrary integer DEFAULT 0)
 RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fc_submit_list(tablename, 139, institution, batchyear, batchperiod, 0, abstractnumberi);
+    PERFORM fc_submit_list(tablename, 139, institution, batchyear, batchperiod, 0, abstractnumberi, editlibrary);
     RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
         fc_elements(139, 'ControlElements', l.recordid, 30000),
         fc_elements(139, 'DemographicElements', l.recordid, 30000),
@@ -574,16 +582,41 @@ RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, con
 LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_submit_cjrr3(tablename, province, institution, batchyear, batchperiod, datefrom, dateto, caretype, lorlanixcoder) $$;
 
 -- The submission screens' look-up codes (031 FC_*_CIHI_Submit: cGetLookUpList "EditLibrary", "DADCareType", "SDSCareType",
--- "AmcareTypeL0", "BatchPeriod"; 720, 1091 and 315 are the keys the screens select by default).
+-- "AmcareTypeL0", "BatchPeriod"; 720, 1091, 2011 and 315 are the keys the screens select by default).
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription) VALUES
   (720, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'S', 'S', 'System', 'System'),
   (721, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'C', 'C', 'Custom', 'Custom'),
   (722, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'B', 'B', 'Both', 'Both'),
   (1091, '', '2000-01-01', '2099-12-31', 'DADCareType', 'A', 'A', 'Acute', 'Acute'),
-  (1092, '', '2000-01-01', '2099-12-31', 'SDSCareType', 'D', 'D', 'Day Surgery', 'Day Surgery'),
+  (2011, '', '2000-01-01', '2099-12-31', 'SDSCareType', 'D', 'D', 'Day Surgery', 'Day Surgery'),
   (315, '', '2000-01-01', '2099-12-31', 'AmcareTypeL0', 'B', 'B', 'Ambulatory Care', 'Ambulatory Care')
 ON CONFLICT (recordid) DO NOTHING;
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
   SELECT 70000 + p, '', '2000-01-01', '2099-12-31', 'BatchPeriod', lpad(p::text, 2, '0'), lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0')
   FROM generate_series(1, 13) p
+ON CONFLICT (recordid) DO NOTHING;
+
+-- The facility file screens' lists (031 FC_DAD_CIHI_Institution.FillProvinces, FC_NACRS_CIHI_Facility.FillProvince:
+--    LU_Maintenance "ReportingProvince", whose validate code the edits 01 13 05 / FIA02 and the record take; the NACRS
+--    screen's FillReportLevel: "ReportingLevelCode", the levels FIY02 accepts (D for Ontario, FIY05)). The province keys are
+--    the ones NACRS_SetProvinceCode (016) gives FK30014, in the order of the institution number's first character.
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription) VALUES
+  (3001, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'NL', 'NL', 'Newfoundland and Labrador', 'Newfoundland and Labrador'),
+  (3002, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'PE', 'PE', 'Prince Edward Island', 'Prince Edward Island'),
+  (3003, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'NS', 'NS', 'Nova Scotia', 'Nova Scotia'),
+  (3004, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'NB', 'NB', 'New Brunswick', 'New Brunswick'),
+  (3005, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'QC', 'QC', 'Quebec', 'Quebec'),
+  (3006, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'ON', 'ON', 'Ontario', 'Ontario'),
+  (3007, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'MB', 'MB', 'Manitoba', 'Manitoba'),
+  (3008, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'SK', 'SK', 'Saskatchewan', 'Saskatchewan'),
+  (3009, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'AB', 'AB', 'Alberta', 'Alberta'),
+  (3010, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'BC', 'BC', 'British Columbia', 'British Columbia'),
+  (3011, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'NT', 'NT', 'Northwest Territories', 'Northwest Territories'),
+  (3012, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'YT', 'YT', 'Yukon', 'Yukon'),
+  (3013, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'NU', 'NU', 'Nunavut', 'Nunavut'),
+  (3021, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'A', 'A', 'Level A', 'Level A'),
+  (3022, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'B', 'B', 'Level B', 'Level B'),
+  (3023, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'C', 'C', 'Level C', 'Level C'),
+  (3024, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'D', 'D', 'Level D', 'Level D'),
+  (3025, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'E', 'E', 'Level E', 'Level E')
 ON CONFLICT (recordid) DO NOTHING;

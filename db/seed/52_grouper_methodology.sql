@@ -11,7 +11,10 @@ INSERT INTO tgrouper_cmg_cmg_logic (methodology_year, mcc_code, mcc_subpartition
   cmg_split1_code, cmg_split2_code, cmg_split3_code, cmg_split4_code, cmg_split5_code, cmg_split6_code, cmg_split7_code, cmg_code)
   VALUES (2024, '05', '1', 'D', '001', '000', '000', '000', '000', '000', '000', '000', '139');
 INSERT INTO tgrouper_cmg_cmg (methodology_year, cmg_code, cmg_long_e_desc, comorbidity_assign_code) VALUES (2024, '139', 'Pneumonia', 'N');
-INSERT INTO tgrouper_cmg_cmg_age_category_assign (methodology_year, mcc_code, age_code, age_units, cmg_age_category_code) VALUES (2024, '05', 'Y', 70, 'F');
+-- The engine (024 CalculatorAge_2013, MainDataAccess.CMG_Age_Category_Assign) looks the category up by the age code and the age
+-- number, each by equality: the adult category F has one row per age it covers (18 to 130 years; over 130 is the engine's "R").
+INSERT INTO tgrouper_cmg_cmg_age_category_assign (methodology_year, mcc_code, age_code, age_units, cmg_age_category_code)
+  SELECT 2024, '05', 'Y', age, 'F' FROM generate_series(18, 130) AS age;
 INSERT INTO tgrouper_cmg_base_elos_riw (methodology_year, cmg_code, cmg_age_category_code, base_elos_days, base_ip_riw, base_opd, base_pd, base_trim_days)
   VALUES (2024, '139', 'F', 6.2, 1.2345, 0, 0, 21);
 
@@ -60,3 +63,15 @@ UPDATE fld_fields SET tablename = '' WHERE fieldid BETWEEN 18002 AND 18033 AND t
 -- batch grouper's record list (VH_Visit.InstitutionNumber, VH_Visit.AdmitDate).
 UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'InstitutionNumber' WHERE fieldid = 30015;
 UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'AdmitDate' WHERE fieldid = 30210;
+
+-- The DAD admission age code (FK10112) holds the key of its age unit look-up (LU_LookUps, look-up layout 1, LookUpID = the
+--    field's id), as 016 DAD_CalculateAdmissionAge stores it (1071 days, 1072 months, 1073 years) and the code reads it: 011
+--    cLayoutFooterBCPerinatal joins LU_LookUps on AdmissionAgeCode for its ValidateCode, 016 DAD_FormatWeightKiloDecimal tests its
+--    code "D", and the DAD grouper (028 cModuleGrouperDAD) hands its code to the grouper engine (024), whose methodology rows and
+--    rules are written in the CIHI age codes D, M, Y. As a plain text field the key itself was taken as the code.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 10112 WHERE fieldid = 10112;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (1071, 0, 0, 0, 'D', 'D', 'Days', 'Days', '2000-01-01', '2099-12-31', 10112),
+  (1072, 0, 0, 0, 'M', 'M', 'Months', 'Months', '2000-01-01', '2099-12-31', 10112),
+  (1073, 0, 0, 0, 'Y', 'Y', 'Years', 'Years', '2000-01-01', '2099-12-31', 10112);
+

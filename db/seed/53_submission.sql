@@ -49,3 +49,52 @@ INSERT INTO icd_diagnosis10 (recordid, regionid, hospitalid, filterlink, usercod
 -- The DAD diagnosis code FK11104 is a look-up of ICD_Diagnosis10 (layout 212) storing the code's key, as the edits read it
 -- (016 DAD_EditMethodsBase.GetDiagnosisRow: ICD_Diagnosis10 by RecordID = the field's system value).
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0 WHERE fieldid = 11104;
+
+-- The code lists a site loads for the SDS record's look-up fields, as db/seed/53_submission.sql ships them for
+-- DAD's (LU_LookUps, look-up layout 1, LookUpID = the field's id), the plainest set the SDS system edits accept: Gender
+-- FK20106 (03 04 05A: M F O U), Province issuing the health care number FK20107 (03 05 05, 03 05 16), Provider type FK21003
+-- (09 01 05A: the most responsible provider M), Diagnosis type FK21105 (10 04 05A: M).
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (4120601, 0, 0, 0, 'M', 'M', 'Male', 'Male', '2000-01-01', '2099-12-31', 20106),
+  (4120602, 0, 0, 0, 'F', 'F', 'Female', 'Female', '2000-01-01', '2099-12-31', 20106),
+  (4120603, 0, 0, 0, 'O', 'O', 'Other', 'Other', '2000-01-01', '2099-12-31', 20106),
+  (4120604, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 20106),
+  (4120701, 0, 0, 0, 'ON', 'ON', 'Ontario', 'Ontario', '2000-01-01', '2099-12-31', 20107),
+  (4120702, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 20107),
+  (4120703, 0, 0, 0, '99', '99', 'Not applicable', 'Not applicable', '2000-01-01', '2099-12-31', 20107),
+  (4121001, 0, 0, 0, 'M', 'M', 'Most responsible provider', 'Most responsible provider', '2000-01-01', '2099-12-31', 21003),
+  (4121101, 0, 0, 0, 'M', 'M', 'Most responsible diagnosis', 'Most responsible diagnosis', '2000-01-01', '2099-12-31', 21105);
+
+-- The SDS diagnosis code FK21104 is a look-up of ICD_Diagnosis10 (layout 212) storing the code's key, as DAD's FK11104
+-- (db/seed/53_submission.sql) and as the SDS edits read it (10 02 53, 10 02 67 take the diagnosis row).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0 WHERE fieldid = 21104;
+
+-- The NACRS visit's look-up fields the same way: Province issuing the health care number FK30104 (0301, 0302), Gender FK30108
+-- (0701).
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (4130401, 0, 0, 0, 'ON', 'ON', 'Ontario', 'Ontario', '2000-01-01', '2099-12-31', 30104),
+  (4130402, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 30104),
+  (4130403, 0, 0, 0, '99', '99', 'Not applicable', 'Not applicable', '2000-01-01', '2099-12-31', 30104),
+  (4130801, 0, 0, 0, 'M', 'M', 'Male', 'Male', '2000-01-01', '2099-12-31', 30108),
+  (4130802, 0, 0, 0, 'F', 'F', 'Female', 'Female', '2000-01-01', '2099-12-31', 30108),
+  (4130803, 0, 0, 0, 'O', 'O', 'Other', 'Other', '2000-01-01', '2099-12-31', 30108),
+  (4130804, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 30108);
+
+-- The NACRS reporting province FK30014 holds the province's code-list key (016 NACRS_SetProvinceCode writes 3001-3013 from the
+-- reporting facility's or the profile's province digit) and the edits read its code (00A01, 00A02: NL ... NU): a look-up
+-- field (layout 1, LookUpID 30014) with that code list.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 30014 WHERE fieldid = 30014;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (3001, 0, 0, 0, 'NL', 'NL', 'Newfoundland and Labrador', 'Newfoundland and Labrador', '2000-01-01', '2099-12-31', 30014),
+  (3002, 0, 0, 0, 'PE', 'PE', 'Prince Edward Island', 'Prince Edward Island', '2000-01-01', '2099-12-31', 30014),
+  (3003, 0, 0, 0, 'NS', 'NS', 'Nova Scotia', 'Nova Scotia', '2000-01-01', '2099-12-31', 30014),
+  (3004, 0, 0, 0, 'NB', 'NB', 'New Brunswick', 'New Brunswick', '2000-01-01', '2099-12-31', 30014),
+  (3005, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 30014),
+  (3006, 0, 0, 0, 'ON', 'ON', 'Ontario', 'Ontario', '2000-01-01', '2099-12-31', 30014),
+  (3007, 0, 0, 0, 'MB', 'MB', 'Manitoba', 'Manitoba', '2000-01-01', '2099-12-31', 30014),
+  (3008, 0, 0, 0, 'SK', 'SK', 'Saskatchewan', 'Saskatchewan', '2000-01-01', '2099-12-31', 30014),
+  (3009, 0, 0, 0, 'AB', 'AB', 'Alberta', 'Alberta', '2000-01-01', '2099-12-31', 30014),
+  (3010, 0, 0, 0, 'BC', 'BC', 'British Columbia', 'British Columbia', '2000-01-01', '2099-12-31', 30014),
+  (3011, 0, 0, 0, 'NT', 'NT', 'Northwest Territories', 'Northwest Territories', '2000-01-01', '2099-12-31', 30014),
+  (3012, 0, 0, 0, 'YT', 'YT', 'Yukon', 'Yukon', '2000-01-01', '2099-12-31', 30014),
+  (3013, 0, 0, 0, 'NU', 'NU', 'Nunavut', 'Nunavut', '2000-01-01', '2099-12-31', 30014);

@@ -49,24 +49,22 @@ public class ProviderMaintenanceTests
         Assert.Equal("Data does not contain the correct number of elements.", result.Message);
     }
 
+    /// <summary>A provider line naming a shipped service code (GS, General Surgery: LU_ProviderService_Interchange -> LU_ProviderServices 3)
+    /// and a shipped service type (LU_Maintenance DefaultPrvdrServ MAIN, 701) is imported with that service.</summary>
     [Fact]
     public void PipeMessage_AddsTheOfferedService()
     {
         string code = Db.NewCode("8");
-        string serviceCode = "SV" + code;
-        int serviceId = 700000 + (int)(long.Parse(code.Substring(1)) % 100000);
-        Db.Scalar("INSERT INTO LU_ProviderServices (RecordID, UserCode, ValidateCode) VALUES (@p0, @p1, @p1)", serviceId, serviceCode);
-        Db.Scalar("INSERT INTO LU_ProviderService_Interchange (RecordId, InterchangeCode) VALUES (@p0, @p1)", serviceId, serviceCode);
 
         string[] items = new string[35];
         items[0] = "PROVIDER"; items[1] = code; items[2] = code; items[3] = "Dr Jones"; items[4] = "Bo"; items[5] = "Jones";
-        items[10] = serviceCode; items[12] = "DAD";
+        items[10] = "GS"; items[11] = "MAIN"; items[12] = "DAD";
         string message = string.Join("|", items);
         Assert.True(ProviderMaintenanceService.CanProcess(message));
         var result = new ProviderMaintenanceService(Db.Connect()).TryValidate(message);
         Assert.True(result.IsSuccess, result.Message);
 
         object id = Db.Scalar("SELECT RecordId FROM PRVDR_LookUp WHERE UserCode = @p0", code);
-        Assert.Equal(10000, Convert.ToInt32(Db.Scalar("SELECT ModuleType FROM LU_ProviderServiceList WHERE ProviderId = @p0 AND ProviderServiceId = @p1 AND Occurrence = 1", id, serviceId)));
+        Assert.Equal("3 701 10000", Db.Scalar("SELECT ProviderServiceId || ' ' || Type || ' ' || ModuleType FROM LU_ProviderServiceList WHERE ProviderId = @p0 AND Occurrence = 1", id));
     }
 }

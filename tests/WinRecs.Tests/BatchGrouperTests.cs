@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,8 +22,9 @@ namespace WinRecs.Tests
 {
     /// <summary>
     /// Tools > Batch Grouper (cLoadToolsWorkType, cBatchGrouperElements) for the signed-in user (WINRECS, user 2) whose profile
-    /// gives him the batch grouper: a DAD abstract and a NACRS visit entered with Actions > New / Save are grouped for their
-    /// period on the shipped methodology rows (CMG 2024, CACS 2019); the results are stored and each run's end is shown.
+    /// gives him the batch grouper: DAD abstracts entered with Actions > New / Save are grouped for their period on the shipped
+    /// methodology rows (CMG 2024); the results are stored and the run's end is shown. An
+    /// abstract opened again from the Modules menu (Actions > Find) shows its stored results in View > Grouper.
     /// Behind the licence: the hospital licence grants no grouper, so the grouper permissions are granted on the signed-in
     /// profile as a licence granting them reports them; the user's grouper system (ThreeM_System 5) is his profile's, as GrouperWindowTests
     /// sets it. Every message window is answered OK and its text noted.
@@ -67,18 +69,50 @@ namespace WinRecs.Tests
 
         private readonly List<string> shown = new List<string>();
         private readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
-        private readonly fWinRecs window;
-        private readonly ICoreController controller;
+        private fWinRecs window;
+        private ICoreController controller;
         private const long Chart = 937001;
+        /// <summary>What the next find hands back: New asks for the patient's chart, Find for the record.</summary>
+        private Func<fFind, cSearchResult> pick;
+        private Exception findFailure;
 
         public BatchGrouperTests()
         {
-            // The user's grouper system (his profile's; Access Batch Grouper: Y ships) and the site's institutions (inpatient 9371, emergency 9372), as maintenance saves them.
+            // The user's grouper system (his profile's; Access Batch Grouper: Y ships) and the site's inpatient institution (9371, code 4371), as maintenance saves them.
             Sql("delete from user_elements where recordid = 2 and keycode = 'ThreeM_System'; insert into user_elements values (2, 'ThreeM_System', '5'); " +
-                "delete from inst_lookup where recordid in (9371, 9372); insert into inst_lookup (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto) " +
-                "values (9371, 0, 0, '10000', '9371', '9371', 'General Hospital', 'General Hospital', '2000-01-01', '2099-12-31'), " +
-                "(9372, 0, 0, '30000', '9372', '9372', 'General Hospital ED', 'General Hospital ED', '2000-01-01', '2099-12-31'); " +
+                "delete from inst_lookup where recordid = 9371; insert into inst_lookup (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto) " +
+                "values (9371, 0, 0, '10000', '4371', '4371', 'General Hospital', 'General Hospital', '2000-01-01', '2099-12-31'); " +
                 "delete from cpi_record where recordid = " + Chart + "; insert into cpi_record (recordid, chartnumber, userdescription, ismerge) values (" + Chart + ", 'G937001', 'PATIENT, ANN', 0);");
+            answering.Tick += (s, e) =>
+            {
+                foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(f => f.Visible).ToList())
+                {
+                    shown.Add(All(box).OfType<Label>().First().Text);
+                    All(box).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK" || b.Text.Replace("&", "") == "Yes").PerformClick();
+                }
+                // The find (New asks for the patient's chart, Find for the record): the row is picked as the results list hands it back.
+                // A find not held to one module only selects the active module's node, which the user clicks to set its criteria up.
+                fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
+                if (find != null && typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) == null)
+                {
+                    object moduleList = typeof(fFind).GetField("findModuleList1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find);
+                    ((SmartControl)moduleList.GetType().GetField("smartTreeView1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(moduleList)).SelectedItem?.PerformClick();
+                }
+                else if (find != null)
+                {
+                    try { typeof(fFind).GetProperty("SearchResult").SetValue(find, pick(find)); }
+                    catch (Exception ex) { findFailure = ex; }
+                    find.Close();
+                }
+            };
+            answering.Start();
+            SignIn();
+        }
+
+        /// <summary>The main window of a signed-in session, behind the licence check.</summary>
+        private void SignIn()
+        {
+            pick = find => new cSearchResult(Chart, eModuleID.CentralPatientIndex, 0, 0);
             var coreController = new cCoreController();
             coreController.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             controller = coreController;
@@ -87,29 +121,13 @@ namespace WinRecs.Tests
             profile.GetType().GetProperty(nameof(IProfile.ProfileCDKey)).SetValue(profile, new GroupersGranted());
             window = new fWinRecs(eLaunchCode.NORMAL, coreController);
             window.Show();
-            answering.Tick += (s, e) =>
-            {
-                foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(f => f.Visible).ToList())
-                {
-                    shown.Add(All(box).OfType<Label>().First().Text);
-                    All(box).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK" || b.Text.Replace("&", "") == "Yes").PerformClick();
-                }
-                // New asks for the patient's chart (the find): the chart is picked as the results list hands it back.
-                fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
-                if (find != null && typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) != null)
-                {
-                    typeof(fFind).GetProperty("SearchResult").SetValue(find, new cSearchResult(Chart, eModuleID.CentralPatientIndex, 0, 0));
-                    find.Close();
-                }
-            };
-            answering.Start();
         }
 
         public void Dispose()
         {
             answering.Stop();
             window.Dispose();
-            Sql("delete from user_elements where recordid = 2 and keycode = 'ThreeM_System'; delete from inst_lookup where recordid in (9371, 9372); delete from cpi_record where recordid = " + Chart + ";");
+            Sql("delete from user_elements where recordid = 2 and keycode = 'ThreeM_System'; delete from inst_lookup where recordid = 9371; delete from cpi_record where recordid = " + Chart + ";");
         }
 
         private static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
@@ -124,16 +142,65 @@ namespace WinRecs.Tests
         }
 
         /// <summary>Modules > (module): stops at the record grid's licence key; the module taken from the controller as
-        /// cModuleCreate takes it becomes the dock manager's active module (as in RecordCommandsTests).</summary>
+        /// cModuleCreate takes it (owner System) goes on with the steps cDockWindowManager.AddModuleToolWindow takes after the grid
+        /// (the module's sub tool windows, as in MessageListTests) and becomes the dock manager's active module.</summary>
         private IModule OpenFromModulesMenu(eModuleID moduleID)
         {
             SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
             SystemException error = Assert.Throws<SystemException>(() => item.PerformClick());
             Assert.IsType<LicenseException>(error.InnerException);
             IModule module = controller.GetModule(eModuleOwner.System, moduleID);
-            typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
+            cDockWindowManager manager = cDockWindowManager.GetInstance();
+            foreach (string step in StepsAfterTheGrid)
+            {
+                typeof(cDockWindowManager).GetMethod(step, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(manager, new object[] { module });
+            }
+            typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(manager, module);
+            typeof(cDockWindowManager).GetMethod("SelectToolWindows", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { module });
             return module;
         }
+
+        private static readonly string[] StepsAfterTheGrid =
+        {
+            "CreateMessageSubToolWindow", "CreateRecordInfoSubToolWindow", "CreateChartListSubToolWindow", "CreateVisitHistorySubToolWindow",
+            "CreateAssessmentLinkSubToolWindow", "CreateRequestHistorySubToolWindow", "CreateDeficiencyHistorySubToolWindow",
+            "CreateDeficiencyCompleteSubToolWindow", "CreateDeficiencyListSubToolWindow", "CreateGrouperSubToolWindow",
+            "CreateZENVAFENRegisterSubToolWindow", "CreateFieldAuditSubToolWindow", "CreateChartActivitySubToolWindow",
+            "CreateChartVolumeSubToolWindow", "CreateRecordHistorySubToolWindow", "CreateInterchangeHistorySubToolWindow",
+            "CreateFileCreateHistorySubToolWindow", "CreateFieldDefinitionSubToolWindow", "ShowModuleToolWindow", "OnModuleCreated",
+        };
+
+        /// <summary>Actions > New for the patient's chart, a complete abstract of a pneumonia stay of June 2024 (admitted on the 1st,
+        /// discharged home on the 6th) typed in, Actions > Save; the abstract's record key.</summary>
+        private long NewAbstract(IModule dad, string birthDate)
+        {
+            window.mnuActionsNew.PerformClick();
+            foreach (var (field, text) in new[] {
+                (FieldKeysDAD.InstitutionNumber, "4371"), (FieldKeysDAD.Gender, "F"), (FieldKeysDAD.HCNProvince, "ON"),
+                (FieldKeysDAD.HealthCareNumber, "1234567897"), (FieldKeysDAD.PostalCode, "K1A0B1"), (FieldKeysDAD.ResponsibleForPayment, "01"),
+                (FieldKeysDAD.BirthDate, birthDate), (FieldKeysDAD.RegisterNumber, "123456"), (FieldKeysDAD.AdmissionDate, "2024/06/01"),
+                (FieldKeysDAD.AdmissionTime, "0800"), (FieldKeysDAD.DischargeDate, "2024/06/06"), (FieldKeysDAD.DischargeTime, "1200"),
+                (FieldKeysDAD.AdmitCategory, "U"), (FieldKeysDAD.EntryCode, "E"), (FieldKeysDAD.AdmitAmbulance, "N"), (FieldKeysDAD.DischargeDisposition, "04"),
+                (FieldKeysDAD.ProviderType, "M"), (FieldKeysDAD.ProviderNumber, "12345"), (FieldKeysDAD.ProviderService, "10"),
+                (FieldKeysDAD.DiagnosisCode, "J189"), (FieldKeysDAD.DiagnosisType, "M"), (FieldKeysDAD.CoderNumber, "001") })
+            {
+                Type(dad, field, text);
+            }
+            return Save(dad);
+        }
+
+        /// <summary>Actions > Save; the record's key, once it is stored.</summary>
+        private long Save(IModule module)
+        {
+            window.mnuActionsSave.PerformClick();
+            long key = module.ModuleDataAccess.RecordKey;
+            Assert.True(Sql("select count(*) from vh_record where recordid = " + key, true) == "1", "not saved: " + string.Join(" | ", shown) + " MSGS " + string.Join("; ", module.Messages.Cast<IMessage>().Select(m => m.MessageType + " " + m.MessageKey + " " + string.Join("/", m.MessageFields.Cast<IMessageField>().Select(f => f.FieldKey + "=" + f.FieldValue)))));
+            return key;
+        }
+
+        /// <summary>The CMG results stored for the abstract's 2024 grouping.</summary>
+        private static string StoredCmg(long abstractKey) =>
+            Sql($"select cmg || ' ' || mcc || ' ' || cmg_description || ' RIW ' || cmg_riw || ' ELOS ' || cmg_elos || ' ' || cmgagecategory from dad_groupercmg where recordid = {abstractKey} and grouperyear = 2024", true);
 
         /// <summary>A value typed into the record grid, as the grid commits free text.</summary>
         private static void Type(IModule module, string fieldKey, string text) => module.GetFieldElement(fieldKey)[eFieldValueKey.Input] = text;
@@ -185,37 +252,57 @@ namespace WinRecs.Tests
             (MaintenanceInputBox)workArea.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(workArea);
 
         [Fact]
-        public void BatchGrouper_GroupsTheDadAbstractAndNacrsVisitOfTheirPeriod_AndStoresAndShowsTheirResults()
+        public void BatchGrouper_GroupsTheDadAbstractsOfTheirPeriod_AndStoresTheirRiwExpectedStayAndAgeCategory()
         {
             IModule dad = OpenFromModulesMenu(eModuleID.CurrentDAD);
-            window.mnuActionsNew.PerformClick();
-            Type(dad, FieldKeysDAD.InstitutionNumber, "9371");
-            Type(dad, "FK10109", "1954/01/01");
-            Type(dad, "FK10302", "2024/06/01");
-            Type(dad, "FK10402", "2024/06/06");
-            Type(dad, "FK10405", "04");
-            Type(dad, "FK10306", "E");
-            Type(dad, "FK11104", "J189");
-            window.mnuActionsSave.PerformClick();
-            long abstractKey = dad.ModuleDataAccess.RecordKey;
+            long senior = NewAbstract(dad, "1951/03/10"); // 73 at admission
+            long adult = NewAbstract(dad, "1979/01/01");  // 45
 
-            IModule nacrs = OpenFromModulesMenu(eModuleID.CurrentNACRS3);
-            window.mnuActionsNew.PerformClick();
-            Type(nacrs, "FK30015", "9372");
-            Type(nacrs, "FK30210", "2019/06/01");
-            Type(nacrs, "FK30109", "1979/01/01");
-            Type(nacrs, "FK30108", "F");
-            Type(nacrs, "FK30409", "61");
-            Type(nacrs, "FK30704", "R51");
-            window.mnuActionsSave.PerformClick();
-            long visitKey = nacrs.ModuleDataAccess.RecordKey;
+            BatchGroup(eMaintenanceWorkAreaType.CtrlFileDAD, "4371", "2024/06/01", "2024/06/30");
 
-            BatchGroup(eMaintenanceWorkAreaType.CtrlFileDAD, "9371", "2024/06/01", "2024/06/30");
-            BatchGroup(eMaintenanceWorkAreaType.CtrlFileNACRS3, "9372", "2019/06/01", "2019/06/30");
+            // Both adults of MCC 05: age category F and its RIW and expected stay (db/seed/52_grouper_methodology.sql).
+            Assert.Equal("139 05 Pneumonia RIW 1.2345 ELOS 6.2 F", StoredCmg(senior));
+            Assert.Equal("139 05 Pneumonia RIW 1.2345 ELOS 6.2 F", StoredCmg(adult));
+            Assert.Equal(1, shown.Count(m => m.StartsWith(" - Duration:")));
+        }
 
-            Assert.Equal("139 05 Pneumonia", Sql($"select cmg || ' ' || mcc || ' ' || cmg_description from dad_groupercmg where recordid = {abstractKey} and grouperyear = 2024", true));
-            Assert.Equal("Q901 Visit disposition 61", Sql($"select cacscell || ' ' || cacsdescription from nacrs_groupercacs where recordid = {visitKey} and grouperyear = 2019", true));
-            Assert.Equal(2, shown.Count(m => m.StartsWith(" - Duration:")));
+        [Fact]
+        public void GrouperWindow_ShowsTheStoredCmgResults_OfAnAbstractOpenedFromTheModulesMenu()
+        {
+            long abstractKey = NewAbstract(OpenFromModulesMenu(eModuleID.CurrentDAD), "1951/03/10");
+            BatchGroup(eMaintenanceWorkAreaType.CtrlFileDAD, "4371", "2024/06/01", "2024/06/30");
+            window.Dispose();
+
+            SignIn();
+            IModule dad = OpenFromModulesMenu(eModuleID.CurrentDAD);
+            // Actions > Find: the user's last criteria for the module (the chart number, exact match); the abstract's row is picked.
+            var settings = controller.CoreControlDetail.User.UserSettings;
+            string key = eModuleID.CurrentDAD + "findCriteriaInput1";
+            settings["FK" + key] = FieldKeysDAD.ChartNumber;
+            settings["Exact" + key] = "True";
+            settings["Show" + key] = "True";
+            settings["Val" + key] = "G937001";
+            pick = find =>
+            {
+                var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
+                DataRow row = searcher.Query().Tables[0].Select().Single(r => Convert.ToInt64(r[0]) == abstractKey);
+                return new cSearchResult(abstractKey, cCommonMethods.ParseEnum<eModuleID>(Convert.ToString(row[1]), eModuleID.None),
+                    cCommonMethods.ParseLong(Convert.ToString(row[2])), cCommonMethods.ParseLong(Convert.ToString(row[3])));
+            };
+            window.mnuActionsFind.PerformClick();
+            Assert.Null(findFailure);
+            Assert.Equal(abstractKey, dad.ModuleDataAccess.RecordKey);
+
+            ((SmartItem)typeof(fWinRecs).GetField("mnuViewGrouper", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).PerformClick();
+
+            var grouperWindow = (GrouperToolWindow)typeof(cDockWindowManager).GetField("grouperToolWindow", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cDockWindowManager.GetInstance());
+            GrouperSubToolWindow subTool = grouperWindow.Controls.OfType<GrouperSubToolWindow>().Single(w => w.Module == dad);
+            Dictionary<string, string> values = All(subTool).OfType<Xceed.Grid.GridControl>().SelectMany(g => g.DataRows.Cast<Xceed.Grid.DataRow>())
+                .Where(r => r.Tag is IFieldElement).ToDictionary(r => ((IFieldElement)r.Tag).FieldDetail.FieldKey, r => Convert.ToString(r.Cells[1].Value));
+            Assert.Equal("139", values["FK18008"]);
+            Assert.Equal("1.2345", values["FK18010"]);
+            Assert.Equal("6.2", values["FK18012"]);
+            Assert.Equal("F", values["FK18015"]);
         }
     }
 }

@@ -133,13 +133,16 @@ namespace WinRecs.Tests
             Assert.Contains(Sql($"select chartnumber from vh_record where recordid = {second}", true) + ",2026/02/02,2026/02/05,", lines);
         }
 
+        /// <summary>The chart found by its number is one saved through the client (Actions > New, Save), as a user keeps it.</summary>
         [Fact]
-        public void BatchIn_OfTheShippedChartLayout_CreatesTheNewChartAndUpdatesTheOneFoundByItsNumber()
+        public void BatchIn_OfTheShippedChartLayout_CreatesTheNewChartAndUpdatesTheOneSavedThroughTheClient()
         {
             Sql("delete from cpi_demographic where recordid in (select recordid from cpi_record where chartnumber in ('A35IN1', 'A35IN2')); " +
                 "delete from cpi_record where chartnumber in ('A35IN1', 'A35IN2')");
-            Sql("insert into cpi_record (recordid, chartnumber) values (9531, 'A35IN1'); insert into cpi_demographic (recordid, lastname, firstname) values (9531, 'OLD', 'ANN')");
-            long chartKey = 9531;
+            long chartKey = NewChart("A35IN1", "OLD");
+            // Mono's file dialog opens in the folder it remembers (~/.mono/mwf_config) and refuses every file while that folder is
+            // gone (an earlier run's test folder): it starts from the platform's default.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             fileToOpen = Path.Combine(Path.GetTempPath(), "charts-in-35b.txt");
             File.WriteAllLines(fileToOpen, new[] { "A35IN1,MARTIN,ANN", "A35IN2,ROY,LEO" });
 
@@ -207,6 +210,7 @@ namespace WinRecs.Tests
             chartToPick = chartNumber;
             window.mnuActionsNew.PerformClick();
             Assert.Null(chartToPick);
+            for (int i = 0; i < RecordSaveTests.CompleteDad.Length; i += 2) { Type(dad, RecordSaveTests.CompleteDad[i], RecordSaveTests.CompleteDad[i + 1]); }
             Type(dad, FieldKeysDAD.AdmissionDate, admitted);
             Type(dad, FieldKeysDAD.DischargeDate, discharged);
             window.mnuActionsSave.PerformClick();

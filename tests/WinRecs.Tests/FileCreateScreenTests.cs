@@ -46,12 +46,9 @@ namespace WinRecs.Tests
                 ["DFI_BedSize"] = "75", ["DFI_FrenchEditFlag"] = "False", ["DFI_NACRSDSIndicator"] = "False",
             };
             Execute("delete from inst_lookup where recordid = " + Institution + "; delete from inst_elements where recordid = " + Institution + "; " +
-                    "delete from inst_settings where recordid = " + Institution + "; delete from lu_maintenance where recordid in (990902, 990903); " +
+                    "delete from inst_settings where recordid = " + Institution + "; " +
                     "insert into inst_lookup (recordid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto) values (" +
                     Institution + ", '10000', '" + code + "', '" + code + "', 'Test Hospital', 'Test Hospital', '2000-01-01', '2099-12-31'); " +
-                    "insert into lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription) values " +
-                    "(990902, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'ON', 'ON', 'Ontario', 'Ontario'), " +
-                    "(990903, '', '2000-01-01', '2099-12-31', 'ReportingProvince', 'AB', 'AB', 'Alberta', 'Alberta'); " +
                     string.Join(" ", elements.Select(e => "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", '" + e.Key + "', '" + e.Value + "');")));
         }
 
@@ -126,10 +123,7 @@ namespace WinRecs.Tests
             string submitFolder = System.IO.Directory.CreateDirectory(folder + "\\DAD\\Submit").FullName;
             var period = new cFileCreateBatchDates("ON", "2024", "12");
             period.SetBatchPeriodDates();
-            Execute("delete from lu_maintenance where recordid in (1091, 720, 990904); delete from lock_batch where institutionnumber = " + Institution + "; " +
-                    "insert into lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription) values " +
-                    "(1091, '', '2000-01-01', '2099-12-31', 'DADCareType', 'A', 'A', 'Acute', 'Acute'), (720, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'S', 'S', 'System', 'System'), " +
-                    "(990904, '', '2000-01-01', '2099-12-31', 'BatchPeriod', '12', '12', 'Period 12', 'Period 12'); " +
+            Execute("delete from lock_batch where institutionnumber = " + Institution + "; " +
                     "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'); " +
                     "insert into inst_settings (recordid, keycode, keyvalue) values (" + Institution + ", 'DAD_FI_2024', '1'); " +
                     "insert into lock_batch (userid, apptype, caretype, institutionnumber, datefrom, dateto) values (3, 10000, 'A', " + Institution + ", '" + period.BatchDateFrom + "', '" + period.BatchDateTo + "');");

@@ -47,7 +47,7 @@ namespace WinRecs.Tests
                 "delete from user_elements where recordid = 2 and keycode in ('ThreeM_System', 'ProvinceNumber');");
         }
 
-        /// <summary>The licence's grouper permissions with the CACS groupers granted (as a licence granting them reports them).</summary>
+        /// <summary>The licence's grouper permissions with the grouper and the CACS groupers granted (as a licence granting them reports them).</summary>
         private class CacsGranted : IProfileCDKey
         {
             public long HospitalLink => 1;
@@ -55,7 +55,7 @@ namespace WinRecs.Tests
             public eCDKeyPermission SubmitIAR => eCDKeyPermission.NONE;
             public eCDKeyPermission BatchInterface => eCDKeyPermission.NONE;
             public eCDKeyPermission ProviderInterface => eCDKeyPermission.NONE;
-            public eCDKeyPermission BatchGrouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission BatchGrouper => eCDKeyPermission.FULL;
             public eCDKeyPermission EditEngine => eCDKeyPermission.NONE;
             public eCDKeyPermission CodeFinder3M => eCDKeyPermission.NONE;
             public eCDKeyPermission CMG_Grouper => eCDKeyPermission.NONE;

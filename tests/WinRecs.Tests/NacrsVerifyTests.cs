@@ -33,7 +33,7 @@ namespace WinRecs.Tests
 
             IVerifyType verifyType = module.Verify(eVerifyLevel.Full, eEditLibrary.Both);
 
-            Assert.Equal(eVerifyType.Critical, verifyType.VerifyTypeSystem);
+            Assert.Equal(eVerifyType.Error, verifyType.VerifyTypeSystem);
             Assert.NotEmpty(module.Messages);
         }
 

@@ -64,6 +64,7 @@ namespace WinRecs.Tests
 
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             WithFind(controller, "A26CMD", window.mnuActionsNew, PickTheChart);
+            TypeComplete(dad);
             Type(dad, FieldKeysDAD.CoderNumber, "4711");
             window.mnuActionsSave.PerformClick();
             long visitKey = dad.ModuleDataAccess.RecordKey;
@@ -83,28 +84,29 @@ namespace WinRecs.Tests
         }
 
         [Fact]
-        public void ActionsMenu_NewDadAbstractWithNoDischargeDate_IsSavedAndReadBackEmpty()
+        public void ActionsMenu_NewKneeRecordWithNoSurgeryDate_IsSavedAndReadBackEmpty()
         {
+            // A DAD abstract with no discharge date fails the edits the save runs (05 01 01) and is not kept; a knee record
+            // (CJRR) with no surgery date (VH_Visit.VisitDate) is.
             fWinRecs window = SignedInWindow(out ICoreController controller);
             NewChart(window, controller, "A33EMPTY");
-            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            IModule knee = OpenFromModulesMenu(window, controller, eModuleID.CurrentCJRRK);
 
             WithFind(controller, "A33EMPTY", window.mnuActionsNew, PickTheChart);
-            Type(dad, FieldKeysDAD.AdmissionDate, "2026/01/05");
-            Type(dad, FieldKeysDAD.DischargeDate, "");
+            Type(knee, FieldKeysCJRRK.SurgeryDate, "");
+            Answer = "No"; // is this abstract complete?
             window.mnuActionsSave.PerformClick();
-            long visitKey = dad.ModuleDataAccess.RecordKey;
-            Assert.Equal("2026/01/05", Scalar($"select to_char(admitdate, 'YYYY/MM/DD') from vh_visit where recordid = {visitKey}"));
+            long visitKey = knee.ModuleDataAccess.RecordKey;
+            Assert.Equal("50000", Scalar($"select appid from vh_record where recordid = {visitKey}"));
 
             window.Dispose();
 
             // Read back in a new session, as the find loads a record (cRecordLoad: the record key, then the module's fill).
             window = SignedInWindow(out controller);
-            dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
-            dad.ModuleDataAccess.RecordKey = visitKey;
-            dad.Fill();
-            Assert.Equal("2026/01/05", dad.GetFieldElement(FieldKeysDAD.AdmissionDate)[eFieldValueKey.System]);
-            Assert.Equal("", dad.GetFieldElement(FieldKeysDAD.DischargeDate)[eFieldValueKey.System]);
+            knee = OpenFromModulesMenu(window, controller, eModuleID.CurrentCJRRK);
+            knee.ModuleDataAccess.RecordKey = visitKey;
+            knee.Fill();
+            Assert.Equal("", knee.GetFieldElement(FieldKeysCJRRK.SurgeryDate)[eFieldValueKey.System]);
             window.Dispose();
         }
 
@@ -116,11 +118,13 @@ namespace WinRecs.Tests
 
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             WithFind(controller, "A33LINK", window.mnuActionsNew, PickTheChart);
+            TypeComplete(dad);
             window.mnuActionsSave.PerformClick();
             Assert.Equal($"{chartKey} A33LINK", Scalar($"select patientid || ' ' || chartnumber from vh_record where recordid = {dad.ModuleDataAccess.RecordKey}"));
 
             IModule nacrs = OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS3);
             WithFind(controller, "A33LINK", window.mnuActionsNew, PickTheChart);
+            TypeComplete(nacrs);
             window.mnuActionsSave.PerformClick();
             Assert.Equal($"{chartKey} A33LINK", Scalar($"select patientid || ' ' || chartnumber from vh_record where recordid = {nacrs.ModuleDataAccess.RecordKey}"));
             window.Dispose();
@@ -135,8 +139,9 @@ namespace WinRecs.Tests
             NewChart(window, controller, "A33FIND");
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             WithFind(controller, "A33FIND", window.mnuActionsNew, PickTheChart);
-            Type(dad, FieldKeysDAD.AdmissionDate, "2026/02/01");
-            Type(dad, FieldKeysDAD.DischargeDate, "2026/02/03"); // the DAD find lists discharged visits
+            TypeComplete(dad);
+            Type(dad, FieldKeysDAD.AdmissionDate, "2024/10/01");
+            Type(dad, FieldKeysDAD.DischargeDate, "2024/10/03"); // the DAD find lists discharged visits
             window.mnuActionsSave.PerformClick();
             long visitKey = dad.ModuleDataAccess.RecordKey;
             window.Dispose();
@@ -185,6 +190,21 @@ namespace WinRecs.Tests
             IModule module = controller.GetModule(eModuleOwner.System, moduleID);
             typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
             return module;
+        }
+
+        /// <summary>The values a coder types for the edits the save runs (RecordSaveTests.CompleteDad; a NACRS visit: an Ontario
+        /// patient, the reporting facility and province, the registration, the visit's MIS, contact and disposition, the coder), so that
+        /// Save keeps the record.</summary>
+        private static void TypeComplete(IModule module)
+        {
+            string[] values = module.ModuleElement.ModuleID == eModuleID.CurrentDAD ? RecordSaveTests.CompleteDad : new[] {
+                FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.HealthCareNumber, "1234567897", FieldKeysNACRS.PostalCode, "K1A0B1",
+                FieldKeysNACRS.ResidenceCode, "12345", FieldKeysNACRS.BirthDate, "1950/05/05", FieldKeysNACRS.ResponsibilityPayment, "01",
+                FieldKeysNACRS.AmbulatoryRegistrationNumber, "123456", FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.ReportingProvince, "ON",
+                FieldKeysNACRS.RegistrationDate, "2024/10/03",
+                FieldKeysNACRS.RegistrationTime, "0800", FieldKeysNACRS.VisitMIS, "71310", FieldKeysNACRS.VisitContactMode, "1",
+                FieldKeysNACRS.VisitDisposition, "01", FieldKeysNACRS.CoderNumber, "001" };
+            for (int i = 0; i < values.Length; i += 2) { Type(module, values[i], values[i + 1]); }
         }
 
         /// <summary>A value typed into the record grid, as the grid commits free text (InputGrid.ProcessInputValue).</summary>

@@ -16,7 +16,7 @@ namespace WinRecs.Tests
     /// <summary>
     /// The client's report list (fReportSelect, as a maintenance screen's Print opens it) behind the licence check: the user picks a
     /// report whose stored path is in the '\' form and presses OK; fReportManager writes parameters.xml and starts 034 from
-    /// ReportBridge/V20 beside the running program, which shows the report and, auditing being on in the user's profile, leaves
+    /// ReportBridge/V20 beside the running program, which shows the report and, auditing being on in the hospital's shipped profile, leaves
     /// its AUD_ReportViewer row; and Tools > Schedule Report, which starts 035 from ReportBridge with the profile's sender. The test installs the client's report programs as the README says: the build put them in
     /// ReportBridge beside the client (here the test bin), the running program is the test runner, and the report runtime is found
     /// in the folder the client is started from.
@@ -66,7 +66,6 @@ namespace WinRecs.Tests
             // The user's local WinRecs3 folder, as the sign-in window leaves it (LogInXmlFile).
             Directory.CreateDirectory(Path.Combine(folder, "data", "LORLANIX", "WinRecs3"));
             Execute($"delete from lu_reports where recordid = {ReportID}; delete from aud_reportviewer where reportname like '%report-launch-%'; " +
-                    "delete from user_elements where recordid = 2 and keycode = 'EnableReportAudit'; insert into user_elements values (2, 'EnableReportAudit', 'Y'); " +
                     $"insert into lu_reports (recordid, usercode, userdescription, reportpath) values ({ReportID}, 'CEN', 'Census', '{Path.Combine(folder, "reports", "Census.rpt").Replace('/', '\\')}')");
         }
 
@@ -75,7 +74,7 @@ namespace WinRecs.Tests
             Environment.CurrentDirectory = startFolder;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
-            Execute($"delete from lu_reports where recordid = {ReportID}; delete from aud_reportviewer where reportname like '%report-launch-%'; delete from user_elements where recordid = 2 and keycode = 'EnableReportAudit'");
+            Execute($"delete from lu_reports where recordid = {ReportID}; delete from aud_reportviewer where reportname like '%report-launch-%'");
             if (new FileInfo(bridge).Attributes.HasFlag(FileAttributes.ReparsePoint)) Process.Start("rm", "\"" + bridge + "\"").WaitForExit();
         }
 

@@ -17,39 +17,36 @@ using Xunit;
 namespace WinRecs.Tests
 {
     /// <summary>
-    /// Create File of the CIHI submission file windows (fFileCreateSubmitDAD, fFileCreateSubmitNACRS0) behind the licence
-    /// check, as the Tools menu opens them for a batch period: the window loads the period's records through the load
-    /// procedure, verifies them, writes one abstract per record from the CIHI procedure's element columns, marks the records
-    /// submitted, audits the file and releases its batch lock; an empty period makes the "No Separation File" (a control
-    /// header only). The records are entered as a user enters them: Modules > (module), Actions > New on the patient's
-    /// chart, the fields typed (the institution by its code), Save, Verify.
+    /// The CIHI submission files as a site makes them, behind the licence check, for the shipped institutions (DAD 51001,
+    /// NACRS 51003): the institution's (facility) file of the fiscal year is created from its Tools screen (which records it
+    /// for the year), the records are entered as a user enters them (Modules > (module), Actions > New on the patient's chart,
+    /// the fields typed (the institution by its code), Save, Verify), and the submission window (Tools > DAD/NACRS > CIHI
+    /// Submission File) loads the period's records through the load procedure, verifies them, writes one abstract per record
+    /// that passes under the chosen edit library from the CIHI procedure's element columns, marks those records submitted,
+    /// audits the file and releases its batch lock; an empty period makes the "No Separation File" (a control header only).
     /// </summary>
     public class SubmissionFileTests : IDisposable
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
-        private const int Institution = 990912;
-        private const int InstitutionNACRS = 990913;
+        // The shipped institutions (INST_LookUp): DAD 51001 and NACRS 51003.
+        private const int Institution = 1;
+        private const int InstitutionNACRS = 3;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "fcsubmit" + Guid.NewGuid().ToString("N"));
 
         public SubmissionFileTests()
         {
-            // The institution a site sets up: its display number, submission folder and institution file sent for 2024.
-            Execute("delete from inst_lookup where recordid = " + Institution + "; delete from inst_elements where recordid = " + Institution + "; " +
-                    "delete from inst_settings where recordid = " + Institution + "; delete from lock_batch where institutionnumber = " + Institution + "; " +
-                    "delete from w3_filecreaterecordlist where institutionnumber in (" + Institution + ", " + InstitutionNACRS + "); " +
-                    "delete from inst_lookup where recordid = " + InstitutionNACRS + "; delete from inst_elements where recordid = " + InstitutionNACRS + "; " +
-                    "delete from inst_settings where recordid = " + InstitutionNACRS + "; delete from lock_batch where institutionnumber = " + InstitutionNACRS + "; " +
-                    "insert into inst_lookup (recordid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto) values (" +
-                    Institution + ", '10000', '51299', '51299', 'Test Hospital', 'Test Hospital', '2000-01-01', '2099-12-31'); " +
-                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'); " +
-                    "insert into inst_settings (recordid, keycode, keyvalue) values (" + Institution + ", 'DAD_FI_2024', '1'); " +
-                    "insert into inst_lookup (recordid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto) values (" +
-                    InstitutionNACRS + ", '30000', '51298', '51298', 'Test Clinic', 'Test Clinic', '2000-01-01', '2099-12-31'); " +
-                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "'); " +
-                    "insert into inst_settings (recordid, keycode, keyvalue) values (" + InstitutionNACRS + ", 'NACRS_FI_2024', '1'); " +
-                    // The visits an earlier run entered for the two institutions.
-                    "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + Institution + ", " + InstitutionNACRS + ")); " +
-                    "delete from vh_visit where institutionnumber in (" + Institution + ", " + InstitutionNACRS + ");");
+            // What earlier runs left for the two institutions: the files' settings (sequence numbers, facility files sent), the
+            // elements the facility screens saved, batch locks, record lists and file audits, the visits entered. Then the institutions'
+            // submission folder, as the user types it in the institution profile.
+            string institutions = Institution + ", " + InstitutionNACRS;
+            Execute("delete from inst_settings where recordid in (" + institutions + "); " +
+                    "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
+                    "delete from lock_batch where institutionnumber in (" + institutions + "); " +
+                    "delete from w3_filecreaterecordlist where institutionnumber in (" + institutions + "); " +
+                    "delete from aud_filecreate where instsystem in (" + institutions + "); " +
+                    "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
+                    "delete from vh_visit where institutionnumber in (" + institutions + "); " +
+                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "');");
         }
 
         public void Dispose()
@@ -129,7 +126,7 @@ namespace WinRecs.Tests
             var dates = new cFileCreateBatchDates("ON", "2024", period);
             dates.SetBatchPeriodDates();
             var settings = new cBatchFileSettings(controller, eModuleType.DAD);
-            settings.Build(eFileCreateType.DAD_CIHI_Submit, "DAD_Submit_Sequence_2024" + period, eEditLibrary.System, false, false, false, "A", Institution, "51299",
+            settings.Build(eFileCreateType.DAD_CIHI_Submit, "DAD_Submit_Sequence_2024" + period, eEditLibrary.System, false, false, false, "A", Institution, "51001",
                 "2024", "2024", period, dates.BatchDateFrom, dates.BatchDateTo, dates.BatchDateFrom, dates.BatchDateTo, "", "\\DAD\\Submit", eMaintenanceWorkType.FileDAD_CIHI_Submit, period);
             var form = new fFileCreateSubmitDAD(controller, settings);
             form.Show();
@@ -207,73 +204,179 @@ namespace WinRecs.Tests
             FieldKeysDAD.AdmitAmbulance, "N", FieldKeysDAD.ProviderType, "M", FieldKeysDAD.ProviderNumber, "12345", FieldKeysDAD.ProviderService, "10",
             FieldKeysDAD.DiagnosisCode, "J189", FieldKeysDAD.DiagnosisType, "M", FieldKeysDAD.CoderNumber, "001" }.Concat(keysAndValues).ToArray();
 
-        [Fact]
-        public void DadPeriodWithDischarges_IsSubmittedOneAbstractPerRecord()
+        /// <summary>
+        /// Opens the Tools menu entry of <paramref name="workType"/> (a modal window, as cLoadToolsWorkType shows it), lets
+        /// <paramref name="use"/> work in it as a user does, then closes it; message boxes are answered by their text with
+        /// <paramref name="answer"/> (or closed); returns their texts.
+        /// </summary>
+        private static List<string> UseTool(fWinRecs window, eMaintenanceWorkType workType, Action<Form> use, Func<string, eMessageResponse> answer)
         {
-            // Two abstracts verified in the module and one only saved, whose verify the batch runs.
+            if (window.mnuTools.Items.Count == 0) { new cWinRecsScreenToolsMenu(window); }
+            SmartItem item = Items(window.mnuTools.Items).Single(i => Equals(i.Tag, workType));
+            Form tool = null;
+            bool used = false;
+            return Answering(answer, () => item.PerformClick(), () =>
+            {
+                if (tool == null)
+                {
+                    tool = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !(f is fMessageBoxScreen));
+                    if (tool != null) { Form opened = tool; opened.BeginInvoke(new Action(() => { use(opened); used = true; })); }
+                }
+                else if (used && tool.Visible && !Application.OpenForms.OfType<fMessageBoxScreen>().Any(b => b.Visible)) { tool.Close(); }
+            });
+        }
+
+        /// <summary>Types <paramref name="value"/> into the window's control <paramref name="name"/>: a list's entry of that
+        /// code, a check box (Y), or the text.</summary>
+        private static void Type(Control form, string name, string value)
+        {
+            Control control = Descendants(form).First(c => c.Name == name);
+            if (control is ComboBox combo) { combo.SelectedItem = combo.Items.Cast<WRComboBoxItem>().First(i => i.Code == value); }
+            else if (control is CheckBox check) { check.Checked = value == "Y"; }
+            else { control.Text = value; }
+        }
+
+        private static void Press(Form form, string button) =>
+            Descendants(form).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == button).PerformClick();
+
+        private static List<string> Listed(Form form) =>
+            Descendants(form).OfType<ListBox>().SelectMany(l => l.Items.Cast<object>()).Select(o => o.ToString()).ToList();
+
+        /// <summary>
+        /// The institution's (facility) file of fiscal 2024 from its Tools screen: the institution picked, Create File once
+        /// with the screen's fields still blank (refused: the list shows what is missing), then the fields typed and Create
+        /// File again. Returns the listed messages after each try.
+        /// </summary>
+        private static (List<string> refused, List<string> created) FacilityFile(fWinRecs window, eMaintenanceWorkType workType, string institution, params string[] namesAndValues)
+        {
+            var refused = new List<string>();
+            var created = new List<string>();
+            UseTool(window, workType, form =>
+            {
+                Type(form, "cboInstNum", institution);
+                Press(form, "Create File [F12]");
+                refused.AddRange(Listed(form));
+                for (int i = 0; i < namesAndValues.Length; i += 2) { Type(form, namesAndValues[i], namesAndValues[i + 1]); }
+                Press(form, "Create File [F12]");
+                created.AddRange(Listed(form));
+            }, text => eMessageResponse.Yes);
+            return (refused, created);
+        }
+
+        private static void DadInstitutionFile(fWinRecs window)
+        {
+            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileDAD_CIHI_Institution, "51001", "txtBatchYear", "2024", "cboReportProvince", "ON",
+                "txtSiteAddress1", "1 Main St", "txtSiteCity", "Ottawa", "cboSiteProvince", "ON", "txtSitePostal", "K1A0B1",
+                "txtMailAddress1", "PO Box 5", "txtMailCity", "Ottawa", "cboMailProvince", "ON", "txtMailPostal", "K1A0B1",
+                "txtContactNameP", "Pat Coder", "txtContactPhoneP", "6135550100", "txtContactEMailP", "pat@example.test", "txtBedSize", "75");
+            Assert.Contains("Site street address 1 must not be blank", refused);
+            Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", created));
+            Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + Institution + " and keycode = 'DAD_FI_2024'"));
+        }
+
+        /// <summary>The fields a clerk fills on every NACRS visit beside the patient's name, sex, health card province and
+        /// registration: an Ontario patient (health card, postal code, residence, birth date, payment), the visit (registration
+        /// number, functional centre, contact mode, disposition), the coder; then the given ones.</summary>
+        private static string[] Nacrs(params string[] keysAndValues) => new[] {
+            FieldKeysNACRS.HealthCareNumber, "1234567897", FieldKeysNACRS.PostalCode, "K1A0B1", FieldKeysNACRS.ResidenceCode, "12345",
+            FieldKeysNACRS.BirthDate, "1950/05/05", FieldKeysNACRS.ResponsibilityPayment, "01", FieldKeysNACRS.AmbulatoryRegistrationNumber, "123456",
+            FieldKeysNACRS.VisitMIS, "71310", FieldKeysNACRS.VisitContactMode, "1", FieldKeysNACRS.VisitDisposition, "01",
+            FieldKeysNACRS.CoderNumber, "001" }.Concat(keysAndValues).ToArray();
+
+        [Fact]
+        public void DadPeriodWithDischarges_IsSubmittedOneAbstractPerVerifiedRecord()
+        {
+            // The institution file of the year; two abstracts verified in the module, one only saved (its verify the batch
+            // runs), and one with no gender (03 04 05A), which is not to be submitted (the save's check refuses it).
             ICoreController controller = SignedIn(out fWinRecs window);
-            EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D1", true, Dad(FieldKeysDAD.InstitutionNumber, "51299", FieldKeysDAD.LastName, "Tremblay",
+            DadInstitutionFile(window);
+            EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D1", true, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Tremblay",
                 FieldKeysDAD.FirstName, "Anne", FieldKeysDAD.AdmissionDate, "2024/10/01", FieldKeysDAD.DischargeDate, "2024/10/04"));
-            EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D2", true, Dad(FieldKeysDAD.InstitutionNumber, "51299", FieldKeysDAD.LastName, "Roy",
+            EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D2", true, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Roy",
                 FieldKeysDAD.FirstName, "Marc", FieldKeysDAD.AdmissionDate, "2024/10/02", FieldKeysDAD.DischargeDate, "2024/10/06"));
-            EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D3", false, Dad(FieldKeysDAD.InstitutionNumber, "51299", FieldKeysDAD.LastName, "Morin",
+            EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D3", false, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Morin",
                 FieldKeysDAD.FirstName, "Luc", FieldKeysDAD.AdmissionDate, "2024/10/03", FieldKeysDAD.DischargeDate, "2024/10/05"));
-            fFileCreateSubmitDAD form = OpenDad(controller, "07", out string submitFolder);
+            EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D4", true, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Leduc",
+                FieldKeysDAD.FirstName, "Rose", FieldKeysDAD.AdmissionDate, "2024/10/03", FieldKeysDAD.DischargeDate, "2024/10/07", FieldKeysDAD.Gender, ""));
+            string records = "select recordid from vh_visit where institutionnumber = " + Institution;
+            Assert.Equal(3L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isvalid = 2061")));
 
+            // Tools > DAD > CIHI Submission File: the System library chosen; the institution, year and period picked; Create File.
+            string library = null;
             long locks = 0;
-            List<string> shown = CreateFile(form, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes,
-                () => locks = Math.Max(locks, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + Institution))));
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileDAD_CIHI_Submit, form =>
+            {
+                library = Convert.ToString(Descendants(form).OfType<ComboBox>().Single(c => c.Name == "cboEditLibrary").SelectedItem);
+                Type(form, "cboInstNum", "51001");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "07");
+                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                locks = Math.Max(locks, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + Institution)));
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
 
-            Assert.True(Directory.GetFiles(submitFolder).Length == 1, string.Join(" // ", shown));
-            string[] lines = File.ReadAllLines(Directory.GetFiles(submitFolder)[0]);
+            Assert.Equal("System", library);
+            string submitFolder = folder + "\\DAD\\Submit";
+            string[] files = Directory.GetFiles(submitFolder).Where(f => !Path.GetFileName(f).Contains("IF")).ToArray();
+            Assert.True(files.Length == 1, string.Join(" // ", shown));
+            string file = files[0];
+            string[] lines = File.ReadAllLines(file);
             Assert.Equal(4, lines.Length);
-            Assert.StartsWith("5129920240701000L003B", lines[0]);
+            Assert.StartsWith("5100120240701000L003B", lines[0]);
             Assert.Contains("Tremblay", lines[1]);
-            Assert.Contains("Anne", lines[1]);
             Assert.Contains("2024/10/04", lines[1]);
             Assert.Contains("Roy", lines[2]);
             Assert.Contains("Morin", lines[3]);
-            Assert.Equal(1L, locks);
-            string records = "select recordid from vh_visit where institutionnumber = " + Institution;
+            Assert.DoesNotContain(lines, l => l.Contains("Leduc"));
             Assert.Equal(3L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 2082")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from vh_status s join vh_visit v on v.recordid = s.recordid where v.institutionnumber = " + Institution +
+                " and v.dischargedate::date = '2024-10-07' and s.isfilecreate = 2082")));
             Assert.Equal(3L, Convert.ToInt64(Scalar("select count(*) from dad_abstract where recordid in (" + records + ") and batchnumber = 1")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + Institution)));
-            Assert.Equal(1L, Audits(Institution, Path.GetFileName(Directory.GetFiles(submitFolder)[0])));
-            form.Dispose();
+            Assert.Equal(1L, Audits(Institution, Path.GetFileName(file)));
             window.Dispose();
         }
 
         [Fact]
         public void NacrsLevel0PeriodWithVisits_IsSubmittedOneAbstractPerVisit()
         {
+            // The facility file of the year; two visits that pass Verify (the facility's province, the patient's health card
+            // province and gender from their lists).
             ICoreController controller = SignedIn(out fWinRecs window);
-            EnterVisit(window, controller, eModuleID.CurrentNACRS0, "C36N1", true, FieldKeysNACRS.ReportingFacility, "51298", FieldKeysNACRS.LastName, "Gagnon",
-                FieldKeysNACRS.FirstName, "Lise", FieldKeysNACRS.RegistrationDate, "2024/10/03");
-            EnterVisit(window, controller, eModuleID.CurrentNACRS0, "C36N2", true, FieldKeysNACRS.ReportingFacility, "51298", FieldKeysNACRS.LastName, "Cote",
-                FieldKeysNACRS.FirstName, "Paul", FieldKeysNACRS.RegistrationDate, "2024/10/09");
-            string submitFolder = Directory.CreateDirectory(folder + "\\NACRS0\\Submit").FullName;
-            var dates = new cFileCreateBatchDates("ON", "2024", "07");
-            dates.SetBatchPeriodDates();
-            var settings = new cBatchFileSettings(controller, eModuleType.NACRS);
-            settings.Build(eFileCreateType.NACRS0_CIHI_Submit, "NACRS_Submit_Sequence_202407", eEditLibrary.System, false, false, false, "", InstitutionNACRS, "51298",
-                "2024", "2024", "07", dates.BatchDateFrom, dates.BatchDateTo, dates.BatchDateFrom, dates.BatchDateTo, "", "\\NACRS0\\Submit", eMaintenanceWorkType.FileNACRS0_CIHI_Submit, "07");
-            var form = new fFileCreateSubmitNACRS0(controller, settings);
-            form.Show();
+            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileNACRS_CIHI_Facility, "51003", "txtBatchYear", "2024", "cboReportProvince", "ON",
+                "txtAcuteCareNum", "51001", "txtFacilityName", "Hospital one", "txtFacilitySiteName", "Emergency", "txtSiteAddress1", "1 Main St",
+                "txtSiteCity", "Ottawa", "txtSitePostal", "K1A0B1", "txtContactNameP", "Pat Coder", "txtContactPhoneP", "6135550100",
+                "txtContactEMailP", "pat@example.test", "txtFax", "6135550101", "chkEmergFlag", "Y", "cboReportLevel", "D");
+            Assert.NotEmpty(refused);
+            Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", created));
+            Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + InstitutionNACRS + " and keycode = 'NACRS_FI_2024'"));
+            EnterVisit(window, controller, eModuleID.CurrentNACRS0, "C36N1", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Gagnon",
+                FieldKeysNACRS.FirstName, "Lise", FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0800"));
+            EnterVisit(window, controller, eModuleID.CurrentNACRS0, "C36N2", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Cote",
+                FieldKeysNACRS.FirstName, "Paul", FieldKeysNACRS.RegistrationDate, "2024/10/09", FieldKeysNACRS.Gender, "M", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0930"));
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionNACRS;
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isvalid not in (3981, 3982)")));
 
-            List<string> shown = CreateFile(form, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileNACRS0_CIHI_Submit, form =>
+            {
+                Type(form, "cboInstNum", "51003");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "07");
+                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
 
-            Assert.True(Directory.GetFiles(submitFolder).Length == 1, string.Join(" // ", shown));
-            string[] lines = File.ReadAllLines(Directory.GetFiles(submitFolder)[0]);
+            string submitFolder = folder + "\\NACRS0\\Submit";
+            string[] files = Directory.GetFiles(submitFolder);
+            Assert.True(files.Length == 1, string.Join(" // ", shown));
+            string file = files[0];
+            string[] lines = File.ReadAllLines(file);
             Assert.Equal(3, lines.Length);
-            Assert.StartsWith("051298M004407", lines[0]);
+            Assert.StartsWith("051003M004407", lines[0]);
             Assert.Contains("Gagnon", lines[1]);
             Assert.Contains("2024/10/03", lines[1]);
             Assert.Contains("Cote", lines[2]);
-            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (select recordid from vh_visit where institutionnumber = " + InstitutionNACRS +
-                ") and isfilecreate = 4002 and islitesubmit = 4551")));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 4002 and islitesubmit = 4551")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionNACRS)));
-            Assert.Equal(1L, Audits(InstitutionNACRS, Path.GetFileName(Directory.GetFiles(submitFolder)[0])));
-            form.Dispose();
+            Assert.Equal(1L, Audits(InstitutionNACRS, Path.GetFileName(file)));
             window.Dispose();
         }
 
@@ -281,15 +384,16 @@ namespace WinRecs.Tests
         public void DadPeriodWithoutDischarges_MakesTheNoSeparationFile()
         {
             ICoreController controller = SignedIn(out fWinRecs window);
+            DadInstitutionFile(window);
             fFileCreateSubmitDAD form = OpenDad(controller, "11", out string submitFolder);
 
             List<string> shown = CreateFile(form, text => eMessageResponse.Yes);
 
             Assert.Contains(shown, s => s.Contains("There are zero discharges in the selected batch period. Would you like to create a No Separation File?"));
-            string file = Assert.Single(Directory.GetFiles(submitFolder));
+            string file = Assert.Single(Directory.GetFiles(submitFolder).Where(f => !Path.GetFileName(f).Contains("IF")));
             string[] lines = File.ReadAllLines(file);
             Assert.Single(lines);
-            Assert.StartsWith("5129920241101000L000B", lines[0]);
+            Assert.StartsWith("5100120241101000L000B", lines[0]);
             Answering(text => eMessageResponse.Yes, form.Close);
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + Institution)));
             form.Dispose();

@@ -78,6 +78,37 @@ namespace Workers.Tests
                 "from cpi_record c join vh_record v on v.patientid = c.recordid join vh_visit s on s.recordid = v.recordid where c.chartnumber = '35035'"));
         }
 
+        /// <summary>
+        /// Behind the licence check, an A01 and then an A08 of one visit whose PV1-39 names a shipped institution (its interchange
+        /// code H1DAD, INST_Interchange -> INST_LookUp 1): the institution's care type selects the module (no longer "Unknown Module
+        /// Type"), and the A01's visit, found again by its visit number, keeps the institution the layout maps (VH_Visit
+        /// .InstitutionNumber: the institution's key); the visit history record's care-type function no longer empties it.
+        /// </summary>
+        [Fact]
+        public void Queued_A01_then_A08_with_a_shipped_institution_make_one_visit_that_keeps_its_institution()
+        {
+            Database.Execute("delete from hl7_audit; delete from hl7_queue; " +
+                             "delete from vh_visit where recordid in (select v.recordid from vh_record v join cpi_record c on c.recordid = v.patientid where c.chartnumber = '46046'); " +
+                             "delete from vh_record where patientid in (select recordid from cpi_record where chartnumber = '46046'); delete from cpi_record where chartnumber = '46046'");
+            Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20241001081500||ADT^A01|MSG4601|P|2.3\r" +
+                             "EVN|A01|20241001081500\rPID|1||46046^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1||||||||||||||||V4601||||||||||||||||||||H1DAD|||||202410010815\r");
+            Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20241002090000||ADT^A08|MSG4602|P|2.3\r" +
+                             "EVN|A08|20241002090000\rPID|1||46046^^^MRN||DOE^JOHN||19800101|M\rPV1|1|I|W1^101^1||||||||||||||||V4601||||||||||||||||||||H1DAD|||||202410010815\r");
+            var initializer = new QueueInitializer(eDataSource.MSSQL, "localhost", Database.Name, Log.GetLogger());
+            initializer.Initialize();
+            var worker = new QueueWorker(initializer.Api, new QueueWorkerContext(), initializer.MapFieldList, initializer.ProcessEventAndRecodeGetter,
+                initializer.InterchangeLayoutFactory, initializer.MappingListFactory.CreateMappings(), initializer.ClientProfile);
+            BehindTheLicence.Grant(initializer.Api);
+
+            worker.Execute();
+            worker.Execute();
+
+            Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
+            Assert.Equal("V4601 1", Database.Scalar(
+                "select string_agg(v.usercode || ' ' || coalesce(s.institutionnumber::text, ''), '|') " +
+                "from cpi_record c join vh_record v on v.patientid = c.recordid join vh_visit s on s.recordid = v.recordid where c.chartnumber = '46046'"));
+        }
+
         private static QueueWorker QueuedA01(out QueueInitializer initializer)
         {
             Database.Execute(

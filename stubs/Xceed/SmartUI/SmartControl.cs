@@ -311,8 +311,7 @@ namespace Xceed.SmartUI
       {
         if( m_uiStyle == value )
           return;
-        if( !this.IsUIStyleSupported( value ) )
-          throw new ArgumentException( "The " + value + " UIStyle is not supported by " + this.GetType().Name + ".", "value" );
+        // A style the control does not draw still stands, as the designers set it: the stand-in paints the classic look.
         m_uiStyle = value;
         this.OnUIStyleChanged( EventArgs.Empty );
       }

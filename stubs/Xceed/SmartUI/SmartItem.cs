@@ -496,14 +496,18 @@ namespace Xceed.SmartUI
     {
       get
       {
-        Control control = this.GetHostControl();
-        using( Graphics graphics = ( control != null && control.IsHandleCreated ) ? control.CreateGraphics() : Graphics.FromImage( new Bitmap( 1, 1 ) ) )
+        // One measuring surface for every item and layout: a window's graphics measure text as a bitmap's do here.
+        if( s_measuring == null )
+          s_measuring = Graphics.FromImage( new Bitmap( 1, 1 ) );
         using( StringFormat format = SmartPaint.CreateStringFormat( this.UseMnemonic ) )
         {
-          return this.CalculateSize( graphics, m_hasMouseOver ? this.OverFont : this.Font, format );
+          return this.CalculateSize( s_measuring, m_hasMouseOver ? this.OverFont : this.Font, format );
         }
       }
     }
+
+    [ThreadStatic]
+    private static Graphics s_measuring;
 
     protected virtual Size CalculateSize( Graphics graphics, Font font, StringFormat format )
     {
