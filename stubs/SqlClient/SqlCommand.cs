@@ -2,6 +2,7 @@
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlTypes;
+using System.Text.RegularExpressions;
 using Npgsql;
 
 namespace Microsoft.Data.SqlClient
@@ -151,7 +152,9 @@ namespace Microsoft.Data.SqlClient
         {
             internal List<DataTable> Tables { get; } = new List<DataTable>();
 
-            internal Dictionary<string, object> Variables { get; } = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            internal Dictionary<string, object> Variables { get; } = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { [TSql.RowCount] = 0 };
+
+            internal Dictionary<string, string> Types { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
             internal int Affected { get; set; } = -1;
 
@@ -169,15 +172,24 @@ namespace Microsoft.Data.SqlClient
                 switch (node.Kind)
                 {
                     case TSqlNodeKind.If:
-                        bool taken = System.Convert.ToInt32(NewCommand("SELECT CASE WHEN " + node.Text + " THEN 1 ELSE 0 END", batch.Variables).ExecuteScalar()) == 1;
-                        Interpret(taken ? node.Then : node.Else, batch);
+                        Interpret(Holds(node.Text, batch) ? node.Then : node.Else, batch);
+                        break;
+                    case TSqlNodeKind.While:
+                        while (!batch.Returned && Holds(node.Text, batch))
+                        {
+                            Interpret(node.Then, batch);
+                        }
                         break;
                     case TSqlNodeKind.Declare:
                     case TSqlNodeKind.Set:
-                        batch.Variables[node.Variables[0]] = node.Text == null ? DBNull.Value : NewCommand("SELECT " + node.Text, batch.Variables).ExecuteScalar() ?? DBNull.Value;
+                        if (node.Type != null)
+                        {
+                            batch.Types[node.Variables[0]] = node.Type;
+                        }
+                        batch.Variables[node.Variables[0]] = node.Text == null ? DBNull.Value : NewCommand("SELECT " + node.Text, batch.Variables, batch.Types).ExecuteScalar() ?? DBNull.Value;
                         break;
                     case TSqlNodeKind.SelectAssign:
-                        using (NpgsqlDataReader reader = NewCommand(node.Text, batch.Variables).ExecuteReader())
+                        using (NpgsqlDataReader reader = NewCommand(node.Text, batch.Variables, batch.Types).ExecuteReader())
                         {
                             // As in T-SQL, the variables keep their values when the query finds no row; the last row wins.
                             while (reader.Read())
@@ -197,8 +209,9 @@ namespace Microsoft.Data.SqlClient
                         Interpret(TSql.Parse(System.Convert.ToString(batch.Variables[node.Variables[0]]), CommandType.Text, parameters), batch);
                         break;
                     default:
-                        using (NpgsqlDataReader reader = NewCommand(node.Text, batch.Variables).ExecuteReader())
+                        using (NpgsqlDataReader reader = NewCommand(node.Text, batch.Variables, batch.Types).ExecuteReader())
                         {
+                            int rows = 0;
                             do
                             {
                                 if (reader.FieldCount > 0)
@@ -214,6 +227,7 @@ namespace Microsoft.Data.SqlClient
                                     {
                                         reader.GetValues(values);
                                         table.Rows.Add(values);
+                                        rows++;
                                     }
                                     batch.Tables.Add(table);
                                 }
@@ -223,13 +237,30 @@ namespace Microsoft.Data.SqlClient
                             {
                                 batch.Affected = Math.Max(batch.Affected, 0) + reader.RecordsAffected;
                             }
+                            batch.Variables[TSql.RowCount] = Math.Max(rows, reader.RecordsAffected);
                         }
                         break;
                 }
             }
         }
 
-        private NpgsqlCommand NewCommand(string text, Dictionary<string, object> variables)
+        private static NpgsqlTypes.NpgsqlDbType Declared(string type)
+        {
+            switch (Regex.Match(type, @"^\w+").Value.ToLowerInvariant())
+            {
+                case "bigint": return NpgsqlTypes.NpgsqlDbType.Bigint;
+                case "int": case "integer": case "bit": return NpgsqlTypes.NpgsqlDbType.Integer;
+                case "smallint": case "tinyint": return NpgsqlTypes.NpgsqlDbType.Smallint;
+                case "decimal": case "numeric": case "money": case "float": case "real": return NpgsqlTypes.NpgsqlDbType.Numeric;
+                case "datetime": case "smalldatetime": case "datetime2": case "date": return NpgsqlTypes.NpgsqlDbType.Timestamp;
+                default: return NpgsqlTypes.NpgsqlDbType.Text;
+            }
+        }
+
+        private bool Holds(string condition, Batch batch) =>
+            System.Convert.ToInt32(NewCommand("SELECT CASE WHEN " + condition + " THEN 1 ELSE 0 END", batch.Variables, batch.Types).ExecuteScalar()) == 1;
+
+        private NpgsqlCommand NewCommand(string text, Dictionary<string, object> variables, Dictionary<string, string> types = null)
         {
             NpgsqlCommand command = new NpgsqlCommand(text, Connection.Inner, Transaction?.Inner) { CommandTimeout = CommandTimeout };
             foreach (SqlParameter parameter in parameters)
@@ -243,7 +274,13 @@ namespace Microsoft.Data.SqlClient
             {
                 if (!command.Parameters.Contains("@" + variable.Key))
                 {
-                    command.Parameters.Add(new SqlParameter("@" + variable.Key, variable.Value).ToNpgsql());
+                    NpgsqlParameter parameter = new SqlParameter("@" + variable.Key, variable.Value).ToNpgsql();
+                    if (variable.Value == DBNull.Value && types != null && types.TryGetValue(variable.Key, out string type))
+                    {
+                        // A variable with no value yet goes as its declared type, so that the server can use it (@x is null).
+                        parameter.NpgsqlDbType = Declared(type);
+                    }
+                    command.Parameters.Add(parameter);
                 }
             }
             return command;

@@ -9,7 +9,10 @@ namespace Microsoft.Data.SqlClient
     internal static class TSql
     {
         internal const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
-        internal const string StatementWords = "INSERT|UPDATE|DELETE|CREATE|DROP|TRUNCATE|EXEC|EXECUTE|IF|DECLARE|SET|PRINT|RETURN|ALTER";
+
+        /// <summary>The batch variable that holds @@ROWCOUNT: the rows the last statement read or changed.</summary>
+        internal const string RowCount = "tsql_rowcount";
+        internal const string StatementWords = "INSERT|UPDATE|DELETE|CREATE|DROP|TRUNCATE|EXEC|EXECUTE|IF|WHILE|DECLARE|SET|PRINT|RETURN|ALTER";
 
         /// <summary>The statements of a command: its T-SQL translated, with the batch's control flow (IF/ELSE, variables) as nodes.</summary>
         internal static List<TSqlNode> Parse(string text, CommandType type, SqlParameterCollection parameters)
@@ -21,6 +24,11 @@ namespace Microsoft.Data.SqlClient
             if (type == CommandType.TableDirect)
             {
                 return new List<TSqlNode> { new TSqlNode(TSqlNodeKind.Sql, "SELECT * FROM " + text) };
+            }
+            if (Regex.IsMatch(text ?? "", @"^\s*(\[?dbo\]?\.)?\[?[A-Za-z_]\w*\]?\s*;?\s*$", Options))
+            {
+                // A batch that is only a name runs that procedure, as SQL Server does; the batch's parameters are not its inputs.
+                return new List<TSqlNode> { new TSqlNode(TSqlNodeKind.Sql, ProcedureCall(text.Trim().TrimEnd(';'), new SqlParameterCollection())) };
             }
             List<string> literals = new List<string>();
             string code = Rewrite(SetAside(text ?? "", literals), literals);
@@ -137,9 +145,10 @@ namespace Microsoft.Data.SqlClient
             code = Regex.Replace(code, @"\bDROP\s+TABLE\s+#", "DROP TABLE IF EXISTS tmp_", Options);
             code = Regex.Replace(code, @"#(\w)", "tmp_$1");
             code = Regex.Replace(code, @"@@IDENTITY|\bSCOPE_IDENTITY\s*\(\s*\)", "lastval()", Options);
+            code = Regex.Replace(code, @"@@ROWCOUNT\b", "@" + RowCount, Options);
             // A list joined into one text: (select ', ' + x as 'text()' from ... for xml path('')) -> string_agg.
             code = Regex.Replace(code, @"\(\s*SELECT\s+(.+?)\s+AS\s+\u0001\d+\u0002\s+(FROM\s+.+?)\s+FOR\s+XML\s+PATH\s*\(\s*\u0001\d+\u0002\s*\)\s*\)", "(SELECT string_agg(($1)::text, '') $2)", Options | RegexOptions.Singleline);
-            code = Regex.Replace(code, @"\bISNULL\s*\(", "coalesce(", Options);
+            code = Regex.Replace(code, @"\bISNULL\s*\(", "tsql_isnull(", Options);
             code = Regex.Replace(code, @"\bFORMAT\s*\(", "tsql_format(", Options);
             code = Regex.Replace(code, @"\b(DATEADD|DATEDIFF|DATEPART|DATENAME)\s*\(\s*([A-Za-z]+)\s*,", m => m.Groups[1].Value + "('" + m.Groups[2].Value.ToLowerInvariant() + "',", Options);
             code = Regex.Replace(code, @"\bINSERT\s+(?!INTO\b)", "INSERT INTO ", Options);
@@ -152,6 +161,7 @@ namespace Microsoft.Data.SqlClient
             }, Options);
             code = Regex.Replace(code, @"\bEXEC(?:UTE)?\s+(?!\()([A-Za-z_][\w.]*)([^;\n]*)", m => "SELECT * FROM " + m.Groups[1].Value + "(" + ProcedureArguments(m.Groups[2].Value) + ")", Options);
             code = Convert(code);
+            code = IsNull(code);
             code = CountAsInteger(code);
             code = Regex.Replace(code, @"\b(small)?datetime2?\b", "timestamp", Options);
             code = Regex.Replace(code, @"\bnvarchar\b", "varchar", Options);
@@ -405,6 +415,27 @@ namespace Microsoft.Data.SqlClient
             return code;
         }
 
+        /// <summary>
+        /// ISNULL(a, b) becomes coalesce; ISNULL gives a's type, so b is cast to it where a is a CAST (a CONVERT), whose type is known.
+        /// </summary>
+        private static string IsNull(string code)
+        {
+            Match match;
+            while ((match = Regex.Match(code, @"\btsql_isnull\(", Options)).Success)
+            {
+                int open = match.Index + match.Length;
+                int close = ScopeEnd(code, open, false);
+                List<string> arguments = SplitTop(code.Substring(open, close - open), ',');
+                Match cast = Regex.Match(arguments[0].Trim(), @"^CAST\((?<value>.*)\s+AS\s+(?<type>[\w\s]+(\(\s*\d+\s*(,\s*\d+\s*)?\))?)\)$", Options | RegexOptions.Singleline);
+                if (arguments.Count == 2 && cast.Success && TSql.ScopeEnd(arguments[0].Trim(), 5, false) == arguments[0].Trim().Length - 1)
+                {
+                    arguments[1] = " CAST(" + arguments[1].Trim() + " AS " + cast.Groups["type"].Value.Trim() + ")";
+                }
+                code = code.Substring(0, match.Index) + "coalesce(" + string.Join(",", arguments) + code.Substring(close);
+            }
+            return code;
+        }
+
         /// <summary>COUNT(...) gives an int in T-SQL (bigint in PostgreSQL): the code casts it to int.</summary>
         private static string CountAsInteger(string code)
         {
@@ -501,13 +532,13 @@ namespace Microsoft.Data.SqlClient
             for (int l = 0; l < lines.Length; l++)
             {
                 string line = lines[l];
-                if (depth == 0 && result.Length > 0 && Regex.IsMatch(line, @"^\s*(" + StatementWords + @"|SELECT|ELSE|BEGIN|END)\b", Options))
+                if (depth == 0 && result.Length > 0 && Regex.IsMatch(line, @"^\s*(" + StatementWords + @"|SELECT|ELSE|BEGIN|END|COMMIT)\b", Options))
                 {
                     string sofar = result.ToString().TrimEnd();
                     bool selectInsideInsert = Regex.IsMatch(line, @"^\s*SELECT\b", Options)
                         && (Regex.IsMatch(sofar, @"\bINSERT\s+INTO\b[^;]*$", Options) && !Regex.IsMatch(sofar, @"\bINSERT\s+INTO\b[^;]*\b(VALUES|SELECT)\b[^;]*$", Options)
                             || Regex.IsMatch(sofar, @"\b(UNION(\s+ALL)?|EXISTS|IN|THEN|ELSE|BEGIN|AS)$", Options));
-                    bool keyword = Regex.IsMatch(line, @"^\s*(ELSE|BEGIN|END)\b", Options) || Regex.IsMatch(sofar, @"\b(ELSE|BEGIN|THEN)$", Options)
+                    bool keyword = Regex.IsMatch(line, @"^\s*(ELSE|BEGIN(?!\s+TRAN)|END)\b", Options) || Regex.IsMatch(sofar, @"\b(ELSE|BEGIN|THEN)$", Options)
                         || Regex.IsMatch(Flat(LastStatement(sofar)), @"^\s*(ELSE\s+)?IF\b", Options) && !Regex.IsMatch(Flat(LastStatement(sofar)), @"\b(SELECT|INSERT|UPDATE|DELETE|SET)\b", Options)
                         || Regex.IsMatch(line, @"^\s*SET\b", Options) && Regex.IsMatch(sofar, @"\bUPDATE\s+[^;]*$", Options) && !Regex.IsMatch(sofar, @"\bUPDATE\b[^;]*\bSET\b[^;]*$", Options)
                         || Regex.IsMatch(line, @"^\s*UPDATE\b", Options) && Regex.IsMatch(sofar, @"\bFOR$", Options);

@@ -1,4 +1,4 @@
-// Stand-in (stubs/SqlClient): the control flow of a T-SQL batch (IF/ELSE, BEGIN/END, DECLARE/SET/SELECT @variable = ...,
+// Stand-in (stubs/SqlClient): the control flow of a T-SQL batch (IF/ELSE, WHILE, BEGIN/END, DECLARE/SET/SELECT @variable = ...,
 // RETURN, EXEC (@variable)), which PostgreSQL has only inside functions. The command runs these nodes one by one (SqlCommand.Interpret).
 using System.Text.RegularExpressions;
 
@@ -8,6 +8,7 @@ namespace Microsoft.Data.SqlClient
     {
         Sql,
         If,
+        While,
         Declare,
         Set,
         SelectAssign,
@@ -25,11 +26,14 @@ namespace Microsoft.Data.SqlClient
 
         internal TSqlNodeKind Kind { get; }
 
-        /// <summary>The statement (Sql), the condition (If), the value expression (Declare, Set) or the query (SelectAssign).</summary>
+        /// <summary>The statement (Sql), the condition (If, While), the value expression (Declare, Set) or the query (SelectAssign).</summary>
         internal string Text { get; }
 
         /// <summary>The variables set: Declare and Set one, SelectAssign one per column of its query; Exec the one holding its batch.</summary>
         internal List<string> Variables { get; } = new List<string>();
+
+        /// <summary>The declared type (Declare), which a variable that holds no value is sent as.</summary>
+        internal string Type { get; set; }
 
         internal List<TSqlNode> Then { get; } = new List<TSqlNode>();
 
@@ -39,7 +43,7 @@ namespace Microsoft.Data.SqlClient
     internal static class TSqlParser
     {
         private const RegexOptions Options = TSql.Options;
-        private const string Starts = "BEGIN|SELECT|INSERT|UPDATE|DELETE|EXEC|EXECUTE|SET|RETURN|PRINT|DECLARE|CREATE|DROP|IF|TRUNCATE|WITH|ALTER";
+        private const string Starts = "BEGIN|SELECT|INSERT|UPDATE|DELETE|EXEC|EXECUTE|SET|RETURN|PRINT|DECLARE|CREATE|DROP|IF|WHILE|TRUNCATE|WITH|ALTER";
 
         /// <summary>Parses translated code (literals still set aside) into nodes whose texts are restored by <paramref name="restore"/>.</summary>
         internal static List<TSqlNode> Statements(string code, Func<string, string> restore)
@@ -84,16 +88,21 @@ namespace Microsoft.Data.SqlClient
             string.Compare(code, position, word, 0, word.Length, StringComparison.OrdinalIgnoreCase) == 0
             && (position + word.Length >= code.Length || !char.IsLetterOrDigit(code[position + word.Length]) && code[position + word.Length] != '_');
 
-        /// <summary>One statement, or an IF with its branches, or a BEGIN ... END block (flattened into the parent).</summary>
+        /// <summary>One statement, or an IF with its branches, a WHILE with its body, or a BEGIN ... END block (flattened into the parent).</summary>
         private static TSqlNode Statement(string code, ref int position, Func<string, string> restore)
         {
-            if (Word(code, position, "IF"))
+            bool loop = Word(code, position, "WHILE");
+            if (loop || Word(code, position, "IF"))
             {
-                int conditionStart = position + 2;
+                int conditionStart = position + (loop ? 5 : 2);
                 int bodyStart = FirstStatementStart(code, conditionStart);
-                TSqlNode node = new TSqlNode(TSqlNodeKind.If, restore(code.Substring(conditionStart, bodyStart - conditionStart).Trim()));
+                TSqlNode node = new TSqlNode(loop ? TSqlNodeKind.While : TSqlNodeKind.If, restore(code.Substring(conditionStart, bodyStart - conditionStart).Trim()));
                 position = bodyStart;
                 node.Then.AddRange(Branch(code, ref position, restore));
+                if (loop)
+                {
+                    return node;
+                }
                 int afterThen = position;
                 SkipSeparators(code, ref position);
                 if (Word(code, position, "ELSE"))
@@ -143,10 +152,11 @@ namespace Microsoft.Data.SqlClient
 
         private static TSqlNode Simple(string text, Func<string, string> restore)
         {
-            Match declare = Regex.Match(text, @"^DECLARE\s+@(\w+)\s+[\w\s(),]+?(\s*=\s*(?<value>.+))?$", Options | RegexOptions.Singleline);
+            Match declare = Regex.Match(text, @"^DECLARE\s+@(\w+)\s+(AS\s+)?(?<type>[\w\s(),]+?)(\s*=\s*(?<value>.+))?$", Options | RegexOptions.Singleline);
             if (declare.Success && !Regex.IsMatch(text, @"^DECLARE\s+@\w+\s+TABLE\b", Options))
             {
                 TSqlNode node = new TSqlNode(TSqlNodeKind.Declare, declare.Groups["value"].Success ? restore(declare.Groups["value"].Value) : null);
+                node.Type = declare.Groups["type"].Value.Trim();
                 node.Variables.Add(declare.Groups[1].Value);
                 return node;
             }
@@ -168,7 +178,7 @@ namespace Microsoft.Data.SqlClient
             {
                 return new TSqlNode(TSqlNodeKind.Return, "");
             }
-            if (Regex.IsMatch(text, @"^PRINT\b", Options))
+            if (Regex.IsMatch(text, @"^PRINT\b", Options) || Regex.IsMatch(text, @"^COMMIT\s+(TRAN|TRANSACTION)\b", Options))
             {
                 return null;
             }
@@ -213,7 +223,7 @@ namespace Microsoft.Data.SqlClient
                     return i;
                 }
             }
-            throw new NotSupportedException("T-SQL IF without a statement");
+            throw new NotSupportedException("T-SQL IF or WHILE without a statement");
         }
 
         /// <summary>End of a plain statement: a semicolon, ELSE or END (outside CASE), each outside parentheses.</summary>
