@@ -10,3 +10,14 @@ CREATE OR REPLACE FUNCTION setcurrentflag(linkid bigint, apptype integer) RETURN
 CREATE OR REPLACE FUNCTION setcurrentflagccrs(linkid bigint DEFAULT NULL) RETURNS void LANGUAGE sql AS $$ SELECT setcurrentflag($1, 200000) $$;
 CREATE OR REPLACE FUNCTION setcurrentflagmhrs(linkid bigint DEFAULT NULL) RETURNS void LANGUAGE sql AS $$ SELECT setcurrentflag($1, 300000) $$;
 CREATE OR REPLACE FUNCTION setcurrentflagirrs(linkid bigint DEFAULT NULL) RETURNS void LANGUAGE sql AS $$ SELECT setcurrentflag($1, 700000) $$;
+
+-- The CCRS assessment type is the record's VH_Record.AssessmentType (26041 admission ... 26053), as the CCRS finds, the admission
+-- date check and the link queries read it (028 cCheckAdmissionDate, cSaveSyncRecordsCCRS0A, 011 cCreate_FullAdmission_CCRS);
+-- each CCRS module keeps its one assessment-type key, which its PostNew sets: AD (FK200150) the admission and re-entry modules
+-- 0A, 09 and 17, FA (FK200151) the full assessments 01, 02 and 03, QA (FK200158) the quarterly 05, DC (FK200152) the discharges
+-- 06, 07 and 08.
+UPDATE fld_fields SET tablename = 'VH_Record', columnname = 'AssessmentType', maindatatype = 1, fielddatatype = 10
+WHERE fieldid IN (200150, 200151, 200152, 200158);
+DELETE FROM fld_usersfields WHERE fieldid IN (200150, 200151, 200152, 200158) AND (appid, fieldid) NOT IN
+  (VALUES (200000, 200150), (200001, 200150), (200002, 200150), (200005, 200151), (200006, 200151), (200007, 200151),
+          (200003, 200158), (200009, 200152), (200010, 200152), (200011, 200152));
