@@ -4,9 +4,6 @@ namespace LORLANIX.EditsRules
 {
     public class VALREFEN2A_FunctionsFactory : IFunctionsFactory
     {
-        /// <summary>
-        /// Stored but not read by Create.
-        /// </summary>
         private IModule Module { get; set; }
 
         public VALREFEN2A_FunctionsFactory(IModule module)
@@ -15,11 +12,16 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Every field key, including null or empty, gets null back.
+        /// The module ID's set (module link and record type, which the living-arrangement and vocation rules read); every other
+        /// field key, including null or empty, gets null back.
         /// </summary>
         public IFunctions Create(string fieldKey)
         {
             IFunctions res = null;
+            if (fieldKey == FieldKeysVALREFEN.ModuleID)
+            {
+                res = new VALREFEN_ModuleID_Functions(Module);
+            }
 
             return res;
         }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
 {
     // VALREFEN functions that the VALREFEN *_Functions sets include and that exist nowhere: written after the
     // same-named function of a sibling family with VALREFEN's field keys (FieldKeysVALREFEN); where no sibling
-    // has logic, a no-op (lead decision). No functions factory hands these sets out yet (VALREFEN2A_FunctionsFactory).
+    // has logic, a no-op (lead decision). The functions factory (VALREFEN2A_FunctionsFactory) hands out only the module ID's set.
     /// <summary>
     /// Keeps the diagnosis header count in step with its rows (as MHRS_/DAD_ siblings, with VALREFEN keys).
     /// </summary>

@@ -108,7 +108,7 @@ namespace LORLANIX.ModuleManagement
 
 			IOperationElement preNew = new cOperationElement();
 			// A new record of this kind cannot be created without a parent link.
-			preNew[eOperationElement.AssessmentLink] = true;
+			preNew[eOperationElement.NeedDefaultLink] = true;
 			preNew.Import(base.PreNew());
 
 			return preNew;

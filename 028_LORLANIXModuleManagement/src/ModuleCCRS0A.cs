@@ -131,7 +131,7 @@ namespace LORLANIX.ModuleManagement
             // from a record loaded earlier does not carry into it.
             IsNoVerify = false;
 
-            operationElement[eOperationElement.IsIdleMode] = true;
+            operationElement[eOperationElement.NeedDefaultChart] = true;
             operationElement.Import(base.PreNew());
 
             return operationElement;

@@ -106,7 +106,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.InvalidEditSubmit] = true;
+            operationElement[eOperationElement.NeedDefaultChart] = true;
             operationElement.Import(base.PreNew());
             return operationElement;
 
