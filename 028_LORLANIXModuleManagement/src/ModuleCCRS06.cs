@@ -95,7 +95,7 @@ namespace LORLANIX.ModuleManagement
             this.IsNoVerify = false;
             var _ = new cOperationElement
             {
-                [eOperationElement.InvalidModuleUpdate] = true
+                [eOperationElement.NeedDefaultLink] = true
             };
             _.Import(base.PreNew());
 

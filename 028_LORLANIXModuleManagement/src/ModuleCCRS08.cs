@@ -107,7 +107,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
 
             cOperationElement operationElement =
-                new cOperationElement() { [eOperationElement.IsNoVerifyClinicHist] = true };
+                new cOperationElement() { [eOperationElement.NeedDefaultLink] = true };
 
             // Do the Pre New
             operationElement.Import(base.PreNew());
