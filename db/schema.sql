@@ -506,6 +506,8 @@ CREATE TABLE hosp_cdkey (recordid integer NOT NULL, cdkey varchar(200), productk
 ALTER TABLE user_profile ADD COLUMN regionid integer, ADD COLUMN hospitalid integer, ADD COLUMN roleid integer, ADD COLUMN isadmin integer,
   ADD COLUMN chartprefix varchar(20), ADD COLUMN sensitvitylevel integer, ADD COLUMN middlename varchar(50), ADD COLUMN codernumber varchar(20),
   ADD COLUMN usercode varchar(50);
+-- User Profile's Find and New lists (cUserQuerySearch, cUserQueryNew) leave out the profiles flagged LORLANIX = 1; null for the shipped users.
+ALTER TABLE user_profile ADD COLUMN lorlanix integer;
 -- The user's modules: one row per AppID (an eModuleID number); operation columns hold the access code read by cUserModuleOperation.
 CREATE TABLE user_moduleoperations (recordid integer NOT NULL, appid integer NOT NULL, read integer, new integer, edit integer,
   delete integer, purge integer, print integer, submit integer, correct integer);
