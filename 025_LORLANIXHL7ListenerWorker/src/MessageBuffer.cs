@@ -48,7 +48,7 @@ namespace LORLANIX.HL7.ListenerWorker {
 
       int endPosition = cCommonMethods.InStr( value, BlockEnd );
 
-      if ( this.UseBlock && endPosition > 0 ) {
+      if ( this.UseBlock && endPosition >= 0 ) {
 
         // Got an end delimiter.
 

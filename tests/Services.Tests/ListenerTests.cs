@@ -10,7 +10,7 @@ namespace Services.Tests
     [Collection("Services")]
     public class ListenerTests
     {
-        private static string Exchange(string data, string marker)
+        private static string Exchange(string data, string marker, params string[] later)
         {
             int port = Mllp.FreePort();
             var entryPoint = new ListenerEntryPoint();
@@ -18,7 +18,7 @@ namespace Services.Tests
             entryPoint.Start();
             try
             {
-                return Mllp.Send(port, data);
+                return Mllp.Send(port, new[] { data }.Concat(later).ToArray());
             }
             finally
             {
@@ -44,6 +44,24 @@ namespace Services.Tests
                 Assert.Contains("||ACK|" + id + "|P|2.3|", ack);
                 Assert.Contains("\rMSA|AA|" + id + "||", ack);
                 Assert.EndsWith(Mllp.End, ack);
+                Assert.StartsWith(Mllp.Message(id), Assert.Single(Mllp.Queued(id)));
+            }
+            finally
+            {
+                Forget(id);
+            }
+        }
+
+        [Fact]
+        public void EndBlockArrivingAloneCompletesTheMessage()
+        {
+            // The end block (FS CR) in a TCP segment of its own, at the start of the listener's read.
+            string id = NewId();
+            try
+            {
+                string ack = Exchange(Mllp.Start + Mllp.Message(id), id, Mllp.End);
+
+                Assert.Contains("\rMSA|AA|" + id + "||", ack);
                 Assert.StartsWith(Mllp.Message(id), Assert.Single(Mllp.Queued(id)));
             }
             finally

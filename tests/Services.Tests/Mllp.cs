@@ -46,16 +46,23 @@ namespace Services.Tests
         internal static string Message(string controlId) =>
             $"MSH|^~\\&|SENDAPP|SENDFAC|WINRECS|LORLANIX|20240101120000||ADT^A01|{controlId}|P|2.3\rPID|1||12345||DOE^JOHN\r";
 
-        /// <summary>Sends the bytes, closes the sending side and returns everything the listener answers.</summary>
-        internal static string Send(int port, string data)
+        /// <summary>
+        /// Sends the bytes, each piece in a write (and TCP segment) of its own, closes the sending side and returns
+        /// everything the listener answers.
+        /// </summary>
+        internal static string Send(int port, params string[] pieces)
         {
-            using (var client = new TcpClient())
+            using (var client = new TcpClient { NoDelay = true })
             {
                 client.Connect(IPAddress.Loopback, port);
                 client.ReceiveTimeout = 15000;
                 var stream = client.GetStream();
-                var bytes = Encoding.ASCII.GetBytes(data);
-                stream.Write(bytes, 0, bytes.Length);
+                for (int i = 0; i < pieces.Length; i++)
+                {
+                    Thread.Sleep(i == 0 ? 0 : 500); // the listener has read the earlier piece on its own
+                    var bytes = Encoding.ASCII.GetBytes(pieces[i]);
+                    stream.Write(bytes, 0, bytes.Length);
+                }
                 client.Client.Shutdown(SocketShutdown.Send);
                 var answer = new MemoryStream();
                 stream.CopyTo(answer);
