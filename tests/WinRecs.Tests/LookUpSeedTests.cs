@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
+using LORLANIX.Encryption.Legacy;
+using LORLANIX.LogIn;
 using LORLANIX.ModuleManagement;
 using LORLANIX.WinRecs;
 using LORLANIX.WinRecs.EditEngineControls;
@@ -296,6 +298,65 @@ namespace WinRecs.Tests
 
             Assert.Equal(Convert.ToInt32(Scalar("select count(*) from lu_sensitvitylevel")), listed);
             Assert.Equal("S1", chosen);
+        }
+
+        /// <summary>Signs the user in as the sign-in window hands the typed name and password to LoginAuthenticator.</summary>
+        private static LoginElements SignIn(string userName, string password)
+        {
+            var elements = new LoginElements { DataSource = eDataSource.MSSQL, ServerName = "localhost", Database = Database, UserName = userName,
+                TryPasswordOld = cEncryptionOld.Encrypt(password), TryPasswordNew = cEncryptionNew.Encrypt(password) };
+            new LoginAuthenticator().Authenticate(elements);
+            return elements;
+        }
+
+        [Fact]
+        public void UserProfile_FindAndNewListTheShippedUsers_AndAUserMadeFromATemplateSignsIn()
+        {
+            fWinRecs window = Window();
+            string[] found = null, templates = null, messages = null;
+            LoginElements first, changed;
+            try
+            {
+                Open(Item(window.mnuOptions, eMaintenanceWorkType.UserProfile), maintenance =>
+                {
+                    found = Elements(maintenance).GetQuerySearch().Query().Tables[0].Select().Select(r => (string)r["User Name"]).ToArray();
+                    templates = Elements(maintenance).GetQueryNew().Query().Tables[0].Select().Select(r => (string)r["UserName"]).ToArray();
+                    // New, with WINRECS picked in the "new from" list (its results window cannot open here), as DoNewRecord hands the pick on.
+                    Elements(maintenance).New(2);
+                    typeof(MaintenanceWorkType).GetMethod("DoExecuteAction", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(WorkType(maintenance), new object[] { eMaintenanceAction.New });
+                    Input(maintenance, "mibUserName").InputText = "TNEWUSER";
+                    Input(maintenance, "mibLastName").InputText = "Newman";
+                    Input(maintenance, "mibFirstName").InputText = "Nora";
+                    Input(maintenance, "mibCoderNumber").InputText = "T2";
+                    Input(maintenance, "mibCIHICodeValue").InputText = "T2";
+                    Input(maintenance, "mibValidFrom").InputText = "2000/01/01";
+                    Input(maintenance, "mibValidTo").InputText = "2199/12/31";
+                    Input(maintenance, "mibUserPassword").InputText = "Start#2026n";
+                    Tool(maintenance, "tbSave");
+                    messages = Messages(maintenance);
+                });
+                // The password the administrator set is accepted and must be changed, as the sign-in window's ChangePasswordForm does.
+                first = SignIn("TNEWUSER", "Start#2026n");
+                cSaveChangePassword.Execute(first.UserID, cEncryptionOld.Encrypt("Second#2026n"), cEncryptionNew.Encrypt("Second#2026n"));
+                changed = SignIn("TNEWUSER", "Second#2026n");
+            }
+            finally
+            {
+                window.Dispose();
+                string id = "(select recordid from user_authenticate where username = 'TNEWUSER')";
+                Scalar("delete from user_profile where recordid in " + id + "; delete from user_elements where recordid in " + id +
+                    "; delete from user_moduleoperations where recordid in " + id + "; delete from user_regionlink where recordid in " + id +
+                    "; delete from user_hospitallink where recordid in " + id + "; delete from user_interchange where recordid in " + id +
+                    "; delete from fld_usersfields where userid in " + id + "; delete from fld_visithistory where userid in " + id +
+                    "; delete from user_authenticate where username = 'TNEWUSER'");
+            }
+
+            var shipped = new HashSet<string> { "WINRECS", "hl7", "batch" };
+            Assert.Subset(new HashSet<string>(found), shipped);
+            Assert.Subset(new HashSet<string>(templates), shipped);
+            Assert.Empty(messages);
+            Assert.Equal(eLogInStatus.Password, first.LogInStatus);
+            Assert.Equal(eLogInStatus.Pass, changed.LogInStatus);
         }
 
         [Fact]
