@@ -87,7 +87,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement opElement = new cOperationElement()
             {
-                [eOperationElement.IsIdleMode] = true
+                [eOperationElement.NeedDefaultLink] = true
             };
 
             opElement.Import(base.PreNew());
