@@ -31,6 +31,13 @@ ALTER TABLE vh_record ALTER COLUMN volumeid TYPE bigint USING nullif(btrim(volum
 CREATE TABLE IF NOT EXISTS vol_management (recordid bigint NOT NULL, permanentlocation bigint, previouslocation bigint,
   currentlocation bigint, destructiondate timestamp);
 
+-- <X>_RecordNotes: a record's notes, read and rewritten for the user's own module (028 cNotesFiller, cNoteSaveCommands, cNote:
+-- RecordID, Occurrence, UserID, NoteDateTime, Note), one table per module family as cModuleFactory names them.
+DO $$ DECLARE t text; BEGIN
+  FOREACH t IN ARRAY ARRAY['ccrs','cc','cjrrh','cjrrk','cpi','dad','def','irrs','loc','mhrs','nacrs','ocan','roi','sds','valrefen','vh','vol'] LOOP
+    EXECUTE format('CREATE TABLE IF NOT EXISTS %I (recordid bigint NOT NULL, occurrence integer, userid bigint, notedatetime timestamp, note text)', t || '_recordnotes');
+  END LOOP; END $$;
+
 -- AUD_FieldAudit: a record's field changes (028 cModuleFieldAuditItem inserts one row per audited change); AUD_GetFieldAudit
 -- (@ModuleType, @RecordID, @DateFormat) hands them back for the module's record (cModuleFieldAudit.Fill), read by field and
 -- occurrence, newest first; the field audit window shows UserID (the coder), DateChanged, OldValue, NewValue and Executed.
