@@ -1522,7 +1522,7 @@ namespace LORLANIX.ModuleManagement
 #nullable enable
             switch (ModuleOwner)
             {
-                case eModuleOwner.System:
+                case eModuleOwner.Module:
                 case eModuleOwner.Grouper:
                     if (ModuleGrouper != null)
                         ModuleGrouper.Fill(this);
@@ -1547,7 +1547,7 @@ namespace LORLANIX.ModuleManagement
         {
             switch (ModuleOwner)
             {
-                case eModuleOwner.System:
+                case eModuleOwner.Module:
                 case eModuleOwner.Grouper:
                     // Grouper commands are added only when the grouper reports a change.
                     if (ModuleGrouper != null && ModuleGrouper.CheckChange(this))

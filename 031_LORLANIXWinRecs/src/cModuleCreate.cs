@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
 
             splash.UpdateProgress(40);
 
-            IModule baseModule = coreController.GetModule(eModuleOwner.System, moduleID);
+            IModule baseModule = coreController.GetModule(eModuleOwner.Module, moduleID);
 
             splash.UpdateProgress(60);
 

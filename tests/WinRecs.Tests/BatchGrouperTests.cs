@@ -149,7 +149,7 @@ namespace WinRecs.Tests
             SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
             SystemException error = Assert.Throws<SystemException>(() => item.PerformClick());
             Assert.IsType<LicenseException>(error.InnerException);
-            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
+            IModule module = controller.GetModule(eModuleOwner.Module, moduleID);
             cDockWindowManager manager = cDockWindowManager.GetInstance();
             foreach (string step in StepsAfterTheGrid)
             {

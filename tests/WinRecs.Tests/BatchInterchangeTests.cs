@@ -235,7 +235,7 @@ namespace WinRecs.Tests
             SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
             SystemException error = Assert.Throws<SystemException>(() => item.PerformClick());
             Assert.IsType<LicenseException>(error.InnerException);
-            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
+            IModule module = controller.GetModule(eModuleOwner.Module, moduleID);
             typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
             return module;
         }

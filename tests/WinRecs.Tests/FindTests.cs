@@ -65,7 +65,7 @@ namespace WinRecs.Tests
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
             cCheckLogInStatus.CreateInstance(window); // as the window's OnLoad (BuildDockWindows) does; the dock windows are not needed here
-            IModule patientIndex = controller.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
+            IModule patientIndex = controller.GetModule(eModuleOwner.Module, eModuleID.CentralPatientIndex);
             var settings = controller.CoreControlDetail.User.UserSettings;
             string key = eModuleID.CentralPatientIndex + "findCriteriaInput1";
             settings["FK" + key] = "FK1016";

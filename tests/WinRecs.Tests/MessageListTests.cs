@@ -57,7 +57,7 @@ namespace WinRecs.Tests
                 SmartItem dadItem = AllItems(window.mnuModules.Items).First(i => eModuleID.CurrentDAD.Equals(i.Tag));
                 SystemException stop = Assert.Throws<SystemException>(() => dadItem.PerformClick());
                 Assert.IsType<LicenseException>(stop.InnerException);
-                IModule dad = controller.GetModule(eModuleOwner.System, eModuleID.CurrentDAD);
+                IModule dad = controller.GetModule(eModuleOwner.Module, eModuleID.CurrentDAD);
                 cDockWindowManager manager = cDockWindowManager.GetInstance();
                 foreach (string step in StepsAfterTheGrid)
                 {

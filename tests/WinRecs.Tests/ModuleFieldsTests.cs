@@ -46,7 +46,7 @@ namespace WinRecs.Tests
         {
             ICoreController controller = SignedIn();
             long patient = Chart("A21DAD");
-            IModule module = controller.GetModule(eModuleOwner.System, eModuleID.CurrentDAD);
+            IModule module = controller.GetModule(eModuleOwner.Module, eModuleID.CurrentDAD);
 
             Assert.True(cRecordNew.Execute(controller, module, false, patient));
             Input(module, FieldKeysDAD.VisitDate, "2026/11/02");
@@ -62,7 +62,7 @@ namespace WinRecs.Tests
             string diagnosis = Scalar("select recordid from icd_diagnosis10 where usercode = 'J189'");
             Assert.Equal(diagnosis, Scalar($"select diagnosiscode from dad_diagnosis where recordid = {record}"));
 
-            IModule fresh = controller.GetModule(eModuleOwner.System, eModuleID.CurrentDAD);
+            IModule fresh = controller.GetModule(eModuleOwner.Module, eModuleID.CurrentDAD);
             Assert.True(cRecordFill.Execute(controller, fresh, record), string.Join(" | ", Shown));
             Assert.Equal(diagnosis, fresh.GetFieldElement(FieldKeysDAD.DiagnosisCode).SystemValue);
             Assert.Equal(patient.ToString(), fresh.GetFieldElement(FieldKeysDAD.ChartNumber).SystemValue);
@@ -76,7 +76,7 @@ namespace WinRecs.Tests
         {
             ICoreController controller = SignedIn();
             long patient = Chart("A21NACRS");
-            IModule module = controller.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS3);
+            IModule module = controller.GetModule(eModuleOwner.Module, eModuleID.CurrentNACRS3);
 
             Assert.True(cRecordNew.Execute(controller, module, false, patient));
             Input(module, FieldKeysNACRS.VisitDate, "2026/11/02");
@@ -88,7 +88,7 @@ namespace WinRecs.Tests
             Assert.Equal("30000", Scalar($"select appid from vh_record where recordid = {record} and patientid = {patient}"));
             Assert.Equal("S009", Scalar($"select problemcode from nacrs_diagnosis where recordid = {record}"));
 
-            IModule fresh = controller.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS3);
+            IModule fresh = controller.GetModule(eModuleOwner.Module, eModuleID.CurrentNACRS3);
             Assert.True(cRecordFill.Execute(controller, fresh, record), string.Join(" | ", Shown));
             Assert.Equal("S009", fresh.GetFieldElement(FieldKeysNACRS.ProblemCode).SystemValue);
 

@@ -45,7 +45,7 @@ namespace WinRecs.Tests
             Execute("insert into user_elements values (2, 'RecordProfileNACRS', '" + recordProfileNACRS + "');");
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
-            return controller.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS3);
+            return controller.GetModule(eModuleOwner.Module, eModuleID.CurrentNACRS3);
         }
 
         private static SmartItem Item(SmartItemCollection items, string name)

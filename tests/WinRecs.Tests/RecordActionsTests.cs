@@ -61,7 +61,7 @@ namespace WinRecs.Tests
             Sql("delete from cpi_record where recordid = 93103; insert into cpi_record (recordid, chartnumber, regionid, hospitalid) values (93103, 'A31OPEN', 1, 1)");
             Assert.True(cRecordFill.Execute(coreController, first, 93103));
 
-            IModule second = coreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
+            IModule second = coreController.GetModule(eModuleOwner.Module, eModuleID.CentralPatientIndex);
             Assert.False(cRecordFill.Execute(coreController, second, 93103));
 
             Assert.Equal(new[] { "This record is already loaded." }, Shown);
@@ -96,7 +96,7 @@ namespace WinRecs.Tests
             Answer = "OK";
             Shown.Clear();
             Answering.Start();
-            return controller.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
+            return controller.GetModule(eModuleOwner.Module, eModuleID.CentralPatientIndex);
         }
 
         /// <summary>Each message box an action shows is answered with the button named Answer (default OK); Shown collects their texts.</summary>

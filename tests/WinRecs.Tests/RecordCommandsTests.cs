@@ -25,7 +25,7 @@ namespace WinRecs.Tests
     /// stop: the module the menu takes from the controller becomes the active module (as the dock manager does when the
     /// module window shows), and a value typed into the record grid goes in as the grid commits it (the field's Input).
     /// The find's results list stops at its grid's key the same way: the search it runs is run, and the row is picked as
-    /// the list hands it back. Message boxes are answered with the button named Answer.
+    /// the list hands it back. Message boxes are answered with the button named Answer (a question without it: No).
     /// </summary>
     public class RecordCommandsTests : IDisposable
     {
@@ -77,6 +77,7 @@ namespace WinRecs.Tests
             Assert.Contains(dad.Messages, m => m.MessageKey == "01 08 05");
 
             Answer = "Yes";
+            Shown.Clear();
             window.mnuActionsDelete.PerformClick();
             Assert.Equal(new[] { "Are you sure you would like to delete this record?" }, Shown);
             Assert.Equal("1", Scalar($"select isdelete from vh_record where recordid = {visitKey}"));
@@ -187,7 +188,7 @@ namespace WinRecs.Tests
             SystemException error = Assert.Throws<SystemException>(() => item.PerformClick());
             Assert.IsType<LicenseException>(error.InnerException);
 
-            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
+            IModule module = controller.GetModule(eModuleOwner.Module, moduleID);
             typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
             return module;
         }
@@ -259,7 +260,7 @@ namespace WinRecs.Tests
                 foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(f => f.Visible).ToList())
                 {
                     Shown.Add(Controls(box).OfType<Label>().First().Text);
-                    Controls(box).OfType<Button>().First(b => b.Text.Replace("&", "") == Answer).PerformClick();
+                    (Controls(box).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == Answer) ?? Controls(box).OfType<Button>().First()).PerformClick();
                 }
                 fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
                 if (find == null || WhileFindOpen == null) { return; }

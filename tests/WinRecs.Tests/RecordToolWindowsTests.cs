@@ -153,7 +153,7 @@ namespace WinRecs.Tests
         {
             SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
             Assert.IsType<System.ComponentModel.LicenseException>(Assert.Throws<SystemException>(() => item.PerformClick()).InnerException);
-            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
+            IModule module = controller.GetModule(eModuleOwner.Module, moduleID);
             cDockWindowManager manager = cDockWindowManager.GetInstance();
             foreach (string step in toolWindows ? StepsAfterTheGrid : new string[0])
             {

@@ -146,7 +146,7 @@ namespace WinRecs.Tests
                     $"select coalesce(max(recordid), 0) + 1, '{chartNumber}', 1, 1 from cpi_record");
             SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
             Assert.IsType<System.ComponentModel.LicenseException>(Assert.Throws<SystemException>(() => item.PerformClick()).InnerException);
-            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
+            IModule module = controller.GetModule(eModuleOwner.Module, moduleID);
             typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
 
             var settings = controller.CoreControlDetail.User.UserSettings;
