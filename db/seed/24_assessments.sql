@@ -21,8 +21,3 @@ WHERE fieldid IN (200150, 200151, 200152, 200158);
 DELETE FROM fld_usersfields WHERE fieldid IN (200150, 200151, 200152, 200158) AND (appid, fieldid) NOT IN
   (VALUES (200000, 200150), (200001, 200150), (200002, 200150), (200005, 200151), (200006, 200151), (200007, 200151),
           (200003, 200158), (200009, 200152), (200010, 200152), (200011, 200152));
-
--- CCRS_RecordNotes: a CCRS record's notes (028 cNotesFiller, cNoteSaveCommands), which a record filled under the module owner
--- reads; the link defaults of a new CCRS assessment fill the link's admission that way (cDefaultCCRS). As PRVDR_RecordNotes.
-CREATE TABLE IF NOT EXISTS ccrs_recordnotes (recordid bigint NOT NULL, occurrence integer NOT NULL, userid integer,
-  notedatetime timestamp, note varchar(4000), fieldid integer);
