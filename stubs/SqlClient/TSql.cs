@@ -88,7 +88,9 @@ namespace Microsoft.Data.SqlClient
                     {
                         literal = "E" + literal.Replace("\\", "\\\\");
                     }
-                    literals.Add(literal);
+                    // An empty text is text, as the stand-in sends an empty text parameter: stored into an integer column it is 0
+                    // (tsql-functions.sql), as in SQL Server.
+                    literals.Add(literal == "''" ? "''::text" : literal);
                     code.Append(Placeholder(literals.Count - 1));
                     i = end + 1;
                 }
