@@ -173,7 +173,7 @@ BEGIN
   'lu_roi_contacts_hospitallink:hl',
   'lu_roi_contacts_interchange:ic',
   'lu_roi_contacts_regionlink:rl',
-  'lu_roi_requesters:std,address,postalcode,city,province,country,billingaddress,billingpostalcode,billingcity,billingprovince,billingcountry,phone,phoneext,fax,requestertype,maxtaxlevel,costlevel',
+  'lu_roi_requesters:std,address,postalcode,city,province integer,country integer,billingaddress,billingpostalcode,billingcity,billingprovince integer,billingcountry integer,phone,phoneext,fax,requestertype integer,maxtaxlevel integer,costlevel integer',
   'lu_roi_requesters_hospitallink:hl',
   'lu_roi_requesters_interchange:ic',
   'lu_roi_requesters_regionlink:rl',

@@ -11,6 +11,10 @@ CREATE TABLE IF NOT EXISTS lu_maintprovservmoduletype (recordid integer PRIMARY 
 -- Maintenance > Look Up, a module's node (cFetchModuleLookUpList): the field definitions' look-up work area (a field's own
 -- look-up screen) and the flag that keeps a field's look-up out of maintenance; unset, a field's look-up is listed by its LookUpID.
 ALTER TABLE fld_fields ADD COLUMN IF NOT EXISTS lookupworkareatype integer, ADD COLUMN IF NOT EXISTS lookupignoremaint integer;
+-- The release-of-information request's requester (FK2080302, ROI_Record.RequesterID) is a look-up of LU_ROI_Requesters (layout 304)
+-- storing the requester's key, which 016 ROI_SetRequesterInformation reads; the ROI node lists it with its own screen
+-- (eMaintenanceWorkAreaType.LookUpROI_RequesterID, 85: cMaintLookUpElements opens MaintLookUpROIRequesterID).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 304, lookupid = 0, lookupworkareatype = 85 WHERE fieldid = 2080302;
 -- Maintenance and Options (issue 34): the seeded administrator's access elements, the provider elements table, the report
 -- distribution's region, the look-up codes the maintenance and profile screens list, the batch layout types and the region,
 -- hospital and global elements the profile pages read.

@@ -74,3 +74,9 @@ UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'VisitDate' WHERE fie
 -- VH_Record.ChartNumber) takes, and the record find matches by CPI_Record.ChartNumber. The same statement as the
 -- one above for 10020, 20020, 30022.
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (40121, 50121);
+
+-- The chart of a continuing care, interRAI and mental health assessment, an OCAN form and a release-of-information request (FK200211
+-- CCRS, FK700305 IRRS, FK300103 MHRS, FK600106 OCAN, FK2080202 ROI; VH_Record/ROI_Record.PatientID) is the same chart-number look-up:
+-- New's chart or link search (031 cGetDefaultChartNumber/cGetDefaultChartLink) and Find match it by CPI_Record.ChartNumber, and the
+-- request's chart is typed by its number.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 700305, 300103, 600106, 2080202);
