@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetDescription()
         {
-            DataSet ds = cFetchChartPatientInformation.Execute(cCommonMethods.ParseLong(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.Validate]));
+            DataSet ds = cFetchChartPatientInformation.Execute(cCommonMethods.ParseLong(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.System]));
             using (ds)
             {
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -63,7 +63,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void CheckHighRiskChart()
         {
-            bool result = cCheckHighRisk.Execute(cCommonMethods.ParseLong(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.Validate]));
+            bool result = cCheckHighRisk.Execute(cCommonMethods.ParseLong(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.System]));
             if (result == true)
             {
                 MessageBox.Show("HIGH RISK RECORDS- Review Records/ROI Section in chart for more Information prior to Release Records", "Warning",

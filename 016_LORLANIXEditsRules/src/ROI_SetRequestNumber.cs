@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
-                        Module.Fields["FK2080107"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0][0].ToString();
+                        Module.Fields["FK2080107"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0][0].ToString();
                     }
                 }
             }

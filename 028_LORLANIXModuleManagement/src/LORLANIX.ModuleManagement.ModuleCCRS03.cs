@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
 
             IOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.NeedDefaultChart] = true
+                [eOperationElement.NeedDefaultLink] = true
             };
 
             operationElement.Import(base.PreNew());

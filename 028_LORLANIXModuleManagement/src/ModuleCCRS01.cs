@@ -121,8 +121,8 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
 
             cOperationElement operationElement = new cOperationElement();
-            // A new record opens with "No" preselected.
-            operationElement[eOperationElement.NeedDefaultChart] = true;
+            // A new assessment is picked from the chart's current assessment (its link), as the F5 search limits it.
+            operationElement[eOperationElement.NeedDefaultLink] = true;
             operationElement.Import(base.PreNew());
 
             return operationElement;

@@ -143,7 +143,7 @@ namespace LORLANIX.ModuleManagement
             IsSubmitFlagSet = false;
             IsNoVerify = false;
 
-            var result = new cOperationElement { [eOperationElement.InvalidOperationAccess] = true };
+            var result = new cOperationElement { [eOperationElement.NeedDefaultLink] = true };
             result.Import(base.PreNew());
 
             return result;

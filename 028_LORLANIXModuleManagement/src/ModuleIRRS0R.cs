@@ -123,7 +123,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.NeedDefaultLink] = true,
+                [eOperationElement.NeedDefaultChart] = true,
             };
             operationElement.Import(base.PreNew());
 

@@ -125,7 +125,7 @@ namespace LORLANIX.ModuleManagement
 			IsNoVerify = false;
 			cOperationElement operationElement = new cOperationElement()
 			{
-				[eOperationElement.NeedDefaultChart] = true
+				[eOperationElement.NeedDefaultLink] = true
 			};
 			operationElement.Import(base.PreNew());
 			return operationElement;

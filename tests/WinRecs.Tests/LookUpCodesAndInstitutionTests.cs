@@ -29,7 +29,7 @@ namespace WinRecs.Tests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
 
-        private static object Scalar(string sql)
+        internal static object Scalar(string sql)
         {
             using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
             using (SqlCommand command = new SqlCommand(sql, connection))
@@ -39,7 +39,7 @@ namespace WinRecs.Tests
             }
         }
 
-        private static fWinRecs Window()
+        internal static fWinRecs Window()
         {
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
@@ -51,12 +51,12 @@ namespace WinRecs.Tests
             return window;
         }
 
-        private static MenuItem Item(MenuItem menu, eMaintenanceWorkType workType)
+        internal static MenuItem Item(MenuItem menu, eMaintenanceWorkType workType)
         {
             return menu.Items.OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == workType);
         }
 
-        private static IEnumerable<Control> All(Control control)
+        internal static IEnumerable<Control> All(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
@@ -65,7 +65,7 @@ namespace WinRecs.Tests
         /// Clicks the menu item; once the maintenance window is up, whileOpen works in it, then it is closed. The texts of the
         /// other windows that open meanwhile (messages) are collected, and those windows closed.
         /// </summary>
-        private static List<string> Open(MenuItem item, Action<fMaintenance> whileOpen)
+        internal static List<string> Open(MenuItem item, Action<fMaintenance> whileOpen)
         {
             Exception failure = null;
             bool opened = false;
@@ -105,29 +105,29 @@ namespace WinRecs.Tests
             return All(maintenance).OfType<MaintenanceWorkType>().Single();
         }
 
-        private static IMaintenanceElements Elements(fMaintenance maintenance)
+        internal static IMaintenanceElements Elements(fMaintenance maintenance)
         {
             return (IMaintenanceElements)typeof(MaintenanceWorkType).GetProperty("MaintenanceElements", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(WorkType(maintenance));
         }
 
         /// <summary>The record the Find's results window hands on when a row is picked.</summary>
-        private static void Pick(fMaintenance maintenance, long recordID)
+        internal static void Pick(fMaintenance maintenance, long recordID)
         {
             typeof(MaintenanceWorkType).GetMethod("FillRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(WorkType(maintenance), new object[] { recordID });
         }
 
-        private static void Tool(fMaintenance maintenance, string name)
+        internal static void Tool(fMaintenance maintenance, string name)
         {
             MaintenanceToolbar toolbar = All(maintenance).OfType<MaintenanceToolbar>().Single();
             ((SmartItem)typeof(MaintenanceToolbar).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolbar)).PerformClick();
         }
 
-        private static MaintenanceInputBox Input(fMaintenance maintenance, string name)
+        internal static MaintenanceInputBox Input(fMaintenance maintenance, string name)
         {
             return All(maintenance).OfType<MaintenanceInputBox>().First(b => b.Name == name && b.Visible);
         }
 
-        private static IEnumerable<SmartItem> Nodes(SmartItemCollection items)
+        internal static IEnumerable<SmartItem> Nodes(SmartItemCollection items)
         {
             return items.Cast<SmartItem>().SelectMany(i => new[] { i }.Concat(Nodes(i.Items)));
         }
