@@ -170,7 +170,7 @@ namespace Microsoft.Data.SqlClient
             code = Regex.Replace(code, @"\bnchar\b", "char", Options);
             code = Regex.Replace(code, @"\bntext\b", "text", Options);
             code = Regex.Replace(code, @"\btinyint\b", "smallint", Options);
-            code = Regex.Replace(code, @"\bmoney\b", "numeric", Options);
+            code = Regex.Replace(code, @"(\bAS\s+|\(\s*\w+\s+|,\s*\w+\s+)money\b", "$1numeric", Options);
             code = Regex.Replace(code, @"\buniqueidentifier\b", "uuid", Options);
             code = Regex.Replace(code, @"\bvarbinary\s*\(\s*(max|\d+)\s*\)", "bytea", Options);
             code = Regex.Replace(code, @"\b(varchar|char)\s*\(\s*max\s*\)", "$1", Options);
