@@ -8,7 +8,7 @@ namespace LORLANIX.ModuleManagement
     /// Only the file-create and file-correct codes of the OCAN forms are known from the code
     /// (cRecordDelete: FK607906, 321341/321342/321343 filed, 321351/321353/321355 corrected); no
     /// verify-status or completion field is known, so VerifyType reports not verified and
-    /// SetComplete and SaveChartDefaultValue change nothing.
+    /// SetComplete changes nothing.
     /// </summary>
     internal abstract class ModuleOCAN : cModule
     {
@@ -20,8 +20,26 @@ namespace LORLANIX.ModuleManagement
 
         public override IVerifyType VerifyType => new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
+        public override IOperationElement PreNew()
+        {
+            // A form is started for the chart New asks for.
+            cOperationElement operationElement = new cOperationElement { [eOperationElement.NeedDefaultChart] = !ModuleElement.IsProfile };
+            operationElement.Import(base.PreNew());
+            return operationElement;
+        }
+
+        public override IOperationElement PostNew(long parentID, long linkID, long enctrID)
+        {
+            // The record is the OCAN form of this module (VH_Record.AppType, AppID), for the picked chart and its details.
+            Fields[FieldKeysOCAN.ModuleType].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.OCAN).ToString();
+            Fields[FieldKeysOCAN.ModuleID].FieldElements[1][eFieldValueKey.System] = ((int)ModuleElement.ModuleID).ToString();
+            cDefaultChartOCAN.Execute(this, parentID);
+            return base.PostNew(parentID, linkID, enctrID);
+        }
+
         public override void SaveChartDefaultValue()
         {
+            cSaveChartOCAN.Execute(this);
         }
 
         public override void SetComplete()

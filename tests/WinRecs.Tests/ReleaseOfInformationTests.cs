@@ -81,7 +81,7 @@ namespace WinRecs.Tests
             {
                 Sql($"delete from roi_record where requesterid = {requester} or patientid = {chart}; delete from roi_requestid where requestyear = 2026; " +
                     $"delete from lu_roi_requesters where recordid = {requester}; delete from lu_roi_requesters_interchange where recordid = {requester}; " +
-                    $"delete from cpi_record where recordid = {chart}; delete from aud_recordupdatehistory where recordid in ({chart}, {request})");
+                    $"delete from cpi_record where recordid = {chart}; delete from aud_recordupdatehistory where recordid in ({chart}, {request}); delete from aud_operationaudit where recordid in ({chart}, {request})");
             }
         }
     }
