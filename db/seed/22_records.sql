@@ -75,8 +75,8 @@ UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'VisitDate' WHERE fie
 -- one above for 10020, 20020, 30022.
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (40121, 50121);
 
--- The chart of a continuing care, interRAI and mental health assessment, an OCAN form and a release-of-information request (FK200211
--- CCRS, FK700305 IRRS, FK300103 MHRS, FK600106 OCAN, FK2080202 ROI; VH_Record/ROI_Record.PatientID) is the same chart-number look-up:
--- New's chart or link search (031 cGetDefaultChartNumber/cGetDefaultChartLink) and Find match it by CPI_Record.ChartNumber, and the
--- request's chart is typed by its number.
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 700305, 300103, 600106, 2080202);
+-- The chart of a continuing care and mental health assessment, an OCAN form and a release-of-information request (FK200211 CCRS,
+-- FK300103 MHRS, FK600106 OCAN, FK2080202 ROI; VH_Record/ROI_Record.PatientID) is the same chart-number look-up: New's link search
+-- (031 cGetDefaultChartLink) and Find match it by CPI_Record.ChartNumber, and the request's chart is typed by its number. (The
+-- interRAI chart FK700305 stays a number: 028 cDefaultChartIRRS01 types the chart's key into it.)
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 300103, 600106, 2080202);
