@@ -18,38 +18,28 @@ namespace WinRecs.Tests
         [Fact]
         public void OcanCore_ForAPickedChart_IsSavedWithItsFieldsAndFoundAgain()
         {
-            long chart = 0, record = 0;
-            try
-            {
-                fWinRecs window = SignedInWindow(out ICoreController controller);
-                chart = NewChart(window, controller, "A54OCAN");
-                IModule ocan = OpenFromModulesMenu(window, controller, eModuleID.CurrentOCAN_Core);
-                WithFind(controller, "A54OCAN", window.mnuActionsNew, PickTheChart);
-                Type(ocan, FieldKeysOCAN.StartDate, "2026/03/02");
-                Type(ocan, FieldKeysOCAN.CompletionDate, "2026/03/05");
-                Type(ocan, FieldKeysOCAN.PreferredName, "Sam");
-                Shown.Clear();
-                window.mnuActionsSave.PerformClick();
-                Assert.Empty(Shown);
-                record = ocan.ModuleDataAccess.RecordKey;
-                Assert.Equal($"600000 600000 {chart}", Scalar($"select apptype || ' ' || appid || ' ' || patientid from vh_record where recordid = {record}"));
-                Assert.Equal("2026/03/02 2026/03/05 Sam", Scalar($"select startdate || ' ' || completiondate || ' ' || preferredname from ocan_abstract where recordid = {record}"));
-                window.Dispose();
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chart = NewChart(window, controller, "A54OCAN");
+            IModule ocan = OpenFromModulesMenu(window, controller, eModuleID.CurrentOCAN_Core);
+            WithFind(controller, "A54OCAN", window.mnuActionsNew, PickTheChart);
+            Type(ocan, FieldKeysOCAN.StartDate, "2026/03/02");
+            Type(ocan, FieldKeysOCAN.CompletionDate, "2026/03/05");
+            Type(ocan, FieldKeysOCAN.PreferredName, "Sam");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            long record = ocan.ModuleDataAccess.RecordKey;
+            Assert.Equal($"600000 600000 {chart}", Scalar($"select apptype || ' ' || appid || ' ' || patientid from vh_record where recordid = {record}"));
+            Assert.Equal("2026/03/02 2026/03/05 Sam", Scalar($"select startdate || ' ' || completiondate || ' ' || preferredname from ocan_abstract where recordid = {record}"));
+            window.Dispose();
 
-                // Signed in again: the form found by its chart.
-                window = SignedInWindow(out controller);
-                ocan = OpenFromModulesMenu(window, controller, eModuleID.CurrentOCAN_Core);
-                WithFind(controller, "A54OCAN", window.mnuActionsFind, PickTheChart, eModuleID.CurrentOCAN_Core, FieldKeysOCAN.ChartNumber);
-                Assert.Equal(record, ocan.ModuleDataAccess.RecordKey);
-                Assert.Equal("Sam", ocan.GetFieldElement(FieldKeysOCAN.PreferredName)[eFieldValueKey.Display]);
-                window.Dispose();
-            }
-            finally
-            {
-                Sql($"delete from ocan_abstract where recordid = {record}; delete from vh_visit where recordid = {record}; delete from vh_demographic where recordid = {record}; " +
-                    $"delete from vh_status where recordid = {record}; delete from vh_record where recordid = {record}; delete from cpi_record where recordid = {chart}; " +
-                    $"delete from aud_recordupdatehistory where recordid in ({chart}, {record}); delete from aud_operationaudit where recordid in ({chart}, {record})");
-            }
+            // Signed in again: the form found by its chart.
+            window = SignedInWindow(out controller);
+            ocan = OpenFromModulesMenu(window, controller, eModuleID.CurrentOCAN_Core);
+            WithFind(controller, "A54OCAN", window.mnuActionsFind, PickTheChart, eModuleID.CurrentOCAN_Core, FieldKeysOCAN.ChartNumber);
+            Assert.Equal(record, ocan.ModuleDataAccess.RecordKey);
+            Assert.Equal("Sam", ocan.GetFieldElement(FieldKeysOCAN.PreferredName)[eFieldValueKey.Display]);
+            window.Dispose();
         }
     }
 }

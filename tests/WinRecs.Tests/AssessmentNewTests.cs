@@ -1,0 +1,45 @@
+using System;
+using System.Data;
+using System.Reflection;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Utility;
+using LORLANIX.WinRecs;
+using Xunit;
+using static WinRecs.Tests.RecordSaveTests;
+
+namespace WinRecs.Tests
+{
+    /// <summary>
+    /// Actions > New of the interRAI and mental health assessments behind the licence check: the referral request (IRRS_0R) asks
+    /// for a chart with no current interRAI assessment and starts its record for the chart picked; a quarterly mental health
+    /// assessment (MHRSQ) asks for the chart's current assessment, which a chart without one does not have. The window helpers
+    /// are RecordSaveTests'.
+    /// </summary>
+    public class AssessmentNewTests : IDisposable
+    {
+        public void Dispose() => Answering.Stop();
+
+        [Fact]
+        public void New_ReferralRequestStartsForThePickedChart_AndAQuarterlyFindsNoCurrentAssessment()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chart = NewChart(window, controller, "A54IRRS");
+            IModule referral = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_0R);
+            WithFind(controller, "A54IRRS", window.mnuActionsNew, PickTheChart);
+            Assert.Equal(eRecordState.New, referral.ModuleElement.RecordElement.RecordState);
+            Assert.Equal(chart.ToString(), referral.GetFieldElement(FieldKeysIRRS_LTC.CaseRecordNum)[eFieldValueKey.System]);
+
+            // The quarterly's search is over the mental health assessments: the chart has none, so the list is empty.
+            IModule quarterly = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSQ);
+            int listed = -1;
+            WithFind(controller, "A54IRRS", window.mnuActionsNew, find =>
+            {
+                var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
+                listed = searcher.Query().Tables[0].Rows.Count;
+            }, eModuleID.CurrentMHRSA, FieldKeysMHRS.ChartNumber);
+            Assert.Equal(0, listed);
+            Assert.Equal(eRecordState.Idle, quarterly.ModuleElement.RecordElement.RecordState);
+            window.Dispose();
+        }
+    }
+}
