@@ -388,7 +388,7 @@ public class FC_MHRS_CIHI_Contact : UserControl, IFileCreateSettingsPanel
         // is measured in pixels, so the number of visible rows depends on the item height.
         this.cboInstNum.Items.Clear();
 
-        var ds = cGetLookUpTable.Execute("INST_LookUp", eModuleType.MHRS.ToString(), this.CoreController);
+        var ds = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.MHRS).ToString(), this.CoreController);
         using (ds)
         {
             // A missing data set, or a first table with no rows, leaves the combo empty. A using

@@ -162,6 +162,9 @@ namespace LORLANIX.WinRecs
 
         public void New(long selectID)
         {
+            Clear();
+            RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
+            OnUpdateRecordState(eMaintRecordState.New);
         }
 
         /// <summary>

@@ -120,6 +120,7 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceWorkType.FileMHRS_CIHI_InsertUpdate:
                 case eMaintenanceWorkType.FileMHRS_IAR_InsertUpdate:
                 case eMaintenanceWorkType.FileOCAN_IAR_InsertUpdate:
+                case eMaintenanceWorkType.FileIRRS_CIHI_Controller:
                     ExecuteFileCreate(coreController, maintenanceWorkType, null);
                     break;
             }
@@ -391,6 +392,17 @@ namespace LORLANIX.WinRecs
                     if (oFCInsertUpdateIAR_MHRS.IsWorkStandard)
                     {
                         cDockWindowManager.GetInstance().AddBatchVerifyToolWindow(oFCInsertUpdateIAR_MHRS.BatchFileMessages);
+                    }
+                    break;
+
+                // IRRS-CIHI - Submission Service Controller
+                case eMaintenanceWorkType.FileIRRS_CIHI_Controller:
+                    fBatchVerifyIRRS oBatchVerifyIRRS = new fBatchVerifyIRRS(coreController, batchFileSettings);
+                    oBatchVerifyIRRS.ShowDialog();
+
+                    if (oBatchVerifyIRRS.IsWorkStandard)
+                    {
+                        cDockWindowManager.GetInstance().AddBatchVerifyToolWindow(oBatchVerifyIRRS.BatchFileMessages);
                     }
                     break;
             }

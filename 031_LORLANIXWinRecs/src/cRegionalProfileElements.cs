@@ -146,7 +146,9 @@ namespace LORLANIX.WinRecs
         //
         public void New(long selectID)
         {
-            
+            Clear();
+            RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
+            OnUpdateRecordState(eMaintRecordState.New);
         }
         //
         public void Fill(long recordID)
