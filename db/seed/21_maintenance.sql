@@ -204,16 +204,26 @@ ON CONFLICT (recordid) DO NOTHING;
 --   1  DAD    51001  PV1-39 H1DAD
 --   2  SDS    51002  PV1-39 H1SDS
 --   3  NACRS  51003  PV1-39 H1NACRS
+--   4  CJRR (hip and knee: the CJRR file lists the hip care type's)  51004  PV1-39 H1CJRR
+--   5  VALREFEN  51005  PV1-39 H1VALREFEN
+--   6  CCRS   51006  PV1-39 H1CCRS
+--   7  MHRS   51007  PV1-39 H1MHRS
+--   8  IRRS   51008  PV1-39 H1IRRS
 INSERT INTO inst_lookup (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription,
   lookupnote, validfrom, validto, interfaceout)
 SELECT i.id, 1, 1, i.caretype, i.code, i.code, i.descr, i.descr, '', '2000-01-01', '2199-12-31', '' FROM (VALUES
   (1, '10000', '51001', 'Hospital one - Inpatient'),
   (2, '20000', '51002', 'Hospital one - Day Surgery'),
-  (3, '30000', '51003', 'Hospital one - Emergency')
+  (3, '30000', '51003', 'Hospital one - Emergency'),
+  (4, '40000', '51004', 'Hospital one - Joint Replacement'),
+  (5, '100000', '51005', 'Hospital one - VALREFEN'),
+  (6, '200000', '51006', 'Hospital one - Continuing Care'),
+  (7, '300000', '51007', 'Hospital one - Mental Health'),
+  (8, '700000', '51008', 'Hospital one - Rehabilitation')
 ) AS i (id, caretype, code, descr)
 WHERE NOT EXISTS (SELECT 1 FROM inst_lookup l WHERE l.recordid = i.id);
 INSERT INTO inst_interchange (recordid, interchangecode)
-SELECT i.id, i.code FROM (VALUES (1, 'H1DAD'), (2, 'H1SDS'), (3, 'H1NACRS')) AS i (id, code)
+SELECT i.id, i.code FROM (VALUES (1, 'H1DAD'), (2, 'H1SDS'), (3, 'H1NACRS'), (4, 'H1CJRR'), (5, 'H1VALREFEN'), (6, 'H1CCRS'), (7, 'H1MHRS'), (8, 'H1IRRS')) AS i (id, code)
 WHERE NOT EXISTS (SELECT 1 FROM inst_interchange c WHERE c.recordid = i.id);
 -- The elements the Institution Profile requires (Use Mental Health Data, LU_Maintenance CollectSubmit: 0 not collected) and
 -- the institution type (LU_Maintenance InstitutionType: 1 acute, which the DAD file screens test).
@@ -221,7 +231,10 @@ INSERT INTO inst_elements (recordid, keycode, keyvalue)
 SELECT e.id, e.keycode, e.keyvalue FROM (VALUES
   (1, 'UseMentalHealth', '0'), (1, 'InstitutionType', '1'),
   (2, 'UseMentalHealth', '0'), (2, 'InstitutionType', '0'),
-  (3, 'UseMentalHealth', '0'), (3, 'InstitutionType', '0')
+  (3, 'UseMentalHealth', '0'), (3, 'InstitutionType', '0'),
+  (4, 'UseMentalHealth', '0'), (4, 'InstitutionType', '0'), (5, 'UseMentalHealth', '0'), (5, 'InstitutionType', '0'),
+  (6, 'UseMentalHealth', '0'), (6, 'InstitutionType', '0'), (7, 'UseMentalHealth', '1'), (7, 'InstitutionType', '0'),
+  (8, 'UseMentalHealth', '0'), (8, 'InstitutionType', '0')
 ) AS e (id, keycode, keyvalue)
 WHERE NOT EXISTS (SELECT 1 FROM inst_elements x WHERE x.recordid = e.id AND x.keycode = e.keycode);
 

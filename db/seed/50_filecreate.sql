@@ -513,6 +513,85 @@ BEGIN
     ORDER BY l.abstractnumber;
 END $$;
 
+-- CJRR hip and knee (031 FC_CJRR_CIHI_InsertUpdateData behind Tools > CJRR > CIHI Insert/Update Data Submission File;
+-- cGetStoredProcedureNameCJRR: "CJRR_2022_" + piece). One institution for both joints (care type CJRRH), the period date is
+-- the surgery date (VH_Visit.VisitDate). A record is to insert when not yet sent (IsCorrect 5161/6161, IsFileCreate 5151/6151,
+-- as the record's New sets them) and to update when changed after it was sent (IsCorrect 5162/6162, IsFileCreate 5152/6152),
+-- as 001's CJRR layouts select them. Layouts: hip 145 insert, 146 update; knee 142 insert, 143 update.
+-- The file writes the submission objective and fiscal year into the abstract under these names.
+ALTER TABLE cjrrh_abstract ADD COLUMN IF NOT EXISTS recordsubmitobjective bigint, ADD COLUMN IF NOT EXISTS fiscalsurgeryyear integer;
+ALTER TABLE cjrrk_abstract ADD COLUMN IF NOT EXISTS recordsubmitobjective bigint, ADD COLUMN IF NOT EXISTS fiscalsurgeryyear integer;
+INSERT INTO fc_submitgroup (layouttype, elementcolumn, groupid)
+  SELECT l.layouttype, g.elementcolumn, g.groupid + l.joint FROM (VALUES (145, 0), (146, 0), (142, 10000), (143, 10000)) l (layouttype, joint)
+  CROSS JOIN (VALUES ('AbstractElements', 40000), ('AbstractElements', 40100), ('CementElements', 41401)) g (elementcolumn, groupid)
+  UNION ALL SELECT l.layouttype, g.elementcolumn, g.groupid FROM (VALUES (145), (146)) l (layouttype)
+  CROSS JOIN (VALUES ('FemoralCElements', 41001), ('FemoralHElements', 41101), ('AcetabularCElements', 41201), ('AcetabularIElements', 41301)) g (elementcolumn, groupid)
+  UNION ALL SELECT l.layouttype, g.elementcolumn, g.groupid FROM (VALUES (142), (143)) l (layouttype)
+  CROSS JOIN (VALUES ('FemoralElements', 51001), ('TibialCElements', 51101), ('TibialIElements', 51201), ('PatellarElements', 51301)) g (elementcolumn, groupid);
+
+-- The load: the hip and knee records of the institution to send in the dates, into the work table (AppID, IsValid and
+-- IsCustomValid as the screen's sync reads them: 0 verified, 4 with warnings, 3 to verify; IsCorrect 1 for an update).
+CREATE OR REPLACE FUNCTION cjrr_2022_insertupdate_load(tablename text, institution integer, datefrom text, dateto text)
+RETURNS TABLE (recordid bigint, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer) LANGUAGE plpgsql AS $$
+DECLARE
+    work text := lower(tablename);
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', work);
+    EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer)', work);
+    EXECUTE format('INSERT INTO %I (recordid, appid, isvalid, iscustomvalid, iscorrect) '
+        || 'SELECT r.recordid, r.apptype, CASE WHEN s.isvalid IN (5131, 6131) THEN 0 WHEN s.isvalid IN (5132, 6132) THEN 4 ELSE 3 END, '
+        || 'CASE WHEN s.iscustomvalid IN (5164, 5167, 6164, 6167) THEN 0 WHEN s.iscustomvalid IN (5165, 6165) THEN 4 ELSE 3 END, '
+        || 'CASE WHEN s.iscorrect IN (5162, 6162) THEN 1 ELSE 0 END '
+        || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid '
+        || 'WHERE coalesce(r.isprofile, 0) = 0 AND coalesce(r.isdelete, 0) = 0 AND r.apptype IN (40000, 50000) '
+        || 'AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date '
+        || 'AND ((s.iscorrect IN (5161, 6161) AND s.isfilecreate IN (5151, 6151)) OR (s.iscorrect IN (5162, 6162) AND s.isfilecreate IN (5152, 6152))) '
+        || 'ORDER BY v.visitdate, r.recordid', work)
+        USING institution, datefrom, dateto;
+    RETURN QUERY EXECUTE format('SELECT recordid, appid, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
+END $$;
+
+-- The verified records of the work table of one joint (AppID) and kind (IsCorrect), listed under the layout for the
+-- file's content and the screen's later updates.
+CREATE OR REPLACE FUNCTION cjrr_list(tablename text, layout integer, appid integer, iscorrect integer, institution integer, batchyear text, batchperiod text)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = layout AND l.institutionnumber = institution
+        AND l.batchyear = cjrr_list.batchyear::integer AND l.batchperiod = cjrr_list.batchperiod;
+    EXECUTE format('INSERT INTO w3_filecreaterecordlist (layouttype, institutionnumber, batchyear, batchperiod, batchperiodid, batchnumber, abstractnumber, recordid) '
+        || 'SELECT $1, $2, $3, $4, $5, 1, row_number() OVER (ORDER BY t.recordid), t.recordid FROM %I t '
+        || 'WHERE t.appid = $6 AND (t.iscorrect = 1) = ($7 = 1) AND coalesce(t.isvalid, 3) <> 3', lower(tablename))
+        USING layout, institution, cjrr_list.batchyear::integer, cjrr_list.batchperiod, cjrr_list.batchperiod::bigint, appid, iscorrect;
+END $$;
+CREATE OR REPLACE FUNCTION cjrr_2022_inserth(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS void LANGUAGE sql AS $$ SELECT cjrr_list(tablename, 145, 40000, 0, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION cjrr_2022_updateh(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS void LANGUAGE sql AS $$ SELECT cjrr_list(tablename, 146, 40000, 1, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION cjrr_2022_insertk(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS void LANGUAGE sql AS $$ SELECT cjrr_list(tablename, 142, 50000, 0, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION cjrr_2022_updatek(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS void LANGUAGE sql AS $$ SELECT cjrr_list(tablename, 143, 50000, 1, institution, batchyear, batchperiod) $$;
+
+-- The file content: the listed records of the joint (inserts, then updates) with their layout's element columns.
+CREATE OR REPLACE FUNCTION cjrr_getbatchrecordsh(institution integer, batchyear text, batchperiod text)
+RETURNS TABLE (recordid bigint, abstractelements text, femoralcelements text, femoralhelements text, acetabularcelements text, acetabularielements text, cementelements text)
+LANGUAGE sql AS $$
+    SELECT l.recordid, fc_elements(l.layouttype, 'AbstractElements', l.recordid, 40000), fc_elements(l.layouttype, 'FemoralCElements', l.recordid, 40000),
+        fc_elements(l.layouttype, 'FemoralHElements', l.recordid, 40000), fc_elements(l.layouttype, 'AcetabularCElements', l.recordid, 40000),
+        fc_elements(l.layouttype, 'AcetabularIElements', l.recordid, 40000), fc_elements(l.layouttype, 'CementElements', l.recordid, 40000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype IN (145, 146) AND l.institutionnumber = institution AND l.batchyear = cjrr_getbatchrecordsh.batchyear::integer AND l.batchperiod = cjrr_getbatchrecordsh.batchperiod
+    ORDER BY l.layouttype, l.abstractnumber $$;
+CREATE OR REPLACE FUNCTION cjrr_getbatchrecordsk(institution integer, batchyear text, batchperiod text)
+RETURNS TABLE (recordid bigint, abstractelements text, femoralelements text, tibialcelements text, tibialielements text, patellarelements text, cementelements text)
+LANGUAGE sql AS $$
+    SELECT l.recordid, fc_elements(l.layouttype, 'AbstractElements', l.recordid, 50000), fc_elements(l.layouttype, 'FemoralElements', l.recordid, 50000),
+        fc_elements(l.layouttype, 'TibialCElements', l.recordid, 50000), fc_elements(l.layouttype, 'TibialIElements', l.recordid, 50000),
+        fc_elements(l.layouttype, 'PatellarElements', l.recordid, 50000), fc_elements(l.layouttype, 'CementElements', l.recordid, 50000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype IN (142, 143) AND l.institutionnumber = institution AND l.batchyear = cjrr_getbatchrecordsk.batchyear::integer AND l.batchperiod = cjrr_getbatchrecordsk.batchperiod
+    ORDER BY l.layouttype, l.abstractnumber $$;
+
 -- The module save's post-save step of DAD, SDS and NACRS (028 ModuleCCR/ModuleSDS/ModuleNACRS3.PostSave, reached from Create
 -- File when the batch verify saves a record): copies the record's first intervention (and, for DAD/SDS, first diagnosis)
 -- code to the visit's search columns (VH_Detail.MainInterventionCode/MainDiagnosisCode).
@@ -594,6 +673,12 @@ ON CONFLICT (recordid) DO NOTHING;
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
   SELECT 70000 + p, '', '2000-01-01', '2099-12-31', 'BatchPeriod', lpad(p::text, 2, '0'), lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0')
   FROM generate_series(1, 13) p
+ON CONFLICT (recordid) DO NOTHING;
+-- The quarters the VALREFEN, CCRS and MHRS file screens offer (FC_VALREFEN/CCRS/MHRS_CIHI_File: "BatchPeriodQ", whose validate
+-- code cFileCreateBatchDatesQ and cGetBatchQuarter read: Q-01 April to June ... Q-04 January to March).
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
+  SELECT 70100 + q, '', '2000-01-01', '2099-12-31', 'BatchPeriodQ', 'Q-0' || q, 'Q-0' || q, 'Quarter ' || q, 'Quarter ' || q
+  FROM generate_series(1, 4) q
 ON CONFLICT (recordid) DO NOTHING;
 
 -- The facility file screens' lists (031 FC_DAD_CIHI_Institution.FillProvinces, FC_NACRS_CIHI_Facility.FillProvince:
