@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Clears the care type whenever this runs.
-            Module.Fields["FK40120"].FieldElements[1][eFieldValueKey.System] = "";
+            Module.Fields["FK40120"].FieldElements[1][eFieldValueKey.List] = "";
         }
     }
 

@@ -31,6 +31,8 @@ namespace WinRecs.Tests
         // The shipped institutions (INST_LookUp): DAD 51001 and NACRS 51003.
         private const int Institution = 1;
         private const int InstitutionNACRS = 3;
+        // The shipped CJRR institution (51004), of both joints' files.
+        private const int InstitutionCJRR = 4;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "fcsubmit" + Guid.NewGuid().ToString("N"));
 
         public SubmissionFileTests()
@@ -38,7 +40,7 @@ namespace WinRecs.Tests
             // What earlier runs left for the two institutions: the files' settings (sequence numbers, facility files sent), the
             // elements the facility screens saved, batch locks, record lists and file audits, the visits entered. Then the institutions'
             // submission folder, as the user types it in the institution profile.
-            string institutions = Institution + ", " + InstitutionNACRS;
+            string institutions = Institution + ", " + InstitutionNACRS + ", " + InstitutionCJRR;
             Execute("delete from inst_settings where recordid in (" + institutions + "); " +
                     "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
@@ -46,7 +48,7 @@ namespace WinRecs.Tests
                     "delete from aud_filecreate where instsystem in (" + institutions + "); " +
                     "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_visit where institutionnumber in (" + institutions + "); " +
-                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "');");
+                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionCJRR + ", 'CIHIDirectory', '" + folder + "');");
         }
 
         public void Dispose()
@@ -115,7 +117,7 @@ namespace WinRecs.Tests
 
         /// <summary>Clicks the window's Create File button.</summary>
         private static List<string> CreateFile(Form form, Func<string, eMessageResponse> answer, Action tick = null) =>
-            Answering(answer, () => ((ToolStripButton)form.GetType().GetField("tsbFileCreate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick(), tick);
+            Answering(answer, () => PressCreate(form), tick);
 
         private static IEnumerable<Control> Descendants(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
@@ -239,6 +241,10 @@ namespace WinRecs.Tests
         private static void Press(Form form, string button) =>
             Descendants(form).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == button).PerformClick();
 
+        /// <summary>Clicks the window's Create File button.</summary>
+        private static void PressCreate(Form form) =>
+            ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+
         private static List<string> Listed(Form form) =>
             Descendants(form).OfType<ListBox>().SelectMany(l => l.Items.Cast<object>()).Select(o => o.ToString()).ToList();
 
@@ -310,7 +316,7 @@ namespace WinRecs.Tests
                 Type(form, "cboInstNum", "51001");
                 Type(form, "txtBatchYear", "2024");
                 Type(form, "cboBatchPeriod", "07");
-                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                PressCreate(form);
                 locks = Math.Max(locks, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + Institution)));
             }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
 
@@ -361,7 +367,7 @@ namespace WinRecs.Tests
                 Type(form, "cboInstNum", "51003");
                 Type(form, "txtBatchYear", "2024");
                 Type(form, "cboBatchPeriod", "07");
-                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                PressCreate(form);
             }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
 
             string submitFolder = folder + "\\NACRS0\\Submit";
@@ -378,6 +384,50 @@ namespace WinRecs.Tests
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionNACRS)));
             Assert.Equal(1L, Audits(InstitutionNACRS, Path.GetFileName(file)));
             window.Dispose();
+        }
+
+        [Fact]
+        public void CjrrPeriodWithAHipAndAKnee_IsSubmittedOneFilePerJoint()
+        {
+            // A hip and a knee replacement of the period entered in their modules (the institution by its code, the surgery date),
+            // then Tools > CJRR > CIHI Insert/Update Data Submission File: Create File with nothing picked (refused), then the
+            // institution, year and period picked and Create File again.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            EnterVisit(window, controller, eModuleID.CurrentCJRRH, "C56H1", true, FieldKeysCJRRH.HospitalInstitutionNumber, "51004", FieldKeysCJRRH.SurgeryDate, "2024/10/03");
+            EnterVisit(window, controller, eModuleID.CurrentCJRRK, "C56K1", true, FieldKeysCJRRK.HospitalInstitutionNumber, "51004", FieldKeysCJRRK.SurgeryDate, "2024/10/08");
+            Directory.CreateDirectory(folder + "\\CJRR\\Submit");
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionCJRR;
+            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from (" + records + ") r")));
+
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileCJRR_CIHI_InsertUpdate, form =>
+            {
+                PressCreate(form);
+                Type(form, "cboInstNum", "51004");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "07");
+                PressCreate(form);
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+
+            Assert.Contains(shown, s => s.Contains("Cannot create"));
+            string[] files = Directory.GetFiles(folder + "\\CJRR\\Submit");
+            Assert.True(files.Length == 2, string.Join(" // ", shown));
+            foreach (string file in files)
+            {
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal(2, lines.Length);
+                Assert.Contains(lines[1].Contains("C56H1") ? "2024/10/03" : "2024/10/08", lines[1]);
+                Assert.Equal(1L, Audits(InstitutionCJRR, Path.GetFileName(file)));
+            }
+            Assert.Single(files, f => File.ReadAllText(f).Contains("C56H1"));
+            Assert.Single(files, f => File.ReadAllText(f).Contains("C56K1"));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate in (5152, 6152)")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCJRR)));
+            window.Dispose();
+            // The records, their abstracts, statuses and file history, the file audits and the charts the test added.
+            Execute("delete from cjrrh_abstract where recordid in (" + records + "); delete from cjrrk_abstract where recordid in (" + records + "); " +
+                    "delete from vh_status where recordid in (" + records + "); delete from vh_filecreatehistory where recordid in (" + records + "); " +
+                    "delete from vh_record where recordid in (" + records + "); delete from vh_visit where institutionnumber = " + InstitutionCJRR + "; " +
+                    "delete from aud_filecreate where instsystem = " + InstitutionCJRR + "; delete from cpi_record where chartnumber in ('C56H1', 'C56K1')");
         }
 
         [Fact]
