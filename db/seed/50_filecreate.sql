@@ -592,6 +592,28 @@ LANGUAGE sql AS $$
     WHERE l.layouttype IN (142, 143) AND l.institutionnumber = institution AND l.batchyear = cjrr_getbatchrecordsk.batchyear::integer AND l.batchperiod = cjrr_getbatchrecordsk.batchperiod
     ORDER BY l.layouttype, l.abstractnumber $$;
 
+-- IRRS (031 FC_IRRS_CIHI_BatchData behind Tools > IRRS > CIHI Submission Service Controller, a batch verify): the IRRS
+-- assessments (AppType 700000) of the institution whose visit date falls in the dates, not yet sent (IsFileCreate 27089),
+-- into the work table with their module (AppID), assessment type, IsValid and IsCustomValid as the screen's sync reads the
+-- status (335501 verified, 335502 verified with warnings, else 3 to verify) and IsCorrect as stored.
+CREATE OR REPLACE FUNCTION irrs_batchverify_load(tablename text, institution integer, datefrom text, dateto text)
+RETURNS TABLE (recordid bigint, appid integer, assessmenttype bigint, isvalid integer, iscustomvalid integer, iscorrect bigint) LANGUAGE plpgsql AS $$
+DECLARE
+    work text := lower(tablename);
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', work);
+    EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, appid integer, assessmenttype bigint, isvalid integer, iscustomvalid integer, iscorrect bigint)', work);
+    EXECUTE format('INSERT INTO %I (recordid, appid, assessmenttype, isvalid, iscustomvalid, iscorrect) '
+        || 'SELECT r.recordid, r.appid, r.assessmenttype, CASE s.isvalid WHEN 335501 THEN 0 WHEN 335502 THEN 4 ELSE 3 END, '
+        || 'CASE s.iscustomvalid WHEN 335501 THEN 0 WHEN 335502 THEN 4 ELSE 3 END, coalesce(s.iscorrect, 0) '
+        || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid LEFT JOIN vh_status s ON s.recordid = r.recordid '
+        || 'WHERE coalesce(r.isprofile, 0) = 0 AND coalesce(r.isdelete, 0) = 0 AND r.apptype = 700000 '
+        || 'AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date AND coalesce(s.isfilecreate, 0) <> 27089 '
+        || 'ORDER BY v.visitdate, r.recordid', work)
+        USING institution, datefrom, dateto;
+    RETURN QUERY EXECUTE format('SELECT recordid, appid, assessmenttype, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
+END $$;
+
 -- The module save's post-save step of DAD, SDS and NACRS (028 ModuleCCR/ModuleSDS/ModuleNACRS3.PostSave, reached from Create
 -- File when the batch verify saves a record): copies the record's first intervention (and, for DAD/SDS, first diagnosis)
 -- code to the visit's search columns (VH_Detail.MainInterventionCode/MainDiagnosisCode).
