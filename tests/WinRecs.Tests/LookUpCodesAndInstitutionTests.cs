@@ -223,40 +223,30 @@ namespace WinRecs.Tests
         {
             // Options > Institution Profile > New: a rehabilitation institution as a site adds one (its number, validation code,
             // description, care type, mental health data, valid dates), Save; then it is read back under its new key.
-            Scalar("delete from inst_elements where recordid in (select recordid from inst_lookup where usercode = '59099'); " +
-                "delete from inst_interchange where recordid in (select recordid from inst_lookup where usercode = '59099'); delete from inst_lookup where usercode = '59099'");
             fWinRecs window = Window();
             long key = 0;
             string[] shown = null;
-            try
+            List<string> messages = Open(Item(window.mnuOptions, eMaintenanceWorkType.InstitutionProfile), maintenance =>
             {
-                List<string> messages = Open(Item(window.mnuOptions, eMaintenanceWorkType.InstitutionProfile), maintenance =>
-                {
-                    Tool(maintenance, "tbNew");
-                    key = Elements(maintenance).RecordID;
-                    Input(maintenance, "mibInstitutionFacilityNumb").InputText = "59099";
-                    Input(maintenance, "mibValidateCode").InputText = "59099";
-                    Input(maintenance, "mibUserDescription").InputText = "Hospital one - Rehabilitation (west)";
-                    Input(maintenance, "mibCareType").InputText = "700000";
-                    Input(maintenance, "mibUseMentalHealth").InputText = "0";
-                    Input(maintenance, "mibValidFrom").InputText = "2024/01/01";
-                    Input(maintenance, "mibValidTo").InputText = "2199/12/31";
-                    Tool(maintenance, "tbSave");
-                    Pick(maintenance, key);
-                    shown = new[] { Elements(maintenance).Label, Input(maintenance, "mibCareType").DisplayText, Input(maintenance, "mibUseMentalHealth").InputText };
-                });
-                window.Dispose();
+                Tool(maintenance, "tbNew");
+                key = Elements(maintenance).RecordID;
+                Input(maintenance, "mibInstitutionFacilityNumb").InputText = "59099";
+                Input(maintenance, "mibValidateCode").InputText = "59099";
+                Input(maintenance, "mibUserDescription").InputText = "Hospital one - Rehabilitation (west)";
+                Input(maintenance, "mibCareType").InputText = "700000";
+                Input(maintenance, "mibUseMentalHealth").InputText = "0";
+                Input(maintenance, "mibValidFrom").InputText = "2024/01/01";
+                Input(maintenance, "mibValidTo").InputText = "2199/12/31";
+                Tool(maintenance, "tbSave");
+                Pick(maintenance, key);
+                shown = new[] { Elements(maintenance).Label, Input(maintenance, "mibCareType").DisplayText, Input(maintenance, "mibUseMentalHealth").InputText };
+            });
+            window.Dispose();
 
-                Assert.Empty(messages);
-                Assert.True(key >= 100000, key.ToString());
-                Assert.Equal(new[] { "59099: Hospital one - Rehabilitation (west)", "IRRS - Rehabilitation", "0" }, shown);
-                Assert.Equal("700000 59099", Scalar("select filterlink || ' ' || validatecode from inst_lookup where recordid = " + key));
-            }
-            finally
-            {
-                Scalar("delete from inst_elements where recordid = " + key + "; delete from inst_interchange where recordid = " + key + "; delete from inst_lookup where recordid = " + key +
-                    "; delete from aud_maintenanceaudit where recordid = " + key);
-            }
+            Assert.Empty(messages);
+            Assert.True(key >= 100000, key.ToString());
+            Assert.Equal(new[] { "59099: Hospital one - Rehabilitation (west)", "IRRS - Rehabilitation", "0" }, shown);
+            Assert.Equal("700000 59099", Scalar("select filterlink || ' ' || validatecode from inst_lookup where recordid = " + key));
         }
 
         [Fact]

@@ -423,11 +423,6 @@ namespace WinRecs.Tests
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate in (5152, 6152)")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCJRR)));
             window.Dispose();
-            // The records, their abstracts, statuses and file history, the file audits and the charts the test added.
-            Execute("delete from cjrrh_abstract where recordid in (" + records + "); delete from cjrrk_abstract where recordid in (" + records + "); " +
-                    "delete from vh_status where recordid in (" + records + "); delete from vh_filecreatehistory where recordid in (" + records + "); " +
-                    "delete from vh_record where recordid in (" + records + "); delete from vh_visit where institutionnumber = " + InstitutionCJRR + "; " +
-                    "delete from aud_filecreate where instsystem = " + InstitutionCJRR + "; delete from cpi_record where chartnumber in ('C56H1', 'C56K1')");
         }
 
         [Fact]
