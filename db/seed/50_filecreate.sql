@@ -696,6 +696,11 @@ INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, 
   SELECT 70000 + p, '', '2000-01-01', '2099-12-31', 'BatchPeriod', lpad(p::text, 2, '0'), lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0')
   FROM generate_series(1, 13) p
 ON CONFLICT (recordid) DO NOTHING;
+-- The facility types the VALREFEN contact file screen offers (FC_VALREFEN_CIHI_Contact: "VALREFENFacilityType"; 1B accepts 1 or 2).
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription) VALUES
+  (70111, '', '2000-01-01', '2099-12-31', 'VALREFENFacilityType', '1', '1', 'Facility type 1', 'Facility type 1'),
+  (70112, '', '2000-01-01', '2099-12-31', 'VALREFENFacilityType', '2', '2', 'Facility type 2', 'Facility type 2')
+ON CONFLICT (recordid) DO NOTHING;
 -- The quarters the VALREFEN, CCRS and MHRS file screens offer (FC_VALREFEN/CCRS/MHRS_CIHI_File: "BatchPeriodQ", whose validate
 -- code cFileCreateBatchDatesQ and cGetBatchQuarter read: Q-01 April to June ... Q-04 January to March).
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
