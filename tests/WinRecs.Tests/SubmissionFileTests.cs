@@ -31,8 +31,9 @@ namespace WinRecs.Tests
         // The shipped institutions (INST_LookUp): DAD 51001 and NACRS 51003.
         private const int Institution = 1;
         private const int InstitutionNACRS = 3;
-        // The shipped CJRR institution (51004), of both joints' files.
+        // The shipped CJRR institution (51004), of both joints' files, and the VALREFEN one (51005).
         private const int InstitutionCJRR = 4;
+        private const int InstitutionVALREFEN = 5;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "fcsubmit" + Guid.NewGuid().ToString("N"));
 
         public SubmissionFileTests()
@@ -40,7 +41,7 @@ namespace WinRecs.Tests
             // What earlier runs left for the two institutions: the files' settings (sequence numbers, facility files sent), the
             // elements the facility screens saved, batch locks, record lists and file audits, the visits entered. Then the institutions'
             // submission folder, as the user types it in the institution profile.
-            string institutions = Institution + ", " + InstitutionNACRS + ", " + InstitutionCJRR;
+            string institutions = Institution + ", " + InstitutionNACRS + ", " + InstitutionCJRR + ", " + InstitutionVALREFEN;
             Execute("delete from inst_settings where recordid in (" + institutions + "); " +
                     "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
@@ -48,7 +49,8 @@ namespace WinRecs.Tests
                     "delete from aud_filecreate where instsystem in (" + institutions + "); " +
                     "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_visit where institutionnumber in (" + institutions + "); " +
-                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionCJRR + ", 'CIHIDirectory', '" + folder + "');");
+                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionCJRR + ", 'CIHIDirectory', '" + folder + "'), " +
+                    "(" + InstitutionVALREFEN + ", 'CIHIDirectory', '" + folder + "');");
         }
 
         public void Dispose()
@@ -422,6 +424,26 @@ namespace WinRecs.Tests
             Assert.Single(files, f => File.ReadAllText(f).Contains("C56K1"));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate in (5152, 6152)")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCJRR)));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void ValrefenContactFile_IsCreatedFromTheScreensFields()
+        {
+            // Tools > VALREFEN > CIHI Contact Information File for the shipped VALREFEN institution: Create File with only the
+            // institution picked (refused: the list shows what is required), then the screen's fields typed and Create File again.
+            SignedIn(out fWinRecs window);
+            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileVALREFEN_CIHI_Contact, "51005", "txtBatchYear", "2024", "cboFacilityType", "1",
+                "txtFacilityName", "Hospital one", "txtFacilityAdmin", "Dana Chief", "txtBedsAprove", "75", "txtBedsOperate", "70", "txtFacilityAddress1", "1 Main St",
+                "txtFacilityCity", "Ottawa", "cboFacilityProvince", "ON", "txtFacilityPostal", "K1A0B1", "txtFacilityPhoneP", "6135550100",
+                "txtSiteContact", "Sam Site", "txtSitePhone", "6135550102", "txtSiteEmail", "sam@example.test",
+                "txtPrimaryContact", "Pat Coder", "txtPrimaryPhone", "6135550100", "txtPrimaryEmail", "pat@example.test");
+            Assert.Contains("Facility Type is required", refused);
+            Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", created));
+            string line = File.ReadAllLines(Assert.Single(Directory.GetFiles(folder + "\\VALREFEN\\Submit"))).Single();
+            Assert.StartsWith("I51005175 70", line);
+            Assert.Contains("pat@example.test", line);
+            Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + InstitutionVALREFEN + " and keycode = 'VALREFEN_CI2024'"));
             window.Dispose();
         }
 
