@@ -696,10 +696,13 @@ INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, 
   SELECT 70000 + p, '', '2000-01-01', '2099-12-31', 'BatchPeriod', lpad(p::text, 2, '0'), lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0')
   FROM generate_series(1, 13) p
 ON CONFLICT (recordid) DO NOTHING;
--- The facility types the VALREFEN contact file screen offers (FC_VALREFEN_CIHI_Contact: "VALREFENFacilityType"; 1B accepts 1 or 2).
-INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription) VALUES
-  (70111, '', '2000-01-01', '2099-12-31', 'VALREFENFacilityType', '1', '1', 'Facility type 1', 'Facility type 1'),
-  (70112, '', '2000-01-01', '2099-12-31', 'VALREFENFacilityType', '2', '2', 'Facility type 2', 'Facility type 2')
+-- The lists of the VALREFEN and MHRS contact file screens (FC_VALREFEN_CIHI_Contact: "VALREFENFacilityType", 1B accepts 1 or 2;
+-- FC_MHRS_CIHI_Contact: "OwnershipMHRS", FP5 accepts 1 to 6, "LanguageMHRS", FP10 eng or fre, "FacilityTypeMHRS", FP11 1 to 5).
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
+  SELECT 70110 + n, '', '2000-01-01', '2099-12-31', 'VALREFENFacilityType', n::text, n::text, 'Facility type ' || n, 'Facility type ' || n FROM generate_series(1, 2) n
+  UNION ALL SELECT 70120 + n, '', '2000-01-01', '2099-12-31', 'OwnershipMHRS', n::text, n::text, 'Ownership ' || n, 'Ownership ' || n FROM generate_series(1, 6) n
+  UNION ALL SELECT 70130 + n, '', '2000-01-01', '2099-12-31', 'FacilityTypeMHRS', n::text, n::text, 'Facility type ' || n, 'Facility type ' || n FROM generate_series(1, 5) n
+  UNION ALL SELECT 70140 + n, '', '2000-01-01', '2099-12-31', 'LanguageMHRS', l, l, d, d FROM (VALUES (1, 'eng', 'English'), (2, 'fre', 'French')) x (n, l, d)
 ON CONFLICT (recordid) DO NOTHING;
 -- The quarters the VALREFEN, CCRS and MHRS file screens offer (FC_VALREFEN/CCRS/MHRS_CIHI_File: "BatchPeriodQ", whose validate
 -- code cFileCreateBatchDatesQ and cGetBatchQuarter read: Q-01 April to June ... Q-04 January to March).
