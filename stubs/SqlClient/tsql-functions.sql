@@ -119,3 +119,40 @@ DO $$ BEGIN
         CREATE CAST (text AS bigint) WITH FUNCTION tsql_bigint(text) AS ASSIGNMENT;
     END IF;
 END $$;
+
+-- SQL Server's logins, database users and roles, answered from PostgreSQL's own: a login is a role that may log in (holding
+-- CONNECT SQL), a database user a role granted CONNECT on this database (its owner is dbo), db_datareader a role that reads every
+-- table made here.
+-- sp_grantdbaccess, sp_addrolemember and sp_revokedbaccess make and take those grants.
+DO $$ BEGIN
+    IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'db_datareader') THEN CREATE ROLE db_datareader; END IF;
+END $$;
+ALTER DEFAULT PRIVILEGES IN SCHEMA public GRANT SELECT ON TABLES TO db_datareader;
+CREATE SCHEMA IF NOT EXISTS sys;
+CREATE OR REPLACE VIEW sys.server_principals AS
+    SELECT oid::integer AS principal_id, rolname::varchar AS name, CASE WHEN rolcanlogin THEN 'SQL_LOGIN' ELSE 'SERVER_ROLE' END AS type_desc FROM pg_roles;
+CREATE OR REPLACE VIEW sys.server_permissions AS
+    SELECT oid::integer AS grantee_principal_id, 'GRANT'::varchar AS state_desc, 'CONNECT SQL'::varchar AS permission_name FROM pg_roles WHERE rolcanlogin;
+CREATE OR REPLACE VIEW sys.database_principals AS
+    SELECT r.oid::integer AS principal_id, (CASE WHEN r.oid = d.datdba THEN 'dbo' ELSE r.rolname END)::varchar AS name,
+           CASE WHEN r.rolcanlogin THEN 'SQL_USER' ELSE 'DATABASE_ROLE' END AS type_desc
+    FROM pg_roles r JOIN pg_database d ON d.datname = current_database()
+    WHERE r.rolname = 'db_datareader' OR r.oid = d.datdba
+       OR EXISTS (SELECT 1 FROM aclexplode(d.datacl) a WHERE a.grantee = r.oid AND a.privilege_type = 'CONNECT');
+CREATE OR REPLACE VIEW sys.sysusers AS SELECT principal_id AS uid, name FROM sys.database_principals;
+CREATE OR REPLACE VIEW sys.database_role_members AS
+    SELECT roleid::integer AS role_principal_id, member::integer AS member_principal_id FROM pg_auth_members;
+CREATE OR REPLACE FUNCTION sp_grantdbaccess(loginame text, name_in_db text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('GRANT CONNECT ON DATABASE %I TO %I', current_database(), loginame);
+END $$;
+CREATE OR REPLACE FUNCTION sp_addrolemember(rolename text, membername text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('GRANT %I TO %I', rolename, membername);
+END $$;
+CREATE OR REPLACE FUNCTION sp_revokedbaccess(name_in_db text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('REVOKE ALL ON ALL TABLES IN SCHEMA public FROM %I', name_in_db);
+    EXECUTE format('REVOKE db_datareader FROM %I', name_in_db);
+    EXECUTE format('REVOKE CONNECT ON DATABASE %I FROM %I', current_database(), name_in_db);
+END $$;
