@@ -965,3 +965,40 @@ CREATE TABLE IF NOT EXISTS irrs_visit (recordid bigint NOT NULL, batchyear integ
 CREATE TABLE IF NOT EXISTS def_record (recordid bigint NOT NULL, patientid bigint, regionid bigint, hospitalid bigint, deficiencynumber varchar(50),
   isdelete integer, deletereason varchar(255));
 CREATE TABLE IF NOT EXISTS def_demographic (recordid bigint NOT NULL, lastname varchar(100), firstname varchar(100));
+-- Purge (031 cAuditPurge* and 028 cSavePurgeLog write one row per purged record before its tables are cleared; cPurgeDAD then deletes
+-- the record from each table it names, VH_Profile (a profile's name, FK19996 ...) among them; the tables no field fills are kept empty).
+CREATE TABLE IF NOT EXISTS aud_purge (moduletype integer, appid integer, recordid bigint, institutionnumber varchar(50), chartnumber varchar(50),
+  fullname varchar(100), encounternumber varchar(50), encountersequence varchar(10), visitdate timestamp, visittime varchar(10), deleteuserid integer,
+  deletecoder varchar(50), deletedate timestamp, deletetime timestamp, purgeuserid integer, purgecoder varchar(50), purgedate timestamp,
+  purgetime timestamp, cihidatesent timestamp, batchyear varchar(10), batchperiod varchar(10), batchnumber varchar(10), abstractnumber varchar(10),
+  iscomplete varchar(50), isvalid varchar(50), isfilecreate varchar(50), isfilecorrect varchar(50), deletereason varchar(255),
+  universalepisodeidentifier varchar(50));
+CREATE TABLE IF NOT EXISTS vh_profile (recordid bigint NOT NULL, profilename varchar(100));
+DO $$ DECLARE t text; BEGIN
+  FOREACH t IN ARRAY ARRAY['vh_cjrr_deleted', 'vh_cjrr_parts', 'dad_demographic', 'dad_admission', 'dad_calculated', 'dad_ancillary',
+    'dad_cancerstaging', 'dad_basicoption', 'dad_mentalhealth', 'dad_blood', 'dad_reproductivecare', 'dad_death', 'dad_made_abstract',
+    'dad_made_demographic', 'dad_made_obstetrical', 'dad_made_newborn', 'dad_made_transferservice', 'dad_recordnotes', 'dad_userdefinedset1',
+    'dad_userdefinedset2', 'dad_userdefinedset3', 'dad_userdefinedset4', 'dad_userdefinedset5'] LOOP
+    EXECUTE format('CREATE TABLE IF NOT EXISTS %I (recordid bigint NOT NULL)', t);
+  END LOOP;
+END $$;
+
+-- Tools > Database Update: the patches run (031 cFetchDatabaseUpdateAudit lists them, cCheckDatabaseUpdateAudit finds one by UpdateID,
+-- cSaveDatabaseUpdateAudit writes one row per run).
+CREATE TABLE IF NOT EXISTS aud_databaseupdate (updateid varchar(50) NOT NULL, updatename varchar(200), updatedescription varchar(1000),
+  systemversion varchar(50), executiondate timestamp, userid bigint, filepath varchar(1000));
+
+-- Tools > View Permission: each grant (Operation 1) and deny (2), Successful 1 or 2 (031 cAuditLog).
+CREATE TABLE IF NOT EXISTS aud_setviewpermission (auditid uuid NOT NULL, userid bigint, successful integer, operation integer,
+  operationtime timestamp, loginname varchar(128));
+-- M_SetViewPermission(user, modules): the database user may read the tables of each module in the comma-separated list (031 cGrantAccess,
+-- after the user was given database access and db_datareader): a module's tables are those named with its code and '_' (CPI_Record, ...).
+CREATE OR REPLACE FUNCTION m_setviewpermission(username text, modulelist text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE t text;
+BEGIN
+    FOR t IN SELECT c.relname FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
+             WHERE n.nspname = 'public' AND c.relkind IN ('r', 'v')
+               AND split_part(c.relname, '_', 1) IN (SELECT lower(btrim(m)) FROM unnest(string_to_array(modulelist, ',')) m) LOOP
+        EXECUTE format('GRANT SELECT ON %I TO %I', t, username);
+    END LOOP;
+END $$;
