@@ -197,7 +197,7 @@ namespace LORLANIX.WinRecs
                         // the entry stays, the row stays listed, and the loop stops.
                         cOperationAuditPurgeChrtMng.Execute(CoreController.CoreControlDetail, eModuleType.CPI,
                             eModuleID.CentralPatientIndex, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()),
-                            eOperation.Delete);
+                            eOperation.Recover);
                         cRecoverCPI.Execute((long) lvRecords.Items[i].Tag);
                         lvRecords.Items.RemoveAt(i);
                     }

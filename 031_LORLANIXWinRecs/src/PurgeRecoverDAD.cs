@@ -319,7 +319,7 @@ namespace LORLANIX.WinRecs
                         // The audit entry is written before cRecoverVisit runs. If that call
                         // throws, the entry stays, the row stays listed, and the loop stops.
                         cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail,
-                            cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Delete);
+                            cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Recover);
                         cRecoverVisit.Execute((long) lvRecords.Items[i].Tag);
                         lvRecords.Items.RemoveAt(i);
                     }

@@ -98,7 +98,7 @@ namespace WinRecs.Tests
             FieldKeysDAD.ProviderNumber, "12345", FieldKeysDAD.ProviderService, "10", FieldKeysDAD.DiagnosisCode, "J189", FieldKeysDAD.DiagnosisType, "M", FieldKeysDAD.CoderNumber, "001" };
 
         /// <summary>A chart kept from the patient index module (Actions > New, its number typed, Save); its record key.</summary>
-        private static long NewChart(fWinRecs window, ICoreController controller, string chartNumber)
+        internal static long NewChart(fWinRecs window, ICoreController controller, string chartNumber)
         {
             Sql($"update cpi_record set chartnumber = null where chartnumber = '{chartNumber}'");
             IModule patientIndex = OpenFromModulesMenu(window, controller, eModuleID.CentralPatientIndex);
@@ -108,7 +108,7 @@ namespace WinRecs.Tests
             return long.Parse(Scalar($"select recordid from cpi_record where chartnumber = '{chartNumber}'"));
         }
 
-        private static fWinRecs SignedInWindow(out ICoreController coreController)
+        internal static fWinRecs SignedInWindow(out ICoreController coreController)
         {
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
@@ -123,7 +123,7 @@ namespace WinRecs.Tests
 
         /// <summary>Modules > (module): stops at the record grid's licence key; the module taken from the controller as
         /// cModuleCreate takes it becomes the dock manager's active module, as showing its window would make it.</summary>
-        private static IModule OpenFromModulesMenu(fWinRecs window, ICoreController controller, eModuleID moduleID)
+        internal static IModule OpenFromModulesMenu(fWinRecs window, ICoreController controller, eModuleID moduleID)
         {
             SmartItem item = AllItems(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
             SystemException error = Assert.Throws<SystemException>(() => item.PerformClick());
@@ -134,14 +134,14 @@ namespace WinRecs.Tests
         }
 
         /// <summary>A value typed into the record grid, as the grid commits free text (InputGrid.ProcessInputValue).</summary>
-        private static void Type(IModule module, string fieldKey, string text)
+        internal static void Type(IModule module, string fieldKey, string text)
         {
             module.GetFieldElement(fieldKey)[eFieldValueKey.Input] = text;
         }
 
         /// <summary>A command that opens the find: it opens with the user's last criteria for the module (its chart number field,
         /// exact match, the given value); whileOpen runs once it is up, then the window is closed if it is still open.</summary>
-        private static void WithFind(ICoreController controller, string chartNumber, SmartItem command, Action<fFind> whileOpen,
+        internal static void WithFind(ICoreController controller, string chartNumber, SmartItem command, Action<fFind> whileOpen,
             eModuleID moduleID = eModuleID.CentralPatientIndex, string chartField = FieldKeysCPI.ChartNumber)
         {
             var settings = controller.CoreControlDetail.User.UserSettings;
@@ -159,7 +159,7 @@ namespace WinRecs.Tests
 
         /// <summary>The search the find runs for its criteria, its one row picked as the results list hands it back
         /// (ResultsGrid: record, module, link, encounter); the find then closes with it.</summary>
-        private static void PickTheChart(fFind find)
+        internal static void PickTheChart(fFind find)
         {
             var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
             DataRow row = searcher.Query().Tables[0].Select().Single();
@@ -169,8 +169,8 @@ namespace WinRecs.Tests
             find.Close();
         }
 
-        private static string Answer = "OK";
-        private static readonly List<string> Shown = new List<string>();
+        internal static string Answer = "OK";
+        internal static readonly List<string> Shown = new List<string>();
         private static Action<fFind> WhileFindOpen;
         private static Exception Failure;
         private static readonly System.Windows.Forms.Timer Answering = new System.Windows.Forms.Timer { Interval = 50 };
@@ -211,17 +211,28 @@ namespace WinRecs.Tests
             }
         }
 
-        private static IEnumerable<Control> Controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+        internal static IEnumerable<Control> Controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
 
         private static T Private<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
-        private static void Sql(string sql)
+        /// <summary>Removes every row of the records and charts the test made, audit rows and locks included (a New is audited
+        /// under key 0, before the record has its key).</summary>
+        internal static void Forget(params long[] keys)
+        {
+            keys = keys.Concat(new[] { 0L }).ToArray();
+            string tables = Scalar("select string_agg(table_name, ',') from information_schema.columns where table_schema = 'public' " +
+                "and column_name = 'recordid' and split_part(table_name, '_', 1) in ('vh', 'dad', 'cpi', 'aud', 'lock') " +
+                "and table_name in (select table_name from information_schema.tables where table_type = 'BASE TABLE')");
+            Sql(string.Concat(tables.Split(',').Select(table => $"delete from {table} where recordid in ({string.Join(", ", keys)}); ")));
+        }
+
+        internal static void Sql(string sql)
         {
             using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
             using (var command = new SqlCommand(sql, connection)) { connection.Open(); command.ExecuteNonQuery(); }
         }
 
-        private static string Scalar(string sql)
+        internal static string Scalar(string sql)
         {
             using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
             using (var command = new SqlCommand(sql, connection)) { connection.Open(); return Convert.ToString(command.ExecuteScalar()); }

@@ -24,7 +24,7 @@ namespace WinRecs.Tests
         /// <summary>
         /// The main window with its Tools menu for user 2, whose shipped profile (the seeded administrator) grants every tool.
         /// </summary>
-        private static fWinRecs WindowWithTools()
+        internal static fWinRecs WindowWithTools()
         {
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
@@ -40,7 +40,7 @@ namespace WinRecs.Tests
         /// <summary>
         /// The menu entry that opens the work type, in the Tools menu or one of its submenus.
         /// </summary>
-        private static MenuItem Tool(fWinRecs window, eMaintenanceWorkType workType)
+        internal static MenuItem Tool(fWinRecs window, eMaintenanceWorkType workType)
         {
             return Items(window.mnuTools).OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == workType);
         }
@@ -54,7 +54,7 @@ namespace WinRecs.Tests
         /// Clicks the menu item. Each modal window that opens is noted and handed to onOpen (posted, so
         /// the windows it opens in turn are handled too); once it is on top again it is closed.
         /// </summary>
-        private static List<Form> Open(MenuItem item, Action<Form> onOpen = null)
+        internal static List<Form> Open(MenuItem item, Action<Form> onOpen = null)
         {
             var opened = new List<Form>();
             var before = Application.OpenForms.Cast<Form>().ToList();
@@ -74,7 +74,7 @@ namespace WinRecs.Tests
             return opened;
         }
 
-        private static IEnumerable<Control> All(Control control)
+        internal static IEnumerable<Control> All(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
