@@ -123,7 +123,7 @@ END $$;
 -- SQL Server's logins, database users and roles, answered from PostgreSQL's own: a login is a role that may log in (holding
 -- CONNECT SQL), a database user a role granted CONNECT on this database (its owner is dbo), db_datareader a role that reads every
 -- table made here.
--- sp_grantdbaccess, sp_addrolemember and sp_revokedbaccess make and take those grants.
+-- sp_grantdbaccess, sp_addrolemember and sp_revokedbaccess make and take those grants (and return 0, success, as SQL Server's do).
 DO $$ BEGIN
     IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'db_datareader') THEN CREATE ROLE db_datareader; END IF;
 END $$;
@@ -142,17 +142,20 @@ CREATE OR REPLACE VIEW sys.database_principals AS
 CREATE OR REPLACE VIEW sys.sysusers AS SELECT principal_id AS uid, name FROM sys.database_principals;
 CREATE OR REPLACE VIEW sys.database_role_members AS
     SELECT roleid::integer AS role_principal_id, member::integer AS member_principal_id FROM pg_auth_members;
-CREATE OR REPLACE FUNCTION sp_grantdbaccess(loginame text, name_in_db text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+CREATE OR REPLACE FUNCTION sp_grantdbaccess(loginame text, name_in_db text DEFAULT NULL) RETURNS integer LANGUAGE plpgsql AS $$
 BEGIN
     EXECUTE format('GRANT CONNECT ON DATABASE %I TO %I', current_database(), loginame);
+    RETURN 0;
 END $$;
-CREATE OR REPLACE FUNCTION sp_addrolemember(rolename text, membername text) RETURNS void LANGUAGE plpgsql AS $$
+CREATE OR REPLACE FUNCTION sp_addrolemember(rolename text, membername text) RETURNS integer LANGUAGE plpgsql AS $$
 BEGIN
     EXECUTE format('GRANT %I TO %I', rolename, membername);
+    RETURN 0;
 END $$;
-CREATE OR REPLACE FUNCTION sp_revokedbaccess(name_in_db text) RETURNS void LANGUAGE plpgsql AS $$
+CREATE OR REPLACE FUNCTION sp_revokedbaccess(name_in_db text) RETURNS integer LANGUAGE plpgsql AS $$
 BEGIN
     EXECUTE format('REVOKE ALL ON ALL TABLES IN SCHEMA public FROM %I', name_in_db);
     EXECUTE format('REVOKE db_datareader FROM %I', name_in_db);
     EXECUTE format('REVOKE CONNECT ON DATABASE %I FROM %I', current_database(), name_in_db);
+    RETURN 0;
 END $$;
