@@ -993,7 +993,7 @@ CREATE TABLE IF NOT EXISTS aud_setviewpermission (auditid uuid NOT NULL, userid 
   operationtime timestamp, loginname varchar(128));
 -- M_SetViewPermission(user, modules): the database user may read the tables of each module in the comma-separated list (031 cGrantAccess,
 -- after the user was given database access and db_datareader): a module's tables are those named with its code and '_' (CPI_Record, ...).
-CREATE OR REPLACE FUNCTION m_setviewpermission(username text, modulelist text) RETURNS void LANGUAGE plpgsql AS $$
+CREATE OR REPLACE FUNCTION m_setviewpermission(username text, modulelist text) RETURNS integer LANGUAGE plpgsql AS $$
 DECLARE t text;
 BEGIN
     FOR t IN SELECT c.relname FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
@@ -1001,4 +1001,5 @@ BEGIN
                AND split_part(c.relname, '_', 1) IN (SELECT lower(btrim(m)) FROM unnest(string_to_array(modulelist, ',')) m) LOOP
         EXECUTE format('GRANT SELECT ON %I TO %I', t, username);
     END LOOP;
+    RETURN 0;
 END $$;
