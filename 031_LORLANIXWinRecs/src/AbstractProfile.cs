@@ -88,9 +88,10 @@ namespace LORLANIX.WinRecs
             Module.Messages.MakeFreshMessagesStale();
 
             IVerifyType verifyType = cRecordVerify.Execute(Module, eVerifyLevel.Save, eShowMessageStatus.Skip);
-            // A missing required value in either the system or the EMT check stops the save, and
-            // nothing is written.
-            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
+            // Only a critical result of either check stops the save (nothing is written): a profile
+            // holds none of a record's own values (chart, patient, dates), so the record's errors
+            // on them do not, and its one required value, the name, is checked above.
+            if (verifyType.VerifyTypeSystem == eVerifyType.Critical || verifyType.VerifyTypeEMT == eVerifyType.Critical)
             {
                 cInvalidRequiredFields.Execute();
 
