@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs;
+using Xunit;
+using static WinRecs.Tests.RecordSaveTests;
+
+namespace WinRecs.Tests
+{
+    /// <summary>
+    /// Tools > Abstract Profile behind the licence check: a DAD profile made with the list's New, its values and name typed and
+    /// saved, is listed when the window opens again.
+    /// </summary>
+    public class AbstractProfileTests : IDisposable
+    {
+        [Fact]
+        public void AbstractProfile_SavesADadProfile_ListsIt()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            Shown.Clear();
+            ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
+            {
+                if (!(form is fAbstractProfile)) { return; }
+                IModule profile = Choose(form, eModuleType.DAD);
+                Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
+                Type(profile, FieldKeysDAD.DiagnosisCode, "J189");
+                Type(profile, FieldKeysDAD.DiagnosisType, "M");
+                Button save = ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
+                save.PerformClick(); // no name yet
+                ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "A57 Pneumonia";
+                save.PerformClick();
+                profileKey = profile.ModuleDataAccess.RecordKey;
+            });
+            string[] listed = null;
+            string diagnosis = null;
+            ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
+            {
+                if (!(form is fAbstractProfile)) { return; }
+                IModule profile = Choose(form, eModuleType.DAD);
+                listed = Profiles(form).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                Profiles(form).Items[0].Selected = true;
+                diagnosis = profile.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Input];
+            });
+
+            Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered" }, Shown);
+            Assert.Equal("1 A57 Pneumonia", Scalar($"select r.isprofile || ' ' || p.profilename from vh_record r join vh_profile p on p.recordid = r.recordid where r.recordid = {profileKey}"));
+            Assert.Equal(new[] { "A57 Pneumonia" }, listed);
+            Assert.Equal("J189", diagnosis);
+            window.Dispose();
+        }
+
+        private static ListView Profiles(Form form) => ToolsMenuTests.All(form).OfType<AbstractProfileList>().Single().Controls.OfType<ListView>().Single();
+
+        /// <summary>The profile type picked in the window's module list; the profile module it loads, from just behind the licence.</summary>
+        private static IModule Choose(Form form, eModuleType moduleType)
+        {
+            ComboBox modules = ToolsMenuTests.All(form).OfType<ComboBox>().Single();
+            // The profile module is made, its window then stops at the record grid's licence key (refused by design).
+            Assert.Throws<System.ComponentModel.LicenseException>(() => modules.SelectedItem = modules.Items.Cast<ComboBoxEx.CBItem>().Single(i => moduleType.Equals(i.Tag)));
+            AbstractProfile control = ToolsMenuTests.All(form).OfType<AbstractProfile>().Single();
+            return (IModule)typeof(AbstractProfile).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+        }
+
+        private long profileKey;
+
+        public void Dispose() => Forget(profileKey);
+    }
+}
