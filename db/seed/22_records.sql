@@ -74,3 +74,8 @@ UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'VisitDate' WHERE fie
 -- VH_Record.ChartNumber) takes, and the record find matches by CPI_Record.ChartNumber. The same statement as the
 -- one above for 10020, 20020, 30022.
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (40121, 50121);
+
+-- The first commit's SQL reads a diagnosis's and an intervention's look-up key as DAD_Diagnosis.Code and DAD_Intervention.Code (031
+-- cFetchRecordProfile's DAD profile list, cFetchQuickHintList, ...); the module keeps them as DiagnosisCode and InterventionCode.
+ALTER TABLE dad_diagnosis ADD COLUMN IF NOT EXISTS code bigint GENERATED ALWAYS AS (CASE WHEN diagnosiscode ~ '^[0-9]+$' THEN diagnosiscode::bigint END) STORED;
+ALTER TABLE dad_intervention ADD COLUMN IF NOT EXISTS code bigint GENERATED ALWAYS AS (CASE WHEN interventioncode ~ '^[0-9]+$' THEN interventioncode::bigint END) STORED;
