@@ -54,9 +54,9 @@ namespace LORLANIX.WinRecs
                 // The list opens with 0 so shared profiles stay in; links 4 and 9 give "in (0, 4,
                 // 9)".
                 _ = txt.Append(" and isnull(r.HospitalID, 0) in (0");
-                for (int i = 0; i < coreController.CoreControlDetail.User.UserHospitalProfileLinks.Count; i++)
+                foreach (IUserProfileLink link in coreController.CoreControlDetail.User.UserHospitalProfileLinks)
                 {
-                    _ = txt.Append($", {coreController.CoreControlDetail.User.UserHospitalProfileLinks[i]}");
+                    _ = txt.Append($", {link.LinkID}");
                 }
 
                 _ = txt.Append(")");
@@ -71,9 +71,9 @@ namespace LORLANIX.WinRecs
             else if (coreController.CoreControlDetail.User.UserRegionProfileLinks.Count > 0)
             {
                 _ = txt.Append(" and isnull(r.RegionID, 0) in (0");
-                for (int i = 0; i < coreController.CoreControlDetail.User.UserRegionProfileLinks.Count; i++)
+                foreach (IUserProfileLink link in coreController.CoreControlDetail.User.UserRegionProfileLinks)
                 {
-                    _ = txt.Append($", {coreController.CoreControlDetail.User.UserRegionProfileLinks[i]}");
+                    _ = txt.Append($", {link.LinkID}");
                 }
 
                 _ = txt.Append(")");

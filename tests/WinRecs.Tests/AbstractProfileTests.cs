@@ -3,7 +3,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Utility;
 using LORLANIX.WinRecs;
+using Xceed.SmartUI;
+using System.ComponentModel;
 using Xunit;
 using static WinRecs.Tests.RecordSaveTests;
 
@@ -11,13 +14,15 @@ namespace WinRecs.Tests
 {
     /// <summary>
     /// Tools > Abstract Profile behind the licence check: a DAD profile made with the list's New, its values and name typed and
-    /// saved, is listed when the window opens again.
+    /// saved, is listed when the window opens again, and codes a new DAD abstract from the abstract's Auto Code > Profile.
     /// </summary>
     public class AbstractProfileTests : IDisposable
     {
         [Fact]
-        public void AbstractProfile_SavesADadProfile_ListsIt()
+        public void AbstractProfile_SavesADadProfile_ListsIt_AndCodesANewAbstractFromIt()
         {
+            // The user's DAD option "Record Profile" on, as Options > User Profile keeps it.
+            Sql("delete from user_elements where recordid = 2 and keycode = 'RecordProfileDAD'; insert into user_elements values (2, 'RecordProfileDAD', 'Y')");
             fWinRecs window = SignedInWindow(out ICoreController controller);
             Shown.Clear();
             ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
@@ -48,6 +53,27 @@ namespace WinRecs.Tests
             Assert.Equal("1 A57 Pneumonia", Scalar($"select r.isprofile || ' ' || p.profilename from vh_record r join vh_profile p on p.recordid = r.recordid where r.recordid = {profileKey}"));
             Assert.Equal(new[] { "A57 Pneumonia" }, listed);
             Assert.Equal("J189", diagnosis);
+
+            // A new abstract for a chart: its menu's Auto Code > Profile stops at the record profile list's licence key (refused
+            // by design); behind it the list holds the profile, and the picked profile codes the abstract, which then saves.
+            chartKey = NewChart(window, controller, "A57PROF");
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            WithFind(controller, "A57PROF", window.mnuActionsNew, PickTheChart);
+            for (int i = 0; i < CompleteDad.Length; i += 2) { if (CompleteDad[i] != FieldKeysDAD.DiagnosisCode) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); } }
+            SmartItem profileItem = cModuleSpecifiMenuFactory.Create(controller, dad).GetMenuBar().Items.Cast<SmartItem>().SelectMany(m => m.Items.Cast<SmartItem>())
+                .Single(m => m.Text == controller.CoreControlDetail.StringResource[eStringResourceMenus.ProfileRecord]);
+            Assert.True(profileItem.Visible);
+            Exception stop = Record.Exception(() => profileItem.PerformClick());
+            Assert.IsType<LicenseException>(stop as LicenseException ?? stop?.InnerException);
+            var profiles = cFetchRecordProfile.Execute(controller, eModuleType.DAD,
+                long.Parse("0" + dad.GetFieldElement("FK10013").SystemValue), long.Parse("0" + dad.GetFieldElement("FK10012").SystemValue)).Tables[0].Select().Select(r => Convert.ToInt64(r[0]) + " " + r[4]);
+            Assert.Contains(profileKey + " A57 Pneumonia", profiles);
+            new cAutoCodeVisit(dad).Execute(profileKey);
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            recordKey = dad.ModuleDataAccess.RecordKey;
+            Assert.Empty(Shown);
+            Assert.Equal(Scalar($"select diagnosiscode from dad_diagnosis where recordid = {profileKey}"), Scalar($"select diagnosiscode from dad_diagnosis where recordid = {recordKey}"));
             window.Dispose();
         }
 
@@ -63,8 +89,12 @@ namespace WinRecs.Tests
             return (IModule)typeof(AbstractProfile).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
         }
 
-        private long profileKey;
+        private long profileKey, chartKey, recordKey;
 
-        public void Dispose() => Forget(profileKey);
+        public void Dispose()
+        {
+            Forget(profileKey, chartKey, recordKey);
+            Sql("delete from user_elements where recordid = 2 and keycode = 'RecordProfileDAD'");
+        }
     }
 }
