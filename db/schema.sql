@@ -979,7 +979,7 @@ CREATE TABLE IF NOT EXISTS vh_profile (recordid bigint NOT NULL, profilename var
 DO $$ DECLARE t text; BEGIN
   FOREACH t IN ARRAY ARRAY['vh_cjrr_deleted', 'vh_cjrr_parts', 'dad_demographic', 'dad_admission', 'dad_calculated', 'dad_ancillary',
     'dad_cancerstaging', 'dad_basicoption', 'dad_mentalhealth', 'dad_blood', 'dad_reproductivecare', 'dad_death', 'dad_made_abstract',
-    'dad_made_demographic', 'dad_made_obstetrical', 'dad_made_newborn', 'dad_made_transferservice', 'dad_recordnotes', 'dad_userdefinedset1',
+    'dad_made_demographic', 'dad_made_obstetrical', 'dad_made_newborn', 'dad_made_transferservice', 'dad_userdefinedset1',
     'dad_userdefinedset2', 'dad_userdefinedset3', 'dad_userdefinedset4', 'dad_userdefinedset5'] LOOP
     EXECUTE format('CREATE TABLE IF NOT EXISTS %I (recordid bigint NOT NULL)', t);
   END LOOP;
