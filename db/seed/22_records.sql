@@ -87,3 +87,8 @@ UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, 
 -- (031 cGetDefaultChartLink) and Find match it by CPI_Record.ChartNumber, and the request's chart is typed by its number. (The
 -- interRAI chart FK700305 stays a number: 028 cDefaultChartIRRS01 types the chart's key into it.)
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 300103, 600106, 2080202);
+
+-- The first commit's SQL reads a diagnosis's and an intervention's look-up key as DAD_Diagnosis.Code and DAD_Intervention.Code (031
+-- cFetchRecordProfile's DAD profile list, cFetchQuickHintList, ...); the module keeps them as DiagnosisCode and InterventionCode.
+ALTER TABLE dad_diagnosis ADD COLUMN IF NOT EXISTS code bigint GENERATED ALWAYS AS (CASE WHEN diagnosiscode ~ '^[0-9]+$' THEN diagnosiscode::bigint END) STORED;
+ALTER TABLE dad_intervention ADD COLUMN IF NOT EXISTS code bigint GENERATED ALWAYS AS (CASE WHEN interventioncode ~ '^[0-9]+$' THEN interventioncode::bigint END) STORED;
