@@ -25,9 +25,7 @@ CREATE OR REPLACE VIEW roi_sentinfo AS SELECT recordid, sentroistatus AS roistat
 -- Deficiency List (031 cGetDeficiencyList) and the other deficiency readers: a deficiency's abstract is DEF_Record.AbstractID
 -- (the VH_Visit record the deficiency is for: cGetDeficiencyHistory, cUpdateDeficiencyVOL, cDEF_Transfer), its provider a
 -- PRVDR_LookUp key and its status a LU_DEF_Status key (compared with 8 and 11), numbers the code joins on. The DEF module keeps
--- the provider and header sections in DEF_Record; DEF_Provider and DEF_Information are those sections under the code's names.
-CREATE OR REPLACE VIEW def_provider AS
-  SELECT recordid, providernumber, providerservice, providerstatus, providerresident FROM def_record;
+-- the header section in DEF_Record (DEF_Information is that section under the code's names), the provider section in DEF_Provider.
 CREATE OR REPLACE VIEW def_information AS
   SELECT recordid, headerstatus AS status, colour, headerstartdate AS startdate, headerenddate AS enddate, deficiencydays AS defdays,
          holdstartdate, holdenddate, holddays, manualdays, vacationdays, deficiencytotaldays AS totaldays, headernote AS note
@@ -54,3 +52,37 @@ CREATE OR REPLACE VIEW nacrs_discharge AS
   SELECT recordid,
          CASE WHEN visitdisposition ~ '^\s*[0-9]{1,18}\s*$' THEN btrim(visitdisposition)::bigint END AS visitdisposition
   FROM nacrs_abstract;
+
+-- Chart List (031 ChartList.BuildAncestryLinks: FetchMasterChartLinks @recordID): the chart's master (relation 2), the chart
+-- (1), the other charts of its master (4) and its own merged charts (3), parents first; CPI_Record.MasterChart is the master's
+-- key a merge writes (017 cChartManageMerge, FK1015). masterID 0 is the tree's root.
+CREATE OR REPLACE FUNCTION fetchmasterchartlinks(recordid integer)
+RETURNS TABLE (recordid bigint, masterid bigint, chart varchar, relation integer) LANGUAGE sql STABLE AS $$
+  SELECT m.recordid, 0::bigint, m.chartnumber::varchar, 2 FROM cpi_record c JOIN cpi_record m ON m.recordid = c.masterchart
+    WHERE c.recordid = fetchmasterchartlinks.recordid
+  UNION ALL SELECT c.recordid, coalesce(c.masterchart, 0), c.chartnumber::varchar, 1 FROM cpi_record c WHERE c.recordid = fetchmasterchartlinks.recordid
+  UNION ALL SELECT s.recordid, s.masterchart, s.chartnumber::varchar, 4 FROM cpi_record c JOIN cpi_record s ON s.masterchart = c.masterchart
+    WHERE c.recordid = fetchmasterchartlinks.recordid AND s.recordid <> c.recordid
+  UNION ALL SELECT k.recordid, k.masterchart, k.chartnumber::varchar, 3 FROM cpi_record k WHERE k.masterchart = fetchmasterchartlinks.recordid
+$$;
+
+-- VOL_Content: what a volume holds (031 cSaveVolumeVisitLink: the visit types it holds, as LU keys; cGetVolumeList and the
+-- locator's searches: Digital, BoxNumber).
+CREATE TABLE IF NOT EXISTS vol_content (recordid bigint NOT NULL, dad bigint, sds bigint, nacrs bigint, valrefen bigint, mds bigint,
+  mhrs bigint, cjrr bigint, cancercare bigint, outpatient bigint, digital bigint, boxnumber varchar(50));
+
+-- LU_ModuleOwner: the names of the module owners (007 eModuleOwner) an operation audit row records (031 cGetRecordHistory).
+CREATE TABLE IF NOT EXISTS lu_moduleowner (recordid integer NOT NULL, usercode varchar(50), userdescription varchar(255));
+INSERT INTO lu_moduleowner (recordid, usercode, userdescription) VALUES
+  (0, 'Free', 'Free'), (1, 'Find', 'Find'), (2, 'ControlFile', 'Control File'), (3, 'EMT', 'EMT'), (11, 'Module', 'Module'),
+  (12, 'System', 'System'), (13, 'Interface', 'Interface'), (14, 'AutoCode', 'Auto Code'), (15, 'Grouper', 'Grouper'),
+  (16, 'FileCreateBatch', 'File Create Batch'), (17, 'ChartManagement', 'Chart Management'), (18, 'Profile', 'Profile'),
+  (19, 'FileCreateRecord', 'File Create Record'), (20, 'GALNEVIK', 'GALNEVIK'), (21, 'Dentist', 'Dentist'),
+  (22, 'OptomServices', 'Optometry Services'), (23, 'SpeechTherapy', 'Speech Therapy'), (24, 'ED', 'ED'),
+  (25, 'ModifyIdentity', 'Modify Identity'), (26, 'CJRRNACRS', 'CJRR NACRS'), (27, 'Abstract', 'Abstract'), (28, 'ProgramGui', 'Program GUI');
+
+-- File Create History's Type (031 cGetFileCreateHistory: LU_Maintenance by VH_FileCreateHistory.Type): the DAD CIHI submission
+-- file (FC_DAD_CIHI_SubmitData writes 132).
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
+  VALUES (132, '', '2000-01-01', '2099-12-31', 'FileCreateType', 'DAD', 'DAD', 'DAD CIHI Submission', 'DAD CIHI Submission')
+ON CONFLICT (recordid) DO NOTHING;
