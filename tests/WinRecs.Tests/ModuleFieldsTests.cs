@@ -135,7 +135,7 @@ namespace WinRecs.Tests
 
             Assert.True(merge.Execute());
 
-            Assert.Equal($"1|{target}", Scalar($"select ismerge || '|' || masterchartnumber from cpi_record where recordid = {source}"));
+            Assert.Equal($"1|{target}", Scalar($"select ismerge || '|' || masterchart from cpi_record where recordid = {source}"));
             Assert.Equal("1", Scalar($"select count(*) from aud_chartmanagecpi where sourcepatientid = {source} and targetpatientid = {target}"));
         }
 
