@@ -9,6 +9,7 @@ CREATE OR REPLACE FUNCTION len(value anyelement) RETURNS integer LANGUAGE sql IM
 CREATE OR REPLACE FUNCTION datalength(value anyelement) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT octet_length(value::text) $$;
 CREATE OR REPLACE FUNCTION space(n integer) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT repeat(' ', n) $$;
 CREATE OR REPLACE FUNCTION replicate(value text, n integer) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT repeat(value, greatest(n, 0)) $$;
+CREATE OR REPLACE FUNCTION quotename(value text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT '[' || replace(value, ']', ']]') || ']' $$;
 CREATE OR REPLACE FUNCTION charindex(find text, within text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT strpos(within, find) $$;
 CREATE OR REPLACE FUNCTION charindex(find text, within text, start integer) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
     SELECT CASE WHEN strpos(substr(within, greatest(start, 1)), find) = 0 THEN 0 ELSE strpos(substr(within, greatest(start, 1)), find) + greatest(start, 1) - 1 END $$;
