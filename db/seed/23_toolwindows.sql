@@ -86,3 +86,42 @@ INSERT INTO lu_moduleowner (recordid, usercode, userdescription) VALUES
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
   VALUES (132, '', '2000-01-01', '2099-12-31', 'FileCreateType', 'DAD', 'DAD', 'DAD CIHI Submission', 'DAD CIHI Submission')
 ON CONFLICT (recordid) DO NOTHING;
+
+-- Tools > HDIU (031 Windows/Tools/HDIU): a grouper result file is imported into a work table whose columns are the
+-- HDIU_Mapping rows (FieldOrder) of the HDIU_Setting of its grouper (031 FileFormats: CMG, CACS, HIG, CACSON) and method year,
+-- under the single HDIU_Lock row, and logged by file name in AUD_HDIU_Log (which also tells that a file was imported).
+-- HOSP_HDIU holds each hospital's active key by grouper year (fHDIUAddKey, cHDIUHPermission).
+CREATE TABLE IF NOT EXISTS hosp_hdiu (recordid bigint NOT NULL, grouperyear integer NOT NULL, cdkey varchar(255));
+CREATE TABLE IF NOT EXISTS hdiu_lock (recordid integer PRIMARY KEY, logid varchar(255), coder bigint, codername varchar(100),
+  starttime timestamp, workstation varchar(100));
+CREATE TABLE IF NOT EXISTS aud_hdiu_log (userid bigint, filepath varchar(500), filename varchar(255), datatype varchar(20),
+  totalrecords integer, matched integer, nonematched integer, duplicatematch integer, institutionnumber varchar(20), methodyear integer,
+  fiscalyear varchar(10), batchperiod varchar(10), importstarttime varchar(30), importendtime varchar(30), savestarttime varchar(30),
+  saveendtime varchar(30));
+CREATE TABLE IF NOT EXISTS hdiu_setting (grouperyear integer NOT NULL, grouper varchar(20) NOT NULL, mappingid integer, totalcolumns integer);
+CREATE TABLE IF NOT EXISTS hdiu_mapping (mappingid integer NOT NULL, fieldorder integer NOT NULL, fieldname varchar(100), maxlength integer);
+-- The result of the CMG+ grouper (DAD) and of the CACS grouper (NACRS) as the plainest lines: the record's institution, chart
+-- number and discharge date (yyyy/MM/dd), its batch, and the grouper's result.
+INSERT INTO hdiu_mapping (mappingid, fieldorder, fieldname, maxlength) VALUES
+  (1, 1, 'InstitutionNumber', 5), (1, 2, 'ChartNumber', 20), (1, 3, 'DischargeDate', 10), (1, 4, 'BatchYear', 4), (1, 5, 'BatchPeriod', 2),
+  (1, 6, 'CMG', 3), (1, 7, 'RIW', 10), (1, 8, 'ELOS', 10),
+  (2, 1, 'InstitutionNumber', 5), (2, 2, 'ChartNumber', 20), (2, 3, 'DischargeDate', 10), (2, 4, 'BatchYear', 4), (2, 5, 'BatchPeriod', 2),
+  (2, 6, 'CACS', 4), (2, 7, 'RIW', 10);
+INSERT INTO hdiu_setting (grouperyear, grouper, mappingid, totalcolumns) VALUES (2024, 'CMG', 1, 8), (2024, 'CACS', 2, 7);
+
+-- HDIU_MatchData(@TableName, @Grouper, @Hospitals): each work table line gets the abstract it names (the visit's institution
+-- by its CIHI number (INST_LookUp.ValidateCode), its chart's number and its discharge date, in the grouper's module: CMG and HIG the DAD, CACS and CACS ON the NACRS records)
+-- among the records of the permitted hospitals (a comma list of HOSP_LookUp keys) and those of no hospital (the charts of a
+-- site whose users have no hospital links); a line naming more than one gets none and 'Duplicate match'.
+CREATE OR REPLACE FUNCTION hdiu_matchdata(tablename text, grouper text, hospitals text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+  EXECUTE format('UPDATE %I t SET abstractid = CASE WHEN m.n = 1 THEN m.abstractid END, '
+    || 'errormessage = CASE WHEN m.n > 1 THEN ''Duplicate match'' END '
+    || 'FROM (SELECT l.recordid AS line, min(r.recordid) AS abstractid, count(*) AS n FROM %I l '
+    || 'JOIN inst_lookup i ON i.validatecode = btrim(l.institutionnumber) JOIN vh_visit v ON v.institutionnumber = i.recordid '
+    || ' AND to_char(coalesce(v.dischargedate, v.visitdate), ''YYYY/MM/DD'') = btrim(l.dischargedate) '
+    || 'JOIN vh_record r ON r.recordid = v.recordid JOIN cpi_record c ON c.recordid = r.patientid AND c.chartnumber = btrim(l.chartnumber) '
+    || 'WHERE (CASE WHEN $1 IN (''CMG'', ''HIG'') THEN r.appid IN (10000, 10001) ELSE r.appid >= 30000 AND r.appid < 40000 END) '
+    || ' AND coalesce(r.isdelete, 0) <> 1 AND (coalesce(r.hospitalid, 0) = 0 OR r.hospitalid::text = ANY (string_to_array($2, '',''))) '
+    || 'GROUP BY l.recordid) m WHERE t.recordid = m.line', tablename, tablename) USING grouper, hospitals;
+END $$;
