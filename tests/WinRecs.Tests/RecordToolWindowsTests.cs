@@ -27,7 +27,7 @@ namespace WinRecs.Tests
     public class RecordToolWindowsTests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
-        private const int Institution = 994301;
+        internal const int Institution = 994301;
 
         private static readonly string[] StepsAfterTheGrid =
         {
@@ -39,9 +39,11 @@ namespace WinRecs.Tests
             "CreateFileCreateHistorySubToolWindow", "CreateFieldDefinitionSubToolWindow", "ShowModuleToolWindow", "OnModuleCreated",
         };
 
-        public RecordToolWindowsTests()
+        public RecordToolWindowsTests() => Site();
+
+        /// <summary>The institution a site sets up (its row in INST_LookUp), and the visits an earlier run entered for it.</summary>
+        internal static void Site()
         {
-            // The institution a site sets up (its row in INST_LookUp), and the visits an earlier run entered for it.
             Sql("delete from vh_abstractqueue where recordid in (select recordid from vh_visit where institutionnumber = " + Institution + "); " +
                 "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber = " + Institution + "); " +
                 "delete from vh_visit where institutionnumber = " + Institution + "; delete from inst_lookup where recordid = " + Institution + "; " +
@@ -136,7 +138,7 @@ namespace WinRecs.Tests
             }
         }
 
-        private static fWinRecs SignedIn(out ICoreController coreController)
+        internal static fWinRecs SignedIn(out ICoreController coreController)
         {
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
@@ -149,7 +151,7 @@ namespace WinRecs.Tests
 
         /// <summary>Modules > (module): stops at the record grid's licence key; the steps after the grid are taken for the module
         /// cModuleCreate takes from the controller, which becomes the dock manager's active module.</summary>
-        private static IModule OpenModule(fWinRecs window, ICoreController controller, eModuleID moduleID, bool toolWindows = true)
+        internal static IModule OpenModule(fWinRecs window, ICoreController controller, eModuleID moduleID, bool toolWindows = true)
         {
             SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
             Assert.IsType<System.ComponentModel.LicenseException>(Assert.Throws<SystemException>(() => item.PerformClick()).InnerException);
@@ -164,7 +166,7 @@ namespace WinRecs.Tests
         }
 
         /// <summary>A chart kept from the patient index module (Actions > New, its number typed, Save).</summary>
-        private static void NewChart(fWinRecs window, ICoreController controller, string chartNumber)
+        internal static void NewChart(fWinRecs window, ICoreController controller, string chartNumber)
         {
             Sql($"update cpi_record set chartnumber = null where chartnumber = '{chartNumber}'");
             IModule patientIndex = OpenModule(window, controller, eModuleID.CentralPatientIndex, false);
@@ -174,7 +176,7 @@ namespace WinRecs.Tests
         }
 
         /// <summary>Actions > New on the chart, the values typed as the record grid commits them, Actions > Save; the record's key.</summary>
-        private static long EnterVisit(fWinRecs window, IModule module, string chartNumber, params string[] keysAndValues)
+        internal static long EnterVisit(fWinRecs window, IModule module, string chartNumber, params string[] keysAndValues)
         {
             typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
             var settings = window.CoreController.CoreControlDetail.User.UserSettings;
@@ -225,26 +227,50 @@ namespace WinRecs.Tests
         /// <summary>The fields a coder fills on every DAD abstract beside the patient's name and dates: an Ontario patient
         /// (health card, postal code, gender, birth date), the admission (register number, category, entry, ambulance, times),
         /// the most responsible provider and diagnosis (ICD-10-CA J189), the coder; then the given ones.</summary>
-        private static string[] Dad(params string[] keysAndValues) => new[] {
+        internal static string[] Dad(params string[] keysAndValues) => new[] {
             FieldKeysDAD.Gender, "F", FieldKeysDAD.HCNProvince, "ON", FieldKeysDAD.HealthCareNumber, "1234567897", FieldKeysDAD.PostalCode, "K1A0B1",
             FieldKeysDAD.ResponsibleForPayment, "01", FieldKeysDAD.BirthDate, "1950/05/05", FieldKeysDAD.RegisterNumber, "123456",
             FieldKeysDAD.AdmissionTime, "0800", FieldKeysDAD.DischargeTime, "1200", FieldKeysDAD.AdmitCategory, "U", FieldKeysDAD.EntryCode, "E",
             FieldKeysDAD.AdmitAmbulance, "N", FieldKeysDAD.ProviderType, "M", FieldKeysDAD.ProviderNumber, "12345", FieldKeysDAD.ProviderService, "10",
             FieldKeysDAD.DiagnosisCode, "J189", FieldKeysDAD.DiagnosisType, "M", FieldKeysDAD.CoderNumber, "001" }.Concat(keysAndValues).ToArray();
 
-        private static object Scalar(string sql)
+        /// <summary>Removes the charts kept under these numbers and their visits: every row of their keys in the patient index's
+        /// (cpi_) and the visits' (vh_, dad_) tables, and the audit rows since the test began (a new record's are under key 0).</summary>
+        internal static void Forget(DateTime since, params string[] chartNumbers)
+        {
+            string charts = $"select recordid from cpi_record where chartnumber in ('{string.Join("', '", chartNumbers)}')";
+            string visits = $"select recordid from vh_record where patientid in ({charts})";
+            var tables = new List<string>();
+            using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (var command = new SqlCommand("select c.table_name from information_schema.columns c join information_schema.tables t on t.table_name = c.table_name " +
+                "where c.column_name = 'recordid' and t.table_type = 'BASE TABLE' and (left(c.table_name, 4) in ('cpi_', 'dad_') or left(c.table_name, 3) = 'vh_')", connection))
+            {
+                connection.Open();
+                using (SqlDataReader reader = command.ExecuteReader()) { while (reader.Read()) { tables.Add(reader.GetString(0)); } }
+            }
+            string audits = $"where (recordid = 0 or recordid in ({visits}) or recordid in ({charts})) and ";
+            string sql = $"delete from aud_operationaudit {audits} operationtime >= '{since:yyyy-MM-dd HH:mm:ss}'; delete from aud_fieldaudit {audits} datechanged >= '{since:yyyy-MM-dd HH:mm:ss}'; ";
+            // The record tables last: the other rows are found through them.
+            foreach (string table in tables.Distinct().OrderBy(t => t.StartsWith("cpi_")).ThenBy(t => t == "vh_record" || t == "cpi_record"))
+            {
+                sql += $"delete from {table} where recordid in ({(table.StartsWith("cpi_") ? charts : visits)}); ";
+            }
+            Sql(sql);
+        }
+
+        internal static object Scalar(string sql)
         {
             using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
             using (var command = new SqlCommand(sql, connection)) { connection.Open(); return command.ExecuteScalar(); }
         }
 
-        private static IEnumerable<Control> Descendants(Control parent) =>
+        internal static IEnumerable<Control> Descendants(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
-        private static object Private(object owner, string name) =>
+        internal static object Private(object owner, string name) =>
             owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
-        private static IEnumerable<SmartItem> Items(System.Collections.IEnumerable items)
+        internal static IEnumerable<SmartItem> Items(System.Collections.IEnumerable items)
         {
             foreach (SmartItem item in items)
             {
@@ -253,7 +279,7 @@ namespace WinRecs.Tests
             }
         }
 
-        private static void Sql(string sql)
+        internal static void Sql(string sql)
         {
             using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
             using (var command = new SqlCommand(sql, connection)) { connection.Open(); command.ExecuteNonQuery(); }
