@@ -25,6 +25,8 @@ CREATE OR REPLACE VIEW nacrs_visit AS SELECT recordid, sensitivitylevel FROM nac
 -- VH_Record.VolumeID: the key of the visit's volume (VOL_Record.RecordID), which the code joins and compares as a number
 -- (031 cSaveVolumeVisitLink, cLoadVisitHistoryGrid, cAQ_GetAbstract*).
 ALTER TABLE vh_record ALTER COLUMN volumeid TYPE bigint USING nullif(btrim(volumeid), '')::bigint;
+-- VOL_Record.VolumeType: a LU_LookUps key, which the volume lists compare and join as a number (031 cGetVolumeList, LOC_*).
+ALTER TABLE vol_record ALTER COLUMN volumetype TYPE bigint USING nullif(btrim(volumetype), '')::bigint;
 
 -- VOL_Management: a volume's locations (LU_LOC_Location keys) and its destruction date; the abstract queue and the locator lists
 -- join it by the volume's RecordID, the interface post-fills (011 cUpdateVolume*) insert and update it.
