@@ -48,7 +48,7 @@ namespace LORLANIX.ModuleManagement
         public override C.IOperationElement PreNew()
         {
             C.IOperationElement opElement = new cOperationElement();
-            opElement[C.eOperationElement.AssessmentLink] = true;
+            opElement[C.eOperationElement.NeedDefaultChart] = true;
             opElement.Import(base.PreNew());
             return opElement;
         }
