@@ -25,11 +25,9 @@ namespace WinRecs.Tests
         public void Import_MatchesTheGrouperResultLinesToTheAbstracts_ListsTheUnmatchedOne_AndRefusesTheSameFileAgain()
         {
             Site();
-            DateTime started = DateTime.Now.AddSeconds(-1);
             string file = Path.Combine(Path.GetTempPath(), "hdiu-58.csv");
             fWinRecs window = SignedIn(out ICoreController controller);
             fHDIU hdiu = null;
-            var shown = new List<string>();
             try
             {
                 NewChart(window, controller, "A58HD1");
@@ -63,19 +61,7 @@ namespace WinRecs.Tests
                 Assert.Equal(new[] { "Line 4" }, ((ListBox)Private(hdiu, "lstUnmatched")).Items.Cast<string>().ToArray());
                 Assert.Equal("3|2|1|2026", Scalar("select totalrecords || '|' || matched || '|' || nonematched || '|' || fiscalyear from aud_hdiu_log where filename = 'hdiu-58.csv'"));
 
-                using (var answering = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    answering.Tick += (s, e) =>
-                    {
-                        foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(b => b.Visible).ToList())
-                        {
-                            shown.Add(string.Join("|", Descendants(box).OfType<Label>().Select(l => l.Text)));
-                            box.Close();
-                        }
-                    };
-                    answering.Start();
-                    import.PerformClick();
-                }
+                List<string> shown = Answered(() => import.PerformClick());
                 Assert.Contains(shown, m => m.Contains("The file hdiu-58.csv was imported already"));
                 Assert.Equal("", ((Label)Private(hdiu, "lblResult")).Text);
                 Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from hdiu_lock")));
@@ -85,8 +71,6 @@ namespace WinRecs.Tests
                 hdiu?.Close();
                 window.Dispose();
                 File.Delete(file);
-                Sql("delete from aud_hdiu_log where filename = 'hdiu-58.csv'; delete from inst_lookup where recordid = " + Institution);
-                Forget(started, "A58HD1", "A58HD2");
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -27,7 +28,7 @@ namespace WinRecs.Tests
     public class RecordToolWindowsTests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
-        internal const int Institution = 994301;
+        private const int Institution = 994301;
 
         private static readonly string[] StepsAfterTheGrid =
         {
@@ -138,6 +139,66 @@ namespace WinRecs.Tests
             }
         }
 
+        /// <summary>A DAD abstract entered and changed, with a volume of its chart (Modules > Volumes) and a deficiency of the
+        /// abstract (Modules > Chart Deficiency) entered as a user enters them, and the abstract submitted in the period's DAD
+        /// file (Tools > DAD > CIHI Submission File): the View windows of the abstract list them.</summary>
+        [Fact]
+        public void ViewWindows_OfADadAbstract_ListTheRowsOfTheAbstractAndItsChart()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "view-windows-58");
+            fWinRecs window = SignedIn(out ICoreController controller);
+            try
+            {
+                NewChart(window, controller, "A58VW1");
+                IModule volumes = OpenModule(window, controller, eModuleID.Volumes, false);
+                EnterRecord(window, volumes, "A58VW1", "vol_record", "FK2040108", "V58");
+                IModule dad = OpenModule(window, controller, eModuleID.CurrentDAD);
+                long visit = EnterVisit(window, dad, "A58VW1", Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.AdmissionDate, "2024/10/01",
+                    FieldKeysDAD.DischargeDate, "2024/10/04", FieldKeysDAD.LastName, "Lavoie", FieldKeysDAD.FirstName, "Ines"));
+                dad.GetFieldElement(FieldKeysDAD.FirstName)[eFieldValueKey.Input] = "Agnes";
+                Answered(() => window.mnuActionsSave.PerformClick());
+                IModule deficiency = OpenModule(window, controller, eModuleID.ChartDeficiency, false);
+                long deficiencyKey = EnterRecord(window, deficiency, "A58VW1", "def_record", FieldKeysDEF.VisitHistoryLink, visit.ToString(), FieldKeysDEF.ProviderNumber, "12345");
+                // The shipped DAD institution (51001): its submission folder as the user types it in the institution profile, its
+                // facility file of fiscal 2024, then the period's submission file.
+                Sql($"insert into inst_elements (recordid, keycode, keyvalue) values (1, 'CIHIDirectory', '{folder}')");
+                SubmissionFileTests.DadInstitutionFile(window);
+                SubmissionFileTests.UseTool(window, eMaintenanceWorkType.FileDAD_CIHI_Submit, form =>
+                {
+                    SubmissionFileTests.Type(form, "cboInstNum", "51001");
+                    SubmissionFileTests.Type(form, "txtBatchYear", "2024");
+                    SubmissionFileTests.Type(form, "cboBatchPeriod", "07");
+                    ((ToolStripButton)Private(form, "tsbFileCreate")).PerformClick();
+                }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+                typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), dad);
+
+                var chartList = (Xceed.SmartUI.Controls.TreeView.SmartTreeView)Private(Private(View<ChartListSubToolWindow>(window, dad, "mnuViewChartList", "chartListToolWindow"), "chartList1"), "stvChartList");
+                Assert.Contains("A58VW1", Items(chartList.Items).Where(i => i.Visible).Select(i => i.Text));
+                Assert.Equal(new[] { "V 000058" }, Rows(View<ChartVolumeSubToolWindow>(window, dad, "mnuViewChartVolume", "chartVolumeToolWindow")).Select(r => r[3]));
+                Assert.Equal(new[] { deficiencyKey.ToString() }, Rows(View<DeficiencyHistorySubToolWindow>(window, dad, "mnuViewDeficiencyHistory", "deficiencyHistoryToolWindow")).Select(r => r[1]));
+                Assert.Equal(new[] { "DAD WinRecs User" }, Rows(View<FileCreateHistorySubToolWindow>(window, dad, "mnuViewFileCreateHistory", "fileCreateHistoryToolWindow")).Select(r => r[0] + " " + r[3]));
+                Assert.Equal(new[] { "WinRecs User Module" }, Rows(View<RecordHistorySubToolWindow>(window, dad, "mnuViewRecordUpdateHistory", "recordHistoryToolWindow")).Select(r => r[0] + " " + r[2]));
+            }
+            finally
+            {
+                window.Dispose();
+                if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
+            }
+        }
+
+        /// <summary>View > (window): the module's sub tool window in the tool window the dock manager shows.</summary>
+        private static T View<T>(fWinRecs window, IModule module, string menu, string toolWindow) where T : Control
+        {
+            ((SmartItem)Private(window, menu)).PerformClick();
+            var tool = (Control)Private(cDockWindowManager.GetInstance(), toolWindow);
+            Assert.True(tool.Visible);
+            return Descendants(tool).OfType<T>().Single(s => s.GetType().GetProperty("Module").GetValue(s) == module);
+        }
+
+        /// <summary>The rows of the sub tool window's grid, as the cells' texts.</summary>
+        private static List<string[]> Rows(Control subToolWindow) => ((Xceed.Grid.GridControl)Private(subToolWindow, "gridControl")).DataRows.Cast<Xceed.Grid.DataRow>()
+            .Select(r => r.Cells.Cast<Xceed.Grid.Cell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+
         internal static fWinRecs SignedIn(out ICoreController coreController)
         {
             var controller = new cCoreController();
@@ -176,7 +237,11 @@ namespace WinRecs.Tests
         }
 
         /// <summary>Actions > New on the chart, the values typed as the record grid commits them, Actions > Save; the record's key.</summary>
-        internal static long EnterVisit(fWinRecs window, IModule module, string chartNumber, params string[] keysAndValues)
+        internal static long EnterVisit(fWinRecs window, IModule module, string chartNumber, params string[] keysAndValues) =>
+            EnterRecord(window, module, chartNumber, "vh_visit", keysAndValues);
+
+        /// <summary>As <see cref="EnterVisit"/>, for a record of the module's <paramref name="table"/>.</summary>
+        internal static long EnterRecord(fWinRecs window, IModule module, string chartNumber, string table, params string[] keysAndValues)
         {
             typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
             var settings = window.CoreController.CoreControlDetail.User.UserSettings;
@@ -220,8 +285,29 @@ namespace WinRecs.Tests
             }
             if (failure != null) { throw new Exception("while the find was open", failure); }
             long key = module.ModuleDataAccess.RecordKey;
-            Assert.True(1L == Convert.ToInt64(Scalar("select count(*) from vh_visit where recordid = " + key)), string.Join(" // ", shown) + " :: " + string.Join(", ", module.Messages.Select(m => m.MessageType + " " + m.MessageKey)));
+            Assert.True(1L == Convert.ToInt64(Scalar($"select count(*) from {table} where recordid = " + key)), string.Join(" // ", shown) + " :: " + string.Join(", ", module.Messages.Select(m => m.MessageType + " " + m.MessageKey)));
             return key;
+        }
+
+        /// <summary>Runs the action (a click), closing each message box it shows; the boxes' texts.</summary>
+        internal static List<string> Answered(Action action)
+        {
+            var shown = new List<string>();
+            using (var answering = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                answering.Tick += (s, e) =>
+                {
+                    foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(b => b.Visible).ToList())
+                    {
+                        shown.Add(string.Join("|", Descendants(box).OfType<Label>().Select(l => l.Text)));
+                        box.Close();
+                    }
+                };
+                answering.Start();
+                action();
+                answering.Stop();
+            }
+            return shown;
         }
 
         /// <summary>The fields a coder fills on every DAD abstract beside the patient's name and dates: an Ontario patient
@@ -233,30 +319,6 @@ namespace WinRecs.Tests
             FieldKeysDAD.AdmissionTime, "0800", FieldKeysDAD.DischargeTime, "1200", FieldKeysDAD.AdmitCategory, "U", FieldKeysDAD.EntryCode, "E",
             FieldKeysDAD.AdmitAmbulance, "N", FieldKeysDAD.ProviderType, "M", FieldKeysDAD.ProviderNumber, "12345", FieldKeysDAD.ProviderService, "10",
             FieldKeysDAD.DiagnosisCode, "J189", FieldKeysDAD.DiagnosisType, "M", FieldKeysDAD.CoderNumber, "001" }.Concat(keysAndValues).ToArray();
-
-        /// <summary>Removes the charts kept under these numbers and their visits: every row of their keys in the patient index's
-        /// (cpi_) and the visits' (vh_, dad_) tables, and the audit rows since the test began (a new record's are under key 0).</summary>
-        internal static void Forget(DateTime since, params string[] chartNumbers)
-        {
-            string charts = $"select recordid from cpi_record where chartnumber in ('{string.Join("', '", chartNumbers)}')";
-            string visits = $"select recordid from vh_record where patientid in ({charts})";
-            var tables = new List<string>();
-            using (var connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
-            using (var command = new SqlCommand("select c.table_name from information_schema.columns c join information_schema.tables t on t.table_name = c.table_name " +
-                "where c.column_name = 'recordid' and t.table_type = 'BASE TABLE' and (left(c.table_name, 4) in ('cpi_', 'dad_') or left(c.table_name, 3) = 'vh_')", connection))
-            {
-                connection.Open();
-                using (SqlDataReader reader = command.ExecuteReader()) { while (reader.Read()) { tables.Add(reader.GetString(0)); } }
-            }
-            string audits = $"where (recordid = 0 or recordid in ({visits}) or recordid in ({charts})) and ";
-            string sql = $"delete from aud_operationaudit {audits} operationtime >= '{since:yyyy-MM-dd HH:mm:ss}'; delete from aud_fieldaudit {audits} datechanged >= '{since:yyyy-MM-dd HH:mm:ss}'; ";
-            // The record tables last: the other rows are found through them.
-            foreach (string table in tables.Distinct().OrderBy(t => t.StartsWith("cpi_")).ThenBy(t => t == "vh_record" || t == "cpi_record"))
-            {
-                sql += $"delete from {table} where recordid in ({(table.StartsWith("cpi_") ? charts : visits)}); ";
-            }
-            Sql(sql);
-        }
 
         internal static object Scalar(string sql)
         {

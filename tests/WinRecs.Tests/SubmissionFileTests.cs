@@ -209,7 +209,7 @@ namespace WinRecs.Tests
         /// <paramref name="use"/> work in it as a user does, then closes it; message boxes are answered by their text with
         /// <paramref name="answer"/> (or closed); returns their texts.
         /// </summary>
-        private static List<string> UseTool(fWinRecs window, eMaintenanceWorkType workType, Action<Form> use, Func<string, eMessageResponse> answer)
+        internal static List<string> UseTool(fWinRecs window, eMaintenanceWorkType workType, Action<Form> use, Func<string, eMessageResponse> answer)
         {
             if (window.mnuTools.Items.Count == 0) { new cWinRecsScreenToolsMenu(window); }
             SmartItem item = Items(window.mnuTools.Items).Single(i => Equals(i.Tag, workType));
@@ -228,7 +228,7 @@ namespace WinRecs.Tests
 
         /// <summary>Types <paramref name="value"/> into the window's control <paramref name="name"/>: a list's entry of that
         /// code, a check box (Y), or the text.</summary>
-        private static void Type(Control form, string name, string value)
+        internal static void Type(Control form, string name, string value)
         {
             Control control = Descendants(form).First(c => c.Name == name);
             if (control is ComboBox combo) { combo.SelectedItem = combo.Items.Cast<WRComboBoxItem>().First(i => i.Code == value); }
@@ -263,7 +263,7 @@ namespace WinRecs.Tests
             return (refused, created);
         }
 
-        private static void DadInstitutionFile(fWinRecs window)
+        internal static void DadInstitutionFile(fWinRecs window)
         {
             var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileDAD_CIHI_Institution, "51001", "txtBatchYear", "2024", "cboReportProvince", "ON",
                 "txtSiteAddress1", "1 Main St", "txtSiteCity", "Ottawa", "cboSiteProvince", "ON", "txtSitePostal", "K1A0B1",
