@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            // The A variant passes FK20120 alone. The B and 52 variants also need the data year
+            // The A variant passes FK20120 alone. The B and 52 variants also need the age in days
             // and other fields.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Weight_03_29_05_A(messages,
                 Module.Fields["FK20120"].FieldEdit(1));
@@ -42,12 +42,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            // DataYear is stored as a record setting and converted with
+            // The age in days (the record setting the SDS age function writes) is converted with
             // cCommonMethods.ParseInteger before the call. The callee therefore receives whatever
             // that method returns for a missing or non-numeric setting. FK20120, FK20306 and
             // FK20109 are read at occurrence 1.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Weight_03_29_05_B(messages,
-                cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.DataYear]),
+                cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays]),
                 Module.Fields["FK20120"].FieldEdit(1),
                 Module.Fields["FK20306"].FieldEdit(1),
                 Module.Fields["FK20109"].FieldEdit(1));
@@ -73,7 +73,7 @@ namespace LORLANIX.EditsRules
             // rule, so the two must be kept in step when fields change. A null factory result adds
             // no message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Weight_03_29_52(messages,
-                cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.DataYear]),
+                cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays]),
                 Module.Fields["FK20120"].FieldEdit(1),
                 Module.Fields["FK20306"].FieldEdit(1),
                 Module.Fields["FK20109"].FieldEdit(1));
@@ -96,7 +96,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The weight field and FK20306 are read at occurrence 1, while FK21104 and FK21105
-            // pass all occurrences, so the callee can check every entry. No data year is passed,
+            // pass all occurrences, so the callee can check every entry. No age is passed,
             // unlike 05B and 52.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Weight_03_29_57(messages,
                 Module.Fields["FK20120"].FieldEdit(1),

@@ -19,13 +19,13 @@ namespace LORLANIX.EditsRules
             {
                 // The lookup depends on the search date, so changing that date can change the
                 // result.
-                long lngDiagnosisCode = cGetDiagnosisCodeBySNOMED.Execute(cCommonMethods.ParseLong(this.Module.Fields["FK21108"].FieldElements[1][eFieldValueKey.System]), this.Module.ModuleElement.RecordElement.SearchDate, false);
+                long lngDiagnosisCode = cGetDiagnosisCodeBySNOMED.Execute(cCommonMethods.ParseLong(this.Module.Fields["FK21108"].FieldElements[1][eFieldValueKey.Validate]), this.Module.ModuleElement.RecordElement.SearchDate, false);
 
                 // Writes only when the value differs, so an unchanged code does not cause a new
                 // write.
-                if (lngDiagnosisCode != cCommonMethods.ParseLong(this.Module.Fields["FK21104"].FieldElements[1][eFieldValueKey.System]))
+                if (lngDiagnosisCode != cCommonMethods.ParseLong(this.Module.Fields["FK21104"].FieldElements[1][eFieldValueKey.Validate]))
                 {
-                    this.Module.Fields["FK21104"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lngDiagnosisCode.ToString();
+                    this.Module.Fields["FK21104"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = lngDiagnosisCode.ToString();
                 }
             }
         }

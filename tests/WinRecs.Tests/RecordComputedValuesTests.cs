@@ -49,6 +49,36 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void ActionsMenu_SdsRecordWithNoWeight_IsSavedForAnAdult_AndRefusedForANewbornUntilWeighed()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A53SDS1");
+            NewChart(window, controller, "A53SDS2");
+            IModule sds = OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
+            string[] stay = { FieldKeysSDS.AdmissionDate, "2026/03/30", FieldKeysSDS.AdmissionTime, "0800", FieldKeysSDS.DischargeDate, "2026/03/30", FieldKeysSDS.DischargeTime, "1045" };
+
+            long adult = NewRecord(window, controller, sds, "A53SDS1", Complete(CompleteSds, stay.Concat(new[] { FieldKeysSDS.BirthDate, "1950/05/05" }).ToArray()));
+            Assert.Equal("75 ", Scalar($"select admissionagenumber || ' ' || coalesce(weightkilo, '') from sds_abstract where recordid = {adult}"));
+
+            // A newborn (born the day of the visit) is weighed: refused with no weight (03 29 52), kept once it is typed.
+            Shown.Clear();
+            WithFind(controller, "A53SDS2", window.mnuActionsNew, PickTheChart);
+            foreach (string[] typed in new[] { CompleteSds, stay, new[] { FieldKeysSDS.BirthDate, "2026/03/30" } })
+            {
+                for (int i = 0; i < typed.Length; i += 2) { Type(sds, typed[i], typed[i + 1]); }
+            }
+            window.mnuActionsSave.PerformClick();
+            Assert.NotEmpty(Shown);
+            Assert.Contains(sds.Messages, m => m.MessageKey == "03 29 52" && m.MessageType == eMessageType.Error);
+            Type(sds, FieldKeysSDS.WeightKilo, "3.5");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal("0 3.500", Scalar($"select admissionagenumber || ' ' || weightkilo from sds_abstract where recordid = {sds.ModuleDataAccess.RecordKey}"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void ActionsMenu_DadAbstractsSaved_StoreTheirFixedChartAgesAgeGroupAndLengthOfStay()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
@@ -106,12 +136,12 @@ namespace WinRecs.Tests
             FieldKeysDAD.ResponsibleForPayment, "01", FieldKeysDAD.AdmitCategory, "U", FieldKeysDAD.EntryCode, "E", FieldKeysDAD.AdmitAmbulance, "N",
             FieldKeysDAD.ProviderType, "M", FieldKeysDAD.ProviderNumber, "12345", FieldKeysDAD.ProviderService, "10", FieldKeysDAD.DiagnosisCode, "J189", FieldKeysDAD.DiagnosisType, "M",
             FieldKeysDAD.CoderNumber, "001" };
-        private static readonly string[] CompleteSds = {
+        internal static readonly string[] CompleteSds = {
             FieldKeysSDS.Gender, "F", FieldKeysSDS.HCNProvince, "ON", FieldKeysSDS.HealthCareNumber, "1234567897", FieldKeysSDS.PostalCode, "K1A0B1",
             FieldKeysSDS.ResponsibleForPayment, "01", FieldKeysSDS.AdmitCategory, "U", FieldKeysSDS.EntryCode, "E", FieldKeysSDS.AdmitAmbulance, "N",
             FieldKeysSDS.ProviderType, "M", FieldKeysSDS.ProviderNumber, "12345", FieldKeysSDS.ProviderService, "10", FieldKeysSDS.DiagnosisCode, "J189", FieldKeysSDS.DiagnosisType, "M",
-            FieldKeysSDS.InterventionCode, "1VG53LA", FieldKeysSDS.WeightKilo, "3.5", FieldKeysSDS.CoderNumber, "001" };
-        private static readonly string[] CompleteNacrs = {
+            FieldKeysSDS.InterventionCode, "1VG53LA", FieldKeysSDS.CoderNumber, "001" };
+        internal static readonly string[] CompleteNacrs = {
             FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.HealthCareNumber, "1234567897", FieldKeysNACRS.PostalCode, "K1A0B1",
             FieldKeysNACRS.ResponsibilityPayment, "01", FieldKeysNACRS.ResidenceCode, "3501", FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.AmbulatoryRegistrationNumber, "R41001", FieldKeysNACRS.AdmitAmbulance, "N",
             FieldKeysNACRS.VisitMIS, "71310", FieldKeysNACRS.VisitContactMode, "1", FieldKeysNACRS.VisitDisposition, "01",

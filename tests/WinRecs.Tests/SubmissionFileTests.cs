@@ -28,17 +28,18 @@ namespace WinRecs.Tests
     public class SubmissionFileTests : IDisposable
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
-        // The shipped institutions (INST_LookUp): DAD 51001 and NACRS 51003.
+        // The shipped institutions (INST_LookUp): DAD 51001, SDS 51002 and NACRS 51003.
         private const int Institution = 1;
+        private const int InstitutionSDS = 2;
         private const int InstitutionNACRS = 3;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "fcsubmit" + Guid.NewGuid().ToString("N"));
 
         public SubmissionFileTests()
         {
-            // What earlier runs left for the two institutions: the files' settings (sequence numbers, facility files sent), the
+            // What earlier runs left for the institutions: the files' settings (sequence numbers, facility files sent), the
             // elements the facility screens saved, batch locks, record lists and file audits, the visits entered. Then the institutions'
             // submission folder, as the user types it in the institution profile.
-            string institutions = Institution + ", " + InstitutionNACRS;
+            string institutions = Institution + ", " + InstitutionSDS + ", " + InstitutionNACRS;
             Execute("delete from inst_settings where recordid in (" + institutions + "); " +
                     "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
@@ -46,7 +47,7 @@ namespace WinRecs.Tests
                     "delete from aud_filecreate where instsystem in (" + institutions + "); " +
                     "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_visit where institutionnumber in (" + institutions + "); " +
-                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "');");
+                    "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionSDS + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "');");
         }
 
         public void Dispose()
@@ -144,17 +145,8 @@ namespace WinRecs.Tests
         {
             Execute($"delete from cpi_record where chartnumber = '{chartNumber}'; insert into cpi_record (recordid, chartnumber, regionid, hospitalid) " +
                     $"select coalesce(max(recordid), 0) + 1, '{chartNumber}', 1, 1 from cpi_record");
-            SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
-            Assert.IsType<System.ComponentModel.LicenseException>(Assert.Throws<SystemException>(() => item.PerformClick()).InnerException);
-            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
-            typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
-
-            var settings = controller.CoreControlDetail.User.UserSettings;
-            string criteria = eModuleID.CentralPatientIndex + "findCriteriaInput1";
-            settings["FK" + criteria] = FieldKeysCPI.ChartNumber;
-            settings["Exact" + criteria] = "True";
-            settings["Show" + criteria] = "True";
-            settings["Val" + criteria] = chartNumber;
+            IModule module = OpenFromModulesMenu(window, controller, moduleID);
+            Criteria(controller, eModuleID.CentralPatientIndex, FieldKeysCPI.ChartNumber, chartNumber);
             Answering(text => eMessageResponse.Yes, () =>
             {
                 window.mnuActionsNew.PerformClick();
@@ -168,12 +160,41 @@ namespace WinRecs.Tests
             Assert.True(module.ModuleDataAccess.RecordKey > 0);
         }
 
-        /// <summary>The find that New opens, once up (its module built, its criteria restored): the search it runs for the
+        /// <summary>Modules > (module): stops at the record grid's key, and its module becomes the active one (as the module
+        /// window's showing makes it).</summary>
+        private static IModule OpenFromModulesMenu(fWinRecs window, ICoreController controller, eModuleID moduleID)
+        {
+            SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
+            Assert.IsType<System.ComponentModel.LicenseException>(Assert.Throws<SystemException>(() => item.PerformClick()).InnerException);
+            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
+            typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
+            return module;
+        }
+
+        /// <summary>The user's last find criteria for the module: its chart number field, exact match, the given value.</summary>
+        private static void Criteria(ICoreController controller, eModuleID moduleID, string chartField, string chartNumber)
+        {
+            var settings = controller.CoreControlDetail.User.UserSettings;
+            string criteria = moduleID + "findCriteriaInput1";
+            settings["FK" + criteria] = chartField;
+            settings["Exact" + criteria] = "True";
+            settings["Show" + criteria] = "True";
+            settings["Val" + criteria] = chartNumber;
+        }
+
+        /// <summary>The find that New or Find opens, once up (its module built, its criteria restored): the search it runs for the
         /// chart number, its one row picked as the results list hands it back; the find then closes with it.</summary>
         private static void PickTheChart()
         {
             fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
-            if (find == null || typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) == null) { return; }
+            if (find == null) { return; }
+            // A find not held to one module (Find) only selects the active module's node, which the user clicks to set its criteria up.
+            if (typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) == null)
+            {
+                object moduleList = typeof(fFind).GetField("findModuleList1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find);
+                ((SmartControl)moduleList.GetType().GetField("smartTreeView1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(moduleList)).SelectedItem?.PerformClick();
+                return;
+            }
             var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
             DataRow row = searcher.Query().Tables[0].Select().Single();
             typeof(fFind).GetProperty("SearchResult").SetValue(find, new cSearchResult(Convert.ToInt64(row[0]), cCommonMethods.ParseEnum<eModuleID>(Convert.ToString(row[1]), eModuleID.None),
@@ -263,15 +284,15 @@ namespace WinRecs.Tests
             return (refused, created);
         }
 
-        private static void DadInstitutionFile(fWinRecs window)
+        private static void InstitutionFile(fWinRecs window, eMaintenanceWorkType workType = eMaintenanceWorkType.FileDAD_CIHI_Institution, string institution = "51001", int institutionKey = Institution, string module = "DAD")
         {
-            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileDAD_CIHI_Institution, "51001", "txtBatchYear", "2024", "cboReportProvince", "ON",
+            var (refused, created) = FacilityFile(window, workType, institution, "txtBatchYear", "2024", "cboReportProvince", "ON",
                 "txtSiteAddress1", "1 Main St", "txtSiteCity", "Ottawa", "cboSiteProvince", "ON", "txtSitePostal", "K1A0B1",
                 "txtMailAddress1", "PO Box 5", "txtMailCity", "Ottawa", "cboMailProvince", "ON", "txtMailPostal", "K1A0B1",
                 "txtContactNameP", "Pat Coder", "txtContactPhoneP", "6135550100", "txtContactEMailP", "pat@example.test", "txtBedSize", "75");
             Assert.Contains("Site street address 1 must not be blank", refused);
             Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", created));
-            Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + Institution + " and keycode = 'DAD_FI_2024'"));
+            Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + institutionKey + " and keycode = '" + module + "_FI_2024'"));
         }
 
         /// <summary>The fields a clerk fills on every NACRS visit beside the patient's name, sex, health card province and
@@ -289,7 +310,7 @@ namespace WinRecs.Tests
             // The institution file of the year; two abstracts verified in the module, one only saved (its verify the batch
             // runs), and one with no gender (03 04 05A), which is not to be submitted (the save's check refuses it).
             ICoreController controller = SignedIn(out fWinRecs window);
-            DadInstitutionFile(window);
+            InstitutionFile(window);
             EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D1", true, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Tremblay",
                 FieldKeysDAD.FirstName, "Anne", FieldKeysDAD.AdmissionDate, "2024/10/01", FieldKeysDAD.DischargeDate, "2024/10/04"));
             EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D2", true, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Roy",
@@ -333,6 +354,50 @@ namespace WinRecs.Tests
             Assert.Equal(3L, Convert.ToInt64(Scalar("select count(*) from dad_abstract where recordid in (" + records + ") and batchnumber = 1")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + Institution)));
             Assert.Equal(1L, Audits(Institution, Path.GetFileName(file)));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void SdsPeriodWithAdultVisits_KeepsTheirDiagnosis_AndSubmitsBoth()
+        {
+            // Two adults' day surgeries of October 2024, no weight typed, saved (the submission verifies them).
+            ICoreController controller = SignedIn(out fWinRecs window);
+            InstitutionFile(window, eMaintenanceWorkType.FileSDS_CIHI_Institution, "51002", InstitutionSDS, "SDS");
+            foreach (var (chart, lastName, date) in new[] { ("C53S1", "Bouchard", "2024/10/01"), ("C53S2", "Pelletier", "2024/10/08") })
+            {
+                // An Ontario institution's (5xxxx) records also need the register number and the anaesthetist (ON01 10 16, ON11 11 16).
+                EnterVisit(window, controller, eModuleID.CurrentSDS, chart, false, RecordComputedValuesTests.CompleteSds.Concat(new[] {
+                    FieldKeysSDS.InstitutionNumber, "51002", FieldKeysSDS.RegisterNumber, "123456", FieldKeysSDS.IntervAnaesthetist, "12345",
+                    FieldKeysSDS.LastName, lastName, FieldKeysSDS.FirstName, "Marie", FieldKeysSDS.BirthDate, "1950/05/05",
+                    FieldKeysSDS.AdmissionDate, date, FieldKeysSDS.AdmissionTime, "0800", FieldKeysSDS.DischargeDate, date, FieldKeysSDS.DischargeTime, "1500" }).ToArray());
+            }
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionSDS;
+            Assert.Equal("3610001 4121101, 3610001 4121101", Scalar("select string_agg(diagnosiscode || ' ' || diagnosistype, ', ') from sds_diagnosis where recordid in (" + records + ")"));
+
+            // Actions > Find in a new session: the first visit is read back with its diagnosis and type.
+            window.Dispose();
+            controller = SignedIn(out window);
+            IModule sds = OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
+            Criteria(controller, eModuleID.CurrentSDS, FieldKeysSDS.ChartNumber, "C53S1");
+            Answering(text => eMessageResponse.Yes, () => window.mnuActionsFind.PerformClick(), PickTheChart);
+            Assert.Equal("J189 M", sds.Fields[FieldKeysSDS.DiagnosisCode].FieldElements[1][eFieldValueKey.Display] + " " + sds.Fields[FieldKeysSDS.DiagnosisType].FieldElements[1][eFieldValueKey.Display]);
+
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, form =>
+            {
+                Type(form, "cboInstNum", "51002");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "07");
+                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+
+            string[] files = Directory.GetFiles(folder + "\\SDS\\Submit").Where(f => !Path.GetFileName(f).Contains("IF")).ToArray();
+            Assert.True(files.Length == 1, string.Join(" // ", shown));
+            string[] lines = File.ReadAllLines(files[0]);
+            Assert.Equal(3, lines.Length);
+            Assert.Contains("Bouchard", lines[1]);
+            Assert.Contains("Pelletier", lines[2]);
+            Assert.Equal("3610001 4121101 1, 3610001 4121101 1", Scalar("select string_agg(diagnosiscode || ' ' || diagnosistype || ' ' || occcount, ', ') from sds_diagnosis where recordid in (" + records + ")"));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 16082")));
             window.Dispose();
         }
 
@@ -384,7 +449,7 @@ namespace WinRecs.Tests
         public void DadPeriodWithoutDischarges_MakesTheNoSeparationFile()
         {
             ICoreController controller = SignedIn(out fWinRecs window);
-            DadInstitutionFile(window);
+            InstitutionFile(window);
             fFileCreateSubmitDAD form = OpenDad(controller, "11", out string submitFolder);
 
             List<string> shown = CreateFile(form, text => eMessageResponse.Yes);
