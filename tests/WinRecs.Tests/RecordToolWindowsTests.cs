@@ -162,7 +162,7 @@ namespace WinRecs.Tests
                 // The shipped DAD institution (51001): its submission folder as the user types it in the institution profile, its
                 // facility file of fiscal 2024, then the period's submission file.
                 Sql($"insert into inst_elements (recordid, keycode, keyvalue) values (1, 'CIHIDirectory', '{folder}')");
-                SubmissionFileTests.DadInstitutionFile(window);
+                SubmissionFileTests.InstitutionFile(window);
                 SubmissionFileTests.UseTool(window, eMaintenanceWorkType.FileDAD_CIHI_Submit, form =>
                 {
                     SubmissionFileTests.Type(form, "cboInstNum", "51001");
