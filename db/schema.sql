@@ -830,7 +830,9 @@ create table if not exists msg_messages (messageid uuid, batchkey uuid, recordid
 create table if not exists msg_messagefields (messageid uuid, batchkey uuid, recordid bigint, fieldkey varchar(50), fieldname varchar(200), fieldvalue varchar(2000));
 -- CPI_LastVisitDate(@recordID) (028 cSaveChartLastVisitDate, after every record save: "write last date in charts"): the patient's
 -- latest visit date into CPI_Admin.LastVisitDate (the column 031's volume/chart searches read as [Last Visit Date]).
-create table if not exists cpi_admin (recordid bigint not null primary key, lastvisitdate timestamp);
+-- HealthCareNumber, HCNVersion, HCNProvince: the health card a visit's save writes back to its chart (028 cSaveChartDAD, the user's own module).
+create table if not exists cpi_admin (recordid bigint not null primary key, lastvisitdate timestamp,
+  healthcarenumber varchar, hcnversion varchar, hcnprovince bigint);
 create or replace function cpi_lastvisitdate(recordid bigint) returns void language sql as $$
     update cpi_admin set lastvisitdate = (select max(v.visitdate) from vh_record r join vh_visit v on v.recordid = r.recordid
                                           where r.patientid = cpi_lastvisitdate.recordid)
