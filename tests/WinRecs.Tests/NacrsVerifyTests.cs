@@ -24,7 +24,7 @@ namespace WinRecs.Tests
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             BehindTheLicence.Grant(controller.CoreControlDetail);
             new fWinRecs(eLaunchCode.NORMAL, controller).Show();
-            IModule module = controller.GetModule(eModuleOwner.Module, eModuleID.CurrentNACRS3);
+            IModule module = controller.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS3);
 
             Assert.True(cRecordNew.Execute(controller, module, false, Chart("H30NACRS")));
             module.GetFieldElement(FieldKeysNACRS.VisitDate)[eFieldValueKey.Input] = "2026/11/02";
