@@ -35,10 +35,13 @@ namespace Tests.Shared
                 Run("create schema test_shipped; create table test_shipped.changed (name text primary key); " +
                     "create function test_shipped.note() returns trigger language plpgsql as $f$ begin " +
                     "  insert into test_shipped.changed values (TG_TABLE_NAME) on conflict do nothing; return null; end $f$; " +
-                    "create function test_shipped.restore() returns void language plpgsql as $f$ declare t text; begin " +
+                    "create function test_shipped.restore() returns void language plpgsql as $f$ declare t text; c text; begin " +
                     "  set local session_replication_role = replica; " +
                     "  for t in select name from test_shipped.changed loop " +
-                    "    execute format('delete from public.%I', t); execute format('insert into public.%I select * from test_shipped.%I', t, t); end loop; " +
+                    "    select string_agg(quote_ident(column_name), ', ' order by ordinal_position) into c from information_schema.columns " +
+                    "      where table_schema = 'public' and table_name = t and is_generated = 'NEVER'; " +
+                    "    execute format('delete from public.%I', t); " +
+                    "    execute format('insert into public.%I (%s) overriding system value select %s from test_shipped.%I', t, c, c, t); end loop; " +
                     "  for t in select p.tablename from pg_tables p where p.schemaname = 'public' and to_regclass(format('test_shipped.%I', p.tablename)) is null loop " +
                     "    execute format('drop table public.%I cascade', t); end loop; " +
                     "  delete from test_shipped.changed; end $f$; " +
