@@ -21,3 +21,11 @@ WHERE fieldid IN (200150, 200151, 200152, 200158);
 DELETE FROM fld_usersfields WHERE fieldid IN (200150, 200151, 200152, 200158) AND (appid, fieldid) NOT IN
   (VALUES (200000, 200150), (200001, 200150), (200002, 200150), (200005, 200151), (200006, 200151), (200007, 200151),
           (200003, 200158), (200009, 200152), (200010, 200152), (200011, 200152));
+
+-- VALREFEN_Demographic / _ClientInfo / _Administrative / _Activity: the parts of a VALREFEN record that a save shares over its
+-- link (028 cSaveSyncRecordsNRSA), the purges, the file screens and the record find read; the module keeps those keys in its
+-- abstract table under the same column names (as dad_visit over dad_abstract, 22_records.sql).
+CREATE OR REPLACE VIEW valrefen_demographic AS SELECT * FROM valrefen_abstract;
+CREATE OR REPLACE VIEW valrefen_clientinfo AS SELECT * FROM valrefen_abstract;
+CREATE OR REPLACE VIEW valrefen_administrative AS SELECT * FROM valrefen_abstract;
+CREATE OR REPLACE VIEW valrefen_activity AS SELECT * FROM valrefen_abstract;
