@@ -44,10 +44,10 @@ namespace WinRecs.Tests
         }
 
         [Fact]
-        public void MhrsAdmission_IsSavedOnceItsMessagesAreAnswered()
+        public void MhrsAdmission_ForAPickedChart_IsSavedOnItsOwnLinkOnceItsMessagesAreAnswered()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
-            NewChart(window, controller, "A54MHRS");
+            long chartKey = NewChart(window, controller, "A54MHRS");
             IModule mhrs = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSA);
             WithFind(controller, "A54MHRS", window.mnuActionsNew, PickTheChart);
             window.mnuActionsVerify.PerformClick();
@@ -58,7 +58,8 @@ namespace WinRecs.Tests
             window.mnuActionsSave.PerformClick();
             Assert.Empty(Shown);
             long recordKey = mhrs.ModuleDataAccess.RecordKey;
-            Assert.Equal("300000 1", Scalar($"select r.apptype || ' ' || a.x50i from vh_record r join mhrs_abstract a on a.recordid = r.recordid where r.recordid = {recordKey}"));
+            Assert.Equal($"300000 300000 {chartKey} {recordKey} 1 1", Scalar("select r.apptype || ' ' || r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || " +
+                $"r.iscurrent || ' ' || a.x50i from vh_record r join mhrs_abstract a on a.recordid = r.recordid where r.recordid = {recordKey}"));
             window.Dispose();
         }
 
