@@ -29,3 +29,16 @@ CREATE OR REPLACE VIEW valrefen_demographic AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_clientinfo AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_administrative AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_activity AS SELECT * FROM valrefen_abstract;
+
+-- The IRRS assessment type FK700110 (VH_Record.AssessmentType) is a look-up (LU_LookUps, look-up layout 1, LookUpID = the field's
+-- id): each IRRS module's PostNew stores its key, 330001 ... 330006 for 01 ... 06 (as 031 fChangeAssessmentTypeIRRS and the IRRS
+-- link queries read it), and the edits read its code, 1 ... 6 (016 AssessmentType_InvalidValue_A8: 1 to 7, the discharge link
+-- rules: 5, IRRS_LTC_SetEnctrID: 5 discharge, 6 tracking).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 700110 WHERE fieldid = 700110;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (330001, 0, 0, 0, '1', '1', 'First assessment', 'First assessment', '2000-01-01', '2099-12-31', 700110),
+  (330002, 0, 0, 0, '2', '2', 'Routine assessment', 'Routine assessment', '2000-01-01', '2099-12-31', 700110),
+  (330003, 0, 0, 0, '3', '3', 'Return assessment', 'Return assessment', '2000-01-01', '2099-12-31', 700110),
+  (330004, 0, 0, 0, '4', '4', 'Significant change assessment', 'Significant change assessment', '2000-01-01', '2099-12-31', 700110),
+  (330005, 0, 0, 0, '5', '5', 'Discharge assessment', 'Discharge assessment', '2000-01-01', '2099-12-31', 700110),
+  (330006, 0, 0, 0, '6', '6', 'Discharge tracking', 'Discharge tracking', '2000-01-01', '2099-12-31', 700110);
