@@ -42,3 +42,18 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (330004, 0, 0, 0, '4', '4', 'Significant change assessment', 'Significant change assessment', '2000-01-01', '2099-12-31', 700110),
   (330005, 0, 0, 0, '5', '5', 'Discharge assessment', 'Discharge assessment', '2000-01-01', '2099-12-31', 700110),
   (330006, 0, 0, 0, '6', '6', 'Discharge tracking', 'Discharge tracking', '2000-01-01', '2099-12-31', 700110);
+
+-- IRRS_SecA / _SecB / _SecAD: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
+-- records and a new assessment loads from them (028 cSaveSyncPatientIRRS, cSaveSyncEncounterIRRS, cLoadSyncPatientIRRS,
+-- cLoadSyncEncounterIRRS); the module keeps those keys in IRRS_Visit, under their key names, for the item codes those classes name
+-- (the discharge types as the look-up keys the link queries compare).
+CREATE OR REPLACE VIEW irrs_seca AS SELECT recordid, maritalstatus AS a4, suffix, siteidentifier AS a6b, returndate AS a12,
+  rfp_prov_this AS a7a, rfp_prov_oth AS a7b, rfp_fed_vac AS a7c, rfp_fed_fnihb AS a7d, rfp_fed_oth AS a7e, rfp_wcbwsib AS a7f,
+  rfp_canres_insurpay AS a7g, rfp_canres_publictrustee AS a7h, rfp_canres_selfpay AS a7i, rfp_othcntry_selfpay AS a7j, rfp_unknown AS a7k,
+  nullif(dischassesstype, '')::bigint AS dischassesstype, nullif(dischtracktype, '')::bigint AS dischtracktype FROM irrs_visit;
+CREATE OR REPLACE VIEW irrs_secb AS SELECT recordid, primarylanguage AS b4, residencecode, rg_b11a_black AS b11a, rg_b11b_eastasian AS b11b,
+  rg_b11c_indigenous AS b11c, rg_b11d_latinamerican AS b11d, rg_b11e_middleeastern AS b11e, rg_b11f_southasian AS b11f,
+  rg_b11g_southeastasian AS b11g, rg_b11h_white AS b11h, rg_b11i_anotherracecategory AS b11i, rg_b11j_prefernottoanswer AS b11j,
+  rg_b11k_askedbutunknown AS b11k, rg_b11l_unknown AS b11l, resstatusadmittedfrom AS b5a, admittedfromfacilitynum AS b5b FROM irrs_visit;
+CREATE OR REPLACE VIEW irrs_secad AS SELECT recordid, privatepayflag AS ad1, bedtype AS ad2, programtype AS ad4a, programstartdate AS ad4b,
+  programenddate AS ad4c FROM irrs_visit;
