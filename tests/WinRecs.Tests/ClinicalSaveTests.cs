@@ -64,6 +64,27 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void IrrsFirstAssessment_ForAPickedChart_IsSavedOnItsOwnLink_AndSavedAgain()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A54IRRS");
+            IModule irrs = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_01);
+            WithFind(controller, "A54IRRS", window.mnuActionsNew, PickTheChart);
+            window.mnuActionsVerify.PerformClick();
+            Assert.DoesNotContain(irrs.Messages, m => m.MessageKey == "InvalidValue_A8"); // the assessment type's code: 1
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal(new[] { "Is this record ready to send for submission?" }, Shown);
+            long recordKey = irrs.ModuleDataAccess.RecordKey;
+            window.mnuActionsEdit.PerformClick();
+            Type(irrs, "FK700155", "JR"); // suffix, which the save shares over IRRS_SecA
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal($"700000 {chartKey} {recordKey} 1 330001 JR", Scalar("select r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || r.iscurrent || ' ' || " +
+                $"r.assessmenttype || ' ' || v.suffix from vh_record r join irrs_visit v on v.recordid = r.recordid where r.recordid = {recordKey}"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void ValrefenAdmission_ForAPickedChart_RunsItsLivingArrangementRule_AndIsSaved()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
