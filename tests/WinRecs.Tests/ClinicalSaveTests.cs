@@ -44,10 +44,10 @@ namespace WinRecs.Tests
         }
 
         [Fact]
-        public void MhrsAdmission_IsSavedOnceItsMessagesAreAnswered()
+        public void MhrsAdmission_ForAPickedChart_IsSavedOnItsOwnLinkOnceItsMessagesAreAnswered()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
-            NewChart(window, controller, "A54MHRS");
+            long chartKey = NewChart(window, controller, "A54MHRS");
             IModule mhrs = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSA);
             WithFind(controller, "A54MHRS", window.mnuActionsNew, PickTheChart);
             window.mnuActionsVerify.PerformClick();
@@ -58,7 +58,29 @@ namespace WinRecs.Tests
             window.mnuActionsSave.PerformClick();
             Assert.Empty(Shown);
             long recordKey = mhrs.ModuleDataAccess.RecordKey;
-            Assert.Equal("300000 1", Scalar($"select r.apptype || ' ' || a.x50i from vh_record r join mhrs_abstract a on a.recordid = r.recordid where r.recordid = {recordKey}"));
+            Assert.Equal($"300000 300000 {chartKey} {recordKey} 1 1", Scalar("select r.apptype || ' ' || r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || " +
+                $"r.iscurrent || ' ' || a.x50i from vh_record r join mhrs_abstract a on a.recordid = r.recordid where r.recordid = {recordKey}"));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void IrrsFirstAssessment_ForAPickedChart_IsSavedOnItsOwnLink_AndSavedAgain()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A54IRRS");
+            IModule irrs = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_01);
+            WithFind(controller, "A54IRRS", window.mnuActionsNew, PickTheChart);
+            window.mnuActionsVerify.PerformClick();
+            Assert.DoesNotContain(irrs.Messages, m => m.MessageKey == "InvalidValue_A8"); // the assessment type's code: 1
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal(new[] { "Is this record ready to send for submission?" }, Shown);
+            long recordKey = irrs.ModuleDataAccess.RecordKey;
+            window.mnuActionsEdit.PerformClick();
+            Type(irrs, "FK700155", "JR"); // suffix, which the save shares over IRRS_SecA
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal($"700000 {chartKey} {recordKey} 1 330001 JR", Scalar("select r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || r.iscurrent || ' ' || " +
+                $"r.assessmenttype || ' ' || v.suffix from vh_record r join irrs_visit v on v.recordid = r.recordid where r.recordid = {recordKey}"));
             window.Dispose();
         }
 
