@@ -142,7 +142,7 @@ namespace WinRecs.Tests
         /// grid's key, and its module becomes the active one (as the module window's showing makes it); Actions > New asks
         /// for the chart (the patient index chart <paramref name="chartNumber"/>, found and picked in the find); the values
         /// are typed as the record grid commits them; Actions > Save, then Actions > Verify unless <paramref name="verify"/>
-        /// is false. Message boxes are answered Yes/OK.
+        /// is false, then the module closed. Message boxes are answered Yes/OK.
         /// </summary>
         private static void EnterVisit(fWinRecs window, ICoreController controller, eModuleID moduleID, string chartNumber, bool verify, params string[] keysAndValues)
         {
@@ -170,6 +170,8 @@ namespace WinRecs.Tests
                 if (verify) { window.mnuActionsVerify.PerformClick(); }
             }, PickTheChart);
             Assert.True(module.ModuleDataAccess.RecordKey > 0);
+            // The module window closed: its record (the user's own, locked while open) is released.
+            controller.CloseModule(module);
         }
 
         /// <summary>The find that New opens, once up (its module built, its criteria restored): the search it runs for the
