@@ -170,8 +170,8 @@ namespace WinRecs.Tests
                 if (verify) { window.mnuActionsVerify.PerformClick(); }
             }, PickTheChart);
             Assert.True(module.ModuleDataAccess.RecordKey > 0);
-            // The module window closed: its record (the user's own, locked while open) is released.
-            controller.CloseModule(module);
+            // The record closed, as the module window closes it: the user's own record is locked while open.
+            module.Close();
         }
 
         /// <summary>The find that New opens, once up (its module built, its criteria restored): the search it runs for the
