@@ -143,7 +143,7 @@ namespace WinRecs.Tests
         /// grid's key, and its module becomes the active one (as the module window's showing makes it); Actions > New asks
         /// for the chart (the patient index chart <paramref name="chartNumber"/>, found and picked in the find); the values
         /// are typed as the record grid commits them; Actions > Save, then Actions > Verify unless <paramref name="verify"/>
-        /// is false. Message boxes are answered Yes/OK.
+        /// is false, then the module closed. Message boxes are answered Yes/OK.
         /// </summary>
         private static void EnterVisit(fWinRecs window, ICoreController controller, eModuleID moduleID, string chartNumber, bool verify, params string[] keysAndValues)
         {
@@ -162,6 +162,8 @@ namespace WinRecs.Tests
                 if (verify) { window.mnuActionsVerify.PerformClick(); }
             }, PickTheChart);
             Assert.True(module.ModuleDataAccess.RecordKey > 0);
+            // The record closed, as the module window closes it: the user's own record is locked while open.
+            module.Close();
         }
 
         /// <summary>Modules > (module): stops at the record grid's key, and its module becomes the active one (as the module
