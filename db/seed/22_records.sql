@@ -84,5 +84,12 @@ UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, 
 
 -- The first commit's SQL reads a diagnosis's and an intervention's look-up key as DAD_Diagnosis.Code and DAD_Intervention.Code (031
 -- cFetchRecordProfile's DAD profile list, cFetchQuickHintList, ...); the module keeps them as DiagnosisCode and InterventionCode.
-ALTER TABLE dad_diagnosis ADD COLUMN IF NOT EXISTS code bigint GENERATED ALWAYS AS (CASE WHEN diagnosiscode ~ '^[0-9]+$' THEN diagnosiscode::bigint END) STORED;
-ALTER TABLE dad_intervention ADD COLUMN IF NOT EXISTS code bigint GENERATED ALWAYS AS (CASE WHEN interventioncode ~ '^[0-9]+$' THEN interventioncode::bigint END) STORED;
+ALTER TABLE dad_diagnosis ADD COLUMN IF NOT EXISTS code bigint;
+ALTER TABLE dad_intervention ADD COLUMN IF NOT EXISTS code bigint;
+CREATE OR REPLACE FUNCTION dad_code_key() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    NEW.code := (SELECT CASE WHEN k ~ '^[0-9]+$' THEN k::bigint END FROM (SELECT to_jsonb(NEW) ->> TG_ARGV[0] AS k) v);
+    RETURN NEW;
+END $$;
+CREATE TRIGGER dad_diagnosis_code BEFORE INSERT OR UPDATE ON dad_diagnosis FOR EACH ROW EXECUTE FUNCTION dad_code_key('diagnosiscode');
+CREATE TRIGGER dad_intervention_code BEFORE INSERT OR UPDATE ON dad_intervention FOR EACH ROW EXECUTE FUNCTION dad_code_key('interventioncode');
