@@ -22,7 +22,7 @@ namespace WinRecs.Tests
         public void AbstractProfile_SavesADadProfile_ListsIt_AndCodesANewAbstractFromIt()
         {
             // The user's DAD option "Record Profile" on, as Options > User Profile keeps it.
-            Sql("delete from user_elements where recordid = 2 and keycode = 'RecordProfileDAD'; insert into user_elements values (2, 'RecordProfileDAD', 'Y')");
+            Sql("insert into user_elements values (2, 'RecordProfileDAD', 'Y')");
             fWinRecs window = SignedInWindow(out ICoreController controller);
             Shown.Clear();
             ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
@@ -32,11 +32,12 @@ namespace WinRecs.Tests
                 Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
                 Type(profile, FieldKeysDAD.DiagnosisCode, "J189");
                 Type(profile, FieldKeysDAD.DiagnosisType, "M");
-                Button save = ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
-                save.PerformClick(); // no name yet
                 ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "A57 Pneumonia";
+                Button save = ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
                 save.PerformClick();
                 profileKey = profile.ModuleDataAccess.RecordKey;
+                Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, saved with no name
+                save.PerformClick();
             });
             string[] listed = null;
             string diagnosis = null;
@@ -56,7 +57,7 @@ namespace WinRecs.Tests
 
             // A new abstract for a chart: its menu's Auto Code > Profile stops at the record profile list's licence key (refused
             // by design); behind it the list holds the profile, and the picked profile codes the abstract, which then saves.
-            chartKey = NewChart(window, controller, "A57PROF");
+            NewChart(window, controller, "A57PROF");
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             WithFind(controller, "A57PROF", window.mnuActionsNew, PickTheChart);
             for (int i = 0; i < CompleteDad.Length; i += 2) { if (CompleteDad[i] != FieldKeysDAD.DiagnosisCode) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); } }
@@ -71,7 +72,7 @@ namespace WinRecs.Tests
             new cAutoCodeVisit(dad).Execute(profileKey);
             Shown.Clear();
             window.mnuActionsSave.PerformClick();
-            recordKey = dad.ModuleDataAccess.RecordKey;
+            long recordKey = dad.ModuleDataAccess.RecordKey;
             Assert.Empty(Shown);
             Assert.Equal(Scalar($"select diagnosiscode from dad_diagnosis where recordid = {profileKey}"), Scalar($"select diagnosiscode from dad_diagnosis where recordid = {recordKey}"));
             window.Dispose();
@@ -89,12 +90,8 @@ namespace WinRecs.Tests
             return (IModule)typeof(AbstractProfile).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
         }
 
-        private long profileKey, chartKey, recordKey;
+        private long profileKey;
 
-        public void Dispose()
-        {
-            Forget(profileKey, chartKey, recordKey);
-            Sql("delete from user_elements where recordid = 2 and keycode = 'RecordProfileDAD'");
-        }
+        public void Dispose() => Answering.Stop();
     }
 }

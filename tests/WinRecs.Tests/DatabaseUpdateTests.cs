@@ -107,8 +107,8 @@ namespace WinRecs.Tests
 
         public void Dispose()
         {
-            Sql("drop table if exists a57_patched; delete from aud_databaseupdate where updateid = '57001'");
             File.Delete(Patch);
+            Answering.Stop();
         }
     }
 }

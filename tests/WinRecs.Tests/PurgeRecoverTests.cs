@@ -19,22 +19,20 @@ namespace WinRecs.Tests
         public void PurgeRecover_RecoversOneDeletedDadAbstractAndPurgesAnother_WithTheirAuditRows()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
-            long chartKey = NewChart(window, controller, "A57PURGE");
+            string[] charts = { "A57PUR1", "A57PUR2" };
+            foreach (string chart in charts) { NewChart(window, controller, chart); }
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             var keys = new List<long>();
-            foreach (string admission in new[] { "2024/10/01", "2024/11/01" })
+            foreach (string chart in charts)
             {
-                WithFind(controller, "A57PURGE", window.mnuActionsNew, PickTheChart);
+                WithFind(controller, chart, window.mnuActionsNew, PickTheChart);
                 for (int i = 0; i < CompleteDad.Length; i += 2) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); }
-                Type(dad, FieldKeysDAD.AdmissionDate, admission);
-                Type(dad, FieldKeysDAD.DischargeDate, admission.Replace("/01", "/04"));
                 window.mnuActionsSave.PerformClick();
                 keys.Add(dad.ModuleDataAccess.RecordKey);
                 Answer = "Yes"; // delete this record?
                 window.mnuActionsDelete.PerformClick();
                 Answer = "OK";
             }
-            recordKeys = keys.Concat(new[] { chartKey }).ToArray();
             Assert.Equal("1 1", Scalar($"select string_agg(isdelete::text, ' ') from vh_record where recordid in ({keys[0]}, {keys[1]})"));
 
             Shown.Clear();
@@ -59,16 +57,10 @@ namespace WinRecs.Tests
             Assert.Equal("0", Scalar($"select count(*) from dad_abstract where recordid = {keys[1]}"));
             Assert.Equal($"{keys[0]} 5,{keys[0]} 6,{keys[1]} 5,{keys[1]} 7", Scalar("select string_agg(recordid || ' ' || operation, ',' order by recordid, operation) " +
                 $"from aud_operationaudit where recordid in ({keys[0]}, {keys[1]}) and operation in (5, 6, 7)"));
-            Assert.Equal("A57PURGE 2024/11/04 2", Scalar($"select chartnumber || ' ' || to_char(visitdate, 'YYYY/MM/DD') || ' ' || purgeuserid from aud_purge where recordid = {keys[1]}"));
+            Assert.Equal("A57PUR2 2024/10/04 2", Scalar($"select chartnumber || ' ' || to_char(visitdate, 'YYYY/MM/DD') || ' ' || purgeuserid from aud_purge where recordid = {keys[1]}"));
             window.Dispose();
         }
 
-        private long[] recordKeys = new long[0];
-
-        /// <summary>The records, the chart and the audit rows the test made.</summary>
-        public void Dispose()
-        {
-            Forget(recordKeys);
-        }
+        public void Dispose() => Answering.Stop();
     }
 }

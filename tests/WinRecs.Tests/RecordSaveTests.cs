@@ -173,7 +173,7 @@ namespace WinRecs.Tests
         internal static readonly List<string> Shown = new List<string>();
         private static Action<fFind> WhileFindOpen;
         private static Exception Failure;
-        private static readonly System.Windows.Forms.Timer Answering = new System.Windows.Forms.Timer { Interval = 50 };
+        internal static readonly System.Windows.Forms.Timer Answering = new System.Windows.Forms.Timer { Interval = 50 };
 
         public void Dispose() => Answering.Stop();
 
@@ -214,17 +214,6 @@ namespace WinRecs.Tests
         internal static IEnumerable<Control> Controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
 
         private static T Private<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
-        /// <summary>Removes every row of the records and charts the test made, audit rows and locks included (a New is audited
-        /// under key 0, before the record has its key).</summary>
-        internal static void Forget(params long[] keys)
-        {
-            keys = keys.Concat(new[] { 0L }).ToArray();
-            string tables = Scalar("select string_agg(table_name, ',') from information_schema.columns where table_schema = 'public' " +
-                "and column_name = 'recordid' and split_part(table_name, '_', 1) in ('vh', 'dad', 'cpi', 'aud', 'lock') " +
-                "and table_name in (select table_name from information_schema.tables where table_type = 'BASE TABLE')");
-            Sql(string.Concat(tables.Split(',').Select(table => $"delete from {table} where recordid in ({string.Join(", ", keys)}); ")));
-        }
 
         internal static void Sql(string sql)
         {

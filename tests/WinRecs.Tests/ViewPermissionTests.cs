@@ -67,7 +67,8 @@ namespace WinRecs.Tests
 
         public void Dispose()
         {
-            Sql($"delete from aud_setviewpermission where loginname = '{Login}'; drop role if exists {Login}");
+            // A role is the server's, not the database's: it goes with the privileges it still holds here.
+            if (Scalar($"select count(*) from pg_roles where rolname = '{Login}'") == "1") { Sql($"drop owned by {Login}; drop role {Login}"); }
         }
     }
 }
