@@ -155,12 +155,14 @@ namespace WinRecs.Tests
                 IModule dad = OpenModule(window, controller, eModuleID.CurrentDAD);
                 long visit = EnterVisit(window, dad, "A58VW1", Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.AdmissionDate, "2024/10/01",
                     FieldKeysDAD.DischargeDate, "2024/10/04", FieldKeysDAD.LastName, "Lavoie", FieldKeysDAD.FirstName, "Ines"));
-                dad.GetFieldElement(FieldKeysDAD.FirstName)[eFieldValueKey.Input] = "Agnes";
-                Answered(() => window.mnuActionsSave.PerformClick());
                 IModule deficiency = OpenModule(window, controller, eModuleID.ChartDeficiency, false);
                 long deficiencyKey = EnterRecord(window, deficiency, "A58VW1", "def_record", FieldKeysDEF.VisitHistoryLink, visit.ToString(), FieldKeysDEF.ProviderNumber, "12345");
-                // The shipped DAD institution (51001): its submission folder as the user types it in the institution profile, its
-                // facility file of fiscal 2024, then the period's submission file.
+
+                // The abstract let go (Actions > New, Cancel: a record another user has loaded holds its period), the period's file made
+                // for the shipped DAD institution (51001): its submission folder as the user types it in the institution profile, its
+                // facility file of fiscal 2024, then Tools > DAD > CIHI Submission File.
+                typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), dad);
+                Picking(window, eModuleID.CentralPatientIndex, FieldKeysCPI.ChartNumber, "A58VW1", () => { window.mnuActionsNew.PerformClick(); window.mnuActionsCancel.PerformClick(); });
                 Sql($"insert into inst_elements (recordid, keycode, keyvalue) values (1, 'CIHIDirectory', '{folder}')");
                 SubmissionFileTests.DadInstitutionFile(window);
                 SubmissionFileTests.UseTool(window, eMaintenanceWorkType.FileDAD_CIHI_Submit, form =>
@@ -170,14 +172,24 @@ namespace WinRecs.Tests
                     SubmissionFileTests.Type(form, "cboBatchPeriod", "07");
                     ((ToolStripButton)Private(form, "tsbFileCreate")).PerformClick();
                 }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+
+                // Actions > Find of the abstract, changed (Actions > Edit) and saved.
                 typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), dad);
+                Picking(window, eModuleID.CurrentDAD, FieldKeysDAD.LastName, "Lavoie", () => window.mnuActionsFind.PerformClick());
+                Assert.Equal(visit, dad.ModuleDataAccess.RecordKey);
+                Answered(() =>
+                {
+                    window.mnuActionsEdit.PerformClick();
+                    dad.GetFieldElement(FieldKeysDAD.FirstName)[eFieldValueKey.Input] = "Agnes";
+                    window.mnuActionsSave.PerformClick();
+                });
 
                 var chartList = (Xceed.SmartUI.Controls.TreeView.SmartTreeView)Private(Private(View<ChartListSubToolWindow>(window, dad, "mnuViewChartList", "chartListToolWindow"), "chartList1"), "stvChartList");
                 Assert.Contains("A58VW1", Items(chartList.Items).Where(i => i.Visible).Select(i => i.Text));
                 Assert.Equal(new[] { "V 000058" }, Rows(View<ChartVolumeSubToolWindow>(window, dad, "mnuViewChartVolume", "chartVolumeToolWindow")).Select(r => r[3]));
                 Assert.Equal(new[] { deficiencyKey.ToString() }, Rows(View<DeficiencyHistorySubToolWindow>(window, dad, "mnuViewDeficiencyHistory", "deficiencyHistoryToolWindow")).Select(r => r[1]));
                 Assert.Equal(new[] { "DAD WinRecs User" }, Rows(View<FileCreateHistorySubToolWindow>(window, dad, "mnuViewFileCreateHistory", "fileCreateHistoryToolWindow")).Select(r => r[0] + " " + r[3]));
-                Assert.Equal(new[] { "WinRecs User Module" }, Rows(View<RecordHistorySubToolWindow>(window, dad, "mnuViewRecordUpdateHistory", "recordHistoryToolWindow")).Select(r => r[0] + " " + r[2]));
+                Assert.Equal(new[] { "WinRecs User Module", "WinRecs User Module" }, Rows(View<RecordHistorySubToolWindow>(window, dad, "mnuViewRecordUpdateHistory", "recordHistoryToolWindow")).Select(r => r[0] + " " + r[2]));
             }
             finally
             {
@@ -244,12 +256,31 @@ namespace WinRecs.Tests
         internal static long EnterRecord(fWinRecs window, IModule module, string chartNumber, string table, params string[] keysAndValues)
         {
             typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
+            List<string> shown = Picking(window, eModuleID.CentralPatientIndex, FieldKeysCPI.ChartNumber, chartNumber, () =>
+            {
+                window.mnuActionsNew.PerformClick();
+                for (int i = 0; i < keysAndValues.Length; i += 2)
+                {
+                    module.GetFieldElement(keysAndValues[i])[eFieldValueKey.Input] = keysAndValues[i + 1];
+                }
+                window.mnuActionsSave.PerformClick();
+            });
+            long key = module.ModuleDataAccess.RecordKey;
+            Assert.True(1L == Convert.ToInt64(Scalar($"select count(*) from {table} where recordid = " + key)), string.Join(" // ", shown) + " :: " + string.Join(", ", module.Messages.Select(m => m.MessageType + " " + m.MessageKey)));
+            return key;
+        }
+
+        /// <summary>Runs the action (a click), closing each message box it shows, and picking in the find it opens the one record
+        /// whose <paramref name="fieldKey"/> (the find's first criteria, for <paramref name="findModule"/>) is <paramref name="value"/>;
+        /// the boxes' texts.</summary>
+        private static List<string> Picking(fWinRecs window, eModuleID findModule, string fieldKey, string value, Action action)
+        {
             var settings = window.CoreController.CoreControlDetail.User.UserSettings;
-            string criteria = eModuleID.CentralPatientIndex + "findCriteriaInput1";
-            settings["FK" + criteria] = FieldKeysCPI.ChartNumber;
+            string criteria = findModule + "findCriteriaInput1";
+            settings["FK" + criteria] = fieldKey;
             settings["Exact" + criteria] = "True";
             settings["Show" + criteria] = "True";
-            settings["Val" + criteria] = chartNumber;
+            settings["Val" + criteria] = value;
             Exception failure = null;
             var shown = new List<string>();
             using (var answering = new System.Windows.Forms.Timer { Interval = 50 })
@@ -262,9 +293,14 @@ namespace WinRecs.Tests
                         box.Close();
                     }
                     fFind find = Application.OpenForms.OfType<fFind>().FirstOrDefault(f => f.Visible);
-                    if (find == null || typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) == null) { return; }
+                    if (find == null) { return; }
                     try
                     {
+                        // The module picked in the find's module list (which lists the modules the licence grants: none behind it).
+                        if (typeof(fFind).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(find) == null)
+                        {
+                            typeof(fFind).GetMethod("BuildModule", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, new object[] { findModule });
+                        }
                         var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
                         DataRow row = searcher.Query().Tables[0].Select().Single();
                         typeof(fFind).GetProperty("SearchResult").SetValue(find, new cSearchResult(Convert.ToInt64(row[0]),
@@ -275,21 +311,15 @@ namespace WinRecs.Tests
                     find.Close();
                 };
                 answering.Start();
-                window.mnuActionsNew.PerformClick();
-                for (int i = 0; i < keysAndValues.Length; i += 2)
-                {
-                    module.GetFieldElement(keysAndValues[i])[eFieldValueKey.Input] = keysAndValues[i + 1];
-                }
-                window.mnuActionsSave.PerformClick();
+                action();
                 answering.Stop();
             }
             if (failure != null) { throw new Exception("while the find was open", failure); }
-            long key = module.ModuleDataAccess.RecordKey;
-            Assert.True(1L == Convert.ToInt64(Scalar($"select count(*) from {table} where recordid = " + key)), string.Join(" // ", shown) + " :: " + string.Join(", ", module.Messages.Select(m => m.MessageType + " " + m.MessageKey)));
-            return key;
+            return shown;
         }
 
-        /// <summary>Runs the action (a click), closing each message box it shows; the boxes' texts.</summary>
+        /// <summary>Runs the action (a click), answering No to each question it asks and closing each other message box; the
+        /// boxes' texts.</summary>
         internal static List<string> Answered(Action action)
         {
             var shown = new List<string>();
@@ -300,7 +330,8 @@ namespace WinRecs.Tests
                     foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(b => b.Visible).ToList())
                     {
                         shown.Add(string.Join("|", Descendants(box).OfType<Label>().Select(l => l.Text)));
-                        box.Close();
+                        Button no = Descendants(box).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "No");
+                        if (no != null) { no.PerformClick(); } else { box.Close(); }
                     }
                 };
                 answering.Start();
