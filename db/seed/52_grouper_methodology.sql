@@ -1,6 +1,6 @@
 -- Grouper methodology (issue 37): the plainest rows that let the grouper engine (024) group, for the years the groupers
 -- ask for (the record's fiscal year): CMG 2024 (inpatient, DAD: pneumonia J189, MCC 05, CMG 139) and CACS 2019
--- (ambulatory, NACRS: visit disposition 61, CACS Q901). A site loads the full methodology of each year the same way.
+-- (ambulatory, NACRS: visit disposition 61, CACS Q901) and 2024 (below). A site loads the full methodology of each year the same way.
 INSERT INTO tgrouper_cmg_mcc_assign (methodology_year, classification_code, diag_code, gender_code, mcc_code, mcc_subpartition_code, branch_code)
   VALUES (2024, '0', 'J189', null, '05', '1', '001');
 INSERT INTO tgrouper_cmg_mcc_logic (methodology_year, mcc_code, logic_type_code) VALUES (2024, '05', '2');
@@ -23,6 +23,17 @@ INSERT INTO tgrouper_cacs_logic (methodology_year, logic_type_code, cacs_partiti
 INSERT INTO tgrouper_cacs_age_category_assign (methodology_year, age_code, age_num, cacs_age_category_code) VALUES (2019, 'Y', 40, 'A');
 INSERT INTO tgrouper_cacs_base_riw (methodology_year, cacs_code, cacs_age_category_code, cacs_anaesthetic_code, cacs_base_riw) VALUES (2019, 'Q901', 'A', '8', 0.0512);
 INSERT INTO tgrouper_cacs_cacs (methodology_year, cacs_code, cacs_long_e_desc) VALUES (2019, 'Q901', 'Visit disposition 61');
+-- CACS 2024 (024 CalculatorCACS2022) for a visit the NACRS rules let be saved: no intervention, discharged home, grouped on its
+-- main problem (logic 7, partition D: acute myocardial infarction I214, MAC 05, CACS C501), adults' age category A (18 to 130 years).
+INSERT INTO tgrouper_cacs_ambulatory_diag_assign (methodology_year, logic_type_code, cacs_partition_code, diag_code, gender_code, branch_code)
+  VALUES (2024, '7', 'D', 'I214', null, '001');
+INSERT INTO tgrouper_cacs_branch_logic (methodology_year, logic_type_code, cacs_partition_code, branch_code, number_of_splits, cacs_split1_code,
+  cacs_split2_code, cacs_split3_code, cacs_split4_code) VALUES (2024, '7', 'D', '001', 0, '000', '000', '000', '000');
+INSERT INTO tgrouper_cacs_logic (methodology_year, logic_type_code, cacs_partition_code, branch_code, cacs_split1_code, cacs_split2_code, cacs_split3_code,
+  cacs_split4_code, mac_code, cacs_code) VALUES (2024, '7', 'D', '001', '000', '000', '000', '000', '05', 'C501');
+INSERT INTO tgrouper_cacs_age_category_assign (methodology_year, age_code, age_num, cacs_age_category_code) SELECT 2024, 'Y', age, 'A' FROM generate_series(18, 130) AS age;
+INSERT INTO tgrouper_cacs_base_riw (methodology_year, cacs_code, cacs_age_category_code, cacs_anaesthetic_code, cacs_base_riw) VALUES (2024, 'C501', 'A', '8', 0.2105);
+INSERT INTO tgrouper_cacs_cacs (methodology_year, cacs_code, cacs_long_e_desc) VALUES (2024, 'C501', 'Acute myocardial infarction');
 
 -- The grouping results the module groupers (028) write and read back: the DAD flagged-intervention and HIG results
 -- (cSaveGrouperCMG_FI / cFetchGrouperCMG_FI, cSaveGrouperCMG_HIG / cFetchGrouperCMG_HIG; the batch grouper's purge of stored
@@ -57,6 +68,10 @@ CREATE TABLE IF NOT EXISTS nacrs_groupercacs_investigative (recordid bigint NOT 
 -- per grouper year, through cSaveGrouperCMG / cFetchGrouperCMG (the submission files, recodes and batch export read it too).
 -- They are not saved as record fields to DAD_CMG_Grouper (nothing reads that table; a record save would replace every year's rows).
 UPDATE fld_fields SET tablename = '' WHERE fieldid BETWEEN 18002 AND 18033 AND tablename = 'DAD_CMG_Grouper';
+-- The NACRS CACS grouper fields (FK38002-FK38020, group 38001; FK38052-FK38074, group 38051) likewise: NACRS_GrouperCACS and
+-- NACRS_GrouperCACS_Investigative through cSaveGrouperCACS_NACRS / cFetchGrouperCACS_NACRS (and their Investigate pair). Saved as
+-- record fields, a visit read back held its results as unchanged and the batch grouper stored nothing.
+UPDATE fld_fields SET tablename = '' WHERE fieldid BETWEEN 38002 AND 38074 AND tablename IN ('NACRS_CACS_Grouper', 'NACRS_CACS_Investigate');
 
 -- The NACRS visit's facility and registration date are its visit's institution and admit date (VH_Visit), as the code
 -- reads them: ModuleNACRS3's duplicate check (v.InstitutionNumber = FK30015, v.AdmitDate = FK30210) and the NACRS

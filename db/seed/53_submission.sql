@@ -20,7 +20,9 @@ UPDATE fld_fields SET tablename = 'VH_Status', columnname = 'IsLiteSubmit', main
 -- 101): the "Institution To defaults to Institution From" function (016 NACRS_DefaultInstitutionTo) reads and writes them as
 -- keys (LU_Institutions.DefeaultInstToNACRS), and the edits (3202, 3902) test their CIHI code (Right(4) "ZZZZ", "99999",
 -- province digit). As plain text fields the function's "0" (no default) was taken as the code and edit 3902 failed on it.
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 101, lookupid = 0 WHERE fieldid IN (30213, 30303);
+-- DAD's (FK10304, FK10404) the same: 016 DAD_DefaultInstitutionTo (DefeaultInstToDAD) and the edits (04 04 21, 05 04 05D: a
+-- DAD abstract with disposition 04 read back failed 05 04 05D on the "0").
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 101, lookupid = 0 WHERE fieldid IN (30213, 30303, 10304, 10404);
 
 -- The code lists a site loads for the DAD record's look-up fields (LU_LookUps, look-up layout 1, LookUpID = the field's id), the
 -- plainest set the system edits accept: Gender FK10106 (03 04 05A: M F O U), Province issuing the health care number FK10107
@@ -68,6 +70,9 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
 -- The SDS diagnosis code FK21104 is a look-up of ICD_Diagnosis10 (layout 212) storing the code's key, as DAD's FK11104
 -- (db/seed/53_submission.sql) and as the SDS edits read it (10 02 53, 10 02 67 take the diagnosis row).
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0 WHERE fieldid = 21104;
+-- The NACRS problem code FK30704 (its first occurrence is the main problem) the same way: the NACRS rules read its row by key
+-- (016 NACRS_EditMethodsBase.GetDiagnosisRow: 4412, 45a06, 45a08, 45a09) and the CACS grouper hands on its code.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0 WHERE fieldid = 30704;
 
 -- The NACRS visit's look-up fields the same way: Province issuing the health care number FK30104 (0301, 0302), Gender FK30108
 -- (0701).
