@@ -450,7 +450,7 @@ namespace LORLANIX.ModuleManagement
             {
                 return "";
             }
-            return field.FieldElements[occurrence][eFieldValueKey.System];
+            return field.FieldElements[occurrence][eFieldValueKey.Validate];
         }
         private string GetFieldElementSystem(IField field, int occurrence)
         {

@@ -267,6 +267,31 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void BatchGrouper_GroupsANacrsVisitOfItsPeriod_OnItsMainProblem()
+        {
+            // A visit of June 2024 for an acute myocardial infarction (I214, typed as the main problem), discharged home, entered
+            // before the user's grouper system is set (nothing is grouped at its save).
+            Sql("delete from user_elements where recordid = 2 and keycode = 'ThreeM_System'");
+            window.Dispose();
+            SignIn();
+            IModule nacrs = OpenFromModulesMenu(eModuleID.CurrentNACRS3);
+            window.mnuActionsNew.PerformClick();
+            string[] typed = RecordComputedValuesTests.CompleteNacrs.Concat(new[] { FieldKeysNACRS.BirthDate, "1979/01/01", FieldKeysNACRS.RegistrationDate, "2024/06/03",
+                FieldKeysNACRS.RegistrationTime, "1000", FieldKeysNACRS.DispositionDate, "2024/06/03", FieldKeysNACRS.DispositionTime, "1400", FieldKeysNACRS.ProblemCode, "I214" }).ToArray();
+            for (int i = 0; i < typed.Length; i += 2) { Type(nacrs, typed[i], typed[i + 1]); }
+            long visit = Save(nacrs);
+            Assert.Equal("0", Sql($"select count(*) from nacrs_groupercacs where recordid = {visit}", true));
+            Sql("insert into user_elements values (2, 'ThreeM_System', '5')");
+            window.Dispose();
+            SignIn();
+
+            BatchGroup(eMaintenanceWorkAreaType.CtrlFileNACRS3, "51003", "2024/06/01", "2024/06/30");
+
+            Assert.Equal("C501 05 Acute myocardial infarction ACW 0.2105 A", Sql("select cacscell || ' ' || mac || ' ' || cacsdescription || ' ACW ' || acw || ' ' || agecategory " +
+                $"from nacrs_groupercacs where recordid = {visit} and grouperyear = 2024", true));
+        }
+
+        [Fact]
         public void GrouperWindow_ShowsTheStoredCmgResults_OfAnAbstractOpenedFromTheModulesMenu()
         {
             long abstractKey = NewAbstract(OpenFromModulesMenu(eModuleID.CurrentDAD), "1951/03/10");

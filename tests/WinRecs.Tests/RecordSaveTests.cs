@@ -88,6 +88,34 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        [Fact]
+        public void Save_ADadAbstractDischargedHomeWithSupport_FoundAgainChangedAndSavedAgain()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A53DISP");
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            WithFind(controller, "A53DISP", window.mnuActionsNew, PickTheChart);
+            for (int i = 0; i < CompleteDad.Length; i += 2) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); }
+            Type(dad, FieldKeysDAD.DischargeDisposition, "04");
+            window.mnuActionsSave.PerformClick();
+            long visitKey = dad.ModuleDataAccess.RecordKey;
+            Assert.Equal("04", Scalar($"select dischargedisposition from dad_abstract where recordid = {visitKey}"));
+            window.Dispose();
+
+            // Read back in a new session (Actions > Find), Actions > Edit, the coder changed, Actions > Save.
+            window = SignedInWindow(out controller);
+            dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            WithFind(controller, "A53DISP", window.mnuActionsFind, PickTheChart, eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber);
+            Assert.Equal(visitKey, dad.ModuleDataAccess.RecordKey);
+            window.mnuActionsEdit.PerformClick();
+            Type(dad, FieldKeysDAD.CoderNumber, "002");
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.DoesNotContain(dad.Messages, m => m.MessageType == eMessageType.Error);
+            Assert.Equal("002 04", Scalar($"select codernumber || ' ' || dischargedisposition from dad_abstract where recordid = {visitKey}"));
+            window.Dispose();
+        }
+
         /// <summary>What a coder types on a DAD abstract for the edits the save runs: an Ontario patient, the admission and
         /// discharge, the most responsible provider and diagnosis (the shipped code rows, db/seed/53_submission.sql), the coder.</summary>
         internal static readonly string[] CompleteDad = {
