@@ -166,7 +166,7 @@ namespace WinRecs.Tests
         {
             SmartItem item = Items(window.mnuModules.Items).First(i => moduleID.Equals(i.Tag));
             Assert.IsType<System.ComponentModel.LicenseException>(Assert.Throws<SystemException>(() => item.PerformClick()).InnerException);
-            IModule module = controller.GetModule(eModuleOwner.System, moduleID);
+            IModule module = controller.GetModule(eModuleOwner.Module, moduleID);
             typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), module);
             return module;
         }
