@@ -54,3 +54,13 @@ CREATE OR REPLACE VIEW nacrs_discharge AS
   SELECT recordid,
          CASE WHEN visitdisposition ~ '^\s*[0-9]{1,18}\s*$' THEN btrim(visitdisposition)::bigint END AS visitdisposition
   FROM nacrs_abstract;
+
+-- LU_ModuleOwner: the names of the module owners (007 eModuleOwner) an operation audit row records (031 cGetRecordHistory).
+CREATE TABLE IF NOT EXISTS lu_moduleowner (recordid integer NOT NULL, usercode varchar(50), userdescription varchar(255));
+INSERT INTO lu_moduleowner (recordid, usercode, userdescription) VALUES
+  (0, 'Free', 'Free'), (1, 'Find', 'Find'), (2, 'ControlFile', 'Control File'), (3, 'EMT', 'EMT'), (11, 'Module', 'Module'),
+  (12, 'System', 'System'), (13, 'Interface', 'Interface'), (14, 'AutoCode', 'Auto Code'), (15, 'Grouper', 'Grouper'),
+  (16, 'FileCreateBatch', 'File Create Batch'), (17, 'ChartManagement', 'Chart Management'), (18, 'Profile', 'Profile'),
+  (19, 'FileCreateRecord', 'File Create Record'), (20, 'GALNEVIK', 'GALNEVIK'), (21, 'Dentist', 'Dentist'),
+  (22, 'OptomServices', 'Optometry Services'), (23, 'SpeechTherapy', 'Speech Therapy'), (24, 'ED', 'ED'),
+  (25, 'ModifyIdentity', 'Modify Identity'), (26, 'CJRRNACRS', 'CJRR NACRS'), (27, 'Abstract', 'Abstract'), (28, 'ProgramGui', 'Program GUI');
