@@ -335,8 +335,8 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckCompletePrompt()
         {
-            // Only records owned by LORLANIX get a completion status or prompt.
-            if (ModuleOwner != eModuleOwner.System) { return false; }
+            // Only the user's own module (the Modules menu's) gets a completion status or prompt.
+            if (ModuleOwner != eModuleOwner.Module) { return false; }
 
             bool hasCompletePrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
             string completeResult = "6144";

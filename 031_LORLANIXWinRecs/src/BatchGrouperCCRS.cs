@@ -311,7 +311,7 @@ namespace LORLANIX.WinRecs
             
             if (!CheckFileSettings()) return;
 
-            IModule _ClassModule = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentCCRS_0A);
+            IModule _ClassModule = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.Grouper, eModuleID.CurrentCCRS_0A);
             // The module is flagged for batch verification while the batch runs. The flag is
             // cleared and the module closed once Execute returns.
             _ClassModule.IsBatchVerify = true;

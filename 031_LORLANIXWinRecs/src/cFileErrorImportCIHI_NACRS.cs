@@ -117,13 +117,13 @@ namespace LORLANIX.WinRecs
             switch (cCommonMethods.ParseIntegerNegative(cCommonMethods.SubString(FileName, 16, 1)))
             {
                 case 0://acute
-                    return CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS0);
+                    return CoreController.GetModule(eModuleOwner.FileCreateRecord, eModuleID.CurrentNACRS0);
                 case 1://sds
-                    return CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS1);
+                    return CoreController.GetModule(eModuleOwner.FileCreateRecord, eModuleID.CurrentNACRS1);
                 case 2://complex continuing care
-                    return CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS2);
+                    return CoreController.GetModule(eModuleOwner.FileCreateRecord, eModuleID.CurrentNACRS2);
                 case 3://motor vehicle
-                    return CoreController.GetModule(eModuleOwner.System, eModuleID.CurrentNACRS3);
+                    return CoreController.GetModule(eModuleOwner.FileCreateRecord, eModuleID.CurrentNACRS3);
                 default:
                     return null;
             }

@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
             using (fSplash)
             {
                 fSplash.Show();
-                returnLModule = coreController.GetModule(eModuleOwner.System, eModuleID.ChartLocator);
+                returnLModule = coreController.GetModule(eModuleOwner.Module, eModuleID.ChartLocator);
                 fSplash.Close();
             }
 			cRecordNew.Execute(coreController, returnLModule, false, 0, 0, 0);

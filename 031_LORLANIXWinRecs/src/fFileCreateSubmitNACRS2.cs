@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
         {
             // The module is created for the user's role with the SubmitNACRS3_FC module id, and
             // the message-list select handler checks for that same id.
-            this.Module = this.CoreController.CreateModule(eModuleOwner.System, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS2);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.FileCreateBatch, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS2);
 
             // fc_Control needs the settings passed to the constructor before any toolbar action
             // reads BatchFileSettings.

@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs {
         /// the settings passed in at construction.
         /// </summary>
         private void Build() {
-            this.Module = CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS3);
+            this.Module = CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentNACRS3);
             this.fc_Control.Initialize(CoreController, this.LoadBatchFileSettings);
         }
 

@@ -156,9 +156,9 @@ namespace LORLANIX.WinRecs
         {
             // Build runs from the Load handler. Dictionary.Add throws on a duplicate key, so it
             // must run only once per form.
-            Modules.Add(eModuleID.CurrentVALREFEN_Interim, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Interim));
-            Modules.Add(eModuleID.CurrentVALREFEN_Disch, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Disch));
-            Modules.Add(eModuleID.CurrentVALREFEN_Admit, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Admit));
+            Modules.Add(eModuleID.CurrentVALREFEN_Interim, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Interim));
+            Modules.Add(eModuleID.CurrentVALREFEN_Disch, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Disch));
+            Modules.Add(eModuleID.CurrentVALREFEN_Admit, CoreController.CreateModule(eModuleOwner.FileCreateBatch, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentVALREFEN_Admit));
             // No module is current until a message record is selected.
             Module = null;
 
