@@ -391,6 +391,7 @@ namespace WinRecs.Tests
             Criteria(controller, eModuleID.CurrentSDS, FieldKeysSDS.ChartNumber, "C53S1");
             Answering(text => eMessageResponse.Yes, () => window.mnuActionsFind.PerformClick(), PickTheChart);
             Assert.Equal("J189 M", sds.Fields[FieldKeysSDS.DiagnosisCode].FieldElements[1][eFieldValueKey.Display] + " " + sds.Fields[FieldKeysSDS.DiagnosisType].FieldElements[1][eFieldValueKey.Display]);
+            sds.Close(); // the user's own record stays locked while open, and the submission refuses a period with locked records
 
             List<string> shown = UseTool(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, form =>
             {
