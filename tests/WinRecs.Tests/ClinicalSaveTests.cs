@@ -58,6 +58,9 @@ namespace WinRecs.Tests
             window.mnuActionsSave.PerformClick();
             Assert.Empty(Shown);
             long recordKey = mhrs.ModuleDataAccess.RecordKey;
+            window.mnuActionsEdit.PerformClick();
+            window.mnuActionsSave.PerformClick(); // a second save, shared over its own link
+            Assert.Empty(Shown);
             Assert.Equal($"300000 300000 {chartKey} {recordKey} 1 1", Scalar("select r.apptype || ' ' || r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || " +
                 $"r.iscurrent || ' ' || a.x50i from vh_record r join mhrs_abstract a on a.recordid = r.recordid where r.recordid = {recordKey}"));
             window.Dispose();
