@@ -13,7 +13,7 @@ namespace WinRecs.Tests
     /// blank occurrence each, and the system and customer edits (the 173/174/175 picklist and count edits and W158a08 among
     /// them) run to their end and report their messages.
     /// </summary>
-    public class NacrsVerifyTests
+    public class NacrsVerifyTests : IDisposable
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
 
@@ -24,6 +24,8 @@ namespace WinRecs.Tests
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             BehindTheLicence.Grant(controller.CoreControlDetail);
             new fWinRecs(eLaunchCode.NORMAL, controller).Show();
+            RecordSaveTests.Answer = "No"; // the user's save questions (the module is the user's own, as the Modules menu opens it)
+            RecordSaveTests.Answering.Start();
             IModule module = controller.GetModule(eModuleOwner.Module, eModuleID.CurrentNACRS3);
 
             Assert.True(cRecordNew.Execute(controller, module, false, Chart("H30NACRS")));
@@ -35,6 +37,12 @@ namespace WinRecs.Tests
 
             Assert.Equal(eVerifyType.Error, verifyType.VerifyTypeSystem);
             Assert.NotEmpty(module.Messages);
+        }
+
+        public void Dispose()
+        {
+            RecordSaveTests.Answering.Stop();
+            RecordSaveTests.Answer = "OK";
         }
 
         /// <summary>A chart of the patient index (a record a user would have made), region and hospital 1.</summary>
