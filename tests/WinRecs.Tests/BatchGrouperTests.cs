@@ -142,7 +142,7 @@ namespace WinRecs.Tests
         }
 
         /// <summary>Modules > (module): stops at the record grid's licence key; the module taken from the controller as
-        /// cModuleCreate takes it (owner System) goes on with the steps cDockWindowManager.AddModuleToolWindow takes after the grid
+        /// cModuleCreate takes it (the user's own, owner Module) goes on with the steps cDockWindowManager.AddModuleToolWindow takes after the grid
         /// (the module's sub tool windows, as in MessageListTests) and becomes the dock manager's active module.</summary>
         private IModule OpenFromModulesMenu(eModuleID moduleID)
         {

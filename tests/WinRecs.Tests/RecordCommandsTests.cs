@@ -155,6 +155,86 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        /// <summary>A chart open for Edit in one session is the session's (LOCK_Record, Edit): another user's session, which finds
+        /// it, is warned on the load (and holds a read lock of its own) and is refused the Edit. Cancel turns the lock back into
+        /// the read lock of the record still shown, and leaving the record (New) removes it: the other user then edits it.</summary>
+        [Fact]
+        public void ActionsMenu_EditOfAChartOpenForEditInAnotherSession_IsRefusedUntilTheChartIsLeft()
+        {
+            const string locked = "This record has been locked out by another User, you will not be able save it";
+            string since = Scalar("select to_char(now(), 'YYYY-MM-DD HH24:MI:SS.US')");
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A52LOCK");
+            IModule patientIndex = (IModule)typeof(cDockWindowManager).GetProperty("ActiveModule").GetValue(cDockWindowManager.GetInstance());
+            window.mnuActionsEdit.PerformClick();
+            Assert.Equal("2 3", Scalar($"select string_agg(userid || ' ' || state, ', ' order by userid) from lock_record where recordid = {chartKey}"));
+
+            // The HL7 queue worker's user (6) signed in on the same chart.
+            fWinRecs other = SignedInWindow(out ICoreController otherController, 6L);
+            IModule otherIndex = OpenFromModulesMenu(other, otherController, eModuleID.CentralPatientIndex);
+            WithFind(otherController, "A52LOCK", other.mnuActionsFind, PickTheChart);
+            other.mnuActionsEdit.PerformClick();
+            Assert.Equal(new[] { locked, locked }, Shown);
+            Assert.Equal(eRecordState.Read, otherIndex.ModuleElement.RecordElement.RecordState);
+
+            typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), patientIndex);
+            Answer = "Yes"; // undo the changes?
+            window.mnuActionsCancel.PerformClick();
+            Assert.Equal("2 2, 6 2", Scalar($"select string_agg(userid || ' ' || state, ', ' order by userid) from lock_record where recordid = {chartKey}"));
+            window.mnuActionsNew.PerformClick();
+            Assert.Equal("6 2", Scalar($"select string_agg(userid || ' ' || state, ', ' order by userid) from lock_record where recordid = {chartKey}"));
+
+            typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), otherIndex);
+            Shown.Clear();
+            other.mnuActionsEdit.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal("6 3", Scalar($"select string_agg(userid || ' ' || state, ', ' order by userid) from lock_record where recordid = {chartKey}"));
+            other.Dispose();
+            window.Dispose();
+            Sql($"delete from lock_record where recordid = {chartKey}; delete from aud_recordupdatehistory where recordid = {chartKey}; " +
+                $"delete from aud_operationaudit where recordid in (0, {chartKey}) and operationtime >= '{since}'; delete from cpi_record where recordid = {chartKey}");
+        }
+
+        /// <summary>In one session a DAD abstract is saved twice and another chart's abstract once; Actions > Find loads the first
+        /// again, and View > Record Update History lists its two saves: the user's, by whom, when, newest first.</summary>
+        [Fact]
+        public void ActionsMenu_AbstractFoundAfterAnotherWasSaved_IsLoadedWithItsUpdateHistory()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A52HIST");
+            NewChart(window, controller, "A52HIS2");
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            // The record update history's panel for the module, as the dock manager adds it after the record grid.
+            typeof(cDockWindowManager).GetMethod("CreateRecordHistorySubToolWindow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cDockWindowManager.GetInstance(), new object[] { dad });
+            foreach (string chartNumber in new[] { "A52HIST", "A52HIS2" })
+            {
+                WithFind(controller, chartNumber, window.mnuActionsNew, PickTheChart);
+                TypeComplete(dad);
+                Type(dad, FieldKeysDAD.DischargeDate, "2024/10/03"); // the DAD find lists discharged visits
+                window.mnuActionsSave.PerformClick();
+                if (chartNumber == "A52HIS2") { break; }
+                window.mnuActionsEdit.PerformClick();
+                Type(dad, FieldKeysDAD.CoderNumber, "4711");
+                window.mnuActionsSave.PerformClick();
+            }
+            long first = long.Parse(Scalar("select r.recordid from vh_record r join cpi_record c on c.recordid = r.patientid where c.chartnumber = 'A52HIST'"));
+
+            Shown.Clear();
+            WithFind(controller, "A52HIST", window.mnuActionsFind, PickTheChart, eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber);
+            Assert.Empty(Shown);
+            Assert.Equal(first, dad.ModuleDataAccess.RecordKey);
+
+            Private<SmartItem>(window, "mnuViewRecordUpdateHistory").PerformClick();
+            var tool = (Control)Private<object>(cDockWindowManager.GetInstance(), "recordHistoryToolWindow");
+            RecordHistorySubToolWindow history = tool.Controls.OfType<RecordHistorySubToolWindow>().Single(h => h.Module == dad);
+            var rows = Private<Xceed.Grid.GridControl>(history, "gridControl").DataRows.Cast<Xceed.Grid.DataRow>()
+                .Select(r => r.Cells.Cast<Xceed.Grid.Cell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+            string today = DateTime.Now.ToString("yyyy/MM/dd");
+            Assert.Equal(2, rows.Count);
+            Assert.All(rows, r => Assert.Equal(new[] { "WinRecs User", today, "Module" }, new[] { r[0], r[1].Substring(0, 10), r[2] }));
+            window.Dispose();
+        }
+
         /// <summary>A chart kept from the patient index module (Actions > New, its number typed, Save); its record key.</summary>
         private static long NewChart(fWinRecs window, ICoreController controller, string chartNumber)
         {
@@ -166,10 +246,10 @@ namespace WinRecs.Tests
             return long.Parse(Scalar($"select recordid from cpi_record where chartnumber = '{chartNumber}'"));
         }
 
-        private static fWinRecs SignedInWindow(out ICoreController coreController)
+        private static fWinRecs SignedInWindow(out ICoreController coreController, long userID = 2L)
         {
             var controller = new cCoreController();
-            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, userID);
             coreController = controller;
             BehindTheLicence.Grant(controller.CoreControlDetail);
             fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);

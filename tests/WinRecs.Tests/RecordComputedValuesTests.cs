@@ -84,15 +84,15 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
-        /// <summary>Actions > New for the chart (picked in the find), the values typed into the record grid, Actions > Save; the
-        /// record's key.</summary>
+        /// <summary>Actions > New for the chart (picked in the find), the values typed into the record grid, Actions > Save (a
+        /// NACRS visit asks whether it is complete: Yes); the record's key.</summary>
         private static long NewRecord(fWinRecs window, ICoreController controller, IModule module, string chartNumber, params string[] typed)
         {
             Shown.Clear();
             WithFind(controller, chartNumber, window.mnuActionsNew, PickTheChart);
             for (int i = 0; i < typed.Length; i += 2) { Type(module, typed[i], typed[i + 1]); }
             window.mnuActionsSave.PerformClick();
-            Assert.True(Shown.Count == 0, string.Join(";", Shown) + " " + string.Join(";", module.Messages.Where(m => m.MessageType == eMessageType.Error)
+            Assert.True(Shown.All(s => s == "Is this abstract complete?"), string.Join(";", Shown) + " " + string.Join(";", module.Messages.Where(m => m.MessageType == eMessageType.Error)
                 .Select(m => m.MessageKey + " " + string.Join(",", m.MessageFields.Select(f => f.FieldKey + "=" + f.FieldValue)))));
             return module.ModuleDataAccess.RecordKey;
         }

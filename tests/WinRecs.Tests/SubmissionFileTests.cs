@@ -138,7 +138,7 @@ namespace WinRecs.Tests
         /// grid's key, and its module becomes the active one (as the module window's showing makes it); Actions > New asks
         /// for the chart (the patient index chart <paramref name="chartNumber"/>, found and picked in the find); the values
         /// are typed as the record grid commits them; Actions > Save, then Actions > Verify unless <paramref name="verify"/>
-        /// is false. Message boxes are answered Yes/OK.
+        /// is false. Message boxes are answered Yes/OK, but for the chart locator, deficiency or CJRR records the save offers: No.
         /// </summary>
         private static void EnterVisit(fWinRecs window, ICoreController controller, eModuleID moduleID, string chartNumber, bool verify, params string[] keysAndValues)
         {
@@ -155,7 +155,7 @@ namespace WinRecs.Tests
             settings["Exact" + criteria] = "True";
             settings["Show" + criteria] = "True";
             settings["Val" + criteria] = chartNumber;
-            Answering(text => eMessageResponse.Yes, () =>
+            Answering(text => text.StartsWith("Do you want to Create") ? eMessageResponse.NO : eMessageResponse.Yes, () =>
             {
                 window.mnuActionsNew.PerformClick();
                 for (int i = 0; i < keysAndValues.Length; i += 2)
@@ -166,6 +166,7 @@ namespace WinRecs.Tests
                 if (verify) { window.mnuActionsVerify.PerformClick(); }
             }, PickTheChart);
             Assert.True(module.ModuleDataAccess.RecordKey > 0);
+            module.Close(); // the record closed with its window: its lock goes, which a submission checks
         }
 
         /// <summary>The find that New opens, once up (its module built, its criteria restored): the search it runs for the
