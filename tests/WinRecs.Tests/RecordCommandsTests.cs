@@ -162,7 +162,6 @@ namespace WinRecs.Tests
         public void ActionsMenu_EditOfAChartOpenForEditInAnotherSession_IsRefusedUntilTheChartIsLeft()
         {
             const string locked = "This record has been locked out by another User, you will not be able save it";
-            string since = Scalar("select to_char(now(), 'YYYY-MM-DD HH24:MI:SS.US')");
             fWinRecs window = SignedInWindow(out ICoreController controller);
             long chartKey = NewChart(window, controller, "A52LOCK");
             IModule patientIndex = (IModule)typeof(cDockWindowManager).GetProperty("ActiveModule").GetValue(cDockWindowManager.GetInstance());
@@ -191,8 +190,6 @@ namespace WinRecs.Tests
             Assert.Equal("6 3", Scalar($"select string_agg(userid || ' ' || state, ', ' order by userid) from lock_record where recordid = {chartKey}"));
             other.Dispose();
             window.Dispose();
-            Sql($"delete from lock_record where recordid = {chartKey}; delete from aud_recordupdatehistory where recordid = {chartKey}; " +
-                $"delete from aud_operationaudit where recordid in (0, {chartKey}) and operationtime >= '{since}'; delete from cpi_record where recordid = {chartKey}");
         }
 
         /// <summary>In one session a DAD abstract is saved twice and another chart's abstract once; Actions > Find loads the first
