@@ -143,7 +143,7 @@ namespace WinRecs.Tests
         /// grid's key, and its module becomes the active one (as the module window's showing makes it); Actions > New asks
         /// for the chart (the patient index chart <paramref name="chartNumber"/>, found and picked in the find); the values
         /// are typed as the record grid commits them; Actions > Save, then Actions > Verify unless <paramref name="verify"/>
-        /// is false, then the module closed. Message boxes are answered Yes/OK.
+        /// is false, then the module closed. Message boxes are answered Yes/OK, but for the chart locator, deficiency or CJRR records the save offers: No.
         /// </summary>
         private static void EnterVisit(fWinRecs window, ICoreController controller, eModuleID moduleID, string chartNumber, bool verify, params string[] keysAndValues)
         {
@@ -151,7 +151,7 @@ namespace WinRecs.Tests
                     $"select coalesce(max(recordid), 0) + 1, '{chartNumber}', 1, 1 from cpi_record");
             IModule module = OpenFromModulesMenu(window, controller, moduleID);
             Criteria(controller, eModuleID.CentralPatientIndex, FieldKeysCPI.ChartNumber, chartNumber);
-            Answering(text => eMessageResponse.Yes, () =>
+            Answering(text => text.StartsWith("Do you want to Create") ? eMessageResponse.NO : eMessageResponse.Yes, () =>
             {
                 window.mnuActionsNew.PerformClick();
                 for (int i = 0; i < keysAndValues.Length; i += 2)
