@@ -80,17 +80,19 @@ namespace WinRecs.Tests
 
             Assert.True(cRecordNew.Execute(controller, module, false, patient));
             Input(module, FieldKeysNACRS.VisitDate, "2026/11/02");
-            Input(module, FieldKeysNACRS.ProblemCode, "S009");
+            Input(module, FieldKeysNACRS.ProblemCode, "I214");
             Assert.True(cRecordSave.Execute(module), string.Join(" | ", Shown));
             long record = module.ModuleDataAccess.RecordKey;
             Assert.True(cRecordClose.Execute(module));
 
             Assert.Equal("30000", Scalar($"select appid from vh_record where recordid = {record} and patientid = {patient}"));
-            Assert.Equal("S009", Scalar($"select problemcode from nacrs_diagnosis where recordid = {record}"));
+            // The problem code is a look-up of the shipped ICD-10 codes, as the DAD diagnosis is: the record keeps the code's key.
+            string problem = Scalar("select recordid from icd_diagnosis10 where usercode = 'I214'");
+            Assert.Equal(problem, Scalar($"select problemcode from nacrs_diagnosis where recordid = {record}"));
 
             IModule fresh = controller.GetModule(eModuleOwner.Module, eModuleID.CurrentNACRS3);
             Assert.True(cRecordFill.Execute(controller, fresh, record), string.Join(" | ", Shown));
-            Assert.Equal("S009", fresh.GetFieldElement(FieldKeysNACRS.ProblemCode).SystemValue);
+            Assert.Equal(problem, fresh.GetFieldElement(FieldKeysNACRS.ProblemCode).SystemValue);
 
             Assert.True(cRecordDelete.Execute(fresh), string.Join(" | ", Shown));
             Assert.Equal("1", Scalar($"select isdelete from vh_record where recordid = {record}"));

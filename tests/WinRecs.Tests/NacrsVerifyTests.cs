@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.ModuleManagement;
@@ -29,7 +30,13 @@ namespace WinRecs.Tests
             Assert.True(cRecordNew.Execute(controller, module, false, Chart("H30NACRS")));
             module.GetFieldElement(FieldKeysNACRS.VisitDate)[eFieldValueKey.Input] = "2026/11/02";
             module.GetFieldElement(FieldKeysNACRS.ProblemCode)[eFieldValueKey.Input] = "S009";
-            Assert.True(cRecordSave.Execute(module));
+            // The save of a record opened as the user's own asks whether the abstract is complete: the box is closed unanswered.
+            using (var answering = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                answering.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<fMessageBoxScreen>().Where(f => f.Visible).ToList().ForEach(box => box.Close());
+                answering.Start();
+                Assert.True(cRecordSave.Execute(module));
+            }
 
             IVerifyType verifyType = module.Verify(eVerifyLevel.Full, eEditLibrary.Both);
 

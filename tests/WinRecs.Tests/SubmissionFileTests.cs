@@ -284,6 +284,16 @@ namespace WinRecs.Tests
             return (refused, created);
         }
 
+        /// <summary>The Tools menu's CIHI Submission File window of the module: the institution, 2024 and period 07 (October) picked,
+        /// Create File (the question to review the records first answered No); the boxes' texts.</summary>
+        private static List<string> SubmitOctober2024(fWinRecs window, eMaintenanceWorkType workType, string institution) => UseTool(window, workType, form =>
+        {
+            Type(form, "cboInstNum", institution);
+            Type(form, "txtBatchYear", "2024");
+            Type(form, "cboBatchPeriod", "07");
+            ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+        }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+
         private static void InstitutionFile(fWinRecs window, eMaintenanceWorkType workType = eMaintenanceWorkType.FileDAD_CIHI_Institution, string institution = "51001", int institutionKey = Institution, string module = "DAD")
         {
             var (refused, created) = FacilityFile(window, workType, institution, "txtBatchYear", "2024", "cboReportProvince", "ON",
@@ -382,13 +392,7 @@ namespace WinRecs.Tests
             Answering(text => eMessageResponse.Yes, () => window.mnuActionsFind.PerformClick(), PickTheChart);
             Assert.Equal("J189 M", sds.Fields[FieldKeysSDS.DiagnosisCode].FieldElements[1][eFieldValueKey.Display] + " " + sds.Fields[FieldKeysSDS.DiagnosisType].FieldElements[1][eFieldValueKey.Display]);
 
-            List<string> shown = UseTool(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, form =>
-            {
-                Type(form, "cboInstNum", "51002");
-                Type(form, "txtBatchYear", "2024");
-                Type(form, "cboBatchPeriod", "07");
-                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
-            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+            List<string> shown = SubmitOctober2024(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, "51002");
 
             string[] files = Directory.GetFiles(folder + "\\SDS\\Submit").Where(f => !Path.GetFileName(f).Contains("IF")).ToArray();
             Assert.True(files.Length == 1, string.Join(" // ", shown));
@@ -421,13 +425,7 @@ namespace WinRecs.Tests
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionNACRS;
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isvalid not in (3981, 3982)")));
 
-            List<string> shown = UseTool(window, eMaintenanceWorkType.FileNACRS0_CIHI_Submit, form =>
-            {
-                Type(form, "cboInstNum", "51003");
-                Type(form, "txtBatchYear", "2024");
-                Type(form, "cboBatchPeriod", "07");
-                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
-            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+            List<string> shown = SubmitOctober2024(window, eMaintenanceWorkType.FileNACRS0_CIHI_Submit, "51003");
 
             string submitFolder = folder + "\\NACRS0\\Submit";
             string[] files = Directory.GetFiles(submitFolder);
