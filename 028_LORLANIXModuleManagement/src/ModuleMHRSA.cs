@@ -15,6 +15,15 @@ namespace LORLANIX.ModuleManagement
         {
         }
 
+        public override IOperationElement PreNew()
+        {
+            // An admission starts its link: New asks for the chart, not for the chart's current assessment as MHRSQ's does.
+            IOperationElement operationElement = base.PreNew();
+            operationElement[eOperationElement.NeedDefaultLink] = false;
+            operationElement[eOperationElement.NeedDefaultChart] = true;
+            return operationElement;
+        }
+
         public override IOperationElement PostNew(long parentID, long linkID, long enctrID)
         {
             // MHRSQ's New reads the chart from the chart number field and takes its link from a previous assessment.
