@@ -614,6 +614,69 @@ BEGIN
     RETURN QUERY EXECUTE format('SELECT recordid, appid, assessmenttype, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
 END $$;
 
+-- VALREFEN (031 FC_VALREFEN_CIHI_FileData behind Tools > VALREFEN > CIHI Submission File; cGetStoredProcedureNameVALREFEN:
+-- "VALREFEN_2022_" + piece; layout 192). The admission, discharge and follow-up assessments (AppType 100000, AssessmentType
+-- 9001-9003) of the institution whose visit date falls in the dates, as 001's cFileLayoutCIHI_VALREFEN selects them: to insert
+-- when not yet sent (IsFileCreate 9971, as the record's New sets it), to correct when changed after it was sent (IsCorrect
+-- 9982), to delete when deleted after it was sent; IsValid as the record's verify writes it (9951 verified, else to verify).
+-- Sections: identification, stay, clinical, project and grouper groups of the module's field definitions.
+INSERT INTO fc_submitgroup (layouttype, elementcolumn, groupid)
+  SELECT 192, 'Section' || s, g FROM (VALUES (1, 100100), (1, 100200), (2, 100900), (2, 100300), (2, 100400), (2, 100500), (2, 100600), (2, 100700),
+    (2, 100800), (2, 101000), (3, 101102), (3, 101202), (3, 101300), (3, 101400), (3, 101502), (3, 101602), (3, 101700), (3, 101800), (3, 101900),
+    (4, 102002), (4, 102100), (4, 102200), (4, 108000)) x (s, g);
+CREATE OR REPLACE FUNCTION valrefen_2022_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer) LANGUAGE plpgsql AS $$
+DECLARE
+    work text := lower(tablename);
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', work);
+    EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer)', work);
+    EXECUTE format('INSERT INTO %I (recordid, appid, isvalid, iscustomvalid, iscorrect) '
+        || 'SELECT r.recordid, r.appid, CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 5 WHEN s.isvalid = 9951 THEN 0 ELSE 3 END, '
+        || 'CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 5 ELSE 0 END, '
+        || 'CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 2 WHEN s.iscorrect = 9982 THEN 1 ELSE 0 END '
+        || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid '
+        || 'WHERE coalesce(r.isprofile, 0) = 0 AND r.apptype = 100000 AND r.assessmenttype IN (9001, 9002, 9003) '
+        || 'AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date '
+        || 'AND ((coalesce(r.isdelete, 0) = 0 AND (coalesce(s.isfilecreate, 9971) = 9971 OR $4 = 1)) OR s.iscorrect = 9982)', work)
+        USING institution, datefrom, dateto, coalesce(includesubmit, 0);
+    RETURN QUERY EXECUTE format('SELECT recordid, appid, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
+END $$;
+CREATE OR REPLACE FUNCTION valrefen_2022_submit_sync(tablename text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('UPDATE %I t SET isvalid = CASE WHEN s.isvalid = 9951 THEN 0 ELSE 3 END FROM vh_status s WHERE s.recordid = t.recordid AND t.iscorrect <> 2', lower(tablename));
+END $$;
+-- The file's records: the verified inserts and corrections and the deletes, listed under layout 192 in record order.
+CREATE OR REPLACE FUNCTION valrefen_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer, editlibrary integer)
+RETURNS TABLE (recordid bigint, section1 text, section2 text, section3 text, section4 text) LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = 192 AND l.institutionnumber = valrefen_2022_submit_cihi.institution
+        AND l.batchyear = valrefen_2022_submit_cihi.batchyear::integer AND l.batchperiod = valrefen_2022_submit_cihi.batchperiod;
+    EXECUTE format('INSERT INTO w3_filecreaterecordlist (layouttype, institutionnumber, batchyear, batchperiod, batchperiodid, batchnumber, abstractnumber, recordid) '
+        || 'SELECT 192, $1, $2, $3, $4, 1, row_number() OVER (ORDER BY t.iscorrect, t.recordid), t.recordid FROM %I t WHERE t.iscorrect = 2 OR coalesce(t.isvalid, 3) <> 3', lower(tablename))
+        USING valrefen_2022_submit_cihi.institution, valrefen_2022_submit_cihi.batchyear::integer, valrefen_2022_submit_cihi.batchperiod, valrefen_2022_submit_cihi.batchperiod::bigint;
+    RETURN QUERY SELECT l.recordid, fc_elements(192, 'Section1', l.recordid, r.appid), fc_elements(192, 'Section2', l.recordid, r.appid),
+        fc_elements(192, 'Section3', l.recordid, r.appid), fc_elements(192, 'Section4', l.recordid, r.appid)
+    FROM w3_filecreaterecordlist l JOIN vh_record r ON r.recordid = l.recordid
+    WHERE l.layouttype = 192 AND l.institutionnumber = valrefen_2022_submit_cihi.institution AND l.batchyear = valrefen_2022_submit_cihi.batchyear::integer
+        AND l.batchperiod = valrefen_2022_submit_cihi.batchperiod
+    ORDER BY l.abstractnumber;
+END $$;
+-- The listed records sent (as 001's layout marks them and cReSetSubmitCIHI_VALREFEN_FC undoes it): corrections 9982 -> 9983, the
+-- others 9971 -> 9972, complete (9961), the file date, and the batch year and period in the client information.
+CREATE OR REPLACE FUNCTION valrefen_2022_submit_status(institution integer, batchyear text, batchperiod text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE valrefen_clientinfo a SET batchyear = l.batchyear, batchperiod = l.batchperiodid FROM w3_filecreaterecordlist l, vh_status s
+    WHERE l.recordid = a.recordid AND s.recordid = a.recordid AND coalesce(s.isfilecreate, 9971) = 9971 AND l.layouttype = 192
+        AND l.institutionnumber = valrefen_2022_submit_status.institution AND l.batchyear = valrefen_2022_submit_status.batchyear::integer AND l.batchperiod = valrefen_2022_submit_status.batchperiod;
+    UPDATE vh_status s SET iscorrect = CASE WHEN s.iscorrect = 9982 THEN 9983 ELSE s.iscorrect END,
+        isfilecreate = CASE WHEN coalesce(s.isfilecreate, 9971) = 9971 THEN 9972 ELSE s.isfilecreate END,
+        iscomplete = 9961, filecreatedate = to_char(now(), 'YYYY/MM/DD')
+    FROM w3_filecreaterecordlist l
+    WHERE l.recordid = s.recordid AND l.layouttype = 192 AND l.institutionnumber = valrefen_2022_submit_status.institution
+        AND l.batchyear = valrefen_2022_submit_status.batchyear::integer AND l.batchperiod = valrefen_2022_submit_status.batchperiod;
+END $$;
+
 -- The module save's post-save step of DAD, SDS and NACRS (028 ModuleCCR/ModuleSDS/ModuleNACRS3.PostSave, reached from Create
 -- File when the batch verify saves a record): copies the record's first intervention (and, for DAD/SDS, first diagnosis)
 -- code to the visit's search columns (VH_Detail.MainInterventionCode/MainDiagnosisCode).
