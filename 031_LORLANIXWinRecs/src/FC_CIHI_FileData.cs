@@ -76,6 +76,7 @@ namespace LORLANIX.WinRecs
         private Func<string, string, string> ProcedureName { get; set; }
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
+        private Action ReleaseBatch { get; set; }
 
         /// <summary>Keeps an existing key; makes one only when the key is blank.</summary>
         public void SetUpBatchKey()
@@ -102,6 +103,21 @@ namespace LORLANIX.WinRecs
             this.BatchDataSet = cDataAccess.GetInstance().RetrieveStatement(command);
 
             cBatchLock.Insert(coreController.CoreControlDetail.User.UserID, this.ModuleType, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+            // Reset runs after the window has cleared its settings (Clear), so the batch's own values are kept for it.
+            long userID = coreController.CoreControlDetail.User.UserID;
+            int institution = this.BatchFileSettings.InstitutionSystem;
+            string careType = this.BatchFileSettings.CareType, dateFrom = this.BatchFileSettings.DateFrom, dateTo = this.BatchFileSettings.DateTo;
+            string batchYear = this.BatchFileSettings.BatchYear, batchPeriod = this.BatchFileSettings.BatchPeriod;
+            this.ReleaseBatch = () =>
+            {
+                ICommand delete = new cCommand(eCommandType.TextStatement, " delete [dbo].[W3_FileCreateRecordList] where [LayoutType] = @layoutType and [InstitutionNumber] = @institution and [BatchYear] = @batchYear and [BatchPeriod] = @batchPeriod", "");
+                delete.Parameters.Include(new cParameter("@layoutType", ParameterDirection.Input, DbType.Int32, 0, this.LayoutType));
+                delete.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, institution));
+                delete.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, batchYear));
+                delete.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, batchPeriod));
+                cDataAccess.GetInstance().ExecuteStatement(delete);
+                cBatchLock.Delete(userID, this.ModuleType, careType, institution, dateFrom, dateTo);
+            };
 
             this.CountCurrentBatchAll = this.BatchDataSet == null ? 0 : this.BatchDataSet.Tables[0].Rows.Count;
             this.CountInsert = this.CountRows(" where IsCorrect = 0 ");
@@ -213,14 +229,10 @@ namespace LORLANIX.WinRecs
 
         public void Reset()
         {
-            // The list rows and the lock need the settings of the load, so only a loaded batch has them.
+            // Only a loaded batch has list rows and a lock.
             if (this.BatchLoaded)
             {
-                ICommand delete = new cCommand(eCommandType.TextStatement, " delete [dbo].[W3_FileCreateRecordList] where [LayoutType] = @layoutType and [InstitutionNumber] = @institution and [BatchYear] = @batchYear and [BatchPeriod] = @batchPeriod", "");
-                delete.Parameters.Include(new cParameter("@layoutType", ParameterDirection.Input, DbType.Int32, 0, this.LayoutType));
-                this.IncludeBatch(delete);
-                cDataAccess.GetInstance().ExecuteStatement(delete);
-                cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, this.ModuleType, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+                this.ReleaseBatch();
             }
 
             // Before Initialize, which blanks the name the drop needs.
