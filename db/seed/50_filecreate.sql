@@ -619,7 +619,12 @@ END $$;
 -- 9001-9003) of the institution whose visit date falls in the dates, as 001's cFileLayoutCIHI_VALREFEN selects them: to insert
 -- when not yet sent (IsFileCreate 9971, as the record's New sets it), to correct when changed after it was sent (IsCorrect
 -- 9982), to delete when deleted after it was sent; IsValid as the record's verify writes it (9951 verified, else to verify).
+-- The period date is the visit date, or the admission date where no function has set the visit date (the admission's functions
+-- set none: the empty date is stored as 1900-01-01).
 -- Sections: identification, stay, clinical, project and grouper groups of the module's field definitions.
+-- The assessment's institution (FK100104) is the institution look-up storing INST_LookUp's key, as the load matches it and
+-- 028 cSaveSyncRecordsNRSA shares it over the link as a number; typed 51005 it was stored as 51005.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0 WHERE fieldid = 100104;
 INSERT INTO fc_submitgroup (layouttype, elementcolumn, groupid)
   SELECT 192, 'Section' || s, g FROM (VALUES (1, 100100), (1, 100200), (2, 100900), (2, 100300), (2, 100400), (2, 100500), (2, 100600), (2, 100700),
     (2, 100800), (2, 101000), (3, 101102), (3, 101202), (3, 101300), (3, 101400), (3, 101502), (3, 101602), (3, 101700), (3, 101800), (3, 101900),
@@ -637,8 +642,8 @@ BEGIN
         || 'CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 2 WHEN s.iscorrect = 9982 THEN 1 ELSE 0 END '
         || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid '
         || 'WHERE coalesce(r.isprofile, 0) = 0 AND r.apptype = 100000 AND r.assessmenttype IN (9001, 9002, 9003) '
-        || 'AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date '
-        || 'AND ((coalesce(r.isdelete, 0) = 0 AND (coalesce(s.isfilecreate, 9971) = 9971 OR $4 = 1)) OR s.iscorrect = 9982)', work)
+        || 'AND v.institutionnumber = $1 AND coalesce(nullif(v.visitdate, %L), v.admitdate)::date BETWEEN $2::date AND $3::date '
+        || 'AND ((coalesce(r.isdelete, 0) = 0 AND (coalesce(s.isfilecreate, 9971) = 9971 OR $4 = 1)) OR s.iscorrect = 9982)', work, '1900-01-01')
         USING institution, datefrom, dateto, coalesce(includesubmit, 0);
     RETURN QUERY EXECUTE format('SELECT recordid, appid, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
 END $$;
@@ -662,6 +667,23 @@ BEGIN
         AND l.batchperiod = valrefen_2022_submit_cihi.batchperiod
     ORDER BY l.abstractnumber;
 END $$;
+-- The batch verify's checks (031 cCheckParentFile_VALREFEN / cCheckParentValid_VALREFEN): the discharges and follow-ups to send
+-- in the dates whose admission (same link) is neither sent nor to be sent with them, and those whose admission is not valid.
+CREATE OR REPLACE FUNCTION valrefen_batchparent(institution integer, datefrom text, dateto text)
+RETURNS TABLE (recordid bigint, parentsent boolean, parentvalid boolean) LANGUAGE sql AS $$
+    SELECT r.recordid, coalesce(bool_or(coalesce(ps.isfilecreate, 9971) = 9972 OR pv.visitdate::date BETWEEN datefrom::date AND dateto::date), false),
+        coalesce(bool_or(ps.isvalid = 9951), false)
+    FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid
+    LEFT JOIN vh_record p ON p.linkid = r.linkid AND p.assessmenttype = 9001 AND coalesce(p.isdelete, 0) = 0 AND coalesce(p.isprofile, 0) = 0
+    LEFT JOIN vh_status ps ON ps.recordid = p.recordid LEFT JOIN vh_visit pv ON pv.recordid = p.recordid
+    WHERE coalesce(r.isprofile, 0) = 0 AND coalesce(r.isdelete, 0) = 0 AND r.apptype = 100000 AND r.assessmenttype IN (9002, 9003)
+        AND (coalesce(s.isfilecreate, 9971) = 9971 OR s.iscorrect = 9982) AND v.institutionnumber = institution
+        AND coalesce(nullif(v.visitdate, '1900-01-01'), v.admitdate)::date BETWEEN datefrom::date AND dateto::date
+    GROUP BY r.recordid $$;
+CREATE OR REPLACE FUNCTION valrefen_checkparentfile(institution integer, datefrom text, dateto text) RETURNS TABLE (recordid bigint) LANGUAGE sql AS $$
+    SELECT b.recordid FROM valrefen_batchparent(institution, datefrom, dateto) b WHERE NOT b.parentsent $$;
+CREATE OR REPLACE FUNCTION valrefen_checkparentvalid(institution integer, datefrom text, dateto text) RETURNS TABLE (recordid bigint) LANGUAGE sql AS $$
+    SELECT b.recordid FROM valrefen_batchparent(institution, datefrom, dateto) b WHERE b.parentsent AND NOT b.parentvalid $$;
 -- The listed records sent (as 001's layout marks them and cReSetSubmitCIHI_VALREFEN_FC undoes it): corrections 9982 -> 9983, the
 -- others 9971 -> 9972, complete (9961), the file date, and the batch year and period in the client information.
 CREATE OR REPLACE FUNCTION valrefen_2022_submit_status(institution integer, batchyear text, batchperiod text) RETURNS void LANGUAGE plpgsql AS $$
