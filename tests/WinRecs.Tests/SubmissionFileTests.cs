@@ -294,6 +294,14 @@ namespace WinRecs.Tests
             return (refused, created);
         }
 
+        /// <summary>Tools > VALREFEN > CIHI Contact Information File of the shipped VALREFEN institution for the year (see FacilityFile).</summary>
+        private static (List<string> refused, List<string> created) ValrefenContactFile(fWinRecs window, string year) =>
+            FacilityFile(window, eMaintenanceWorkType.FileVALREFEN_CIHI_Contact, "51005", "txtBatchYear", year, "cboFacilityType", "1",
+                "txtFacilityName", "Hospital one", "txtFacilityAdmin", "Dana Chief", "txtBedsAprove", "75", "txtBedsOperate", "70", "txtFacilityAddress1", "1 Main St",
+                "txtFacilityCity", "Ottawa", "cboFacilityProvince", "ON", "txtFacilityPostal", "K1A0B1", "txtFacilityPhoneP", "6135550100",
+                "txtSiteContact", "Sam Site", "txtSitePhone", "6135550102", "txtSiteEmail", "sam@example.test",
+                "txtPrimaryContact", "Pat Coder", "txtPrimaryPhone", "6135550100", "txtPrimaryEmail", "pat@example.test");
+
         /// <summary>The Tools menu's CIHI Submission File window of the module: the institution, 2024 and period 07 (October) picked,
         /// Create File (the question to review the records first answered No); the boxes' texts.</summary>
         private static List<string> SubmitOctober2024(fWinRecs window, eMaintenanceWorkType workType, string institution) => UseTool(window, workType, form =>
@@ -499,17 +507,53 @@ namespace WinRecs.Tests
             // Tools > VALREFEN > CIHI Contact Information File for the shipped VALREFEN institution: Create File with only the
             // institution picked (refused: the list shows what is required), then the screen's fields typed and Create File again.
             SignedIn(out fWinRecs window);
-            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileVALREFEN_CIHI_Contact, "51005", "txtBatchYear", "2024", "cboFacilityType", "1",
-                "txtFacilityName", "Hospital one", "txtFacilityAdmin", "Dana Chief", "txtBedsAprove", "75", "txtBedsOperate", "70", "txtFacilityAddress1", "1 Main St",
-                "txtFacilityCity", "Ottawa", "cboFacilityProvince", "ON", "txtFacilityPostal", "K1A0B1", "txtFacilityPhoneP", "6135550100",
-                "txtSiteContact", "Sam Site", "txtSitePhone", "6135550102", "txtSiteEmail", "sam@example.test",
-                "txtPrimaryContact", "Pat Coder", "txtPrimaryPhone", "6135550100", "txtPrimaryEmail", "pat@example.test");
+            var (refused, created) = ValrefenContactFile(window, "2024");
             Assert.Contains("Facility Type is required", refused);
             Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", created));
             string line = File.ReadAllLines(Assert.Single(Directory.GetFiles(folder + "\\VALREFEN\\Submit"))).Single();
             Assert.StartsWith("I51005175 70", line);
             Assert.Contains("pat@example.test", line);
             Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + InstitutionVALREFEN + " and keycode = 'VALREFEN_CI2024'"));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void ValrefenQuarterWithAnAdmission_IsSubmitted_AnEmptyQuarterIsNot()
+        {
+            // The contact (facility) file of the clinic year the submission asks for; an admission of October 2024 entered in its
+            // module; Tools > VALREFEN > CIHI Submission File: Create File with nothing picked (refused), the institution, 2024 and
+            // Q-02 picked (no records: refused), the settings cleared, Q-03 picked and Create File again.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            ValrefenContactFile(window, cCommonMethods.GetClinicFileFiscalYear(controller, InstitutionVALREFEN, 2024, cCommonMethods.ClinicSubmissionDateVALREFEN, DateTime.Now).ToString());
+            EnterVisit(window, controller, eModuleID.CurrentVALREFEN_Admit, "C56V1", true, new[] { FieldKeysVALREFEN.InstitutionNumber, "51005", FieldKeysVALREFEN.LastName, "Gauthier",
+                FieldKeysVALREFEN.HealthCareNumber, "1234567897", FieldKeysVALREFEN.AdmitDate, "2024/10/03" }.Concat(Enumerable.Range(100311, 7).SelectMany(k => new[] { "FK" + k, k == 100311 ? "1" : "0" })).ToArray());
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionVALREFEN;
+
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileVALREFEN_CIHI_InsertUpdate, form =>
+            {
+                PressCreate(form);
+                Type(form, "cboInstNum", "51005");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "Q-02");
+                PressCreate(form);
+                Descendants(form).OfType<Button>().Single(b => b.Name == "btnClear").PerformClick();
+                Type(form, "cboBatchPeriod", "Q-03");
+                PressCreate(form);
+            }, text => eMessageResponse.Yes);
+
+            Assert.Contains("Cannot create CIHI VALREFEN submission file without Institution Number, Batch Year, or Batch Period", shown);
+            Assert.Contains("There are no records that match the selected criteria", shown);
+            string file = Assert.Single(Directory.GetFiles(folder + "\\VALREFEN\\Submit").Where(f => !Path.GetFileName(f).Contains("FI")));
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("051005", lines[0]);
+            Assert.Contains("Gauthier", lines[1]);
+            Assert.Contains("2024/10/03", lines[1]);
+            Assert.Equal("9972 9961 2024 3", Scalar("select s.isfilecreate || ' ' || s.iscomplete || ' ' || a.batchyear || ' ' || a.batchperiod from vh_status s " +
+                "join valrefen_clientinfo a on a.recordid = s.recordid where s.recordid in (" + records + ")"));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from vh_filecreatehistory where type = 192 and recordid in (" + records + ")")));
+            Assert.Equal(1L, Audits(InstitutionVALREFEN, Path.GetFileName(file)));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionVALREFEN)));
             window.Dispose();
         }
 
