@@ -94,7 +94,7 @@ namespace WinRecs.Tests
             long chartKey = NewChart(window, controller, "A54NRS");
             IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentVALREFEN_Admit);
             WithFind(controller, "A54NRS", window.mnuActionsNew, PickTheChart);
-            Type(admission, FieldKeysVALREFEN.InstitutionNumber, "4321");
+            Type(admission, FieldKeysVALREFEN.InstitutionNumber, "51005"); // the shipped VALREFEN institution (a look-up)
             Type(admission, FieldKeysVALREFEN.HealthCareNumber, "1234567897");
             window.mnuActionsVerify.PerformClick();
             Assert.Contains(admission.Messages, m => m.MessageKey == "000520"); // living arrangement before admission: all blank
