@@ -31,11 +31,12 @@ CREATE OR REPLACE VIEW valrefen_administrative AS SELECT * FROM valrefen_abstrac
 CREATE OR REPLACE VIEW valrefen_activity AS SELECT * FROM valrefen_abstract;
 
 -- The IRRS assessment type FK700110 (VH_Record.AssessmentType) is a look-up (LU_LookUps, look-up layout 1, LookUpID = the field's
--- id): each IRRS module's PostNew stores its key, 330001 ... 330006 for 01 ... 06 (as 031 fChangeAssessmentTypeIRRS and the IRRS
+-- id): each IRRS module's PostNew stores its key, 330001 ... 330006 for 01 ... 06, 330000 for the referral 0R (as 031 fChangeAssessmentTypeIRRS and the IRRS
 -- link queries read it), and the edits read its code, 1 ... 6 (016 AssessmentType_InvalidValue_A8: 1 to 7, the discharge link
 -- rules: 5, IRRS_LTC_SetEnctrID: 5 discharge, 6 tracking).
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 700110 WHERE fieldid = 700110;
 INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (330000, 0, 0, 0, 'R', 'R', 'Referral', 'Referral', '2000-01-01', '2099-12-31', 700110),
   (330001, 0, 0, 0, '1', '1', 'First assessment', 'First assessment', '2000-01-01', '2099-12-31', 700110),
   (330002, 0, 0, 0, '2', '2', 'Routine assessment', 'Routine assessment', '2000-01-01', '2099-12-31', 700110),
   (330003, 0, 0, 0, '3', '3', 'Return assessment', 'Return assessment', '2000-01-01', '2099-12-31', 700110),
