@@ -143,7 +143,7 @@ namespace LORLANIX.ModuleManagement
             Fields["FK704505"].FieldElements[1][eFieldValueKey.Input] = "335521";
             Fields["FK704504"].FieldElements[1][eFieldValueKey.Input] = "335514";
             Fields["FK704503"].FieldElements[1][eFieldValueKey.Input] = "335504";
-            Fields["FK700110"].FieldElements[1][eFieldValueKey.Input] = "330000";
+            Fields["FK700110"].FieldElements[1][eFieldValueKey.System] = "330000";
 
             // FK700103 and FK700108 both take the new record's own key. Commands later reads
             // FK700103 as @linkID.

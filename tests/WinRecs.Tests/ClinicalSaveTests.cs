@@ -67,6 +67,39 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void MhrsQuarterly_OnTheAdmissionsLink_IsSaved_AndTheLatestIsTheCurrentAssessment()
+        {
+            const string refused = "This record cannot be saved because the data entered has caused a system error and/or one or more system required fields have not been entered";
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A54MHRQ");
+            IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSA);
+            WithFind(controller, "A54MHRQ", window.mnuActionsNew, PickTheChart);
+            Type(admission, FieldKeysMHRS.VisitDate, "2026/01/05");
+            Type(admission, FieldKeysMHRS.X50i, "1");
+            Type(admission, FieldKeysMHRS.A3b, "1");
+            window.mnuActionsSave.PerformClick();
+            long link = admission.ModuleDataAccess.RecordKey;
+
+            // The quarterly asks for the chart's current assessment (the admission) and takes its link.
+            IModule quarterly = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSQ);
+            WithFind(controller, "A54MHRQ", window.mnuActionsNew, PickTheChart, eModuleID.CurrentMHRSA, FieldKeysMHRS.ChartNumber);
+            Type(quarterly, FieldKeysMHRS.VisitDate, "2026/04/06");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal(new[] { refused }, Shown); // X50i and A3b not answered
+            Type(quarterly, FieldKeysMHRS.X50i, "1");
+            Type(quarterly, FieldKeysMHRS.A3b, "1");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            window.mnuActionsEdit.PerformClick();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal($"{link} 300000 0;{quarterly.ModuleDataAccess.RecordKey} 300003 1", Scalar("select string_agg(r.recordid || ' ' || r.appid || ' ' || " +
+                $"r.iscurrent, ';' order by r.recordid) from vh_record r join mhrs_abstract a on a.recordid = r.recordid where r.patientid = {chartKey} and r.linkid = {link}"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void IrrsFirstAssessment_ForAPickedChart_IsSavedOnItsOwnLink_AndSavedAgain()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
