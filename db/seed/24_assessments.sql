@@ -44,6 +44,15 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (330005, 0, 0, 0, '5', '5', 'Discharge assessment', 'Discharge assessment', '2000-01-01', '2099-12-31', 700110),
   (330006, 0, 0, 0, '6', '6', 'Discharge tracking', 'Discharge tracking', '2000-01-01', '2099-12-31', 700110);
 
+-- The responsibility for payment items A7a ... A7k (FK700352 ... FK700362) are look-ups of a No and a Yes key each, 330161/330162 ...
+-- 330181/330182, which 016 IRRS_LTC_ResponsibilityForPaymentLookup writes back for each item; their codes are what the IRRS edits read,
+-- 0 and the payer's keyword.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = fieldid WHERE fieldid BETWEEN 700352 AND 700362;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
+SELECT 330161 + 2 * i + y, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 700352 + i
+FROM (VALUES (0, 'INPUBLICPOL'), (1, 'OUTPUBLICPOL'), (2, 'VET'), (3, 'IND'), (4, 'FEDOTH'), (5, 'WCBPOL'), (6, 'HIP'), (7, 'PUBTRUSTEE'),
+  (8, 'pay'), (9, 'outcountrypay'), (10, 'UNK')) p (i, k), LATERAL (VALUES (0, '0', 'No'), (1, k, 'Yes')) a (y, c, d);
+
 -- IRRS_SecA / _SecB / _SecAD: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
 -- records and a new assessment loads from them (028 cSaveSyncPatientIRRS, cSaveSyncEncounterIRRS, cLoadSyncPatientIRRS,
 -- cLoadSyncEncounterIRRS); the module keeps those keys in IRRS_Visit, under their key names, for the item codes those classes name
