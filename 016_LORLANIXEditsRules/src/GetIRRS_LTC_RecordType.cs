@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
 			// APPTYPE is trimmed and parsed by enum name or number. Enum.TryParse also accepts
 			// numeric strings that are not defined in the enum, such as "99", and returns them as
 			// undefined values that no Is_AT_ check matches.
-			string assessmentTypeStr = module.ModuleElement.RecordElement[eRecordSettingKey.APPTYPE]?.Trim();
+			string assessmentTypeStr = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType]?.Trim();
 			if (Enum.TryParse(assessmentTypeStr, out IRRSAssessmentTypeExtensions.eIRRSAssessmentType assessmentType))
 			{
 				return assessmentType;

@@ -103,12 +103,10 @@ namespace LORLANIX.EditsRules
             {
                 foreach (var item in otherFieldData)
                 {
-                    item.Element[eFieldValueKey.Validate] = item.Entry.SystemNoValue;
-                    item.Element[eFieldValueKey.Validate] = "0";
+                    item.Element[eFieldValueKey.System] = item.Entry.SystemNoValue;
                 }
 
-                fe_UNK[eFieldValueKey.Validate] = unk.SystemYesValue!;
-                fe_UNK[eFieldValueKey.Validate] = "1";
+                fe_UNK[eFieldValueKey.System] = unk.SystemYesValue!;
 
                 return;
             }
@@ -119,14 +117,12 @@ namespace LORLANIX.EditsRules
                 foreach (var item in otherFieldData)
                 {
                     bool isYes = item.Entry.IsValidateYes(item.Value);
-                    item.Element[eFieldValueKey.Validate] = isYes
+                    item.Element[eFieldValueKey.System] = isYes
                         ? item.Entry.SystemYesValue!
                         : item.Entry.SystemNoValue!;
-                    item.Element[eFieldValueKey.Validate] = isYes ? "1" : "0";
                 }
 
-                fe_UNK[eFieldValueKey.Validate] = unk.SystemNoValue!;
-                fe_UNK[eFieldValueKey.Validate] = "0";
+                fe_UNK[eFieldValueKey.System] = unk.SystemNoValue!;
             }
         }
     }

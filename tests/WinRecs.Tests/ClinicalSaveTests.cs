@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.WinRecs;
 using Xunit;
@@ -108,6 +109,7 @@ namespace WinRecs.Tests
             WithFind(controller, "A54IRRS", window.mnuActionsNew, PickTheChart);
             window.mnuActionsVerify.PerformClick();
             Assert.DoesNotContain(irrs.Messages, m => m.MessageKey == "InvalidValue_A8"); // the assessment type's code: 1
+            for (int i = 0; i < CompleteIrrs.Length; i += 2) { Type(irrs, CompleteIrrs[i], CompleteIrrs[i + 1]); }
             Shown.Clear();
             window.mnuActionsSave.PerformClick();
             Assert.Equal(new[] { "Is this record ready to send for submission?" }, Shown);
@@ -119,6 +121,32 @@ namespace WinRecs.Tests
                 $"r.assessmenttype || ' ' || v.suffix from vh_record r join irrs_visit v on v.recordid = r.recordid where r.recordid = {recordKey}"));
             window.Dispose();
         }
+
+        [Fact]
+        public void IrrsReferral_ForAPickedChart_IsSavedOnItsOwnLinkOnceItsMessagesAreAnswered_AndSavedAgain()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A54IRRR");
+            IModule referral = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_0R);
+            WithFind(controller, "A54IRRR", window.mnuActionsNew, PickTheChart);
+            window.mnuActionsVerify.PerformClick();
+            Assert.Equal(new[] { "IRRS_0026", "IRRS_0276", "IRRS_0277", "IRRS_0348" }, referral.Messages.Select(m => m.MessageKey).OrderBy(k => k)); // not A8: a referral's is R
+            for (int i = 0; i < CompleteIrrs.Length; i += 2) { Type(referral, CompleteIrrs[i], CompleteIrrs[i + 1]); }
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown); // no prompt to send it: the last verify found errors
+            long recordKey = referral.ModuleDataAccess.RecordKey;
+            window.mnuActionsEdit.PerformClick();
+            Type(referral, "FK700155", "JR");
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal($"700015 {chartKey} {recordKey} 1 330000 330162 330163 JR", Scalar("select r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || r.iscurrent || ' ' || " +
+                $"r.assessmenttype || ' ' || v.rfp_prov_this || ' ' || v.rfp_prov_oth || ' ' || v.suffix from vh_record r join irrs_visit v on v.recordid = r.recordid where r.recordid = {recordKey}"));
+            window.Dispose();
+        }
+
+        /// <summary>What an IRRS first assessment's or referral's messages ask for: a payer (A7a, in this province's public plan), the
+        /// living status before (B5a, private residence), marital status (A4) and postal code (B6).</summary>
+        private static readonly string[] CompleteIrrs = { "FK700352", "INPUBLICPOL", "FK700702", "PTRES", "FK700254", "M", "FK700752", "K1A0B1" };
 
         [Fact]
         public void ValrefenAdmission_ForAPickedChart_RunsItsLivingArrangementRule_AndIsSaved()
