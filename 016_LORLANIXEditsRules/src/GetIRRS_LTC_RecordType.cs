@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
 	{
 		public static IRRSAssessmentTypeExtensions.eIRRSAssessmentType GetRecordType(IModule module)
 		{
-			// APPTYPE is trimmed and parsed by enum name or number. Enum.TryParse also accepts
+			// The record type (IRRS_LTC_SetRecordType) is trimmed and parsed by enum name or number. Enum.TryParse also accepts
 			// numeric strings that are not defined in the enum, such as "99", and returns them as
 			// undefined values that no Is_AT_ check matches.
 			string assessmentTypeStr = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType]?.Trim();
