@@ -167,9 +167,9 @@ namespace LORLANIX.ModuleManagement
             _[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
             _[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
             _[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
-            // The admission date check uses the OldValue of FK200302, the value before this edit,
-            // not the current one.
-            _[eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(this.Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), this.Fields["FK200302"].FieldElements[1][eFieldValueKey.Original]);
+            // The record's admission date (a new record's is the link's, cDefaultCCRS) must still be an admission's or re-entry's
+            // of the link, as in CCRS 05, 07 and 08.
+            _[eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(this.Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), this.Fields["FK200302"].FieldElements[1][eFieldValueKey.System]);
 
             if (CheckHistoricalNoSave())
                 _[eOperationElement.IsIdleMode] = true;

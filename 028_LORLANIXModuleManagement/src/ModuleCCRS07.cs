@@ -207,7 +207,7 @@ namespace LORLANIX.ModuleManagement
                 [eOperationElement.InvalidRecordLock] = cCheckInvalidLockDownDate.Execute(
                     CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
                 [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
-                [eOperationElement.IsNoSaveClinicHist] = CheckCompletePrompt(),
+                [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
                 [eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
                 [eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(LORLANIX.Common.cCommonMethods.ParseLong(Fields[FieldKeysCCRS.LinkID].FieldElements[1][eFieldValueKey.System]), Fields[FieldKeysCCRS.AdmitDate].FieldElements[1][eFieldValueKey.System])
             };

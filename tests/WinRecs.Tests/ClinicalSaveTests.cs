@@ -44,6 +44,36 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void CcrsDischarges_ReturnAnticipatedAndNot_AreSavedOnTheLinkOfTheStayTheyClose()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A54CCRS6");
+            // A stay each: the admission (0A), its full admission assessment (01, typed as its messages ask: height, weight, no
+            // ulcers) and the discharge, which takes the link's admission date; the save checks that date against the admission's.
+            foreach (var (discharge, admitted, left) in new[] { (eModuleID.CurrentCCRS_07, "2025/01/06", "2025/02/03"), (eModuleID.CurrentCCRS_06, "2025/04/01", "2025/05/05") })
+            {
+                IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_0A);
+                WithFind(controller, "A54CCRS6", window.mnuActionsNew, PickTheChart);
+                Type(admission, FieldKeysCCRS.AdmitDate, admitted);
+                Type(admission, FieldKeysCCRS.RegisterNumber, "54016");
+                window.mnuActionsSave.PerformClick();
+                foreach (var (module, typed) in new[] { (eModuleID.CurrentCCRS_01, "FK201512 165 FK201513 70 FK201705 0 FK201706 0"), (discharge, FieldKeysCCRS.DischargeDate + " " + left) })
+                {
+                    IModule record = OpenFromModulesMenu(window, controller, module);
+                    WithFind(controller, "54016", window.mnuActionsNew, PickTheChart, eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber);
+                    string[] values = typed.Split(' ');
+                    for (int i = 0; i < values.Length; i += 2) { Type(record, values[i], values[i + 1]); }
+                    window.mnuActionsSave.PerformClick();
+                }
+            }
+            Assert.Equal(new[] { "Is this abstract complete?", "Is this abstract complete?", "Is this abstract complete?" }, Shown); // 01, 01, 06
+            Assert.Equal("200010 26050 1 2025/01/06 2025/02/03;200009 26049 1 2025/04/01 2025/05/05", Scalar("select string_agg(r.appid || ' ' || r.assessmenttype || ' ' || " +
+                "r.iscurrent || ' ' || to_char(v.admitdate, 'YYYY/MM/DD') || ' ' || to_char(v.dischargedate, 'YYYY/MM/DD'), ';' order by r.recordid) from vh_record r " +
+                $"join vh_visit v on v.recordid = r.recordid where r.patientid = {chartKey} and r.appid in (200009, 200010)"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void MhrsAdmission_ForAPickedChart_IsSavedOnItsOwnLinkOnceItsMessagesAreAnswered()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
