@@ -94,7 +94,7 @@ namespace LORLANIX.ModuleManagement
         {
             IsNoVerify = false;
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.IsIdleMode] = true;
+            operationElement[eOperationElement.NeedDefaultLink] = true;
             operationElement.Import(base.PreNew());
             return operationElement;
         }

@@ -134,7 +134,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operations = new cOperationElement();
 
-            operations[eOperationElement.IsCompletePrompt] = true;
+            operations[eOperationElement.NeedDefaultLink] = true;
 
             operations.Import(base.PreNew());
 

@@ -177,7 +177,7 @@ namespace LORLANIX.ModuleManagement
             //new element
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.AssessmentLink] = true
+                [eOperationElement.NeedDefaultLink] = true
             };
 
             //parent element

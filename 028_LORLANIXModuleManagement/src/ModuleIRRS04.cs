@@ -151,7 +151,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operations = new()
             {
-                [eOperationElement.InvalidHospitalLink] = true
+                [eOperationElement.NeedDefaultLink] = true
             };
             operations.Import(base.PreNew());
 

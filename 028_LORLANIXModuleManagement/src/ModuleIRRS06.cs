@@ -165,7 +165,7 @@ internal class ModuleIRRS06 : cModule
 
         cOperationElement retReturnValue = new cOperationElement
         {
-            [eOperationElement.AssessmentLink] = true
+            [eOperationElement.NeedDefaultLink] = true
         };
         retReturnValue.Import(base.PreNew());
 

@@ -99,7 +99,7 @@ namespace LORLANIX.ModuleManagement
         {
             this.IsNoVerify = false;
 
-            cOperationElement operationElement = new cOperationElement { [eOperationElement.IsIdleMode] = true };
+            cOperationElement operationElement = new cOperationElement { [eOperationElement.NeedDefaultLink] = true };
             operationElement.Import(base.PreNew());
 
             return operationElement;

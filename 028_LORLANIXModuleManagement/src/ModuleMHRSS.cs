@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
 
             IsNoVerify = false;
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.AssessmentLink] = true;
+            operationElement[eOperationElement.NeedDefaultChart] = true;
             operationElement.Import(base.PreNew());
             return operationElement;
         }

@@ -12,8 +12,9 @@ namespace WinRecs.Tests
     /// <summary>
     /// Actions > New of the interRAI and mental health assessments behind the licence check: the referral request (IRRS_0R) asks
     /// for a chart with no current interRAI assessment and starts its record for the chart picked; a quarterly mental health
-    /// assessment (MHRSQ) asks for the chart's current assessment, which a chart without one does not have. The window helpers
-    /// are RecordSaveTests'.
+    /// assessment (MHRSQ) asks for the chart's current assessment, which a chart without one does not have; a short stay (MHRSS)
+    /// starts its link for a picked chart, a change in status and a discharge take the admission's. The window helpers are
+    /// RecordSaveTests'.
     /// </summary>
     public class AssessmentNewTests : IDisposable
     {
@@ -39,6 +40,29 @@ namespace WinRecs.Tests
             }, eModuleID.CurrentMHRSA, FieldKeysMHRS.ChartNumber);
             Assert.Equal(0, listed);
             Assert.Equal(eRecordState.Idle, quarterly.ModuleElement.RecordElement.RecordState);
+            window.Dispose();
+        }
+
+        [Fact]
+        public void New_ShortStayAsksForAChart_ChangeInStatusAndDischargeForTheAdmissionsLink()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chart = NewChart(window, controller, "A54MHRSS");
+            IModule shortStay = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSS);
+            WithFind(controller, "A54MHRSS", window.mnuActionsNew, PickTheChart);
+            Assert.Equal(chart.ToString(), shortStay.GetFieldElement(FieldKeysMHRS.ChartNumber)[eFieldValueKey.System]);
+
+            IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSA);
+            WithFind(controller, "A54MHRSS", window.mnuActionsNew, PickTheChart);
+            Type(admission, FieldKeysMHRS.X50i, "1");
+            Type(admission, FieldKeysMHRS.A3b, "1");
+            window.mnuActionsSave.PerformClick();
+            foreach (eModuleID assessment in new[] { eModuleID.CurrentMHRSC, eModuleID.CurrentMHRSD })
+            {
+                IModule module = OpenFromModulesMenu(window, controller, assessment);
+                WithFind(controller, "A54MHRSS", window.mnuActionsNew, PickTheChart, eModuleID.CurrentMHRSA, FieldKeysMHRS.ChartNumber);
+                Assert.Equal(admission.ModuleDataAccess.RecordKey, module.ModuleDataAccess.LinkKey);
+            }
             window.Dispose();
         }
     }
