@@ -31,17 +31,27 @@ CREATE OR REPLACE VIEW valrefen_administrative AS SELECT * FROM valrefen_abstrac
 CREATE OR REPLACE VIEW valrefen_activity AS SELECT * FROM valrefen_abstract;
 
 -- The IRRS assessment type FK700110 (VH_Record.AssessmentType) is a look-up (LU_LookUps, look-up layout 1, LookUpID = the field's
--- id): each IRRS module's PostNew stores its key, 330001 ... 330006 for 01 ... 06 (as 031 fChangeAssessmentTypeIRRS and the IRRS
+-- id): each IRRS module's PostNew stores its key, 330001 ... 330006 for 01 ... 06, 330000 for the referral 0R (as 031 fChangeAssessmentTypeIRRS and the IRRS
 -- link queries read it), and the edits read its code, 1 ... 6 (016 AssessmentType_InvalidValue_A8: 1 to 7, the discharge link
 -- rules: 5, IRRS_LTC_SetEnctrID: 5 discharge, 6 tracking).
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 700110 WHERE fieldid = 700110;
 INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (330000, 0, 0, 0, 'R', 'R', 'Referral', 'Referral', '2000-01-01', '2099-12-31', 700110),
   (330001, 0, 0, 0, '1', '1', 'First assessment', 'First assessment', '2000-01-01', '2099-12-31', 700110),
   (330002, 0, 0, 0, '2', '2', 'Routine assessment', 'Routine assessment', '2000-01-01', '2099-12-31', 700110),
   (330003, 0, 0, 0, '3', '3', 'Return assessment', 'Return assessment', '2000-01-01', '2099-12-31', 700110),
   (330004, 0, 0, 0, '4', '4', 'Significant change assessment', 'Significant change assessment', '2000-01-01', '2099-12-31', 700110),
   (330005, 0, 0, 0, '5', '5', 'Discharge assessment', 'Discharge assessment', '2000-01-01', '2099-12-31', 700110),
   (330006, 0, 0, 0, '6', '6', 'Discharge tracking', 'Discharge tracking', '2000-01-01', '2099-12-31', 700110);
+
+-- The responsibility for payment items A7a ... A7k (FK700352 ... FK700362) are look-ups of a No and a Yes key each, 330161/330162 ...
+-- 330181/330182, which 016 IRRS_LTC_ResponsibilityForPaymentLookup writes back for each item; their codes are what the IRRS edits read,
+-- 0 and the payer's keyword.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = fieldid WHERE fieldid BETWEEN 700352 AND 700362;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
+SELECT 330161 + 2 * i + y, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 700352 + i
+FROM (VALUES (0, 'INPUBLICPOL'), (1, 'OUTPUBLICPOL'), (2, 'VET'), (3, 'IND'), (4, 'FEDOTH'), (5, 'WCBPOL'), (6, 'HIP'), (7, 'PUBTRUSTEE'),
+  (8, 'pay'), (9, 'outcountrypay'), (10, 'UNK')) p (i, k), LATERAL (VALUES (0, '0', 'No'), (1, k, 'Yes')) a (y, c, d);
 
 -- IRRS_SecA / _SecB / _SecAD: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
 -- records and a new assessment loads from them (028 cSaveSyncPatientIRRS, cSaveSyncEncounterIRRS, cLoadSyncPatientIRRS,
