@@ -677,6 +677,105 @@ BEGIN
         AND l.batchyear = valrefen_2022_submit_status.batchyear::integer AND l.batchperiod = valrefen_2022_submit_status.batchperiod;
 END $$;
 
+-- MHRS (031 FC_MHRS_CIHI_FileData behind Tools > MHRS > CIHI Insert/Update Data Submission File; cGetStoredProcedureNameMHRS:
+-- "MHRS_2022_" for 2022-2023, "MHRS_2024_" for 2024-2025, else "MHRS_2026_" + piece; layout 197). The assessments (AppType 300000:
+-- admission, short stay, change, quarterly, discharge) of the institution whose visit date (the assessment reference date A1)
+-- falls in the dates, as 001's cFileLayoutCIHI_MHRS selects them: to insert when not yet sent (IsFileCreate 312731, as the
+-- record's New sets it), to correct when changed after it was sent (IsCorrect 312742), to delete when deleted after it was sent;
+-- IsValid as the record's verify writes it (312701 verified, 312702 verified ignoring discrepancies, else to verify), IsCustomValid
+-- 312711/312712. Sections: 1 the record and patient, 2 the assessment's sections, 3 coding and status, 4 the repeating groups.
+INSERT INTO fc_submitgroup (layouttype, elementcolumn, groupid)
+  SELECT DISTINCT 197, 'Section' || CASE WHEN groupid < 300300 THEN 1 WHEN groupid < 302600 THEN 2 WHEN groupid < 303000 THEN 3 ELSE 4 END, groupid
+  FROM fld_usersfields WHERE appid = 300000 AND groupid < 398000;
+CREATE OR REPLACE FUNCTION mhrs_2024_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer) LANGUAGE plpgsql AS $$
+DECLARE
+    work text := lower(tablename);
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', work);
+    EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer)', work);
+    EXECUTE format('INSERT INTO %I (recordid, appid, isvalid, iscustomvalid, iscorrect) '
+        || 'SELECT r.recordid, r.appid, CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 5 WHEN s.isvalid = 312701 THEN 0 WHEN s.isvalid = 312702 THEN 4 ELSE 3 END, '
+        || 'CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 5 WHEN s.iscustomvalid = 312711 THEN 0 WHEN s.iscustomvalid = 312712 THEN 4 ELSE 3 END, '
+        || 'CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 2 WHEN s.iscorrect = 312742 THEN 1 ELSE 0 END '
+        || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid '
+        || 'WHERE coalesce(r.isprofile, 0) = 0 AND r.apptype = 300000 AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date '
+        || 'AND ((coalesce(r.isdelete, 0) = 0 AND (s.isfilecreate = 312731 OR $4 = 1)) OR s.iscorrect = 312742)', work)
+        USING institution, datefrom, dateto, coalesce(includesubmit, 0);
+    RETURN QUERY EXECUTE format('SELECT recordid, appid, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
+END $$;
+CREATE OR REPLACE FUNCTION mhrs_2024_submit_sync(tablename text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('UPDATE %I t SET isvalid = CASE s.isvalid WHEN 312701 THEN 0 WHEN 312702 THEN 4 ELSE 3 END, '
+        || 'iscustomvalid = CASE s.iscustomvalid WHEN 312711 THEN 0 WHEN 312712 THEN 4 ELSE 3 END FROM vh_status s WHERE s.recordid = t.recordid AND t.iscorrect <> 2', lower(tablename));
+END $$;
+-- The file's records: the inserts and corrections that passed under the edit library (as fc_submit_list) and the deletes, listed
+-- under layout 197 in chart, admission and assessment date order (as 001's layout sorts them).
+CREATE OR REPLACE FUNCTION mhrs_2024_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer, editlibrary integer)
+RETURNS TABLE (recordid bigint, section1 text, section2 text, section3 text, section4 text) LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = 197 AND l.institutionnumber = mhrs_2024_submit_cihi.institution
+        AND l.batchyear = mhrs_2024_submit_cihi.batchyear::integer AND l.batchperiod = mhrs_2024_submit_cihi.batchperiod;
+    EXECUTE format('INSERT INTO w3_filecreaterecordlist (layouttype, institutionnumber, batchyear, batchperiod, batchperiodid, batchnumber, abstractnumber, recordid) '
+        || 'SELECT 197, $1, $2, $3, $4, 1, row_number() OVER (ORDER BY c.chartnumber, v.admitdate, v.visitdate, t.recordid), t.recordid FROM %I t '
+        || 'JOIN vh_record r ON r.recordid = t.recordid JOIN vh_visit v ON v.recordid = t.recordid LEFT JOIN cpi_record c ON c.recordid = r.patientid '
+        || 'WHERE t.iscorrect = 2 OR CASE $5 WHEN 2 THEN coalesce(t.isvalid, 3) <> 3 AND coalesce(t.iscustomvalid, 3) <> 3 '
+        || 'WHEN 1 THEN coalesce(t.iscustomvalid, 3) <> 3 ELSE coalesce(t.isvalid, 3) <> 3 END', lower(tablename))
+        USING mhrs_2024_submit_cihi.institution, mhrs_2024_submit_cihi.batchyear::integer, mhrs_2024_submit_cihi.batchperiod, mhrs_2024_submit_cihi.batchperiod::bigint, editlibrary;
+    RETURN QUERY SELECT l.recordid, fc_elements(197, 'Section1', l.recordid, r.appid), fc_elements(197, 'Section2', l.recordid, r.appid),
+        fc_elements(197, 'Section3', l.recordid, r.appid), fc_elements(197, 'Section4', l.recordid, r.appid)
+    FROM w3_filecreaterecordlist l JOIN vh_record r ON r.recordid = l.recordid
+    WHERE l.layouttype = 197 AND l.institutionnumber = mhrs_2024_submit_cihi.institution AND l.batchyear = mhrs_2024_submit_cihi.batchyear::integer
+        AND l.batchperiod = mhrs_2024_submit_cihi.batchperiod
+    ORDER BY l.abstractnumber;
+END $$;
+-- The listed records sent (as 001's layout marks them and cReSetSubmitCIHI_MHRS_FC undoes it): the batch year and period into the
+-- abstract of a first submission, corrections 312742 -> 312743, the others 312731 -> 312732, complete (312721), the file date,
+-- and the medications sent.
+CREATE OR REPLACE FUNCTION mhrs_2024_submit_status(institution integer, batchyear text, batchperiod text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE mhrs_abstract a SET batchyear = l.batchyear, batchperiod = l.batchperiodid FROM w3_filecreaterecordlist l, vh_status s
+    WHERE l.recordid = a.recordid AND s.recordid = a.recordid AND s.isfilecreate = 312731 AND l.layouttype = 197
+        AND l.institutionnumber = mhrs_2024_submit_status.institution AND l.batchyear = mhrs_2024_submit_status.batchyear::integer AND l.batchperiod = mhrs_2024_submit_status.batchperiod;
+    UPDATE vh_status s SET iscorrect = CASE WHEN s.iscorrect = 312742 THEN 312743 ELSE s.iscorrect END,
+        isfilecreate = CASE WHEN s.isfilecreate = 312731 THEN 312732 ELSE s.isfilecreate END,
+        iscomplete = 312721, filecreatedate = to_char(now(), 'YYYY/MM/DD')
+    FROM w3_filecreaterecordlist l
+    WHERE l.recordid = s.recordid AND l.layouttype = 197 AND l.institutionnumber = mhrs_2024_submit_status.institution
+        AND l.batchyear = mhrs_2024_submit_status.batchyear::integer AND l.batchperiod = mhrs_2024_submit_status.batchperiod;
+    UPDATE mhrs_med m SET isfile = 1 FROM w3_filecreaterecordlist l
+    WHERE l.recordid = m.recordid AND l.layouttype = 197 AND l.institutionnumber = mhrs_2024_submit_status.institution
+        AND l.batchyear = mhrs_2024_submit_status.batchyear::integer AND l.batchperiod = mhrs_2024_submit_status.batchperiod;
+END $$;
+-- The other years' names (2022-2023, 2026 on) take the same records and layout.
+CREATE OR REPLACE FUNCTION mhrs_2022_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer) LANGUAGE sql AS $$ SELECT * FROM mhrs_2024_submit_load($1, $2, $3, $4, $5, $6) $$;
+CREATE OR REPLACE FUNCTION mhrs_2026_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer) LANGUAGE sql AS $$ SELECT * FROM mhrs_2024_submit_load($1, $2, $3, $4, $5, $6) $$;
+CREATE OR REPLACE FUNCTION mhrs_2022_submit_sync(tablename text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_sync($1) $$;
+CREATE OR REPLACE FUNCTION mhrs_2026_submit_sync(tablename text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_sync($1) $$;
+CREATE OR REPLACE FUNCTION mhrs_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer, editlibrary integer)
+RETURNS TABLE (recordid bigint, section1 text, section2 text, section3 text, section4 text) LANGUAGE sql AS $$ SELECT * FROM mhrs_2024_submit_cihi($1, $2, $3, $4, $5, $6, $7) $$;
+CREATE OR REPLACE FUNCTION mhrs_2026_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer, editlibrary integer)
+RETURNS TABLE (recordid bigint, section1 text, section2 text, section3 text, section4 text) LANGUAGE sql AS $$ SELECT * FROM mhrs_2024_submit_cihi($1, $2, $3, $4, $5, $6, $7) $$;
+CREATE OR REPLACE FUNCTION mhrs_2022_submit_status(institution integer, batchyear text, batchperiod text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_status($1, $2, $3) $$;
+CREATE OR REPLACE FUNCTION mhrs_2026_submit_status(institution integer, batchyear text, batchperiod text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_status($1, $2, $3) $$;
+-- The window's parent checks (031 cCheckParentFile_MHRS / cCheckParentValid_MHRS): the later assessments of the batch (those not
+-- starting their link) whose link's admission is neither sent (IsFileCreate 312732) nor to be sent in the same dates, and those
+-- whose admission did not pass its verify (IsValid 312701/312702); each row the later assessment's RecordID.
+CREATE OR REPLACE FUNCTION mhrs_parent_check(institution integer, datefrom text, dateto text, valid boolean) RETURNS TABLE (recordid bigint) LANGUAGE sql AS $$
+    SELECT r.recordid FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid
+        JOIN vh_record p ON p.recordid = r.linkid LEFT JOIN vh_visit pv ON pv.recordid = p.recordid LEFT JOIN vh_status ps ON ps.recordid = p.recordid
+    WHERE coalesce(r.isprofile, 0) = 0 AND coalesce(r.isdelete, 0) = 0 AND r.apptype = 300000 AND r.recordid <> r.linkid
+        AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date AND (s.isfilecreate = 312731 OR s.iscorrect = 312742)
+        AND CASE WHEN $4 THEN coalesce(ps.isvalid, 0) NOT IN (312701, 312702)
+            ELSE coalesce(ps.isfilecreate, 0) <> 312732 AND NOT (coalesce(p.isdelete, 0) = 0 AND pv.institutionnumber = $1 AND pv.visitdate::date BETWEEN $2::date AND $3::date) END
+    ORDER BY r.recordid $$;
+CREATE OR REPLACE FUNCTION mhrs_checkparentfile(institution integer, datefrom text, dateto text) RETURNS TABLE (recordid bigint) LANGUAGE sql AS $$
+    SELECT * FROM mhrs_parent_check($1, $2, $3, false) $$;
+CREATE OR REPLACE FUNCTION mhrs_checkparentvalid(institution integer, datefrom text, dateto text) RETURNS TABLE (recordid bigint) LANGUAGE sql AS $$
+    SELECT * FROM mhrs_parent_check($1, $2, $3, true) $$;
+
 -- The module save's post-save step of DAD, SDS and NACRS (028 ModuleCCR/ModuleSDS/ModuleNACRS3.PostSave, reached from Create
 -- File when the batch verify saves a record): copies the record's first intervention (and, for DAD/SDS, first diagnosis)
 -- code to the visit's search columns (VH_Detail.MainInterventionCode/MainDiagnosisCode).
