@@ -35,6 +35,8 @@ namespace WinRecs.Tests
         // The shipped CJRR institution (51004), of both joints' files, and the VALREFEN one (51005).
         private const int InstitutionCJRR = 4;
         private const int InstitutionVALREFEN = 5;
+        // The shipped MHRS institution (51007).
+        private const int InstitutionMHRS = 7;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "fcsubmit" + Guid.NewGuid().ToString("N"));
 
         public SubmissionFileTests()
@@ -42,7 +44,7 @@ namespace WinRecs.Tests
             // What earlier runs left for the institutions: the files' settings (sequence numbers, facility files sent), the
             // elements the facility screens saved, batch locks, record lists and file audits, the visits entered. Then the institutions'
             // submission folder, as the user types it in the institution profile.
-            string institutions = Institution + ", " + InstitutionSDS + ", " + InstitutionNACRS + ", " + InstitutionCJRR + ", " + InstitutionVALREFEN;
+            string institutions = Institution + ", " + InstitutionSDS + ", " + InstitutionNACRS + ", " + InstitutionCJRR + ", " + InstitutionVALREFEN + ", " + InstitutionMHRS;
             Execute("delete from inst_settings where recordid in (" + institutions + "); " +
                     "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
@@ -51,7 +53,7 @@ namespace WinRecs.Tests
                     "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_visit where institutionnumber in (" + institutions + "); " +
                     "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionSDS + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "'), " +
-                    "(" + InstitutionCJRR + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionVALREFEN + ", 'CIHIDirectory', '" + folder + "');");
+                    "(" + InstitutionCJRR + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionVALREFEN + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionMHRS + ", 'CIHIDirectory', '" + folder + "');");
         }
 
         public void Dispose()
@@ -490,6 +492,47 @@ namespace WinRecs.Tests
             Assert.Single(files, f => File.ReadAllText(f).Contains("C56K1"));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate in (5152, 6152)")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCJRR)));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void MhrsQuarterWithAnAdmission_IsSubmittedOneLinePerAssessment()
+        {
+            // The contact file of the year the submission checks, an admission assessment of October 2024 entered in its module
+            // (the institution by its code, the assessment reference date), then Tools > MHRS > CIHI Insert/Update Data Submission
+            // File: Create File with nothing picked (refused), then the institution, year and quarter picked and Create File again.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileMHRS_CIHI_Contact, "51007", "txtBatchYear", "2026",
+                "txtFacilityName", "Hospital one", "txtFacilityAddress1", "1 Main St", "txtCity", "Ottawa", "cboProvince", "ON", "txtPostal", "K1A0B1",
+                "txtBedsMOH", "40", "cboOwnership", "1", "txtFacilityAdmin", "Dana Chief", "txtAdminPhoneP", "6135550100", "txtAdminEMail", "dana@example.test",
+                "txtSiteContact", "Sam Site", "txtSitePhone", "6135550102", "txtSiteEmail", "sam@example.test", "txtDBContact", "Pat Coder",
+                "txtDBPhone", "6135550103", "txtDBEmail", "pat@example.test", "cboLanguage", "eng", "cboFacilityType", "1");
+            Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", refused) + " //// " + string.Join(" // ", created));
+            EnterVisit(window, controller, eModuleID.CurrentMHRSA, "C56M1", true, FieldKeysMHRS.InstitutionNumber, "51007", FieldKeysMHRS.A1, "2024/10/03",
+                FieldKeysMHRS.LastName, "Lavoie", FieldKeysMHRS.X50i, "1", FieldKeysMHRS.A3b, "1", FieldKeysMHRS.IAR_ConsentFlag, "1");
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionMHRS;
+            Assert.Equal("312701", Scalar("select string_agg(isvalid::text, ',') from vh_status where recordid in (" + records + ")"));
+
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileMHRS_CIHI_InsertUpdate, form =>
+            {
+                PressCreate(form);
+                Type(form, "cboInstNum", "51007");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "Q-03");
+                PressCreate(form);
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+
+            Assert.Contains(shown, s => s.Contains("Cannot create CIHI MHRS submission file"));
+            string file = Assert.Single(Directory.GetFiles(folder + "\\MHRS\\Submit", "MHR202403*")); // beside the contact file
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("1 5100720243000001", lines[0]);
+            Assert.Contains("Lavoie", lines[1]);
+            Assert.Contains("2024/10/03", lines[1]);
+            Assert.Equal("312732 312721 2024 3", Scalar("select s.isfilecreate || ' ' || s.iscomplete || ' ' || a.batchyear || ' ' || a.batchperiod from vh_status s " +
+                "join mhrs_abstract a on a.recordid = s.recordid where s.recordid in (" + records + ")"));
+            Assert.Equal(1L, Audits(InstitutionMHRS, Path.GetFileName(file)));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionMHRS)));
             window.Dispose();
         }
 
