@@ -188,7 +188,8 @@ namespace Microsoft.Data.SqlClient
         }
 
         /// <summary>
-        /// UPDATE a SET ... FROM T a JOIN B b ON c WHERE w becomes UPDATE T a SET ... FROM B b WHERE c AND w;
+        /// UPDATE a SET ... FROM T a JOIN B b ON c WHERE w becomes UPDATE T a SET ... FROM B b WHERE c AND w (a further inner
+        /// join JOIN C c2 ON d becomes CROSS JOIN C c2, d joining the WHERE clause);
         /// DELETE a FROM T a JOIN B b ON c WHERE w becomes DELETE FROM T a USING B b WHERE c AND w.
         /// </summary>
         internal static string JoinedUpdate(string statement)
@@ -257,6 +258,16 @@ namespace Microsoft.Data.SqlClient
             if (where.Trim().Length > 0)
             {
                 conditions.Add("(" + where.Trim() + ")");
+            }
+            for (int i = 1; i < rest.Count; i++)
+            {
+                // A later inner join's ON may name the target, which PostgreSQL's FROM list cannot see: it becomes a cross join, its ON in WHERE.
+                Match inner = Regex.Match(rest[i], @"^\s*(?:INNER\s+)?JOIN\s+(?<ref>.*?)\s+ON\s+(?<on>.*)$", Options | RegexOptions.Singleline);
+                if (inner.Success)
+                {
+                    rest[i] = " CROSS JOIN " + inner.Groups["ref"].Value;
+                    conditions.Add("(" + inner.Groups["on"].Value.Trim() + ")");
+                }
             }
             string others = string.Join(" ", rest).Trim();
             string whereText = conditions.Count > 0 ? " WHERE " + string.Join(" AND ", conditions) : "";
