@@ -71,6 +71,19 @@ namespace WinRecs.Tests
             Assert.Equal("200010 26050 1 2025/01/06 2025/02/03;200009 26049 1 2025/04/01 2025/05/05", Scalar("select string_agg(r.appid || ' ' || r.assessmenttype || ' ' || " +
                 "r.iscurrent || ' ' || to_char(v.admitdate, 'YYYY/MM/DD') || ' ' || to_char(v.dischargedate, 'YYYY/MM/DD'), ';' order by r.recordid) from vh_record r " +
                 $"join vh_visit v on v.recordid = r.recordid where r.patientid = {chartKey} and r.appid in (200009, 200010)"));
+
+            // The re-entry (09), its stay picked among the chart's discharges: the one discharged with a return anticipated (06).
+            // Its save carries its date over the stay's records after it (UPDATE ... FROM ... JOIN ... JOIN) and makes it current.
+            IModule reEntry = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_09);
+            string anticipated = Scalar($"select recordid from vh_record where patientid = {chartKey} and assessmenttype = 26049");
+            WithFind(controller, "54016", window.mnuActionsNew, find => PickTheChart(find, row => Convert.ToString(row[0]) == anticipated), eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber);
+            Type(reEntry, FieldKeysCCRS.AdmitDate, "2025/05/20");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal("26049 0 2025/04/01 54016;26042 1 2025/05/20 54016", Scalar("select string_agg(r.assessmenttype || ' ' || r.iscurrent || ' ' || " +
+                "to_char(v.admitdate, 'YYYY/MM/DD') || ' ' || v.registernumber, ';' order by r.recordid) from vh_record r join vh_visit v on v.recordid = r.recordid " +
+                $"where r.linkid = (select linkid from vh_record where recordid = {anticipated}) and r.assessmenttype in (26049, 26042)"));
             window.Dispose();
         }
 

@@ -187,10 +187,12 @@ namespace WinRecs.Tests
 
         /// <summary>The search the find runs for its criteria, its one row picked as the results list hands it back
         /// (ResultsGrid: record, module, link, encounter); the find then closes with it.</summary>
-        internal static void PickTheChart(fFind find)
+        internal static void PickTheChart(fFind find) => PickTheChart(find, row => true);
+
+        internal static void PickTheChart(fFind find, Func<DataRow, bool> which)
         {
             var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
-            DataRow row = searcher.Query().Tables[0].Select().Single();
+            DataRow row = searcher.Query().Tables[0].Select().Single(which);
             var result = new cSearchResult(Convert.ToInt64(row[0]), cCommonMethods.ParseEnum<eModuleID>(Convert.ToString(row[1]), eModuleID.None),
                 cCommonMethods.ParseLong(Convert.ToString(row[2])), cCommonMethods.ParseLong(Convert.ToString(row[3])));
             typeof(fFind).GetProperty("SearchResult").SetValue(find, result);
