@@ -4,8 +4,9 @@
 -- The abstract's institution is the institution's key (INST_LookUp.RecordID, look-up layout 13), as the loads and the file
 -- screens' InstitutionSystem match VH_Visit.InstitutionNumber on; the user types the institution's code (028
 -- cFieldLookUpInstitution finds it by its UserCode). DAD FK10014 and SDS FK20014 (FieldKeysDAD/SDS.InstitutionNumber), CJRR hip
--- FK40120 and knee FK50120 (FieldKeysCJRRH/K.HospitalInstitutionNumber, which the CJRR file's load matches).
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0 WHERE fieldid IN (10014, 20014, 40120, 50120);
+-- FK40120 and knee FK50120 (FieldKeysCJRRH/K.HospitalInstitutionNumber, which the CJRR file's load matches), CCRS FK200140
+-- (FieldKeysCCRS.InstitutionNumber: 016 CCRS_SetInstitutionCareType filters it by care type, its functions read the key).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0 WHERE fieldid IN (10014, 20014, 40120, 50120, 200140);
 
 -- NACRS: the reporting facility (FK30015, the institution the modules look up by key: cGetAbstractInstitutionNumber,
 -- cCheckInstitutionReportLevel, the duplicate check's @institutionNumber) is VH_Visit.InstitutionNumber; the registration
