@@ -35,6 +35,8 @@ namespace WinRecs.Tests
         // The shipped CJRR institution (51004), of both joints' files, and the VALREFEN one (51005).
         private const int InstitutionCJRR = 4;
         private const int InstitutionVALREFEN = 5;
+        // The shipped MDS (CCRS) institution (51006).
+        private const int InstitutionCCRS = 6;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "fcsubmit" + Guid.NewGuid().ToString("N"));
 
         public SubmissionFileTests()
@@ -42,7 +44,7 @@ namespace WinRecs.Tests
             // What earlier runs left for the institutions: the files' settings (sequence numbers, facility files sent), the
             // elements the facility screens saved, batch locks, record lists and file audits, the visits entered. Then the institutions'
             // submission folder, as the user types it in the institution profile.
-            string institutions = Institution + ", " + InstitutionSDS + ", " + InstitutionNACRS + ", " + InstitutionCJRR + ", " + InstitutionVALREFEN;
+            string institutions = Institution + ", " + InstitutionSDS + ", " + InstitutionNACRS + ", " + InstitutionCJRR + ", " + InstitutionVALREFEN + ", " + InstitutionCCRS;
             Execute("delete from inst_settings where recordid in (" + institutions + "); " +
                     "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
@@ -51,7 +53,7 @@ namespace WinRecs.Tests
                     "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_visit where institutionnumber in (" + institutions + "); " +
                     "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionSDS + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "'), " +
-                    "(" + InstitutionCJRR + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionVALREFEN + ", 'CIHIDirectory', '" + folder + "');");
+                    "(" + InstitutionCJRR + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionVALREFEN + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionCCRS + ", 'CIHIDirectory', '" + folder + "');");
         }
 
         public void Dispose()
@@ -510,6 +512,48 @@ namespace WinRecs.Tests
             Assert.StartsWith("I51005175 70", line);
             Assert.Contains("pat@example.test", line);
             Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + InstitutionVALREFEN + " and keycode = 'VALREFEN_CI2024'"));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void CcrsQuarterWithAdmissions_IsSubmittedOneLinePerAssessment()
+        {
+            // The contact file of fiscal 2024; two admissions of October-December 2024 and one of July entered in MDS (CCRS) 0A
+            // (the institution by its code); then Tools > MDS (CCRS) > CIHI Insert/Update Data Submission File: Create File with
+            // nothing picked (refused), then the institution, 2024 and the third quarter picked and Create File again.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileCCRS_CIHI_Contact, "51006", "txtBatchYear", "2024", "txtAdmin", "Dana Chief");
+            Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", refused.Concat(created)));
+            foreach (var (chart, lastName, date, register) in new[] { ("C56C1", "Lavoie", "2024/10/03", "56001"), ("C56C2", "Gagnon", "2024/11/12", "56002"), ("C56C3", "Roy", "2024/07/03", "56003") })
+            {
+                EnterVisit(window, controller, eModuleID.CurrentCCRS_0A, chart, false, FieldKeysCCRS.InstitutionNumber, "51006", FieldKeysCCRS.AdmitDate, date,
+                    FieldKeysCCRS.RegisterNumber, register, FieldKeysCCRS.LastName, lastName);
+            }
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionCCRS;
+            Directory.CreateDirectory(folder + "\\MDS\\Submit");
+
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileCCRS_CIHI_InsertUpdate, form =>
+            {
+                PressCreate(form);
+                Type(form, "cboInstNum", "51006");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "Q-03");
+                PressCreate(form);
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+
+            Assert.Contains(shown, s => s.Contains("Cannot create CIHI MDS (CCRS) submission file"));
+            string file = Assert.Single(Directory.GetFiles(folder + "\\MDS\\Submit"), f => Path.GetFileName(f).StartsWith("CCR202403"));
+            string[] lines = File.ReadAllLines(file);
+            Assert.True(lines.Length == 3, string.Join(" // ", shown.Concat(lines)));
+            Assert.StartsWith("CRMDS_2_0-5.1   M0044", lines[0]);
+            Assert.EndsWith("5100620243" + "2     ", lines[0]);
+            Assert.Contains("Lavoie", lines[1]);
+            Assert.Contains("2024/10/03", lines[1]);
+            Assert.Contains("Gagnon", lines[2]);
+            Assert.Equal("27089 27089 27090", Scalar("select string_agg(s.isfilecreate::text, ' ' order by v.visitdate desc) from vh_status s join vh_visit v on v.recordid = s.recordid " +
+                "where s.recordid in (" + records + ")"));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCCRS)));
+            Assert.Equal(1L, Audits(InstitutionCCRS, Path.GetFileName(file)));
             window.Dispose();
         }
 
