@@ -519,8 +519,10 @@ namespace WinRecs.Tests
         public void CcrsQuarterWithAdmissions_IsSubmittedOneLinePerAssessment()
         {
             // The contact file of fiscal 2024; two admissions of October-December 2024 and one of July entered in MDS (CCRS) 0A
-            // (the institution by its code); then Tools > MDS (CCRS) > CIHI Insert/Update Data Submission File: Create File with
-            // nothing picked (refused), then the institution, 2024 and the third quarter picked and Create File again.
+            // (the institution by its code), the July one's discharge in November in 08 (New asks for the admission, found by its
+            // register number); then Tools > MDS (CCRS) > CIHI Insert/Update Data Submission File: Create File with nothing picked
+            // (refused), then the institution, 2024 and the third quarter picked and Create File again. The discharge of an
+            // admission not yet sent is held back.
             ICoreController controller = SignedIn(out fWinRecs window);
             var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileCCRS_CIHI_Contact, "51006", "txtBatchYear", "2024", "txtAdmin", "Dana Chief");
             Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", refused.Concat(created)));
@@ -529,6 +531,15 @@ namespace WinRecs.Tests
                 EnterVisit(window, controller, eModuleID.CurrentCCRS_0A, chart, false, FieldKeysCCRS.InstitutionNumber, "51006", FieldKeysCCRS.AdmitDate, date,
                     FieldKeysCCRS.RegisterNumber, register, FieldKeysCCRS.LastName, lastName);
             }
+            IModule discharge = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_08);
+            Criteria(controller, eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber, "56003");
+            Answering(text => eMessageResponse.Yes, () =>
+            {
+                window.mnuActionsNew.PerformClick();
+                discharge.GetFieldElement(FieldKeysCCRS.DischargeDate)[eFieldValueKey.Input] = "2024/11/20";
+                window.mnuActionsSave.PerformClick();
+            }, PickTheChart);
+            discharge.Close();
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionCCRS;
             Directory.CreateDirectory(folder + "\\MDS\\Submit");
 
@@ -542,6 +553,7 @@ namespace WinRecs.Tests
             }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
 
             Assert.Contains(shown, s => s.Contains("Cannot create CIHI MDS (CCRS) submission file"));
+            Assert.Contains(shown, s => s.Contains("with the corresponding assessment not submitted"));
             string file = Assert.Single(Directory.GetFiles(folder + "\\MDS\\Submit"), f => Path.GetFileName(f).StartsWith("CCR202403"));
             string[] lines = File.ReadAllLines(file);
             Assert.True(lines.Length == 3, string.Join(" // ", shown.Concat(lines)));
@@ -550,7 +562,7 @@ namespace WinRecs.Tests
             Assert.Contains("Lavoie", lines[1]);
             Assert.Contains("2024/10/03", lines[1]);
             Assert.Contains("Gagnon", lines[2]);
-            Assert.Equal("27089 27089 27090", Scalar("select string_agg(s.isfilecreate::text, ' ' order by v.visitdate desc) from vh_status s join vh_visit v on v.recordid = s.recordid " +
+            Assert.Equal("27090 27089 27089 27090", Scalar("select string_agg(s.isfilecreate::text, ' ' order by v.visitdate desc) from vh_status s join vh_visit v on v.recordid = s.recordid " +
                 "where s.recordid in (" + records + ")"));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCCRS)));
             Assert.Equal(1L, Audits(InstitutionCCRS, Path.GetFileName(file)));
