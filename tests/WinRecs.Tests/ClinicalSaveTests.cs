@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.WinRecs;
 using Xunit;
@@ -44,6 +45,36 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void CcrsDischarges_ReturnAnticipatedAndNot_AreSavedOnTheLinkOfTheStayTheyClose()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A54CCRS6");
+            // A stay each: the admission (0A), its full admission assessment (01, typed as its messages ask: height, weight, no
+            // ulcers) and the discharge, which takes the link's admission date; the save checks that date against the admission's.
+            foreach (var (discharge, admitted, left) in new[] { (eModuleID.CurrentCCRS_07, "2025/01/06", "2025/02/03"), (eModuleID.CurrentCCRS_06, "2025/04/01", "2025/05/05") })
+            {
+                IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_0A);
+                WithFind(controller, "A54CCRS6", window.mnuActionsNew, PickTheChart);
+                Type(admission, FieldKeysCCRS.AdmitDate, admitted);
+                Type(admission, FieldKeysCCRS.RegisterNumber, "54016");
+                window.mnuActionsSave.PerformClick();
+                foreach (var (module, typed) in new[] { (eModuleID.CurrentCCRS_01, "FK201512 165 FK201513 70 FK201705 0 FK201706 0"), (discharge, FieldKeysCCRS.DischargeDate + " " + left) })
+                {
+                    IModule record = OpenFromModulesMenu(window, controller, module);
+                    WithFind(controller, "54016", window.mnuActionsNew, PickTheChart, eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber);
+                    string[] values = typed.Split(' ');
+                    for (int i = 0; i < values.Length; i += 2) { Type(record, values[i], values[i + 1]); }
+                    window.mnuActionsSave.PerformClick();
+                }
+            }
+            Assert.Equal(new[] { "Is this abstract complete?", "Is this abstract complete?", "Is this abstract complete?" }, Shown); // 01, 01, 06
+            Assert.Equal("200010 26050 1 2025/01/06 2025/02/03;200009 26049 1 2025/04/01 2025/05/05", Scalar("select string_agg(r.appid || ' ' || r.assessmenttype || ' ' || " +
+                "r.iscurrent || ' ' || to_char(v.admitdate, 'YYYY/MM/DD') || ' ' || to_char(v.dischargedate, 'YYYY/MM/DD'), ';' order by r.recordid) from vh_record r " +
+                $"join vh_visit v on v.recordid = r.recordid where r.patientid = {chartKey} and r.appid in (200009, 200010)"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void MhrsAdmission_ForAPickedChart_IsSavedOnItsOwnLinkOnceItsMessagesAreAnswered()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
@@ -67,6 +98,39 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void MhrsQuarterly_OnTheAdmissionsLink_IsSaved_AndTheLatestIsTheCurrentAssessment()
+        {
+            const string refused = "This record cannot be saved because the data entered has caused a system error and/or one or more system required fields have not been entered";
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A54MHRQ");
+            IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSA);
+            WithFind(controller, "A54MHRQ", window.mnuActionsNew, PickTheChart);
+            Type(admission, FieldKeysMHRS.VisitDate, "2026/01/05");
+            Type(admission, FieldKeysMHRS.X50i, "1");
+            Type(admission, FieldKeysMHRS.A3b, "1");
+            window.mnuActionsSave.PerformClick();
+            long link = admission.ModuleDataAccess.RecordKey;
+
+            // The quarterly asks for the chart's current assessment (the admission) and takes its link.
+            IModule quarterly = OpenFromModulesMenu(window, controller, eModuleID.CurrentMHRSQ);
+            WithFind(controller, "A54MHRQ", window.mnuActionsNew, PickTheChart, eModuleID.CurrentMHRSA, FieldKeysMHRS.ChartNumber);
+            Type(quarterly, FieldKeysMHRS.VisitDate, "2026/04/06");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal(new[] { refused }, Shown); // X50i and A3b not answered
+            Type(quarterly, FieldKeysMHRS.X50i, "1");
+            Type(quarterly, FieldKeysMHRS.A3b, "1");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            window.mnuActionsEdit.PerformClick();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal($"{link} 300000 0;{quarterly.ModuleDataAccess.RecordKey} 300003 1", Scalar("select string_agg(r.recordid || ' ' || r.appid || ' ' || " +
+                $"r.iscurrent, ';' order by r.recordid) from vh_record r join mhrs_abstract a on a.recordid = r.recordid where r.patientid = {chartKey} and r.linkid = {link}"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void IrrsFirstAssessment_ForAPickedChart_IsSavedOnItsOwnLink_AndSavedAgain()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
@@ -75,6 +139,7 @@ namespace WinRecs.Tests
             WithFind(controller, "A54IRRS", window.mnuActionsNew, PickTheChart);
             window.mnuActionsVerify.PerformClick();
             Assert.DoesNotContain(irrs.Messages, m => m.MessageKey == "InvalidValue_A8"); // the assessment type's code: 1
+            for (int i = 0; i < CompleteIrrs.Length; i += 2) { Type(irrs, CompleteIrrs[i], CompleteIrrs[i + 1]); }
             Shown.Clear();
             window.mnuActionsSave.PerformClick();
             Assert.Equal(new[] { "Is this record ready to send for submission?" }, Shown);
@@ -86,6 +151,32 @@ namespace WinRecs.Tests
                 $"r.assessmenttype || ' ' || v.suffix from vh_record r join irrs_visit v on v.recordid = r.recordid where r.recordid = {recordKey}"));
             window.Dispose();
         }
+
+        [Fact]
+        public void IrrsReferral_ForAPickedChart_IsSavedOnItsOwnLinkOnceItsMessagesAreAnswered_AndSavedAgain()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A54IRRR");
+            IModule referral = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_0R);
+            WithFind(controller, "A54IRRR", window.mnuActionsNew, PickTheChart);
+            window.mnuActionsVerify.PerformClick();
+            Assert.Equal(new[] { "IRRS_0026", "IRRS_0276", "IRRS_0277", "IRRS_0348" }, referral.Messages.Select(m => m.MessageKey).OrderBy(k => k)); // not A8: a referral's is R
+            for (int i = 0; i < CompleteIrrs.Length; i += 2) { Type(referral, CompleteIrrs[i], CompleteIrrs[i + 1]); }
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown); // no prompt to send it: the last verify found errors
+            long recordKey = referral.ModuleDataAccess.RecordKey;
+            window.mnuActionsEdit.PerformClick();
+            Type(referral, "FK700155", "JR");
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal($"700015 {chartKey} {recordKey} 1 330000 330162 330163 JR", Scalar("select r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || r.iscurrent || ' ' || " +
+                $"r.assessmenttype || ' ' || v.rfp_prov_this || ' ' || v.rfp_prov_oth || ' ' || v.suffix from vh_record r join irrs_visit v on v.recordid = r.recordid where r.recordid = {recordKey}"));
+            window.Dispose();
+        }
+
+        /// <summary>What an IRRS first assessment's or referral's messages ask for: a payer (A7a, in this province's public plan), the
+        /// living status before (B5a, private residence), marital status (A4) and postal code (B6).</summary>
+        private static readonly string[] CompleteIrrs = { "FK700352", "INPUBLICPOL", "FK700702", "PTRES", "FK700254", "M", "FK700752", "K1A0B1" };
 
         [Fact]
         public void ValrefenAdmission_ForAPickedChart_RunsItsLivingArrangementRule_AndIsSaved()
