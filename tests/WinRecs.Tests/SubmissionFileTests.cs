@@ -512,7 +512,8 @@ namespace WinRecs.Tests
             // (the institution by its code, the assessment reference date), then Tools > MHRS > CIHI Insert/Update Data Submission
             // File: Create File with nothing picked (refused), then the institution, year and quarter picked and Create File again.
             ICoreController controller = SignedIn(out fWinRecs window);
-            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileMHRS_CIHI_Contact, "51007", "txtBatchYear", "2026",
+            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileMHRS_CIHI_Contact, "51007", "txtBatchYear",
+                cCommonMethods.GetClinicFileFiscalYear(controller, InstitutionMHRS, 2024, cCommonMethods.ClinicSubmissionDateMHRS, DateTime.Now).ToString(),
                 "txtFacilityName", "Hospital one", "txtFacilityAddress1", "1 Main St", "txtCity", "Ottawa", "cboProvince", "ON", "txtPostal", "K1A0B1",
                 "txtBedsMOH", "40", "cboOwnership", "1", "txtFacilityAdmin", "Dana Chief", "txtAdminPhoneP", "6135550100", "txtAdminEMail", "dana@example.test",
                 "txtSiteContact", "Sam Site", "txtSitePhone", "6135550102", "txtSiteEmail", "sam@example.test", "txtDBContact", "Pat Coder",
