@@ -1279,12 +1279,6 @@ namespace LORLANIX.ClassInterfaces
         CCRS_APS = 900423,
         CCRS_CM = 900424,
         CCRS_SignMedDoc = 900425,
-        // Another product's birth/maternal modules that VALREFEN_SetVisitDateTime switches on.
-        VALREFENBirthMother = 900430,
-        VALREFENBirthInfant = 900431,
-        VALREFENMaternalCare = 900432,
-        VALREFENSuportPerson = 900433,
-        VALREFENSuportChild = 900434,
         // Another product's MIS sub-modules that MHRS_DefaultAssessmentDate switches on (named after their field groups).
         FK3005 = 900435,
         FK3006 = 900436,

@@ -12,8 +12,9 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// The module ID's set (module link and record type, which the living-arrangement and vocation rules read); every other
-        /// field key, including null or empty, gets null back.
+        /// The module ID's set (module link and record type, which the living-arrangement and vocation rules read) and the date
+        /// sets (VALREFEN_Functions_Admin.cs, each of which sets the visit date); every other field key, including null or
+        /// empty, gets null back.
         /// </summary>
         public IFunctions Create(string fieldKey)
         {
@@ -21,6 +22,22 @@ namespace LORLANIX.EditsRules
             if (fieldKey == FieldKeysVALREFEN.ModuleID)
             {
                 res = new VALREFEN_ModuleID_Functions(Module);
+            }
+            else if (fieldKey == FieldKeysVALREFEN.AdmitDate)
+            {
+                res = new VALREFEN_AdmitDate_Functions(Module);
+            }
+            else if (fieldKey == FieldKeysVALREFEN.DischargeDate)
+            {
+                res = new VALREFEN_DischargeDate_Functions(Module);
+            }
+            else if (fieldKey == FieldKeysVALREFEN.InterimDate)
+            {
+                res = new VALREFEN_InterimDate_Functions(Module);
+            }
+            else if (fieldKey == FieldKeysVALREFEN.FollowUpDate)
+            {
+                res = new VALREFEN_FollowUpDate_Functions(Module);
             }
 
             return res;

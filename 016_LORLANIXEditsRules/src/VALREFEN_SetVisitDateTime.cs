@@ -10,21 +10,21 @@ namespace LORLANIX.EditsRules
         {
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.VALREFENBirthMother:
-                    // The mother visit is always the admission date and never uses the discharge
+                case eModuleID.CurrentVALREFEN_Admit:
+                    // The admission visit is always the admission date and never uses the discharge
                     // date.
                     if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]))
                     {
-                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Display];
+                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
-                case eModuleID.VALREFENBirthInfant:
+                case eModuleID.CurrentVALREFEN_Disch:
                     // For these modules a valid discharge date overwrites the visit even when one
                     // is already set.
                     if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
-                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Display];
+                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.System];
                     }
                     else
                     {
@@ -32,15 +32,15 @@ namespace LORLANIX.EditsRules
                         if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
                             Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display].Length == 0)
                         {
-                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Display];
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System];
                         }
                     }
                     break;
-                case eModuleID.VALREFENMaternalCare:
+                case eModuleID.CurrentVALREFEN_Interim:
                     if (cCommonMethods.IsDate(Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
-                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Display];
+                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.System];
                     }
                     else
                     {
@@ -48,17 +48,17 @@ namespace LORLANIX.EditsRules
                         if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
                             Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display].Length == 0)
                         {
-                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Display];
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System];
                         }
                     }
                     break;
-                // Both support modules share the FK100919 discharge field.
-                case eModuleID.VALREFENSuportPerson:
-                case eModuleID.VALREFENSuportChild:
+                // Both follow-up modules share the FK100919 follow-up date.
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     if (cCommonMethods.IsDate(Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
-                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Display];
+                        Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.System];
                     }
                     else
                     {
@@ -66,7 +66,7 @@ namespace LORLANIX.EditsRules
                         if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
                             Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display].Length == 0)
                         {
-                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Display];
+                            Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System];
                         }
                     }
                     break;

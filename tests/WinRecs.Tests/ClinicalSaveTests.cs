@@ -179,7 +179,7 @@ namespace WinRecs.Tests
         private static readonly string[] CompleteIrrs = { "FK700352", "INPUBLICPOL", "FK700702", "PTRES", "FK700254", "M", "FK700752", "K1A0B1" };
 
         [Fact]
-        public void ValrefenAdmission_ForAPickedChart_RunsItsLivingArrangementRule_AndIsSaved()
+        public void ValrefenAdmission_ForAPickedChart_RunsItsLivingArrangementRule_AndIsSavedWithItsAdmissionDateAsVisitDate()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
             long chartKey = NewChart(window, controller, "A54NRS");
@@ -187,6 +187,7 @@ namespace WinRecs.Tests
             WithFind(controller, "A54NRS", window.mnuActionsNew, PickTheChart);
             Type(admission, FieldKeysVALREFEN.InstitutionNumber, "51005"); // the shipped VALREFEN institution (a look-up)
             Type(admission, FieldKeysVALREFEN.HealthCareNumber, "1234567897");
+            Type(admission, FieldKeysVALREFEN.AdmitDate, "2026/01/05"); // the admission's visit date (VALREFEN_SetVisitDateTime)
             window.mnuActionsVerify.PerformClick();
             Assert.Contains(admission.Messages, m => m.MessageKey == "000520"); // living arrangement before admission: all blank
             for (int key = 100311; key <= 100317; key++) { Type(admission, "FK" + key, key == 100311 ? "1" : "0"); }
@@ -194,8 +195,8 @@ namespace WinRecs.Tests
             window.mnuActionsSave.PerformClick();
             Assert.Empty(Shown);
             long recordKey = admission.ModuleDataAccess.RecordKey;
-            Assert.Equal($"100000 {chartKey} {recordKey} 1", Scalar("select r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || a.livingspousea " +
-                $"from vh_record r join valrefen_abstract a on a.recordid = r.recordid where r.recordid = {recordKey}"));
+            Assert.Equal($"100000 {chartKey} {recordKey} 1 2026/01/05", Scalar("select r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || a.livingspousea || ' ' || " +
+                $"to_char(v.visitdate, 'YYYY/MM/DD') from vh_record r join valrefen_abstract a on a.recordid = r.recordid join vh_visit v on v.recordid = r.recordid where r.recordid = {recordKey}"));
             window.Dispose();
         }
 
