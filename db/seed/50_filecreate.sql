@@ -593,9 +593,10 @@ LANGUAGE sql AS $$
     ORDER BY l.layouttype, l.abstractnumber $$;
 
 -- IRRS (031 FC_IRRS_CIHI_BatchData behind Tools > IRRS > CIHI Submission Service Controller, a batch verify): the IRRS
--- assessments (AppType 700000) of the institution whose visit date falls in the dates, not yet sent (IsFileCreate 27089),
--- into the work table with their module (AppID), assessment type, IsValid and IsCustomValid as the screen's sync reads the
--- status (335501 verified, 335502 verified with warnings, else 3 to verify) and IsCorrect as stored.
+-- assessments (AppType 700000) of the institution whose visit date falls in the dates, not yet sent (IRRS_Visit.IsRecordSubmit
+-- 335522, as 028 ModuleIRRS01.CheckFileCreate reads it), into the work table with their module (AppID), assessment type, IsValid
+-- and IsCustomValid as the screen's sync reads the status (335501 verified, 335502 verified with warnings, else 3 to verify) and
+-- IsCorrect as the record stores it (IRRS_Visit.IsRecordCorrect, the 3355xx codes the screen counts).
 CREATE OR REPLACE FUNCTION irrs_batchverify_load(tablename text, institution integer, datefrom text, dateto text)
 RETURNS TABLE (recordid bigint, appid integer, assessmenttype bigint, isvalid integer, iscustomvalid integer, iscorrect bigint) LANGUAGE plpgsql AS $$
 DECLARE
@@ -605,11 +606,12 @@ BEGIN
     EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, appid integer, assessmenttype bigint, isvalid integer, iscustomvalid integer, iscorrect bigint)', work);
     EXECUTE format('INSERT INTO %I (recordid, appid, assessmenttype, isvalid, iscustomvalid, iscorrect) '
         || 'SELECT r.recordid, r.appid, r.assessmenttype, CASE s.isvalid WHEN 335501 THEN 0 WHEN 335502 THEN 4 ELSE 3 END, '
-        || 'CASE s.iscustomvalid WHEN 335501 THEN 0 WHEN 335502 THEN 4 ELSE 3 END, coalesce(s.iscorrect, 0) '
+        || 'CASE s.iscustomvalid WHEN 335501 THEN 0 WHEN 335502 THEN 4 ELSE 3 END, coalesce(nullif(i.isrecordcorrect, %L)::bigint, 0) '
         || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid LEFT JOIN vh_status s ON s.recordid = r.recordid '
+        || 'LEFT JOIN irrs_visit i ON i.recordid = r.recordid '
         || 'WHERE coalesce(r.isprofile, 0) = 0 AND coalesce(r.isdelete, 0) = 0 AND r.apptype = 700000 '
-        || 'AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date AND coalesce(s.isfilecreate, 0) <> 27089 '
-        || 'ORDER BY v.visitdate, r.recordid', work)
+        || 'AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date AND coalesce(i.isrecordsubmit, %L) <> %L '
+        || 'ORDER BY v.visitdate, r.recordid', work, '', '', '335522')
         USING institution, datefrom, dateto;
     RETURN QUERY EXECUTE format('SELECT recordid, appid, assessmenttype, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
 END $$;

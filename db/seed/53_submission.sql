@@ -6,8 +6,9 @@
 -- cFieldLookUpInstitution finds it by its UserCode). DAD FK10014 and SDS FK20014 (FieldKeysDAD/SDS.InstitutionNumber), CJRR hip
 -- FK40120 and knee FK50120 (FieldKeysCJRRH/K.HospitalInstitutionNumber, which the CJRR file's load matches), MHRS FK300211
 -- (FieldKeysMHRS.InstitutionNumber, which the MHRS rules read with GetInstitutionByRecordID and the MHRS file's load matches), CCRS
--- FK200140 (FieldKeysCCRS.InstitutionNumber: 016 CCRS_SetInstitutionCareType filters it by care type, its functions read the key).
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0 WHERE fieldid IN (10014, 20014, 40120, 50120, 300211, 200140);
+-- FK200140 (FieldKeysCCRS.InstitutionNumber: 016 CCRS_SetInstitutionCareType filters it by care type, its functions read the key), IRRS
+-- FK700111 (FieldKeysIRRS_LTC.InstitutionNumber: the IRRS functions read it with GetInstitutionByRecordID, the IRRS batch verify load matches it).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0 WHERE fieldid IN (10014, 20014, 40120, 50120, 300211, 200140, 700111);
 
 -- NACRS: the reporting facility (FK30015, the institution the modules look up by key: cGetAbstractInstitutionNumber,
 -- cCheckInstitutionReportLevel, the duplicate check's @institutionNumber) is VH_Visit.InstitutionNumber; the registration
