@@ -311,7 +311,6 @@ namespace LORLANIX.ClassInterfaces {
         DispositionCount,
         // Another product's names that 031's files use.
         CJRR_Module_Loaded,
-        Category,
         RecordCategory,
         System_FIM,
         TransferredFrom,

@@ -90,6 +90,8 @@ namespace LORLANIX.WinRecs
 
         private cBatchFileSettings BatchFileSettings { get; set; }
 
+        private Action ReleaseLock { get; set; }
+
         /// <summary>
         /// A key is assigned only when none exists, so repeated calls keep the same key until Reset
         /// clears it.
@@ -117,8 +119,11 @@ namespace LORLANIX.WinRecs
             // below reads from that table by name.
             SetBatchRecordListSC();
             // The lock is taken only after the load call returns. Reset removes it with the same
-            // argument list, read from BatchFileSettings.
+            // values, kept here: the window's Clear empties BatchFileSettings before it resets this panel.
             cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.IRRS, this.BatchFileSettings.CareType, Convert.ToInt64(this.BatchFileSettings.InstitutionSystem), this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+            long userID = CoreController.CoreControlDetail.User.UserID, institution = Convert.ToInt64(this.BatchFileSettings.InstitutionSystem);
+            string careType = this.BatchFileSettings.CareType, dateFrom = this.BatchFileSettings.DateFrom, dateTo = this.BatchFileSettings.DateTo;
+            this.ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.IRRS, careType, institution, dateFrom, dateTo);
 
             SetBatchSummaryCurrent();
             SetBatchCount01();
@@ -203,7 +208,7 @@ namespace LORLANIX.WinRecs
         {
             if (BatchLoaded)
             {
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.IRRS, this.BatchFileSettings.CareType, Convert.ToInt64(this.BatchFileSettings.InstitutionSystem), this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+                this.ReleaseLock();
             }
 
             // This runs even when nothing was loaded. An empty table name yields no SQL, so the

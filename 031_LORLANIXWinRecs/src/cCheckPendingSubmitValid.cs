@@ -11,7 +11,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(IModule module)
         {
-            string cat = module.ModuleElement.RecordElement[eRecordSettingKey.Category];
+            string cat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             if (cat == "First" || cat == "DFirst" || cat == "TFirst" || cat == "Return" || cat == "DReturn" || cat == "TReturn")
                 return true;
