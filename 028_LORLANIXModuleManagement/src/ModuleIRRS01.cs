@@ -242,6 +242,8 @@ namespace LORLANIX.ModuleManagement
             {
                 ModuleAction = eModuleAction.Save;
                 Messages.Close();
+                // The save locked the record; it is released while the key still names it, as closing a record does.
+                LORLANIX.Utility.cRecordLock.Delete(this);
                 ModuleDataAccess.RecordKey = 0;
                 OnUpdateRecordState(eRecordState.Idle);
                 OnRecordInfoChanged();
