@@ -189,7 +189,7 @@ namespace WinRecs.Tests
 
         /// <summary>What an IRRS first assessment's or referral's messages ask for: a payer (A7a, in this province's public plan), the
         /// living status before (B5a, private residence), marital status (A4) and postal code (B6).</summary>
-        private static readonly string[] CompleteIrrs = { "FK700352", "INPUBLICPOL", "FK700702", "PTRES", "FK700254", "M", "FK700752", "K1A0B1" };
+        internal static readonly string[] CompleteIrrs = { "FK700352", "INPUBLICPOL", "FK700702", "PTRES", "FK700254", "M", "FK700752", "K1A0B1" };
 
         [Fact]
         public void ValrefenAdmission_ForAPickedChart_RunsItsLivingArrangementRule_AndIsSaved()

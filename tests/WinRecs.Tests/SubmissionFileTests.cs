@@ -39,6 +39,8 @@ namespace WinRecs.Tests
         private const int InstitutionMHRS = 7;
         // The shipped MDS (CCRS) institution (51006).
         private const int InstitutionCCRS = 6;
+        // The shipped IRRS institution (51008).
+        private const int InstitutionIRRS = 8;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "fcsubmit" + Guid.NewGuid().ToString("N"));
 
         public SubmissionFileTests()
@@ -46,7 +48,7 @@ namespace WinRecs.Tests
             // What earlier runs left for the institutions: the files' settings (sequence numbers, facility files sent), the
             // elements the facility screens saved, batch locks, record lists and file audits, the visits entered. Then the institutions'
             // submission folder, as the user types it in the institution profile.
-            string institutions = Institution + ", " + InstitutionSDS + ", " + InstitutionNACRS + ", " + InstitutionCJRR + ", " + InstitutionVALREFEN + ", " + InstitutionMHRS + ", " + InstitutionCCRS;
+            string institutions = Institution + ", " + InstitutionSDS + ", " + InstitutionNACRS + ", " + InstitutionCJRR + ", " + InstitutionVALREFEN + ", " + InstitutionMHRS + ", " + InstitutionCCRS + ", " + InstitutionIRRS;
             Execute("delete from inst_settings where recordid in (" + institutions + "); " +
                     "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
@@ -165,7 +167,8 @@ namespace WinRecs.Tests
                 window.mnuActionsSave.PerformClick();
                 if (verify) { window.mnuActionsVerify.PerformClick(); }
             }, PickTheChart);
-            Assert.True(module.ModuleDataAccess.RecordKey > 0);
+            // Saved on the chart (a record the save marks ready to send is closed by it: its key is back to 0).
+            Assert.True(Convert.ToInt64(Scalar($"select count(*) from vh_record r join cpi_record c on c.recordid = r.patientid where c.chartnumber = '{chartNumber}'")) > 0);
             // The record closed, as the module window closes it: the user's own record is locked while open.
             module.Close();
         }
@@ -270,9 +273,9 @@ namespace WinRecs.Tests
         private static void Press(Form form, string button) =>
             Descendants(form).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == button).PerformClick();
 
-        /// <summary>Clicks the window's Create File button.</summary>
-        private static void PressCreate(Form form) =>
-            ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+        /// <summary>Clicks the window's Create File button (or its <paramref name="button"/>).</summary>
+        private static void PressCreate(Form form, string button = "tsbFileCreate") =>
+            ((ToolStripButton)form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
 
         private static List<string> Listed(Form form) =>
             Descendants(form).OfType<ListBox>().SelectMany(l => l.Items.Cast<object>()).Select(o => o.ToString()).ToList();
@@ -654,6 +657,39 @@ namespace WinRecs.Tests
                 "where s.recordid in (" + records + ")"));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCCRS)));
             Assert.Equal(1L, Audits(InstitutionCCRS, Path.GetFileName(file)));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void IrrsControllerBatchVerify_VerifiesTheFirstAssessmentReadyToSend_AndClearReleasesTheLock()
+        {
+            // An IRRS first assessment of October 2024 entered in its module (the institution by its code, the assessment
+            // reference date, what its messages ask for), saved ready to send; then Tools > IRRS > CIHI Submission Service
+            // Controller: Batch Verify with nothing picked (refused), then the institution and October picked, Batch Verify, Clear.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            EnterVisit(window, controller, eModuleID.CurrentIRRS_01, "C56I1", false, new[] { FieldKeysIRRS_LTC.InstitutionNumber, "51008",
+                FieldKeysIRRS_LTC.AssessRefDate, "2024/10/03" }.Concat(ClinicalSaveTests.CompleteIrrs).ToArray());
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionIRRS;
+            Assert.Equal("335523", Scalar("select string_agg(isrecordsubmit, ',') from irrs_visit where recordid in (" + records + ")"));
+            var counts = new List<long>();
+            string locks = "select count(*) from lock_batch where institutionnumber = " + InstitutionIRRS;
+
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileIRRS_CIHI_Controller, form =>
+            {
+                PressCreate(form, "tsbBatchVerify");
+                Type(form, "cboInstNum", "51008");
+                Type(form, "txtDateFrom", "2024/10/01");
+                Type(form, "txtDateTo", "2024/10/31");
+                PressCreate(form, "tsbBatchVerify");
+                var data = (FC_IRRS_CIHI_BatchData)Descendants(form).Single(c => c is FC_IRRS_CIHI_BatchData);
+                counts.AddRange(new long[] { data.CountCurrentBatchAll, data.CountCurrent01, data.CountInsert, data.CountInvalid, data.CountValid, Convert.ToInt64(Scalar(locks)) });
+                Descendants(form).OfType<Button>().Single(b => b.Name == "btnClear").PerformClick();
+                counts.Add(Convert.ToInt64(Scalar(locks)));
+            }, text => eMessageResponse.Yes);
+
+            Assert.Contains("Cannot batch verify IRRS record submissions without Institution Number, Date From, and Date To", shown);
+            Assert.Equal(new long[] { 1, 1, 1, 0, 1, 1, 0 }, counts); // the batch, its first assessments, inserts, invalid, verified; its lock, then none after Clear
+            Assert.Equal("335501", Scalar("select string_agg(isvalid::text, ',') from vh_status where recordid in (" + records + ")"));
             window.Dispose();
         }
 
