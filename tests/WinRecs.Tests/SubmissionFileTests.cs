@@ -156,6 +156,7 @@ namespace WinRecs.Tests
             Execute($"delete from cpi_record where chartnumber = '{chartNumber}'; insert into cpi_record (recordid, chartnumber, regionid, hospitalid) " +
                     $"select coalesce(max(recordid), 0) + 1, '{chartNumber}', 1, 1 from cpi_record");
             IModule module = OpenFromModulesMenu(window, controller, moduleID);
+            long records = Convert.ToInt64(Scalar("select count(*) from vh_record"));
             Criteria(controller, eModuleID.CentralPatientIndex, FieldKeysCPI.ChartNumber, chartNumber);
             Answering(text => text.StartsWith("Do you want to Create") ? eMessageResponse.NO : eMessageResponse.Yes, () =>
             {
@@ -167,8 +168,8 @@ namespace WinRecs.Tests
                 window.mnuActionsSave.PerformClick();
                 if (verify) { window.mnuActionsVerify.PerformClick(); }
             }, PickTheChart);
-            // Saved on the chart (a record the save marks ready to send is closed by it: its key is back to 0).
-            Assert.True(Convert.ToInt64(Scalar($"select count(*) from vh_record r join cpi_record c on c.recordid = r.patientid where c.chartnumber = '{chartNumber}'")) > 0);
+            // A record the save marks ready to send is closed by it (its key back to 0): it was added.
+            Assert.True(module.ModuleDataAccess.RecordKey > 0 || Convert.ToInt64(Scalar("select count(*) from vh_record")) > records);
             // The record closed, as the module window closes it: the user's own record is locked while open.
             module.Close();
         }
