@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         {
             // estabCat is read but never used. The indexer still runs, so any exception it throws
             // on a missing setting still surfaces here.
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -41,7 +41,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationPaidPartTimeFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -63,7 +63,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationPaidAdjustedFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -85,7 +85,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationUnPaidFullTimeFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -107,7 +107,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationUnPaidPartTimeFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -129,7 +129,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationUnPaidAdjustedFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -151,7 +151,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationStudentFullTimeFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -173,7 +173,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationStudentPartTimeFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
             
@@ -196,7 +196,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationStudentAdjustedFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -218,7 +218,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationUnemployedFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -240,7 +240,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationRetiredForAgeFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -262,7 +262,7 @@ namespace LORLANIX.EditsRules
 
         public static string GetVocationRetiredForDisabilityFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -288,7 +288,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public static string GetVocationNoneFieldKey(IModule module)
         {
-            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            string estabCat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             eModuleID moduleId = module.ModuleElement.ModuleID;
 
@@ -379,13 +379,13 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Dispatch depends on the TransferTypeID record setting written by VALREFEN_SetRecordType. Any record type
+        /// Dispatch depends on the RecordType record setting written by VALREFEN_SetRecordType. Any record type
         /// other than AA, DA or FA, including the empty string, changes nothing. The same holds for
         /// Set50 and Set70.
         /// </summary>
         public static void SetNo(IModule module)
         {
-            var _recordType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            var _recordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
             if (_recordType == "AA")
                 SetNoA(module);
             else if (_recordType == "DA")
@@ -396,7 +396,7 @@ namespace LORLANIX.EditsRules
 
         public static void Set50(IModule module)
         {
-            var _recordType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            var _recordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
             if (_recordType == "AA")
                 Set50A(module);
             else if (_recordType == "DA")
@@ -407,7 +407,7 @@ namespace LORLANIX.EditsRules
 
         public static void Set70(IModule module)
         {
-            var _recordType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+            var _recordType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
             if (_recordType == "AA")
                 Set70A(module);
             else if (_recordType == "DA")

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
     {
       // These admission value checks run only for the AA transfer type. Other types return without
       // adding any message, not even the not-applicable key.
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
 
     public override void NonFamily_12c_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
     
     public override void Paid_12d_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
     
     public override void Alone_12e_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -58,7 +58,7 @@ namespace LORLANIX.EditsRules
     
     public override void Facility_12f_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
 
     public override void Other_12g_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -81,7 +81,7 @@ namespace LORLANIX.EditsRules
       // The transfer type picks which answer set is checked: AA uses the pre-hospital list, DA the
       // post-hospital list and FA the follow-up list. Any other value leaves the list null, and
       // its Count is read below, so this method expects one of those three types.
-      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       bool isThisAnEdit = false;
       bool doNotRunTheFirstIf = false;
 
@@ -170,7 +170,7 @@ namespace LORLANIX.EditsRules
 
     public override void Spouse_12a_000520(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -182,7 +182,7 @@ namespace LORLANIX.EditsRules
 
     public override void Family_12b_000520(IMessages messages, IModule module)
     {
-      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (transferType != "AA")
       {
         return;
@@ -197,7 +197,7 @@ namespace LORLANIX.EditsRules
 
     public override void NonFamily_12c_000520(IMessages messages, IModule module)
     {
-      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (transferType != "AA")
       {
         return;
@@ -210,7 +210,7 @@ namespace LORLANIX.EditsRules
 
     public override void Paid_12d_000520(IMessages messages, IModule module)
     {
-      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (transferType != "AA")
       {
         return;
@@ -223,7 +223,7 @@ namespace LORLANIX.EditsRules
 
     public override void Alone_12e_000520(IMessages messages, IModule module)
     {
-      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (transferType != "AA")
       {
         return;
@@ -241,7 +241,7 @@ namespace LORLANIX.EditsRules
 
     public override void Facility_12f_000520(IMessages messages, IModule module)
     {
-      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (transferType != "AA")
       {
         return;
@@ -359,7 +359,7 @@ namespace LORLANIX.EditsRules
 
     public override void Family_13b_000520(IMessages messages, IModule module)
     {
-      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       // Cross-field rules at discharge need both the DA transfer type and a discharge module.
       // Either failing returns silently.
       if (dischargeTrueReportPeriod != "DA")
@@ -381,7 +381,7 @@ namespace LORLANIX.EditsRules
 
     public override void NonFamily_13c_000520(IMessages messages, IModule module)
     {
-      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (dischargeTrueReportPeriod != "DA")
       {
         return;
@@ -399,7 +399,7 @@ namespace LORLANIX.EditsRules
 
     public override void Paid_13d_000520(IMessages messages, IModule module)
     {
-      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (dischargeTrueReportPeriod != "DA")
       {
         return;
@@ -417,7 +417,7 @@ namespace LORLANIX.EditsRules
 
     public override void Alone_13e_000520(IMessages messages, IModule module)
     {
-      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (dischargeTrueReportPeriod != "DA")
       {
         return;
@@ -439,7 +439,7 @@ namespace LORLANIX.EditsRules
 
     public override void Facility_13f_000520(IMessages messages, IModule module)
     {
-      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (dischargeTrueReportPeriod != "DA")
       {
         return;
@@ -460,7 +460,7 @@ namespace LORLANIX.EditsRules
 
     public override void Transitional_13h_000520(IMessages messages, IModule module)
     {
-      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (dischargeTrueReportPeriod != "DA")
       {
         return;
@@ -504,7 +504,7 @@ namespace LORLANIX.EditsRules
 
     public override void AcuteCare_13i_000520(IMessages messages, IModule module)
     {
-      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var dischargeTrueReportPeriod = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
       if (dischargeTrueReportPeriod != "DA")
       {
         return;
@@ -546,7 +546,7 @@ namespace LORLANIX.EditsRules
 
     public override void PostDischargeLivingArrangements_13ai(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "DA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "DA")
       {
         return;
       }
@@ -575,7 +575,7 @@ namespace LORLANIX.EditsRules
 
     public override void PostDischargeLivingArrangements_13_001740(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "DA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "DA")
       {
         return;
       }
@@ -611,7 +611,7 @@ namespace LORLANIX.EditsRules
 
     public override void PreHospitalLiving_14_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -653,7 +653,7 @@ namespace LORLANIX.EditsRules
 
     public override void PreHospitalLiving_14_000530(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -665,7 +665,7 @@ namespace LORLANIX.EditsRules
 
     public override void PostDischarge_15_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "DA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "DA")
       {
         return;
       }
@@ -704,7 +704,7 @@ namespace LORLANIX.EditsRules
 
     public override void PostDischarge_15_000530(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "DA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "DA")
       {
         return;
       }
@@ -718,7 +718,7 @@ namespace LORLANIX.EditsRules
 
     public override void PostDischarge_15_001750(IMessages messages, IModule module)
     {
-      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
       if (transferType != "DA")
       {
@@ -749,7 +749,7 @@ namespace LORLANIX.EditsRules
 
     public override void PostDischarge_15_001760(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "DA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "DA")
       {
         return;
       }
@@ -806,7 +806,7 @@ namespace LORLANIX.EditsRules
 
     public override void InformalSupport_16_001590(IMessages messages, IModule module)
     {
-      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
       var fieldElement219 = module.GetFieldElement("FK100219");
       var fieldElement908 = module.GetFieldElement("FK100908");
@@ -834,7 +834,7 @@ namespace LORLANIX.EditsRules
     {
       IFieldElement fieldElement219 = null;
       IFieldElement fieldElement915 = null;
-      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID];
+      var transferType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
       fieldElement219 = module.GetFieldElement("FK100219");
       fieldElement915 = module.GetFieldElement("FK100915");
@@ -859,7 +859,7 @@ namespace LORLANIX.EditsRules
 
     public override void PaidFull_17a_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }
@@ -869,7 +869,7 @@ namespace LORLANIX.EditsRules
 
     public override void PaidPart_17b_000020(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] != "AA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "AA")
       {
         return;
       }

@@ -4,7 +4,7 @@ using LORLANIX.Common;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Writes the TransferTypeID record setting from the module; the vocational-status and living-arrangement rules branch on
+    /// Writes the RecordType record setting from the module; the VALREFEN rules branch on
     /// that setting. Unlisted modules get an empty string, so those rules then do nothing.
     /// </summary>
     public class VALREFEN_SetRecordType : cFunction
@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
             }            
 
             // Always overwrites the setting, even with an empty string for an unlisted module.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.TransferTypeID] = recordType;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] = recordType;
 
         }
 

@@ -189,8 +189,9 @@ namespace WinRecs.Tests
             Type(admission, FieldKeysVALREFEN.HealthCareNumber, "1234567897");
             Type(admission, FieldKeysVALREFEN.AdmitDate, "2026/01/05"); // the admission's visit date (VALREFEN_SetVisitDateTime)
             window.mnuActionsVerify.PerformClick();
-            Assert.Contains(admission.Messages, m => m.MessageKey == "000520"); // living arrangement before admission: all blank
+            Assert.Equal(new[] { "000520", "000560" }, admission.Messages.Select(m => m.MessageKey).OrderBy(k => k)); // living arrangement before admission: all blank; admission class (an AA record's): none
             for (int key = 100311; key <= 100317; key++) { Type(admission, "FK" + key, key == 100311 ? "1" : "0"); }
+            Type(admission, FieldKeysVALREFEN.AdmitClass, "1");
             Shown.Clear();
             window.mnuActionsSave.PerformClick();
             Assert.Empty(Shown);
