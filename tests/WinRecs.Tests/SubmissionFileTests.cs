@@ -572,7 +572,7 @@ namespace WinRecs.Tests
             ICoreController controller = SignedIn(out fWinRecs window);
             ValrefenContactFile(window, cCommonMethods.GetClinicFileFiscalYear(controller, InstitutionVALREFEN, 2024, cCommonMethods.ClinicSubmissionDateVALREFEN, DateTime.Now).ToString());
             EnterVisit(window, controller, eModuleID.CurrentVALREFEN_Admit, "C56V1", true, new[] { FieldKeysVALREFEN.InstitutionNumber, "51005", FieldKeysVALREFEN.LastName, "Gauthier",
-                FieldKeysVALREFEN.HealthCareNumber, "1234567897", FieldKeysVALREFEN.AdmitDate, "2024/10/03" }.Concat(Enumerable.Range(100311, 7).SelectMany(k => new[] { "FK" + k, k == 100311 ? "1" : "0" })).ToArray());
+                FieldKeysVALREFEN.HealthCareNumber, "1234567897", FieldKeysVALREFEN.AdmitDate, "2024/10/03", FieldKeysVALREFEN.AdmitClass, "1" }.Concat(Enumerable.Range(100311, 7).SelectMany(k => new[] { "FK" + k, k == 100311 ? "1" : "0" })).ToArray());
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionVALREFEN;
 
             List<string> shown = UseTool(window, eMaintenanceWorkType.FileVALREFEN_CIHI_InsertUpdate, form =>
