@@ -234,6 +234,7 @@ namespace LORLANIX.WinRecs
                     return Release();
 
                 //// Action fill
+                case eMaintenanceAction.New:
                 case eMaintenanceAction.Fill:
                     Fill();
                     break;

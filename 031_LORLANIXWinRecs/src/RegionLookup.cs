@@ -168,6 +168,7 @@ namespace LORLANIX.WinRecs
 			{
 				case eMaintenanceAction.Release:
 					return Release();
+				case eMaintenanceAction.New:
 				case eMaintenanceAction.Fill:
 					Fill(); break;
 				case eMaintenanceAction.Edit:

@@ -165,6 +165,8 @@ namespace LORLANIX.WinRecs
             Clear();
             RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
             OnUpdateRecordState(eMaintRecordState.New);
+            // No page holds the province number: a new hospital takes the signed-in profile's (its hospital's, else its region's).
+            this["ProvinceNumber"] = CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber);
         }
 
         /// <summary>

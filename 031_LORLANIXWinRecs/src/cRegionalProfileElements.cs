@@ -149,6 +149,8 @@ namespace LORLANIX.WinRecs
             Clear();
             RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
             OnUpdateRecordState(eMaintRecordState.New);
+            // the global values (".Global" keys), as Fill loads them: Save writes W3_Elements again from them
+            BuildElements();
         }
         //
         public void Fill(long recordID)
@@ -177,7 +179,7 @@ namespace LORLANIX.WinRecs
             commands.Include(DeleteLookUpTable());
             commands.Include(DeleteInterchangeTable());
             // Global values are shared by every region, and Save re-inserts them from this
-            // record's ".Global" keys. Those keys are only present after Fill has loaded them.
+            // record's ".Global" keys, which Fill and New load.
             commands.Include(DeleteGlobalElementValue());
             commands.Include(DeleteElementValue());
             commands.Include(DeletePrivacyMessageTable());

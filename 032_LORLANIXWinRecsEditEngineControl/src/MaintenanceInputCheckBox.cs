@@ -53,11 +53,11 @@ namespace LORLANIX.WinRecs.EditEngineControls
         }
 
         /// <summary>
-        /// Any value ParseBoolean does not read as true leaves the box unchecked.
+        /// Any value ParseBoolean does not read as true (a missing one too) leaves the box unchecked.
         /// </summary>
         private void SetWinCheckBoxValueNumeric(string value)
         {
-            if (LORLANIX.Common.cCommonMethods.ParseBoolean(value))
+            if (LORLANIX.Common.cCommonMethods.ParseBoolean(value ?? ""))
             {
                 inputValue.Checked = true;
             }

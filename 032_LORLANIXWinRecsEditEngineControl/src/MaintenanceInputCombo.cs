@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         }
         private void SetWinComboBoxValue(string value)
         {
-            if (value.Length == 0)
+            if (string.IsNullOrEmpty(value))
             {
                 this.ClearValue();
                 return;
