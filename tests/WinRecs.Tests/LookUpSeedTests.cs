@@ -213,6 +213,11 @@ namespace WinRecs.Tests
             return items.Cast<SmartItem>().SelectMany(i => new[] { i }.Concat(Nodes(i.Items)));
         }
 
+        private static void Node(fMaintenance maintenance, eMaintenanceWorkAreaType workArea)
+        {
+            Nodes(All(maintenance).OfType<SmartTreeView>().Single().Items).First(n => n.Tag is eMaintenanceWorkAreaType && (eMaintenanceWorkAreaType)n.Tag == workArea).PerformClick();
+        }
+
         [Fact]
         public void LookUpSites_ListsTheSavedSite_AndAChangedDescriptionIsSavedAndReadBack()
         {
@@ -357,6 +362,82 @@ namespace WinRecs.Tests
             Assert.Empty(messages);
             Assert.Equal(eLogInStatus.Password, first.LogInStatus);
             Assert.Equal(eLogInStatus.Pass, changed.LogInStatus);
+        }
+
+        /// <summary>Options > Regional / Hospital Profile, New: the look-up page as the user types it, then Save.</summary>
+        private static void NewProfile(fMaintenance maintenance, string code, string note, string validFrom)
+        {
+            Tool(maintenance, "tbNew");
+            Input(maintenance, "mibUserCode").InputText = code;
+            Input(maintenance, "mibUserDescription").InputText = "Test " + code;
+            if (note != null) { Input(maintenance, "mibLookUpNote").InputText = note; }
+            Input(maintenance, "mibValidFrom").InputText = validFrom;
+            Input(maintenance, "mibValidTo").InputText = "2199/12/31";
+            Tool(maintenance, "tbSave");
+        }
+
+        [Fact]
+        public void RegionalProfile_TwoNewRegions_AreSaved_TheirPagesOpen_AndWinrecsStillSignsIn()
+        {
+            fWinRecs window = Window();
+            string[] shown = null;
+            string notes;
+            try
+            {
+                Open(Item(window.mnuOptions, eMaintenanceWorkType.RegionProfile), maintenance =>
+                {
+                    NewProfile(maintenance, "R61", "first region", "2020/01/01");
+                    NewProfile(maintenance, "R62", null, "2020/01/01");
+                    Pick(maintenance, Elements(maintenance).RecordID);
+                    Node(maintenance, eMaintenanceWorkAreaType.RegionElementCPI);
+                    Node(maintenance, eMaintenanceWorkAreaType.RegionElementLOC);
+                    Node(maintenance, eMaintenanceWorkAreaType.GlobalElementAccount);
+                    shown = new[] { Label(maintenance), Input(maintenance, "mibAllowPassAttempts").InputText };
+                });
+                Assert.Equal(eLogInStatus.Pass, SignIn("WINRECS", "Winrecs#2026").LogInStatus);
+                notes = (string)Scalar("select string_agg(usercode || ' ' || coalesce(lookupnote, ''), ', ' order by usercode) from regn_lookup where usercode in ('R61', 'R62')");
+            }
+            finally
+            {
+                window.Dispose();
+                string id = "(select recordid from regn_lookup where usercode in ('R61', 'R62'))";
+                Scalar("delete from regn_interchange where recordid in " + id + "; delete from regn_elements where recordid in " + id +
+                    "; delete from regn_message where recordid in " + id + "; delete from regn_lookup where usercode in ('R61', 'R62')");
+            }
+
+            Assert.Equal(new[] { "R62: Test R62", "5" }, shown);
+            Assert.Equal("R61 first region, R62 ", notes);
+            Assert.Equal(15L, Convert.ToInt64(Scalar("select count(*) from w3_elements")));
+        }
+
+        [Fact]
+        public void HospitalProfile_ANewHospital_IsSavedWithItsProvinceNumber_AndReadBack()
+        {
+            fWinRecs window = Window();
+            string[] messages = null;
+            string shown = null, province = null;
+            try
+            {
+                Open(Item(window.mnuOptions, eMaintenanceWorkType.HospitalProfile), maintenance =>
+                {
+                    NewProfile(maintenance, "H62", null, "2020/01/01");
+                    messages = Messages(maintenance);
+                    Pick(maintenance, Elements(maintenance).RecordID);
+                    shown = Label(maintenance);
+                });
+                province = (string)Scalar("select e.keyvalue from hosp_elements e join hosp_lookup h on h.recordid = e.recordid where h.usercode = 'H62' and e.keycode = 'ProvinceNumber'");
+            }
+            finally
+            {
+                window.Dispose();
+                string id = "(select recordid from hosp_lookup where usercode = 'H62')";
+                Scalar("delete from hosp_interchange where recordid in " + id + "; delete from hosp_elements where recordid in " + id +
+                    "; delete from hosp_message where recordid in " + id + "; delete from hosp_lookup where usercode = 'H62'");
+            }
+
+            Assert.Empty(messages);
+            Assert.Equal("H62: Test H62", shown);
+            Assert.Equal("5", province);
         }
 
         [Fact]
