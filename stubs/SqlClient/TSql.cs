@@ -163,7 +163,7 @@ namespace Microsoft.Data.SqlClient
             }, Options);
             code = Regex.Replace(code, @"\bEXEC(?:UTE)?\s+(?!\()([A-Za-z_][\w.]*)([^;\n]*)", m => "SELECT * FROM " + m.Groups[1].Value + "(" + ProcedureArguments(m.Groups[2].Value) + ")", Options);
             code = Convert(code);
-            code = IsNull(code);
+            code = IsNull(code, literals);
             code = CountAsInteger(code);
             code = Regex.Replace(code, @"\b(small)?datetime2?\b", "timestamp", Options);
             code = Regex.Replace(code, @"\bnvarchar\b", "varchar", Options);
@@ -430,8 +430,9 @@ namespace Microsoft.Data.SqlClient
 
         /// <summary>
         /// ISNULL(a, b) becomes coalesce; ISNULL gives a's type, so b is cast to it where a is a CAST (a CONVERT), whose type is known.
+        /// An empty text for a column is that column's type's value of an empty text (tsql_empty: a datetime's 1900-01-01).
         /// </summary>
-        private static string IsNull(string code)
+        private static string IsNull(string code, List<string> literals)
         {
             Match match;
             while ((match = Regex.Match(code, @"\btsql_isnull\(", Options)).Success)
@@ -443,6 +444,10 @@ namespace Microsoft.Data.SqlClient
                 if (arguments.Count == 2 && cast.Success && TSql.ScopeEnd(arguments[0].Trim(), 5, false) == arguments[0].Trim().Length - 1)
                 {
                     arguments[1] = " CAST(" + arguments[1].Trim() + " AS " + cast.Groups["type"].Value.Trim() + ")";
+                }
+                else if (arguments.Count == 2 && Regex.IsMatch(arguments[0].Trim(), @"^[A-Za-z_][\w.]*$") && Restore(arguments[1].Trim(), literals) == "''::text")
+                {
+                    arguments[1] = " tsql_empty(" + arguments[0].Trim() + ")";
                 }
                 code = code.Substring(0, match.Index) + "coalesce(" + string.Join(",", arguments) + code.Substring(close);
             }

@@ -101,6 +101,9 @@ END $$;
 -- assignments and comparisons alike. The stand-in sends an empty text parameter as text (SqlParameter.ToNpgsql).
 CREATE OR REPLACE FUNCTION tsql_datetime(value text) RETURNS timestamp LANGUAGE sql STABLE AS $$
     SELECT CASE WHEN btrim(value) = '' THEN timestamp '1900-01-01' ELSE timestamp_in(value::cstring, 0, -1) END $$;
+-- ISNULL(column, ''): the empty text as the column's type takes it (a datetime's 1900-01-01, an integer's 0), as SQL Server converts it.
+CREATE OR REPLACE FUNCTION tsql_empty(value anyelement) RETURNS anyelement LANGUAGE plpgsql STABLE AS $$
+DECLARE result ALIAS FOR $0; BEGIN result := ''::text; RETURN result; END $$;
 -- Likewise an empty text stored into an integer column is 0.
 CREATE OR REPLACE FUNCTION tsql_integer(value text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
     SELECT CASE WHEN btrim(value) = '' THEN 0 ELSE int4in(value::cstring) END $$;
