@@ -22,3 +22,23 @@ BEGIN
           FROM def_record WHERE isdate(headerstartdate) = 1 AND coalesce(isdelete, 0) = 0) t
     WHERE d.recordid = t.recordid;
 END $$;
+
+-- DEF_CalculateDays(@RecordID): run when a deficiency is saved (028 ModuleDEF.PostSave, which reads the days back from
+-- DEF_Information; 031 cCalculateDays): that record's days, counted as DEF_CalculateDays_Login counts them.
+CREATE OR REPLACE FUNCTION def_calculatedays(recordid integer) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE def_record d SET deficiencytotaldays = t.days::text,
+                            deficiencydays = (t.days - CASE WHEN isnumeric(d.holddays) = 1 THEN d.holddays::numeric ELSE 0 END)::text
+    FROM (SELECT r.recordid, (CASE WHEN isdate(r.headerenddate) = 1 THEN to_date(r.headerenddate, 'YYYY/MM/DD') ELSE current_date END
+                              - to_date(r.headerstartdate, 'YYYY/MM/DD')) AS days
+          FROM def_record r WHERE r.recordid = def_calculatedays.recordid AND isdate(r.headerstartdate) = 1) t
+    WHERE d.recordid = t.recordid;
+END $$;
+
+-- DEF_GetNextKey: the number of a new deficiency (028 cGetHeaderNumber, ModuleDEF.PostNew: DEF_Record.DeficiencyNumber; its first
+-- detail, DEF_Detail.DetailNumber, takes the one above it): one above the highest number the deficiencies hold.
+CREATE OR REPLACE FUNCTION def_getnextkey() RETURNS TABLE (nextkey bigint) LANGUAGE sql STABLE AS $$
+  SELECT coalesce(max(k.number), 0) + 1 FROM (
+    SELECT deficiencynumber::bigint AS number FROM def_record WHERE deficiencynumber ~ '^[0-9]{1,18}$'
+    UNION ALL SELECT detailnumber::bigint FROM def_detail WHERE detailnumber ~ '^[0-9]{1,18}$') k
+$$;

@@ -84,11 +84,12 @@ UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'VisitDate' WHERE fie
 -- one above for 10020, 20020, 30022.
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (40121, 50121);
 
--- The chart of a continuing care and mental health assessment, an OCAN form and a release-of-information request (FK200211 CCRS,
--- FK300103 MHRS, FK600106 OCAN, FK2080202 ROI; VH_Record/ROI_Record.PatientID) is the same chart-number look-up: New's link search
+-- The chart of a continuing care and mental health assessment, an OCAN form, a release-of-information request, a volume and a
+-- chart deficiency (FK200211 CCRS, FK300103 MHRS, FK600106 OCAN, FK2080202 ROI, FK2040104 Synch, FK2070202 Data Audit;
+-- VH_Record/ROI_Record/VOL_Record/DEF_Record.PatientID) is the same chart-number look-up: New's link search
 -- (031 cGetDefaultChartLink) and Find match it by CPI_Record.ChartNumber, and the request's chart is typed by its number. (The
 -- interRAI chart FK700305 stays a number: 028 cDefaultChartIRRS01 types the chart's key into it.)
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 300103, 600106, 2080202);
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 300103, 600106, 2080202, 2040104, 2070202);
 
 -- The first commit's SQL reads a diagnosis's and an intervention's look-up key as DAD_Diagnosis.Code and DAD_Intervention.Code (031
 -- cFetchRecordProfile's DAD profile list, cFetchQuickHintList, ...); the module keeps them as DiagnosisCode and InterventionCode.
@@ -101,3 +102,24 @@ BEGIN
 END $$;
 CREATE TRIGGER dad_diagnosis_code BEFORE INSERT OR UPDATE ON dad_diagnosis FOR EACH ROW EXECUTE FUNCTION dad_code_key('diagnosiscode');
 CREATE TRIGGER dad_intervention_code BEFORE INSERT OR UPDATE ON dad_intervention FOR EACH ROW EXECUTE FUNCTION dad_code_key('interventioncode');
+
+-- Chart deficiency statuses (LU_DEF_Status) the code sets: a new deficiency's 7 (028 ModuleDEF.PostNew), open as the find and the
+-- providers' lists take it (ValidateCode N), and 8 once its deficiencies are complete (ModuleDEF.SetDeficiencyComplete; C, closed,
+-- which Find and the open Deficiency List leave out).
+INSERT INTO lu_def_status (recordid, usercode, validatecode, userdescription, validatedescription, validfrom, validto)
+SELECT s.* FROM (VALUES (7::bigint, 'N', 'N', 'New', 'New', timestamp '2000-01-01', timestamp '2199-12-31'),
+                        (8, 'C', 'C', 'Resolved', 'Resolved', timestamp '2000-01-01', timestamp '2199-12-31')) AS s
+WHERE NOT EXISTS (SELECT 1 FROM lu_def_status l WHERE l.recordid = s.column1);
+
+-- A deficiency's chart and visit, which the Data Audit rules fill its header from (016 DEF_SetChartPatientInformation through
+-- cFetchChartPatientInformation, DEF_SetVisitInformation through cGetVisitInformation): the chart's address under the names that
+-- query reads (City, Province, Country; the module keeps AddressCity/Province/Country, the latter two look-up keys), and
+-- GetCareType(AppID, 0), the care type of the visit's module in the visit's description, as the client names it (031
+-- cShowReportViewWindow.GetCareType: A inpatient, D day surgery, B ambulatory care, J joint replacement).
+ALTER TABLE cpi_address ADD COLUMN IF NOT EXISTS city varchar GENERATED ALWAYS AS (addresscity) STORED,
+  ADD COLUMN IF NOT EXISTS province bigint GENERATED ALWAYS AS (CASE WHEN addressprovince ~ '^[0-9]{1,18}$' THEN addressprovince::bigint END) STORED,
+  ADD COLUMN IF NOT EXISTS country bigint GENERATED ALWAYS AS (CASE WHEN addresscountry ~ '^[0-9]{1,18}$' THEN addresscountry::bigint END) STORED;
+CREATE OR REPLACE FUNCTION getcaretype(appid integer, kind integer) RETURNS varchar LANGUAGE sql IMMUTABLE AS $$
+  SELECT (CASE WHEN appid IN (10000, 10001) THEN 'A' WHEN appid = 20000 THEN 'D' WHEN appid BETWEEN 30000 AND 30003 THEN 'B'
+               WHEN appid IN (40000, 50000) THEN 'J' ELSE '' END)::varchar
+$$;
