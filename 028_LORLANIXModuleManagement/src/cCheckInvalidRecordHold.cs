@@ -19,7 +19,7 @@ namespace LORLANIX.ModuleManagement
             // Applies only when the profile turns record hold on; directory imports skip it.
             if (module.ModuleOwner == eModuleOwner.Interface ||
                 !cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditMessage)))
+                    module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SaveMultipleUserAccess)))
             {
                 return false;
             }

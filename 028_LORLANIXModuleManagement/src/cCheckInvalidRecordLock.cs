@@ -21,12 +21,12 @@ namespace LORLANIX.ModuleManagement
             // record hold is off.
             if (module.ModuleOwner == eModuleOwner.Interface || 
                 cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditMessage)))
+                    module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SaveMultipleUserAccess)))
             {
                 return false;
             }
 
-            if (cRecordLock.CheckRecord(module) == eRecordState.Idle)
+            if (cRecordLock.CheckRecord(module) != eRecordState.Edit)
             {
                 return false;
             }
