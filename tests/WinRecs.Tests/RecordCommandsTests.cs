@@ -192,6 +192,61 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        /// <summary>User A edits a chart that user B only views (B's find: a read lock, with the warning): B's Edit is refused
+        /// while A edits, and A's Save is kept.</summary>
+        [Fact]
+        public void ActionsMenu_SaveOfAChartAnotherUserOnlyViews_IsKept()
+        {
+            const string locked = "This record has been locked out by another User, you will not be able save it";
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A63LOCK");
+            IModule patientIndex = (IModule)typeof(cDockWindowManager).GetProperty("ActiveModule").GetValue(cDockWindowManager.GetInstance());
+            window.mnuActionsEdit.PerformClick();
+
+            fWinRecs other = SignedInWindow(out ICoreController otherController, 6L);
+            OpenFromModulesMenu(other, otherController, eModuleID.CentralPatientIndex);
+            WithFind(otherController, "A63LOCK", other.mnuActionsFind, PickTheChart);
+            other.mnuActionsEdit.PerformClick();
+            Assert.Equal(new[] { locked, locked }, Shown);
+
+            typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), patientIndex);
+            Shown.Clear();
+            Type(patientIndex, FieldKeysCPI.LastName, "Roy");
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal("Roy", Scalar($"select lastname from cpi_demographic where recordid = {chartKey}"));
+            other.Dispose();
+            window.Dispose();
+        }
+
+        /// <summary>Two MR (NACRS2) records of a chart saved (AppType 30002, the module's own id), both listed by the module's
+        /// Actions > Find by the chart's number.</summary>
+        [Fact]
+        public void ActionsMenu_FindOfMrRecords_ListsTheModulesOwnRecords()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A63MR");
+            IModule mr = OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS2);
+            var saved = new List<long>();
+            for (int i = 0; i < 2; i++)
+            {
+                WithFind(controller, "A63MR", window.mnuActionsNew, PickTheChart);
+                TypeComplete(mr);
+                window.mnuActionsSave.PerformClick();
+                saved.Add(mr.ModuleDataAccess.RecordKey);
+                Assert.Equal("30002", Scalar($"select apptype from vh_record where recordid = {saved[i]}"));
+            }
+
+            var found = new List<long>();
+            WithFind(controller, "A63MR", window.mnuActionsFind, find =>
+            {
+                var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
+                found.AddRange(searcher.Query().Tables[0].Select().Select(r => Convert.ToInt64(r[0])));
+            }, eModuleID.CurrentNACRS2, FieldKeysNACRS.ChartNumber);
+            Assert.Equal(saved, found.OrderBy(k => k));
+            window.Dispose();
+        }
+
         /// <summary>In one session a DAD abstract is saved twice and another chart's abstract once; Actions > Find loads the first
         /// again, and View > Record Update History lists its two saves: the user's, by whom, when, newest first.</summary>
         [Fact]

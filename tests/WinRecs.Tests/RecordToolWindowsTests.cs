@@ -198,6 +198,40 @@ namespace WinRecs.Tests
             }
         }
 
+        /// <summary>A deficiency of each of two charts' DAD abstracts (Modules > Data Audit) entered as a user enters them: each
+        /// keeps its chart and a number of its own, its days are counted on the save, Actions > Find lists it by its chart number,
+        /// View > Deficiency History shows its number and status, and View > Deficiency List of the abstract lists it.</summary>
+        [Fact]
+        public void Deficiencies_OfTwoCharts_AreNumberedFoundAndListed()
+        {
+            fWinRecs window = SignedIn(out ICoreController controller);
+            try
+            {
+                IModule dad = OpenModule(window, controller, eModuleID.CurrentDAD);
+                IModule deficiency = OpenModule(window, controller, eModuleID.ChartDeficiency);
+                var numbers = new List<string>();
+                foreach (string chart in new[] { "A63DF1", "A63DF2" })
+                {
+                    NewChart(window, controller, chart);
+                    long visit = EnterVisit(window, dad, chart, Dad(FieldKeysDAD.InstitutionNumber, "51243", FieldKeysDAD.AdmissionDate, "2024/10/01", FieldKeysDAD.DischargeDate, "2024/10/04"));
+                    long key = EnterRecord(window, deficiency, chart, "def_record", FieldKeysDEF.ChartNumber, chart, FieldKeysDEF.VisitHistoryLink, visit.ToString(),
+                        FieldKeysDEF.ProviderNumber, "12345", FieldKeysDEF.HeaderStartDate, DateTime.Today.AddDays(-3).ToString("yyyy/MM/dd"));
+                    Assert.Equal($"{chart} 3", Scalar($"select c.chartnumber || ' ' || d.deficiencytotaldays from def_record d join cpi_record c on c.recordid = d.patientid where d.recordid = {key}"));
+
+                    Picking(window, eModuleID.ChartDeficiency, FieldKeysDEF.ChartNumber, chart, () => window.mnuActionsFind.PerformClick());
+                    Assert.Equal(key, deficiency.ModuleDataAccess.RecordKey);
+                    string[] history = Rows(View<DeficiencyHistorySubToolWindow>(window, deficiency, "mnuViewDeficiencyHistory", "deficiencyHistoryToolWindow")).Single();
+                    Assert.Equal(new[] { key.ToString(), "N" }, new[] { history[1], history[7] });
+                    numbers.Add(history[4]);
+
+                    typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), dad);
+                    Assert.Equal(history[4], Rows(View<DeficiencyListSubToolWindow>(window, dad, "mnuViewDeficiencyList", "deficiencyListToolWindow")).Single()[4]);
+                }
+                Assert.True(long.Parse(numbers[1]) > long.Parse(numbers[0]), string.Join(", ", numbers));
+            }
+            finally { window.Dispose(); }
+        }
+
         /// <summary>View > (window): the module's sub tool window in the tool window the dock manager shows.</summary>
         private static T View<T>(fWinRecs window, IModule module, string menu, string toolWindow) where T : Control
         {
