@@ -67,3 +67,19 @@ CREATE OR REPLACE VIEW irrs_secb AS SELECT recordid, primarylanguage AS b4, resi
   rg_b11k_askedbutunknown AS b11k, rg_b11l_unknown AS b11l, resstatusadmittedfrom AS b5a, admittedfromfacilitynum AS b5b FROM irrs_visit;
 CREATE OR REPLACE VIEW irrs_secad AS SELECT recordid, privatepayflag AS ad1, bedtype AS ad2, programtype AS ad4a, programstartdate AS ad4b,
   programenddate AS ad4c FROM irrs_visit;
+
+-- The VALREFEN and CCRS health card province (FK100112, FK200132) and gender (FK100207, FK200120) are kept in VH_Demographic, whose
+-- HCNProvince and Gender hold a look-up key, as DAD's do (028 cSaveSyncRecordsCCRS0A/CCRS17 and 011 cUpdateVALREFENAdmission_Zenmeria
+-- write them as integers): look-ups (layout 1, LookUpID = the field's id) whose codes are what the edits read (VALREFEN 2019: NL ... NU,
+-- -50, -70, -90 and M F O; CCRS: ON, QC ... and F).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = fieldid WHERE fieldid IN (100112, 100207, 200120, 200132);
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
+SELECT f * 100 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', f
+FROM (VALUES (100112), (200132)) p (f), (VALUES (1, 'NL', 'Newfoundland and Labrador'), (2, 'PE', 'Prince Edward Island'), (3, 'NS', 'Nova Scotia'),
+  (4, 'NB', 'New Brunswick'), (5, 'QC', 'Quebec'), (6, 'ON', 'Ontario'), (7, 'MB', 'Manitoba'), (8, 'SK', 'Saskatchewan'), (9, 'AB', 'Alberta'),
+  (10, 'BC', 'British Columbia'), (11, 'NT', 'Northwest Territories'), (12, 'YT', 'Yukon'), (13, 'NU', 'Nunavut')) c (n, c, d)
+UNION ALL SELECT 10011200 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 100112 FROM (VALUES (14, '-50', 'Not applicable'), (15, '-70', 'Asked, unknown'),
+  (16, '-90', 'Not asked')) c (n, c, d)
+UNION ALL SELECT f * 100 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', f FROM (VALUES (100207), (200120)) p (f),
+  (VALUES (1, 'M', 'Male'), (2, 'F', 'Female'), (3, 'O', 'Other')) c (n, c, d)
+UNION ALL SELECT 20012004, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 200120;
