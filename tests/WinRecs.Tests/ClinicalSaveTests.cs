@@ -214,6 +214,36 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        [Fact]
+        public void ValrefenAdmission_WithProvinceAndGenderCodes_IsFoundWithThem_AndSavedAgain()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A64NRS");
+            IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentVALREFEN_Admit);
+            WithFind(controller, "A64NRS", window.mnuActionsNew, PickTheChart);
+            Type(admission, FieldKeysVALREFEN.InstitutionNumber, "51005");
+            Type(admission, FieldKeysVALREFEN.HealthCareNumber, "1234567897");
+            Type(admission, FieldKeysVALREFEN.HCNProvince, "ON"); // look-ups: their keys stored, their codes read by the checks (000390)
+            Type(admission, FieldKeysVALREFEN.Gender, "F");
+            Type(admission, FieldKeysVALREFEN.AdmitDate, "2026/01/05");
+            for (int key = 100311; key <= 100317; key++) { Type(admission, "FK" + key, key == 100311 ? "1" : "0"); }
+            Type(admission, FieldKeysVALREFEN.AdmitClass, "1");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            long recordKey = admission.ModuleDataAccess.RecordKey;
+
+            WithFind(controller, "1234567897", window.mnuActionsFind, find => PickTheChart(find, row => Convert.ToInt64(row[0]) == recordKey), eModuleID.CurrentVALREFEN_Admit, FieldKeysVALREFEN.HealthCareNumber);
+            Assert.Equal(recordKey, admission.ModuleDataAccess.RecordKey);
+            Assert.Equal("ON F", admission.GetFieldElement(FieldKeysVALREFEN.HCNProvince)[eFieldValueKey.Validate] + " " + admission.GetFieldElement(FieldKeysVALREFEN.Gender)[eFieldValueKey.Validate]);
+            window.mnuActionsEdit.PerformClick();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal($"{chartKey} ON F", Scalar("select r.patientid || ' ' || p.validatecode || ' ' || g.validatecode from vh_record r join vh_demographic d on d.recordid = r.recordid " +
+                $"join lu_lookups p on p.recordid = d.hcnprovince join lu_lookups g on g.recordid = d.gender where r.recordid = {recordKey}"));
+            window.Dispose();
+        }
+
         public void Dispose()
         {
             Answering.Stop();
