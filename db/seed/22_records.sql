@@ -101,3 +101,10 @@ BEGIN
 END $$;
 CREATE TRIGGER dad_diagnosis_code BEFORE INSERT OR UPDATE ON dad_diagnosis FOR EACH ROW EXECUTE FUNCTION dad_code_key('diagnosiscode');
 CREATE TRIGGER dad_intervention_code BEFORE INSERT OR UPDATE ON dad_intervention FOR EACH ROW EXECUTE FUNCTION dad_code_key('interventioncode');
+
+-- The chart's high-risk flag FK1025 (CPI_Record.HighRisk) is a look-up (layout 1, LookUpID 1025) storing its key: 016 cCheckHighRisk,
+-- which ROI runs when a request fills its chart, reads the key (HighRisk > 0) and compares its code with Y.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 1025 WHERE fieldid = 1025;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (102501, 0, 0, 0, 'Y', 'Y', 'High risk', 'High risk', '2000-01-01', '2099-12-31', 1025),
+  (102502, 0, 0, 0, 'N', 'N', 'Not high risk', 'Not high risk', '2000-01-01', '2099-12-31', 1025);
