@@ -113,13 +113,15 @@ WHERE NOT EXISTS (SELECT 1 FROM lu_def_status l WHERE l.recordid = s.column1);
 
 -- A deficiency's chart and visit, which the Data Audit rules fill its header from (016 DEF_SetChartPatientInformation through
 -- cFetchChartPatientInformation, DEF_SetVisitInformation through cGetVisitInformation): the chart's address under the names that
--- query reads (City, Province, Country; the module keeps AddressCity/Province/Country, the latter two look-up keys), and
--- GetCareType(AppID, 0), the care type of the visit's module in the visit's description, as the client names it (031
+-- query reads (City, Province, Country: 10_fields.sql), and GetCareType(AppID, 0), the care type of the visit's module in the visit's description, as the client names it (031
 -- cShowReportViewWindow.GetCareType: A inpatient, D day surgery, B ambulatory care, J joint replacement).
-ALTER TABLE cpi_address ADD COLUMN IF NOT EXISTS city varchar GENERATED ALWAYS AS (addresscity) STORED,
-  ADD COLUMN IF NOT EXISTS province bigint GENERATED ALWAYS AS (CASE WHEN addressprovince ~ '^[0-9]{1,18}$' THEN addressprovince::bigint END) STORED,
-  ADD COLUMN IF NOT EXISTS country bigint GENERATED ALWAYS AS (CASE WHEN addresscountry ~ '^[0-9]{1,18}$' THEN addresscountry::bigint END) STORED;
 CREATE OR REPLACE FUNCTION getcaretype(appid integer, kind integer) RETURNS varchar LANGUAGE sql IMMUTABLE AS $$
   SELECT (CASE WHEN appid IN (10000, 10001) THEN 'A' WHEN appid = 20000 THEN 'D' WHEN appid BETWEEN 30000 AND 30003 THEN 'B'
                WHEN appid IN (40000, 50000) THEN 'J' ELSE '' END)::varchar
 $$;
+-- The chart's high-risk flag FK1025 (CPI_Record.HighRisk) is a look-up (layout 1, LookUpID 1025) storing its key: 016 cCheckHighRisk,
+-- which ROI runs when a request fills its chart, reads the key (HighRisk > 0) and compares its code with Y.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 1025 WHERE fieldid = 1025;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (102501, 0, 0, 0, 'Y', 'Y', 'High risk', 'High risk', '2000-01-01', '2099-12-31', 1025),
+  (102502, 0, 0, 0, 'N', 'N', 'Not high risk', 'Not high risk', '2000-01-01', '2099-12-31', 1025);
