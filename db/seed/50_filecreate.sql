@@ -123,7 +123,7 @@ END $$;
 
 -- A record's values of one field group, fixed width: for each occurrence the record has in the group's tables (1 when
 -- none has an Occurrence column), each field of the group (in its order in the module's field definitions) read from its
--- table and column, dates as stored (yyyy/mm/dd), padded or cut to the field's size (FLD_Fields.FieldSize).
+-- table and column, dates as stored (yyyy/mm/dd; an empty date, stored as 1900-01-01, blank), padded or cut to the field's size (FLD_Fields.FieldSize).
 CREATE OR REPLACE FUNCTION fc_group_elements(record bigint, module integer, grp integer) RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
     f record;
@@ -151,7 +151,7 @@ BEGIN
             value := NULL;
             IF f.stored AND (f.occurs OR k = 1) THEN
                 EXECUTE format('SELECT CASE WHEN pg_typeof(t.%1$I) IN (''timestamp without time zone''::regtype, ''date''::regtype) '
-                    || 'THEN to_char(t.%1$I::timestamp, ''YYYY/MM/DD'') ELSE t.%1$I::text END FROM %2$I t WHERE t.recordid = $1 %3$s',
+                    || 'THEN to_char(nullif(t.%1$I::timestamp, ''1900-01-01''), ''YYYY/MM/DD'') ELSE t.%1$I::text END FROM %2$I t WHERE t.recordid = $1 %3$s',
                     f.columnname, f.tablename, CASE WHEN f.occurs THEN 'ORDER BY t.occurrence OFFSET ' || (k - 1) || ' LIMIT 1' ELSE 'LIMIT 1' END)
                     INTO value USING record;
             END IF;
