@@ -72,6 +72,10 @@ UPDATE fld_fields SET tablename = '' WHERE fieldid BETWEEN 18002 AND 18033 AND t
 -- NACRS_GrouperCACS_Investigative through cSaveGrouperCACS_NACRS / cFetchGrouperCACS_NACRS (and their Investigate pair). Saved as
 -- record fields, a visit read back held its results as unchanged and the batch grouper stored nothing.
 UPDATE fld_fields SET tablename = '' WHERE fieldid BETWEEN 38002 AND 38074 AND tablename IN ('NACRS_CACS_Grouper', 'NACRS_CACS_Investigate');
+-- The DAD FI and HIG grouper fields (FK18102-FK18135, FK18152-FK18168) and the SDS CACS ones (FK28052-FK28124) likewise: DAD_GrouperCMG_FI,
+-- DAD_GrouperHIG and SDS_GrouperCACS(_Investigative) through cSaveGrouperCMG_FI / _HIG and cSaveGrouperCACS(_Investigate)_SDS. Saved as
+-- record fields, nothing stored them, so the verify that follows a record's fill regrouped them and marked the record changed.
+UPDATE fld_fields SET tablename = '' WHERE tablename IN ('DAD_FI_Grouper', 'DAD_HIG_Grouper', 'SDS_CACS_Grouper', 'SDS_CACS_Investigate');
 
 -- The NACRS visit's facility and registration date are its visit's institution and admit date (VH_Visit), as the code
 -- reads them: ModuleNACRS3's duplicate check (v.InstitutionNumber = FK30015, v.AdmitDate = FK30210) and the NACRS
