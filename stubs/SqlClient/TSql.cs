@@ -17,7 +17,8 @@ namespace Microsoft.Data.SqlClient
         /// <summary>The statements of a command: its T-SQL translated, with the batch's control flow (IF/ELSE, variables) as nodes.</summary>
         internal static List<TSqlNode> Parse(string text, CommandType type, SqlParameterCollection parameters)
         {
-            if (type == CommandType.StoredProcedure)
+            // A procedure command whose text is a statement, not a name, runs that statement.
+            if (type == CommandType.StoredProcedure && !Regex.IsMatch(text.Trim(), @"\s"))
             {
                 return new List<TSqlNode> { new TSqlNode(TSqlNodeKind.Sql, ProcedureCall(text, parameters)) };
             }
