@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
 
 		public override void Execute(int occurrenceNumber)
 		{
-			Module.Fields["FK300005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK300103"].FieldElements[1][eFieldValueKey.System];
+			Module.Fields["FK300005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK300103"].FieldElements[1][eFieldValueKey.Display];
 		}
 	}
 }
