@@ -36,6 +36,9 @@ namespace WinRecs.Tests
                 Button save = ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
                 save.PerformClick();
                 profileKey = profile.ModuleDataAccess.RecordKey;
+                Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, a second profile
+                ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "A57 Second";
+                save.PerformClick();
                 Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, saved with no name
                 save.PerformClick();
             });
@@ -46,13 +49,18 @@ namespace WinRecs.Tests
                 if (!(form is fAbstractProfile)) { return; }
                 IModule profile = Choose(form, eModuleType.DAD);
                 listed = Profiles(form).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-                Profiles(form).Items[0].Selected = true;
+                Profiles(form).Items[1].Selected = true;
+                Profiles(form).Items[0].Selected = true; // picked one after the other: no prompt
                 diagnosis = profile.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Input];
+                Type(profile, FieldKeysDAD.RegisterNumber, "123456");
+                Answer = "No";
+                Profiles(form).Items[1].Selected = true; // a changed profile prompts
+                Answer = "OK";
             });
 
-            Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered" }, Shown);
+            Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?" }, Shown);
             Assert.Equal("1 A57 Pneumonia", Scalar($"select r.isprofile || ' ' || p.profilename from vh_record r join vh_profile p on p.recordid = r.recordid where r.recordid = {profileKey}"));
-            Assert.Equal(new[] { "A57 Pneumonia" }, listed);
+            Assert.Equal(new[] { "A57 Pneumonia", "A57 Second" }, listed);
             Assert.Equal("J189", diagnosis);
 
             // A new abstract for a chart: its menu's Auto Code > Profile stops at the record profile list's licence key (refused

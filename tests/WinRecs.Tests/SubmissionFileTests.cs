@@ -653,6 +653,8 @@ namespace WinRecs.Tests
             Assert.EndsWith("5100620243" + "2     ", lines[0]);
             Assert.Contains("Lavoie", lines[1]);
             Assert.Contains("2024/10/03", lines[1]);
+            Assert.Contains("C56C1", lines[1]); // the chart number typed, not the chart's key
+            Assert.DoesNotContain("1900/01/01", lines[1]); // the admission's empty discharge date is blank
             Assert.Contains("Gagnon", lines[2]);
             Assert.Equal("27090 27089 27089 27090", Scalar("select string_agg(s.isfilecreate::text, ' ' order by v.visitdate desc) from vh_status s join vh_visit v on v.recordid = s.recordid " +
                 "where s.recordid in (" + records + ")"));
