@@ -90,3 +90,31 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (1072, 0, 0, 0, 'M', 'M', 'Months', 'Months', '2000-01-01', '2099-12-31', 10112),
   (1073, 0, 0, 0, 'Y', 'Y', 'Years', 'Years', '2000-01-01', '2099-12-31', 10112);
 
+
+-- The grouper tables the record saves read (issue 67), in their plainest form, with the rows a site loads for the years the
+-- CMG/CACS rows above cover (2019, 2024):
+-- the VALREFEN rehab patient group (028 cModuleGrouperFIM): the client group's rehab group (cGetRehabGroup, tGrouper_RPG_RG), its
+-- patient group by the admission's FIM motor and cognitive scores and age (cGetRehabPatientGroup, tGrouper_RPG_RPG) and the
+-- group's weight per fiscal year (cFetchRehabWeight, tGrouper_RPG_RPW): unilateral hip replacement (client group 0851) in two
+-- motor bands; the client group's code list (LU_Rehab_Client_Group, the VALREFEN edit 000940) holds it.
+CREATE TABLE IF NOT EXISTS tgrouper_rpg_rg (rcg varchar(20), rg varchar(50));
+CREATE TABLE IF NOT EXISTS tgrouper_rpg_rpg (rg varchar(50), motor1 integer, motor2 integer, cognitive1 integer, cognitive2 integer,
+  age1 integer, age2 integer, rpg varchar(20));
+CREATE TABLE IF NOT EXISTS tgrouper_rpg_rpw (fiscalyear integer, rpg varchar(20), weight numeric, trim numeric, pdw numeric,
+  shortstay numeric, shorttrim numeric);
+INSERT INTO tgrouper_rpg_rg VALUES ('0851', '0851');
+INSERT INTO tgrouper_rpg_rpg VALUES ('0851', 13, 44, 5, 35, 0, 130, '1088'), ('0851', 45, 91, 5, 35, 0, 130, '1089');
+INSERT INTO tgrouper_rpg_rpw SELECT y, g, w, 30, 0.03, 0.1, 4 FROM (VALUES (2019), (2024)) AS y (y)
+  CROSS JOIN (VALUES ('1088', 1.1), ('1089', 0.8)) AS g (g, w);
+INSERT INTO lu_rehab_client_group (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto)
+  VALUES (851, 0, 0, '', '0851', '0851', 'Unilateral hip replacement', 'Unilateral hip replacement', '2000-01-01', '2099-12-31');
+-- The IRRS resource utilization groups (028 cCalcGrouperIRRS_RUGS -> cSetIRRS_RUGS: RUG_Group and its case-mix index by RUG_ID,
+-- 1-44 in the order the calculation numbers them); a site loads the CMI values.
+CREATE TABLE IF NOT EXISTS rug_irrs_main (rug_id integer, rug_group varchar(10), cmi_2018 numeric);
+INSERT INTO rug_irrs_main (rug_id, rug_group) SELECT row_number() OVER (), g FROM unnest(ARRAY['RUC', 'RUB', 'RUA', 'RVC', 'RVB', 'RVA',
+  'RHC', 'RHB', 'RHA', 'RMC', 'RMB', 'RMA', 'RLB', 'RLA', 'SE3', 'SE2', 'SE1', 'SSC', 'SSB', 'SSA', 'CC2', 'CC1', 'CB2', 'CB1', 'CA2',
+  'CA1', 'BB2', 'BB1', 'BA2', 'BA1', 'IB2', 'IB1', 'IA2', 'IA1', 'PE2', 'PE1', 'PD2', 'PD1', 'PC2', 'PC1', 'PB2', 'PB1', 'PA2', 'PA1']) AS g;
+-- The SDS CACS results (cSaveGrouperCACS_SDS / cFetchGrouperCACS_SDS and their Investigate pair; the SDS file's grouper question,
+-- 001 cFileLayoutSubmitCIHI_SDS, counts them), as NACRS_GrouperCACS above.
+CREATE TABLE IF NOT EXISTS sds_groupercacs (LIKE nacrs_groupercacs);
+CREATE TABLE IF NOT EXISTS sds_groupercacs_investigative (LIKE nacrs_groupercacs_investigative);
