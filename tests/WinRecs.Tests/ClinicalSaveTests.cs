@@ -214,6 +214,35 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        [Fact]
+        public void ValrefenAdmission_IsSavedWithTheRehabPatientGroupOfItsClientGroupAndAdmissionFimScores()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A67RPG");
+            IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentVALREFEN_Admit);
+            WithFind(controller, "A67RPG", window.mnuActionsNew, PickTheChart);
+            Type(admission, FieldKeysVALREFEN.InstitutionNumber, "51005");
+            Type(admission, FieldKeysVALREFEN.HealthCareNumber, "1234567897");
+            Type(admission, FieldKeysVALREFEN.BirthDate, "1950/01/01"); // FIM items are taken from 14 years on (the age at the admit date)
+            Type(admission, FieldKeysVALREFEN.AdmitDate, "2024/06/03");
+            for (int key = 100311; key <= 100317; key++) { Type(admission, "FK" + key, key == 100311 ? "1" : "0"); }
+            Type(admission, FieldKeysVALREFEN.AdmitClass, "1");
+            Type(admission, FieldKeysVALREFEN.ClientGroup, "0851"); // unilateral hip replacement
+            // The admission's FIM items, 5 each: motor 60 (twelve items, the shower transfer not counted), cognitive 25.
+            foreach (int key in new[] { 101811, 101812, 101813, 101814, 101815, 101816, 101821, 101822, 101826, 101827, 101828, 101831, 101833, 101836, 101838, 101841, 101842, 101843 })
+            {
+                Type(admission, "FK" + key, "5");
+            }
+            foreach (string mode in new[] { FieldKeysVALREFEN.WalkMode, FieldKeysVALREFEN.ComprehensionMode, FieldKeysVALREFEN.ExpressionMode }) { Type(admission, mode, "1"); }
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            // Motor 45 to 91 of the rehab group 0851: patient group 1089 (db/seed/52_grouper_methodology.sql).
+            Assert.Equal("60 25 0851 1089", Scalar("select fim_motor || ' ' || fim_cognitive || ' ' || rehabgroup || ' ' || rehabpatientgroup from valrefen_abstract " +
+                $"where recordid = {admission.ModuleDataAccess.RecordKey}"));
+            window.Dispose();
+        }
+
         public void Dispose()
         {
             Answering.Stop();
