@@ -101,3 +101,12 @@ BEGIN
 END $$;
 CREATE TRIGGER dad_diagnosis_code BEFORE INSERT OR UPDATE ON dad_diagnosis FOR EACH ROW EXECUTE FUNCTION dad_code_key('diagnosiscode');
 CREATE TRIGGER dad_intervention_code BEFORE INSERT OR UPDATE ON dad_intervention FOR EACH ROW EXECUTE FUNCTION dad_code_key('interventioncode');
+
+-- The visit's diagnosis and intervention keys (ICD_Diagnosis10 / ICD_Interventions10 RecordID), as the first commit's SQL reads
+-- them from VH_Visit (028 cSelectRecordCJRR, cFecthAbstractCJRR; 031 cFetchRecordClone, cLoadVisitHistoryGrid). The visit
+-- diagnosis of DAD, SDS and NACRS (FK19999, FK29999, FK39999: the key of the first diagnosis, a look-up of ICD_Diagnosis10 as
+-- that diagnosis is, db/seed/53_submission.sql) is kept there. (The visit intervention fields hold the intervention's code, not
+-- a key, as the intervention fields do: they stay in their abstract.)
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS diagnosiscode bigint, ADD COLUMN IF NOT EXISTS interventioncode bigint;
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'DiagnosisCode', maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0
+  WHERE fieldid IN (19999, 29999, 39999);

@@ -107,3 +107,42 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (3011, 0, 0, 0, 'NT', 'NT', 'Northwest Territories', 'Northwest Territories', '2000-01-01', '2099-12-31', 30014),
   (3012, 0, 0, 0, 'YT', 'YT', 'Yukon', 'Yukon', '2000-01-01', '2099-12-31', 30014),
   (3013, 0, 0, 0, 'NU', 'NU', 'Nunavut', 'Nunavut', '2000-01-01', '2099-12-31', 30014);
+
+-- The CJRR hip and knee look-up fields (LU_LookUps, look-up layout 1, LookUpID = the field's id), the codes the CJRR rules compare
+-- them with: record type FK40102/FK50102 (016 CJRR_EditMethods2016 22-1/22-2: H hip, K knee; 028 ModuleCJRRH/ModuleCJRRK.PostNew
+-- set their keys 5001 and 6001), health card authority
+-- FK40114/FK50114 (the provinces' codes; CJRRH/CJRRK_StateMethods2013: N/A, no health card number), gender FK40118/FK50118,
+-- side FK40123/FK50123 (L, R) and replacement type FK40124/FK50124 (22-1/22-2: 2 revision; 1 primary).
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (5001, 0, 0, 0, 'H', 'H', 'Hip', 'Hip', '2000-01-01', '2099-12-31', 40102),
+  (4011401, 0, 0, 0, 'ON', 'ON', 'Ontario', 'Ontario', '2000-01-01', '2099-12-31', 40114),
+  (4011402, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 40114),
+  (4011403, 0, 0, 0, 'N/A', 'N/A', 'Not applicable', 'Not applicable', '2000-01-01', '2099-12-31', 40114),
+  (4011801, 0, 0, 0, 'M', 'M', 'Male', 'Male', '2000-01-01', '2099-12-31', 40118),
+  (4011802, 0, 0, 0, 'F', 'F', 'Female', 'Female', '2000-01-01', '2099-12-31', 40118),
+  (4011803, 0, 0, 0, 'O', 'O', 'Other', 'Other', '2000-01-01', '2099-12-31', 40118),
+  (4011804, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 40118),
+  (4012301, 0, 0, 0, 'L', 'L', 'Left', 'Left', '2000-01-01', '2099-12-31', 40123),
+  (4012302, 0, 0, 0, 'R', 'R', 'Right', 'Right', '2000-01-01', '2099-12-31', 40123),
+  (4012401, 0, 0, 0, '1', '1', 'Primary', 'Primary', '2000-01-01', '2099-12-31', 40124),
+  (4012402, 0, 0, 0, '2', '2', 'Revision', 'Revision', '2000-01-01', '2099-12-31', 40124),
+  (6001, 0, 0, 0, 'K', 'K', 'Knee', 'Knee', '2000-01-01', '2099-12-31', 50102),
+  (5011401, 0, 0, 0, 'ON', 'ON', 'Ontario', 'Ontario', '2000-01-01', '2099-12-31', 50114),
+  (5011402, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 50114),
+  (5011403, 0, 0, 0, 'N/A', 'N/A', 'Not applicable', 'Not applicable', '2000-01-01', '2099-12-31', 50114),
+  (5011801, 0, 0, 0, 'M', 'M', 'Male', 'Male', '2000-01-01', '2099-12-31', 50118),
+  (5011802, 0, 0, 0, 'F', 'F', 'Female', 'Female', '2000-01-01', '2099-12-31', 50118),
+  (5011803, 0, 0, 0, 'O', 'O', 'Other', 'Other', '2000-01-01', '2099-12-31', 50118),
+  (5011804, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 50118),
+  (5012301, 0, 0, 0, 'L', 'L', 'Left', 'Left', '2000-01-01', '2099-12-31', 50123),
+  (5012302, 0, 0, 0, 'R', 'R', 'Right', 'Right', '2000-01-01', '2099-12-31', 50123),
+  (5012401, 0, 0, 0, '1', '1', 'Primary', 'Primary', '2000-01-01', '2099-12-31', 50124),
+  (5012402, 0, 0, 0, '2', '2', 'Revision', 'Revision', '2000-01-01', '2099-12-31', 50124);
+
+-- The chart's high-risk flag FK1025 (CPI_Record.HighRisk) is a look-up (layout 1, LookUpID 1025) kept as its code's key, as
+-- 016 cCheckHighRisk reads it (LU_LookUps by RecordID = HighRisk; the request's chart is high risk when its code is Y).
+ALTER TABLE cpi_record ALTER COLUMN highrisk TYPE bigint USING nullif(highrisk, '')::bigint;
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 1025 WHERE fieldid = 1025;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (102501, 0, 0, 0, 'Y', 'Y', 'High risk', 'High risk', '2000-01-01', '2099-12-31', 1025),
+  (102502, 0, 0, 0, 'N', 'N', 'Not high risk', 'Not high risk', '2000-01-01', '2099-12-31', 1025);
