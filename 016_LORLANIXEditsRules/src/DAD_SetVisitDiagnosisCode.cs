@@ -17,8 +17,8 @@ namespace LORLANIX.EditsRules
             occurrenceNumber <= 1
          )
          {
-            Module.Fields["FK19999"].FieldElements[1][eFieldValueKey.Validate] 
-               = Module.Fields["FK11104"].FieldElements[1][eFieldValueKey.Validate];
+            Module.Fields["FK19999"].FieldElements[1][eFieldValueKey.System] 
+               = Module.Fields["FK11104"].FieldElements[1][eFieldValueKey.System];
          }
       }
    }
