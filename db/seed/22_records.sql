@@ -119,9 +119,12 @@ CREATE OR REPLACE FUNCTION getcaretype(appid integer, kind integer) RETURNS varc
   SELECT (CASE WHEN appid IN (10000, 10001) THEN 'A' WHEN appid = 20000 THEN 'D' WHEN appid BETWEEN 30000 AND 30003 THEN 'B'
                WHEN appid IN (40000, 50000) THEN 'J' ELSE '' END)::varchar
 $$;
--- The chart's high-risk flag FK1025 (CPI_Record.HighRisk) is a look-up (layout 1, LookUpID 1025) storing its key: 016 cCheckHighRisk,
--- which ROI runs when a request fills its chart, reads the key (HighRisk > 0) and compares its code with Y.
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 1025 WHERE fieldid = 1025;
-INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
-  (102501, 0, 0, 0, 'Y', 'Y', 'High risk', 'High risk', '2000-01-01', '2099-12-31', 1025),
-  (102502, 0, 0, 0, 'N', 'N', 'Not high risk', 'Not high risk', '2000-01-01', '2099-12-31', 1025);
+
+-- The visit's diagnosis and intervention keys (ICD_Diagnosis10 / ICD_Interventions10 RecordID), as the first commit's SQL reads
+-- them from VH_Visit (028 cSelectRecordCJRR, cFecthAbstractCJRR; 031 cFetchRecordClone, cLoadVisitHistoryGrid). The visit
+-- diagnosis of DAD, SDS and NACRS (FK19999, FK29999, FK39999: the key of the first diagnosis, a look-up of ICD_Diagnosis10 as
+-- that diagnosis is, db/seed/53_submission.sql) is kept there. (The visit intervention fields hold the intervention's code, not
+-- a key, as the intervention fields do: they stay in their abstract.)
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS diagnosiscode bigint, ADD COLUMN IF NOT EXISTS interventioncode bigint;
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'DiagnosisCode', maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0
+  WHERE fieldid IN (19999, 29999, 39999);
