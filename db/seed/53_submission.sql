@@ -141,7 +141,6 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
 
 -- The chart's high-risk flag FK1025 (CPI_Record.HighRisk) is a look-up (layout 1, LookUpID 1025) kept as its code's key, as
 -- 016 cCheckHighRisk reads it (LU_LookUps by RecordID = HighRisk; the request's chart is high risk when its code is Y).
-ALTER TABLE cpi_record ALTER COLUMN highrisk TYPE bigint USING nullif(highrisk, '')::bigint;
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 1025 WHERE fieldid = 1025;
 INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
   (102501, 0, 0, 0, 'Y', 'Y', 'High risk', 'High risk', '2000-01-01', '2099-12-31', 1025),
