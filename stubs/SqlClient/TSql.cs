@@ -17,6 +17,11 @@ namespace Microsoft.Data.SqlClient
         /// <summary>The statements of a command: its T-SQL translated, with the batch's control flow (IF/ELSE, variables) as nodes.</summary>
         internal static List<TSqlNode> Parse(string text, CommandType type, SqlParameterCollection parameters)
         {
+            // A procedure command whose text is a batch, not a name (the locator's LOC_* readers), runs that batch.
+            if (type == CommandType.StoredProcedure && !Regex.IsMatch(text ?? "", @"^\s*[\w.\[\]]+\s*$", Options))
+            {
+                type = CommandType.Text;
+            }
             if (type == CommandType.StoredProcedure)
             {
                 return new List<TSqlNode> { new TSqlNode(TSqlNodeKind.Sql, ProcedureCall(text, parameters)) };
