@@ -24,6 +24,8 @@ namespace LORLANIX.WinRecs
             // A null result from GetModule would throw here.
             if(eModuleID.ChartLocator == baseModule.ModuleElement.ModuleID)
             {
+                // The locator's transaction is a new record of the module, as cLaunchLocator starts it.
+                cRecordNew.Execute(coreController, baseModule, false, 0, 0, 0);
                 new fChartLocator(coreController, baseModule).ShowDialog();
             }   
             return baseModule;
