@@ -198,6 +198,83 @@ namespace WinRecs.Tests
             }
         }
 
+        /// <summary>A chart with two volumes (Modules > Synch (Volumes)); Modules > Pending File lists them, refuses a request with
+        /// no location, requests the first to the clinic and loans the second; View > Chart Activity of each volume (picked in View >
+        /// Chart Volume) lists its row.</summary>
+        [Fact]
+        public void ChartLocator_RequestAndLoan_AreListedInChartActivity()
+        {
+            fWinRecs window = SignedIn(out ICoreController controller);
+            try
+            {
+                NewChart(window, controller, "A65LC1");
+                IModule volumes = OpenModule(window, controller, eModuleID.Volumes);
+                long first = EnterRecord(window, volumes, "A65LC1", "vol_record", "FK2040108", "V1");
+                long second = EnterRecord(window, volumes, "A65LC1", "vol_record", "FK2040108", "V2");
+
+                var shown = new List<string>();
+                var listed = new List<string>();
+                var saved = new List<string>();
+                Exception failure = null;
+                using (var user = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(b => b.Visible).ToList())
+                        {
+                            shown.Add(string.Join("|", Descendants(box).OfType<Label>().Select(l => l.Text)));
+                            box.Close();
+                        }
+                        fChartLocator locator = Application.OpenForms.OfType<fChartLocator>().FirstOrDefault(f => f.Visible);
+                        if (locator == null) { return; }
+                        user.Stop();
+                        try
+                        {
+                            var grid = (DataGridView)Private(locator, "grdVolumes");
+                            locator.ChartNumber = "A65LC1";
+                            ((Button)Private(locator, "btnFind")).PerformClick();
+                            listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Volume"].Value)));
+                            void Save(long volume, int type, int location)
+                            {
+                                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells[0].Value) == volume).Cells["Volume"];
+                                ((ComboBox)Private(locator, "cboType")).SelectedValue = (long)type;
+                                ((ComboBox)Private(locator, "cboLocation")).SelectedValue = (long)location;
+                                ((ComboBox)Private(locator, "cboBorrower")).SelectedValue = 1L;
+                                ((Button)Private(locator, "btnSave")).PerformClick();
+                            }
+                            shown.AddRange(Answered(() => Save(first, 3, 0)));
+                            saved.AddRange(Answered(() => { Save(first, 3, 2); Save(second, 1, 2); }));
+                        }
+                        catch (Exception ex) { failure = ex; }
+                        locator.Close();
+                    };
+                    user.Start();
+                    Items(window.mnuModules.Items).First(i => eModuleID.ChartLocator.Equals(i.Tag)).PerformClick();
+                }
+                if (failure != null) { throw new Exception("in the locator", failure); }
+                Assert.Equal(new[] { "V 000002", "V 000001" }, listed);
+                Assert.Equal(new[] { "LOC 000004" }, shown);
+                Assert.Empty(saved);
+
+                typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), volumes);
+                ChartVolumeActivitySubToolWindow activity = View<ChartVolumeActivitySubToolWindow>(window, volumes, "mnuViewChartActivity", "chartActivityToolWindow");
+                ChartVolumeSubToolWindow chartVolume = View<ChartVolumeSubToolWindow>(window, volumes, "mnuViewChartVolume", "chartVolumeToolWindow");
+                var volumeList = (Xceed.Grid.GridControl)Private(chartVolume, "gridControl");
+                string Activity(long volume)
+                {
+                    Xceed.Grid.DataRow row = volumeList.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => Convert.ToString(r.Cells[0].Value) == volume.ToString());
+                    typeof(ChartVolumeSubToolWindow).GetMethod("cell_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chartVolume, new object[] { row.Cells[1], EventArgs.Empty });
+                    return string.Join(" // ", Rows(activity).Select(r => r[2] + " " + r[3]));
+                }
+                Assert.Equal("Request Clinic", Activity(first));
+                Assert.Equal("Loan Clinic", Activity(second));
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
         /// <summary>View > (window): the module's sub tool window in the tool window the dock manager shows.</summary>
         private static T View<T>(fWinRecs window, IModule module, string menu, string toolWindow) where T : Control
         {
