@@ -18,6 +18,7 @@ namespace Tests.Shared
     {
         private static readonly object Gate = new object();
         private static bool prepared;
+        private static int running;
 
         // xunit makes this attribute for each test before it makes the test's class, whose constructor may already add rows.
         public ShippedDatabaseAttribute()
@@ -49,14 +50,21 @@ namespace Tests.Shared
                     "  execute format('create table test_shipped.%I as table public.%I', t, t); " +
                     "  execute format('create trigger test_shipped_note after insert or update or delete or truncate on public.%I for each statement execute function test_shipped.note()', t); " +
                     "end loop; end $$");
-                EventHandler drop = (sender, e) => Run("do $$ begin if to_regclass('test_shipped.changed') is not null then perform test_shipped.restore(); " +
-                                                       "drop schema test_shipped cascade; end if; end $$");
+                // A domain that ends while a test still runs (a thread's unhandled exception) leaves the snapshot to the next start.
+                EventHandler drop = (sender, e) => { if (running == 0) Run("do $$ begin if to_regclass('test_shipped.changed') is not null then perform test_shipped.restore(); " +
+                                                       "drop schema test_shipped cascade; end if; end $$"); };
                 AppDomain.CurrentDomain.DomainUnload += drop;
                 AppDomain.CurrentDomain.ProcessExit += drop;
             }
         }
 
-        public override void After(MethodInfo methodUnderTest) => Run("select test_shipped.restore()");
+        public override void Before(MethodInfo methodUnderTest) => System.Threading.Interlocked.Increment(ref running);
+
+        public override void After(MethodInfo methodUnderTest)
+        {
+            try { Run("select test_shipped.restore()"); }
+            finally { System.Threading.Interlocked.Decrement(ref running); }
+        }
 
         private static void Run(string sql)
         {

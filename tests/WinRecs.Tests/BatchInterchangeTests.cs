@@ -87,7 +87,7 @@ namespace WinRecs.Tests
                 }
                 // The Batch In file dialog (the platform's own dialog form).
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Namespace == "System.Windows.Forms");
-                if (dialog != null && fileToOpen != null)
+                if (dialog != null && fileToOpen != null && DatabaseUpdateTests.Listed(dialog))
                 {
                     All(dialog).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileToOpen;
                     All(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();

@@ -40,7 +40,7 @@ namespace WinRecs.Tests
                 timer.Tick += (s, e) =>
                 {
                     Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm" && f.Text == "Open");
-                    if (dialog != null) { Choose(dialog, Patch); return; }
+                    if (dialog != null) { if (Listed(dialog)) { Choose(dialog, Patch); } return; }
                     if (update != null || (update = Application.OpenForms.OfType<fDatabaseUpdate>().FirstOrDefault(f => f.Visible)) == null) { return; }
                     update.BeginInvoke(new Action(() =>
                     {
@@ -99,6 +99,17 @@ namespace WinRecs.Tests
         {
             ToolsMenuTests.All(dialog).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             ToolsMenuTests.All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+        }
+
+        /// <summary>
+        /// Whether Mono's file dialog has listed its folder: a worker thread lists it and hands the list to the dialog, so a dialog
+        /// answered before that closes under the worker, whose call then throws on its thread and ends the test process.
+        /// </summary>
+        internal static bool Listed(Form dialog)
+        {
+            Control view = ToolsMenuTests.All(dialog).First(c => c.GetType().Name == "MWFFileView");
+            object files = Private<object>(view, "vfs");
+            return !(Private<System.Threading.Thread>(files, "worker")?.IsAlive ?? false);
         }
 
         private static void Click(Form form, string tool) => Private<SmartItem>(form, tool).PerformClick();

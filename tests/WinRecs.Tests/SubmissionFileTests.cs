@@ -257,7 +257,8 @@ namespace WinRecs.Tests
                     tool = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !(f is fMessageBoxScreen));
                     if (tool != null) { Form opened = tool; opened.BeginInvoke(new Action(() => { use(opened); used = true; })); }
                 }
-                else if (used && tool.Visible && !Application.OpenForms.OfType<fMessageBoxScreen>().Any(b => b.Visible)) { tool.Close(); }
+                // Closed outside this tick, so that a question the closing asks is answered by the next ticks.
+                else if (used && tool.Visible && !Application.OpenForms.OfType<fMessageBoxScreen>().Any(b => b.Visible)) { used = false; tool.BeginInvoke(new Action(() => { tool.Close(); used = true; })); }
             });
         }
 
