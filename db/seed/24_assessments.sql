@@ -53,17 +53,35 @@ SELECT 330161 + 2 * i + y, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 7003
 FROM (VALUES (0, 'INPUBLICPOL'), (1, 'OUTPUBLICPOL'), (2, 'VET'), (3, 'IND'), (4, 'FEDOTH'), (5, 'WCBPOL'), (6, 'HIP'), (7, 'PUBTRUSTEE'),
   (8, 'pay'), (9, 'outcountrypay'), (10, 'UNK')) p (i, k), LATERAL (VALUES (0, '0', 'No'), (1, k, 'Yes')) a (y, c, d);
 
--- IRRS_SecA / _SecB / _SecAD: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
+-- IRRS_SecA / _SecB / _SecAD / _SecR: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
 -- records and a new assessment loads from them (028 cSaveSyncPatientIRRS, cSaveSyncEncounterIRRS, cLoadSyncPatientIRRS,
--- cLoadSyncEncounterIRRS); the module keeps those keys in IRRS_Visit, under their key names, for the item codes those classes name
+-- cLoadSyncEncounterIRRS, the discharge's cSaveSyncDischargeIRRS and cLoadSyncDischargeIRRS; A9 the assessment date 016 Validators
+-- Check_0035 compares); the module keeps those keys in IRRS_Visit, under their key names, for the item codes those classes name
 -- (the discharge types as the look-up keys the link queries compare).
 CREATE OR REPLACE VIEW irrs_seca AS SELECT recordid, maritalstatus AS a4, suffix, siteidentifier AS a6b, returndate AS a12,
   rfp_prov_this AS a7a, rfp_prov_oth AS a7b, rfp_fed_vac AS a7c, rfp_fed_fnihb AS a7d, rfp_fed_oth AS a7e, rfp_wcbwsib AS a7f,
   rfp_canres_insurpay AS a7g, rfp_canres_publictrustee AS a7h, rfp_canres_selfpay AS a7i, rfp_othcntry_selfpay AS a7j, rfp_unknown AS a7k,
-  nullif(dischassesstype, '')::bigint AS dischassesstype, nullif(dischtracktype, '')::bigint AS dischtracktype FROM irrs_visit;
+  nullif(dischassesstype, '')::bigint AS dischassesstype, nullif(dischtracktype, '')::bigint AS dischtracktype, assessrefdate AS a9 FROM irrs_visit;
 CREATE OR REPLACE VIEW irrs_secb AS SELECT recordid, primarylanguage AS b4, residencecode, rg_b11a_black AS b11a, rg_b11b_eastasian AS b11b,
   rg_b11c_indigenous AS b11c, rg_b11d_latinamerican AS b11d, rg_b11e_middleeastern AS b11e, rg_b11f_southasian AS b11f,
   rg_b11g_southeastasian AS b11g, rg_b11h_white AS b11h, rg_b11i_anotherracecategory AS b11i, rg_b11j_prefernottoanswer AS b11j,
   rg_b11k_askedbutunknown AS b11k, rg_b11l_unknown AS b11l, resstatusadmittedfrom AS b5a, admittedfromfacilitynum AS b5b FROM irrs_visit;
 CREATE OR REPLACE VIEW irrs_secad AS SELECT recordid, privatepayflag AS ad1, bedtype AS ad2, programtype AS ad4a, programstartdate AS ad4b,
   programenddate AS ad4c FROM irrs_visit;
+CREATE OR REPLACE VIEW irrs_secr AS SELECT recordid, residential_livingstatusafterdischarge AS r2, dischargetofacilitynumber AS r4 FROM irrs_visit;
+
+-- The CCRS sections and parts that the record code's SQL names (028 cSaveSyncRecordsCCRS0A, cGetRecordLastFullAssessmentCCRS,
+-- cPurgeCCRS, 001 cFileLayoutCIHI_CCRS and its purge list, 016 CCRS_EditMethodsBase ...): the module keeps all their keys in the
+-- record's CCRS_Abstract row, which each of them is; the medications (U) are their own group, CCRS_SecU_Medication, and the
+-- medications taken off a sent assessment are kept apart until the next file sends their deletion (031 cMedicationDeletionCCRS).
+DO $$ DECLARE t text; BEGIN
+    FOREACH t IN ARRAY ARRAY['ccrs_seca', 'ccrs_secaa', 'ccrs_secab', 'ccrs_secac', 'ccrs_secad', 'ccrs_secb', 'ccrs_seccd', 'ccrs_sece',
+        'ccrs_secf', 'ccrs_secg', 'ccrs_sech', 'ccrs_seci', 'ccrs_seci3_diagnosis', 'ccrs_secj', 'ccrs_seck', 'ccrs_seclo', 'ccrs_secm',
+        'ccrs_secn', 'ccrs_secp', 'ccrs_secqr', 'ccrs_ancillary', 'ccrs_basicoption', 'ccrs_caps', 'ccrs_raps', 'ccrs_rugs_34', 'ccrs_rugs_44',
+        'ccrs_hobic', 'ccrs_outcomescale', 'ccrs_userdefinedset1', 'ccrs_userdefinedset2', 'ccrs_userdefinedset3', 'ccrs_userdefinedset4',
+        'ccrs_userdefinedset5'] LOOP
+        EXECUTE format('CREATE OR REPLACE VIEW %I AS SELECT * FROM ccrs_abstract', t);
+    END LOOP;
+END $$;
+CREATE TABLE IF NOT EXISTS ccrs_secu_medicationdeleted (recordid bigint NOT NULL, occurrence integer, u1 varchar, u2 varchar, u3 varchar,
+    u4 varchar, u5 varchar, u6 varchar, y1 varchar, y3 varchar);

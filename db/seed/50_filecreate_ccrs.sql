@@ -99,7 +99,7 @@ CREATE OR REPLACE FUNCTION ccrs_2022_submit_status(institution integer, batchyea
     WHERE l.recordid = s.recordid AND s.iscorrect = 27092 AND l.layouttype = 200 AND l.institutionnumber = $1 AND l.batchyear = $2::integer AND l.batchperiod = $3;
     UPDATE vh_status s SET isfilecreate = 27089, iscomplete = 27088, filecreatedate = to_char(now(), 'YYYY/MM/DD') FROM w3_filecreaterecordlist l
     WHERE l.recordid = s.recordid AND s.isfilecreate = 27090 AND l.layouttype = 200 AND l.institutionnumber = $1 AND l.batchyear = $2::integer AND l.batchperiod = $3;
-    UPDATE ccrs_md m SET isfile_md = '1' FROM w3_filecreaterecordlist l
+    UPDATE ccrs_secu_medication m SET isfile = '1' FROM w3_filecreaterecordlist l
     WHERE l.recordid = m.recordid AND l.layouttype = 200 AND l.institutionnumber = $1 AND l.batchyear = $2::integer AND l.batchperiod = $3 $$;
 
 -- The window's checks after its verify (cCheckParentFile_CCRS, cCheckParentValid_CCRS): the batch's assessments whose link's
