@@ -88,6 +88,39 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void CcrsAdmission_SavedAgainAfterItsFullAssessment_SyncsItsMaritalStatusOverTheLinksSectionA()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A67CCRS");
+            IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_0A);
+            WithFind(controller, "A67CCRS", window.mnuActionsNew, PickTheChart);
+            Type(admission, FieldKeysCCRS.AdmitDate, "2025/01/06");
+            Type(admission, FieldKeysCCRS.RegisterNumber, "54067");
+            Type(admission, "FK200210", "1"); // A5, marital status: never married
+            window.mnuActionsSave.PerformClick();
+            IModule full = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_01);
+            WithFind(controller, "54067", window.mnuActionsNew, PickTheChart, eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber);
+            foreach (var (key, value) in new[] { ("FK201512", "165"), ("FK201513", "70"), ("FK201705", "0"), ("FK201706", "0") }) { Type(full, key, value); }
+            window.mnuActionsSave.PerformClick();
+
+            // The admission, found again and saved married, writes its status over its link's CCRS_SecA (028 cSaveSyncRecordsCCRS0A).
+            long link = admission.ModuleDataAccess.RecordKey;
+            window.Dispose();
+            window = SignedInWindow(out controller);
+            admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_0A);
+            WithFind(controller, "54067", window.mnuActionsFind, find => PickTheChart(find, row => Convert.ToString(row[0]) == link.ToString()), eModuleID.CurrentCCRS_0A, FieldKeysCCRS.RegisterNumber);
+            Assert.Equal(link, admission.ModuleDataAccess.RecordKey);
+            window.mnuActionsEdit.PerformClick();
+            Type(admission, "FK200210", "2");
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal("200000 2;200005 2", Scalar("select string_agg(r.appid || ' ' || a.maritalstatus, ';' order by r.recordid) from vh_record r " +
+                $"join ccrs_abstract a on a.recordid = r.recordid where r.patientid = {chartKey} and r.linkid = {link}"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void MhrsAdmission_ForAPickedChart_IsSavedOnItsOwnLinkOnceItsMessagesAreAnswered()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
