@@ -22,13 +22,14 @@ DELETE FROM fld_usersfields WHERE fieldid IN (200150, 200151, 200152, 200158) AN
   (VALUES (200000, 200150), (200001, 200150), (200002, 200150), (200005, 200151), (200006, 200151), (200007, 200151),
           (200003, 200158), (200009, 200152), (200010, 200152), (200011, 200152));
 
--- VALREFEN_Demographic / _ClientInfo / _Administrative / _Activity: the parts of a VALREFEN record that a save shares over its
--- link (028 cSaveSyncRecordsNRSA), the purges, the file screens and the record find read; the module keeps those keys in its
+-- VALREFEN_Demographic / _ClientInfo / _Administrative / _Activity / _Health: the parts of a VALREFEN record that a save shares over
+-- its link (028 cSaveSyncRecordsNRSA), the purges, the file screens, the record find and the FIM grouper read; the module keeps those keys in its
 -- abstract table under the same column names (as dad_visit over dad_abstract, 22_records.sql).
 CREATE OR REPLACE VIEW valrefen_demographic AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_clientinfo AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_administrative AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_activity AS SELECT * FROM valrefen_abstract;
+CREATE OR REPLACE VIEW valrefen_health AS SELECT * FROM valrefen_abstract;
 
 -- The IRRS assessment type FK700110 (VH_Record.AssessmentType) is a look-up (LU_LookUps, look-up layout 1, LookUpID = the field's
 -- id): each IRRS module's PostNew stores its key, 330001 ... 330006 for 01 ... 06, 330000 for the referral 0R (as 031 fChangeAssessmentTypeIRRS and the IRRS
@@ -53,11 +54,10 @@ SELECT 330161 + 2 * i + y, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 7003
 FROM (VALUES (0, 'INPUBLICPOL'), (1, 'OUTPUBLICPOL'), (2, 'VET'), (3, 'IND'), (4, 'FEDOTH'), (5, 'WCBPOL'), (6, 'HIP'), (7, 'PUBTRUSTEE'),
   (8, 'pay'), (9, 'outcountrypay'), (10, 'UNK')) p (i, k), LATERAL (VALUES (0, '0', 'No'), (1, k, 'Yes')) a (y, c, d);
 
--- IRRS_SecA / _SecB / _SecAD / _SecR: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
+-- IRRS_SecA / _SecB / _SecAD: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
 -- records and a new assessment loads from them (028 cSaveSyncPatientIRRS, cSaveSyncEncounterIRRS, cLoadSyncPatientIRRS,
--- cLoadSyncEncounterIRRS, the discharge's cSaveSyncDischargeIRRS and cLoadSyncDischargeIRRS; A9 the assessment date 016 Validators
--- Check_0035 compares); the module keeps those keys in IRRS_Visit, under their key names, for the item codes those classes name
--- (the discharge types as the look-up keys the link queries compare).
+-- cLoadSyncEncounterIRRS; A9 the assessment date 016 Validators Check_0035 compares); the module keeps those keys in IRRS_Visit, under
+-- their key names, for the item codes those classes name (the discharge types as the look-up keys the link queries compare).
 CREATE OR REPLACE VIEW irrs_seca AS SELECT recordid, maritalstatus AS a4, suffix, siteidentifier AS a6b, returndate AS a12,
   rfp_prov_this AS a7a, rfp_prov_oth AS a7b, rfp_fed_vac AS a7c, rfp_fed_fnihb AS a7d, rfp_fed_oth AS a7e, rfp_wcbwsib AS a7f,
   rfp_canres_insurpay AS a7g, rfp_canres_publictrustee AS a7h, rfp_canres_selfpay AS a7i, rfp_othcntry_selfpay AS a7j, rfp_unknown AS a7k,
@@ -68,7 +68,6 @@ CREATE OR REPLACE VIEW irrs_secb AS SELECT recordid, primarylanguage AS b4, resi
   rg_b11k_askedbutunknown AS b11k, rg_b11l_unknown AS b11l, resstatusadmittedfrom AS b5a, admittedfromfacilitynum AS b5b FROM irrs_visit;
 CREATE OR REPLACE VIEW irrs_secad AS SELECT recordid, privatepayflag AS ad1, bedtype AS ad2, programtype AS ad4a, programstartdate AS ad4b,
   programenddate AS ad4c FROM irrs_visit;
-CREATE OR REPLACE VIEW irrs_secr AS SELECT recordid, residential_livingstatusafterdischarge AS r2, dischargetofacilitynumber AS r4 FROM irrs_visit;
 
 -- The CCRS sections and parts that the record code's SQL names (028 cSaveSyncRecordsCCRS0A, cGetRecordLastFullAssessmentCCRS,
 -- cPurgeCCRS, 001 cFileLayoutCIHI_CCRS and its purge list, 016 CCRS_EditMethodsBase ...): the module keeps all their keys in the
