@@ -22,13 +22,14 @@ DELETE FROM fld_usersfields WHERE fieldid IN (200150, 200151, 200152, 200158) AN
   (VALUES (200000, 200150), (200001, 200150), (200002, 200150), (200005, 200151), (200006, 200151), (200007, 200151),
           (200003, 200158), (200009, 200152), (200010, 200152), (200011, 200152));
 
--- VALREFEN_Demographic / _ClientInfo / _Administrative / _Activity: the parts of a VALREFEN record that a save shares over its
--- link (028 cSaveSyncRecordsNRSA), the purges, the file screens and the record find read; the module keeps those keys in its
+-- VALREFEN_Demographic / _ClientInfo / _Administrative / _Activity / _Health: the parts of a VALREFEN record that a save shares over
+-- its link (028 cSaveSyncRecordsNRSA), the purges, the file screens, the record find and the FIM grouper read; the module keeps those keys in its
 -- abstract table under the same column names (as dad_visit over dad_abstract, 22_records.sql).
 CREATE OR REPLACE VIEW valrefen_demographic AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_clientinfo AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_administrative AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_activity AS SELECT * FROM valrefen_abstract;
+CREATE OR REPLACE VIEW valrefen_health AS SELECT * FROM valrefen_abstract;
 
 -- The IRRS assessment type FK700110 (VH_Record.AssessmentType) is a look-up (LU_LookUps, look-up layout 1, LookUpID = the field's
 -- id): each IRRS module's PostNew stores its key, 330001 ... 330006 for 01 ... 06, 330000 for the referral 0R (as 031 fChangeAssessmentTypeIRRS and the IRRS
@@ -55,12 +56,12 @@ FROM (VALUES (0, 'INPUBLICPOL'), (1, 'OUTPUBLICPOL'), (2, 'VET'), (3, 'IND'), (4
 
 -- IRRS_SecA / _SecB / _SecAD: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
 -- records and a new assessment loads from them (028 cSaveSyncPatientIRRS, cSaveSyncEncounterIRRS, cLoadSyncPatientIRRS,
--- cLoadSyncEncounterIRRS); the module keeps those keys in IRRS_Visit, under their key names, for the item codes those classes name
--- (the discharge types as the look-up keys the link queries compare).
+-- cLoadSyncEncounterIRRS; A9 the assessment date 016 Validators Check_0035 compares); the module keeps those keys in IRRS_Visit, under
+-- their key names, for the item codes those classes name (the discharge types as the look-up keys the link queries compare).
 CREATE OR REPLACE VIEW irrs_seca AS SELECT recordid, maritalstatus AS a4, suffix, siteidentifier AS a6b, returndate AS a12,
   rfp_prov_this AS a7a, rfp_prov_oth AS a7b, rfp_fed_vac AS a7c, rfp_fed_fnihb AS a7d, rfp_fed_oth AS a7e, rfp_wcbwsib AS a7f,
   rfp_canres_insurpay AS a7g, rfp_canres_publictrustee AS a7h, rfp_canres_selfpay AS a7i, rfp_othcntry_selfpay AS a7j, rfp_unknown AS a7k,
-  nullif(dischassesstype, '')::bigint AS dischassesstype, nullif(dischtracktype, '')::bigint AS dischtracktype FROM irrs_visit;
+  nullif(dischassesstype, '')::bigint AS dischassesstype, nullif(dischtracktype, '')::bigint AS dischtracktype, assessrefdate AS a9 FROM irrs_visit;
 CREATE OR REPLACE VIEW irrs_secb AS SELECT recordid, primarylanguage AS b4, residencecode, rg_b11a_black AS b11a, rg_b11b_eastasian AS b11b,
   rg_b11c_indigenous AS b11c, rg_b11d_latinamerican AS b11d, rg_b11e_middleeastern AS b11e, rg_b11f_southasian AS b11f,
   rg_b11g_southeastasian AS b11g, rg_b11h_white AS b11h, rg_b11i_anotherracecategory AS b11i, rg_b11j_prefernottoanswer AS b11j,
@@ -83,3 +84,19 @@ UNION ALL SELECT 10011200 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 
 UNION ALL SELECT f * 100 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', f FROM (VALUES (100207), (200120)) p (f),
   (VALUES (1, 'M', 'Male'), (2, 'F', 'Female'), (3, 'O', 'Other')) c (n, c, d)
 UNION ALL SELECT 20012004, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 200120;
+
+-- The CCRS sections and parts that the record code's SQL names (028 cSaveSyncRecordsCCRS0A, cGetRecordLastFullAssessmentCCRS,
+-- cPurgeCCRS, 001 cFileLayoutCIHI_CCRS and its purge list, 016 CCRS_EditMethodsBase ...): the module keeps all their keys in the
+-- record's CCRS_Abstract row, which each of them is; the medications (U) are their own group, CCRS_SecU_Medication, and the
+-- medications taken off a sent assessment are kept apart until the next file sends their deletion (031 cMedicationDeletionCCRS).
+DO $$ DECLARE t text; BEGIN
+    FOREACH t IN ARRAY ARRAY['ccrs_seca', 'ccrs_secaa', 'ccrs_secab', 'ccrs_secac', 'ccrs_secad', 'ccrs_secb', 'ccrs_seccd', 'ccrs_sece',
+        'ccrs_secf', 'ccrs_secg', 'ccrs_sech', 'ccrs_seci', 'ccrs_seci3_diagnosis', 'ccrs_secj', 'ccrs_seck', 'ccrs_seclo', 'ccrs_secm',
+        'ccrs_secn', 'ccrs_secp', 'ccrs_secqr', 'ccrs_ancillary', 'ccrs_basicoption', 'ccrs_caps', 'ccrs_raps', 'ccrs_rugs_34', 'ccrs_rugs_44',
+        'ccrs_hobic', 'ccrs_outcomescale', 'ccrs_userdefinedset1', 'ccrs_userdefinedset2', 'ccrs_userdefinedset3', 'ccrs_userdefinedset4',
+        'ccrs_userdefinedset5'] LOOP
+        EXECUTE format('CREATE OR REPLACE VIEW %I AS SELECT * FROM ccrs_abstract', t);
+    END LOOP;
+END $$;
+CREATE TABLE IF NOT EXISTS ccrs_secu_medicationdeleted (recordid bigint NOT NULL, occurrence integer, u1 varchar, u2 varchar, u3 varchar,
+    u4 varchar, u5 varchar, u6 varchar, y1 varchar, y3 varchar);
