@@ -36,7 +36,7 @@ namespace LORLANIX.ModuleManagement
             StringBuilder sSQL = new StringBuilder();
             sSQL.Append("select r.AppID, r.RecordID ");
             sSQL.Append("from VH_Record r with (nolock) ");
-            sSQL.Append("inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
+            sSQL.Append("inner join IRRS_Visit v with (nolock) on r.RecordID = v.RecordID ");
             // This is a left join, so records with no section-A row are treated as DischAssessType
             // and DischTrackType 0, and those discharge types then never match.
             sSQL.Append("left join IRRS_SecA sa with (nolock) on r.RecordID = sa.RecordID ");
@@ -50,9 +50,9 @@ namespace LORLANIX.ModuleManagement
             // no extra test.
             sSQL.Append("or (r.AssessmentType = 330005 and (isnull(sa.DischAssessType, 0) in (330022, 330023)))");
             sSQL.Append("or (r.AssessmentType = 330006 and (isnull(sa.DischTrackType, 0) in (330032, 330033))))"); // intake, continued stay, or discharge 2 and 3
-            // Newest visit first. The caller reads only row 0, so the latest matching assessment
-            // is the parent.
-            sSQL.Append("and r.LinkID = @lID order by v.VisitDate desc ");
+            // Newest assessment (reference date) first. The caller reads only row 0, so the latest
+            // matching assessment is the parent.
+            sSQL.Append("and r.LinkID = @lID order by v.AssessRefDate desc ");
             SqlCommand command = new SqlCommand(sSQL.ToString());
 
             // set parameter(s)
