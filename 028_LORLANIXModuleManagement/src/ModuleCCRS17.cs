@@ -107,7 +107,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.IsIdleMode] = true
+                [eOperationElement.NeedDefaultLink] = true
             };
 
             operationElement.Import(base.PreNew());

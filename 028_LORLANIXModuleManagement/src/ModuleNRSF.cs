@@ -140,7 +140,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			IsNoVerify = false;
 			cOperationElement output = new cOperationElement();
-			output[eOperationElement.IsNoSaveClinicHist] = true;
+			output[eOperationElement.NeedDefaultLink] = true;
 			output.Import(base.PreNew());
 			return output;
 		}

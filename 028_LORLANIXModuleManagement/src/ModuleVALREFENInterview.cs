@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
         {
             this.IsNoVerify = false;
             IOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.InvalidModuleUpdate] = true;
+            operationElement[eOperationElement.NeedDefaultLink] = true;
             operationElement.Import(base.PreNew());
 
             return operationElement;

@@ -80,7 +80,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.IsIdleMode] = true;
+            operationElement[eOperationElement.NeedDefaultChart] = true;
 
             operationElement.Import(base.PreNew());
 
