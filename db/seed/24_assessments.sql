@@ -1,11 +1,12 @@
 -- The current assessment of a CCRS, MHRS or IRRS link: every save, delete and link change calls SetCurrentFlagCCRS / MHRS / IRRS
 -- (@linkID), which marks the latest assessment of the link (VH_Record.LinkID) as current (VH_Record.IsCurrent = 1, the rest 0),
--- the record the finds and the chart joins read. The latest is the one the purges make current (028 cPurgeMHRS
--- CommandResetIsCurrent): the highest UserCode (the assessment date the edits copy into it), then the highest RecordID; a deleted
--- record (IsDelete = 1) is never current. Called with no link (a batch that is only the procedure's name), every link of the module.
+-- the record the finds and the chart joins read. The latest is the one with the latest assessment date (VH_Visit.VisitDate, which
+-- each module's edits set from its own date: 016 CCRS_SetVisitDateTime), then the highest RecordID, as 028 cCheckPreviousFiscalQuarterCCRS
+-- orders them; a deleted record (IsDelete = 1) is never current. Called with no link (a batch that is only the procedure's name), every
+-- link of the module.
 CREATE OR REPLACE FUNCTION setcurrentflag(linkid bigint, apptype integer) RETURNS void LANGUAGE sql AS $$
-  UPDATE vh_record v SET iscurrent = (v.recordid IS NOT DISTINCT FROM (SELECT r.recordid FROM vh_record r WHERE r.linkid = v.linkid
-    AND r.apptype = $2 AND r.isdelete = 0 ORDER BY r.usercode DESC NULLS LAST, r.recordid DESC LIMIT 1))::integer
+  UPDATE vh_record v SET iscurrent = (v.recordid IS NOT DISTINCT FROM (SELECT r.recordid FROM vh_record r LEFT JOIN vh_visit d ON d.recordid = r.recordid
+    WHERE r.linkid = v.linkid AND r.apptype = $2 AND r.isdelete = 0 ORDER BY d.visitdate DESC NULLS LAST, r.recordid DESC LIMIT 1))::integer
   WHERE v.apptype = $2 AND ($1 IS NULL OR v.linkid = $1) $$;
 CREATE OR REPLACE FUNCTION setcurrentflagccrs(linkid bigint DEFAULT NULL) RETURNS void LANGUAGE sql AS $$ SELECT setcurrentflag($1, 200000) $$;
 CREATE OR REPLACE FUNCTION setcurrentflagmhrs(linkid bigint DEFAULT NULL) RETURNS void LANGUAGE sql AS $$ SELECT setcurrentflag($1, 300000) $$;
@@ -24,7 +25,10 @@ DELETE FROM fld_usersfields WHERE fieldid IN (200150, 200151, 200152, 200158) AN
 
 -- VALREFEN_Demographic / _ClientInfo / _Administrative / _Activity: the parts of a VALREFEN record that a save shares over its
 -- link (028 cSaveSyncRecordsNRSA), the purges, the file screens and the record find read; the module keeps those keys in its
--- abstract table under the same column names (as dad_visit over dad_abstract, 22_records.sql).
+-- abstract table under the same column names (as dad_visit over dad_abstract, 22_records.sql). The admission class and the
+-- discharge reason are numbers, as the finds of the linked VALREFEN modules compare them (028 cModuleFactory F5: 9334, 9458).
+ALTER TABLE valrefen_abstract ALTER COLUMN admitclass TYPE bigint USING nullif(admitclass, '')::bigint,
+  ALTER COLUMN dischreason TYPE bigint USING nullif(dischreason, '')::bigint;
 CREATE OR REPLACE VIEW valrefen_demographic AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_clientinfo AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_administrative AS SELECT * FROM valrefen_abstract;
