@@ -65,5 +65,31 @@ namespace WinRecs.Tests
             }
             window.Dispose();
         }
+
+        [Fact]
+        public void New_AcceptanceAsksForAChart_FlowsheetReportsAndUpdateRecordForTheStaysLink()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chart = NewChart(window, controller, "A64NEW");
+            IModule acceptance = OpenFromModulesMenu(window, controller, eModuleID.CurrentZENVAFEN_Register);
+            WithFind(controller, "A64NEW", window.mnuActionsNew, PickTheChart);
+            Assert.Equal(chart.ToString(), acceptance.GetFieldElement(FieldKeysZENVAFEN.ChartNumber)[eFieldValueKey.System]);
+
+            // The VALREFEN flowsheet and reports search the chart's admissions, the CCRS update record its filed admissions: it has none.
+            foreach (eModuleID linked in new[] { eModuleID.CurrentVALREFEN_Interim, eModuleID.CurrentVALREFEN_Disch, eModuleID.CurrentVALREFEN_Post, eModuleID.CurrentVALREFEN_Follow, eModuleID.CurrentCCRS_17 })
+            {
+                IModule module = OpenFromModulesMenu(window, controller, linked);
+                bool ccrs = linked == eModuleID.CurrentCCRS_17;
+                int listed = -1;
+                WithFind(controller, ccrs ? "A64NEW" : chart.ToString(), window.mnuActionsNew, find =>
+                {
+                    var searcher = (cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null);
+                    listed = searcher.Query().Tables[0].Rows.Count;
+                }, ccrs ? eModuleID.CurrentCCRS_08 : eModuleID.CurrentVALREFEN_Admit, ccrs ? FieldKeysCCRS.ChartNumber : FieldKeysVALREFEN.ChartNumber);
+                Assert.Equal(0, listed);
+                Assert.Equal(eRecordState.Idle, module.ModuleElement.RecordElement.RecordState);
+            }
+            window.Dispose();
+        }
     }
 }

@@ -49,7 +49,7 @@ namespace WinRecs.Tests
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
             long chartKey = NewChart(window, controller, "A54CCRS6");
-            // A stay each: the admission (0A), its full admission assessment (01, typed as its messages ask: height, weight, no
+            // A stay each: the admission (0A), its full admission assessment (01, dated (A3), typed as its messages ask: height, weight, no
             // ulcers) and the discharge, which takes the link's admission date; the save checks that date against the admission's.
             foreach (var (discharge, admitted, left) in new[] { (eModuleID.CurrentCCRS_07, "2025/01/06", "2025/02/03"), (eModuleID.CurrentCCRS_06, "2025/04/01", "2025/05/05") })
             {
@@ -58,7 +58,7 @@ namespace WinRecs.Tests
                 Type(admission, FieldKeysCCRS.AdmitDate, admitted);
                 Type(admission, FieldKeysCCRS.RegisterNumber, "54016");
                 window.mnuActionsSave.PerformClick();
-                foreach (var (module, typed) in new[] { (eModuleID.CurrentCCRS_01, "FK201512 165 FK201513 70 FK201705 0 FK201706 0"), (discharge, FieldKeysCCRS.DischargeDate + " " + left) })
+                foreach (var (module, typed) in new[] { (eModuleID.CurrentCCRS_01, "FK201512 165 FK201513 70 FK201705 0 FK201706 0 FK200208 " + admitted), (discharge, FieldKeysCCRS.DischargeDate + " " + left) })
                 {
                     IModule record = OpenFromModulesMenu(window, controller, module);
                     WithFind(controller, "54016", window.mnuActionsNew, PickTheChart, eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber);
@@ -184,6 +184,65 @@ namespace WinRecs.Tests
             window.mnuActionsSave.PerformClick();
             Assert.Equal($"700015 {chartKey} {recordKey} 1 330000 330162 330163 JR", Scalar("select r.appid || ' ' || r.patientid || ' ' || r.linkid || ' ' || r.iscurrent || ' ' || " +
                 $"r.assessmenttype || ' ' || v.rfp_prov_this || ' ' || v.rfp_prov_oth || ' ' || v.suffix from vh_record r join irrs_visit v on v.recordid = r.recordid where r.recordid = {recordKey}"));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void IrrsReassessment_OnTheFirstAssessmentsLink_IsSavedWithItsChartAndLink_AndTheFirstKeepsItsNameAndPayers()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A64IRRS");
+            IModule first = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_01);
+            WithFind(controller, "A64IRRS", window.mnuActionsNew, PickTheChart);
+            for (int i = 0; i < CompleteIrrs.Length; i += 2) { Type(first, CompleteIrrs[i], CompleteIrrs[i + 1]); }
+            Type(first, FieldKeysIRRS_LTC.LastName, "SMITH");
+            window.mnuActionsSave.PerformClick();
+            long link = first.ModuleDataAccess.RecordKey;
+
+            // The routine reassessment (02) asks for the chart's current assessment, found by its case record number (the chart).
+            IModule routine = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_02);
+            WithFind(controller, chartKey.ToString(), window.mnuActionsNew, PickTheChart, eModuleID.CurrentIRRS_01, FieldKeysIRRS_LTC.CaseRecordNum);
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal($"{link} 700000 {chartKey} 0 SMITH 330162;{routine.ModuleDataAccess.RecordKey} 700001 {chartKey} 1 SMITH 330162", Scalar("select string_agg(r.recordid || ' ' || " +
+                "r.appid || ' ' || r.patientid || ' ' || r.iscurrent || ' ' || d.lastname || ' ' || v.rfp_prov_this, ';' order by r.recordid) from vh_record r join irrs_visit v on " +
+                $"v.recordid = r.recordid join vh_demographic d on d.recordid = r.recordid where r.linkid = {link}"));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void CcrsOlderDischarge_FoundAndSavedAgain_LeavesTheLaterReEntryCurrent()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A64CCRS");
+            IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_0A);
+            WithFind(controller, "A64CCRS", window.mnuActionsNew, PickTheChart);
+            Type(admission, FieldKeysCCRS.AdmitDate, "2025/01/06");
+            Type(admission, FieldKeysCCRS.RegisterNumber, "64003");
+            window.mnuActionsSave.PerformClick();
+            IModule discharge = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_08);
+            WithFind(controller, "64003", window.mnuActionsNew, PickTheChart, eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber);
+            Type(discharge, FieldKeysCCRS.DischargeDate, "2025/03/05");
+            window.mnuActionsSave.PerformClick();
+            long dischargeKey = discharge.ModuleDataAccess.RecordKey;
+            IModule reEntry = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_09);
+            WithFind(controller, "64003", window.mnuActionsNew, PickTheChart, eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber);
+            Type(reEntry, FieldKeysCCRS.AdmitDate, "2025/05/20");
+            window.mnuActionsSave.PerformClick();
+            window.Dispose();
+
+            // Signed in again: the discharge found by its register number, edited and saved; the re-entry, dated later, stays current.
+            window = SignedInWindow(out controller);
+            discharge = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_08);
+            WithFind(controller, "64003", window.mnuActionsFind, find => PickTheChart(find, row => Convert.ToInt64(row[0]) == dischargeKey), eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber);
+            Assert.Equal(dischargeKey, discharge.ModuleDataAccess.RecordKey);
+            window.mnuActionsEdit.PerformClick();
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal($"{dischargeKey} 26051 0;{reEntry.ModuleDataAccess.RecordKey} 26042 1", Scalar("select string_agg(recordid || ' ' || assessmenttype || ' ' || iscurrent, ';' " +
+                $"order by recordid) from vh_record where recordid in ({dischargeKey}, {reEntry.ModuleDataAccess.RecordKey})"));
             window.Dispose();
         }
 
