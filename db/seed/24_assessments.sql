@@ -1,12 +1,14 @@
 -- The current assessment of a CCRS, MHRS or IRRS link: every save, delete and link change calls SetCurrentFlagCCRS / MHRS / IRRS
 -- (@linkID), which marks the latest assessment of the link (VH_Record.LinkID) as current (VH_Record.IsCurrent = 1, the rest 0),
--- the record the finds and the chart joins read. The latest is the one with the latest assessment date (VH_Visit.VisitDate, which
--- each module's edits set from its own date: 016 CCRS_SetVisitDateTime), then the highest RecordID, as 028 cCheckPreviousFiscalQuarterCCRS
--- orders them; a deleted record (IsDelete = 1) is never current. Called with no link (a batch that is only the procedure's name), every
--- link of the module.
+-- the record the finds and the chart joins read. The latest is the one with the latest assessment date, then the highest RecordID,
+-- as 028 cCheckPreviousFiscalQuarterCCRS orders them: an IRRS record's own date is its IRRS_Visit.AssessRefDate (IRRS writes no
+-- VH_Visit row but for a discharge, 028 cGetRecordReturnIRRS), the others' VH_Visit.VisitDate, which their edits set from the
+-- assessment's own date (016 CCRS_SetVisitDateTime); a deleted record (IsDelete = 1) is never current. Called with no link (a batch
+-- that is only the procedure's name), every link of the module.
 CREATE OR REPLACE FUNCTION setcurrentflag(linkid bigint, apptype integer) RETURNS void LANGUAGE sql AS $$
   UPDATE vh_record v SET iscurrent = (v.recordid IS NOT DISTINCT FROM (SELECT r.recordid FROM vh_record r LEFT JOIN vh_visit d ON d.recordid = r.recordid
-    WHERE r.linkid = v.linkid AND r.apptype = $2 AND r.isdelete = 0 ORDER BY d.visitdate DESC NULLS LAST, r.recordid DESC LIMIT 1))::integer
+    LEFT JOIN irrs_visit i ON i.recordid = r.recordid WHERE r.linkid = v.linkid AND r.apptype = $2 AND r.isdelete = 0
+    ORDER BY coalesce(i.assessrefdate, to_char(d.visitdate, 'YYYY/MM/DD')) DESC NULLS LAST, r.recordid DESC LIMIT 1))::integer
   WHERE v.apptype = $2 AND ($1 IS NULL OR v.linkid = $1) $$;
 CREATE OR REPLACE FUNCTION setcurrentflagccrs(linkid bigint DEFAULT NULL) RETURNS void LANGUAGE sql AS $$ SELECT setcurrentflag($1, 200000) $$;
 CREATE OR REPLACE FUNCTION setcurrentflagmhrs(linkid bigint DEFAULT NULL) RETURNS void LANGUAGE sql AS $$ SELECT setcurrentflag($1, 300000) $$;
