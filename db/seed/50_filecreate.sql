@@ -123,7 +123,9 @@ END $$;
 
 -- A record's values of one field group, fixed width: for each occurrence the record has in the group's tables (1 when
 -- none has an Occurrence column), each field of the group (in its order in the module's field definitions) read from its
--- table and column, dates as stored (yyyy/mm/dd; an empty date, stored as 1900-01-01, blank), padded or cut to the field's size (FLD_Fields.FieldSize).
+-- table and column, dates as stored (yyyy/mm/dd; an empty date, stored as 1900-01-01, blank; the date cast goes through text so that
+-- a number column, such as a look-up's key, can be read too), a look-up of LU_LookUps (look-up layout 1,
+-- stored as the look-up's key) as its code (ValidateCode, as 001's file layouts join it), padded or cut to the field's size (FLD_Fields.FieldSize).
 CREATE OR REPLACE FUNCTION fc_group_elements(record bigint, module integer, grp integer) RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
     f record;
@@ -141,7 +143,7 @@ BEGIN
         occurrences := greatest(occurrences, n);
     END LOOP;
     FOR k IN 1..occurrences LOOP
-        FOR f IN SELECT ff.fieldid, lower(ff.tablename) AS tablename, lower(ff.columnname) AS columnname, ff.fieldsize,
+        FOR f IN SELECT ff.fieldid, lower(ff.tablename) AS tablename, lower(ff.columnname) AS columnname, ff.fieldsize, ff.lookuplayout, ff.lookupid,
                         EXISTS (SELECT 1 FROM information_schema.columns c WHERE c.table_schema = current_schema() AND c.table_name = lower(ff.tablename) AND c.column_name = 'occurrence') AS occurs,
                         EXISTS (SELECT 1 FROM information_schema.columns c WHERE c.table_schema = current_schema() AND c.table_name = lower(ff.tablename) AND c.column_name = lower(ff.columnname))
                         AND EXISTS (SELECT 1 FROM information_schema.columns c WHERE c.table_schema = current_schema() AND c.table_name = lower(ff.tablename) AND c.column_name = 'recordid') AS stored
@@ -151,9 +153,12 @@ BEGIN
             value := NULL;
             IF f.stored AND (f.occurs OR k = 1) THEN
                 EXECUTE format('SELECT CASE WHEN pg_typeof(t.%1$I) IN (''timestamp without time zone''::regtype, ''date''::regtype) '
-                    || 'THEN to_char(nullif(t.%1$I::timestamp, ''1900-01-01''), ''YYYY/MM/DD'') ELSE t.%1$I::text END FROM %2$I t WHERE t.recordid = $1 %3$s',
+                    || 'THEN to_char(nullif(t.%1$I::text::timestamp, ''1900-01-01''), ''YYYY/MM/DD'') ELSE t.%1$I::text END FROM %2$I t WHERE t.recordid = $1 %3$s',
                     f.columnname, f.tablename, CASE WHEN f.occurs THEN 'ORDER BY t.occurrence OFFSET ' || (k - 1) || ' LIMIT 1' ELSE 'LIMIT 1' END)
                     INTO value USING record;
+            END IF;
+            IF f.lookuplayout = 1 AND value IS NOT NULL THEN
+                SELECT lu.validatecode INTO value FROM lu_lookups lu WHERE lu.recordid::text = value AND lu.lookupid = f.lookupid;
             END IF;
             line := line || rpad(coalesce(value, ''), f.fieldsize);
         END LOOP;

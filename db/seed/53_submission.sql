@@ -139,6 +139,11 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (5012401, 0, 0, 0, '1', '1', 'Primary', 'Primary', '2000-01-01', '2099-12-31', 50124),
   (5012402, 0, 0, 0, '2', '2', 'Revision', 'Revision', '2000-01-01', '2099-12-31', 50124);
 
+-- Their places on the CJRR file line (the sizes of 001 cFileElementsCIHI_CJRR_Hip/Knee: record type 1, health card authority 3,
+-- gender 2, side 12, replacement type 1), written as their codes by fc_group_elements.
+UPDATE fld_fields SET fieldsize = CASE fieldid % 100 WHEN 2 THEN 1 WHEN 14 THEN 3 WHEN 18 THEN 2 WHEN 23 THEN 12 ELSE 1 END
+WHERE fieldid IN (40102, 40114, 40118, 40123, 40124, 50102, 50114, 50118, 50123, 50124);
+
 -- The chart's high-risk flag FK1025 (CPI_Record.HighRisk) is a look-up (layout 1, LookUpID 1025) kept as its code's key, as
 -- 016 cCheckHighRisk reads it (LU_LookUps by RecordID = HighRisk; the request's chart is high risk when its code is Y).
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 1025 WHERE fieldid = 1025;
