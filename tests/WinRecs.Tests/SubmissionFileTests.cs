@@ -478,7 +478,8 @@ namespace WinRecs.Tests
             // then Tools > CJRR > CIHI Insert/Update Data Submission File: Create File with nothing picked (refused), then the
             // institution, year and period picked and Create File again.
             ICoreController controller = SignedIn(out fWinRecs window);
-            EnterVisit(window, controller, eModuleID.CurrentCJRRH, "C56H1", true, FieldKeysCJRRH.HospitalInstitutionNumber, "51004", FieldKeysCJRRH.SurgeryDate, "2024/10/03");
+            EnterVisit(window, controller, eModuleID.CurrentCJRRH, "C56H1", true, FieldKeysCJRRH.HospitalInstitutionNumber, "51004", FieldKeysCJRRH.SurgeryDate, "2024/10/03",
+                "FK40114", "ON", "FK40118", "F", "FK40123", "L");
             EnterVisit(window, controller, eModuleID.CurrentCJRRK, "C56K1", true, FieldKeysCJRRK.HospitalInstitutionNumber, "51004", FieldKeysCJRRK.SurgeryDate, "2024/10/08");
             Directory.CreateDirectory(folder + "\\CJRR\\Submit");
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionCJRR;
@@ -504,6 +505,8 @@ namespace WinRecs.Tests
                 Assert.Equal(1L, Audits(InstitutionCJRR, Path.GetFileName(file)));
             }
             Assert.Single(files, f => File.ReadAllText(f).Contains("C56H1"));
+            // The hip's typed look-ups are on its line as their codes, at their sizes (province 3, gender 2, then the surgery date, side).
+            Assert.Contains("ON " + new string(' ', 10) + "F 2024/10/03L", File.ReadAllLines(files.Single(f => File.ReadAllText(f).Contains("C56H1")))[1]);
             Assert.Single(files, f => File.ReadAllText(f).Contains("C56K1"));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate in (5152, 6152)")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCJRR)));
