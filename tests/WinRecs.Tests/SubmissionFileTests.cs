@@ -54,6 +54,7 @@ namespace WinRecs.Tests
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
                     "delete from w3_filecreaterecordlist where institutionnumber in (" + institutions + "); " +
                     "delete from aud_filecreate where instsystem in (" + institutions + "); " +
+                    "delete from sds_groupercacs where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_visit where institutionnumber in (" + institutions + "); " +
                     "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionSDS + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "'), " +
@@ -398,7 +399,9 @@ namespace WinRecs.Tests
         public void SdsPeriodWithAdultVisits_KeepsTheirDiagnosis_AndSubmitsBoth()
         {
             // Two adults' day surgeries of October 2024, no weight typed, saved (the submission verifies them).
+            // The licence grants the SDS grouper (DPG) and the CACS grouper the file's grouper question counts.
             ICoreController controller = SignedIn(out fWinRecs window);
+            SdsGroupersGranted.Grant(controller);
             InstitutionFile(window, eMaintenanceWorkType.FileSDS_CIHI_Institution, "51002", InstitutionSDS, "SDS");
             foreach (var (chart, lastName, date) in new[] { ("C53S1", "Bouchard", "2024/10/01"), ("C53S2", "Pelletier", "2024/10/08") })
             {
@@ -414,13 +417,16 @@ namespace WinRecs.Tests
             // Actions > Find in a new session: the first visit is read back with its diagnosis and type.
             window.Dispose();
             controller = SignedIn(out window);
+            SdsGroupersGranted.Grant(controller);
             IModule sds = OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
             Criteria(controller, eModuleID.CurrentSDS, FieldKeysSDS.ChartNumber, "C53S1");
             Answering(text => eMessageResponse.Yes, () => window.mnuActionsFind.PerformClick(), PickTheChart);
             Assert.Equal("J189 M", sds.Fields[FieldKeysSDS.DiagnosisCode].FieldElements[1][eFieldValueKey.Display] + " " + sds.Fields[FieldKeysSDS.DiagnosisType].FieldElements[1][eFieldValueKey.Display]);
             sds.Close(); // the user's own record stays locked while open, and the submission refuses a period with locked records
 
+            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from sds_groupercacs where occurrence = 1 and grouperyear = 2024 and recordid in (" + records + ")")));
             List<string> shown = SubmitOctober2024(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, "51002");
+            Assert.DoesNotContain(shown, m => m.Contains("grouper data")); // both visits counted as grouped
 
             string[] files = Directory.GetFiles(folder + "\\SDS\\Submit").Where(f => !Path.GetFileName(f).Contains("IF")).ToArray();
             Assert.True(files.Length == 1, string.Join(" // ", shown));
@@ -431,6 +437,30 @@ namespace WinRecs.Tests
             Assert.Equal("3610001 4121101 1, 3610001 4121101 1", Scalar("select string_agg(diagnosiscode || ' ' || diagnosistype || ' ' || occcount, ', ') from sds_diagnosis where recordid in (" + records + ")"));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 16082")));
             window.Dispose();
+        }
+
+        /// <summary>The licence's grouper permissions with the SDS (DPG) and CACS groupers granted (as a licence granting them reports them).</summary>
+        private class SdsGroupersGranted : IProfileCDKey
+        {
+            internal static void Grant(ICoreController controller) =>
+                controller.CoreControlDetail.Profile.GetType().GetProperty(nameof(IProfile.ProfileCDKey)).SetValue(controller.CoreControlDetail.Profile, new SdsGroupersGranted());
+            public long HospitalLink => 1;
+            public eCDKeyPermission this[eModuleID key] => eCDKeyPermission.NONE;
+            public eCDKeyPermission SubmitIAR => eCDKeyPermission.NONE;
+            public eCDKeyPermission BatchInterface => eCDKeyPermission.NONE;
+            public eCDKeyPermission ProviderInterface => eCDKeyPermission.NONE;
+            public eCDKeyPermission BatchGrouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission EditEngine => eCDKeyPermission.NONE;
+            public eCDKeyPermission CodeFinder3M => eCDKeyPermission.NONE;
+            public eCDKeyPermission CMG_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission DPG_Grouper => eCDKeyPermission.FULL;
+            public eCDKeyPermission CACS_Grouper => eCDKeyPermission.FULL;
+            public eCDKeyPermission VALREFEN_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission MHRS_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission MDS_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission HIG_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission CACSON_Grouper => eCDKeyPermission.NONE;
+            public eCDKeyPermission CheckEditEngine(long hospitalLink) => eCDKeyPermission.NONE;
         }
 
         [Fact]
