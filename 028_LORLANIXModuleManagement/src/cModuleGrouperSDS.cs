@@ -158,8 +158,8 @@ namespace LORLANIX.ModuleManagement
                 Grouper.SetAgeCode("U");
             }
 
-            Grouper.SetLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losTotal]);
-            Grouper.SetAcuteLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losTotal]);
+            Grouper.SetLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losDays]);
+            Grouper.SetAcuteLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losDays]);
             Grouper.SetGender(module.Fields["FK20106"].FieldElements[1][eFieldValueKey.System]);
 
             // Fiscal years before 2018 take the weight from FK20502; 2018 and later take it from
