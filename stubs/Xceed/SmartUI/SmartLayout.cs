@@ -249,9 +249,14 @@ namespace Xceed.SmartUI.Controls
           Size required = this.GetRequiredSize();
           int height = required.Height + margins.Top + margins.Bottom;
           int width = required.Width + margins.Left + margins.Right;
-          if( this.AutoHeight && height > 0 && smartControl.ClientSize.Height != height )
+          // A side its docking sets is left to the parent: set here too, each would undo the other's size for ever
+          // (a docked tool bar whose label changes while a batch runs repainted without end).
+          DockStyle dock = smartControl.Dock;
+          bool heightDocked = dock == DockStyle.Fill || dock == DockStyle.Left || dock == DockStyle.Right;
+          bool widthDocked = dock == DockStyle.Fill || dock == DockStyle.Top || dock == DockStyle.Bottom;
+          if( this.AutoHeight && !heightDocked && height > 0 && smartControl.ClientSize.Height != height )
             smartControl.ClientSize = new Size( smartControl.ClientSize.Width, height );
-          if( this.AutoWidth && width > 0 && smartControl.ClientSize.Width != width )
+          if( this.AutoWidth && !widthDocked && width > 0 && smartControl.ClientSize.Width != width )
             smartControl.ClientSize = new Size( width, smartControl.ClientSize.Height );
         }
       }
