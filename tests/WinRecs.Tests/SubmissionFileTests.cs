@@ -401,7 +401,7 @@ namespace WinRecs.Tests
             // Two adults' day surgeries of October 2024, no weight typed, saved (the submission verifies them).
             // The licence grants the SDS grouper (DPG) and the CACS grouper the file's grouper question counts.
             ICoreController controller = SignedIn(out fWinRecs window);
-            SdsGroupersGranted.Grant(controller);
+            BehindTheLicence.GrantKeys(controller.CoreControlDetail.Profile, nameof(IProfileCDKey.DPG_Grouper), nameof(IProfileCDKey.CACS_Grouper));
             InstitutionFile(window, eMaintenanceWorkType.FileSDS_CIHI_Institution, "51002", InstitutionSDS, "SDS");
             foreach (var (chart, lastName, date) in new[] { ("C53S1", "Bouchard", "2024/10/01"), ("C53S2", "Pelletier", "2024/10/08") })
             {
@@ -417,7 +417,7 @@ namespace WinRecs.Tests
             // Actions > Find in a new session: the first visit is read back with its diagnosis and type.
             window.Dispose();
             controller = SignedIn(out window);
-            SdsGroupersGranted.Grant(controller);
+            BehindTheLicence.GrantKeys(controller.CoreControlDetail.Profile, nameof(IProfileCDKey.DPG_Grouper), nameof(IProfileCDKey.CACS_Grouper));
             IModule sds = OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
             Criteria(controller, eModuleID.CurrentSDS, FieldKeysSDS.ChartNumber, "C53S1");
             Answering(text => eMessageResponse.Yes, () => window.mnuActionsFind.PerformClick(), PickTheChart);
@@ -437,30 +437,6 @@ namespace WinRecs.Tests
             Assert.Equal("3610001 4121101 1, 3610001 4121101 1", Scalar("select string_agg(diagnosiscode || ' ' || diagnosistype || ' ' || occcount, ', ') from sds_diagnosis where recordid in (" + records + ")"));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 16082")));
             window.Dispose();
-        }
-
-        /// <summary>The licence's grouper permissions with the SDS (DPG) and CACS groupers granted (as a licence granting them reports them).</summary>
-        private class SdsGroupersGranted : IProfileCDKey
-        {
-            internal static void Grant(ICoreController controller) =>
-                controller.CoreControlDetail.Profile.GetType().GetProperty(nameof(IProfile.ProfileCDKey)).SetValue(controller.CoreControlDetail.Profile, new SdsGroupersGranted());
-            public long HospitalLink => 1;
-            public eCDKeyPermission this[eModuleID key] => eCDKeyPermission.NONE;
-            public eCDKeyPermission SubmitIAR => eCDKeyPermission.NONE;
-            public eCDKeyPermission BatchInterface => eCDKeyPermission.NONE;
-            public eCDKeyPermission ProviderInterface => eCDKeyPermission.NONE;
-            public eCDKeyPermission BatchGrouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission EditEngine => eCDKeyPermission.NONE;
-            public eCDKeyPermission CodeFinder3M => eCDKeyPermission.NONE;
-            public eCDKeyPermission CMG_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission DPG_Grouper => eCDKeyPermission.FULL;
-            public eCDKeyPermission CACS_Grouper => eCDKeyPermission.FULL;
-            public eCDKeyPermission VALREFEN_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission MHRS_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission MDS_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission HIG_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission CACSON_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission CheckEditEngine(long hospitalLink) => eCDKeyPermission.NONE;
         }
 
         [Fact]

@@ -87,7 +87,7 @@ namespace WinRecs.Tests
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             BehindTheLicence.Grant(controller.CoreControlDetail);
             IProfile profile = controller.CoreControlDetail.Profile;
-            profile.GetType().GetProperty(nameof(IProfile.ProfileCDKey)).SetValue(profile, new EditEngineGranted());
+            BehindTheLicence.GrantKeys(profile, nameof(IProfileCDKey.EditEngine));
             fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
             window.Show();
             int modules = 0;
@@ -98,28 +98,6 @@ namespace WinRecs.Tests
             Assert.True(modules > 0);
             window.Close();
             Assert.True(window.IsDisposed);
-        }
-
-        /// <summary>The licence's permissions with the edit engine granted, as a licence granting it reports them.</summary>
-        private class EditEngineGranted : IProfileCDKey
-        {
-            public long HospitalLink => 1;
-            public eCDKeyPermission this[eModuleID key] => eCDKeyPermission.NONE;
-            public eCDKeyPermission EditEngine => eCDKeyPermission.FULL;
-            public eCDKeyPermission CheckEditEngine(long hospitalLink) => eCDKeyPermission.FULL;
-            public eCDKeyPermission SubmitIAR => eCDKeyPermission.NONE;
-            public eCDKeyPermission BatchInterface => eCDKeyPermission.NONE;
-            public eCDKeyPermission ProviderInterface => eCDKeyPermission.NONE;
-            public eCDKeyPermission BatchGrouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission CodeFinder3M => eCDKeyPermission.NONE;
-            public eCDKeyPermission CMG_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission DPG_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission CACS_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission VALREFEN_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission MHRS_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission MDS_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission HIG_Grouper => eCDKeyPermission.NONE;
-            public eCDKeyPermission CACSON_Grouper => eCDKeyPermission.NONE;
         }
 
         [Fact]
