@@ -251,25 +251,25 @@ namespace LORLANIX.ModuleManagement
 
             module.Fields["FK28052"].FieldElements[occurrence][eFieldValueKey.System] = occurrence.ToString();
             module.Fields["FK28053"].FieldElements[occurrence][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
-            module.Fields["FK28055"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSValue();
-            module.Fields["FK28056"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSDescription();
-            module.Fields["FK28057"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMACValue();
+            module.Fields["FK28055"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSValue();
+            module.Fields["FK28056"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSDescription();
+            module.Fields["FK28057"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMACValue();
             // Weights are stored with four decimals, so 1.2 becomes "1.2000".
-            module.Fields["FK28058"].FieldElements[occurrence][eFieldValueKey.Description] = cCommonMethods.ParseDecimal(grouper.GetACWValue()).ToString("0.0000");
-            module.Fields["FK28060"].FieldElements[occurrence][eFieldValueKey.Description] = cCommonMethods.ParseDecimal(grouper.GetCACS_BaseRIW()).ToString("0.0000");
-            module.Fields["FK28061"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSAgeCategory();
-            module.Fields["FK28062"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSAnaesthetic();
-            module.Fields["FK28063"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Total_Count();
+            module.Fields["FK28058"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetACWValue()).ToString("0.0000");
+            module.Fields["FK28060"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetCACS_BaseRIW()).ToString("0.0000");
+            module.Fields["FK28061"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSAgeCategory();
+            module.Fields["FK28062"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSAnaesthetic();
+            module.Fields["FK28063"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Total_Count();
             module.Fields["FK28054"].FieldElements[occurrence][eFieldValueKey.System] = GetSystemCode(module.Fields["FK21309"], grouper.GetCACSInterventionUsed_CIHI(), 20);
-            module.Fields["FK28064"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSInterventionStatueUsed_CIHI();
-            module.Fields["FK28065"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSInterventionLocationUsed_CIHI();
-            module.Fields["FK28066"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSInterventionExtentionUsed_CIHI();
+            module.Fields["FK28064"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSInterventionStatueUsed_CIHI();
+            module.Fields["FK28065"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSInterventionLocationUsed_CIHI();
+            module.Fields["FK28066"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSInterventionExtentionUsed_CIHI();
             // Defaults to "0.0" and is replaced with the engine value only when the record's HIG
             // demo setting is "ON".
-            module.Fields["FK28059"].FieldElements[occurrence][eFieldValueKey.Description] = "0.0";
+            module.Fields["FK28059"].FieldElements[occurrence][eFieldValueKey.System] = "0.0";
             if (module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel] == "ON")
             {
-                module.Fields["FK28059"].FieldElements[occurrence][eFieldValueKey.Description] = cCommonMethods.ParseDecimal(grouper.GetCACS_HBAM()).ToString("0.0000");
+                module.Fields["FK28059"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetCACS_HBAM()).ToString("0.0000");
             }
 
             module.Fields["FK28102"].FieldElements[occurrence][eFieldValueKey.System] = "1";
@@ -410,8 +410,7 @@ namespace LORLANIX.ModuleManagement
 
         /// <summary>
         /// Loads saved results one occurrence per row, in row order starting at occurrence 1.
-        /// Nothing is loaded when grouping is disabled or no rows come back. Values go into the
-        /// Code key, whereas calculation writes the Description key.
+        /// Nothing is loaded when grouping is disabled or no rows come back.
         /// </summary>
         private void FillGrouperCACS(IModule module)
         {

@@ -425,6 +425,8 @@ namespace WinRecs.Tests
             sds.Close(); // the user's own record stays locked while open, and the submission refuses a period with locked records
 
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from sds_groupercacs where occurrence = 1 and grouperyear = 2024 and recordid in (" + records + ")")));
+            // Their rows hold what the grouper returned (the shipped 2024 rows group no day surgery: cell Z999, MAC ZZ; adults' age category A).
+            Assert.Equal("Z999 ZZ 0.0000 0.0000 0.0 A 8 0", Scalar("select string_agg(distinct concat_ws(' ', cacscell, mac, acw, acw_base, acw_hbam, agecategory, anaestheticcategory, mittotalcount), ', ') from sds_groupercacs where recordid in (" + records + ")"));
             List<string> shown = SubmitOctober2024(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, "51002");
             Assert.DoesNotContain(shown, m => m.Contains("grouper data")); // both visits counted as grouped
 
