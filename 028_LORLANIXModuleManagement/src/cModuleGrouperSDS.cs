@@ -274,79 +274,79 @@ namespace LORLANIX.ModuleManagement
 
             module.Fields["FK28102"].FieldElements[occurrence][eFieldValueKey.System] = "1";
             module.Fields["FK28103"].FieldElements[occurrence][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
-            module.Fields["FK28104"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSPartitionCode();
-            module.Fields["FK28105"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28106"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28104"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSPartitionCode();
+            module.Fields["FK28105"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28106"].FieldElements[occurrence][eFieldValueKey.System] = "";
             // Each of the ten category/count pairs is cleared first and refilled only when the
             // engine returns a non-blank category. This keeps a category from an earlier run from
             // surviving when the new run produces fewer categories.
             if (grouper.GetMIT_Category(0).Trim().Length > 0)
             {
-                module.Fields["FK28105"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(0);
-                module.Fields["FK28106"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(0);
+                module.Fields["FK28105"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(0);
+                module.Fields["FK28106"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(0);
             }
-            module.Fields["FK28107"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28108"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28107"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28108"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(1).Trim().Length > 0)
             {
-                module.Fields["FK28107"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(1);
-                module.Fields["FK28108"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(1);
+                module.Fields["FK28107"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(1);
+                module.Fields["FK28108"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(1);
             }
-            module.Fields["FK28109"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28110"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28109"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28110"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(2).Trim().Length > 0)
             {
-                module.Fields["FK28109"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(2);
-                module.Fields["FK28110"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(2);
+                module.Fields["FK28109"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(2);
+                module.Fields["FK28110"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(2);
             }
-            module.Fields["FK28111"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28112"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28111"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28112"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(3).Trim().Length > 0)
             {
-                module.Fields["FK28111"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(3);
-                module.Fields["FK28112"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(3);
+                module.Fields["FK28111"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(3);
+                module.Fields["FK28112"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(3);
             }
-            module.Fields["FK28113"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28114"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28113"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28114"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(4).Trim().Length > 0)
             {
-                module.Fields["FK28113"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(4);
-                module.Fields["FK28114"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(4);
+                module.Fields["FK28113"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(4);
+                module.Fields["FK28114"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(4);
             }
-            module.Fields["FK28115"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28116"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28115"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28116"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(5).Trim().Length > 0)
             {
-                module.Fields["FK28115"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(5);
-                module.Fields["FK28116"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(5);
+                module.Fields["FK28115"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(5);
+                module.Fields["FK28116"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(5);
             }
-            module.Fields["FK28117"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28118"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28117"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28118"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(6).Trim().Length > 0)
             {
-                module.Fields["FK28117"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(6);
-                module.Fields["FK28118"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(6);
+                module.Fields["FK28117"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(6);
+                module.Fields["FK28118"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(6);
             }
-            module.Fields["FK28119"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28120"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28119"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28120"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(7).Trim().Length > 0)
             {
-                module.Fields["FK28119"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(7);
-                module.Fields["FK28120"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(7);
+                module.Fields["FK28119"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(7);
+                module.Fields["FK28120"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(7);
             }
-            module.Fields["FK28121"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28122"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28121"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28122"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(8).Trim().Length > 0)
             {
-                module.Fields["FK28121"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(8);
-                module.Fields["FK28122"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(8);
+                module.Fields["FK28121"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(8);
+                module.Fields["FK28122"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(8);
             }
-            module.Fields["FK28123"].FieldElements[occurrence][eFieldValueKey.Description] = "";
-            module.Fields["FK28124"].FieldElements[occurrence][eFieldValueKey.Description] = "";
+            module.Fields["FK28123"].FieldElements[occurrence][eFieldValueKey.System] = "";
+            module.Fields["FK28124"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(9).Trim().Length > 0)
             {
-                module.Fields["FK28123"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category(9);
-                module.Fields["FK28124"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Category_Count(9);
+                module.Fields["FK28123"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(9);
+                module.Fields["FK28124"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(9);
             }
         }
 
