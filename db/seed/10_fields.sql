@@ -3628,7 +3628,7 @@ INSERT INTO fld_h21 VALUES (704501,'IRRS_Visit','','Header_AbstractStatus',0,2,2
  (704502,'VH_Record','','IsDelete',0,1,10,0,704500,'0','IRRS_LTC'),
  (704503,'VH_Status','','IsValid',0,1,10,0,704500,'','IRRS_LTC'),
  (704504,'VH_Status','','IsComplete',0,1,10,0,704500,'','IRRS_LTC'),
- (704505,'IRRS_Visit','','IsRecordSubmit',0,2,20,0,704500,'','IRRS_LTC'),
+ (704505,'VH_Status','IsFileCreate','IsRecordSubmit',0,1,10,0,704500,'','IRRS_LTC'),
  (704506,'IRRS_Visit','','IsRecordCorrect',0,2,20,0,704500,'','IRRS_LTC'),
  (704507,'IRRS_Visit','','RecordSentDate',0,3,30,10,704500,'','IRRS_LTC'),
  (704511,'VH_Status','','IsCustomValid',0,1,10,0,704500,'','IRRS_LTC'),

@@ -598,7 +598,7 @@ LANGUAGE sql AS $$
     ORDER BY l.layouttype, l.abstractnumber $$;
 
 -- IRRS (031 FC_IRRS_CIHI_BatchData behind Tools > IRRS > CIHI Submission Service Controller, a batch verify): the IRRS
--- assessments (AppType 700000) of the institution whose visit date falls in the dates, not yet sent (IRRS_Visit.IsRecordSubmit
+-- assessments (AppType 700000) of the institution whose visit date falls in the dates, not yet sent (VH_Status.IsFileCreate
 -- 335522, as 028 ModuleIRRS01.CheckFileCreate reads it), into the work table with their module (AppID), assessment type, IsValid
 -- and IsCustomValid as the screen's sync reads the status (335501 verified, 335502 verified with warnings, else 3 to verify) and
 -- IsCorrect as the record stores it (IRRS_Visit.IsRecordCorrect, the 3355xx codes the screen counts).
@@ -615,7 +615,7 @@ BEGIN
         || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid LEFT JOIN vh_status s ON s.recordid = r.recordid '
         || 'LEFT JOIN irrs_visit i ON i.recordid = r.recordid '
         || 'WHERE coalesce(r.isprofile, 0) = 0 AND coalesce(r.isdelete, 0) = 0 AND r.apptype = 700000 '
-        || 'AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date AND coalesce(i.isrecordsubmit, %L) <> %L '
+        || 'AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date AND coalesce(s.isfilecreate::text, %L) <> %L '
         || 'ORDER BY v.visitdate, r.recordid', work, '', '', '335522')
         USING institution, datefrom, dateto;
     RETURN QUERY EXECUTE format('SELECT recordid, appid, assessmenttype, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
