@@ -83,8 +83,8 @@ namespace LORLANIX.ModuleManagement
                             + " and r.EnctrID = @eID "
                             + " and r.RecordID <> @eID ");
             anICommand.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, rEnctrKey));
-            // The values are read as strings but bound as Int32, so they must hold whole numbers.
-            anICommand.Parameters.Include(new cParameter("@r2", DbType.Int32, 0, rR2));
+            // R2 is a code (GACH, exp, ...), bound as text; R4, a facility number, as Int32.
+            anICommand.Parameters.Include(new cParameter("@r2", DbType.String, 50, rR2));
             anICommand.Parameters.Include(new cParameter("@r4", DbType.Int32, 0, rR4));
             return anICommand;
         }
@@ -107,7 +107,7 @@ namespace LORLANIX.ModuleManagement
                             + " and r.EnctrID = @eID " 
                             + " and not exists (select 1 from IRRS_SecR er where er.RecordID = r.RecordID) ");
             anICommand.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, rEnctrKey));
-            anICommand.Parameters.Include(new cParameter("@r2", DbType.Int32, 0, rR2));
+            anICommand.Parameters.Include(new cParameter("@r2", DbType.String, 50, rR2));
             anICommand.Parameters.Include(new cParameter("@r4", DbType.Int32, 0, rR4));
             return anICommand;
         }
