@@ -245,6 +245,51 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void IrrsDischarge_SentAndSavedAgain_SyncsItsDischargeItemsOverTheEncounter_AndTheFirstAssessmentLoadsThem()
+        {
+            const string refused = "This record cannot be saved because the data entered has caused a system error and/or one or more system required fields have not been entered";
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A67IRRD");
+            IModule first = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_01);
+            WithFind(controller, "A67IRRD", window.mnuActionsNew, PickTheChart);
+            for (int i = 0; i < CompleteIrrs.Length; i += 2) { Type(first, CompleteIrrs[i], CompleteIrrs[i + 1]); }
+            window.mnuActionsSave.PerformClick();
+            long link = first.ModuleDataAccess.RecordKey;
+            // The discharge (05) on the first assessment's link: its last day, where to (R2: a hospital), the facility (R4);
+            // refused until its COVID-19 status (R5, IRRS_0409) is typed.
+            IModule discharge = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_05);
+            WithFind(controller, chartKey.ToString(), window.mnuActionsNew, PickTheChart, eModuleID.CurrentIRRS_01, FieldKeysIRRS_LTC.CaseRecordNum);
+            foreach (var (key, value) in new[] { (FieldKeysIRRS_LTC.LastDayOfStay, "2025/03/05"), (FieldKeysIRRS_LTC.Residential_LivingStatusAfterDischarge, "GACH"), (FieldKeysIRRS_LTC.DischargeToFacilityNumber, "51008") }) { Type(discharge, key, value); }
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal(new[] { refused }, Shown);
+            Type(discharge, FieldKeysIRRS_LTC.Covid_19Status, "1");
+            window.mnuActionsSave.PerformClick();
+            long dischargeKey = discharge.ModuleDataAccess.RecordKey;
+            window.Dispose();
+            string synced = "select string_agg(r.recordid || ' ' || sr.r2 || ' ' || sr.r4 || ' ' || coalesce(to_char(v.dischargedate, 'YYYY/MM/DD'), '-'), ';' order by r.recordid) " +
+                $"from vh_record r join irrs_secr sr on sr.recordid = r.recordid left join vh_visit v on v.recordid = r.recordid where r.linkid = {link}";
+            Assert.Equal($"{dischargeKey} GACH 51008 -", Scalar(synced));
+
+            // Sent (VH_Status.IsFileCreate 335522, written by the IRRS submission service outside this repository), then found,
+            // edited and saved again by a user whose IRRS profile lets a sent record be edited (Edit Submit): 028
+            // cSaveSyncDischargeIRRS gives the encounter's records its R2/R4 and its discharge date.
+            Sql($"update vh_status set isfilecreate = 335522 where recordid = {dischargeKey}; insert into user_elements values (2, 'EditSubmitIRRS', 'Y')");
+            window = SignedInWindow(out controller);
+            discharge = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_05);
+            WithFind(controller, chartKey.ToString(), window.mnuActionsFind, find => PickTheChart(find, row => Convert.ToInt64(row[0]) == dischargeKey), eModuleID.CurrentIRRS_05, FieldKeysIRRS_LTC.CaseRecordNum);
+            window.mnuActionsEdit.PerformClick();
+            Type(discharge, FieldKeysIRRS_LTC.DischargeToFacilityNumber, "51009");
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal($"{link} GACH 51009 -;{dischargeKey} GACH 51009 2025/03/05", Scalar(synced));
+            // The first assessment, found again, loads them from the sent discharge (028 cLoadSyncDischargeIRRS).
+            first = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_01);
+            WithFind(controller, chartKey.ToString(), window.mnuActionsFind, find => PickTheChart(find, row => Convert.ToInt64(row[0]) == link), eModuleID.CurrentIRRS_01, FieldKeysIRRS_LTC.CaseRecordNum);
+            Assert.Equal("GACH 51009", first.GetFieldElement(FieldKeysIRRS_LTC.Residential_LivingStatusAfterDischarge)[eFieldValueKey.System] + " " + first.GetFieldElement(FieldKeysIRRS_LTC.DischargeToFacilityNumber)[eFieldValueKey.System]);
+            window.Dispose();
+        }
+
+        [Fact]
         public void CcrsOlderDischarge_FoundAndSavedAgain_LeavesTheLaterReEntryCurrent()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);

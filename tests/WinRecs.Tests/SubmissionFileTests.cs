@@ -683,7 +683,7 @@ namespace WinRecs.Tests
             EnterVisit(window, controller, eModuleID.CurrentIRRS_01, "C56I1", false, new[] { FieldKeysIRRS_LTC.InstitutionNumber, "51008",
                 FieldKeysIRRS_LTC.AssessRefDate, "2024/10/03" }.Concat(ClinicalSaveTests.CompleteIrrs).ToArray());
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionIRRS;
-            Assert.Equal("335523", Scalar("select string_agg(isrecordsubmit, ',') from irrs_visit where recordid in (" + records + ")"));
+            Assert.Equal("335523", Scalar("select string_agg(isfilecreate::text, ',') from vh_status where recordid in (" + records + ")"));
             var counts = new List<long>();
             string locks = "select count(*) from lock_batch where institutionnumber = " + InstitutionIRRS;
 
