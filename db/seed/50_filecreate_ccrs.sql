@@ -111,3 +111,57 @@ CREATE OR REPLACE FUNCTION ccrs_checkparentfile(institution integer, datefrom te
 CREATE OR REPLACE FUNCTION ccrs_checkparentvalid(institution integer, datefrom text, dateto text) RETURNS TABLE (recordid bigint) LANGUAGE sql AS $$
     SELECT b.recordid FROM ccrs_batch($1, $2, $3) b JOIN ccrs_batch($1, $2, $3) p ON p.recordid = b.linkid
     WHERE b.linkid <> b.recordid AND p.isvalid = 3 $$;
+
+-- The CIHI MDS (CCRS) file of Tools > File Management's CCRS node (001 cFileLayoutCIHI_CCRS): the procedures of its file
+-- content, named by 001's cGetStoredProcedureNameCCRS (piece + "2019"), list the batch (ccrs_batch) into W3_FileCreateListCCRS,
+-- each its assessment types (VH_Record.AssessmentType, as each module's PostNew sets it): AD the admission and re-entry (0A 26041,
+-- 09 26042), UP the update (17 26052), FA the full assessments (01 26043, 02 26044, 03 26045), QA the quarterly (05 26047), DC
+-- the discharges (06 26049, 07 26050, 08 26051); MD the batch's assessments with medications not yet sent (CCRS_SecU_Medication.
+-- IsFile), MD delete those with medications taken off (CCRS_SecU_MedicationDeleted). SortType is the procedure's (AD 11, UP 12,
+-- FA 13, QA 14, MD 15, DC 17, MD delete 18: the layout's purge leaves the medication rows' records, 15 and 18, alone); Y3 is 'D'
+-- for a deleted record (its delete sent, it is purged), as for the medications taken off. Each procedure lists its rows anew.
+CREATE TABLE IF NOT EXISTS w3_filecreatelistccrs (recordid bigint NOT NULL, appid integer, linkid bigint, institutionnumber integer NOT NULL,
+    batchyear integer, batchperiod varchar(2), batchperiodid bigint, y3 varchar(1), sorttype integer, isvalid integer, iscustomvalid integer, iscorrect integer);
+
+CREATE OR REPLACE FUNCTION fc_ccrs_list(institution integer, batchyear text, batchperiod text, datefrom text, dateto text, sorttype integer,
+    assessmenttypes bigint[], medications text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    DELETE FROM w3_filecreatelistccrs l WHERE l.institutionnumber = $1 AND l.batchyear = $2::integer AND l.batchperiod = $3 AND l.sorttype = $6;
+    INSERT INTO w3_filecreatelistccrs (recordid, appid, linkid, institutionnumber, batchyear, batchperiod, batchperiodid, y3, sorttype, isvalid, iscustomvalid, iscorrect)
+    SELECT b.recordid, b.appid, b.linkid, $1, $2::integer, $3, $3::bigint, CASE WHEN b.iscorrect = 2 OR $8 = 'deleted' THEN 'D' END, $6,
+        b.isvalid, b.iscustomvalid, b.iscorrect
+    FROM ccrs_batch($1, $4, $5) b JOIN vh_record r ON r.recordid = b.recordid
+    WHERE CASE $8 WHEN 'tosend' THEN EXISTS (SELECT 1 FROM ccrs_secu_medication m WHERE m.recordid = b.recordid AND m.isfile IS DISTINCT FROM '1')
+        WHEN 'deleted' THEN EXISTS (SELECT 1 FROM ccrs_secu_medicationdeleted m WHERE m.recordid = b.recordid)
+        ELSE r.assessmenttype = ANY ($7) END $$;
+
+CREATE OR REPLACE FUNCTION fc_ccrs_ad_submitcorrect2019(province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text)
+RETURNS void LANGUAGE sql AS $$ SELECT fc_ccrs_list($2, $3, $4, $5, $6, 11, ARRAY[26041, 26042]) $$;
+CREATE OR REPLACE FUNCTION fc_ccrs_up_submitcorrect2019(province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text)
+RETURNS void LANGUAGE sql AS $$ SELECT fc_ccrs_list($2, $3, $4, $5, $6, 12, ARRAY[26052]) $$;
+CREATE OR REPLACE FUNCTION fc_ccrs_fa_submitcorrect2019(province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text)
+RETURNS void LANGUAGE sql AS $$ SELECT fc_ccrs_list($2, $3, $4, $5, $6, 13, ARRAY[26043, 26044, 26045]) $$;
+CREATE OR REPLACE FUNCTION fc_ccrs_qa_submitcorrect2019(province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text)
+RETURNS void LANGUAGE sql AS $$ SELECT fc_ccrs_list($2, $3, $4, $5, $6, 14, ARRAY[26047]) $$;
+CREATE OR REPLACE FUNCTION fc_ccrs_md_submitcorrect2019(province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text)
+RETURNS void LANGUAGE sql AS $$ SELECT fc_ccrs_list($2, $3, $4, $5, $6, 15, NULL, 'tosend') $$;
+CREATE OR REPLACE FUNCTION fc_ccrs_dc_submitcorrect2019(province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text)
+RETURNS void LANGUAGE sql AS $$ SELECT fc_ccrs_list($2, $3, $4, $5, $6, 17, ARRAY[26049, 26050, 26051]) $$;
+CREATE OR REPLACE FUNCTION fc_ccrs_md_delete2019(province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text)
+RETURNS void LANGUAGE sql AS $$ SELECT fc_ccrs_list($2, $3, $4, $5, $6, 18, NULL, 'deleted') $$;
+
+-- The file's lines: the listed records, each once, as the MDS file makes them (ccrs_2022_submit_cihi: the verified inserts and
+-- corrections and the deletes, less the assessments whose link's first record is neither sent nor listed, in link and visit
+-- order, with the element columns); the records it leaves out are taken off the list (the layout marks the listed ones sent).
+CREATE OR REPLACE FUNCTION fc_ccrs_getfilerecords(institution integer, batchyear text, batchperiod text)
+RETURNS TABLE (recordid bigint, aelements text, bcdefelements text, ghijkelements text, lomnpqrelements text, aelements2 text) LANGUAGE plpgsql AS $$
+BEGIN
+    DROP TABLE IF EXISTS w3_fc_ccrs_records, w3_fc_ccrs_lines;
+    CREATE TEMP TABLE w3_fc_ccrs_records ON COMMIT DROP AS SELECT DISTINCT l.recordid, l.appid, l.isvalid, l.iscustomvalid, l.iscorrect, l.linkid
+    FROM w3_filecreatelistccrs l WHERE l.institutionnumber = $1 AND l.batchyear = $2::integer AND l.batchperiod = $3;
+    CREATE TEMP TABLE w3_fc_ccrs_lines ON COMMIT DROP AS SELECT f.* FROM ccrs_2022_submit_cihi('w3_fc_ccrs_records', '', $1, $2, $3, 0)
+        WITH ORDINALITY f (recordid, aelements, bcdefelements, ghijkelements, lomnpqrelements, aelements2, n);
+    DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = 200 AND l.institutionnumber = $1 AND l.batchyear = $2::integer AND l.batchperiod = $3;
+    DELETE FROM w3_filecreatelistccrs l WHERE l.institutionnumber = $1 AND l.batchyear = $2::integer AND l.batchperiod = $3
+        AND l.recordid NOT IN (SELECT x.recordid FROM w3_fc_ccrs_lines x);
+    RETURN QUERY SELECT x.recordid, x.aelements, x.bcdefelements, x.ghijkelements, x.lomnpqrelements, x.aelements2 FROM w3_fc_ccrs_lines x ORDER BY x.n;
+END $$;
