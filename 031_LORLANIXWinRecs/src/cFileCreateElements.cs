@@ -9,8 +9,10 @@ namespace LORLANIX.WinRecs
     /// Maintenance elements of the File Management tool (eMaintenanceWorkType.FileManagement: opened
     /// from the Tools menu, and again when a batch messages window closes): its tree lists the CIHI
     /// file work areas of the modules the user may submit, and each entry opens its File*CIHI_* work
-    /// area. Like the other tool elements it edits no single record. Declared nowhere: written from
-    /// its callers (cLoadToolsWorkType, cDockWindowManager: constructor) and IMaintenanceElements.
+    /// area. It edits no single record: the work area's settings are what it verifies and creates from,
+    /// so it stands read (the Verify and Reports tools the work areas show stay unlocked). Declared
+    /// nowhere: written from its callers (cLoadToolsWorkType, cDockWindowManager: constructor) and
+    /// IMaintenanceElements.
     /// </summary>
     public class cFileCreateElements : IMaintenanceElements
     {
@@ -29,7 +31,7 @@ namespace LORLANIX.WinRecs
             Caption = "WinRecs Tools - File Management";
             Label = "File Management";
 
-            OnUpdateRecordState(eMaintRecordState.None);
+            OnUpdateRecordState(eMaintRecordState.Read);
         }
 
         public event UpdateMaintenanceStateEventHandler UpdateRecordState;
@@ -96,7 +98,7 @@ namespace LORLANIX.WinRecs
 
         public void Clear()
         {
-            OnUpdateRecordState(eMaintRecordState.None);
+            OnUpdateRecordState(eMaintRecordState.Read);
         }
 
         public void New(long selectID)
