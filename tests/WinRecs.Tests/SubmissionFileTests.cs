@@ -52,7 +52,7 @@ namespace WinRecs.Tests
             Execute("delete from inst_settings where recordid in (" + institutions + "); " +
                     "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
-                    "delete from w3_filecreaterecordlist where institutionnumber in (" + institutions + "); " +
+                    "delete from w3_filecreaterecordlist where institutionnumber in (" + institutions + "); delete from w3_filecreatelistccrs where institutionnumber in (" + institutions + "); " +
                     "delete from aud_filecreate where instsystem in (" + institutions + "); " +
                     "delete from sds_groupercacs where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
@@ -86,16 +86,14 @@ namespace WinRecs.Tests
             }
         }
 
-        /// <summary>The signed-in user's controller behind the licence check, with the main window's set-up.</summary>
+        /// <summary>The signed-in user's controller behind the licence check, with the main window shown.</summary>
         private static ICoreController SignedIn(out fWinRecs window)
         {
             var controller = new cCoreController();
             controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
             BehindTheLicence.Grant(controller.CoreControlDetail);
             window = new fWinRecs(eLaunchCode.NORMAL, controller);
-            window.Show();
-            cDockWindowManager.CreateInstance(controller);
-            cCheckLogInStatus.CreateInstance(window);
+            window.Show(); // its load builds the dock window manager (the batch messages window's host) and the log-in status check
             return controller;
         }
 
@@ -670,6 +668,69 @@ namespace WinRecs.Tests
                 "where s.recordid in (" + records + ")"));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCCRS)));
             Assert.Equal(1L, Audits(InstitutionCCRS, Path.GetFileName(file)));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void CcrsFileManagement_VerifiesTheQuarter_ThenMakesItsMdsFile()
+        {
+            // The contact file of fiscal 2024; an admission of October 2024 (0A) and its full admission assessment (01, as its messages
+            // ask); then Tools > File Management's CCRS node: Create File with nothing picked (refused), the institution, 2024 and the
+            // third quarter picked, Verify; File Management again (opened from Tools > File Management > DAD > CIHI Detailed Error File),
+            // the same picked, Create File.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            FacilityFile(window, eMaintenanceWorkType.FileCCRS_CIHI_Contact, "51006", "txtBatchYear", "2024", "txtAdmin", "Dana Chief");
+            EnterVisit(window, controller, eModuleID.CurrentCCRS_0A, "C67F1", false, FieldKeysCCRS.InstitutionNumber, "51006", FieldKeysCCRS.AdmitDate, "2024/10/03",
+                FieldKeysCCRS.RegisterNumber, "67001", FieldKeysCCRS.LastName, "Lavoie");
+            IModule full = OpenFromModulesMenu(window, controller, eModuleID.CurrentCCRS_01);
+            Criteria(controller, eModuleID.CurrentCCRS_08, FieldKeysCCRS.RegisterNumber, "67001");
+            Answering(text => eMessageResponse.Yes, () =>
+            {
+                window.mnuActionsNew.PerformClick();
+                foreach (var (key, value) in new[] { ("FK201512", "165"), ("FK201513", "70"), ("FK201705", "0"), ("FK201706", "0"), ("FK200208", "2024/10/10") })
+                {
+                    full.GetFieldElement(key)[eFieldValueKey.Input] = value;
+                }
+                window.mnuActionsSave.PerformClick();
+            }, PickTheChart);
+            full.Close();
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionCCRS;
+            var shown = new List<string>();
+            foreach (string tool in new[] { "tbFileCreate", "tbVerify", "tbFileCreate" })
+            {
+                shown.AddRange(UseTool(window, eMaintenanceWorkType.FileDAD_CIHI_Error, form =>
+                {
+                    Control nodes = Descendants(form).OfType<MaintenanceTreeView>().Single();
+                    Items(Descendants(nodes).OfType<SmartControl>().First().Items).Single(n => Equals(n.Tag, eMaintenanceWorkAreaType.FileCCRS_CIHI_InsertUpdate)).PerformClick();
+                    Control area = Descendants(form).OfType<FileCIHI_CCRS>().Single();
+                    Func<string, object> field = name => typeof(FileCIHI_CCRS).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(area);
+                    if (shown.Count > 0)
+                    {
+                        ((Xceed.Editors.WinComboBox)field("wcboInstitutionNumber")).SelectedValue = "51006";
+                        ((Xceed.Editors.WinTextBox)field("wtxtBatchYear")).TextBoxArea.Text = "2024";
+                        ((Xceed.Editors.WinComboBox)field("wcboBatchPeriod")).SelectedValue = "Q-03";
+                    }
+                    MaintenanceToolbar toolbar = Descendants(form).OfType<MaintenanceToolbar>().Single();
+                    ((SmartItem)typeof(MaintenanceToolbar).GetField(tool, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolbar)).PerformClick();
+                }, text => eMessageResponse.Yes));
+                if (tool == "tbVerify")
+                {
+                    // Verified (with warnings or none), not yet sent.
+                    Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where isvalid in (27083, 27084) and isfilecreate = 27090 and recordid in (" + records + ")")));
+                }
+            }
+
+            Assert.Contains("Cannot create CIHI MDS (CCRS) submission file without Institution Number, Batch Year, or Batch Period", shown);
+            string file = Assert.Single(Directory.GetFiles(folder + "\\MDS\\Submit"), f => File.ReadAllText(f).Contains("Lavoie"));
+            string[] lines = File.ReadAllLines(file);
+            Assert.True(lines.Length == 3, string.Join(" // ", shown.Concat(lines)));
+            Assert.EndsWith("5100620243" + "2     ", lines[0]);
+            Assert.Contains("2024/10/03", lines[1]);
+            Assert.Contains("2024/10/10", lines[2]);
+            Assert.Equal("27089 27089", Scalar("select string_agg(isfilecreate::text, ' ') from vh_status where recordid in (" + records + ")"));
+            Assert.Equal("11 13", Scalar("select string_agg(sorttype::text, ' ' order by sorttype) from w3_filecreatelistccrs where institutionnumber = " + InstitutionCCRS)); // AD, FA
+            Assert.Equal(1L, Audits(InstitutionCCRS, ""));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCCRS)));
             window.Dispose();
         }
 
