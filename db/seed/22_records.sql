@@ -77,6 +77,29 @@ UPDATE fld_fields SET columnname = 'ReplacementType' WHERE fieldid IN (40124, 50
 UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'InstitutionNumber' WHERE fieldid IN (40120, 50120);
 UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'VisitDate' WHERE fieldid IN (40122, 50122);
 
+-- What the CJRR link with the patient's abstract reads of a CJRR record (028 cSelectRecordCJRR, through cFecthRecordCJRR_Link,
+-- _Abstract, _RecordID and _Intervention, which cLaunchCJRR runs after a DAD or NACRS save and from the CJRR hip/knee link
+-- action): the abstract's fields that 031 cShowCJRRVisitLinkWindow fills, its record (FK40014/FK50014) as VH_Record.LinkID, its
+-- main diagnosis and intervention keys (FK40015/16, FK50015/16) as VH_Visit.DiagnosisCode/InterventionCode, its admission and
+-- discharge (FK40018-21, FK50018-21) as VH_Visit.AdmitDate/AdmitTime/DischargeDate/DischargeTime, and its institution
+-- (FK40017/FK50017, the abstract's VH_Visit.InstitutionNumber: the institution's key, look-up layout 13, as FK40120 is) as
+-- CJRRH_/CJRRK_Abstract.AbstractInstNumber.
+ALTER TABLE cjrrh_abstract DROP COLUMN abstractrecordlink, DROP COLUMN abstractdiagnosis, DROP COLUMN abstractintervention,
+  DROP COLUMN abstractadmissiondate, DROP COLUMN abstractadmissiontime, DROP COLUMN abstractdischargedate, DROP COLUMN abstractdischargetime,
+  DROP COLUMN abstractinstitution, ADD COLUMN abstractinstnumber bigint;
+ALTER TABLE cjrrk_abstract DROP COLUMN abstractrecordlink, DROP COLUMN abstractdiagnosis, DROP COLUMN abstractintervention,
+  DROP COLUMN abstractadmissiondate, DROP COLUMN abstractadmissiontime, DROP COLUMN abstractdischargedate, DROP COLUMN abstractdischargetime,
+  DROP COLUMN abstractinstitution, ADD COLUMN abstractinstnumber bigint;
+UPDATE fld_fields SET tablename = 'VH_Record', columnname = 'LinkID', maindatatype = 1, fielddatatype = 10 WHERE fieldid IN (40014, 50014);
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'DiagnosisCode', maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0
+  WHERE fieldid IN (40015, 50015);
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = 'InterventionCode', maindatatype = 5, fielddatatype = 55, lookuplayout = 211, lookupid = 0
+  WHERE fieldid IN (40016, 50016);
+UPDATE fld_fields SET tablename = 'VH_Visit', columnname = CASE fieldid % 100 WHEN 18 THEN 'AdmitDate' WHEN 19 THEN 'AdmitTime'
+  WHEN 20 THEN 'DischargeDate' ELSE 'DischargeTime' END WHERE fieldid IN (40018, 40019, 40020, 40021, 50018, 50019, 50020, 50021);
+UPDATE fld_fields SET columnname = 'AbstractInstNumber', maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0
+  WHERE fieldid IN (40017, 50017);
+
 -- The chart a CJRR record belongs to: its chart field (FK40121 hip, FK50121 knee; VH_Record.PatientID), which cDefaultChartCJRRH/K
 -- set to the chart picked when New asks for it, is a chart-number look-up over the patient index (layout 200) as the DAD, SDS and
 -- NACRS chart fields are (db/seed/22_records.sql): its display the chart number, which the hidden chart number (FK40005/FK50005,
@@ -91,17 +114,15 @@ UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, 
 -- interRAI chart FK700305 stays a number: 028 cDefaultChartIRRS01 types the chart's key into it.)
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 300103, 600106, 2080202, 2040104, 2070202);
 
--- The first commit's SQL reads a diagnosis's and an intervention's look-up key as DAD_Diagnosis.Code and DAD_Intervention.Code (031
--- cFetchRecordProfile's DAD profile list, cFetchQuickHintList, ...); the module keeps them as DiagnosisCode and InterventionCode.
+-- The first commit's SQL reads a diagnosis's look-up key as DAD_Diagnosis.Code (031 cFetchRecordProfile's DAD profile list,
+-- cFetchQuickHintList, ...); the module keeps it as DiagnosisCode. (The intervention's code: db/seed/53_submission.sql.)
 ALTER TABLE dad_diagnosis ADD COLUMN IF NOT EXISTS code bigint;
-ALTER TABLE dad_intervention ADD COLUMN IF NOT EXISTS code bigint;
 CREATE OR REPLACE FUNCTION dad_code_key() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
     NEW.code := (SELECT CASE WHEN k ~ '^[0-9]+$' THEN k::bigint END FROM (SELECT to_jsonb(NEW) ->> TG_ARGV[0] AS k) v);
     RETURN NEW;
 END $$;
 CREATE TRIGGER dad_diagnosis_code BEFORE INSERT OR UPDATE ON dad_diagnosis FOR EACH ROW EXECUTE FUNCTION dad_code_key('diagnosiscode');
-CREATE TRIGGER dad_intervention_code BEFORE INSERT OR UPDATE ON dad_intervention FOR EACH ROW EXECUTE FUNCTION dad_code_key('interventioncode');
 
 -- Chart deficiency statuses (LU_DEF_Status) the code sets: a new deficiency's 7 (028 ModuleDEF.PostNew), open as the find and the
 -- providers' lists take it (ValidateCode N), and 8 once its deficiencies are complete (ModuleDEF.SetDeficiencyComplete; C, closed,

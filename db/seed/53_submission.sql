@@ -77,6 +77,42 @@ UPDATE fld_fields SET maindatatype = 5, fielddatatype = 54, lookuplayout = 212, 
 -- The NACRS problem code FK30704 (its first occurrence is the main problem) the same way: the NACRS rules read its row by key
 -- (016 NACRS_EditMethodsBase.GetDiagnosisRow: 4412, 45a06, 45a08, 45a09) and the CACS grouper hands on its code.
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 54, lookuplayout = 212, lookupid = 0 WHERE fieldid = 30704;
+-- The DAD and NACRS interventions under the names the first commit's SQL reads them (028 cFetchAbstractInterventionCJRR, the CJRR
+-- link with a DAD or NACRS visit; 001/031 NACRS CJRR submission; 031 cFetchQuickHintList, cFetchRecordProfile): the start date
+-- (DAD FK11304, NACRS FK30804) as EpisodeStartDate, the provider (FK11316, FK30816) as ProviderNumber, and, stored as keys that
+-- those statements join and the rules and groupers read (016 DAD_/NACRS_EditMethodsBase.GetInterventionRow), the code (FK11309,
+-- FK30806) as Code (ICD_Interventions10, look-up layout 211), the status and location attributes (FK11311/FK11312,
+-- FK30808/FK30809) as StatusAttribute/LocationAttribute (ICD_IntervAttStatus 251, ICD_IntervAttLocation 252).
+ALTER TABLE dad_intervention RENAME COLUMN intervepisodestartdate TO episodestartdate;
+ALTER TABLE dad_intervention RENAME COLUMN intervprovidernumber TO providernumber;
+ALTER TABLE dad_intervention DROP COLUMN interventioncode, DROP COLUMN intervattributestatus, DROP COLUMN intervattributelocation,
+  ADD COLUMN code bigint, ADD COLUMN statusattribute bigint, ADD COLUMN locationattribute bigint;
+ALTER TABLE nacrs_intervention RENAME COLUMN interventionstartdate TO episodestartdate;
+ALTER TABLE nacrs_intervention RENAME COLUMN interventionprovidernumber TO providernumber;
+ALTER TABLE nacrs_intervention DROP COLUMN interventioncode, DROP COLUMN interventionattributestatus, DROP COLUMN interventionattributelocation,
+  ADD COLUMN code bigint, ADD COLUMN statusattribute bigint, ADD COLUMN locationattribute bigint;
+UPDATE fld_fields SET columnname = 'EpisodeStartDate' WHERE fieldid IN (11304, 30804);
+UPDATE fld_fields SET columnname = 'ProviderNumber' WHERE fieldid IN (11316, 30816);
+UPDATE fld_fields SET columnname = 'Code', maindatatype = 5, fielddatatype = 55, lookuplayout = 211, lookupid = 0 WHERE fieldid IN (11309, 30806);
+UPDATE fld_fields SET columnname = 'StatusAttribute', maindatatype = 5, fielddatatype = 50, lookuplayout = 251, lookupid = 0 WHERE fieldid IN (11311, 30808);
+UPDATE fld_fields SET columnname = 'LocationAttribute', maindatatype = 5, fielddatatype = 50, lookuplayout = 252, lookupid = 0 WHERE fieldid IN (11312, 30809);
+-- A few of the CCI codes and attributes a site loads: the hip and knee replacements the CJRR link picks (1VA53, 1VG53), the
+-- status R (revision) and the locations R, L, B (right, left, both) it turns into the replacement type and side.
+INSERT INTO icd_interventions10 (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto,
+  shortdescription, cihiflag, gender, agelow, agehigh) VALUES
+  (3620001, 0, 0, '', '1VA53LAPN', '1VA53LAPN', 'Implantation of internal device, hip joint', 'Implantation of internal device, hip joint', '2000-01-01', '2099-12-31', 'Hip replacement', '', '', 0, 124),
+  (3620002, 0, 0, '', '1VG53LAPN', '1VG53LAPN', 'Implantation of internal device, knee joint', 'Implantation of internal device, knee joint', '2000-01-01', '2099-12-31', 'Knee replacement', '', '', 0, 124);
+INSERT INTO icd_intervattstatus (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto) VALUES
+  (3620101, 0, 0, '', 'R', 'R', 'Revision', 'Revision', '2000-01-01', '2099-12-31');
+INSERT INTO icd_intervattlocation (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto) VALUES
+  (3620201, 0, 0, '', 'R', 'R', 'Right', 'Right', '2000-01-01', '2099-12-31'),
+  (3620202, 0, 0, '', 'L', 'L', 'Left', 'Left', '2000-01-01', '2099-12-31'),
+  (3620203, 0, 0, '', 'B', 'B', 'Bilateral', 'Bilateral', '2000-01-01', '2099-12-31');
+-- The attributes each of those codes takes (the lists the modules' attribute rules read: 016 cCheckAttributeList), both sectors.
+INSERT INTO icd_intervattstatuslist (hospitalid, attributeid, interventionid, validfrom, validto, sector)
+  SELECT 0, 3620101, i, '2000-01-01', '2099-12-31', 3 FROM (VALUES (3620001), (3620002)) v (i);
+INSERT INTO icd_intervattlocationlist (hospitalid, attributeid, interventionid, validfrom, validto, sector)
+  SELECT 0, a, i, '2000-01-01', '2099-12-31', 3 FROM (VALUES (3620201), (3620202), (3620203)) l (a), (VALUES (3620001), (3620002)) v (i);
 
 -- The NACRS visit's look-up fields the same way: Province issuing the health care number FK30104 (0301, 0302), Gender FK30108
 -- (0701).
