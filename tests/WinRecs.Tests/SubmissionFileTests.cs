@@ -152,14 +152,18 @@ namespace WinRecs.Tests
         /// are typed as the record grid commits them; Actions > Save, then Actions > Verify unless <paramref name="verify"/>
         /// is false, then the module closed. Message boxes are answered Yes/OK, but for the chart locator, deficiency or CJRR records the save offers: No.
         /// </summary>
-        private static void EnterVisit(fWinRecs window, ICoreController controller, eModuleID moduleID, string chartNumber, bool verify, params string[] keysAndValues)
+        private static void EnterVisit(fWinRecs window, ICoreController controller, eModuleID moduleID, string chartNumber, bool verify, params string[] keysAndValues) =>
+            EnterVisit(window, controller, moduleID, chartNumber, verify, text => text.StartsWith("Do you want to Create") ? eMessageResponse.NO : eMessageResponse.Yes, null, keysAndValues);
+
+        private static List<string> EnterVisit(fWinRecs window, ICoreController controller, eModuleID moduleID, string chartNumber, bool verify,
+            Func<string, eMessageResponse> answer, Action tick, params string[] keysAndValues)
         {
             Execute($"delete from cpi_record where chartnumber = '{chartNumber}'; insert into cpi_record (recordid, chartnumber, regionid, hospitalid) " +
                     $"select coalesce(max(recordid), 0) + 1, '{chartNumber}', 1, 1 from cpi_record");
             IModule module = OpenFromModulesMenu(window, controller, moduleID);
             long records = Convert.ToInt64(Scalar("select count(*) from vh_record"));
             Criteria(controller, eModuleID.CentralPatientIndex, FieldKeysCPI.ChartNumber, chartNumber);
-            Answering(text => text.StartsWith("Do you want to Create") ? eMessageResponse.NO : eMessageResponse.Yes, () =>
+            List<string> shown = Answering(answer, () =>
             {
                 window.mnuActionsNew.PerformClick();
                 for (int i = 0; i < keysAndValues.Length; i += 2)
@@ -168,11 +172,12 @@ namespace WinRecs.Tests
                 }
                 window.mnuActionsSave.PerformClick();
                 if (verify) { window.mnuActionsVerify.PerformClick(); }
-            }, PickTheChart);
+            }, () => { PickTheChart(); tick?.Invoke(); });
             // A record the save marks ready to send is closed by it (its key back to 0): it was added.
             Assert.True(module.ModuleDataAccess.RecordKey > 0 || Convert.ToInt64(Scalar("select count(*) from vh_record")) > records);
             // The record closed, as the module window closes it: the user's own record is locked while open.
             module.Close();
+            return shown;
         }
 
         /// <summary>Modules > (module): stops at the record grid's key, and its module becomes the active one (as the module
@@ -516,6 +521,31 @@ namespace WinRecs.Tests
             Assert.Single(files, f => File.ReadAllText(f).Contains("C56K1"));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate in (5152, 6152)")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionCJRR)));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void NacrsVisitWithAHipReplacement_OffersItsCjrrHipRecord()
+        {
+            // A NACRS visit of 2021 (CJRR records linked in the client, before CIHI took them with NACRS) with a right hip
+            // replacement as its intervention (the shipped CCI code, the location by its code): its save offers the CJRR records,
+            // and the link window lists the hip record to create from the visit's intervention (the CJRR link's statements read
+            // the NACRS interventions and the CJRR records where the fields keep them).
+            ICoreController controller = SignedIn(out fWinRecs window);
+            var offered = new List<cCJRR_Record>();
+            List<string> shown = EnterVisit(window, controller, eModuleID.CurrentNACRS3, "C67N1", false, text => eMessageResponse.Yes, () =>
+            {
+                fLinkCJRR link = Application.OpenForms.OfType<fLinkCJRR>().FirstOrDefault(f => f.Visible);
+                if (link == null) { return; }
+                offered.AddRange(((cLaunchCJRR)typeof(fLinkCJRR).GetProperty("LaunchCJRR", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(link)).CJRR_Records.Cast<cCJRR_Record>());
+                link.Close();
+            }, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.RegistrationDate, "2021/10/04", FieldKeysNACRS.RegistrationTime, "0800",
+                FieldKeysNACRS.InterventionCode, "1VA53LAPN", FieldKeysNACRS.InterventionStartDate, "2021/10/04", FieldKeysNACRS.InterventionAttributeLocation, "R",
+                FieldKeysNACRS.InterventionStartTime, "0900", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.Gender, "F"));
+            Assert.Contains(shown, s => s.Contains("CJRR Records"));
+            cCJRR_Record hip = Assert.Single(offered);
+            Assert.Equal((eCJRR_Action.create, eModuleID.CurrentCJRRH, "1VA53LAPN", "1", "1", "2021/10/04", (long)InstitutionNACRS),
+                (hip.Action, hip.CJRR_ModuleID, hip.InterventionCIHI, hip.ReplacementType, hip.SideLocation, hip.InterventionDate, hip.AbstractInstitutionNumber));
             window.Dispose();
         }
 
