@@ -477,6 +477,22 @@ LANGUAGE sql AS $$
     ORDER BY r.patientid, v.visitdate, r.recordid
 $$;
 
+-- FetchVisitHistoryFull(@patientID, @userID, @DateFormat) (031 cGetVisitLIstCJRR, the list fCJRRAbstractList shows when a
+-- CJRR record is linked): the patient's abstracts a CJRR record can link to (DAD, SDS, NACRS, the modules cCompareCJRR
+-- reads), RecordID first, the dates in the user's SQL date style (cCommonMethods.GetSQLDateFormat).
+CREATE FUNCTION fetchvisithistoryfull(patientid integer, userid integer, dateformat integer)
+RETURNS TABLE (recordid bigint, appid integer, hospitalid bigint, institutionnumber integer, admitdate text, admittime varchar,
+               dischargedate text, dischargetime varchar, visitdate text)
+LANGUAGE sql AS $$
+    SELECT r.recordid, r.appid, r.hospitalid, v.institutionnumber, tsql_style(v.admitdate, dateformat), v.admittime,
+           tsql_style(v.dischargedate, dateformat), v.dischargetime, tsql_style(v.visitdate, dateformat)
+    FROM vh_record r
+    LEFT JOIN vh_visit v ON v.recordid = r.recordid
+    WHERE r.patientid = fetchvisithistoryfull.patientid AND COALESCE(r.isprofile, 0) = 0 AND COALESCE(r.isdelete, 0) = 0
+      AND r.appid IN (10000, 20000, 30000, 30001, 30002, 30003)
+    ORDER BY v.visitdate DESC, r.recordid DESC
+$$;
+
 -- 001 FileCreate: institution settings and elements (cSelect/Save/DeleteInstitutionSetting -> sequence numbers of the
 -- submission files "DAD_Submit_Sequence_<inst><year>" ...; cSelect/Save/DeleteInstitutionElement -> CIHIDirectory,
 -- BatchClosed_<year>_<period>, CIHIYear, CIHIPeriod) and the file-create history (cSaveFileCreateHistory).
