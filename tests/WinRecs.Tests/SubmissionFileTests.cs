@@ -546,6 +546,44 @@ namespace WinRecs.Tests
             cCJRR_Record hip = Assert.Single(offered);
             Assert.Equal((eCJRR_Action.create, eModuleID.CurrentCJRRH, "1VA53LAPN", "1", "1", "2021/10/04", (long)InstitutionNACRS),
                 (hip.Action, hip.CJRR_ModuleID, hip.InterventionCIHI, hip.ReplacementType, hip.SideLocation, hip.InterventionDate, hip.AbstractInstitutionNumber));
+            // The link window closed (Cancel): no hip record for the chart.
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from vh_record r join cpi_record c on c.recordid = r.patientid where c.chartnumber = 'C67N1' and r.appid = 40000")));
+            // The hip record entered in its module for the chart, then its Actions > Link CJRR Record to Abstract: the chart's
+            // abstracts are listed and the NACRS visit picked (OK); the link window offers the visit's hip record and is
+            // confirmed (OK): the hip record's creation opens the CJRR module's window, where the licence check stops the client.
+            string nacrs = Convert.ToString(Scalar("select max(r.recordid) from vh_record r join cpi_record c on c.recordid = r.patientid where c.chartnumber = 'C67N1' and r.appid = 30000"));
+            IModule cjrr = OpenFromModulesMenu(window, controller, eModuleID.CurrentCJRRH);
+            var listed = new List<string>();
+            offered.Clear();
+            Answering(text => text.StartsWith("Do you want to Create") ? eMessageResponse.NO : eMessageResponse.Yes, () =>
+            {
+                window.mnuActionsNew.PerformClick();
+                cjrr.GetFieldElement(FieldKeysCJRRH.HospitalInstitutionNumber)[eFieldValueKey.Input] = "51004";
+                cjrr.GetFieldElement(FieldKeysCJRRH.SurgeryDate)[eFieldValueKey.Input] = "2021/10/04";
+                window.mnuActionsSave.PerformClick();
+                SmartItem actions = cModuleSpecifiMenuFactory.Create(controller, cjrr).GetMenuBar().Items.Cast<SmartItem>().Single(i => i.Name == "mnuActions");
+                Assert.IsType<System.ComponentModel.LicenseException>(Assert.Throws<SystemException>(() =>
+                    actions.Items.Cast<SmartItem>().Single(i => i.Name == "mnuLinkAbstract").PerformClick()).InnerException);
+            }, () =>
+            {
+                PickTheChart();
+                fCJRRAbstractList list = Application.OpenForms.OfType<fCJRRAbstractList>().FirstOrDefault(f => f.Visible);
+                if (list != null)
+                {
+                    DataGridView grid = Descendants(list).OfType<DataGridView>().Single();
+                    listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == nacrs).Cells[0];
+                    ((Button)list.Controls.Find("btnOK", true).Single()).PerformClick();
+                }
+                fLinkCJRR link = Application.OpenForms.OfType<fLinkCJRR>().FirstOrDefault(f => f.Visible);
+                if (link == null) { return; }
+                offered.AddRange(((cLaunchCJRR)typeof(fLinkCJRR).GetProperty("LaunchCJRR", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(link)).CJRR_Records.Cast<cCJRR_Record>());
+                ((Button)link.Controls.Find("btnOK", true).Single()).PerformClick();
+            });
+            Assert.Equal(new[] { nacrs }, listed);
+            // The record linked has none of the visit's interventions (it is offered for deletion); the visit's hip is to create.
+            Assert.Equal(new[] { (eCJRR_Action.delete, 0L), (eCJRR_Action.create, long.Parse(nacrs)) }, offered.Select(r => (r.Action, r.AbstractRecordID)));
+            cjrr.Close();
             window.Dispose();
         }
 
