@@ -7,13 +7,18 @@ export MONO_IOMAP=all
 db/setup-db.sh winrecs || exit 1
 dotnet build WinRecs.sln -v q -nologo || exit 1
 runner="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
-mkdir -p out/test-results
+rm -rf out/test-results; mkdir -p out/test-results
 status=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
     name="$(basename "$dll" .dll)"
-    # One test class at a time (the tests share database rows and the X display); a run that hangs is stopped (the batch
-    # grouper test alone can take minutes).
-    timeout 2400 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -xml "out/test-results/$name.xml" || status=1
+    # The assembly's test classes (the types with a [Fact] or [Theory] method).
+    classes="$(csharp -e 'using System.Linq;' -e "foreach (var t in System.Reflection.Assembly.LoadFrom(\"$dll\").GetTypes().Where(t => !t.IsAbstract && t.GetMethods().Any(m => m.GetCustomAttributesData().Any(a => a.AttributeType.Name == \"FactAttribute\" || a.AttributeType.Name == \"TheoryAttribute\")))) print(t.FullName);")" || status=1
+    # One test class at a time, each in a process of its own (the tests share database rows and the X display, and a
+    # process that runs many client tests grows); a class that hangs is stopped (the batch grouper tests can take minutes).
+    for class in $classes; do
+        timeout 1200 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -class "$class" \
+            -xml "out/test-results/$name.$class.xml" || status=1
+    done
 done
 passed=0; failed=0
 for xml in out/test-results/*.xml; do
