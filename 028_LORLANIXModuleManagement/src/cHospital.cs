@@ -21,7 +21,7 @@ namespace LORLANIX.ModuleManagement
       ValidTo = cCommonMethods.FormatDateDataType(row["ValidTo"]);
       InterfaceOut = row["InterfaceOut"].ToString();
       // Only cdKey, elements and privacyMessage are used here; interfaces is not read.
-      HospitalCDKey = new cHospitalCDKey(cdKey);
+      HospitalCDKey = new cHospitalCDKey(RecordID, cdKey);
       HospitalElements = new cHospitalElements(elements, privacyMessage);
     }
 

@@ -12,12 +12,12 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     internal class cHospitalCDKey : IProfileCDKey
     {
-        internal cHospitalCDKey(DataRow[] cdKey)
+        internal cHospitalCDKey(long hospitalLink, DataRow[] cdKey)
         {
-            // The hospital is the RecordID of its key rows; a hospital without rows has link 0.
+            // Keyed by the hospital's RecordID (its key rows carry the same), so a hospital without rows still has its own link.
+            HospitalLink = hospitalLink;
             if (cdKey != null && cdKey.Length > 0)
             {
-                HospitalLink = cCommonMethods.ParseLong(cdKey[0]["RecordID"].ToString());
                 CDKey = cdKey[0]["CDKey"].ToString();
                 ProductKey = cdKey[0]["ProductKey"].ToString();
             }

@@ -441,6 +441,39 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void HospitalProfile_TwoNewHospitals_WithoutLicenceRows_StillLetTheClientStart_AndGrantNothing()
+        {
+            fWinRecs window = Window();
+            string shown = null;
+            cCoreController started = null;
+            try
+            {
+                Open(Item(window.mnuOptions, eMaintenanceWorkType.HospitalProfile), maintenance =>
+                {
+                    NewProfile(maintenance, "H71", null, "2020/01/01");
+                    NewProfile(maintenance, "H72", null, "2020/01/01");
+                    Pick(maintenance, Elements(maintenance).RecordID);
+                    shown = Label(maintenance);
+                });
+                // The next start of the client, as the program makes it for the signed-in user.
+                started = new cCoreController();
+                started.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            }
+            finally
+            {
+                window.Dispose();
+                string id = "(select recordid from hosp_lookup where usercode in ('H71', 'H72'))";
+                Scalar("delete from hosp_interchange where recordid in " + id + "; delete from hosp_elements where recordid in " + id +
+                    "; delete from hosp_message where recordid in " + id + "; delete from hosp_lookup where usercode in ('H71', 'H72')");
+            }
+
+            Assert.Equal("H72: Test H72", shown);
+            IProfileCDKey licence = started.CoreControlDetail.Profile.ProfileCDKey;
+            Assert.All(Enum.GetValues(typeof(eModuleID)).Cast<eModuleID>(), m => Assert.Equal(eCDKeyPermission.NONE, licence[m]));
+            Assert.Equal(eCDKeyPermission.NONE, licence.EditEngine);
+        }
+
+        [Fact]
         public void LookUp_AModuleNode_ListsTheModulesLookUpFields()
         {
             fWinRecs window = Window();
