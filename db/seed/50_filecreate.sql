@@ -789,6 +789,82 @@ CREATE OR REPLACE FUNCTION mhrs_2026_submit_cihi(tablename text, province text, 
 RETURNS TABLE (recordid bigint, section1 text, section2 text, section3 text, section4 text) LANGUAGE sql AS $$ SELECT * FROM mhrs_2024_submit_cihi($1, $2, $3, $4, $5, $6, $7) $$;
 CREATE OR REPLACE FUNCTION mhrs_2022_submit_status(institution integer, batchyear text, batchperiod text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_status($1, $2, $3) $$;
 CREATE OR REPLACE FUNCTION mhrs_2026_submit_status(institution integer, batchyear text, batchperiod text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_status($1, $2, $3) $$;
+-- IAR MHRS (031 FC_IAR_MHRS_CIHI_FileData behind Tools > MHRS IAR, granted by the profile's SubmitIAR; cGetStoredProcedureNameIAR_MHRS:
+-- "IAR_MHRS_2022_" + piece; layout 198). The assessments of the institution whose visit date falls in the dates, as 001's
+-- cFileLayoutIAR_MHRS selects them from MHRS_IAR_CCIM: with consent (IAR_ConsentFlag > 0) to insert when not yet submitted to CCIM
+-- (IAR_CCIM_IsSubmitted 312911 or none), to correct when saved (AUD_OperationAudit) after their submission or correction
+-- (IsSubmitted 312912, IsCorrected 312921 / 312922), to delete when deleted after they were submitted (not yet sent deleted, 312923);
+-- IsValid and IsCustomValid as MHRS's.
+CREATE OR REPLACE FUNCTION iar_mhrs_2022_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer) LANGUAGE plpgsql AS $$
+DECLARE
+    work text := lower(tablename);
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', work);
+    EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, appid integer, isvalid integer, iscustomvalid integer, iscorrect integer)', work);
+    EXECUTE format('INSERT INTO %I (recordid, appid, isvalid, iscustomvalid, iscorrect) '
+        || 'SELECT r.recordid, r.appid, CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 5 WHEN s.isvalid = 312701 THEN 0 WHEN s.isvalid = 312702 THEN 4 ELSE 3 END, '
+        || 'CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 5 WHEN s.iscustomvalid = 312711 THEN 0 WHEN s.iscustomvalid = 312712 THEN 4 ELSE 3 END, '
+        || 'CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 2 WHEN i.iar_ccim_issubmitted = 312912 THEN 1 ELSE 0 END '
+        || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN mhrs_iar_ccim i ON i.recordid = r.recordid LEFT JOIN vh_status s ON s.recordid = r.recordid '
+        || 'LEFT JOIN (SELECT a.recordid, max(a.operationtime) AS saved FROM aud_operationaudit a WHERE a.appid BETWEEN 300000 AND 399999 AND a.operation = 4 '
+        ||     'GROUP BY a.recordid) u ON u.recordid = r.recordid '
+        || 'WHERE coalesce(r.isprofile, 0) = 0 AND r.apptype = 300000 AND v.institutionnumber = $1 AND v.visitdate::date BETWEEN $2::date AND $3::date '
+        || 'AND CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN i.iar_ccim_issubmitted = 312912 AND coalesce(i.iar_ccim_iscorrected, 312921) <> 312923 '
+        || 'ELSE i.iar_consentflag > 0 AND (coalesce(i.iar_ccim_issubmitted, 312911) = 312911 OR (coalesce(i.iar_ccim_iscorrected, 312921) <> 312923 AND ($4 = 1 '
+        ||     'OR u.saved > nullif(trim(CASE WHEN i.iar_ccim_iscorrected = 312922 THEN coalesce(i.datecorrectedtoccim, %L) || %L || coalesce(i.timecorrectedtoccim, %L) '
+        ||     'ELSE coalesce(i.datesubmittedtoccim, %L) || %L || coalesce(i.timesubmittedtoccim, %L) END), %L)::timestamp))) END', work, '', ' ', '', '', ' ', '', '')
+        USING institution, datefrom, dateto, coalesce(includesubmit, 0);
+    RETURN QUERY EXECUTE format('SELECT recordid, appid, isvalid, iscustomvalid, iscorrect FROM %I ORDER BY recordid', work);
+END $$;
+CREATE OR REPLACE FUNCTION iar_mhrs_2022_submit_sync(tablename text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_sync($1) $$;
+-- The file's assessments (the deletes, and the inserts and corrections that passed under the edit library) listed under layout 198
+-- in chart, admission and assessment date order, with the columns of the IAR record classes (001 IAR_PHI_Record: the MHRS record's
+-- X1, its submission type X2 (C correction, D delete), chart number X30, AA3, the assessment reference date A1, the patient).
+CREATE OR REPLACE FUNCTION iar_mhrs_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer, editlibrary integer)
+RETURNS TABLE (recordid bigint, x1 text, x2 text, x30 text, aa3 text, a1 text, firstname text, lastname text, ohipnumber text, ohipversion text, hcnprovince text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = 198 AND l.institutionnumber = iar_mhrs_2022_submit_cihi.institution
+        AND l.batchyear = iar_mhrs_2022_submit_cihi.batchyear::integer AND l.batchperiod = iar_mhrs_2022_submit_cihi.batchperiod;
+    EXECUTE format('INSERT INTO w3_filecreaterecordlist (layouttype, institutionnumber, batchyear, batchperiod, batchperiodid, batchnumber, abstractnumber, recordid) '
+        || 'SELECT 198, $1, $2, $3, $4, 1, row_number() OVER (ORDER BY c.chartnumber, v.admitdate, v.visitdate, t.recordid), t.recordid FROM %I t '
+        || 'JOIN vh_record r ON r.recordid = t.recordid JOIN vh_visit v ON v.recordid = t.recordid LEFT JOIN cpi_record c ON c.recordid = r.patientid '
+        || 'WHERE t.iscorrect = 2 OR CASE $5 WHEN 2 THEN coalesce(t.isvalid, 3) <> 3 AND coalesce(t.iscustomvalid, 3) <> 3 '
+        || 'WHEN 1 THEN coalesce(t.iscustomvalid, 3) <> 3 ELSE coalesce(t.isvalid, 3) <> 3 END', lower(tablename))
+        USING iar_mhrs_2022_submit_cihi.institution, iar_mhrs_2022_submit_cihi.batchyear::integer, iar_mhrs_2022_submit_cihi.batchperiod,
+            iar_mhrs_2022_submit_cihi.batchperiod::bigint, editlibrary;
+    RETURN QUERY EXECUTE format('SELECT l.recordid, coalesce(nullif(a.x1, %L), l.recordid::text)::text, (CASE t.iscorrect WHEN 1 THEN %L WHEN 2 THEN %L ELSE coalesce(a.x2, %L) END)::text, '
+        || 'c.chartnumber::text, a.aa3::text, a.a1::text, d.firstname::text, d.lastname::text, d.healthcarenumber::text, d.hcnversion::text, d.hcnprovince::text '
+        || 'FROM w3_filecreaterecordlist l JOIN %I t ON t.recordid = l.recordid JOIN vh_record r ON r.recordid = l.recordid LEFT JOIN cpi_record c ON c.recordid = r.patientid '
+        || 'LEFT JOIN mhrs_abstract a ON a.recordid = l.recordid LEFT JOIN vh_demographic d ON d.recordid = l.recordid '
+        || 'WHERE l.layouttype = 198 AND l.institutionnumber = $1 AND l.batchyear = $2 AND l.batchperiod = $3 ORDER BY l.abstractnumber', '', 'C', 'D', '', lower(tablename))
+        USING iar_mhrs_2022_submit_cihi.institution, iar_mhrs_2022_submit_cihi.batchyear::integer, iar_mhrs_2022_submit_cihi.batchperiod;
+END $$;
+-- The listed assessments submitted to CCIM (as 001's layout marks them and cReSetFileIAR_MHRS undoes it): IsSubmitted 312912, the
+-- first submission's date and time kept, corrections (already submitted) 312922 and deletes 312923 with the correction's date and time.
+CREATE OR REPLACE FUNCTION iar_mhrs_2022_submit_status(institution integer, batchyear text, batchperiod text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    sentdate text := to_char(now(), 'YYYY/MM/DD');
+    senttime text := to_char(now(), 'HH24:MI:SS');
+BEGIN
+    UPDATE mhrs_iar_ccim i SET iar_ccim_issubmitted = 312912,
+        datesubmittedtoccim = CASE WHEN coalesce(i.iar_ccim_issubmitted, 312911) = 312911 OR coalesce(i.datesubmittedtoccim, '') = '' THEN sentdate ELSE i.datesubmittedtoccim END,
+        timesubmittedtoccim = CASE WHEN coalesce(i.iar_ccim_issubmitted, 312911) = 312911 OR coalesce(i.timesubmittedtoccim, '') = '' THEN senttime ELSE i.timesubmittedtoccim END,
+        iar_ccim_iscorrected = CASE WHEN coalesce(r.isdelete, 0) <> 0 THEN 312923 WHEN i.iar_ccim_issubmitted = 312912 THEN 312922 ELSE 312921 END,
+        datecorrectedtoccim = CASE WHEN coalesce(r.isdelete, 0) <> 0 OR i.iar_ccim_issubmitted = 312912 THEN sentdate ELSE i.datecorrectedtoccim END,
+        timecorrectedtoccim = CASE WHEN coalesce(r.isdelete, 0) <> 0 OR i.iar_ccim_issubmitted = 312912 THEN senttime ELSE i.timecorrectedtoccim END
+    FROM w3_filecreaterecordlist l JOIN vh_record r ON r.recordid = l.recordid
+    WHERE l.recordid = i.recordid AND l.layouttype = 198 AND l.institutionnumber = iar_mhrs_2022_submit_status.institution
+        AND l.batchyear = iar_mhrs_2022_submit_status.batchyear::integer AND l.batchperiod = iar_mhrs_2022_submit_status.batchperiod;
+END $$;
+-- What 001's IAR layout (cFileLayoutIAR_MHRS, through cFileFactory) reads and writes beside MHRS_IAR_CCIM: its work list of the
+-- file's assessments, the assessments sent, and dbo.ConvertToDate of a stored date and time.
+CREATE TABLE IF NOT EXISTS w3_filecreatelistmhrs_iar (recordid bigint NOT NULL, institutionnumber integer, iarsubmissionid bigint, batchyear integer,
+    batchperiod varchar(2), z1 varchar, x1 varchar, x2 varchar, chartnumber varchar, aa3 varchar, visitdate varchar(10));
+CREATE TABLE IF NOT EXISTS su_iar_submited_record (recordid bigint NOT NULL, z1 varchar, x1 varchar, x2 varchar, x30 varchar, aa3 varchar, a1 varchar,
+    aa4 varchar, cihidatesent varchar(30));
+CREATE OR REPLACE FUNCTION converttodate(value text) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT nullif(trim(value), '')::timestamp $$;
 -- The window's parent checks (031 cCheckParentFile_MHRS / cCheckParentValid_MHRS): the later assessments of the batch (those not
 -- starting their link) whose link's admission is neither sent (IsFileCreate 312732) nor to be sent in the same dates, and those
 -- whose admission did not pass its verify (IsValid 312701/312702); each row the later assessment's RecordID.
