@@ -7,10 +7,10 @@ namespace LORLANIX.FileCreate
 {
     /// <summary>
     /// Builds the MHRS IAR (PHI) submission text: the SubmissionHeader, then one RecordEntry per
-    /// assessment row. Written from its caller (cFileLayoutIAR_MHRS) out of the record classes
+    /// assessment row. Written from its callers (cFileLayoutIAR_MHRS, 031 FC_IAR_MHRS_CIHI_FileData) out of the record classes
     /// the part holds (IAR_PHI_Header_Record, IAR_PHI_Record); the root element name is assumed.
     /// </summary>
-    internal class cIAR_CreateXML
+    public class cIAR_CreateXML
     {
         public cIAR_CreateXML(string organizationID, string organizationName, string iarSubmissionID)
         {

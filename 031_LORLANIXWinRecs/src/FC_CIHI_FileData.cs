@@ -75,7 +75,7 @@ namespace LORLANIX.WinRecs
         private int LayoutType { get; set; }
         private Func<string, string, string> ProcedureName { get; set; }
         private ICoreController CoreController { get; set; }
-        private cBatchFileSettings BatchFileSettings { get; set; }
+        protected cBatchFileSettings BatchFileSettings { get; private set; }
         private Action ReleaseBatch { get; set; }
 
         /// <summary>Keeps an existing key; makes one only when the key is blank.</summary>
@@ -155,7 +155,7 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>The records of the file, listed under the layout for BatchRecordCommands, with the window's columns.</summary>
-        public DataSet GetBatchFileContent()
+        public virtual DataSet GetBatchFileContent()
         {
             ICommand command = new cCommand(eCommandType.StoredProcedure, this.ProcedureName("Submit_CIHI", this.BatchFileSettings.BatchYear), "", 3600);
             command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableName));
@@ -356,7 +356,40 @@ namespace LORLANIX.WinRecs
 
     public class FC_MHRS_CIHI_FileData : FC_CIHI_FileData { public FC_MHRS_CIHI_FileData() : base("MHRS", eModuleType.MHRS, 300000, 197, cGetStoredProcedureNameMHRS.Execute) { } }
 
-    public class FC_IAR_MHRS_CIHI_FileData : FC_CIHI_FileData { public FC_IAR_MHRS_CIHI_FileData() : base("IAR MHRS", eModuleType.MHRS, 300000, 198, cGetStoredProcedureNameIAR_MHRS.Execute) { } }
+    /// <summary>
+    /// IAR MHRS: Submit_CIHI returns the listed assessments' rows (the record classes' columns), which the IAR XML writer
+    /// (001 cIAR_CreateXML, as cFileLayoutIAR_MHRS runs it) turns into the file: one content row (Data) per line.
+    /// </summary>
+    public class FC_IAR_MHRS_CIHI_FileData : FC_CIHI_FileData
+    {
+        public FC_IAR_MHRS_CIHI_FileData() : base("IAR MHRS", eModuleType.MHRS, 300000, 198, cGetStoredProcedureNameIAR_MHRS.Execute) { }
+
+        public override DataSet GetBatchFileContent()
+        {
+            using (DataSet assessments = base.GetBatchFileContent())
+            {
+                if (assessments == null)
+                {
+                    return null;
+                }
+                IFileSettings fileSettings = new LORLANIX.FileCreate.cFileSettings();
+                fileSettings[eFileSetting.BatchYear] = this.BatchFileSettings.BatchYear;
+                fileSettings[eFileSetting.BatchPeriod] = this.BatchFileSettings.BatchPeriod;
+                string submission = new LORLANIX.FileCreate.cIAR_CreateXML(this.BatchFileSettings.OrganizationID, this.BatchFileSettings.OrganizationName,
+                    this.BatchFileSettings.IARSubmissionID).Execute(assessments, fileSettings);
+
+                DataTable lines = new DataTable();
+                lines.Columns.Add("Data", typeof(string));
+                foreach (string line in submission.Split('\n'))
+                {
+                    lines.Rows.Add(line.Replace("\r", ""));
+                }
+                DataSet content = new DataSet();
+                content.Tables.Add(lines);
+                return content;
+            }
+        }
+    }
 
     public class FC_VALREFEN_CIHI_FileData : FC_CIHI_FileData { public FC_VALREFEN_CIHI_FileData() : base("VALREFEN", eModuleType.VALREFEN, 100000, 192, cGetStoredProcedureNameVALREFEN.Execute) { } }
 

@@ -50,11 +50,12 @@ namespace WinRecs.Tests
             // submission folder, as the user types it in the institution profile.
             string institutions = Institution + ", " + InstitutionSDS + ", " + InstitutionNACRS + ", " + InstitutionCJRR + ", " + InstitutionVALREFEN + ", " + InstitutionMHRS + ", " + InstitutionCCRS + ", " + InstitutionIRRS;
             Execute("delete from inst_settings where recordid in (" + institutions + "); " +
-                    "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory')); " +
+                    "delete from inst_elements where recordid in (" + institutions + ") and (keycode like 'DFI%' or keycode like 'NFI%' or keycode in ('FiscalYear', 'CIHIDirectory', 'OrganizationID', 'OrganizationName', 'IARSubmissionID')); " +
                     "delete from lock_batch where institutionnumber in (" + institutions + "); " +
                     "delete from w3_filecreaterecordlist where institutionnumber in (" + institutions + "); delete from w3_filecreatelistccrs where institutionnumber in (" + institutions + "); " +
                     "delete from aud_filecreate where instsystem in (" + institutions + "); " +
                     "delete from sds_groupercacs where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
+                    "delete from mhrs_iar_ccim where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_record where recordid in (select recordid from vh_visit where institutionnumber in (" + institutions + ")); " +
                     "delete from vh_visit where institutionnumber in (" + institutions + "); " +
                     "insert into inst_elements (recordid, keycode, keyvalue) values (" + Institution + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionSDS + ", 'CIHIDirectory', '" + folder + "'), (" + InstitutionNACRS + ", 'CIHIDirectory', '" + folder + "'), " +
@@ -624,6 +625,52 @@ namespace WinRecs.Tests
             Assert.Contains("2024/10/03", lines[1]);
             Assert.Equal("312732 312721 2024 3", Scalar("select s.isfilecreate || ' ' || s.iscomplete || ' ' || a.batchyear || ' ' || a.batchperiod from vh_status s " +
                 "join mhrs_abstract a on a.recordid = s.recordid where s.recordid in (" + records + ")"));
+            Assert.Equal(1L, Audits(InstitutionMHRS, Path.GetFileName(file)));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionMHRS)));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void MhrsIarQuarter_IsSubmittedOneEntryPerConsentingAssessment_ThenHasNothingToSend()
+        {
+            // Behind the profile's SubmitIAR permission, the institution's IAR organization as its profile holds it; three MHRS
+            // assessments of October 2024, two with IAR consent; Tools > MHRS IAR: Create File with nothing picked (refused), the
+            // institution, 2024 and Q-03 picked and Create File, then the settings cleared, Q-03 picked again and Create File.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            BehindTheLicence.GrantKeys(controller.CoreControlDetail.Profile, nameof(IProfileCDKey.SubmitIAR));
+            window.mnuTools.Items.Clear();
+            Execute("insert into inst_elements (recordid, keycode, keyvalue) values (" + InstitutionMHRS + ", 'OrganizationID', 'ORG51007'), (" + InstitutionMHRS + ", 'OrganizationName', 'Hospital one');");
+            EnterVisit(window, controller, eModuleID.CurrentMHRSA, "C75I1", true, FieldKeysMHRS.InstitutionNumber, "51007", FieldKeysMHRS.A1, "2024/10/03",
+                FieldKeysMHRS.LastName, "Lavoie", FieldKeysMHRS.X50i, "1", FieldKeysMHRS.A3b, "1", FieldKeysMHRS.IAR_ConsentFlag, "1");
+            EnterVisit(window, controller, eModuleID.CurrentMHRSA, "C75I2", true, FieldKeysMHRS.InstitutionNumber, "51007", FieldKeysMHRS.A1, "2024/11/05",
+                FieldKeysMHRS.LastName, "Tremblay", FieldKeysMHRS.X50i, "1", FieldKeysMHRS.A3b, "1", FieldKeysMHRS.IAR_ConsentFlag, "1");
+            EnterVisit(window, controller, eModuleID.CurrentMHRSA, "C75I3", true, FieldKeysMHRS.InstitutionNumber, "51007", FieldKeysMHRS.A1, "2024/12/09",
+                FieldKeysMHRS.LastName, "Gagnon", FieldKeysMHRS.X50i, "1", FieldKeysMHRS.A3b, "1", FieldKeysMHRS.IAR_ConsentFlag, "0");
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionMHRS;
+
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileMHRS_IAR_InsertUpdate, form =>
+            {
+                PressCreate(form);
+                Type(form, "cboInstNum", "51007");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "Q-03");
+                PressCreate(form);
+                Descendants(form).OfType<Button>().Single(b => b.Name == "btnClear").PerformClick();
+                Type(form, "cboBatchPeriod", "Q-03");
+                PressCreate(form);
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+
+            Assert.Contains("Cannot create CIHI IAR MHRS submission file without Institution Number, Batch Year, or Batch Period", shown);
+            Assert.Contains("There are no records that match the selected criteria", shown);
+            string file = Assert.Single(Directory.GetFiles(folder + "\\IAR\\Submit", "IAR202403*"));
+            var xml = System.Xml.Linq.XDocument.Load(file);
+            System.Xml.Linq.XNamespace ns = "http://www.ehealthontario.ca/CCIM";
+            System.Xml.Linq.XElement header = xml.Root.Element(ns + "SubmissionHeader");
+            Assert.Equal(new[] { "ORG51007", "2024", "3", "2" }, new[] { "OrganizationId", "FiscalYearOfSubmission", "FiscalQuarterForThisSubmission", "NumberOfRecordsInTransmissionFile" }.Select(n => header.Element(ns + n).Value));
+            Assert.Equal(new[] { "C75I1 2024-10-03 Lavoie", "C75I2 2024-11-05 Tremblay" }, xml.Root.Elements(ns + "RecordEntry").Select(e =>
+                e.Descendants(ns + "ChartNumber").Single().Value + " " + e.Descendants(ns + "AssessmentReferenceDate").Single().Value + " " + e.Descendants(ns + "Last").Single().Value));
+            Assert.Equal("312912,312912,0", Scalar("select string_agg(coalesce(i.iar_ccim_issubmitted::text, ''), ',' order by a.a1) from mhrs_abstract a " +
+                "left join mhrs_iar_ccim i on i.recordid = a.recordid where a.recordid in (" + records + ")"));
             Assert.Equal(1L, Audits(InstitutionMHRS, Path.GetFileName(file)));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionMHRS)));
             window.Dispose();
