@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         private void CalculateDetailDays(int occurrenceNumber)
         {
             long detailDays = 0L;
-            // Both dates are read from SystemValue, but results are written to DisplayValue.
+            // Both dates are read from SystemValue.
             if (Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
             {
                 detailDays = (long)Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System], Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
@@ -37,7 +37,7 @@ namespace LORLANIX.EditsRules
                 {
                     detailDays = 1L;
                 }
-                Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = detailDays.ToString();
+                Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.System] = detailDays.ToString();
                 // FK2070414 is set only when both dates are valid and the span is not negative.
                 Module.Fields["FK2070414"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = "8";
                 long userId = Module.CoreController.CoreControlDetail.User.UserID;
@@ -71,12 +71,12 @@ namespace LORLANIX.EditsRules
                         {
                             detailDays = 1L;
                         }
-                        Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = detailDays.ToString();
+                        Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.System] = detailDays.ToString();
                     }
                     else
                     {
                         // Any other mix, such as a missing start date, clears the day count.
-                        Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = "";
+                        Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "";
                     }
                 }
             }

@@ -22,8 +22,7 @@ namespace LORLANIX.EditsRules
         {
             if (!Common.cCommonMethods.IsDate(Module.Fields["FK2070504"].FieldElements[1][eFieldValueKey.System]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
             {
-                // The SystemValue of the detail is written into the DisplayValue of the header.
-                Module.Fields["FK2070504"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System];
+                Module.Fields["FK2070504"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System];
             }
         }
     }

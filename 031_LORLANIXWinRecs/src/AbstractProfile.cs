@@ -280,11 +280,29 @@ namespace LORLANIX.WinRecs
 
         private void abstractProfileList1_AbstractProfileCreate()
         {
+            if (!SaveChanges()) { return; }
             New();
+        }
+
+        /// <summary>
+        /// A changed profile is asked about before another is started or picked, and Yes saves it as Save [F7] does (the
+        /// record's own close question would verify it as a record); false when the save is refused (the profile stays).
+        /// </summary>
+        private bool SaveChanges()
+        {
+            if (Module == null || !Module.IsUpdateValue) { return true; }
+            if (cDockWindowManager.GetInstance().ShowSaveMessageWindow(Module) != eMessageResponse.Yes)
+            {
+                Module.Close();
+                return true;
+            }
+            Save();
+            return !Module.IsUpdateValue;
         }
 
         private void abstractProfileList1_AbstractProfileSelect(long recordID)
         {
+            if (!SaveChanges()) { return; }
             // Loads the record into the existing module, then makes it editable and runs core
             // checks without showing messages.
             cRecordFill.Execute(CoreController, Module, recordID);

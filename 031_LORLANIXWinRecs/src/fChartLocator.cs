@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
             this.grdVolumes.DataSource = LOC_SearchVolumeByChartNumber.Execute(dateFormat, this.ChartNumber.Trim(), "", true, false, 0).Tables[0];
             foreach (DataGridViewColumn column in this.grdVolumes.Columns)
             {
-                column.Visible = new[] { "ChartNumber", "Volume", "Volume Type", "Current Location", "Permanent Location", "Box Number" }.Contains(column.Name);
+                column.Visible = new[] { "ChartNumber", "Volume", "Volume Type", "Current Location", "Permanent Location", "Box Number" }.Contains(column.Name, StringComparer.OrdinalIgnoreCase);
             }
         }
 
@@ -137,8 +137,10 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            long hospitalID = cCommonMethods.ParseLong(Module.Fields["FK2060014"].FieldElements[1][eFieldValueKey.System]);
             long volumeID = Convert.ToInt64(volume[0]);
+            // The transaction is the volume's hospital's.
+            DataTable link = cGetHospitalLinkByVolume.Execute(volumeID).Tables[0];
+            long hospitalID = link.Rows.Count == 0 ? 0 : cCommonMethods.ParseLong(Convert.ToString(link.Rows[0]["HospitalID"]));
             long currentLocation = Convert.ToInt64(volume["Location Current"]);
             long coder = CoreController.CoreControlDetail.User.UserID;
             if (type == RequestType)

@@ -14,7 +14,8 @@ namespace WinRecs.Tests
 {
     /// <summary>
     /// Tools > Abstract Profile behind the licence check: a DAD profile made with the list's New, its values and name typed and
-    /// saved, is listed when the window opens again, and codes a new DAD abstract from the abstract's Auto Code > Profile.
+    /// saved, is listed when the window opens again (a change to it is saved by answering Yes when another is picked), and codes a
+    /// new DAD abstract from the abstract's Auto Code > Profile.
     /// </summary>
     public class AbstractProfileTests : IDisposable
     {
@@ -53,13 +54,15 @@ namespace WinRecs.Tests
                 Profiles(form).Items[0].Selected = true; // picked one after the other: no prompt
                 diagnosis = profile.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Input];
                 Type(profile, FieldKeysDAD.RegisterNumber, "123456");
-                Answer = "No";
-                Profiles(form).Items[1].Selected = true; // a changed profile prompts
+                Answer = "Yes";
+                Profiles(form).Items[1].Selected = true; // a changed profile prompts, Yes saves it as Save [F7] does
                 Answer = "OK";
+                Profiles(form).Items[0].Selected = true; // the saved one picked again: no prompt
             });
 
             Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?" }, Shown);
-            Assert.Equal("1 A57 Pneumonia", Scalar($"select r.isprofile || ' ' || p.profilename from vh_record r join vh_profile p on p.recordid = r.recordid where r.recordid = {profileKey}"));
+            Assert.Equal("1 A57 Pneumonia 123456", Scalar($"select r.isprofile || ' ' || p.profilename || ' ' || v.registernumber from vh_record r join vh_profile p on p.recordid = r.recordid " +
+                $"join vh_visit v on v.recordid = r.recordid where r.recordid = {profileKey}"));
             Assert.Equal(new[] { "A57 Pneumonia", "A57 Second" }, listed);
             Assert.Equal("J189", diagnosis);
 

@@ -199,8 +199,9 @@ namespace WinRecs.Tests
         }
 
         /// <summary>A deficiency of each of two charts' DAD abstracts (Modules > Data Audit) entered as a user enters them: each
-        /// keeps its chart and a number of its own, its days are counted on the save, Actions > Find lists it by its chart number,
-        /// View > Deficiency History shows its number and status, and View > Deficiency List of the abstract lists it.</summary>
+        /// keeps its chart, its chart's hospital and a number of its own, its days are counted on the save (the second's from its
+        /// detail's dates, typed with no header start), Actions > Find lists it by its chart number,
+        /// View > Deficiency History shows its number and status, and View > Deficiency List of the abstract lists it with its hospital.</summary>
         [Fact]
         public void Deficiencies_OfTwoCharts_AreNumberedFoundAndListed()
         {
@@ -212,11 +213,15 @@ namespace WinRecs.Tests
                 var numbers = new List<string>();
                 foreach (string chart in new[] { "A63DF1", "A63DF2" })
                 {
-                    NewChart(window, controller, chart);
+                    NewChart(window, controller, chart, 1);
                     long visit = EnterVisit(window, dad, chart, Dad(FieldKeysDAD.InstitutionNumber, "51243", FieldKeysDAD.AdmissionDate, "2024/10/01", FieldKeysDAD.DischargeDate, "2024/10/04"));
-                    long key = EnterRecord(window, deficiency, chart, "def_record", FieldKeysDEF.ChartNumber, chart, FieldKeysDEF.VisitHistoryLink, visit.ToString(),
-                        FieldKeysDEF.ProviderNumber, "12345", FieldKeysDEF.HeaderStartDate, DateTime.Today.AddDays(-3).ToString("yyyy/MM/dd"));
-                    Assert.Equal($"{chart} 3", Scalar($"select c.chartnumber || ' ' || d.deficiencytotaldays from def_record d join cpi_record c on c.recordid = d.patientid where d.recordid = {key}"));
+                    // The second with no header start: its detail's start is taken for it.
+                    string[] dates = chart == "A63DF1" ? new[] { FieldKeysDEF.HeaderStartDate, DateTime.Today.AddDays(-3).ToString("yyyy/MM/dd") }
+                        : new[] { FieldKeysDEF.DetailStartDate, DateTime.Today.AddDays(-10).ToString("yyyy/MM/dd"), FieldKeysDEF.DetailEndDate, DateTime.Today.AddDays(-3).ToString("yyyy/MM/dd") };
+                    long key = EnterRecord(window, deficiency, chart, "def_record", new[] { FieldKeysDEF.ChartNumber, chart, FieldKeysDEF.VisitHistoryLink, visit.ToString(),
+                        FieldKeysDEF.ProviderNumber, "12345" }.Concat(dates).ToArray());
+                    Assert.Equal(chart == "A63DF1" ? $"{chart} 1 3 " : $"{chart} 1 10 7", Scalar("select c.chartnumber || ' ' || d.hospitalid || ' ' || d.deficiencytotaldays || ' ' || " +
+                        $"coalesce((select string_agg(detaildays, ',') from def_detail where recordid = d.recordid), '') from def_record d join cpi_record c on c.recordid = d.patientid where d.recordid = {key}"));
 
                     Picking(window, eModuleID.ChartDeficiency, FieldKeysDEF.ChartNumber, chart, () => window.mnuActionsFind.PerformClick());
                     Assert.Equal(key, deficiency.ModuleDataAccess.RecordKey);
@@ -225,23 +230,24 @@ namespace WinRecs.Tests
                     numbers.Add(history[4]);
 
                     typeof(cDockWindowManager).GetProperty("ActiveModule").SetValue(cDockWindowManager.GetInstance(), dad);
-                    Assert.Equal(history[4], Rows(View<DeficiencyListSubToolWindow>(window, dad, "mnuViewDeficiencyList", "deficiencyListToolWindow")).Single()[4]);
+                    string[] listed = Rows(View<DeficiencyListSubToolWindow>(window, dad, "mnuViewDeficiencyList", "deficiencyListToolWindow")).Single();
+                    Assert.Equal(new[] { "H1", history[4] }, new[] { listed[3], listed[4] });
                 }
                 Assert.True(long.Parse(numbers[1]) > long.Parse(numbers[0]), string.Join(", ", numbers));
             }
             finally { window.Dispose(); }
         }
 
-        /// <summary>A chart with two volumes (Modules > Synch (Volumes)); Modules > Pending File lists them, refuses a request with
-        /// no location, requests the first to the clinic and loans the second; View > Chart Activity of each volume (picked in View >
-        /// Chart Volume) lists its row.</summary>
+        /// <summary>A chart of hospital 1 with two volumes (Modules > Synch (Volumes)); Modules > Pending File lists them with their
+        /// chart and volume numbers, refuses a request with no location, requests the first to the clinic and loans the second; View >
+        /// Chart Activity of each volume (picked in View > Chart Volume) lists its row with the volume's hospital.</summary>
         [Fact]
         public void ChartLocator_RequestAndLoan_AreListedInChartActivity()
         {
             fWinRecs window = SignedIn(out ICoreController controller);
             try
             {
-                NewChart(window, controller, "A65LC1");
+                NewChart(window, controller, "A65LC1", 1);
                 IModule volumes = OpenModule(window, controller, eModuleID.Volumes);
                 long first = EnterRecord(window, volumes, "A65LC1", "vol_record", "FK2040108", "V1");
                 long second = EnterRecord(window, volumes, "A65LC1", "vol_record", "FK2040108", "V2");
@@ -267,7 +273,10 @@ namespace WinRecs.Tests
                             var grid = (DataGridView)Private(locator, "grdVolumes");
                             locator.ChartNumber = "A65LC1";
                             ((Button)Private(locator, "btnFind")).PerformClick();
-                            listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Volume"].Value)));
+                            // The volume list shows each volume's chart and volume number.
+                            string[] shownColumns = { "ChartNumber", "Volume" };
+                            listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>()
+                                .Where(c => c.OwningColumn.Visible && shownColumns.Contains(c.OwningColumn.Name, StringComparer.OrdinalIgnoreCase)).Select(c => c.Value))));
                             void Save(long volume, int type, int location)
                             {
                                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells[0].Value) == volume).Cells["Volume"];
@@ -286,7 +295,7 @@ namespace WinRecs.Tests
                     Items(window.mnuModules.Items).First(i => eModuleID.ChartLocator.Equals(i.Tag)).PerformClick();
                 }
                 if (failure != null) { throw new Exception("in the locator", failure); }
-                Assert.Equal(new[] { "V 000002", "V 000001" }, listed);
+                Assert.Equal(new[] { "A65LC1 V 000002", "A65LC1 V 000001" }, listed);
                 Assert.Equal(new[] { "LOC 000004" }, shown);
                 Assert.Empty(saved);
 
@@ -298,10 +307,10 @@ namespace WinRecs.Tests
                 {
                     Xceed.Grid.DataRow row = volumeList.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => Convert.ToString(r.Cells[0].Value) == volume.ToString());
                     typeof(ChartVolumeSubToolWindow).GetMethod("cell_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chartVolume, new object[] { row.Cells[1], EventArgs.Empty });
-                    return string.Join(" // ", Rows(activity).Select(r => r[2] + " " + r[3]));
+                    return string.Join(" // ", Rows(activity).Select(r => r[1] + " " + r[2] + " " + r[3]));
                 }
-                Assert.Equal("Request Clinic", Activity(first));
-                Assert.Equal("Loan Clinic", Activity(second));
+                Assert.Equal("H1 Request Clinic", Activity(first));
+                Assert.Equal("H1 Loan Clinic", Activity(second));
             }
             finally
             {
@@ -349,13 +358,14 @@ namespace WinRecs.Tests
             return module;
         }
 
-        /// <summary>A chart kept from the patient index module (Actions > New, its number typed, Save).</summary>
-        internal static void NewChart(fWinRecs window, ICoreController controller, string chartNumber)
+        /// <summary>A chart kept from the patient index module (Actions > New, its number typed, its hospital picked if given, Save).</summary>
+        internal static void NewChart(fWinRecs window, ICoreController controller, string chartNumber, long hospital = 0)
         {
             Sql($"update cpi_record set chartnumber = null where chartnumber = '{chartNumber}'");
             IModule patientIndex = OpenModule(window, controller, eModuleID.CentralPatientIndex, false);
             window.mnuActionsNew.PerformClick();
             patientIndex.GetFieldElement(FieldKeysCPI.ChartNumber)[eFieldValueKey.Input] = chartNumber;
+            if (hospital > 0) { patientIndex.GetFieldElement(FieldKeysCPI.HospitalLink)[eFieldValueKey.System] = hospital.ToString(); } // picked in its list
             window.mnuActionsSave.PerformClick();
         }
 
