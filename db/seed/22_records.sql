@@ -108,11 +108,11 @@ UPDATE fld_fields SET columnname = 'AbstractInstNumber', maindatatype = 5, field
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (40121, 50121);
 
 -- The chart of a continuing care and mental health assessment, an OCAN form, a release-of-information request, a volume and a
--- chart deficiency (FK200211 CCRS, FK300103 MHRS, FK600106 OCAN, FK2080202 ROI, FK2040104 Synch, FK2070202 Data Audit;
+-- chart deficiency (FK200211 CCRS, FK100107 VALREFEN, FK300103 MHRS, FK600106 OCAN, FK2080202 ROI, FK2040104 Synch, FK2070202 Data Audit;
 -- VH_Record/ROI_Record/VOL_Record/DEF_Record.PatientID) is the same chart-number look-up: New's link search
 -- (031 cGetDefaultChartLink) and Find match it by CPI_Record.ChartNumber, and the request's chart is typed by its number. (The
 -- interRAI chart FK700305 stays a number: 028 cDefaultChartIRRS01 types the chart's key into it.)
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 300103, 600106, 2080202, 2040104, 2070202);
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 300103, 600106, 2080202, 2040104, 2070202, 100107);
 
 -- The first commit's SQL reads a diagnosis's look-up key as DAD_Diagnosis.Code (031 cFetchRecordProfile's DAD profile list,
 -- cFetchQuickHintList, ...); the module keeps it as DiagnosisCode. (The intervention's code: db/seed/53_submission.sql.)

@@ -30,13 +30,37 @@ DELETE FROM fld_usersfields WHERE fieldid IN (200150, 200151, 200152, 200158) AN
 -- abstract table under the same column names (as dad_visit over dad_abstract, 22_records.sql).
 -- The admission class and the discharge reason are numbers, as the finds of the linked VALREFEN modules compare them (028
 -- cModuleFactory F5: 9334, 9458).
+-- They are typed as numbers (FK100902, FK100915), so a blank is stored as null and found again blank: as text, a blank went
+-- into the number column as 0 and was read back as the value 0 (issue 73).
+-- The eighteen FIM items (FK101811 Eating ... FK101843 Memory) are look-ups of the FIM ratings 1-7, whose keys are the ratings
+-- (LU_LookUps, layout 1, one look-up 101811): the admission's grouper reads a rating as the item's System value (028
+-- cModuleGrouperVALREFEN), a later assessment's as the admission's item joined to LU_LookUps.RecordID (cFetchGrouperFIM).
+-- The client group stays the code typed (the grouper's tGrouper_RPG_RG reads it); VALREFEN_Health gives it as the number
+-- that keys LU_Rehab_Client_Group (0851 -> 851), which cFetchGrouperFIM and the discharge's GetDischargeRCG join it to.
+-- VALREFEN_ClientInfo gives the hidden other-system chart number (FK100015) as OtherSystemMRN, as 016 cGetOtherSystemMRN_Clinic
+-- reads the link's when the chart is set (VALREFEN_ChartNumber_Functions).
+UPDATE fld_fields SET maindatatype = 1, fielddatatype = 10 WHERE fieldid IN (100902, 100915);
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 101811
+  WHERE fieldid IN (101811, 101812, 101813, 101814, 101815, 101816, 101821, 101822, 101826, 101827, 101828, 101831, 101833, 101836, 101838, 101841, 101842, 101843);
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
+SELECT r, 0, 0, 0, r::text, r::text, d, d, '2000-01-01', '2099-12-31', 101811 FROM (VALUES (1, 'Total assistance'), (2, 'Maximal assistance'),
+  (3, 'Moderate assistance'), (4, 'Minimal assistance'), (5, 'Supervision or setup'), (6, 'Modified independence'), (7, 'Complete independence')) f (r, d);
 ALTER TABLE valrefen_abstract ALTER COLUMN admitclass TYPE bigint USING nullif(admitclass, '')::bigint,
-  ALTER COLUMN dischreason TYPE bigint USING nullif(dischreason, '')::bigint;
+  ALTER COLUMN dischreason TYPE bigint USING nullif(dischreason, '')::bigint,
+  ALTER COLUMN eating TYPE bigint USING nullif(eating, '')::bigint, ALTER COLUMN grooming TYPE bigint USING nullif(grooming, '')::bigint,
+  ALTER COLUMN bathing TYPE bigint USING nullif(bathing, '')::bigint, ALTER COLUMN dressupper TYPE bigint USING nullif(dressupper, '')::bigint,
+  ALTER COLUMN dresslower TYPE bigint USING nullif(dresslower, '')::bigint, ALTER COLUMN toileting TYPE bigint USING nullif(toileting, '')::bigint,
+  ALTER COLUMN bladder TYPE bigint USING nullif(bladder, '')::bigint, ALTER COLUMN bowel TYPE bigint USING nullif(bowel, '')::bigint,
+  ALTER COLUMN bedtransfer TYPE bigint USING nullif(bedtransfer, '')::bigint, ALTER COLUMN toilettransfer TYPE bigint USING nullif(toilettransfer, '')::bigint,
+  ALTER COLUMN showertransfer TYPE bigint USING nullif(showertransfer, '')::bigint, ALTER COLUMN walk TYPE bigint USING nullif(walk, '')::bigint,
+  ALTER COLUMN stairs TYPE bigint USING nullif(stairs, '')::bigint, ALTER COLUMN comprehension TYPE bigint USING nullif(comprehension, '')::bigint,
+  ALTER COLUMN expression TYPE bigint USING nullif(expression, '')::bigint, ALTER COLUMN socialinteract TYPE bigint USING nullif(socialinteract, '')::bigint,
+  ALTER COLUMN problemsolve TYPE bigint USING nullif(problemsolve, '')::bigint, ALTER COLUMN memory TYPE bigint USING nullif(memory, '')::bigint;
 CREATE OR REPLACE VIEW valrefen_demographic AS SELECT * FROM valrefen_abstract;
-CREATE OR REPLACE VIEW valrefen_clientinfo AS SELECT * FROM valrefen_abstract;
+CREATE OR REPLACE VIEW valrefen_clientinfo AS SELECT a.*, a.hiddenothersystemmrn AS othersystemmrn FROM valrefen_abstract a;
 CREATE OR REPLACE VIEW valrefen_administrative AS SELECT * FROM valrefen_abstract;
 CREATE OR REPLACE VIEW valrefen_activity AS SELECT * FROM valrefen_abstract;
-CREATE OR REPLACE VIEW valrefen_health AS SELECT * FROM valrefen_abstract;
+CREATE OR REPLACE VIEW valrefen_health AS SELECT a.recordid, CASE WHEN a.clientgroup ~ '^[0-9]{1,18}$' THEN a.clientgroup::bigint END AS clientgroup FROM valrefen_abstract a;
 
 -- The IRRS assessment type FK700110 (VH_Record.AssessmentType) is a look-up (LU_LookUps, look-up layout 1, LookUpID = the field's
 -- id): each IRRS module's PostNew stores its key, 330001 ... 330006 for 01 ... 06, 330000 for the referral 0R (as 031 fChangeAssessmentTypeIRRS and the IRRS

@@ -628,12 +628,13 @@ END $$;
 -- 9982), to delete when deleted after it was sent; IsValid as the record's verify writes it (9951 verified, else to verify).
 -- The period date is the visit date, or the admission date where no function has set the visit date (the admission's functions
 -- set none: the empty date is stored as 1900-01-01).
--- Sections: identification, stay, clinical, project and grouper groups of the module's field definitions.
+-- Sections: identification (the record's group first: the line starts with its chart number, FK100005), stay, clinical, project
+-- and grouper groups of the module's field definitions.
 -- The assessment's institution (FK100104) is the institution look-up storing INST_LookUp's key, as the load matches it and
 -- 028 cSaveSyncRecordsNRSA shares it over the link as a number; typed 51005 it was stored as 51005.
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 63, lookuplayout = 13, lookupid = 0 WHERE fieldid = 100104;
 INSERT INTO fc_submitgroup (layouttype, elementcolumn, groupid)
-  SELECT 192, 'Section' || s, g FROM (VALUES (1, 100100), (1, 100200), (2, 100900), (2, 100300), (2, 100400), (2, 100500), (2, 100600), (2, 100700),
+  SELECT 192, 'Section' || s, g FROM (VALUES (1, 100000), (1, 100100), (1, 100200), (2, 100900), (2, 100300), (2, 100400), (2, 100500), (2, 100600), (2, 100700),
     (2, 100800), (2, 101000), (3, 101102), (3, 101202), (3, 101300), (3, 101400), (3, 101502), (3, 101602), (3, 101700), (3, 101800), (3, 101900),
     (4, 102002), (4, 102100), (4, 102200), (4, 108000)) x (s, g);
 CREATE OR REPLACE FUNCTION valrefen_2022_submit_load(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
