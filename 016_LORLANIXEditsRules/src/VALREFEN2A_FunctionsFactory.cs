@@ -12,9 +12,9 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// The module ID's set (module link and record type, which the living-arrangement and vocation rules read) and the date
-        /// sets (VALREFEN_Functions_Admin.cs, each of which sets the visit date); every other field key, including null or
-        /// empty, gets null back.
+        /// The module ID's set (module link and record type, which the living-arrangement and vocation rules read), the date
+        /// sets (VALREFEN_Functions_Admin.cs, each of which sets the visit date) and the chart's (the hidden chart number); every
+        /// other field key, including null or empty, gets null back.
         /// </summary>
         public IFunctions Create(string fieldKey)
         {
@@ -38,6 +38,10 @@ namespace LORLANIX.EditsRules
             else if (fieldKey == FieldKeysVALREFEN.FollowUpDate)
             {
                 res = new VALREFEN_FollowUpDate_Functions(Module);
+            }
+            else if (fieldKey == FieldKeysVALREFEN.ChartNumber)
+            {
+                res = new VALREFEN_ChartNumber_Functions(Module);
             }
 
             return res;

@@ -10,9 +10,9 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            //copy from Chart
-            Module.Fields["FK100005"].FieldElements[1][eFieldValueKey.Display] = 
-                Module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System];
+            //copy from Chart: its number as the chart look-up shows it (its system value is the chart's key)
+            Module.Fields["FK100005"].FieldElements[1][eFieldValueKey.System] = 
+                Module.Fields["FK100107"].FieldElements[1][eFieldValueKey.Display];
         }
     }
 }

@@ -153,7 +153,7 @@ namespace LORLANIX.ModuleManagement
 			Fields["FK100002"].FieldElements[1][eFieldValueKey.System] =
                 100000.ToString();
 			Fields["FK100003"].FieldElements[1][eFieldValueKey.System] =
-                100002.ToString();
+                ((int)ModuleElement.ModuleID).ToString(); // the follow-up's or, through NRSP, the wound report's own
 			Fields["FK102407"].FieldElements[1][eFieldValueKey.System] = "0";
 			Fields["FK102405"].FieldElements[1][eFieldValueKey.System] = "9981"; //No file create
 			Fields["FK102404"].FieldElements[1][eFieldValueKey.System] = "9971"; //Create

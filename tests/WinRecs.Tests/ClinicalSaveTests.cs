@@ -410,6 +410,57 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        [Fact]
+        public void ValrefenWoundReport_SavedWithBlanks_IsFoundAsAWoundReport_AndSavedAgain()
+        {
+            // An admission with its FIM ratings (5 each) and its discharge (a rehab stay's link); the discharge's grouper takes the
+            // admission's ratings (cFetchGrouperFIM). Then Modules > Wound Report, New on the discharge, saved with the rest blank.
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A73NRSP");
+            IModule admission = OpenFromModulesMenu(window, controller, eModuleID.CurrentVALREFEN_Admit);
+            WithFind(controller, "A73NRSP", window.mnuActionsNew, PickTheChart);
+            foreach (var (key, value) in new[] { (FieldKeysVALREFEN.InstitutionNumber, "51005"), (FieldKeysVALREFEN.HealthCareNumber, "1234567897"),
+                (FieldKeysVALREFEN.BirthDate, "1950/01/01"), (FieldKeysVALREFEN.AdmitDate, "2024/06/03"), (FieldKeysVALREFEN.AdmitClass, "1"), (FieldKeysVALREFEN.ClientGroup, "0851") })
+            {
+                Type(admission, key, value);
+            }
+            for (int key = 100311; key <= 100317; key++) { Type(admission, "FK" + key, key == 100311 ? "1" : "0"); }
+            foreach (int key in new[] { 101811, 101812, 101813, 101814, 101815, 101816, 101821, 101822, 101826, 101827, 101828, 101831, 101833, 101836, 101838, 101841, 101842, 101843 })
+            {
+                Type(admission, "FK" + key, "5");
+            }
+            foreach (string mode in new[] { FieldKeysVALREFEN.WalkMode, FieldKeysVALREFEN.ComprehensionMode, FieldKeysVALREFEN.ExpressionMode }) { Type(admission, mode, "1"); }
+            Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            long link = admission.ModuleDataAccess.RecordKey;
+            IModule discharge = OpenFromModulesMenu(window, controller, eModuleID.CurrentVALREFEN_Disch);
+            WithFind(controller, "A73NRSP", window.mnuActionsNew, PickTheChart, eModuleID.CurrentVALREFEN_Admit, FieldKeysVALREFEN.ChartNumber);
+            Type(discharge, FieldKeysVALREFEN.AdmitClass, "1");
+            Type(discharge, FieldKeysVALREFEN.DischargeDate, "2024/06/20");
+            window.mnuActionsSave.PerformClick();
+            long dischargeKey = discharge.ModuleDataAccess.RecordKey;
+            Assert.Equal("60 25", Scalar($"select fim_motor || ' ' || fim_cognitive from valrefen_abstract where recordid = {dischargeKey}"));
+
+            IModule wound = OpenFromModulesMenu(window, controller, eModuleID.CurrentVALREFEN_Post);
+            WithFind(controller, "A73NRSP", window.mnuActionsNew, PickTheChart, eModuleID.CurrentVALREFEN_Admit, FieldKeysVALREFEN.ChartNumber);
+            Assert.Equal(link, wound.ModuleDataAccess.LinkKey);
+            for (int key = 100511; key <= 100517; key++) { Type(wound, "FK" + key, key == 100511 ? "1" : "0"); }
+            window.mnuActionsSave.PerformClick();
+            long woundKey = wound.ModuleDataAccess.RecordKey;
+            Assert.Empty(Shown);
+            // Found again it is a Wound Report (AppID 100004), the chart number typed kept, its blanks blank; saved again unchanged.
+            WithFind(controller, "1234567897", window.mnuActionsFind, find => PickTheChart(find, row => Convert.ToInt64(row[0]) == woundKey && Convert.ToString(row[1]) == "100004"),
+                eModuleID.CurrentVALREFEN_Post, FieldKeysVALREFEN.HealthCareNumber);
+            Assert.Equal("A73NRSP", wound.GetFieldElement(FieldKeysVALREFEN.HiddenChartNumber)[eFieldValueKey.System]);
+            Assert.Equal("", wound.GetFieldElement(FieldKeysVALREFEN.DischReason)[eFieldValueKey.System] + wound.GetFieldElement(FieldKeysVALREFEN.AdmitClass)[eFieldValueKey.System]
+                + wound.GetFieldElement("FK101811")[eFieldValueKey.Validate]);
+            window.mnuActionsEdit.PerformClick();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Assert.Equal("100004 A73NRSP", Scalar($"select appid || ' ' || chartnumber from vh_record where recordid = {woundKey}"));
+            window.Dispose();
+        }
+
         public void Dispose()
         {
             Answering.Stop();

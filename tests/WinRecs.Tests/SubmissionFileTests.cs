@@ -675,6 +675,7 @@ namespace WinRecs.Tests
             string[] lines = File.ReadAllLines(file);
             Assert.Equal(2, lines.Length);
             Assert.StartsWith("051005", lines[0]);
+            Assert.StartsWith("C56V1 ", lines[1]); // the chart number typed (VH_Record.ChartNumber), not the chart's key
             Assert.Contains("Gauthier", lines[1]);
             Assert.Contains("2024/10/03", lines[1]);
             Assert.Equal("9972 9961 2024 3", Scalar("select s.isfilecreate || ' ' || s.iscomplete || ' ' || a.batchyear || ' ' || a.batchperiod from vh_status s " +
