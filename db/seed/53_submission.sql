@@ -115,7 +115,7 @@ INSERT INTO icd_intervattlocationlist (hospitalid, attributeid, interventionid, 
   SELECT 0, a, i, '2000-01-01', '2099-12-31', 3 FROM (VALUES (3620201), (3620202), (3620203)) l (a), (VALUES (3620001), (3620002)) v (i);
 
 -- The NACRS visit's look-up fields the same way: Province issuing the health care number FK30104 (0301, 0302), Gender FK30108
--- (0701).
+-- (0701), Provider type FK30603 (40a02, 40a05: the main provider M).
 INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
   (4130401, 0, 0, 0, 'ON', 'ON', 'Ontario', 'Ontario', '2000-01-01', '2099-12-31', 30104),
   (4130402, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 30104),
@@ -123,7 +123,8 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (4130801, 0, 0, 0, 'M', 'M', 'Male', 'Male', '2000-01-01', '2099-12-31', 30108),
   (4130802, 0, 0, 0, 'F', 'F', 'Female', 'Female', '2000-01-01', '2099-12-31', 30108),
   (4130803, 0, 0, 0, 'O', 'O', 'Other', 'Other', '2000-01-01', '2099-12-31', 30108),
-  (4130804, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 30108);
+  (4130804, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 30108),
+  (4160301, 0, 0, 0, 'M', 'M', 'Most responsible provider', 'Most responsible provider', '2000-01-01', '2099-12-31', 30603);
 
 -- The NACRS reporting province FK30014 holds the province's code-list key (016 NACRS_SetProvinceCode writes 3001-3013 from the
 -- reporting facility's or the profile's province digit) and the edits read its code (00A01, 00A02: NL ... NU): a look-up
