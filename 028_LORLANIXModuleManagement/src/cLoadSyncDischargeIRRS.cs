@@ -102,10 +102,9 @@ namespace LORLANIX.ModuleManagement
         {
             using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(Command_IRRS_SecR(module)))
             {
-                // It defaults to "0", so both reassessment fields are reset to "0" when no
-                // completed discharge is found.
-                string r2 = "0";
-                string r4 = "0";
+                // Both reassessment fields are cleared when no completed discharge is found.
+                string r2 = "";
+                string r4 = "";
 
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {

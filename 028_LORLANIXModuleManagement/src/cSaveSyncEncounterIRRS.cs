@@ -408,7 +408,7 @@ namespace LORLANIX.ModuleManagement
 
             c.Parameters.Include(new DataAccess.cParameter("@eID", DbType.Int64, 0, eID));
             c.Parameters.Include(new DataAccess.cParameter("@rID", DbType.Int64, 0, rID));
-            c.Parameters.Include(new DataAccess.cParameter("@b5a", DbType.Int32, 0, b5a));
+            c.Parameters.Include(new DataAccess.cParameter("@b5a", DbType.String, 50, b5a));
             c.Parameters.Include(new DataAccess.cParameter("@b5b", DbType.Int32, 0, b5b));
 
             return c;
@@ -439,7 +439,7 @@ namespace LORLANIX.ModuleManagement
                  (select 1 from IRRS_SecB er where er.RecordID = r.RecordID)");
 
             c.Parameters.Include(new DataAccess.cParameter("@eID", DbType.Int64, 0, eID));
-            c.Parameters.Include(new DataAccess.cParameter("@b5a", DbType.Int32, 0, b5a));
+            c.Parameters.Include(new DataAccess.cParameter("@b5a", DbType.String, 50, b5a));
             c.Parameters.Include(new DataAccess.cParameter("@b5b", DbType.Int32, 0, b5b));
 
             return c;
@@ -476,7 +476,7 @@ namespace LORLANIX.ModuleManagement
             c.Parameters.Include(new DataAccess.cParameter("@eID", DbType.Int64, 0, eID));
             c.Parameters.Include(new DataAccess.cParameter("@rID", DbType.Int64, 0, rID));
             c.Parameters.Include(new DataAccess.cParameter("@ad1", DbType.Int32, 0, ad1));
-            c.Parameters.Include(new DataAccess.cParameter("@ad2", DbType.Int32, 0, ad2));
+            c.Parameters.Include(new DataAccess.cParameter("@ad2", DbType.String, 50, ad2));
             c.Parameters.Include(new DataAccess.cParameter("@ad4a", DbType.Int32, 0, ad4a));
             c.Parameters.Include(new DataAccess.cParameter("@ad4b", DbType.String, 50, ad4b));
             c.Parameters.Include(new DataAccess.cParameter("@ad4c", DbType.String, 50, ad4c));
@@ -509,7 +509,7 @@ namespace LORLANIX.ModuleManagement
 
             c.Parameters.Include(new DataAccess.cParameter("@eID", DbType.Int64, 0, eID));
             c.Parameters.Include(new DataAccess.cParameter("@ad1", DbType.Int32, 0, ad1));
-            c.Parameters.Include(new DataAccess.cParameter("@ad2", DbType.Int32, 0, ad2));
+            c.Parameters.Include(new DataAccess.cParameter("@ad2", DbType.String, 50, ad2));
             c.Parameters.Include(new DataAccess.cParameter("@ad4a", DbType.Int32, 0, ad4a));
             c.Parameters.Include(new DataAccess.cParameter("@ad4b", DbType.String, 50, ad4b));
             c.Parameters.Include(new DataAccess.cParameter("@ad4c", DbType.String, 50, ad4c));

@@ -160,7 +160,7 @@ return com;
             com.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
 com.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, wInstID));
-com.Parameters.Include(new cParameter("@a4", DbType.Int32, 0, wA4));
+com.Parameters.Include(new cParameter("@a4", DbType.String, 50, wA4));
 com.Parameters.Include(new cParameter("@a1d", DbType.String, 50, wSuffix));
 return com;
         }
@@ -180,7 +180,7 @@ return com;
             cCommand com = new cCommand(eCommandType.TextStatement, @" insert into IRRS_SecA (RecordID,A4,Suffix)  select r.RecordID,@a4,@a1d  from VH_Record r left join IRRS_SecA t on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and not exists (select 1 from IRRS_SecA er where er.RecordID = r.RecordID) ");
             com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
 com.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, wInstID));
-com.Parameters.Include(new cParameter("@a4", DbType.Int32, 0, wA4));
+com.Parameters.Include(new cParameter("@a4", DbType.String, 50, wA4));
 com.Parameters.Include(new cParameter("@a1d", DbType.String, 50, wSuffix));
 return com;
         }

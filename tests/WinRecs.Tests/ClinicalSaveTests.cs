@@ -290,6 +290,48 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void IrrsFirstAssessmentAndTheAssessmentsOnItsLink_FoundAgain_AreSavedAgainUnchanged()
+        {
+            const string refused = "This record cannot be saved because the data entered has caused a system error and/or one or more system required fields have not been entered";
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            long chartKey = NewChart(window, controller, "A73IRRS");
+            IModule first = OpenFromModulesMenu(window, controller, eModuleID.CurrentIRRS_01);
+            WithFind(controller, "A73IRRS", window.mnuActionsNew, PickTheChart);
+            for (int i = 0; i < CompleteIrrs.Length; i += 2) { Type(first, CompleteIrrs[i], CompleteIrrs[i + 1]); }
+            window.mnuActionsSave.PerformClick();
+            long link = first.ModuleDataAccess.RecordKey;
+            // The routine (02), significant change (04), discharge (05) and discharge tracking (06) on its link, each asking New for the
+            // chart's current assessment: each save shares its B5a, AD2 (the encounter's) and A4 (the patient's) over the others.
+            var saved = new[] { (eModuleID.CurrentIRRS_01, link) }.ToList();
+            foreach (eModuleID module in new[] { eModuleID.CurrentIRRS_02, eModuleID.CurrentIRRS_04, eModuleID.CurrentIRRS_05, eModuleID.CurrentIRRS_06 })
+            {
+                IModule record = OpenFromModulesMenu(window, controller, module);
+                WithFind(controller, chartKey.ToString(), window.mnuActionsNew, find => PickTheChart(find, row => Convert.ToInt64(row[0]) == saved.Last().Item2), eModuleID.CurrentIRRS_01, FieldKeysIRRS_LTC.CaseRecordNum);
+                if (module == eModuleID.CurrentIRRS_05 || module == eModuleID.CurrentIRRS_06)
+                {
+                    foreach (var (key, value) in new[] { (FieldKeysIRRS_LTC.LastDayOfStay, "2025/03/05"), (FieldKeysIRRS_LTC.Residential_LivingStatusAfterDischarge, "PTRES"), (FieldKeysIRRS_LTC.Covid_19Status, "1") }) { Type(record, key, value); }
+                }
+                window.mnuActionsSave.PerformClick();
+                saved.Add((module, record.ModuleDataAccess.RecordKey));
+            }
+            Assert.DoesNotContain(refused, Shown);
+
+            // Each found again (its shared items loaded from the encounter's and the patient's records) and saved as it stands.
+            foreach (var (module, recordKey) in saved)
+            {
+                IModule record = OpenFromModulesMenu(window, controller, module);
+                WithFind(controller, chartKey.ToString(), window.mnuActionsFind, find => PickTheChart(find, row => Convert.ToInt64(row[0]) == recordKey), module, FieldKeysIRRS_LTC.CaseRecordNum);
+                window.mnuActionsEdit.PerformClick();
+                Shown.Clear();
+                window.mnuActionsSave.PerformClick();
+                Assert.DoesNotContain(refused, Shown);
+            }
+            Assert.Equal("M PTRES -;M PTRES -;M PTRES -;M PTRES -;M PTRES -", Scalar("select string_agg(maritalstatus || ' ' || resstatusadmittedfrom || ' ' || " +
+                $"coalesce(nullif(bedtype, ''), '-'), ';') from irrs_visit v join vh_record r on r.recordid = v.recordid where r.linkid = {link}"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void CcrsOlderDischarge_FoundAndSavedAgain_LeavesTheLaterReEntryCurrent()
         {
             fWinRecs window = SignedInWindow(out ICoreController controller);
