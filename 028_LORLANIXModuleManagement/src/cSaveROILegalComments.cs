@@ -15,14 +15,16 @@ namespace LORLANIX.ModuleManagement
             {
                 return;
             }
-            // Overwrites the existing ROILegalComments on CPI_Admin and adds no new row.
+            // Overwrites the chart's ROILegalComments on CPI_Admin; a chart saved without any of its CPI_Admin fields (no health
+            // card) has no row yet, and gets one.
             cDataAccess.GetInstance().ExecuteNonQuery(Command(patientID,comments));
         }
 
         private static ICommand  Command(long patientID, string comments)
         {
             
-            cCommand command = new cCommand(eCommandType.TextStatement,"update CPI_Admin set ROILegalComments = @ROILegalComments where RecordID = @patientID","");
+            cCommand command = new cCommand(eCommandType.TextStatement,"update CPI_Admin set ROILegalComments = @ROILegalComments where RecordID = @patientID; " +
+                "insert into CPI_Admin (RecordID, ROILegalComments) select @patientID, @ROILegalComments where not exists (select 1 from CPI_Admin where RecordID = @patientID)","");
 
             command.Parameters.Include(new cParameter("@patientID", DbType.Int32, 10, patientID));
             // The parameter size is set to 255 characters for the comment text.
