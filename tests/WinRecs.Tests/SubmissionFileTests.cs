@@ -860,7 +860,7 @@ namespace WinRecs.Tests
             // Controller: Batch Verify with nothing picked (refused), then the institution and October picked, Batch Verify, Clear.
             ICoreController controller = SignedIn(out fWinRecs window);
             EnterVisit(window, controller, eModuleID.CurrentIRRS_01, "C56I1", false, new[] { FieldKeysIRRS_LTC.InstitutionNumber, "51008",
-                FieldKeysIRRS_LTC.AssessRefDate, "2024/10/03" }.Concat(ClinicalSaveTests.CompleteIrrs).ToArray());
+                FieldKeysIRRS_LTC.AssessRefDate, "2024/10/03" }.Concat(IrrsSaveTests.CompleteIrrs).ToArray());
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionIRRS;
             Assert.Equal("335523", Scalar("select string_agg(isfilecreate::text, ',') from vh_status where recordid in (" + records + ")"));
             var counts = new List<long>();
