@@ -85,6 +85,14 @@ SELECT 330161 + 2 * i + y, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 7003
 FROM (VALUES (0, 'INPUBLICPOL'), (1, 'OUTPUBLICPOL'), (2, 'VET'), (3, 'IND'), (4, 'FEDOTH'), (5, 'WCBPOL'), (6, 'HIP'), (7, 'PUBTRUSTEE'),
   (8, 'pay'), (9, 'outcountrypay'), (10, 'UNK')) p (i, k), LATERAL (VALUES (0, '0', 'No'), (1, k, 'Yes')) a (y, c, d);
 
+-- The home care services scheduled at discharge (R3, FK703404) is a look-up of a No and a Yes key, 335121/335122: 016
+-- IRRS_LTC_SetHomeCareServicesScheduledAtDischarge writes the No key when the discharge destination is exp or GACH; the IRRS edits
+-- read the codes 0 and 1.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = fieldid WHERE fieldid = 703404;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (335121, 0, 0, 0, '0', '0', 'No', 'No', '2000-01-01', '2099-12-31', 703404),
+  (335122, 0, 0, 0, '1', '1', 'Yes', 'Yes', '2000-01-01', '2099-12-31', 703404);
+
 -- IRRS_SecA / _SecB / _SecAD: the parts of an IRRS record that a save shares with the patient's and the encounter's other IRRS
 -- records and a new assessment loads from them (028 cSaveSyncPatientIRRS, cSaveSyncEncounterIRRS, cLoadSyncPatientIRRS,
 -- cLoadSyncEncounterIRRS; A9 the assessment date 016 Validators Check_0035 compares); the module keeps those keys in IRRS_Visit, under

@@ -149,9 +149,14 @@ namespace WinRecs.Tests
             {
                 IModule record = OpenFromModulesMenu(window, controller, module);
                 WithFind(controller, chartKey.ToString(), window.mnuActionsNew, find => PickTheChart(find, row => Convert.ToInt64(row[0]) == saved.Last().Item2), eModuleID.CurrentIRRS_01, FieldKeysIRRS_LTC.CaseRecordNum);
-                if (module == eModuleID.CurrentIRRS_05 || module == eModuleID.CurrentIRRS_06)
+                if (module == eModuleID.CurrentIRRS_05)
                 {
                     foreach (var (key, value) in new[] { (FieldKeysIRRS_LTC.LastDayOfStay, "2025/03/05"), (FieldKeysIRRS_LTC.Residential_LivingStatusAfterDischarge, "PTRES"), (FieldKeysIRRS_LTC.Covid_19Status, "1") }) { Type(record, key, value); }
+                }
+                if (module == eModuleID.CurrentIRRS_06)
+                {
+                    // Discharged to a hospital: the home care services scheduled at discharge (R3) default to No.
+                    foreach (var (key, value) in new[] { (FieldKeysIRRS_LTC.LastDayOfStay, "2025/03/05"), (FieldKeysIRRS_LTC.Residential_LivingStatusAfterDischarge, "GACH"), (FieldKeysIRRS_LTC.DischargeToFacilityNumber, "51008"), (FieldKeysIRRS_LTC.Covid_19Status, "1") }) { Type(record, key, value); }
                 }
                 window.mnuActionsSave.PerformClick();
                 saved.Add((module, record.ModuleDataAccess.RecordKey));
