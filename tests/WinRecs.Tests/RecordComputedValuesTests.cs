@@ -145,7 +145,7 @@ namespace WinRecs.Tests
             FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.HealthCareNumber, "1234567897", FieldKeysNACRS.PostalCode, "K1A0B1",
             FieldKeysNACRS.ResponsibilityPayment, "01", FieldKeysNACRS.ResidenceCode, "3501", FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.AmbulatoryRegistrationNumber, "R41001", FieldKeysNACRS.AdmitAmbulance, "N",
             FieldKeysNACRS.VisitMIS, "71310", FieldKeysNACRS.VisitContactMode, "1", FieldKeysNACRS.VisitDisposition, "01",
-            FieldKeysNACRS.ProviderType, "M", FieldKeysNACRS.ProviderNumber, "12345", FieldKeysNACRS.CoderNumber, "001" };
+            FieldKeysNACRS.ProviderType, "M", FieldKeysNACRS.ProviderNumber, "12345", FieldKeysNACRS.ProviderService, "10", FieldKeysNACRS.CoderNumber, "001" };
 
         /// <summary>The saved record's chart number, visit date and time, module link, admission and discharge ages, age group,
         /// lengths of stay (days, hours, minutes, total), as the tables hold them.</summary>
