@@ -316,10 +316,10 @@ namespace LORLANIX.FileCreate
 
             // After this point, only the XML text is carried forward.
             dataSet = null;
-            return this.GetIARSubmissionRecords(submission);
+            return GetIARSubmissionRecords(submission);
         }
 
-        private DataSet GetIARSubmissionRecords(string submission)
+        public static DataSet GetIARSubmissionRecords(string submission)
         {
             DataSet dataSet = new DataSet();
 

@@ -358,7 +358,7 @@ namespace LORLANIX.WinRecs
 
     /// <summary>
     /// IAR MHRS: Submit_CIHI returns the listed assessments' rows (the record classes' columns), which the IAR XML writer
-    /// (001 cIAR_CreateXML, as cFileLayoutIAR_MHRS runs it) turns into the file: one content row (Data) per line.
+    /// (001 cIAR_CreateXML, as cFileLayoutIAR_MHRS runs it) turns into the file: one content row (Data) per line, as cFileLayoutIAR_MHRS splits it.
     /// </summary>
     public class FC_IAR_MHRS_CIHI_FileData : FC_CIHI_FileData
     {
@@ -377,16 +377,7 @@ namespace LORLANIX.WinRecs
                 fileSettings[eFileSetting.BatchPeriod] = this.BatchFileSettings.BatchPeriod;
                 string submission = new LORLANIX.FileCreate.cIAR_CreateXML(this.BatchFileSettings.OrganizationID, this.BatchFileSettings.OrganizationName,
                     this.BatchFileSettings.IARSubmissionID).Execute(assessments, fileSettings);
-
-                DataTable lines = new DataTable();
-                lines.Columns.Add("Data", typeof(string));
-                foreach (string line in submission.Split('\n'))
-                {
-                    lines.Rows.Add(line.Replace("\r", ""));
-                }
-                DataSet content = new DataSet();
-                content.Tables.Add(lines);
-                return content;
+                return LORLANIX.FileCreate.cFileLayoutIAR_MHRS.GetIARSubmissionRecords(submission);
             }
         }
     }

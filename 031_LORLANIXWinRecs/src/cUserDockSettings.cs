@@ -18,9 +18,10 @@ namespace LORLANIX.WinRecs
       // FileName is the layout this machine last saved. FileNameX is overwritten with the database
       // copy on each build.
       // The folder may not exist yet on a new account (nothing else creates it under Mono); the layout is written into it.
-      Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
-      FileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\userDockLayout.wr3";
-      FileNameX = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\userDockLayoutX.wr3";
+      string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+      Directory.CreateDirectory(folder);
+      FileName = folder + @"\userDockLayout.wr3";
+      FileNameX = folder + @"\userDockLayoutX.wr3";
     }
 
     private IUser User { get; set; }
