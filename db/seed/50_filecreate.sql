@@ -821,9 +821,14 @@ END $$;
 CREATE OR REPLACE FUNCTION iar_mhrs_2022_submit_sync(tablename text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_sync($1) $$;
 -- The file's assessments (the deletes, and the inserts and corrections that passed under the edit library) listed under layout 198
 -- in chart, admission and assessment date order, with the columns of the IAR record classes (001 IAR_PHI_Record: the MHRS record's
--- X1, its submission type X2 (C correction, D delete), chart number X30, AA3, the assessment reference date A1, the patient).
+-- X1, its submission type X2 (C correction, D delete), chart number X30, AA3, the assessment reference date A1, the patient: the
+-- assessment's name, health card, sex BB1a, birth date BB2 (yyyy/mm/dd sent yyyy-mm-dd), estimated birth date X40 and country of
+-- residence X10 as typed, as the MHRS file sends them; the chart's primary address (CPI_Address type 251 or none, first occurrence)
+-- and its first phone). "Province" is quoted: the parameter province holds the plain name.
 CREATE OR REPLACE FUNCTION iar_mhrs_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer, editlibrary integer)
-RETURNS TABLE (recordid bigint, x1 text, x2 text, x30 text, aa3 text, a1 text, firstname text, lastname text, ohipnumber text, ohipversion text, hcnprovince text)
+RETURNS TABLE (recordid bigint, x1 text, x2 text, x30 text, aa3 text, a1 text, firstname text, lastname text, ohipnumber text, ohipversion text, hcnprovince text,
+    sex text, birthdate text, estimatedbirthdate text, primaryaddressline1 text, primaryaddressline2 text, city text, "Province" text, postalcode text,
+    primaryphone text, country text)
 LANGUAGE plpgsql AS $$
 BEGIN
     DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = 198 AND l.institutionnumber = iar_mhrs_2022_submit_cihi.institution
@@ -836,11 +841,14 @@ BEGIN
         USING iar_mhrs_2022_submit_cihi.institution, iar_mhrs_2022_submit_cihi.batchyear::integer, iar_mhrs_2022_submit_cihi.batchperiod,
             iar_mhrs_2022_submit_cihi.batchperiod::bigint, editlibrary;
     RETURN QUERY EXECUTE format('SELECT l.recordid, coalesce(nullif(a.x1, %L), l.recordid::text)::text, (CASE t.iscorrect WHEN 1 THEN %L WHEN 2 THEN %L ELSE coalesce(a.x2, %L) END)::text, '
-        || 'c.chartnumber::text, a.aa3::text, a.a1::text, d.firstname::text, d.lastname::text, d.healthcarenumber::text, d.hcnversion::text, d.hcnprovince::text '
+        || 'c.chartnumber::text, a.aa3::text, a.a1::text, d.firstname::text, d.lastname::text, d.healthcarenumber::text, d.hcnversion::text, d.hcnprovince::text, '
+        || 'a.bb1a::text, replace(a.bb2, $4, $5)::text, a.x40::text, p.address1::text, p.address2::text, p.addresscity::text, p.addressprovince::text, p.postalcode::text, '
+        || 'p.addressphonenumber1::text, a.x10::text '
         || 'FROM w3_filecreaterecordlist l JOIN %I t ON t.recordid = l.recordid JOIN vh_record r ON r.recordid = l.recordid LEFT JOIN cpi_record c ON c.recordid = r.patientid '
         || 'LEFT JOIN mhrs_abstract a ON a.recordid = l.recordid LEFT JOIN vh_demographic d ON d.recordid = l.recordid '
+        || 'LEFT JOIN LATERAL (SELECT * FROM cpi_address x WHERE x.recordid = r.patientid AND coalesce(x.addresstype, 0) IN (0, $6) ORDER BY x.occurrence LIMIT 1) p ON true '
         || 'WHERE l.layouttype = 198 AND l.institutionnumber = $1 AND l.batchyear = $2 AND l.batchperiod = $3 ORDER BY l.abstractnumber', '', 'C', 'D', '', lower(tablename))
-        USING iar_mhrs_2022_submit_cihi.institution, iar_mhrs_2022_submit_cihi.batchyear::integer, iar_mhrs_2022_submit_cihi.batchperiod;
+        USING iar_mhrs_2022_submit_cihi.institution, iar_mhrs_2022_submit_cihi.batchyear::integer, iar_mhrs_2022_submit_cihi.batchperiod, '/', '-', 251;
 END $$;
 -- The listed assessments submitted to CCIM (as 001's layout marks them and cReSetFileIAR_MHRS undoes it): IsSubmitted 312912, the
 -- first submission's date and time kept, corrections (already submitted) 312922 and deletes 312923 with the correction's date and time.
