@@ -74,13 +74,13 @@ namespace LORLANIX.WinRecs
             btnSave.Enabled = true;
         }
 
-        public void Save()
+        public bool Save()
         {
             // The name is copied into the module before verification, so the required-field check
             // sees the value typed in the box.
             if (!SetProfileNameModule())
             {
-                return;
+                return false;
             }
 
             // Existing messages are marked stale before verifying, so only the results of this
@@ -95,10 +95,10 @@ namespace LORLANIX.WinRecs
             {
                 cInvalidRequiredFields.Execute();
 
-                return;
+                return false;
             }
 
-            cRecordSave.Execute(Module);
+            bool saved = cRecordSave.Execute(Module);
             // After saving, the record goes back into edit mode so further changes can be made
             // without selecting it again.
             cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
@@ -106,6 +106,7 @@ namespace LORLANIX.WinRecs
             // The list is updated with the saved record's key and current name, which also covers
             // a newly created record.
             abstractProfileList1.SaveUpdate(Module.ModuleDataAccess.RecordKey, txtProfileName.Text);
+            return saved;
         }
 
         public void Delete()
@@ -285,19 +286,20 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// A changed profile is asked about before another is started or picked, and Yes saves it as Save [F7] does (the
-        /// record's own close question would verify it as a record); false when the save is refused (the profile stays).
+        /// A changed profile (its fields, or the name in its box, which reaches the module only in Save) is asked about before
+        /// another is started or picked, and Yes saves it as Save [F7] does (the record's own close question would verify it
+        /// as a record); false when the save is refused (the profile stays).
         /// </summary>
         private bool SaveChanges()
         {
-            if (Module == null || !Module.IsUpdateValue) { return true; }
+            bool renamed = Module != null && Module.ModuleElement.RecordElement.RecordState != eRecordState.Idle && txtProfileName.Text != GetProfileNameModule();
+            if (Module == null || !Module.IsUpdateValue && !renamed) { return true; }
             if (cDockWindowManager.GetInstance().ShowSaveMessageWindow(Module) != eMessageResponse.Yes)
             {
                 Module.Close();
                 return true;
             }
-            Save();
-            return !Module.IsUpdateValue;
+            return Save();
         }
 
         private void abstractProfileList1_AbstractProfileSelect(long recordID)

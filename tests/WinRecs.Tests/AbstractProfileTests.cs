@@ -14,8 +14,8 @@ namespace WinRecs.Tests
 {
     /// <summary>
     /// Tools > Abstract Profile behind the licence check: a DAD profile made with the list's New, its values and name typed and
-    /// saved, is listed when the window opens again (a change to it is saved by answering Yes when another is picked), and codes a
-    /// new DAD abstract from the abstract's Auto Code > Profile.
+    /// saved, is listed when the window opens again (a change to it is saved by answering Yes when another is picked, and stays when
+    /// that save is refused), and codes a new DAD abstract from the abstract's Auto Code > Profile.
     /// </summary>
     public class AbstractProfileTests : IDisposable
     {
@@ -44,7 +44,7 @@ namespace WinRecs.Tests
                 save.PerformClick();
             });
             string[] listed = null;
-            string diagnosis = null;
+            string diagnosis = null, kept = null;
             ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
             {
                 if (!(form is fAbstractProfile)) { return; }
@@ -58,9 +58,17 @@ namespace WinRecs.Tests
                 Profiles(form).Items[1].Selected = true; // a changed profile prompts, Yes saves it as Save [F7] does
                 Answer = "OK";
                 Profiles(form).Items[0].Selected = true; // the saved one picked again: no prompt
+                Type(profile, FieldKeysDAD.RegisterNumber, "654321");
+                ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "";
+                Answer = "Yes";
+                Profiles(form).Items[1].Selected = true; // Yes's save refused (no name): the changed profile stays
+                Answer = "OK";
+                kept = profile.ModuleDataAccess.RecordKey + " " + profile.GetFieldElement(FieldKeysDAD.RegisterNumber)[eFieldValueKey.Input];
             });
 
-            Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?" }, Shown);
+            Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?",
+                "Record has been changed. Would you like to save the changes?", "This record cannot be saved because the profile name is system required and has not been entered" }, Shown);
+            Assert.Equal(profileKey + " 654321", kept);
             Assert.Equal("1 A57 Pneumonia 123456", Scalar($"select r.isprofile || ' ' || p.profilename || ' ' || v.registernumber from vh_record r join vh_profile p on p.recordid = r.recordid " +
                 $"join vh_visit v on v.recordid = r.recordid where r.recordid = {profileKey}"));
             Assert.Equal(new[] { "A57 Pneumonia", "A57 Second" }, listed);
