@@ -160,14 +160,13 @@ namespace LORLANIX.ModuleManagement
                 " where r.LinkID = @lID ",
                 "");
             command.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
-            // Every value in this statement is sent as Int32, so each field must hold a numeric
-            // code.
-            command.Parameters.Include(new cParameter("@bEst", DbType.Int32, 0, birthEst));
-            command.Parameters.Include(new cParameter("@lang", DbType.Int32, 0, lang));
-            command.Parameters.Include(new cParameter("@lISO", DbType.Int32, 0, langISO));
-            command.Parameters.Include(new cParameter("@cntry", DbType.Int32, 0, country));
-            command.Parameters.Include(new cParameter("@prov", DbType.Int32, 0, prov));
-            command.Parameters.Include(new cParameter("@res", DbType.Int32, 0, res));
+            // Each field holds a text code, sent as the text it is, so a blank stays blank.
+            command.Parameters.Include(new cParameter("@bEst", DbType.String, 50, birthEst));
+            command.Parameters.Include(new cParameter("@lang", DbType.String, 50, lang));
+            command.Parameters.Include(new cParameter("@lISO", DbType.String, 50, langISO));
+            command.Parameters.Include(new cParameter("@cntry", DbType.String, 50, country));
+            command.Parameters.Include(new cParameter("@prov", DbType.String, 50, prov));
+            command.Parameters.Include(new cParameter("@res", DbType.String, 50, res));
             return command;
         }
 
@@ -203,7 +202,7 @@ namespace LORLANIX.ModuleManagement
         {
             long linkID = module.ModuleDataAccess.LinkKey;
             string site = cCommonMethods.GetFieldElementSystem(module.Fields["FK100113"], 1);
-            string sens = cCommonMethods.GetFieldElementSystem(module.Fields["FK100121"], 1);
+            object sens = cCommonMethods.FormatParameterValue(module.Fields["FK100121"].FieldElements[1]); // a number: a blank is null
             string prog = cCommonMethods.GetFieldElementSystem(module.Fields["FK100106"], 1);
             
             ICommand command = new cCommand(eCommandType.TextStatement,
@@ -213,9 +212,9 @@ namespace LORLANIX.ModuleManagement
                 " where r.LinkID = @lID ",
                 "");
             command.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
-            command.Parameters.Include(new cParameter("@site", DbType.Int32, 0, site));
+            command.Parameters.Include(new cParameter("@site", DbType.String, 50, site));
             command.Parameters.Include(new cParameter("@sens", DbType.Int32, 0, sens));
-            command.Parameters.Include(new cParameter("@prog", DbType.Int32, 0, prog));
+            command.Parameters.Include(new cParameter("@prog", DbType.String, 50, prog));
             return command;
         }
 
@@ -244,16 +243,16 @@ namespace LORLANIX.ModuleManagement
                 " where r.LinkID = @lID ",
                 "");
             command.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
-            command.Parameters.Include(new cParameter("@rpPP", DbType.Int32, 0, rpPP));
-            command.Parameters.Include(new cParameter("@rpPELRARO", DbType.Int32, 0, rpPELRARO));
-            command.Parameters.Include(new cParameter("@rpOP", DbType.Int32, 0, rpOP));
-            command.Parameters.Include(new cParameter("@rpDVA", DbType.Int32, 0, rpDVA));
-            command.Parameters.Include(new cParameter("@rpFNIHB", DbType.Int32, 0, rpFNIHB));
-            command.Parameters.Include(new cParameter("@rpOth", DbType.Int32, 0, rpOth));
-            command.Parameters.Include(new cParameter("@rpCS", DbType.Int32, 0, rpCS));
-            command.Parameters.Include(new cParameter("@rpCI", DbType.Int32, 0, rpCI));
-            command.Parameters.Include(new cParameter("@rpOS", DbType.Int32, 0, rpOS));
-            command.Parameters.Include(new cParameter("@rpPD", DbType.Int32, 0, rpPD));
+            command.Parameters.Include(new cParameter("@rpPP", DbType.String, 50, rpPP));
+            command.Parameters.Include(new cParameter("@rpPELRARO", DbType.String, 50, rpPELRARO));
+            command.Parameters.Include(new cParameter("@rpOP", DbType.String, 50, rpOP));
+            command.Parameters.Include(new cParameter("@rpDVA", DbType.String, 50, rpDVA));
+            command.Parameters.Include(new cParameter("@rpFNIHB", DbType.String, 50, rpFNIHB));
+            command.Parameters.Include(new cParameter("@rpOth", DbType.String, 50, rpOth));
+            command.Parameters.Include(new cParameter("@rpCS", DbType.String, 50, rpCS));
+            command.Parameters.Include(new cParameter("@rpCI", DbType.String, 50, rpCI));
+            command.Parameters.Include(new cParameter("@rpOS", DbType.String, 50, rpOS));
+            command.Parameters.Include(new cParameter("@rpPD", DbType.String, 50, rpPD));
             return command;
         }
 
