@@ -43,6 +43,7 @@ namespace LORLANIX.WinRecs
         private void fAbstractProfile_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape) { Close(); }
+            else if (e.KeyCode == Keys.F7) { abstractProfile1.Save(); }
         }
     }
 }

@@ -14,8 +14,8 @@ namespace WinRecs.Tests
 {
     /// <summary>
     /// Tools > Abstract Profile behind the licence check: a DAD profile made with the list's New, its values and name typed and
-    /// saved, is listed when the window opens again (a change to it is saved by answering Yes when another is picked, and stays when
-    /// that save is refused), and codes a new DAD abstract from the abstract's Auto Code > Profile.
+    /// saved (by Save [F7], or by F7 in the name box), is listed when the window opens again (a change to it is saved by answering Yes
+    /// when another is picked, and stays when that save is refused), and codes a new DAD abstract from the abstract's Auto Code > Profile.
     /// </summary>
     public class AbstractProfileTests : IDisposable
     {
@@ -26,6 +26,7 @@ namespace WinRecs.Tests
             Sql("insert into user_elements values (2, 'RecordProfileDAD', 'Y')");
             fWinRecs window = SignedInWindow(out ICoreController controller);
             Shown.Clear();
+            int seconds = 0;
             ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
             {
                 if (!(form is fAbstractProfile)) { return; }
@@ -37,11 +38,19 @@ namespace WinRecs.Tests
                 Button save = ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
                 save.PerformClick();
                 profileKey = profile.ModuleDataAccess.RecordKey;
-                Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, a second profile
-                ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "A57 Second";
+                TextBox name = ToolsMenuTests.All(form).OfType<TextBox>().Single();
+                Action f7 = () => // F7 pressed in the name box, as the message loop hands it on
+                {
+                    Message key = Message.Create(name.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);
+                    if (!name.PreProcessMessage(ref key)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { key }); }
+                };
+                Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, a second profile, saved with F7 in the name box
+                name.Text = "A57 Second";
+                f7();
+                seconds = Profiles(form).Items.Cast<ListViewItem>().Count(i => i.Text == "A57 Second");
+                Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, saved with no name, by the button and by F7
                 save.PerformClick();
-                Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, saved with no name
-                save.PerformClick();
+                f7();
             });
             string[] listed = null;
             string diagnosis = null, kept = null;
@@ -66,12 +75,14 @@ namespace WinRecs.Tests
                 kept = profile.ModuleDataAccess.RecordKey + " " + profile.GetFieldElement(FieldKeysDAD.RegisterNumber)[eFieldValueKey.Input];
             });
 
-            Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?",
+            Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered",
+                "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?",
                 "Record has been changed. Would you like to save the changes?", "This record cannot be saved because the profile name is system required and has not been entered" }, Shown);
             Assert.Equal(profileKey + " 654321", kept);
             Assert.Equal("1 A57 Pneumonia 123456", Scalar($"select r.isprofile || ' ' || p.profilename || ' ' || v.registernumber from vh_record r join vh_profile p on p.recordid = r.recordid " +
                 $"join vh_visit v on v.recordid = r.recordid where r.recordid = {profileKey}"));
             Assert.Equal(new[] { "A57 Pneumonia", "A57 Second" }, listed);
+            Assert.Equal(1, seconds);
             Assert.Equal("J189", diagnosis);
 
             // A new abstract for a chart: its menu's Auto Code > Profile stops at the record profile list's licence key (refused
