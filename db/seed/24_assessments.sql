@@ -108,14 +108,14 @@ CREATE OR REPLACE VIEW irrs_secb AS SELECT recordid, primarylanguage AS b4, resi
 CREATE OR REPLACE VIEW irrs_secad AS SELECT recordid, privatepayflag AS ad1, bedtype AS ad2, programtype AS ad4a, programstartdate AS ad4b,
   programenddate AS ad4c FROM irrs_visit;
 
--- The VALREFEN and CCRS health card province (FK100112, FK200132) and gender (FK100207, FK200120) are kept in VH_Demographic, whose
+-- The VALREFEN, CCRS and MHRS health card province (FK100112, FK200132, FK300206) and the VALREFEN and CCRS gender (FK100207, FK200120) are kept in VH_Demographic, whose
 -- HCNProvince and Gender hold a look-up key, as DAD's do (028 cSaveSyncRecordsCCRS0A/CCRS17 and 011 cUpdateVALREFENAdmission_Zenmeria
 -- write them as integers): look-ups (layout 1, LookUpID = the field's id) whose codes are what the edits read (VALREFEN 2019: NL ... NU,
 -- -50, -70, -90 and M F O; CCRS: ON, QC ... and F).
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = fieldid WHERE fieldid IN (100112, 100207, 200120, 200132);
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = fieldid WHERE fieldid IN (100112, 100207, 200120, 200132, 300206);
 INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
 SELECT f * 100 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', f
-FROM (VALUES (100112), (200132)) p (f), (VALUES (1, 'NL', 'Newfoundland and Labrador'), (2, 'PE', 'Prince Edward Island'), (3, 'NS', 'Nova Scotia'),
+FROM (VALUES (100112), (200132), (300206)) p (f), (VALUES (1, 'NL', 'Newfoundland and Labrador'), (2, 'PE', 'Prince Edward Island'), (3, 'NS', 'Nova Scotia'),
   (4, 'NB', 'New Brunswick'), (5, 'QC', 'Quebec'), (6, 'ON', 'Ontario'), (7, 'MB', 'Manitoba'), (8, 'SK', 'Saskatchewan'), (9, 'AB', 'Alberta'),
   (10, 'BC', 'British Columbia'), (11, 'NT', 'Northwest Territories'), (12, 'YT', 'Yukon'), (13, 'NU', 'Nunavut')) c (n, c, d)
 UNION ALL SELECT 10011200 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 100112 FROM (VALUES (14, '-50', 'Not applicable'), (15, '-70', 'Asked, unknown'),
@@ -123,6 +123,12 @@ UNION ALL SELECT 10011200 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', 
 UNION ALL SELECT f * 100 + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', f FROM (VALUES (100207), (200120)) p (f),
   (VALUES (1, 'M', 'Male'), (2, 'F', 'Female'), (3, 'O', 'Other')) c (n, c, d)
 UNION ALL SELECT 20012004, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 200120;
+-- The MHRS submission type X2 (FK300113): the look-up keys the modules store (028 ModuleMHRS*: 300052 a new assessment, 300053 a
+-- correction; cRecordDeleteMHRS: 300051 a delete) and their codes, which the IAR file sends and the MHRS edits read (N new, C correction, D delete).
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (300051, 0, 0, 0, 'D', 'D', 'Delete', 'Delete', '2000-01-01', '2099-12-31', 300113),
+  (300052, 0, 0, 0, 'N', 'N', 'New', 'New', '2000-01-01', '2099-12-31', 300113),
+  (300053, 0, 0, 0, 'C', 'C', 'Correction', 'Correction', '2000-01-01', '2099-12-31', 300113);
 
 -- The CCRS sections and parts that the record code's SQL names (028 cSaveSyncRecordsCCRS0A, cGetRecordLastFullAssessmentCCRS,
 -- cPurgeCCRS, 001 cFileLayoutCIHI_CCRS and its purge list, 016 CCRS_EditMethodsBase ...): the module keeps all their keys in the

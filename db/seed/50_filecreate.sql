@@ -124,8 +124,9 @@ END $$;
 -- A record's values of one field group, fixed width: for each occurrence the record has in the group's tables (1 when
 -- none has an Occurrence column), each field of the group (in its order in the module's field definitions) read from its
 -- table and column, dates as stored (yyyy/mm/dd; an empty date, stored as 1900-01-01, blank; the date cast goes through text so that
--- a number column, such as a look-up's key, can be read too), a look-up of LU_LookUps (look-up layout 1,
--- stored as the look-up's key) as its code (ValidateCode, as 001's file layouts join it), padded or cut to the field's size (FLD_Fields.FieldSize).
+-- a number column, such as a look-up's key, can be read too), a look-up stored as its key (LU_LookUps, look-up layout 1; the
+-- institution INST_LookUp 13; CCI code 211, ICD-10-CA code 212, attributes 251/252) as its code (ValidateCode, as 001's file layouts
+-- join it), padded or cut to the field's size (FLD_Fields.FieldSize).
 CREATE OR REPLACE FUNCTION fc_group_elements(record bigint, module integer, grp integer) RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
     f record;
@@ -159,6 +160,9 @@ BEGIN
             END IF;
             IF f.lookuplayout = 1 AND value IS NOT NULL THEN
                 SELECT lu.validatecode INTO value FROM lu_lookups lu WHERE lu.recordid::text = value AND lu.lookupid = f.lookupid;
+            ELSIF f.lookuplayout IN (13, 211, 212, 251, 252) AND value IS NOT NULL THEN
+                EXECUTE format('SELECT validatecode FROM %I WHERE recordid::text = $1', CASE f.lookuplayout WHEN 13 THEN 'inst_lookup' WHEN 211 THEN 'icd_interventions10'
+                    WHEN 212 THEN 'icd_diagnosis10' WHEN 251 THEN 'icd_intervattstatus' ELSE 'icd_intervattlocation' END) INTO value USING value;
             END IF;
             line := line || rpad(coalesce(value, ''), f.fieldsize);
         END LOOP;
@@ -821,8 +825,9 @@ END $$;
 CREATE OR REPLACE FUNCTION iar_mhrs_2022_submit_sync(tablename text) RETURNS void LANGUAGE sql AS $$ SELECT mhrs_2024_submit_sync($1) $$;
 -- The file's assessments (the deletes, and the inserts and corrections that passed under the edit library) listed under layout 198
 -- in chart, admission and assessment date order, with the columns of the IAR record classes (001 IAR_PHI_Record: the MHRS record's
--- X1, its submission type X2 (C correction, D delete), chart number X30, AA3, the assessment reference date A1, the patient: the
--- assessment's name, health card, sex BB1a, birth date BB2 (yyyy/mm/dd sent yyyy-mm-dd), estimated birth date X40 and country of
+-- X1, its submission type X2 (C correction, D delete, else the code of the look-up key the assessment stores), chart number X30, AA3,
+-- the assessment reference date A1, the patient: the assessment's name, health card (its province the code of
+-- VH_Demographic.HCNProvince's key, empty when none), sex BB1a, birth date BB2 (yyyy/mm/dd sent yyyy-mm-dd), estimated birth date X40 and country of
 -- residence X10 as typed, as the MHRS file sends them; the chart's primary address (CPI_Address type 251 or none, first occurrence)
 -- and its first phone). "Province" is quoted: the parameter province holds the plain name.
 CREATE OR REPLACE FUNCTION iar_mhrs_2022_submit_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer, editlibrary integer)
@@ -840,15 +845,16 @@ BEGIN
         || 'WHEN 1 THEN coalesce(t.iscustomvalid, 3) <> 3 ELSE coalesce(t.isvalid, 3) <> 3 END', lower(tablename))
         USING iar_mhrs_2022_submit_cihi.institution, iar_mhrs_2022_submit_cihi.batchyear::integer, iar_mhrs_2022_submit_cihi.batchperiod,
             iar_mhrs_2022_submit_cihi.batchperiod::bigint, editlibrary;
-    RETURN QUERY EXECUTE format('SELECT l.recordid, coalesce(nullif(a.x1, %L), l.recordid::text)::text, (CASE t.iscorrect WHEN 1 THEN %L WHEN 2 THEN %L ELSE coalesce(a.x2, %L) END)::text, '
-        || 'c.chartnumber::text, a.aa3::text, a.a1::text, d.firstname::text, d.lastname::text, d.healthcarenumber::text, d.hcnversion::text, d.hcnprovince::text, '
+    RETURN QUERY EXECUTE format('SELECT l.recordid, coalesce(nullif(a.x1, %L), l.recordid::text)::text, (CASE t.iscorrect WHEN 1 THEN %L WHEN 2 THEN %L ELSE coalesce(sx.validatecode, %L) END)::text, '
+        || 'c.chartnumber::text, a.aa3::text, a.a1::text, d.firstname::text, d.lastname::text, d.healthcarenumber::text, d.hcnversion::text, coalesce(hp.validatecode, $7)::text, '
         || 'a.bb1a::text, replace(a.bb2, $4, $5)::text, a.x40::text, p.address1::text, p.address2::text, p.addresscity::text, p.addressprovince::text, p.postalcode::text, '
         || 'p.addressphonenumber1::text, a.x10::text '
         || 'FROM w3_filecreaterecordlist l JOIN %I t ON t.recordid = l.recordid JOIN vh_record r ON r.recordid = l.recordid LEFT JOIN cpi_record c ON c.recordid = r.patientid '
         || 'LEFT JOIN mhrs_abstract a ON a.recordid = l.recordid LEFT JOIN vh_demographic d ON d.recordid = l.recordid '
+        || 'LEFT JOIN lu_lookups sx ON sx.recordid::text = a.x2 LEFT JOIN lu_lookups hp ON hp.recordid = d.hcnprovince '
         || 'LEFT JOIN LATERAL (SELECT * FROM cpi_address x WHERE x.recordid = r.patientid AND coalesce(x.addresstype, 0) IN (0, $6) ORDER BY x.occurrence LIMIT 1) p ON true '
         || 'WHERE l.layouttype = 198 AND l.institutionnumber = $1 AND l.batchyear = $2 AND l.batchperiod = $3 ORDER BY l.abstractnumber', '', 'C', 'D', '', lower(tablename))
-        USING iar_mhrs_2022_submit_cihi.institution, iar_mhrs_2022_submit_cihi.batchyear::integer, iar_mhrs_2022_submit_cihi.batchperiod, '/', '-', 251;
+        USING iar_mhrs_2022_submit_cihi.institution, iar_mhrs_2022_submit_cihi.batchyear::integer, iar_mhrs_2022_submit_cihi.batchperiod, '/', '-', 251, '';
 END $$;
 -- The listed assessments submitted to CCIM (as 001's layout marks them and cReSetFileIAR_MHRS undoes it): IsSubmitted 312912, the
 -- first submission's date and time kept, corrections (already submitted) 312922 and deletes 312923 with the correction's date and time.

@@ -181,6 +181,37 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
 UPDATE fld_fields SET fieldsize = CASE fieldid % 100 WHEN 2 THEN 1 WHEN 14 THEN 3 WHEN 18 THEN 2 WHEN 23 THEN 12 ELSE 1 END
 WHERE fieldid IN (40102, 40114, 40118, 40123, 40124, 50102, 50114, 50118, 50123, 50124);
 
+-- The DAD, SDS and NACRS record lines (fc_group_elements: the fields of FC_SubmitGroup's Control, Demographic, Provider,
+-- Diagnosis, CancerStage, Intervention, BOP, Mental, Project and Blood element columns): each field's size, the longest value it
+-- takes, as 001's CIHI layouts give it (cFileElementsCIHI_DAD 2013, cFileElementsCIHI_NACRS1-3; look-ups as their codes:
+-- diagnosis 7, CCI code 10, gender 1, province 2, provider type 1), the fields they do not hold as their siblings (the
+-- other module's field, the blood products' typed/cross-matched flags 1 and units 2, mental health restraint type 1 and
+-- frequency 2, health card version 2 as the 03 01 09 edits read it, SNOMED CT id 18, height 6 as 03 28 05 reads it). DAD's
+-- fields are listed, SDS's are the same 10000 higher. A Number field's entry is zero-filled to its size (028
+-- cFieldElementFillNumeric): the provider number is 5, as typed. Left out (size 0): the record's own keys and occurrence
+-- counts, the filler, and text no layout or edit bounds or that is typed longer than its layout's width (the coder number,
+-- the weight as formatted), as a size cuts what is typed (028 cFieldDataTypeValidatorString.CheckSize).
+UPDATE fld_fields f SET fieldsize = s.size FROM (VALUES
+  (1, ARRAY[10009, 10106, 10112, 10113, 10114, 10121, 10122, 11003, 11103, 11105, 11106, 11204, 11207, 11315, 11319, 11320, 11322, 11323,
+      11502, 11503, 11504, 11505, 11506, 11507, 11508, 11509, 11510, 11511, 11512, 11513, 11514, 11515, 11516, 11517, 11602, 11603,
+      11604, 11605, 11606, 11607, 11608, 11609, 11611, 11612, 11613, 11616, 11618, 11620, 11622, 11704, 11705, 11706, 11707, 11708,
+      11709, 11710, 11711, 11712, 11713, 11714, 11715, 11716, 11717, 11718, 11719, 11720, 11723, 11724, 11725, 11726, 11727, 11728,
+      11729, 11802, 11803, 11804, 11806, 11807, 11808, 11810, 11811, 11812, 11814, 11815, 11816, 11818, 11819, 11820, 11822, 11823,
+      11824, 11828, 11832, 11836, 11840, 11844, 11848, 11852, 11856, 30009, 30108, 30110, 30111, 30112, 30113, 30114, 30122, 30124,
+      30125, 30603, 30703, 30705, 30706, 30813, 30814, 30818, 30819, 30902, 30903, 30904, 30906, 30907, 30908, 30910, 30911, 30912,
+      30914, 30915, 30916, 30918, 30919, 30920, 30922, 30923, 30924, 30928, 30932, 30936, 30940, 30944, 30948, 30952, 30956, 31204,
+      31205, 31206, 31207, 31208, 31209, 31210, 31211, 31212, 31213, 31214, 31215, 31216, 31217, 31218, 31219, 31220, 31223, 31224,
+      31225, 31226, 31227, 31228, 31229, 32002, 32003, 32004, 32005, 32006, 32007, 32008, 32009, 32011, 32012, 32013, 32015, 32017,
+      32019, 32021]),
+  (2, ARRAY[10016, 10017, 10103, 10107, 10108, 11202, 11203, 11205, 11206, 11311, 11312, 11313, 11314, 11518, 11519, 11610, 11614, 11615,
+      11617, 11619, 11621, 11623, 11805, 11809, 11813, 11817, 11821, 30014, 30017, 30103, 30104, 30105, 30808, 30809, 30810, 30811,
+      30905, 30909, 30913, 30917, 30921, 32010, 32014, 32016, 32018, 32020, 32022]),
+  (3, ARRAY[10018, 10111, 11703, 30123, 31203]), (4, ARRAY[10015, 11208, 11308, 11520, 30016, 30822]),
+  (5, ARRAY[10014, 11004, 11005, 11317, 11321, 11334, 30015, 30604, 30605, 30815, 30817, 30829]), (6, ARRAY[10104, 10119, 30106]),
+  (7, ARRAY[10022, 10105, 11104, 30020, 30024, 30107, 30704]), (10, ARRAY[10023, 10024, 11309, 30025, 30806]), (12, ARRAY[10102, 30102]),
+  (15, ARRAY[11316, 11318, 30812, 30816]), (18, ARRAY[11108, 30711]), (100, ARRAY[10118, 30120])) s (size, fields)
+WHERE f.fieldid = ANY (s.fields) OR (f.fieldid BETWEEN 20000 AND 29999 AND f.fieldid - 10000 = ANY (s.fields));
+
 -- The chart's high-risk flag FK1025 (CPI_Record.HighRisk) is a look-up (layout 1, LookUpID 1025) kept as its code's key, as
 -- 016 cCheckHighRisk reads it (LU_LookUps by RecordID = HighRisk; the request's chart is high risk when its code is Y).
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 1025 WHERE fieldid = 1025;

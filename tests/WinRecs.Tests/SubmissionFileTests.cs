@@ -354,7 +354,8 @@ namespace WinRecs.Tests
             ICoreController controller = SignedIn(out fWinRecs window);
             InstitutionFile(window);
             EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D1", true, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Tremblay",
-                FieldKeysDAD.FirstName, "Anne", FieldKeysDAD.AdmissionDate, "2024/10/01", FieldKeysDAD.DischargeDate, "2024/10/04"));
+                FieldKeysDAD.FirstName, "Anne", FieldKeysDAD.AdmissionDate, "2024/10/01", FieldKeysDAD.DischargeDate, "2024/10/04",
+                FieldKeysDAD.InterventionCode, "1VA53LAPN", FieldKeysDAD.IntervEpisodeStartDate, "2024/10/02", FieldKeysDAD.IntervAnaesthetist, "12345"));
             EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D2", true, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Roy",
                 FieldKeysDAD.FirstName, "Marc", FieldKeysDAD.AdmissionDate, "2024/10/02", FieldKeysDAD.DischargeDate, "2024/10/06"));
             EnterVisit(window, controller, eModuleID.CurrentDAD, "C36D3", false, Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, "Morin",
@@ -387,6 +388,8 @@ namespace WinRecs.Tests
             Assert.StartsWith("5100120240701000L003B", lines[0]);
             Assert.Contains("Tremblay", lines[1]);
             Assert.Contains("2024/10/04", lines[1]);
+            Assert.Contains(" J189   M ", lines[1]); // the diagnosis group: prefix, code (7), type, cluster
+            Assert.Contains("1VA53LAPN ", lines[1]); // the intervention's CCI code (10)
             Assert.Contains("Roy", lines[2]);
             Assert.Contains("Morin", lines[3]);
             Assert.DoesNotContain(lines, l => l.Contains("Leduc"));
