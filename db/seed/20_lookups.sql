@@ -189,7 +189,6 @@ BEGIN
   'lu_scucode_interchange:ic',
   'lu_scucode_regionlink:rl',
   'lu_scucodes:std',
-  'lu_sensitvitylevel:std',
   'lu_sensitvitylevel_hospitallink:hl',
   'lu_sensitvitylevel_interchange:ic',
   'lu_sensitvitylevel_regionlink:rl',
@@ -313,6 +312,18 @@ FROM (VALUES
   (1025, 'LU_LookUps', 'LU_LookUp_RegionLink', 'LU_LookUp_HospitalLink', 'LU_LookUp_Interchange', 'ValidateCode', 'LookUpNote')
 ) AS l (id, tab, regn, hosp, inter, vcode, note)
 WHERE NOT EXISTS (SELECT 1 FROM fld_lookuplayout f WHERE f.recordid = l.id);
+-- The sensitivity levels, one list: the main look-up table's codes of look-up 1021 (the chart's level, FK1021), 0 to 5 as
+-- eSensitvityLevel (007) numbers them. The records' level fields are look-ups of it, so a record keeps the level's key, which Find
+-- joins to LU_LookUps and keeps while its code is at most the user's level (009 cSensitiveLevel); User Profile picks the user's
+-- level from LU_SensitvityLevel (its code, read back as the enum) and Look Up > Sensitivity Level (layout 330) keeps it there.
+CREATE VIEW lu_sensitvitylevel AS SELECT recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription,
+  validatedescription, lookupnote, validfrom, validto, interfaceout, lookupid FROM lu_lookups WHERE lookupid = 1021;
+ALTER VIEW lu_sensitvitylevel ALTER COLUMN lookupid SET DEFAULT 1021;
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
+SELECT 1221 + n, 0, 0, 0, n::text, n::text, d, d, '2000-01-01', '2099-12-31', 1021
+FROM (VALUES (0, 'None'), (1, 'Low'), (2, 'Guarded'), (3, 'Elevated'), (4, 'High'), (5, 'Severe')) l (n, d);
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 1, lookupid = 1021
+WHERE fieldid IN (10512, 20512, 30423, 100121, 200156, 300129, 700408);
 -- The layouts' interchange tables the caches do not read (the maintenance saves them).
 CREATE TABLE IF NOT EXISTS lu_reports_interchange (recordid bigint, interchangecode varchar);
 

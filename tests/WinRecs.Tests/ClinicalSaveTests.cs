@@ -342,7 +342,8 @@ namespace WinRecs.Tests
             Assert.Empty(Shown);
             Assert.Equal("100004 A73NRSP", Scalar($"select appid || ' ' || chartnumber from vh_record where recordid = {woundKey}"));
             // The admission found again and saved unchanged twice, then the skin care report: each save shares the stay's blank
-            // residence, site, program, sensitivity and payer items over the stay as the blanks they are (028 cSaveSyncRecordsNRSA).
+            // residence, site, program, sensitivity and payer items over the stay as the blanks they are (028 cSaveSyncRecordsNRSA;
+            // the sensitivity level is a look-up, whose blank is the key 0).
             window.Dispose();
             window = SignedInWindow(out controller);
             foreach (var (module, recordKey, saves) in new[] { (eModuleID.CurrentVALREFEN_Admit, link, 2), (eModuleID.CurrentVALREFEN_Disch, dischargeKey, 1) })
@@ -352,7 +353,7 @@ namespace WinRecs.Tests
                 for (int i = 0; i < saves; i++) { window.mnuActionsEdit.PerformClick(); window.mnuActionsSave.PerformClick(); }
             }
             Assert.Empty(Shown);
-            Assert.Equal("100000:;100001:;100004:", Scalar("select string_agg(r.appid || ':' || concat(a.programtype, a.sitenumber, a.sensitivitylevel, a.birthdateestimated, " +
+            Assert.Equal("100000:;100001:;100004:", Scalar("select string_agg(r.appid || ':' || concat(a.programtype, a.sitenumber, nullif(a.sensitivitylevel, 0), a.birthdateestimated, " +
                 "a.languageiso, a.residencecountry, a.province, a.languagecode, a.residencecode, a.rp_provinceplan, a.rp_pelraro_wsib, a.rp_otherprovince, a.rp_fed_dva, " +
                 $"a.rp_fed_fnihb, a.rp_fed_other, a.rp_canadaself, a.rp_canadainsure, a.rp_otherself, a.rp_provincedefinition), ';' order by r.recordid) from vh_record r join valrefen_abstract a on a.recordid = r.recordid where r.linkid = {link}"));
             window.Dispose();

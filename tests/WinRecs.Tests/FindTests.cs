@@ -11,6 +11,7 @@ using LORLANIX.Utility;
 using LORLANIX.WinRecs;
 using Microsoft.Data.SqlClient;
 using Xunit;
+using static WinRecs.Tests.RecordSaveTests;
 
 namespace WinRecs.Tests
 {
@@ -123,6 +124,45 @@ namespace WinRecs.Tests
 
             Assert.Equal(Color.Salmon, inputColor);
             Assert.Equal(0L, result.RecordKey);
+        }
+
+        [Fact]
+        public void Find_ADadAbstractSavedWithLevelHigh_IsFoundByAUserGivenHigh_AndNotByAUserWithNoLevel()
+        {
+            // Saved with the sensitivity level High typed (its code 4) by WINRECS, who has no level; then WINRECS given High.
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            NewChart(window, controller, "A86SL");
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            WithFind(controller, "A86SL", window.mnuActionsNew, PickTheChart);
+            for (int i = 0; i < CompleteDad.Length; i += 2) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); }
+            Type(dad, FieldKeysDAD.SensitivityLevel, "4");
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(Shown);
+            Func<bool, int> found = viewSensitive =>
+            {
+                int rows = -1;
+                WithFind(controller, "A86SL", window.mnuActionsFind, find =>
+                {
+                    if (viewSensitive) { Private<ToolStripMenuItem>(find, "viewSensitiveFlagRecordsToolStripMenuItem").PerformClick(); }
+                    rows = ((cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null)).Query().Tables[0].Rows.Count;
+                }, eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber);
+                return rows;
+            };
+            Assert.Equal(0, found(true));
+            window.Dispose();
+            try
+            {
+                Sql("update user_profile set sensitvitylevel = '4' where recordid = 2"); // High, as User Profile keeps the level's code
+                window = SignedInWindow(out controller);
+                OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+                Assert.Equal(new[] { 0, 1 }, new[] { found(false), found(true) });
+            }
+            finally
+            {
+                Sql("update user_profile set sensitvitylevel = null where recordid = 2");
+                window.Dispose();
+                Answering.Stop();
+            }
         }
     }
 }
