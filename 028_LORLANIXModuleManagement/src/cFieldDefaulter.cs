@@ -20,7 +20,8 @@ namespace LORLANIX.ModuleManagement
             {
                 IFieldElement fieldElement = null;
                 // In existing records, occurrence 1 is kept and only defaulted when it is empty.
-                // New records are cleared and get a freshly initialised occurrence 1.
+                // New records are cleared and get a freshly initialised occurrence 1, whose occurrence field
+                // holds its number as CreateOccurrence gives the later ones (so it is stored as 1 and sorts first).
                 if (notNew)
                 {
                     fieldElement = field.FieldElements[1];
@@ -29,7 +30,7 @@ namespace LORLANIX.ModuleManagement
                 {
                     field.Clear();
                     fieldElement = ((cFieldElements)field.FieldElements).Include(1);
-                    fieldElement.Initialize("");
+                    fieldElement.Initialize(field.FieldDetail.FieldDataType == eFieldDataType.Occurrence ? "1" : "");
                 }
                 if (FieldIsEmpty(field, 1))
                 {
