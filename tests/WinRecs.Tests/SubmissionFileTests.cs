@@ -637,7 +637,7 @@ namespace WinRecs.Tests
         public void MhrsIarQuarter_IsSubmittedOneEntryPerConsentingAssessment_ThenHasNothingToSend()
         {
             // Behind the profile's SubmitIAR permission, the institution's IAR organization as its profile holds it; three MHRS
-            // assessments of October 2024, two with IAR consent, the first with its sex and birth date; Tools > MHRS IAR: Create
+            // assessments of October 2024, two with IAR consent, the first with its health card province, sex and birth date; Tools > MHRS IAR: Create
             // File with nothing picked (refused), the institution, 2024 and Q-03 picked and Create File, then the settings cleared,
             // Q-03 picked again and Create File.
             ICoreController controller = SignedIn(out fWinRecs window);
@@ -645,7 +645,7 @@ namespace WinRecs.Tests
             window.mnuTools.Items.Clear();
             Execute("insert into inst_elements (recordid, keycode, keyvalue) values (" + InstitutionMHRS + ", 'OrganizationID', 'ORG51007'), (" + InstitutionMHRS + ", 'OrganizationName', 'Hospital one');");
             EnterVisit(window, controller, eModuleID.CurrentMHRSA, "C75I1", true, FieldKeysMHRS.InstitutionNumber, "51007", FieldKeysMHRS.A1, "2024/10/03",
-                FieldKeysMHRS.LastName, "Lavoie", FieldKeysMHRS.X50i, "1", FieldKeysMHRS.A3b, "1", FieldKeysMHRS.IAR_ConsentFlag, "1", FieldKeysMHRS.BB1a, "F", FieldKeysMHRS.BB2, "1980/05/17");
+                FieldKeysMHRS.LastName, "Lavoie", FieldKeysMHRS.X50i, "1", FieldKeysMHRS.A3b, "1", FieldKeysMHRS.IAR_ConsentFlag, "1", FieldKeysMHRS.BB1a, "F", FieldKeysMHRS.BB2, "1980/05/17", FieldKeysMHRS.HCNProvince, "ON");
             EnterVisit(window, controller, eModuleID.CurrentMHRSA, "C75I2", true, FieldKeysMHRS.InstitutionNumber, "51007", FieldKeysMHRS.A1, "2024/11/05",
                 FieldKeysMHRS.LastName, "Tremblay", FieldKeysMHRS.X50i, "1", FieldKeysMHRS.A3b, "1", FieldKeysMHRS.IAR_ConsentFlag, "1");
             EnterVisit(window, controller, eModuleID.CurrentMHRSA, "C75I3", true, FieldKeysMHRS.InstitutionNumber, "51007", FieldKeysMHRS.A1, "2024/12/09",
@@ -673,7 +673,8 @@ namespace WinRecs.Tests
             Assert.Equal(new[] { "ORG51007", "2024", "3", "2" }, new[] { "OrganizationId", "FiscalYearOfSubmission", "FiscalQuarterForThisSubmission", "NumberOfRecordsInTransmissionFile" }.Select(n => header.Element(ns + n).Value));
             Assert.Equal(new[] { "C75I1 2024-10-03 Lavoie", "C75I2 2024-11-05 Tremblay" }, xml.Root.Elements(ns + "RecordEntry").Select(e =>
                 e.Descendants(ns + "ChartNumber").Single().Value + " " + e.Descendants(ns + "AssessmentReferenceDate").Single().Value + " " + e.Descendants(ns + "Last").Single().Value));
-            Assert.Equal(new[] { "F 1980-05-17", " " }, xml.Root.Elements(ns + "RecordEntry").Select(e => e.Descendants(ns + "Sex").Single().Value + " " + e.Descendants(ns + "BirthDate").Single().Value));
+            Assert.Equal(new[] { "N ON F 1980-05-17", "N   " }, xml.Root.Elements(ns + "RecordEntry").Select(e => string.Join(" ", new[] { "SubmissionType",
+                "ProvinceTerritoryIssuingHealthCardNumber", "Sex", "BirthDate" }.Select(n => e.Descendants(ns + n).Single().Value))));
             Assert.Equal("312912,312912,0", Scalar("select string_agg(coalesce(i.iar_ccim_issubmitted::text, ''), ',' order by a.a1) from mhrs_abstract a " +
                 "left join mhrs_iar_ccim i on i.recordid = a.recordid where a.recordid in (" + records + ")"));
             Assert.Equal(1L, Audits(InstitutionMHRS, Path.GetFileName(file)));
