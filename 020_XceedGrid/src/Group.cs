@@ -447,9 +447,9 @@ public class Group : GroupBase
 
          if( containingList != null )
          {
-            // Within a SubGroups list, the entry one level higher acts as the parent. The first
+            // Within a SubGroups (group templates) list, the entry one level higher acts as the parent. The first
             // entry (level 0) falls back to the list's parent.
-            if( containingList.ListType == StructuredListType.Group )
+            if( containingList.ListType == StructuredListType.Template )
             {
                int level = this.Level;
 
@@ -602,8 +602,8 @@ public class Group : GroupBase
    {
       IStructuredList list = this.ContainingList;
 
-      // Groups in a SubGroups list are never painted directly.
-      if( ( list == null ) || ( list.ListType == StructuredListType.Group ) )
+      // Groups in a SubGroups (group templates) list are never painted directly.
+      if( ( list == null ) || ( list.ListType == StructuredListType.Template ) )
          return false;
 
       return base.GetCanBePaintable();
@@ -613,7 +613,7 @@ public class Group : GroupBase
    {
       IStructuredList list = this.ContainingList;
 
-      if( ( list == null ) || ( list.ListType == StructuredListType.Group ) )
+      if( ( list == null ) || ( list.ListType == StructuredListType.Template ) )
          return false;
 
       GroupBase parent = list.Parent as GroupBase;

@@ -7,7 +7,8 @@ namespace LORLANIX.WinRecs
     /// <summary>
     /// The value editor of a record field in the input grids (InputGrid, InputGridX): a text box set
     /// up for one field element. Text is the value as typed (eFieldValueKey.Input), SystemText the
-    /// value kept in the record (eFieldValueKey.System, the typed text once changed). F2 asks the
+    /// value kept in the record (eFieldValueKey.System; empty once the user types, as the grids then
+    /// hand the typed text in as Input, for the module to parse). F2 asks the
     /// grid for the field's look-up (ExecuteF2). Written from its callers (only the members called).
     /// </summary>
     public class FieldInputBox : UserControl
@@ -129,7 +130,7 @@ namespace LORLANIX.WinRecs
         private void txtInput_TextChanged(object sender, EventArgs e)
         {
             if (this.settingUp) { return; }
-            this.systemText = this.txtInput.Text;
+            this.systemText = string.Empty;
             if (this.InputValueChanged != null) { this.InputValueChanged(this.txtInput.Text); }
         }
 

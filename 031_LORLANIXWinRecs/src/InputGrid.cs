@@ -633,9 +633,9 @@ namespace LORLANIX.WinRecs
         {
             IField field = Field;
             IFieldElement fieldElement = FieldElement;
-            // Only Normal group fields accept values. Form groups, launch rows and multiple
+            // Only ordinary (NONE) fields accept values. Form groups, launch rows and multiple
             // headers return false and nothing is written.
-            if (field == null || fieldElement == null || field.FieldDetail.GroupType != eGroupType.Normal) { return false; }
+            if (field == null || fieldElement == null || field.FieldDetail.GroupType != eGroupType.NONE) { return false; }
             // Set the direction before writing the value, because the UpdateValue and UpdateInput
             // handlers call NavigateAfterInput, and that method acts on this stored direction.
             NavigationDirection = navigationDirection;
@@ -644,14 +644,14 @@ namespace LORLANIX.WinRecs
         }
         /// <summary>
         /// Commits whatever the editor holds and records where to go once the module has handled
-        /// it. Returns false when no editor is open or the field is not a Normal group field.
+        /// it. Returns false when no editor is open or the field is not an ordinary (NONE) field.
         /// </summary>
         private bool ProcessInputValue(eNavigationDirection navigationDirection)
         {
             IField field = Field;
             IFieldElement fieldElement = FieldElement;
 
-            if (FieldInputBox1 == null || field == null || fieldElement == null || field.FieldDetail.GroupType != eGroupType.Normal)
+            if (FieldInputBox1 == null || field == null || fieldElement == null || field.FieldDetail.GroupType != eGroupType.NONE)
             {
                 // With nothing to commit, a click on another field still moves straight away.
                 // Otherwise the move would wait for a value update that never comes.
@@ -1400,7 +1400,7 @@ namespace LORLANIX.WinRecs
             if (field.FieldDetail.FieldVisible == eFieldVisible.INVISIBLE) { return; }
             switch (field.FieldDetail.GroupType)
             {
-                case eGroupType.Normal:
+                case eGroupType.NONE:
                     AddRow_Field(field);
                     break;
                 case eGroupType.MULTI_HEADER:

@@ -3,6 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.ModuleManagement;
@@ -48,6 +51,111 @@ namespace WinRecs.Tests
             Assert.IsType<LicenseException>(error.InnerException);
             Assert.Contains("<XCEED_GRID_LICENSE_KEY>", error.InnerException.Message);
             Assert.False(cDockWindowManager.GetInstance().CheckModuleToolWindow(eModuleType.CPI));
+        }
+
+        /// <summary>
+        /// A new DAD abstract: Enter on the interventions' title row of the main grid moves into the group, which opens its
+        /// occurrence dialog (fMultiple), whose grid stops at its licence key. Behind the keys (the grids as their constructors
+        /// build them past the key), the dialog's buttons go through the group: intervention 1 typed, Back on occurrence 1
+        /// (stays there), one added and typed, a third added and removed again. The codes are typed in the dialog's grid, which
+        /// holds the group's fields (the main grid its title row). The abstract is saved, found again in order and saved again.
+        /// </summary>
+        [Fact]
+        public void OccurrenceDialog_GoesThroughAddsAndRemovesTheInterventions_WhichAreSavedAndFoundAgainInOrder()
+        {
+            fWinRecs window = RecordSaveTests.SignedInWindow(out ICoreController controller);
+            RecordSaveTests.NewChart(window, controller, "A84OCC");
+            IModule dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            RecordSaveTests.WithFind(controller, "A84OCC", window.mnuActionsNew, RecordSaveTests.PickTheChart);
+            IField opened = null;
+            dad.UpdateSelected += (field, element, next, cancel) => opened = field;
+            InputGrid main = GridBehindItsKey();
+            main.Build(controller, dad, 0, 1);
+            LicenseException stop = Assert.Throws<LicenseException>(() => cFieldNavigate.NextAccessible(dad.Fields, dad.Fields.GetFieldByFieldID(11301), 0, 1));
+            Assert.Contains("fMultiple", stop.StackTrace);
+
+            var dialog = (fMultiple)FormatterServices.GetUninitializedObject(typeof(fMultiple));
+            var again = Assert.Throws<TargetInvocationException>(() => typeof(fMultiple).GetConstructors()[0].Invoke(dialog, new object[] { controller, dad, opened, 1 }));
+            Assert.IsType<LicenseException>(again.InnerException);
+            InputGrid grid = GridBehindItsKey();
+            typeof(fMultiple).GetField("inputGrid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, grid);
+            grid.Build(controller, dad, opened.FieldDetail.MultipleIndex, 1);
+            grid.Dock = DockStyle.Fill;
+            dialog.Controls.Add(grid);
+            dialog.Show();
+            void Click(string text) => RecordSaveTests.Controls(dialog).OfType<Button>().Single(b => b.Text == text).PerformClick();
+            IField code = dad.Fields[FieldKeysDAD.InterventionCode];
+            var rows = ((InputXceedGrid)grid.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>();
+            Assert.Contains(dad.Fields.GetFieldByFieldID(11301), ((InputXceedGrid)main.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>().Select(r => r.Tag));
+            Assert.All(rows, r => Assert.Equal(opened.FieldDetail.MultipleIndex, ((IField)r.Tag).FieldDetail.MultipleIndex));
+            void Type(string text)
+            {
+                // As a user does: the code's row picked, the code typed in its editor, Enter.
+                cFieldNavigate.Move(dad.Fields, code, opened.FieldDetail.MultipleIndex, grid.OccurrenceNumber);
+                ((Control)typeof(InputGrid).GetProperty("FieldInputBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).Text = text;
+                typeof(InputXceedGrid).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.Controls[0], new object[] { new Message(), Keys.Enter });
+            }
+
+            Click("<");
+            Type("1VA53LAPN");
+            Click("Add");
+            Type("1VG53LAPN");
+            Click("Add");
+            Assert.Equal(3, grid.OccurrenceNumber);
+            Click("Remove");
+            Click("<");
+            Assert.Equal(1, grid.OccurrenceNumber);
+            Assert.Equal("1VA53LAPN", rows.Single(r => r.Tag == code).Cells[4].Value);
+            Assert.Equal(new[] { "1VA53LAPN", "1VG53LAPN" }, code.FieldElements.Select(e => e[eFieldValueKey.Display]));
+            Click("Next");
+
+            // Completed and saved; found again in a new session (Actions > Find) with each group's occurrence 1 first, and saved
+            // again unchanged (Actions > Edit, Actions > Save) with nothing refused.
+            for (int i = 0; i < RecordSaveTests.CompleteDad.Length; i += 2) { RecordSaveTests.Type(dad, RecordSaveTests.CompleteDad[i], RecordSaveTests.CompleteDad[i + 1]); }
+            dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 1)[eFieldValueKey.Input] = "2024/10/02";
+            dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 2)[eFieldValueKey.Input] = "2024/10/03";
+            RecordSaveTests.Shown.Clear();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(RecordSaveTests.Shown);
+            window.Dispose();
+            window = RecordSaveTests.SignedInWindow(out controller);
+            dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            RecordSaveTests.WithFind(controller, "A84OCC", window.mnuActionsFind, RecordSaveTests.PickTheChart, eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber);
+            Assert.Equal("J189 M 1VA53LAPN 1VG53LAPN", string.Join(" ", dad.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.DiagnosisType)[eFieldValueKey.Display],
+                dad.GetFieldElement(FieldKeysDAD.InterventionCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.InterventionCode, 2)[eFieldValueKey.Display]));
+            window.mnuActionsEdit.PerformClick();
+            window.mnuActionsSave.PerformClick();
+            Assert.Empty(RecordSaveTests.Shown);
+            Assert.DoesNotContain(dad.Messages, m => m.MessageType == eMessageType.Error);
+            window.Dispose();
+            RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>An InputGrid as far as its constructor gets before its Xceed key, with the parts of its designer's grid that Build
+        /// uses (the InputXceedGrid as far as its constructor gets before its own key).</summary>
+        private static InputGrid GridBehindItsKey()
+        {
+            InputGrid grid = BehindItsKey<InputGrid>();
+            InputXceedGrid control = BehindItsKey<InputXceedGrid>();
+            var header = new Xceed.Grid.ColumnManagerRow();
+            control.FixedHeaderRows.Add(header);
+            grid.Controls.Add(control);
+            control.InputXceedGridEnterKeyPress += (InputXceedGridEnterKeyPressEvent)Delegate.CreateDelegate(typeof(InputXceedGridEnterKeyPressEvent), grid, "gridControl_InputXceedGridEnterKeyPress");
+            foreach (var (name, value) in new (string, object)[] { ("gridControl", control), ("columnManagerRow1", header), ("imglStatus", Images("imglStatus")), ("imglTrigger", Images("imglTrigger")) })
+            {
+                typeof(InputGrid).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(grid, value);
+            }
+            return grid;
+        }
+
+        private static ImageList Images(string name) => new ImageList { ImageStream = (ImageListStreamer)new ComponentResourceManager(typeof(InputGrid)).GetObject(name + ".ImageStream") };
+
+        private static T BehindItsKey<T>()
+        {
+            var control = (T)FormatterServices.GetUninitializedObject(typeof(T));
+            var stop = Assert.Throws<TargetInvocationException>(() => typeof(T).GetConstructor(Type.EmptyTypes).Invoke(control, null));
+            Assert.IsType<LicenseException>(stop.InnerException);
+            return control;
         }
     }
 }

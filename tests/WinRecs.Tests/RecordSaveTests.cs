@@ -116,37 +116,6 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
-        [Fact]
-        public void Save_ADadAbstractWithTwoInterventions_FoundAgainWithOccurrenceOneFirst_AndSavedAgain()
-        {
-            fWinRecs window = SignedInWindow(out ICoreController controller);
-            NewChart(window, controller, "A84ORDR");
-            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
-            WithFind(controller, "A84ORDR", window.mnuActionsNew, PickTheChart);
-            for (int i = 0; i < CompleteDad.Length; i += 2) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); }
-            Type(dad, FieldKeysDAD.InterventionCode, "1VA53LAPN");
-            Type(dad, FieldKeysDAD.IntervEpisodeStartDate, "2024/10/02");
-            // The second intervention added through its group, as the imports add one.
-            Assert.Equal(2, dad.Fields.GetFieldGroup(dad.Fields[FieldKeysDAD.InterventionCode].FieldDetail.GroupID).CreateOccurrence());
-            dad.GetFieldElement(FieldKeysDAD.InterventionCode, 2)[eFieldValueKey.Input] = "1VG53LAPN";
-            dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 2)[eFieldValueKey.Input] = "2024/10/03";
-            window.mnuActionsSave.PerformClick();
-            Assert.Empty(Shown);
-            window.Dispose();
-
-            // Found again in a new session (Actions > Find): each group's occurrence 1 first; Actions > Edit, Actions > Save unchanged.
-            window = SignedInWindow(out controller);
-            dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
-            WithFind(controller, "A84ORDR", window.mnuActionsFind, PickTheChart, eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber);
-            Assert.Equal("J189 M 1VA53LAPN 1VG53LAPN", string.Join(" ", dad.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.DiagnosisType)[eFieldValueKey.Display],
-                dad.GetFieldElement(FieldKeysDAD.InterventionCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.InterventionCode, 2)[eFieldValueKey.Display]));
-            window.mnuActionsEdit.PerformClick();
-            window.mnuActionsSave.PerformClick();
-            Assert.Empty(Shown);
-            Assert.DoesNotContain(dad.Messages, m => m.MessageType == eMessageType.Error);
-            window.Dispose();
-        }
-
         /// <summary>What a coder types on a DAD abstract for the edits the save runs: an Ontario patient, the admission and
         /// discharge, the most responsible provider and diagnosis (the shipped code rows, db/seed/53_submission.sql), the coder.</summary>
         internal static readonly string[] CompleteDad = {
