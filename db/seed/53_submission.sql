@@ -40,20 +40,16 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (3610702, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 10107),
   (3610703, 0, 0, 0, '99', '99', 'Not applicable', 'Not applicable', '2000-01-01', '2099-12-31', 10107),
   (3610704, 0, 0, 0, 'M', 'M', 'Most responsible provider', 'Most responsible provider', '2000-01-01', '2099-12-31', 11003);
--- Diagnosis type FK11105 (10 04 05A: M most responsible diagnosis; the other types the DAD/SDS/NACRS edits name).
+-- Diagnosis type FK11105 (10 04 05A: M most responsible diagnosis; the other types below).
 INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
-  (3611101, 0, 0, 0, 'M', 'M', 'Most responsible diagnosis', 'Most responsible diagnosis', '2000-01-01', '2099-12-31', 11105),
-  (3611102, 0, 0, 0, '1', '1', 'Pre-admit comorbidity', 'Pre-admit comorbidity', '2000-01-01', '2099-12-31', 11105),
-  (3611103, 0, 0, 0, '2', '2', 'Post-admit comorbidity', 'Post-admit comorbidity', '2000-01-01', '2099-12-31', 11105),
-  (3611104, 0, 0, 0, '3', '3', 'Secondary diagnosis', 'Secondary diagnosis', '2000-01-01', '2099-12-31', 11105),
-  (3611105, 0, 0, 0, '4', '4', 'Morphology', 'Morphology', '2000-01-01', '2099-12-31', 11105),
-  (3611106, 0, 0, 0, '5', '5', 'Admitting diagnosis', 'Admitting diagnosis', '2000-01-01', '2099-12-31', 11105),
-  (3611107, 0, 0, 0, '6', '6', 'Proxy most responsible diagnosis', 'Proxy most responsible diagnosis', '2000-01-01', '2099-12-31', 11105),
-  (3611108, 0, 0, 0, '9', '9', 'External cause of injury', 'External cause of injury', '2000-01-01', '2099-12-31', 11105),
-  (3611109, 0, 0, 0, '0', '0', 'Optional diagnosis', 'Optional diagnosis', '2000-01-01', '2099-12-31', 11105),
-  (3611110, 0, 0, 0, 'W', 'W', 'First service transfer diagnosis', 'First service transfer diagnosis', '2000-01-01', '2099-12-31', 11105),
-  (3611111, 0, 0, 0, 'X', 'X', 'Second service transfer diagnosis', 'Second service transfer diagnosis', '2000-01-01', '2099-12-31', 11105),
-  (3611112, 0, 0, 0, 'Y', 'Y', 'Third service transfer diagnosis', 'Third service transfer diagnosis', '2000-01-01', '2099-12-31', 11105);
+  (3611101, 0, 0, 0, 'M', 'M', 'Most responsible diagnosis', 'Most responsible diagnosis', '2000-01-01', '2099-12-31', 11105);
+-- The other diagnosis types of DAD's and SDS's FK11105/FK21105 that the DAD/SDS/NACRS edits name.
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
+SELECT k + n, 0, 0, 0, c, c, d, d, '2000-01-01', '2099-12-31', f
+FROM (VALUES (3611101, 11105), (4121101, 21105)) m (k, f), (VALUES (1, '1', 'Pre-admit comorbidity'), (2, '2', 'Post-admit comorbidity'),
+  (3, '3', 'Secondary diagnosis'), (4, '4', 'Morphology'), (5, '5', 'Admitting diagnosis'), (6, '6', 'Proxy most responsible diagnosis'),
+  (7, '9', 'External cause of injury'), (8, '0', 'Optional diagnosis'), (9, 'W', 'First service transfer diagnosis'),
+  (10, 'X', 'Second service transfer diagnosis'), (11, 'Y', 'Third service transfer diagnosis')) t (n, c, d);
 -- The other provider types DAD's and SDS's provider FK11003/FK21003 take (09 01 05B: a provider beside the most responsible one).
 INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
 SELECT k + n, 0, 0, 0, c, c, 'Provider type ' || c, 'Provider type ' || c, '2000-01-01', '2099-12-31', f
@@ -85,18 +81,7 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (4120702, 0, 0, 0, 'QC', 'QC', 'Quebec', 'Quebec', '2000-01-01', '2099-12-31', 20107),
   (4120703, 0, 0, 0, '99', '99', 'Not applicable', 'Not applicable', '2000-01-01', '2099-12-31', 20107),
   (4121001, 0, 0, 0, 'M', 'M', 'Most responsible provider', 'Most responsible provider', '2000-01-01', '2099-12-31', 21003),
-  (4121101, 0, 0, 0, 'M', 'M', 'Most responsible diagnosis', 'Most responsible diagnosis', '2000-01-01', '2099-12-31', 21105),
-  (4121102, 0, 0, 0, '1', '1', 'Pre-admit comorbidity', 'Pre-admit comorbidity', '2000-01-01', '2099-12-31', 21105),
-  (4121103, 0, 0, 0, '2', '2', 'Post-admit comorbidity', 'Post-admit comorbidity', '2000-01-01', '2099-12-31', 21105),
-  (4121104, 0, 0, 0, '3', '3', 'Secondary diagnosis', 'Secondary diagnosis', '2000-01-01', '2099-12-31', 21105),
-  (4121105, 0, 0, 0, '4', '4', 'Morphology', 'Morphology', '2000-01-01', '2099-12-31', 21105),
-  (4121106, 0, 0, 0, '5', '5', 'Admitting diagnosis', 'Admitting diagnosis', '2000-01-01', '2099-12-31', 21105),
-  (4121107, 0, 0, 0, '6', '6', 'Proxy most responsible diagnosis', 'Proxy most responsible diagnosis', '2000-01-01', '2099-12-31', 21105),
-  (4121108, 0, 0, 0, '9', '9', 'External cause of injury', 'External cause of injury', '2000-01-01', '2099-12-31', 21105),
-  (4121109, 0, 0, 0, '0', '0', 'Optional diagnosis', 'Optional diagnosis', '2000-01-01', '2099-12-31', 21105),
-  (4121110, 0, 0, 0, 'W', 'W', 'First service transfer diagnosis', 'First service transfer diagnosis', '2000-01-01', '2099-12-31', 21105),
-  (4121111, 0, 0, 0, 'X', 'X', 'Second service transfer diagnosis', 'Second service transfer diagnosis', '2000-01-01', '2099-12-31', 21105),
-  (4121112, 0, 0, 0, 'Y', 'Y', 'Third service transfer diagnosis', 'Third service transfer diagnosis', '2000-01-01', '2099-12-31', 21105);
+  (4121101, 0, 0, 0, 'M', 'M', 'Most responsible diagnosis', 'Most responsible diagnosis', '2000-01-01', '2099-12-31', 21105);
 
 -- The SDS diagnosis code FK21104 is a look-up of ICD_Diagnosis10 (layout 212) storing the code's key, as DAD's FK11104
 -- (db/seed/53_submission.sql) and as the SDS edits read it (10 02 53, 10 02 67 take the diagnosis row).
