@@ -1,4 +1,5 @@
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using Xceed.Grid;
 using Xunit;
@@ -51,6 +52,31 @@ namespace Xceed.Tests
 
         grid.Columns[ "Chart" ].SortDirection = SortDirection.Descending;
         Assert.Equal( new object[] { "Carter", "Baker", "Adams" }, Names( grid ) );
+      }
+    }
+
+    /// <summary>A click on another cell while a cell is edited in place: the application's message filter forwards it from the
+    /// editor's window to the grid (the point mapped from the editor to the screen), which moves to the clicked cell.</summary>
+    [Fact]
+    public void AClickOnACellGoesFromTheEditorThroughTheMessageFilterToTheGrid()
+    {
+      using( Form form = new Form() )
+      {
+        GridControl grid = new GridControl();
+        form.Controls.Add( grid );
+        grid.DataSource = CreatePatients();
+        form.Show();
+        grid.DataRows[ 0 ].Cells[ "Name" ].EnterEdit();
+        Control editor = grid.DataRows[ 0 ].Cells[ "Name" ].CellEditorControl;
+        Cell clicked = grid.DataRows[ 2 ].Cells[ "Name" ];
+        Point at = editor.PointToClient( grid.PointToScreen( clicked.ClientPointToGrid( new Point( 3, 3 ) ) ) );
+        IMessageFilter filter = ( IMessageFilter )Activator.CreateInstance( typeof( GridControl ).Assembly.GetType( "Xceed.Grid.EditorMessageFilter" ) );
+        foreach( int msg in new[] { 0x0200, 0x0201, 0x0202 } ) // WM_MOUSEMOVE, WM_LBUTTONDOWN, WM_LBUTTONUP
+        {
+          Message message = Message.Create( editor.Handle, msg, IntPtr.Zero, ( IntPtr )( ( at.Y << 16 ) | at.X ) );
+          filter.PreFilterMessage( ref message );
+        }
+        Assert.Same( clicked, grid.CurrentCell );
       }
     }
 

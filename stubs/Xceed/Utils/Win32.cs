@@ -202,8 +202,18 @@ namespace Xceed.Utils.Win32
     [DllImport( "user32.dll" )]
     public static extern int SetWindowLong( IntPtr hWnd, int index, uint newLong );
 
-    [DllImport( "user32.dll" )]
-    public static extern int MapWindowPoints( IntPtr hWndFrom, IntPtr hWndTo, ref POINT points, int cPoints );
+    // A point from one window's client coordinates to another's (a zero handle: the screen), from WinForms; the answer holds
+    // the horizontal shift in its low word and the vertical shift in its high word.
+    public static int MapWindowPoints( IntPtr hWndFrom, IntPtr hWndTo, ref POINT points, int cPoints )
+    {
+      System.Windows.Forms.Control from = System.Windows.Forms.Control.FromHandle( hWndFrom );
+      System.Windows.Forms.Control to = System.Windows.Forms.Control.FromHandle( hWndTo );
+      Point point = points.ToPoint();
+      Point screenPoint = ( from == null ) ? point : from.PointToScreen( point );
+      Point mapped = ( to == null ) ? screenPoint : to.PointToClient( screenPoint );
+      points = POINT.FromPoint( mapped );
+      return ( ( mapped.Y - point.Y ) << 16 ) | ( ( mapped.X - point.X ) & 0xFFFF );
+    }
   }
 
   internal static class Gdi32
