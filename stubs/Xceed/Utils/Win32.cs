@@ -1,5 +1,8 @@
 // Stand-in (stubs/Xceed): Xceed.Utils.Win32 wrappers (User32, Gdi32, Messages, Constants, WindowMessages):
-// the user32/gdi32 entry points and constants the controls call, declared as plain P/Invokes (GetParent, WindowFromPoint: from WinForms; no window device context under Mono). Called members only.
+// the user32/gdi32 entry points and constants the controls call. Mono has no user32: what a window, a click or a key of the client
+// reaches answers from WinForms (parent, window under a point, point mapping, place and order, show, messages to a control's window
+// procedure, extended style, caption fonts; no window device context, no window animation, no change of a live window's extended
+// style); GetWindow, IsWindowVisible, GetWindowRect, RedrawWindow and the gdi32 calls stay plain P/Invokes. Called members only.
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -123,14 +126,46 @@ namespace Xceed.Utils.Win32
     public const int DCX_CACHE = 0x00000002;
     public const int DCX_LOCKWINDOWUPDATE = 0x00000400;
 
-    [DllImport( "user32.dll" )]
-    public static extern bool SetWindowPos( IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, SetWindowPosFlags flags );
+    public static bool SetWindowPos( IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, SetWindowPosFlags flags )
+    {
+      return SetWindowPos( hWnd, hWndInsertAfter, x, y, cx, cy, ( uint )flags );
+    }
 
-    [DllImport( "user32.dll" )]
-    public static extern bool SetWindowPos( IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint flags );
+    // The window's place, size and order from WinForms: HWND_TOPMOST (-1) makes a form topmost, HWND_TOP (0) brings the window
+    // to the front, another window's handle puts it just below that one.
+    public static bool SetWindowPos( IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint flags )
+    {
+      System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle( hWnd );
+      if( control == null )
+        return false;
 
-    [DllImport( "user32.dll" )]
-    public static extern bool ShowWindow( IntPtr hWnd, int nCmdShow );
+      if( ( flags & SWP_NOMOVE ) == 0 )
+        control.Location = new Point( x, y );
+      if( ( flags & SWP_NOSIZE ) == 0 )
+        control.Size = new Size( cx, cy );
+      if( ( flags & SWP_NOZORDER ) == 0 )
+      {
+        System.Windows.Forms.Control above = System.Windows.Forms.Control.FromHandle( hWndInsertAfter );
+        if( hWndInsertAfter == new IntPtr( -1 ) && control is System.Windows.Forms.Form )
+          ( ( System.Windows.Forms.Form )control ).TopMost = true;
+        control.BringToFront();
+        if( above != null )
+          above.BringToFront();
+      }
+      return true;
+    }
+
+    // Shows (any command but SW_HIDE, 0) or hides the window through WinForms; the answer is whether it was visible.
+    public static bool ShowWindow( IntPtr hWnd, int nCmdShow )
+    {
+      System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle( hWnd );
+      if( control == null )
+        return false;
+
+      bool wasVisible = control.Visible;
+      control.Visible = ( nCmdShow != 0 );
+      return wasVisible;
+    }
 
     // The window under a screen point, from WinForms (no user32 under Mono): the innermost visible control of an open form that holds it.
     public static IntPtr WindowFromPoint( POINT point )
@@ -150,8 +185,26 @@ namespace Xceed.Utils.Win32
       return IntPtr.Zero;
     }
 
-    [DllImport( "user32.dll", CharSet = CharSet.Auto )]
-    public static extern bool SystemParametersInfo( int uiAction, int uiParam, ref NONCLIENTMETRICS pvParam, int fWinIni );
+    // SPI_GETNONCLIENTMETRICS from WinForms' system fonts (the caption, small caption, menu, status and message fonts).
+    public static bool SystemParametersInfo( int uiAction, int uiParam, ref NONCLIENTMETRICS pvParam, int fWinIni )
+    {
+      if( uiAction != SPI_GETNONCLIENTMETRICS )
+        return false;
+
+      pvParam.lfCaptionFont = ToLogFont( System.Drawing.SystemFonts.CaptionFont );
+      pvParam.lfSmCaptionFont = ToLogFont( System.Drawing.SystemFonts.SmallCaptionFont );
+      pvParam.lfMenuFont = ToLogFont( System.Drawing.SystemFonts.MenuFont );
+      pvParam.lfStatusFont = ToLogFont( System.Drawing.SystemFonts.StatusFont );
+      pvParam.lfMessageFont = ToLogFont( System.Drawing.SystemFonts.MessageBoxFont );
+      return true;
+    }
+
+    private static LOGFONT ToLogFont( Font font )
+    {
+      LOGFONT logFont = new LOGFONT();
+      font.ToLogFont( logFont );
+      return logFont;
+    }
 
     // user32.dll is not there under Mono on Linux: the parent comes from the WinForms control of the handle.
     public static IntPtr GetParent( IntPtr hWnd )
@@ -193,14 +246,28 @@ namespace Xceed.Utils.Win32
     [DllImport( "user32.dll" )]
     public static extern bool RedrawWindow( IntPtr hWnd, ref RECT rcUpdate, IntPtr hrgnUpdate, uint flags );
 
-    [DllImport( "user32.dll" )]
-    public static extern bool AnimateWindow( IntPtr hWnd, int time, int flags );
+    // Mono's WinForms slides no window: the window shows or hides unanimated when its caller sets its visibility.
+    public static bool AnimateWindow( IntPtr hWnd, int time, int flags )
+    {
+      return System.Windows.Forms.Control.FromHandle( hWnd ) != null;
+    }
 
-    [DllImport( "user32.dll" )]
-    public static extern uint GetWindowLong( IntPtr hWnd, int index );
+    // GWL_EXSTYLE: the extended style the WinForms control creates its window with.
+    public static uint GetWindowLong( IntPtr hWnd, int index )
+    {
+      System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle( hWnd );
+      if( control == null || index != GWL_EXSTYLE )
+        return 0;
 
-    [DllImport( "user32.dll" )]
-    public static extern int SetWindowLong( IntPtr hWnd, int index, uint newLong );
+      System.Reflection.PropertyInfo createParams = typeof( System.Windows.Forms.Control ).GetProperty( "CreateParams", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic );
+      return ( uint )( ( System.Windows.Forms.CreateParams )createParams.GetValue( control, null ) ).ExStyle;
+    }
+
+    // Mono's WinForms changes no extended style of a live window: the window keeps its style, the answer is that previous style.
+    public static int SetWindowLong( IntPtr hWnd, int index, uint newLong )
+    {
+      return ( int )GetWindowLong( hWnd, index );
+    }
 
     // A point from one window's client coordinates to another's (a zero handle: the screen), from WinForms; the answer holds
     // the horizontal shift in its low word and the vertical shift in its high word.
@@ -252,11 +319,28 @@ namespace Xceed.Utils.Win32
     public const int PRF_ERASEBKGND = 0x0008;
     public const int PRF_CHILDREN = 0x0010;
 
-    [DllImport( "user32.dll" )]
-    public static extern int SendMessage( IntPtr hWnd, uint msg, int wParam, int lParam );
+    // The message goes to the WinForms control's own window procedure (its WindowTarget), at once; its result is the answer.
+    public static int SendMessage( IntPtr hWnd, uint msg, int wParam, int lParam )
+    {
+      System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle( hWnd );
+      if( control == null )
+        return 0;
 
-    [DllImport( "user32.dll" )]
-    public static extern bool PostMessage( IntPtr hWnd, uint msg, int wParam, int lParam );
+      System.Windows.Forms.Message message = System.Windows.Forms.Message.Create( hWnd, ( int )msg, new IntPtr( wParam ), new IntPtr( lParam ) );
+      control.WindowTarget.OnMessage( ref message );
+      return ( int )( long )message.Result;
+    }
+
+    // The same, queued: the control handles it after the caller's message is done.
+    public static bool PostMessage( IntPtr hWnd, uint msg, int wParam, int lParam )
+    {
+      System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle( hWnd );
+      if( control == null )
+        return false;
+
+      control.BeginInvoke( new Action( () => SendMessage( hWnd, msg, wParam, lParam ) ) );
+      return true;
+    }
   }
 
   internal static class Constants
