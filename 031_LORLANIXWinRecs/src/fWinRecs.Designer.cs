@@ -18,10 +18,10 @@ namespace LORLANIX.WinRecs
         private void InitializeComponent()
         {
             this.menuBar = new Xceed.SmartUI.Controls.MenuBar.SmartMenuBar();
-            this.mnuFile = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
-            this.mnuModules = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
-            this.mnuRecentRecords = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
-            this.mnuActions = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuFile = new Xceed.SmartUI.Controls.MenuBar.MainMenuItem();
+            this.mnuModules = new Xceed.SmartUI.Controls.MenuBar.MainMenuItem();
+            this.mnuRecentRecords = new Xceed.SmartUI.Controls.MenuBar.MainMenuItem();
+            this.mnuActions = new Xceed.SmartUI.Controls.MenuBar.MainMenuItem();
             this.mnuActionsFind = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuActionsNew = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuActionsEdit = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
@@ -29,10 +29,10 @@ namespace LORLANIX.WinRecs
             this.mnuActionsCancel = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuActionsDelete = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuActionsVerify = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
-            this.mnuView = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
-            this.mnuTools = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
-            this.mnuMaintenance = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
-            this.mnuOptions = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuView = new Xceed.SmartUI.Controls.MenuBar.MainMenuItem();
+            this.mnuTools = new Xceed.SmartUI.Controls.MenuBar.MainMenuItem();
+            this.mnuMaintenance = new Xceed.SmartUI.Controls.MenuBar.MainMenuItem();
+            this.mnuOptions = new Xceed.SmartUI.Controls.MenuBar.MainMenuItem();
             this.mnuLogOff = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuExit = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
             this.mnuViewModuleMenu = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
@@ -112,7 +112,7 @@ namespace LORLANIX.WinRecs
             // mnuView: the side panels of the dock window manager
             // 
             this.mnuView.Items.AddRange(new Xceed.SmartUI.SmartItem[] { this.mnuViewModuleMenu, this.mnuViewActiveModule, this.mnuViewAbstractQueue, this.mnuViewIRRS_SubmitApprove, this.mnuViewIRRS_SubmitFail, this.mnuViewRecordInformation, this.mnuViewMessage, this.mnuViewChartList, this.mnuViewVisitHistory, this.mnuViewAssessmentLink, this.mnuViewChartVolume, this.mnuViewRequestHistory, this.mnuViewDeficiencyHistory, this.mnuViewDeficiencyComplete, this.mnuViewDeficiencyList, this.mnuViewGrouper, this.mnuViewZENVAFENRegister, this.mnuViewFieldAudit, this.mnuViewVolume, this.mnuViewChartActivity, this.mnuViewChartLocation, this.mnuViewRecordUpdateHistory, this.mnuViewInterchangeHistory, this.mnuViewFileCreateHistory, this.mnuViewFieldDefinition });
-            this.mnuView.Text = "View";
+            this.mnuView.Text = "&View";
             this.mnuViewModuleMenu.Text = "Module Menu";
             this.mnuViewActiveModule.Text = "Active Module";
             this.mnuViewAbstractQueue.Text = "Abstracting Queue";
@@ -161,10 +161,10 @@ namespace LORLANIX.WinRecs
         #endregion
 
         private Xceed.SmartUI.Controls.MenuBar.SmartMenuBar menuBar;
-        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuFile;
-        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuModules;
-        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuRecentRecords;
-        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActions;
+        internal Xceed.SmartUI.Controls.MenuBar.MainMenuItem mnuFile;
+        internal Xceed.SmartUI.Controls.MenuBar.MainMenuItem mnuModules;
+        internal Xceed.SmartUI.Controls.MenuBar.MainMenuItem mnuRecentRecords;
+        internal Xceed.SmartUI.Controls.MenuBar.MainMenuItem mnuActions;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsFind;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsNew;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsEdit;
@@ -172,10 +172,10 @@ namespace LORLANIX.WinRecs
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsCancel;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsDelete;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuActionsVerify;
-        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuView;
-        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuTools;
-        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuMaintenance;
-        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuOptions;
+        private Xceed.SmartUI.Controls.MenuBar.MainMenuItem mnuView;
+        internal Xceed.SmartUI.Controls.MenuBar.MainMenuItem mnuTools;
+        internal Xceed.SmartUI.Controls.MenuBar.MainMenuItem mnuMaintenance;
+        internal Xceed.SmartUI.Controls.MenuBar.MainMenuItem mnuOptions;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuLogOff;
         internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuExit;
         private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewModuleMenu;

@@ -51,7 +51,7 @@ namespace WinRecs.Tests
             return window;
         }
 
-        internal static MenuItem Item(MenuItem menu, eMaintenanceWorkType workType)
+        internal static MenuItem Item(SmartItem menu, eMaintenanceWorkType workType)
         {
             return menu.Items.OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == workType);
         }

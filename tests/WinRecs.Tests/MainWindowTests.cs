@@ -32,9 +32,9 @@ namespace WinRecs.Tests
             fWinRecs window = SignedInWindow(out ICoreController coreController);
 
             // The shipped texts of the user's language (db/seed/30_strings.sql).
-            Assert.Equal("File", window.mnuFile.Text);
+            Assert.Equal("&File", window.mnuFile.Text);
             Assert.Equal("Log Off", window.mnuLogOff.Text);
-            Assert.Equal("Options", window.mnuOptions.Text);
+            Assert.Equal("&Options", window.mnuOptions.Text);
             Assert.Same(coreController, window.CoreController);
             Assert.False(window.LogOff);
             window.Dispose();

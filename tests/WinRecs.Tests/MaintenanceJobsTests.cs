@@ -48,7 +48,7 @@ namespace WinRecs.Tests
             return window;
         }
 
-        private static MenuItem Item(MenuItem menu, eMaintenanceWorkType workType)
+        private static MenuItem Item(SmartItem menu, eMaintenanceWorkType workType)
         {
             return menu.Items.OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == workType);
         }

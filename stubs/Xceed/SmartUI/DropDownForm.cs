@@ -94,6 +94,8 @@ namespace Xceed.SmartUI
     internal void HideDropDown()
     {
       this.Hide();
+      if( this.Owner != null )
+        this.Owner.Activate();
     }
 
     /// <summary>Called before the form is shown; subclasses update their content here.</summary>

@@ -12,7 +12,7 @@ using Xceed.SmartUI.UIStyle;
 
 namespace Xceed.SmartUI
 {
-  public class SmartControl : Control, ISupportInitialize
+  public class SmartControl : Control, ISupportInitialize, IMessageFilter
   {
     public SmartControl()
     {
@@ -694,6 +694,35 @@ namespace Xceed.SmartUI
         }
       }
       return base.ProcessMnemonic( charCode );
+    }
+
+    protected override void OnHandleCreated( EventArgs e )
+    {
+      base.OnHandleCreated( e );
+      if( m_parentItem == null )
+        Application.AddMessageFilter( this );
+    }
+
+    protected override void OnHandleDestroyed( EventArgs e )
+    {
+      Application.RemoveMessageFilter( this );
+      base.OnHandleDestroyed( e );
+    }
+
+    /// <summary>Wherever the focus is in the control's window, Alt plus a letter reaches the control's mnemonics and F10
+    /// opens a menu bar's first menu.</summary>
+    bool IMessageFilter.PreFilterMessage( ref Message m )
+    {
+      Control target = Control.FromChildHandle( m.HWnd );
+      if( target == null || target.TopLevelControl != this.TopLevelControl || !this.Visible )
+        return false;
+      if( m.Msg == 0x0106 ) // WM_SYSCHAR
+        return this.ProcessMnemonic( (char)(int)m.WParam );
+      SmartItem first = this.Items.GetFirstItem( SmartItemState.CanBeSelected );
+      if( ( m.Msg != 0x0100 && m.Msg != 0x0104 ) || (Keys)(int)m.WParam != Keys.F10 || !( this is Controls.MenuBar.SmartMenuBar ) || first == null )
+        return false;
+      first.ProcessMnemonicInternal();
+      return true;
     }
 
     #endregion

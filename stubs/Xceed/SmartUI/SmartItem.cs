@@ -890,10 +890,10 @@ namespace Xceed.SmartUI
           null, new object[] { ownerForm, this }, null );
       }
 
-      m_dropDownForm.ShowFor( this );
-
       if( m_containingCollection != null )
         m_containingCollection.SetDroppedDownItem( this );
+
+      m_dropDownForm.ShowFor( this );
 
       if( m_parentSmartControl != null )
         m_parentSmartControl.OnDropDownBegunInternal( EventArgs.Empty );
