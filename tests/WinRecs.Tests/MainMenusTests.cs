@@ -1,12 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
 using LORLANIX.ModuleManagement;
 using LORLANIX.WinRecs;
 using Microsoft.Data.SqlClient;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.MenuBar;
 using Xunit;
+using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
 
 namespace WinRecs.Tests
 {
@@ -117,6 +120,43 @@ namespace WinRecs.Tests
             Assert.All(groups, group => Assert.Null(group));
             Assert.Equal(0, modules.Count);
             Assert.Equal(eModuleID.None, modules.ModuleID);
+        }
+
+        /// <summary>A left click at the middle of the bounds, as the message loop hands the button messages to the control.</summary>
+        private static void Click(Control control, System.Drawing.Rectangle bounds)
+        {
+            IntPtr at = (IntPtr)((bounds.Y + bounds.Height / 2) << 16 | (bounds.X + bounds.Width / 2));
+            foreach (Message m in new[] { Message.Create(control.Handle, 0x201, (IntPtr)1, at), Message.Create(control.Handle, 0x202, IntPtr.Zero, at) })
+            {
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { m });
+            }
+        }
+
+        [Fact]
+        public void MenuBar_AClickOnMaintenanceOpensItsDropDown_AndAClickOnLookUpOpensItsWindow()
+        {
+            // The main window as the sign-in shows it, behind the licence check.
+            ICoreController controller = SignIn();
+            BehindTheLicence.Grant(controller.CoreControlDetail);
+            fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
+            window.Show();
+            Application.DoEvents(); // painted, so the bar's items are laid out
+
+            Click(window.Controls.OfType<SmartMenuBar>().Single(), window.mnuMaintenance.Bounds);
+
+            Application.DoEvents();
+            Assert.True(window.mnuMaintenance.IsDropDownOpen);
+            SmartItem lookUp = window.mnuMaintenance.Items.Cast<SmartItem>().Single(i => eMaintenanceWorkType.LookUp.Equals(i.Tag));
+            var opened = new List<Form>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) { opened.Add(f); f.Close(); } };
+                timer.Start();
+                Click(window.mnuMaintenance.DropDownForm.SmartControl, lookUp.Bounds);
+            }
+            Assert.Equal("WinRecs Maintenance - Look Up", Assert.IsAssignableFrom<fMaintenance>(Assert.Single(opened)).Text);
+            Assert.False(window.mnuMaintenance.IsDropDownOpen);
+            window.Close();
         }
     }
 }
