@@ -144,7 +144,7 @@ namespace LORLANIX.ModuleManagement
                 field.FieldDataType == eFieldDataType.StandardList)) ||
                 (field.MainDataType == eMainDataType.Date || field.MainDataType == eMainDataType.Date ||
                 field.MainDataType == eMainDataType.Time || field.FieldDataType == eFieldDataType.Text ||
-                field.FieldDataType == eFieldDataType.VarChar))
+                field.FieldDataType == eFieldDataType.VarChar || field.FieldDataType == eFieldDataType.ChartText))
                 return DbType.String;
 
             if (field.MainDataType == eMainDataType.Number && field.FieldDataType == eFieldDataType.DecimalTextLeft)

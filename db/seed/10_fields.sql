@@ -1944,7 +1944,7 @@ INSERT INTO fld_h21 VALUES (58906,'CJRRK_Abstract','','UserDateField25',0,2,20,0
  (1013,'CPI_Record','HospitalID','HospitalLink',0,1,10,0,1000,'','CPI'),
  (1014,'CPI_Record','','RegionPatientID',0,2,20,0,1000,'','CPI'),
  (1015,'CPI_Record','MasterChart','MasterChartNumber',0,1,10,0,1000,'','CPI'),
- (1016,'CPI_Record','','ChartNumber',0,2,20,50,1000,'','CPI'),
+ (1016,'CPI_Record','','ChartNumber',0,2,23,50,1000,'','CPI'), -- ChartText: kept unformatted (028 cFieldDataTypeValidatorChart), as Find, the chart look-ups and the imports match it
  (1017,'CPI_Record','FixChartNumber','FixedLengthChartNumber',0,2,20,0,1000,'','CPI');
 INSERT INTO fld_h21 VALUES (1018,'CPI_Record','','UniqueLifetimeID',0,2,20,0,1000,'','CPI'),
  (1019,'CPI_Record','','MothersChart',0,1,10,0,1000,'','CPI'),

@@ -164,5 +164,32 @@ namespace WinRecs.Tests
                 Answering.Stop();
             }
         }
+
+        [Fact]
+        public void Find_ByAChartAsTypedInThePatientIndex_ListsItInDadAndThePatientIndex()
+        {
+            // Charts typed with leading zeros, letters then zeros, lower case and a dash; a DAD abstract on the last.
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            string[] typed = { "RXC001", "000123", "ab-120" };
+            foreach (string chart in typed) { NewChart(window, controller, chart); }
+            IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            WithFind(controller, "ab-120", window.mnuActionsNew, PickTheChart);
+            for (int i = 0; i < CompleteDad.Length; i += 2) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); }
+            window.mnuActionsSave.PerformClick();
+            Assert.Equal("AB120 AB120", Scalar("select c.chartnumber || ' ' || r.chartnumber from vh_record r join cpi_record c on c.recordid = r.patientid " +
+                $"where r.recordid = {dad.ModuleDataAccess.RecordKey}"));
+            Func<string, eModuleID, string, int> found = (chart, module, field) =>
+            {
+                int rows = -1;
+                WithFind(controller, chart, window.mnuActionsFind, find => rows = ((cRecordSearcher)typeof(fFind).GetMethod("SetUpRecordSearch",
+                    BindingFlags.Instance | BindingFlags.NonPublic).Invoke(find, null)).Query().Tables[0].Rows.Count, module, field);
+                return rows;
+            };
+            Assert.Equal(1, found("ab-120", eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber));
+            OpenFromModulesMenu(window, controller, eModuleID.CentralPatientIndex);
+            Assert.Equal(new[] { 1, 1, 1 }, typed.Select(chart => found(chart, eModuleID.CentralPatientIndex, FieldKeysCPI.ChartNumber)));
+            window.Dispose();
+            Answering.Stop();
+        }
     }
 }

@@ -133,7 +133,7 @@ namespace WinRecs.Tests
             window.mnuActionsNew.PerformClick();
             Type(patientIndex, FieldKeysCPI.ChartNumber, chartNumber);
             window.mnuActionsSave.PerformClick();
-            return long.Parse(Scalar($"select recordid from cpi_record where chartnumber = '{chartNumber}'"));
+            return patientIndex.ModuleDataAccess.RecordKey;
         }
 
         internal static fWinRecs SignedInWindow(out ICoreController coreController)
