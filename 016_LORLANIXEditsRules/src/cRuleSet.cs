@@ -93,9 +93,9 @@ namespace LORLANIX.EditsRules
             }
 
             Build();
-            if (functions == null) { return; }
-            foreach (int occurrence in Occurrences(occurrenceNumber))
-                functions.Execute(occurrence, verifyLevel);
+            // Occurrence 0 (the record's load) is handed on as it is: the functions that act on one occurrence skip it, so a
+            // loaded record keeps what was saved (an intervention's attributes are cleared only when its code is typed).
+            functions?.Execute(occurrenceNumber, verifyLevel);
         }
 
         /// <summary>

@@ -904,8 +904,7 @@ DECLARE
     interv text;
     diag text;
 BEGIN
-    EXECUTE format('SELECT %I::text FROM %I WHERE recordid = $1 ORDER BY occurrence LIMIT 1', CASE module WHEN 'sds' THEN 'interventioncode' ELSE 'code' END,
-        module || '_intervention') INTO interv USING record;
+    EXECUTE format('SELECT code::text FROM %I WHERE recordid = $1 ORDER BY occurrence LIMIT 1', module || '_intervention') INTO interv USING record;
     IF hasdiagnosis THEN
         EXECUTE format('SELECT diagnosiscode::text FROM %I WHERE recordid = $1 ORDER BY occurrence LIMIT 1', module || '_diagnosis') INTO diag USING record;
     END IF;

@@ -94,7 +94,8 @@ UPDATE fld_fields SET maindatatype = 5, fielddatatype = 54, lookuplayout = 212, 
 -- (DAD FK11304, NACRS FK30804) as EpisodeStartDate, the provider (FK11316, FK30816) as ProviderNumber, and, stored as keys that
 -- those statements join and the rules and groupers read (016 DAD_/NACRS_EditMethodsBase.GetInterventionRow), the code (FK11309,
 -- FK30806) as Code (ICD_Interventions10, look-up layout 211), the status and location attributes (FK11311/FK11312,
--- FK30808/FK30809) as StatusAttribute/LocationAttribute (ICD_IntervAttStatus 251, ICD_IntervAttLocation 252).
+-- FK30808/FK30809) as StatusAttribute/LocationAttribute (ICD_IntervAttStatus 251, ICD_IntervAttLocation 252). SDS's code, status
+-- and location (FK21309, FK21311, FK21312) the same way (031 cFetchRecordProfile, cFetchQuickHintList; 016 SDS_StateMethods).
 ALTER TABLE dad_intervention RENAME COLUMN intervepisodestartdate TO episodestartdate;
 ALTER TABLE dad_intervention RENAME COLUMN intervprovidernumber TO providernumber;
 ALTER TABLE dad_intervention DROP COLUMN interventioncode, DROP COLUMN intervattributestatus, DROP COLUMN intervattributelocation,
@@ -103,11 +104,13 @@ ALTER TABLE nacrs_intervention RENAME COLUMN interventionstartdate TO episodesta
 ALTER TABLE nacrs_intervention RENAME COLUMN interventionprovidernumber TO providernumber;
 ALTER TABLE nacrs_intervention DROP COLUMN interventioncode, DROP COLUMN interventionattributestatus, DROP COLUMN interventionattributelocation,
   ADD COLUMN code bigint, ADD COLUMN statusattribute bigint, ADD COLUMN locationattribute bigint;
+ALTER TABLE sds_intervention DROP COLUMN interventioncode, DROP COLUMN intervattributestatus, DROP COLUMN intervattributelocation,
+  ADD COLUMN code bigint, ADD COLUMN statusattribute bigint, ADD COLUMN locationattribute bigint;
 UPDATE fld_fields SET columnname = 'EpisodeStartDate' WHERE fieldid IN (11304, 30804);
 UPDATE fld_fields SET columnname = 'ProviderNumber' WHERE fieldid IN (11316, 30816);
-UPDATE fld_fields SET columnname = 'Code', maindatatype = 5, fielddatatype = 55, lookuplayout = 211, lookupid = 0 WHERE fieldid IN (11309, 30806);
-UPDATE fld_fields SET columnname = 'StatusAttribute', maindatatype = 5, fielddatatype = 50, lookuplayout = 251, lookupid = 0 WHERE fieldid IN (11311, 30808);
-UPDATE fld_fields SET columnname = 'LocationAttribute', maindatatype = 5, fielddatatype = 50, lookuplayout = 252, lookupid = 0 WHERE fieldid IN (11312, 30809);
+UPDATE fld_fields SET columnname = 'Code', maindatatype = 5, fielddatatype = 55, lookuplayout = 211, lookupid = 0 WHERE fieldid IN (11309, 21309, 30806);
+UPDATE fld_fields SET columnname = 'StatusAttribute', maindatatype = 5, fielddatatype = 50, lookuplayout = 251, lookupid = 0 WHERE fieldid IN (11311, 21311, 30808);
+UPDATE fld_fields SET columnname = 'LocationAttribute', maindatatype = 5, fielddatatype = 50, lookuplayout = 252, lookupid = 0 WHERE fieldid IN (11312, 21312, 30809);
 -- A few of the CCI codes and attributes a site loads: the hip and knee replacements the CJRR link picks (1VA53, 1VG53), the
 -- status R (revision) and the locations R, L, B (right, left, both) it turns into the replacement type and side.
 INSERT INTO icd_interventions10 (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto,
@@ -137,6 +140,12 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (4130803, 0, 0, 0, 'O', 'O', 'Other', 'Other', '2000-01-01', '2099-12-31', 30108),
   (4130804, 0, 0, 0, 'U', 'U', 'Unknown', 'Unknown', '2000-01-01', '2099-12-31', 30108),
   (4160301, 0, 0, 0, 'M', 'M', 'Most responsible provider', 'Most responsible provider', '2000-01-01', '2099-12-31', 30603);
+-- The NACRS problem types FK30705 (look-up 30705) the code names: M, the main problem, which 016 cDefaultProblemType gives the
+-- first problem and MainProblemType_CheckM/OtherProblemType_ChkM read, under the key 031 cOccurrenceSwapChangeDiagnosisNACRS
+-- keeps for it (3521); 9, an external cause, which cDefaultProblemType gives the external cause codes.
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid) VALUES
+  (3521, 0, 0, 0, 'M', 'M', 'Main problem', 'Main problem', '2000-01-01', '2099-12-31', 30705),
+  (3522, 0, 0, 0, '9', '9', 'External cause of injury', 'External cause of injury', '2000-01-01', '2099-12-31', 30705);
 
 -- The NACRS reporting province FK30014 holds the province's code-list key (016 NACRS_SetProvinceCode writes 3001-3013 from the
 -- reporting facility's or the profile's province digit) and the edits read its code (00A01, 00A02: NL ... NU): a look-up

@@ -405,7 +405,7 @@ namespace WinRecs.Tests
         [Fact]
         public void SdsPeriodWithAdultVisits_KeepsTheirDiagnosis_AndSubmitsBoth()
         {
-            // Two adults' day surgeries of October 2024, no weight typed, saved (the submission verifies them).
+            // Two adults' day surgeries of October 2024 (a left hip revision, 1VA53LAPN status R location L), no weight typed, saved (the submission verifies them).
             // The licence grants the SDS grouper (DPG) and the CACS grouper the file's grouper question counts.
             ICoreController controller = SignedIn(out fWinRecs window);
             BehindTheLicence.GrantKeys(controller.CoreControlDetail.Profile, nameof(IProfileCDKey.DPG_Grouper), nameof(IProfileCDKey.CACS_Grouper));
@@ -416,10 +416,12 @@ namespace WinRecs.Tests
                 EnterVisit(window, controller, eModuleID.CurrentSDS, chart, false, RecordComputedValuesTests.CompleteSds.Concat(new[] {
                     FieldKeysSDS.InstitutionNumber, "51002", FieldKeysSDS.RegisterNumber, "123456", FieldKeysSDS.IntervAnaesthetist, "12345",
                     FieldKeysSDS.LastName, lastName, FieldKeysSDS.FirstName, "Marie", FieldKeysSDS.BirthDate, "1950/05/05",
-                    FieldKeysSDS.AdmissionDate, date, FieldKeysSDS.AdmissionTime, "0800", FieldKeysSDS.DischargeDate, date, FieldKeysSDS.DischargeTime, "1500" }).ToArray());
+                    FieldKeysSDS.AdmissionDate, date, FieldKeysSDS.AdmissionTime, "0800", FieldKeysSDS.DischargeDate, date, FieldKeysSDS.DischargeTime, "1500",
+                    FieldKeysSDS.InterventionCode, "1VA53LAPN", FieldKeysSDS.IntervAttributeStatus, "R", FieldKeysSDS.IntervAttributeLocation, "L" }).ToArray());
             }
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionSDS;
             Assert.Equal("3610001 4121101, 3610001 4121101", Scalar("select string_agg(diagnosiscode || ' ' || diagnosistype, ', ') from sds_diagnosis where recordid in (" + records + ")"));
+            Assert.Equal("3620001 3620101 3620202, 3620001 3620101 3620202", Scalar("select string_agg(concat_ws(' ', code, statusattribute, locationattribute), ', ') from sds_intervention where recordid in (" + records + ")"));
 
             // Actions > Find in a new session: the first visit is read back with its diagnosis and type.
             window.Dispose();
@@ -429,6 +431,9 @@ namespace WinRecs.Tests
             Criteria(controller, eModuleID.CurrentSDS, FieldKeysSDS.ChartNumber, "C53S1");
             Answering(text => eMessageResponse.Yes, () => window.mnuActionsFind.PerformClick(), PickTheChart);
             Assert.Equal("J189 M", sds.Fields[FieldKeysSDS.DiagnosisCode].FieldElements[1][eFieldValueKey.Display] + " " + sds.Fields[FieldKeysSDS.DiagnosisType].FieldElements[1][eFieldValueKey.Display]);
+            // ... and its intervention with its status and location; a code that is not in the CCI list is refused.
+            sds.GetFieldElement(FieldKeysSDS.InterventionCode)[eFieldValueKey.Input] = "1VA53LAPN4";
+            Assert.Equal("1VA53LAPN R L", string.Join(" ", new[] { FieldKeysSDS.InterventionCode, FieldKeysSDS.IntervAttributeStatus, FieldKeysSDS.IntervAttributeLocation }.Select(k => sds.Fields[k].FieldElements[1][eFieldValueKey.Display])));
             sds.Close(); // the user's own record stays locked while open, and the submission refuses a period with locked records
 
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from sds_groupercacs where occurrence = 1 and grouperyear = 2024 and recordid in (" + records + ")")));
@@ -443,6 +448,7 @@ namespace WinRecs.Tests
             Assert.Equal(3, lines.Length);
             Assert.Contains("Bouchard", lines[1]);
             Assert.Contains("Pelletier", lines[2]);
+            Assert.Equal("1VA53LAPN R L ", lines[1].Substring(867, 14)); // the intervention's CCI code (10), status and location (columns 878-881)
             Assert.Equal("3610001 4121101 1, 3610001 4121101 1", Scalar("select string_agg(diagnosiscode || ' ' || diagnosistype || ' ' || occcount, ', ') from sds_diagnosis where recordid in (" + records + ")"));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 16082")));
             window.Dispose();
@@ -452,7 +458,7 @@ namespace WinRecs.Tests
         public void NacrsLevel0PeriodWithVisits_IsSubmittedOneAbstractPerVisit()
         {
             // The facility file of the year; two visits that pass Verify (the facility's province, the patient's health card
-            // province and gender from their lists).
+            // province and gender from their lists), the first with its main problem J189 of type M.
             ICoreController controller = SignedIn(out fWinRecs window);
             var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileNACRS_CIHI_Facility, "51003", "txtBatchYear", "2024", "cboReportProvince", "ON",
                 "txtAcuteCareNum", "51001", "txtFacilityName", "Hospital one", "txtFacilitySiteName", "Emergency", "txtSiteAddress1", "1 Main St",
@@ -462,7 +468,8 @@ namespace WinRecs.Tests
             Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", created));
             Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + InstitutionNACRS + " and keycode = 'NACRS_FI_2024'"));
             EnterVisit(window, controller, eModuleID.CurrentNACRS0, "C36N1", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Gagnon",
-                FieldKeysNACRS.FirstName, "Lise", FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0800"));
+                FieldKeysNACRS.FirstName, "Lise", FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0800",
+                FieldKeysNACRS.ProblemCode, "J189", FieldKeysNACRS.ProblemType, "M"));
             EnterVisit(window, controller, eModuleID.CurrentNACRS0, "C36N2", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Cote",
                 FieldKeysNACRS.FirstName, "Paul", FieldKeysNACRS.RegistrationDate, "2024/10/09", FieldKeysNACRS.Gender, "M", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0930"));
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionNACRS;
@@ -479,6 +486,8 @@ namespace WinRecs.Tests
             Assert.StartsWith("051003M004407", lines[0]);
             Assert.Contains("Gagnon", lines[1]);
             Assert.Contains("2024/10/03", lines[1]);
+            Assert.Equal("J189   M", lines[1].Substring(873, 8)); // the main problem (7) and its type (column 881)
+            Assert.Equal("3610001 3521", Scalar("select string_agg(problemcode || ' ' || problemtype, ', ') from nacrs_diagnosis where recordid in (" + records + ")"));
             Assert.Contains("Cote", lines[2]);
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 4002 and islitesubmit = 4551")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionNACRS)));
