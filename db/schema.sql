@@ -868,10 +868,10 @@ create table if not exists lu_lookups (recordid bigint, regionid bigint, hospita
 -- interface values into the interchange table, with the code's LookUpID, as the caches read them (003 CachedTableQueries
 -- "select RecordID, InterchangeCode, LookUpID from LU_LookUp_Interchange").
 INSERT INTO fld_lookuplayout (recordid, refreshlookup, lookuptablename, regiontablename, hospitaltablename, interchangetablename,
-  interchangecolumn, recordkeycolumn, filterlinkcolumn, usercodecolumn, userdescriptioncolumn, validatecodecolumn,
+  selectkeycolumn, interchangecolumn, recordkeycolumn, filterlinkcolumn, usercodecolumn, userdescriptioncolumn, validatecodecolumn,
   validatedescriptioncolumn, lookupnotecolumn, validfromcolumn, validtocolumn, interfaceoutcolumn, listtablename, listrecordkeycolumn,
   listfilterlinkcolumn)
-  VALUES (1, 1, 'LU_LookUps', 'LU_LookUps', 'LU_LookUps', 'LU_LookUp_Interchange', 'InterchangeCode', 'RecordID', '', 'UserCode',
+  VALUES (1, 1, 'LU_LookUps', 'LU_LookUps', 'LU_LookUps', 'LU_LookUp_Interchange', 'RecordID', 'InterchangeCode', 'RecordID', '', 'UserCode',
   'UserDescription', 'ValidateCode', 'ValidateDescription', 'LookUpNote', 'ValidFrom', 'ValidTo', 'InterfaceOut', '', '', '');
 
 -- The record search (009 cRecordSearcher) filters every base search table by its delete flag (IsDelete).

@@ -8,7 +8,8 @@ namespace LORLANIX.WinRecs
     /// The look-up search of a record field (cShowLookUp): the field's look-up rows matching the
     /// criteria in a LookUpResultsGrid, searched when the form is built (SearchCount: the row count,
     /// -1 without a look-up view). SearchResult is the select key of the chosen row (a single match
-    /// is chosen at once); a double click closes the form; Enter searches the edited text again.
+    /// is chosen at once), "-1" (the caller's cancel) on Escape; a double click closes the form; Enter
+    /// searches the edited text again.
     /// Written from its caller.
     /// </summary>
     public class fLookUpFindResults : Form
@@ -63,7 +64,7 @@ namespace LORLANIX.WinRecs
 
         private void fLookUpFindResults_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape) { SearchResult = ""; Close(); return; }
+            if (e.KeyCode == Keys.Escape) { SearchResult = "-1"; Close(); return; }
             if (e.KeyCode != Keys.Enter) { return; }
             e.Handled = true;
             e.SuppressKeyPress = true;

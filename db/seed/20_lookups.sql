@@ -241,11 +241,12 @@ ALTER TABLE user_profile ALTER COLUMN isadmin TYPE varchar USING isadmin::varcha
 -- The layouts. Every look-up table keeps the standard columns (RecordID key, UserCode, UserDescription, ValidateCode,
 -- ValidateDescription, LookUpNote, ValidFrom, ValidTo, InterfaceOut); a row names its table and its region link, hospital link and
 -- interchange tables (the code joins them by RecordID; an empty name is skipped), the interchange tables' code column InterchangeCode.
+-- The select key column is RecordID: the look-up window (031 LookUpResultsGrid) hands the picked row's key on as the field's value.
 INSERT INTO fld_lookuplayout (recordid, refreshlookup, lookuptablename, regiontablename, hospitaltablename, interchangetablename,
-  interchangecolumn, recordkeycolumn, filterlinkcolumn, usercodecolumn, userdescriptioncolumn, validatecodecolumn,
+  selectkeycolumn, interchangecolumn, recordkeycolumn, filterlinkcolumn, usercodecolumn, userdescriptioncolumn, validatecodecolumn,
   validatedescriptioncolumn, lookupnotecolumn, validfromcolumn, validtocolumn, interfaceoutcolumn, listtablename,
   listrecordkeycolumn, listfilterlinkcolumn)
-SELECT l.id, 1, l.tab, l.regn, l.hosp, l.inter, 'InterchangeCode', 'RecordID', '', 'UserCode', 'UserDescription', l.vcode, 'ValidateDescription',
+SELECT l.id, 1, l.tab, l.regn, l.hosp, l.inter, 'RecordID', 'InterchangeCode', 'RecordID', '', 'UserCode', 'UserDescription', l.vcode, 'ValidateDescription',
   l.note, 'ValidFrom', 'ValidTo', 'InterfaceOut', '', '', ''
 FROM (VALUES
   -- Options: User Profile (eLookUpType.UserProfile), Regional, Hospital and Institution Profile.

@@ -8,10 +8,10 @@
 -- takes from it and 005 GetModuleChartNumberDisplay/Validate read; the record find matches it by CPI_Record.ChartNumber (009
 -- cWhereBuilder.BuildLookUpClause). cFieldLookUp.Check takes a PatientID column as valid without asking.
 INSERT INTO fld_lookuplayout (recordid, refreshlookup, lookuptablename, regiontablename, hospitaltablename, interchangetablename,
-  interchangecolumn, recordkeycolumn, filterlinkcolumn, usercodecolumn, userdescriptioncolumn, validatecodecolumn,
+  selectkeycolumn, interchangecolumn, recordkeycolumn, filterlinkcolumn, usercodecolumn, userdescriptioncolumn, validatecodecolumn,
   validatedescriptioncolumn, lookupnotecolumn, validfromcolumn, validtocolumn, interfaceoutcolumn, listtablename,
   listrecordkeycolumn, listfilterlinkcolumn)
-SELECT 200, 0, 'CPI_Record', '', '', '', '', 'RecordID', '', 'ChartNumber', 'UserDescription', '', '', '', '', '', '', '', '', ''
+SELECT 200, 0, 'CPI_Record', '', '', '', 'RecordID', '', 'RecordID', '', 'ChartNumber', 'UserDescription', '', '', '', '', '', '', '', '', ''
 WHERE NOT EXISTS (SELECT 1 FROM fld_lookuplayout WHERE recordid = 200);
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0
 WHERE fieldid IN (10020, 20020, 30022);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -129,6 +130,52 @@ namespace WinRecs.Tests
             Assert.DoesNotContain(dad.Messages, m => m.MessageType == eMessageType.Error);
             window.Dispose();
             RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>
+        /// F2 on a new DAD abstract's gender row opens its look-up window (fLookUpFindResults); a row clicked there (the mouse
+        /// messages of a click on its grid) and Enter put the row's code in the field and close the window.
+        /// </summary>
+        [Fact]
+        public void LookUpWindow_ARowPickedByAClick_PutsItsCodeInTheField()
+        {
+            fWinRecs window = RecordSaveTests.SignedInWindow(out ICoreController controller);
+            RecordSaveTests.NewChart(window, controller, "A91LU");
+            IModule dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            RecordSaveTests.WithFind(controller, "A91LU", window.mnuActionsNew, RecordSaveTests.PickTheChart);
+            InputGrid grid = GridBehindItsKey();
+            grid.Build(controller, dad, 0, 1);
+            var screen = new Form();
+            screen.Controls.Add(grid);
+            screen.Show();
+            cFieldNavigate.Move(dad.Fields, dad.Fields[FieldKeysDAD.Gender], 0, 1);
+            var pick = new System.Windows.Forms.Timer { Interval = 100 };
+            pick.Tick += (s, e) =>
+            {
+                fLookUpFindResults lookUp = Application.OpenForms.OfType<fLookUpFindResults>().SingleOrDefault();
+                if (lookUp == null) { return; }
+                pick.Stop();
+                var rows = RecordSaveTests.Controls(lookUp).OfType<Xceed.Grid.GridControl>().Single();
+                Point at = rows.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => "M".Equals(r.Cells[1].Value)).Cells[2].ClientPointToGrid(new Point(3, 3));
+                Press(rows, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
+                Press(rows, 0x202, 0, (at.Y << 16) | at.X);
+                Press(rows, 0x100, (int)Keys.Enter, 0);
+            };
+            pick.Start();
+            var box = (Control)typeof(InputGrid).GetProperty("FieldInputBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            Press(box.Controls.OfType<TextBox>().Single(), 0x100, (int)Keys.F2, 0);
+            Assert.Equal("M", dad.GetFieldElement(FieldKeysDAD.Gender)[eFieldValueKey.Display]);
+            Assert.Empty(Application.OpenForms.OfType<fLookUpFindResults>());
+            screen.Dispose();
+            window.Dispose();
+            RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>A message as the message loop hands it on to a control.</summary>
+        private static void Press(Control control, int message, int wParam, int lParam)
+        {
+            Message m = Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam);
+            if (!control.PreProcessMessage(ref m)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { m }); }
         }
 
         /// <summary>An InputGrid as far as its constructor gets before its Xceed key, with the parts of its designer's grid that Build
