@@ -122,9 +122,10 @@ namespace Xceed.DockingWindows
 				{
 					// The window is moved back to DockHost first, because disposing the parking
 					// control also disposes its children.
-					this.Parent = m_dockManager.DockHost;
-					m_parkingControl.Dispose();
+					Control parkingControl = m_parkingControl;
 					m_parkingControl = null;
+					this.Parent = m_dockManager.DockHost;
+					parkingControl.Dispose();
 				}
 
 				if (m_dockManager != null)
