@@ -1,9 +1,12 @@
 using System;
+using System.IO;
+using System.Reflection;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.ModuleManagement;
 using LORLANIX.WinRecs;
 using Microsoft.Data.SqlClient;
+using Xceed.DockingWindows;
 using Xunit;
 
 namespace WinRecs.Tests
@@ -62,6 +65,33 @@ namespace WinRecs.Tests
 
             Assert.False(window.LogOff);
             Assert.True(window.IsDisposed);
+        }
+
+        [Fact]
+        public void FileExit_AfterAToolWindowWasPinnedToAutoHide_ClosesTheWindow()
+        {
+            // The layout saved on exit goes to a folder of the test's own, not to the user's.
+            string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "autohide-" + Guid.NewGuid().ToString("N")));
+            try
+            {
+                fWinRecs window = SignedInWindow(out _);
+                window.Show();
+                DockLayoutManager docking = cDockWindowManager.GetInstance().DockLayoutManager;
+                ToolWindow chartList = docking.ToolWindows["chartList"];
+                chartList.State = ToolWindowState.AutoHide; // the pin in its caption
+                chartList.Activate(); // a click on its tab shows it
+                // The pointer leaves it (AutoHideMessageFilter): it hides into its parking control.
+                typeof(DockLayoutManager).GetMethod("SetCurrentVisibleAutoHideWindow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(docking, new object[] { null, false });
+
+                window.mnuExit.PerformClick();
+
+                Assert.True(window.IsDisposed);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
+            }
         }
     }
 }
