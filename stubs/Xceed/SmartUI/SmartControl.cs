@@ -713,13 +713,25 @@ namespace Xceed.SmartUI
     /// opens a menu bar's first menu.</summary>
     bool IMessageFilter.PreFilterMessage( ref Message m )
     {
-      Control target = Control.FromChildHandle( m.HWnd );
-      if( target == null || target.TopLevelControl != this.TopLevelControl || !this.Visible )
+      bool f10 = ( m.Msg == 0x0100 || m.Msg == 0x0104 ) && (Keys)(int)m.WParam == Keys.F10 && this is Controls.MenuBar.SmartMenuBar;
+      if( ( m.Msg != 0x0106 && !f10 ) || !this.Visible ) // WM_SYSCHAR, or F10 down
         return false;
-      if( m.Msg == 0x0106 ) // WM_SYSCHAR
+      Control target;
+      try
+      {
+        target = Control.FromChildHandle( m.HWnd );
+      }
+      catch( InvalidCastException )
+      {
+        // Mono: the window belongs to a NativeWindow that is not a control's (an editor's hook).
+        return false;
+      }
+      if( target == null || target.TopLevelControl != this.TopLevelControl )
+        return false;
+      if( m.Msg == 0x0106 )
         return this.ProcessMnemonic( (char)(int)m.WParam );
       SmartItem first = this.Items.GetFirstItem( SmartItemState.CanBeSelected );
-      if( ( m.Msg != 0x0100 && m.Msg != 0x0104 ) || (Keys)(int)m.WParam != Keys.F10 || !( this is Controls.MenuBar.SmartMenuBar ) || first == null )
+      if( first == null )
         return false;
       first.ProcessMnemonicInternal();
       return true;
