@@ -81,9 +81,9 @@ namespace LORLANIX.ModuleManagement
 			}
 			set
 			{
-				// For AlwaysEditable and ClosedEditable access levels, or when the field started
-				// as MustNotChange, any requested value is forced to MustNotChange.
-				if (FieldDetail.AccessLevel == eAccessLevel.Full || FieldDetail.AccessLevel == eAccessLevel.Full || FieldDetail.OriginalFieldEnabled == eFieldEnabled.Disable)
+				// For the read-only access levels (Visible, AltVisible), or when the field started
+				// disabled, any requested value is forced to Disable.
+				if (FieldDetail.AccessLevel == eAccessLevel.Visible || FieldDetail.AccessLevel == eAccessLevel.AltVisible || FieldDetail.OriginalFieldEnabled == eFieldEnabled.Disable)
 				{
 					value = eFieldEnabled.Disable;
 				}

@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// Set false by the grids once the field element is enabled for input.
+        /// Set false by the grids when the field element is disabled (read-only).
         /// </summary>
         public bool UnLock { get; set; }
 

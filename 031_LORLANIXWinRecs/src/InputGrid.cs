@@ -127,7 +127,7 @@ namespace LORLANIX.WinRecs
         public void ShowFieldF2(bool f2, string criteria)
         {
             if (Field == null || FieldElement == null) { return; }
-            if (FieldElement.FieldEnabled != eFieldEnabled.Enable && Field.FieldDetail.MainDataType == eMainDataType.LookUp)
+            if (FieldElement.FieldEnabled != eFieldEnabled.Disable && Field.FieldDetail.MainDataType == eMainDataType.LookUp)
             {
                 ShowFieldLookUpF2(f2, criteria);
                 return;
@@ -250,7 +250,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void ShowFieldLookUpF2(bool f2, string criteria)
         {
-            if (Field == null || FieldElement == null || FieldElement.FieldEnabled == eFieldEnabled.Enable) { return; }
+            if (Field == null || FieldElement == null || FieldElement.FieldEnabled == eFieldEnabled.Disable) { return; }
             string header = Field.FieldDetail.UserHeader;
             string python = cShowLookUp.Execute(CoreController.CoreControlDetail, Field, FieldElement, header, criteria, f2);
             if (python == "-1")
@@ -393,7 +393,7 @@ namespace LORLANIX.WinRecs
                         FieldInputBox1 = (FieldInputBox)row.Cells[COL_VALUE].CellEditorControl;
 
                         FieldInputBox1.SetUpFieldInput(Module.CoreController.CoreControlDetail, field, fieldElement);
-                        if (fieldElement.FieldEnabled == eFieldEnabled.Enable)
+                        if (fieldElement.FieldEnabled == eFieldEnabled.Disable)
                         {
                             FieldInputBox1.UnLock = false;
                         }
@@ -598,7 +598,7 @@ namespace LORLANIX.WinRecs
                     color = Color.LightSteelBlue;
                     dataRow.Cells[COL_HEADER].BackColor = Color.LightSteelBlue;
                 }
-                else if(fieldElement.FieldEnabled == eFieldEnabled.Enable)
+                else if(fieldElement.FieldEnabled == eFieldEnabled.Disable)
                 {
                     color = Color.LightGray;
                 }
@@ -978,7 +978,7 @@ namespace LORLANIX.WinRecs
             if (dataRow != null)
             {
                 ChangeDataRowColour(dataRow, fieldElement);
-                if ( fieldElement.FieldEnabled == eFieldEnabled.Enable && FieldInputBox1 != null && FieldInputBox1.Field != null && FieldInputBox1.Field.FieldDetail.FieldID == field.FieldDetail.FieldID)
+                if ( fieldElement.FieldEnabled == eFieldEnabled.Disable && FieldInputBox1 != null && FieldInputBox1.Field != null && FieldInputBox1.Field.FieldDetail.FieldID == field.FieldDetail.FieldID)
                 {
                     FieldInputBox1.SetUpFieldInput(Module.CoreController.CoreControlDetail, field, fieldElement);
                     FieldInputBox1.UnLock = false;
@@ -1156,7 +1156,7 @@ namespace LORLANIX.WinRecs
             {
                 Cell dataCell = sender as Cell;
                 CellRow dataRow = dataCell.ParentRow;
-                if (((dataRow.Tag is IField) == true) && (((IField)dataRow.Tag).FieldElements[1].FieldEnabled == eFieldEnabled.Enable))
+                if (((dataRow.Tag is IField) == true) && (((IField)dataRow.Tag).FieldElements[1].FieldEnabled == eFieldEnabled.Disable))
                 {
                     RightClickMenu.Show(gridControl, dataCell.ClientPointToGrid(new Point(e.X, e.Y)));
                 }
@@ -1217,7 +1217,7 @@ namespace LORLANIX.WinRecs
             FieldInputBox1.SetUpFieldInput(Module.CoreController.CoreControlDetail, messageField, fieldElement);
             // The box takes the row height so it fills the cell at any user row height.
             FieldInputBox1.Height = ((Cell)sender).ParentRow.Height;
-            if (fieldElement.FieldEnabled == eFieldEnabled.Enable)
+            if (fieldElement.FieldEnabled == eFieldEnabled.Disable)
             {
                 FieldInputBox1.UnLock = false;
             }
@@ -1512,7 +1512,7 @@ namespace LORLANIX.WinRecs
                 dataRow.Cells[COL_VALUE].BackColor = Color.LightSteelBlue;
                 dataRow.Cells[COL_DESCRIPTION].BackColor = Color.LightSteelBlue;
             }
-            else if (field.FieldDetail.OriginalFieldEnabled == eFieldEnabled.Enable)
+            else if (field.FieldDetail.OriginalFieldEnabled == eFieldEnabled.Disable)
             {
                 dataRow.Cells[COL_VALUE].BackColor = Color.LightGray;
                 dataRow.Cells[COL_DESCRIPTION].BackColor = Color.LightGray;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.ModuleManagement;
 
 namespace LORLANIX.WinRecs
 {
@@ -58,6 +59,15 @@ namespace LORLANIX.WinRecs
         public bool isfMultipleUpdated { get; private set; }
 
         private IFieldGroup FieldGroup => this.Module.Fields.GetFieldGroup(this.Field.FieldDetail.GroupID);
+
+        /// <summary>
+        /// The grid opens on the field that opened it, so a click or Enter has a current row to leave.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            cFieldNavigate.Move(this.Module.Fields, this.Field, this.Field.FieldDetail.MultipleIndex, this.inputGrid.OccurrenceNumber);
+        }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {

@@ -83,23 +83,27 @@ namespace WinRecs.Tests
             grid.Dock = DockStyle.Fill;
             dialog.Controls.Add(grid);
             dialog.Show();
+            Assert.Same(opened, grid.Field);
             void Click(string text) => RecordSaveTests.Controls(dialog).OfType<Button>().Single(b => b.Text == text).PerformClick();
-            IField code = dad.Fields[FieldKeysDAD.InterventionCode];
+            IField code = dad.Fields[FieldKeysDAD.InterventionCode], start = dad.Fields[FieldKeysDAD.IntervEpisodeStartDate];
             var rows = ((InputXceedGrid)grid.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>();
             Assert.Contains(dad.Fields.GetFieldByFieldID(11301), ((InputXceedGrid)main.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>().Select(r => r.Tag));
             Assert.All(rows, r => Assert.Equal(opened.FieldDetail.MultipleIndex, ((IField)r.Tag).FieldDetail.MultipleIndex));
-            void Type(string text)
+            void Type(IField field, string text)
             {
-                // As a user does: the code's row picked, the code typed in its editor, Enter.
-                cFieldNavigate.Move(dad.Fields, code, opened.FieldDetail.MultipleIndex, grid.OccurrenceNumber);
-                ((Control)typeof(InputGrid).GetProperty("FieldInputBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).Text = text;
-                typeof(InputXceedGrid).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.Controls[0], new object[] { new Message(), Keys.Enter });
+                // As a user does: Up or Down to the field's row, End, what was there rubbed out, the text typed in its editor, Enter.
+                while (grid.Field != field) { Keys(grid, grid.Field.FieldDetail.FieldID < field.FieldDetail.FieldID ? "\u2193" : "\u2191"); }
+                Keys(grid, "\u2192" + new string('\b', 12) + text + "\r");
             }
 
             Click("<");
-            Type("1VA53LAPN");
+            Type(start, "2024/10/20");
+            Type(start, "2024/10/02");
+            Assert.Equal("2024/10/02", rows.Single(r => r.Tag == start).Cells[4].Value);
+            Type(code, "1VA53LAPN");
             Click("Add");
-            Type("1VG53LAPN");
+            Type(code, "1VG53LAPN");
+            Type(start, "2024/10/03");
             Click("Add");
             Assert.Equal(3, grid.OccurrenceNumber);
             Click("Remove");
@@ -112,8 +116,6 @@ namespace WinRecs.Tests
             // Completed and saved; found again in a new session (Actions > Find) with each group's occurrence 1 first, and saved
             // again unchanged (Actions > Edit, Actions > Save) with nothing refused.
             for (int i = 0; i < RecordSaveTests.CompleteDad.Length; i += 2) { RecordSaveTests.Type(dad, RecordSaveTests.CompleteDad[i], RecordSaveTests.CompleteDad[i + 1]); }
-            dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 1)[eFieldValueKey.Input] = "2024/10/02";
-            dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 2)[eFieldValueKey.Input] = "2024/10/03";
             RecordSaveTests.Shown.Clear();
             window.mnuActionsSave.PerformClick();
             Assert.Empty(RecordSaveTests.Shown);
@@ -121,14 +123,31 @@ namespace WinRecs.Tests
             window = RecordSaveTests.SignedInWindow(out controller);
             dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             RecordSaveTests.WithFind(controller, "A84OCC", window.mnuActionsFind, RecordSaveTests.PickTheChart, eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber);
-            Assert.Equal("J189 M 1VA53LAPN 1VG53LAPN", string.Join(" ", dad.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.DiagnosisType)[eFieldValueKey.Display],
-                dad.GetFieldElement(FieldKeysDAD.InterventionCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.InterventionCode, 2)[eFieldValueKey.Display]));
+            Assert.Equal("J189 M 1VA53LAPN 1VG53LAPN 2024/10/02 2024/10/03", string.Join(" ", dad.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.DiagnosisType)[eFieldValueKey.Display],
+                dad.GetFieldElement(FieldKeysDAD.InterventionCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.InterventionCode, 2)[eFieldValueKey.Display],
+                dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 2)[eFieldValueKey.Display]));
             window.mnuActionsEdit.PerformClick();
             window.mnuActionsSave.PerformClick();
             Assert.Empty(RecordSaveTests.Shown);
             Assert.DoesNotContain(dad.Messages, m => m.MessageType == eMessageType.Error);
             window.Dispose();
             RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>Keys as the keyboard sends them (key down, its character, key up) through the message path of the grid's open
+        /// editor, taken again for each key: arrows (U+2190-2193 as Left, Up, Right for End, Down), Enter, Backspace and text.</summary>
+        private static void Keys(InputGrid grid, string keys)
+        {
+            foreach (char key in keys)
+            {
+                var box = ((Control)typeof(InputGrid).GetProperty("FieldInputBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).Controls.OfType<TextBox>().Single();
+                var code = key == '\u2192' ? System.Windows.Forms.Keys.End : key >= '\u2190' ? (System.Windows.Forms.Keys)(key - '\u2190' + 37) : key == '/' ? System.Windows.Forms.Keys.OemQuestion : (System.Windows.Forms.Keys)char.ToUpper(key);
+                foreach (int message in key >= '\u2190' ? new[] { 0x100, 0x101 } : new[] { 0x100, 0x102, 0x101 })
+                {
+                    var m = Message.Create(box.Handle, message, (IntPtr)(message == 0x102 ? key : (int)code), IntPtr.Zero);
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { m });
+                }
+            }
         }
 
         /// <summary>An InputGrid as far as its constructor gets before its Xceed key, with the parts of its designer's grid that Build
