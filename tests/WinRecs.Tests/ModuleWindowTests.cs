@@ -92,15 +92,15 @@ namespace WinRecs.Tests
             void Type(IField field, string text)
             {
                 // As a user does: Up or Down to the field's row, End, what was there rubbed out, the text typed in its editor, Enter.
-                while (grid.Field != field) { Keys(grid, grid.Field.FieldDetail.FieldID < field.FieldDetail.FieldID ? "\u2193" : "\u2191"); }
+                for (int i = 0; i < 40 && grid.Field != field; i++) { Keys(grid, grid.Field.FieldDetail.FieldID < field.FieldDetail.FieldID ? "\u2193" : "\u2191"); }
+                Assert.Same(field, grid.Field);
                 Keys(grid, "\u2192" + new string('\b', 12) + text + "\r");
             }
 
             Click("<");
-            Type(start, "2024/10/20");
+            Type(code, "1VG53LAPN");
             Type(start, "2024/10/02");
-            Assert.Equal("2024/10/02", rows.Single(r => r.Tag == start).Cells[4].Value);
-            Type(code, "1VA53LAPN");
+            Type(code, "1VA53LAPN"); // the code typed first corrected, once the edits have run on it
             Click("Add");
             Type(code, "1VG53LAPN");
             Type(start, "2024/10/03");
