@@ -84,23 +84,27 @@ namespace WinRecs.Tests
             grid.Dock = DockStyle.Fill;
             dialog.Controls.Add(grid);
             dialog.Show();
+            Assert.Same(opened, grid.Field);
             void Click(string text) => RecordSaveTests.Controls(dialog).OfType<Button>().Single(b => b.Text == text).PerformClick();
-            IField code = dad.Fields[FieldKeysDAD.InterventionCode];
+            IField code = dad.Fields[FieldKeysDAD.InterventionCode], start = dad.Fields[FieldKeysDAD.IntervEpisodeStartDate];
             var rows = ((InputXceedGrid)grid.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>();
             Assert.Contains(dad.Fields.GetFieldByFieldID(11301), ((InputXceedGrid)main.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>().Select(r => r.Tag));
             Assert.All(rows, r => Assert.Equal(opened.FieldDetail.MultipleIndex, ((IField)r.Tag).FieldDetail.MultipleIndex));
-            void Type(string text)
+            void Type(IField field, string text)
             {
-                // As a user does: the code's row picked, the code typed in its editor, Enter.
-                cFieldNavigate.Move(dad.Fields, code, opened.FieldDetail.MultipleIndex, grid.OccurrenceNumber);
-                ((Control)typeof(InputGrid).GetProperty("FieldInputBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).Text = text;
-                typeof(InputXceedGrid).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.Controls[0], new object[] { new Message(), Keys.Enter });
+                // As a user does: Up or Down to the field's row, End, what was there rubbed out, the text typed in its editor, Enter.
+                for (int i = 0; i < 40 && grid.Field != field; i++) { Keys(grid, grid.Field.FieldDetail.FieldID < field.FieldDetail.FieldID ? "\u2193" : "\u2191"); }
+                Assert.Same(field, grid.Field);
+                Keys(grid, "\u2192" + new string('\b', 12) + text + "\r");
             }
 
             Click("<");
-            Type("1VA53LAPN");
+            Type(code, "1VG53LAPN");
+            Type(start, "2024/10/02");
+            Type(code, "1VA53LAPN"); // the code typed first corrected, once the edits have run on it
             Click("Add");
-            Type("1VG53LAPN");
+            Type(code, "1VG53LAPN");
+            Type(start, "2024/10/03");
             Click("Add");
             Assert.Equal(3, grid.OccurrenceNumber);
             Click("Remove");
@@ -113,8 +117,6 @@ namespace WinRecs.Tests
             // Completed and saved; found again in a new session (Actions > Find) with each group's occurrence 1 first, and saved
             // again unchanged (Actions > Edit, Actions > Save) with nothing refused.
             for (int i = 0; i < RecordSaveTests.CompleteDad.Length; i += 2) { RecordSaveTests.Type(dad, RecordSaveTests.CompleteDad[i], RecordSaveTests.CompleteDad[i + 1]); }
-            dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 1)[eFieldValueKey.Input] = "2024/10/02";
-            dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 2)[eFieldValueKey.Input] = "2024/10/03";
             RecordSaveTests.Shown.Clear();
             window.mnuActionsSave.PerformClick();
             Assert.Empty(RecordSaveTests.Shown);
@@ -122,8 +124,9 @@ namespace WinRecs.Tests
             window = RecordSaveTests.SignedInWindow(out controller);
             dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             RecordSaveTests.WithFind(controller, "A84OCC", window.mnuActionsFind, RecordSaveTests.PickTheChart, eModuleID.CurrentDAD, FieldKeysDAD.ChartNumber);
-            Assert.Equal("J189 M 1VA53LAPN 1VG53LAPN", string.Join(" ", dad.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.DiagnosisType)[eFieldValueKey.Display],
-                dad.GetFieldElement(FieldKeysDAD.InterventionCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.InterventionCode, 2)[eFieldValueKey.Display]));
+            Assert.Equal("J189 M 1VA53LAPN 1VG53LAPN 2024/10/02 2024/10/03", string.Join(" ", dad.GetFieldElement(FieldKeysDAD.DiagnosisCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.DiagnosisType)[eFieldValueKey.Display],
+                dad.GetFieldElement(FieldKeysDAD.InterventionCode)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.InterventionCode, 2)[eFieldValueKey.Display],
+                dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate)[eFieldValueKey.Display], dad.GetFieldElement(FieldKeysDAD.IntervEpisodeStartDate, 2)[eFieldValueKey.Display]));
             window.mnuActionsEdit.PerformClick();
             window.mnuActionsSave.PerformClick();
             Assert.Empty(RecordSaveTests.Shown);
@@ -159,11 +162,11 @@ namespace WinRecs.Tests
                 Point at = rows.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => "M".Equals(r.Cells[1].Value)).Cells[2].ClientPointToGrid(new Point(3, 3));
                 Press(rows, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
                 Press(rows, 0x202, 0, (at.Y << 16) | at.X);
-                Press(rows, 0x100, (int)Keys.Enter, 0);
+                Press(rows, 0x100, (int)System.Windows.Forms.Keys.Enter, 0);
             };
             pick.Start();
             var box = (Control)typeof(InputGrid).GetProperty("FieldInputBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
-            Press(box.Controls.OfType<TextBox>().Single(), 0x100, (int)Keys.F2, 0);
+            Press(box.Controls.OfType<TextBox>().Single(), 0x100, (int)System.Windows.Forms.Keys.F2, 0);
             Assert.Equal("M", dad.GetFieldElement(FieldKeysDAD.Gender)[eFieldValueKey.Display]);
             Assert.Empty(Application.OpenForms.OfType<fLookUpFindResults>());
             screen.Dispose();
@@ -176,6 +179,22 @@ namespace WinRecs.Tests
         {
             Message m = Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam);
             if (!control.PreProcessMessage(ref m)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { m }); }
+        }
+
+        /// <summary>Keys as the keyboard sends them (key down, its character, key up) through the message path of the grid's open
+        /// editor, taken again for each key: arrows (U+2190-2193 as Left, Up, Right for End, Down), Enter, Backspace and text.</summary>
+        private static void Keys(InputGrid grid, string keys)
+        {
+            foreach (char key in keys)
+            {
+                var box = ((Control)typeof(InputGrid).GetProperty("FieldInputBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid)).Controls.OfType<TextBox>().Single();
+                var code = key == '\u2192' ? System.Windows.Forms.Keys.End : key >= '\u2190' ? (System.Windows.Forms.Keys)(key - '\u2190' + 37) : key == '/' ? System.Windows.Forms.Keys.OemQuestion : (System.Windows.Forms.Keys)char.ToUpper(key);
+                foreach (int message in key >= '\u2190' ? new[] { 0x100, 0x101 } : new[] { 0x100, 0x102, 0x101 })
+                {
+                    var m = Message.Create(box.Handle, message, (IntPtr)(message == 0x102 ? key : (int)code), IntPtr.Zero);
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { m });
+                }
+            }
         }
 
         /// <summary>An InputGrid as far as its constructor gets before its Xceed key, with the parts of its designer's grid that Build
