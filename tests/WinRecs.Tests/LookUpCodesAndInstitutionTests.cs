@@ -184,6 +184,54 @@ namespace WinRecs.Tests
                 "from lu_lookups l join lu_lookup_interchange i on i.recordid = l.recordid and i.lookupid = l.lookupid where l.lookupid = 10106 and l.usercode in ('X', 'Y')"));
         }
 
+        /// <summary>Keys as the message loop hands them to the focused box: each key down (through PreProcessMessage), then its character.</summary>
+        private static void Press(Control box, string keys)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (char c in keys)
+            {
+                Message down = Message.Create(box.Handle, 0x100, (IntPtr)(c == '\b' ? (int)Keys.Back : c), IntPtr.Zero);
+                if (!box.PreProcessMessage(ref down)) { wndProc.Invoke(box, new object[] { down }); }
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
+            }
+        }
+
+        [Fact]
+        public void LookUp_DadGender_AValidFromDateTypedAndCorrected_IsSavedAsTyped_AndRefusedWhenEmptied()
+        {
+            Scalar("delete from lu_lookup_interchange where recordid in (select recordid from lu_lookups where lookupid = 10106 and usercode = 'X'); " +
+                "delete from lu_lookups where lookupid = 10106 and usercode = 'X'");
+            fWinRecs window = Window();
+            string[] typed = null, refused = null;
+            object saved = null;
+            Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
+            {
+                DadField(maintenance, "Gender");
+                Tool(maintenance, "tbNew");
+                Input(maintenance, "mibUserDisplayCode").InputText = "X";
+                Input(maintenance, "mibUserDescription").InputText = "Test gender X";
+                Input(maintenance, "mibValidTo").InputText = "2199/12/31";
+                Xceed.Editors.TextBoxArea date = All(Input(maintenance, "mibValidFrom")).OfType<MaintenanceInputDate>().Single().Controls.OfType<Xceed.Editors.WinTextBox>().Single(b => b.Name == "inputValue").TextBoxArea;
+                date.SelectAll(); // as a click into the box (SelectOnFocus) or Ctrl+A leaves it
+                Press(date, "20240115\b6");
+                typed = new[] { date.Text, Input(maintenance, "mibValidFrom").InputText };
+                Tool(maintenance, "tbSave");
+                saved = Scalar("select validfrom from lu_lookups where lookupid = 10106 and usercode = 'X'");
+                Tool(maintenance, "tbEdit");
+                date.SelectAll();
+                Press(date, "\b");
+                Tool(maintenance, "tbSave");
+                refused = new[] { date.Text }.Concat(All(All(maintenance).OfType<MaintenanceMessageView>().Single()).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text)).ToArray();
+            });
+            window.Dispose();
+
+            Assert.Equal(new[] { "2024/01/16", "2024/01/16" }, typed);
+            Assert.Equal(new DateTime(2024, 1, 16), saved);
+            Assert.Equal("____/__/__", refused[0]);
+            Assert.Contains("Valid From Date must not be blank and must be a valid date", refused);
+            Assert.Equal(new DateTime(2024, 1, 16), Scalar("select validfrom from lu_lookups where lookupid = 10106 and usercode = 'X'"));
+        }
+
         [Fact]
         public void InstitutionProfile_AShippedInstitutionsCareTypeAndDescription_AreSavedAndReadBack()
         {

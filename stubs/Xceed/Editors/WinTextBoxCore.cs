@@ -436,6 +436,8 @@ namespace Xceed.Editors
     {
       m_mask = template.m_mask;
       m_supportsMasking = template.m_supportsMasking;
+      m_maskPromptChar = template.m_maskPromptChar;
+      m_provider = template.m_provider == null ? null : (MaskedTextProvider)template.m_provider.Clone();
       m_selectOnFocus = template.m_selectOnFocus;
       this.Text = template.Text;
     }
@@ -445,11 +447,54 @@ namespace Xceed.Editors
       return new TextBoxArea( this );
     }
 
-    /// <summary>With a mask, an empty text area reads as the mask with the prompt in its empty positions.</summary>
+    /// <summary>With a mask, the text reads as the mask with its literals in place and the prompt in its empty positions.</summary>
     public override string Text
     {
       get { string text = base.Text; return string.IsNullOrEmpty( m_mask ) || text.Length > 0 ? text : this.FormatToEditText( text ); }
-      set { base.Text = value; }
+      set
+      {
+        if( m_provider != null && !m_provider.Set( value ?? string.Empty ) )
+          m_provider.Clear();
+        base.Text = m_provider != null ? m_provider.ToString( true, true ) : value;
+      }
+    }
+
+    /// <summary>With a mask, typed characters, Backspace and Delete go through the mask (as a MaskedTextBox's do).</summary>
+    protected override void OnKeyDown( KeyEventArgs e )
+    {
+      base.OnKeyDown( e );
+      if( m_provider == null || e.Handled || ( e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete ) || this.ReadOnly )
+        return;
+      int start = this.SelectionStart;
+      int end = start + this.SelectionLength - 1;
+      if( this.SelectionLength == 0 )
+        start = end = ( e.KeyCode == Keys.Back ? m_provider.FindEditPositionFrom( start - 1, false ) : start );
+      if( start >= 0 && start < m_provider.Length )
+        m_provider.RemoveAt( start, Math.Min( end, m_provider.Length - 1 ) );
+      this.SetMaskedText( Math.Max( start, 0 ) );
+      e.SuppressKeyPress = true;
+    }
+
+    protected override void OnKeyPress( KeyPressEventArgs e )
+    {
+      base.OnKeyPress( e );
+      if( m_provider == null || e.Handled )
+        return;
+      e.Handled = true;
+      if( char.IsControl( e.KeyChar ) || this.ReadOnly )
+        return;
+      int position;
+      MaskedTextResultHint hint;
+      if( this.SelectionLength > 0
+        ? m_provider.Replace( e.KeyChar, this.SelectionStart, this.SelectionStart + this.SelectionLength - 1, out position, out hint )
+        : m_provider.InsertAt( e.KeyChar, this.SelectionStart, out position, out hint ) )
+        this.SetMaskedText( position + 1 );
+    }
+
+    private void SetMaskedText( int caret )
+    {
+      base.Text = m_provider.ToString( true, true );
+      this.Select( caret, 0 );
     }
 
     internal void SetParentWinTextBox( WinTextBox parent )
@@ -479,6 +524,9 @@ namespace Xceed.Editors
       if( mask == m_mask )
         return;
       m_mask = mask;
+      string text = base.Text;
+      m_provider = mask.Length == 0 ? null : new MaskedTextProvider( mask ) { PromptChar = m_maskPromptChar };
+      this.Text = text;
       if( this.MaskChanged != null )
         this.MaskChanged( this, EventArgs.Empty );
     }
@@ -505,6 +553,11 @@ namespace Xceed.Editors
         if( m_maskPromptChar == value )
           return;
         m_maskPromptChar = value;
+        if( m_provider != null )
+        {
+          m_provider.PromptChar = value;
+          base.Text = m_provider.ToString( true, true );
+        }
         if( this.MaskPromptCharChanged != null )
           this.MaskPromptCharChanged( this, EventArgs.Empty );
       }
@@ -673,6 +726,7 @@ namespace Xceed.Editors
 
     private WinTextBox m_parent;
     private string m_mask = string.Empty;
+    private MaskedTextProvider m_provider;
     private bool m_supportsMasking = true;
     private bool m_selectOnFocus;
     private bool m_hideCaret;
