@@ -42,6 +42,16 @@ namespace LORLANIX.WinRecs.EditEngineControls
         public cMaintenanceInputProperty MaintenanceInputProperty { get; set; }
 
         /// <summary>
+        /// The work area that scales the box (designed at another font size) scales its size with its place, as WinForms
+        /// on .NET does; Mono's scales only the place of a container that has its own AutoScaleMode, so the box kept its
+        /// designed width, ran past its panel and hid its drop-down button.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified | BoundsSpecified.Size);
+        }
+
+        /// <summary>
         /// Before Build has chosen an editor, reading gives "" and writing is ignored.
         /// </summary>
         public string InputText

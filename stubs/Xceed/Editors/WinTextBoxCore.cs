@@ -459,10 +459,15 @@ namespace Xceed.Editors
       }
     }
 
-    /// <summary>With a mask, typed characters, Backspace and Delete go through the mask (as a MaskedTextBox's do).</summary>
+    /// <summary>Alt+Up, Alt+Down and F4 open or close the parent's drop-down; with a mask, typed characters, Backspace and Delete go through the mask (as a MaskedTextBox's do).</summary>
     protected override void OnKeyDown( KeyEventArgs e )
     {
       base.OnKeyDown( e );
+      if( !e.Handled && m_parent != null && this.IsDropDownCommandKey( e.KeyData ) )
+      {
+        m_parent.DroppedDown = !m_parent.DroppedDown;
+        e.Handled = true;
+      }
       if( m_provider == null || e.Handled || ( e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete ) || this.ReadOnly )
         return;
       int start = this.SelectionStart;
