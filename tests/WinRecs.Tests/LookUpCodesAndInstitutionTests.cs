@@ -184,16 +184,17 @@ namespace WinRecs.Tests
                 "from lu_lookups l join lu_lookup_interchange i on i.recordid = l.recordid and i.lookupid = l.lookupid where l.lookupid = 10106 and l.usercode in ('X', 'Y')"));
         }
 
-        /// <summary>Keys as the message loop hands them to the focused box: each key down (through PreProcessMessage), then its character.</summary>
+        /// <summary>A window message as the message loop hands it to the control (a key down through PreProcessMessage first).</summary>
+        internal static void Send(Control control, int msg, int wParam, int lParam = 0)
+        {
+            Message m = Message.Create(control.Handle, msg, (IntPtr)wParam, (IntPtr)lParam);
+            if (msg != 0x100 || !control.PreProcessMessage(ref m)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { m }); }
+        }
+
+        /// <summary>Keys typed into the focused box: each key down, then its character.</summary>
         private static void Press(Control box, string keys)
         {
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (char c in keys)
-            {
-                Message down = Message.Create(box.Handle, 0x100, (IntPtr)(c == '\b' ? (int)Keys.Back : c), IntPtr.Zero);
-                if (!box.PreProcessMessage(ref down)) { wndProc.Invoke(box, new object[] { down }); }
-                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
-            }
+            foreach (char c in keys) { Send(box, 0x100, c == '\b' ? (int)Keys.Back : c); Send(box, 0x102, c); }
         }
 
         [Fact]

@@ -290,18 +290,30 @@ namespace WinRecs.Tests
             fWinRecs window = Window();
             int listed = -1;
             string chosen = null;
+            bool fits = false, dropped = false;
             Open(Item(window.mnuOptions, eMaintenanceWorkType.UserProfile), maintenance =>
             {
                 Pick(maintenance, 2);
                 Tool(maintenance, "tbEdit");
                 MaintenanceInputBox level = Input(maintenance, "mibSensitivityLevel");
-                listed = All(level).OfType<Xceed.Editors.WinComboBox>().Single().DropDownControl.DataRows.Count;
-                All(level).OfType<MaintenanceInputCombo>().Single().Text = "S1";
+                var combo = All(level).OfType<Xceed.Editors.WinComboBox>().Single();
+                listed = combo.DropDownControl.DataRows.Count;
+                // The list's drop-down button lies inside the box's panel (not under the next control), and F4 in the list opens it.
+                fits = level.Parent.RectangleToScreen(level.Parent.ClientRectangle).Contains(combo.DropDownButton.RectangleToScreen(combo.DropDownButton.ClientRectangle));
+                LookUpCodesAndInstitutionTests.Send(combo.TextBoxArea, 0x100, (int)Keys.F4);
+                dropped = combo.DroppedDown;
+                // A click on the level's row of the open list (its code cell, where the list shows it).
+                System.Drawing.Rectangle cell = Enumerable.Range(0, combo.DropDownControl.AccessibilityObject.GetChildCount()).Select(i => combo.DropDownControl.AccessibilityObject.GetChild(i))
+                    .SelectMany(r => Enumerable.Range(0, r.GetChildCount()).Select(i => r.GetChild(i))).First(c => c.Value == "S1" && !c.Bounds.IsEmpty).Bounds;
+                System.Drawing.Point at = combo.DropDownControl.PointToClient(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x201, 1, at.Y << 16 | at.X);
+                LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x202, 0, at.Y << 16 | at.X);
                 chosen = level.InputText;
             });
             window.Dispose();
 
             Assert.Equal(Convert.ToInt32(Scalar("select count(*) from lu_sensitvitylevel")), listed);
+            Assert.True(fits && dropped);
             Assert.Equal("S1", chosen);
         }
 
