@@ -10,29 +10,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
         public event MaintenanceInputFocusEvent MaintenanceInputFocus;
         public event MaintenanceInputValueChangedEvent MaintenanceInputValueChanged;
 
-		#region Win32 interop
-		#region Structures
-		/// <summary>
-		/// The field order and sizes follow the Win32 MSG layout that PeekMessage writes into.
-		/// </summary>
-		[StructLayout (LayoutKind.Sequential)]
-		struct MSG
-		{
-			public IntPtr hwnd;
-			public int message;
-			public IntPtr wParam;
-			public IntPtr lParam;
-			public int time;
-			public int pt_x;
-			public int pt_y;
-		}
-		#endregion
-		#region Methods
-		[DllImport("user32.dll", CharSet=CharSet.Auto)]
-		private static extern bool PeekMessage(ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
-		#endregion
-		#endregion
-
         public MaintenanceInputCheckBox()
         {
             InitializeComponent();
@@ -168,6 +145,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		{
 			KeyEventArgs keyEventArgs=null;
 
+			if(m.Msg==0x102/*msgChar*/ || m.Msg==0x106/*msgSysChar*/ || m.Msg==0x286/*msgImeChar*/) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
 			if(m.Msg==0x102/*msgChar*/ || m.Msg==0x106/*msgSysChar*/ || m.Msg==0x286/*msgImeChar*/)
 				return base.ProcessKeyPreview (ref m);
 
@@ -196,20 +174,14 @@ namespace LORLANIX.WinRecs.EditEngineControls
 		#endregion
 
 		#region Private methods
-		/// <summary>
-		/// PeekMessage with PM_REMOVE takes one matching message per call, so the loop repeats
-		/// until the queue has none in the range. The IsDisposed check comes first because reading
-		/// Handle on a disposed control throws.
-		/// </summary>
+		private bool dropCharMessages;
+
 		private void RemovePendingMessages(int msgMin, int msgMax)
 		{
 			if(this.IsDisposed)
 				return;
 
-			MSG msg=new MSG();
-			IntPtr handle=this.Handle;
-
-			while (PeekMessage(ref msg, new HandleRef(this, handle), msgMin, msgMax, /*PM_REMOVE*/1)!=false);
+			dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
 		}
 
 		private void TrappedKeyDown(KeyEventArgs e)

@@ -278,24 +278,10 @@ namespace LORLANIX.WinRecs.EditEngineControls
         private const int WM_SYSCHAR = 0x0106;
         private const int WM_IME_CHAR = 0x0286;
 
-        [return: MarshalAs(UnmanagedType.Bool)]
-        [DllImport("user32.dll", EntryPoint = "PeekMessage", CharSet = CharSet.Auto)]
-        static extern bool PeekMessage([In, Out] ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
-
-        struct MSG
-        {
-            public IntPtr hwnd;
-            public int message;
-            public IntPtr wParam;
-            public IntPtr lParam;
-            public int time;
-            public int pt_x;
-            public int pt_y;
-        }
-
         protected override bool ProcessKeyPreview(ref Message m)
         {
             KeyEventArgs e = null;
+            if (m.Msg == WM_CHAR || m.Msg == WM_SYSCHAR || m.Msg == WM_IME_CHAR) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
             if (m.Msg != WM_CHAR && m.Msg != WM_SYSCHAR && m.Msg != WM_IME_CHAR)
             {
                 e = new KeyEventArgs((Keys)(int)m.WParam | ModifierKeys);
@@ -312,13 +298,13 @@ namespace LORLANIX.WinRecs.EditEngineControls
             }
             return base.ProcessKeyPreview(ref m);                        
         }
+        private bool dropCharMessages;
+
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
             if (!this.IsDisposed)
             {
-                MSG msg = new MSG();
-                IntPtr hWnd = this.Handle;
-                while (PeekMessage(ref msg, new HandleRef(this, hWnd), msgMin, msgMax, 1));
+                dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
             }
         }
         /// <summary>

@@ -251,6 +251,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
     /// </summary>
     protected override bool ProcessKeyPreview(ref Message m)
     {
+      if ((m.Msg == 0x102) || (m.Msg == 0x106) || (m.Msg == 0x286)) { if (dropCharMessages) return true; } else { dropCharMessages = false; }
       if (((m.Msg == 0x102) || (m.Msg == 0x106) || (m.Msg == 0x286)) == false)
       {
         KeyEventArgs e = new KeyEventArgs((Keys)m.WParam.ToInt32() | ModifierKeys);
@@ -278,31 +279,13 @@ namespace LORLANIX.WinRecs.EditEngineControls
       return base.ProcessKeyPreview(ref m);
     }
 
-    [StructLayout(LayoutKind.Sequential)]
-    private struct MSG
-    {
-      public IntPtr hwnd;
-      public int message;
-      public IntPtr wParam;
-      public IntPtr lParam;
-      public int time;
-      public int pt_x;
-      public int pt_y;
-    }
-    
-    //PeekMessage local not available, so declare here...
-    [DllImport("user32.dll", EntryPoint="PeekMessage", CharSet=CharSet.Auto)]
-    private static extern bool PeekMessage([In, Out] ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
-    /// <summary>
-    /// The last argument 1 is PM_REMOVE, so the loop drains every matching message. Handle is not
-    /// read once the control is disposed.
-    /// </summary>
+    private bool dropCharMessages;
+
     private void RemovePendingMessages(int msgMin, int msgMax) 
     {
       if (!this.IsDisposed) 
       {
-        MSG msg = new MSG();
-        while (PeekMessage(ref msg, new HandleRef(this, Handle), msgMin, msgMax, 1)) { }
+        dropCharMessages = true; // WinForms: the character messages of this key are dropped in ProcessKeyPreview (no user32 PeekMessage under Mono)
       }
     }
 

@@ -289,7 +289,7 @@ namespace WinRecs.Tests
                 "values (990315, 'S1', 'S1', 'Standard', 'Standard', '2000-01-01', '2199-12-31');");
             fWinRecs window = Window();
             int listed = -1;
-            string chosen = null;
+            string chosen = null, cleared = null;
             bool fits = false, dropped = false;
             Open(Item(window.mnuOptions, eMaintenanceWorkType.UserProfile), maintenance =>
             {
@@ -309,12 +309,16 @@ namespace WinRecs.Tests
                 LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x201, 1, at.Y << 16 | at.X);
                 LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x202, 0, at.Y << 16 | at.X);
                 chosen = level.InputText;
+                // Delete in the list clears it (issue 92: with no user32 PeekMessage under Mono).
+                LookUpCodesAndInstitutionTests.Send(combo.TextBoxArea, 0x100, (int)Keys.Delete);
+                cleared = level.InputText;
             });
             window.Dispose();
 
             Assert.Equal(Convert.ToInt32(Scalar("select count(*) from lu_sensitvitylevel")), listed);
             Assert.True(fits && dropped);
             Assert.Equal("S1", chosen);
+            Assert.Equal("", cleared);
         }
 
         /// <summary>Signs the user in as the sign-in window hands the typed name and password to LoginAuthenticator.</summary>
