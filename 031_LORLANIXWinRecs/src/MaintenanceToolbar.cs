@@ -317,6 +317,22 @@ namespace LORLANIX.WinRecs
             tbMerge.Visible = false;
         }
 
+        /// <summary>
+        /// A function key clicks the shown button whose tooltip names it ("Save [F7]"); a key on a locked button does
+        /// nothing, as its click does not.
+        /// </summary>
+        public void PerformKey(Keys keyCode)
+        {
+            foreach (Xceed.SmartUI.SmartItem item in stbWinRecsMenu.Items)
+            {
+                if (item.Visible && item.ToolTipText.EndsWith("[" + keyCode + "]"))
+                {
+                    item.PerformClick();
+                    return;
+                }
+            }
+        }
+
         // event handling
         public event MaintenanceActionClickEvent MaintenanceActionClick;
 

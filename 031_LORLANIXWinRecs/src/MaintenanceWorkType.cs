@@ -131,6 +131,11 @@ namespace LORLANIX.WinRecs
             maintenanceToolbar1.UnlockToolItem(maintenanceAction, unlock);
         }
 
+        public void PerformKey(Keys keyCode)
+        {
+            maintenanceToolbar1.PerformKey(keyCode);
+        }
+
         public void UpdateLabel(string label)
         {
             maintenanceToolbar1.Label = label;

@@ -16,6 +16,7 @@ namespace LORLANIX.WinRecs
         public fAbstractProfile(ICoreController coreController)
         {
             abstractProfile1 = new AbstractProfile { Dock = DockStyle.Fill };
+            ClientSize = abstractProfile1.Size;
             Controls.Add(abstractProfile1);
             Text = "WinRecs Tools - Abstract Profile";
             KeyPreview = true;

@@ -33,8 +33,10 @@ namespace LORLANIX.WinRecs
 
             Text = MaintenanceWorkType.FormCaption;
 
+            KeyPreview = true;
             Load += new EventHandler(fMaintenance_Load);
             FormClosing += new FormClosingEventHandler(fMaintenance_FormClosing);
+            KeyDown += new KeyEventHandler(fMaintenance_KeyDown);
         }
 
         private ICoreController CoreController { get; set; }
@@ -61,6 +63,21 @@ namespace LORLANIX.WinRecs
             }
 
             MaintenanceWorkType.KeepSettings();
+        }
+
+        /// <summary>
+        /// Escape closes the window (asking first when something changed); a function key goes to the work type's toolbar.
+        /// </summary>
+        private void fMaintenance_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                Close();
+            }
+            else if (MaintenanceWorkType is MaintenanceWorkType workType)
+            {
+                workType.PerformKey(e.KeyCode);
+            }
         }
 
         private void maintenanceWorkType_MaintenanceTerminate()

@@ -27,6 +27,7 @@ namespace WinRecs.Tests
             fWinRecs window = SignedInWindow(out ICoreController controller);
             Shown.Clear();
             int seconds = 0;
+            bool saveShown = false;
             ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
             {
                 if (!(form is fAbstractProfile)) { return; }
@@ -36,6 +37,7 @@ namespace WinRecs.Tests
                 Type(profile, FieldKeysDAD.DiagnosisType, "M");
                 ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "A57 Pneumonia";
                 Button save = ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
+                saveShown = form.ClientRectangle.Contains(form.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))); // the window opens showing its whole control
                 save.PerformClick();
                 profileKey = profile.ModuleDataAccess.RecordKey;
                 TextBox name = ToolsMenuTests.All(form).OfType<TextBox>().Single();
@@ -83,6 +85,7 @@ namespace WinRecs.Tests
                 $"join vh_visit v on v.recordid = r.recordid where r.recordid = {profileKey}"));
             Assert.Equal(new[] { "A57 Pneumonia", "A57 Second" }, listed);
             Assert.Equal(1, seconds);
+            Assert.True(saveShown);
             Assert.Equal("J189", diagnosis);
 
             // A new abstract for a chart: its menu's Auto Code > Profile stops at the record profile list's licence key (refused

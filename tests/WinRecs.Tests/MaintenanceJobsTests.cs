@@ -136,7 +136,8 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
-        /// Maintenance > Auto Batch, New: an item as the user types it (description, folder, layout type, schedule, time).
+        /// Maintenance > Auto Batch, New: an item as the user types it (description, folder, layout type, schedule, time), saved
+        /// with F7 pressed in the description box (Save [F7]), as the message loop hands the key on.
         /// </summary>
         private static void NewAutoBatchItem(fMaintenance maintenance, string description, string schedule, string time)
         {
@@ -146,7 +147,9 @@ namespace WinRecs.Tests
             Input(maintenance, "mibLayoutType").InputText = "5";
             Input(maintenance, "mibSchedule").InputText = schedule;
             Input(maintenance, "mibTime").InputText = time;
-            Tool(maintenance, "tbSave");
+            TextBoxBase box = All(Input(maintenance, "mibUserDescription")).OfType<TextBoxBase>().Single(t => t.Visible);
+            Message key = Message.Create(box.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);
+            if (!box.PreProcessMessage(ref key)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { key }); }
         }
 
         [Fact]
