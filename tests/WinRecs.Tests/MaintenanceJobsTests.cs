@@ -148,8 +148,7 @@ namespace WinRecs.Tests
             Input(maintenance, "mibSchedule").InputText = schedule;
             Input(maintenance, "mibTime").InputText = time;
             TextBoxBase box = All(Input(maintenance, "mibUserDescription")).OfType<TextBoxBase>().Single(t => t.Visible);
-            Message key = Message.Create(box.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);
-            if (!box.PreProcessMessage(ref key)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { key }); }
+            LookUpCodesAndInstitutionTests.Send(box, 0x100, (int)Keys.F7);
         }
 
         [Fact]

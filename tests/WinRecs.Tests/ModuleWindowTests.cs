@@ -160,25 +160,18 @@ namespace WinRecs.Tests
                 pick.Stop();
                 var rows = RecordSaveTests.Controls(lookUp).OfType<Xceed.Grid.GridControl>().Single();
                 Point at = rows.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => "M".Equals(r.Cells[1].Value)).Cells[2].ClientPointToGrid(new Point(3, 3));
-                Press(rows, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
-                Press(rows, 0x202, 0, (at.Y << 16) | at.X);
-                Press(rows, 0x100, (int)System.Windows.Forms.Keys.Enter, 0);
+                LookUpCodesAndInstitutionTests.Send(rows, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
+                LookUpCodesAndInstitutionTests.Send(rows, 0x202, 0, (at.Y << 16) | at.X);
+                LookUpCodesAndInstitutionTests.Send(rows, 0x100, (int)System.Windows.Forms.Keys.Enter, 0);
             };
             pick.Start();
             var box = (Control)typeof(InputGrid).GetProperty("FieldInputBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
-            Press(box.Controls.OfType<TextBox>().Single(), 0x100, (int)System.Windows.Forms.Keys.F2, 0);
+            LookUpCodesAndInstitutionTests.Send(box.Controls.OfType<TextBox>().Single(), 0x100, (int)System.Windows.Forms.Keys.F2, 0);
             Assert.Equal("M", dad.GetFieldElement(FieldKeysDAD.Gender)[eFieldValueKey.Display]);
             Assert.Empty(Application.OpenForms.OfType<fLookUpFindResults>());
             screen.Dispose();
             window.Dispose();
             RecordSaveTests.Answering.Stop();
-        }
-
-        /// <summary>A message as the message loop hands it on to a control.</summary>
-        private static void Press(Control control, int message, int wParam, int lParam)
-        {
-            Message m = Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam);
-            if (!control.PreProcessMessage(ref m)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { m }); }
         }
 
         /// <summary>Keys as the keyboard sends them (key down, its character, key up) through the message path of the grid's open
