@@ -8,10 +8,10 @@ namespace LORLANIX.EditsRules
     public partial class NACRS_EditMethods2013
     {
         /// <summary>
-        /// Raises messageKey on each non-blank entry of fields (the first list passed) that does not match pattern.
+        /// Raises messageKey on each non-blank entry of fields (the second list passed, the clusters after the problem codes) that does not match pattern.
         /// Occurrence 0 checks every entry, any other non-negative occurrence is a 0-based index (as the sibling W127 edits).
         /// </summary>
-        private void CheckPattern(IMessages messages, string messageKey, List<IFieldEdit> fields, List<IFieldEdit> otherFields, int occurrenceNumber, string pattern)
+        private void CheckPattern(IMessages messages, string messageKey, List<IFieldEdit> otherFields, List<IFieldEdit> fields, int occurrenceNumber, string pattern)
         {
             List<IFieldEdit> checkedFields = occurrenceNumber == 0 ? fields
                 : (occurrenceNumber > 0 && occurrenceNumber < fields.Count ? new List<IFieldEdit> { fields[occurrenceNumber] } : new List<IFieldEdit>());

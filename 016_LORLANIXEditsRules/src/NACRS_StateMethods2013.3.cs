@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             // provider type check FK30603 Start 
             if (visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
@@ -29,13 +29,13 @@ namespace LORLANIX.EditsRules
                 if (occurrenceNumber == 1 && visitDisposition.ValidateValue != "02" ||
                     providerService.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Disable,
+                    return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Enable,
                         eFieldStatus.None, false);
                 }
             }
 
 
-            return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
 
 
@@ -81,7 +81,7 @@ namespace LORLANIX.EditsRules
             long providerNumber = cCommonMethods.ParseLong(providerService.ValidateValue);
             if (visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
@@ -92,11 +92,11 @@ namespace LORLANIX.EditsRules
                 providerService.ValidateValue.Length > 0 &&
                 providerNumber >= 0 && providerNumber <= 130)
             {
-                return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -137,7 +137,7 @@ namespace LORLANIX.EditsRules
             // Start here 
             if (visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
@@ -147,11 +147,11 @@ namespace LORLANIX.EditsRules
                  occurrenceNumber == 1 && visitDisposition.ValidateValue != "02") ||
                 providerType.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -274,11 +274,11 @@ namespace LORLANIX.EditsRules
             if (ambulatoryModuleLevel != "ED1" && ambulatoryModuleLevel != "ED2" && ambulatoryModuleLevel != "CLT" &&
                 moduleID == eModuleID.None && occurrenceNumber == 1)
             {
-                return new cStateResult("FK30704", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30704", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK30704", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30704", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -332,11 +332,11 @@ namespace LORLANIX.EditsRules
                 problemCode.Left(3) == "U83" ||
                 problemCode.Left(3) == "U84")
             {
-                return new cStateResult("FK30706", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30706", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK30706", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30706", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -438,11 +438,11 @@ namespace LORLANIX.EditsRules
             if ((occurrenceNumber == 1 && amcareTypeCode == "31") ||
                 interventionStartTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -477,11 +477,11 @@ namespace LORLANIX.EditsRules
             // FutureVersion.
             if (interventionStartDate.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -511,7 +511,7 @@ namespace LORLANIX.EditsRules
 
         private IStateResult CheckNACRS_InterventionCode(int occurrenceNumber)
         {
-            return new cStateResult("FK30806", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30806", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -557,7 +557,7 @@ namespace LORLANIX.EditsRules
             if (interventionCode.SystemValueAsInt == 0 ||
                 !cCheckAttributeList.Execute("ICD_IntervAttStatusList", searchDate, interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK30808", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30808", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
@@ -566,12 +566,12 @@ namespace LORLANIX.EditsRules
             if (cCheckAttributeBlank.Execute("ICD_IntervAttStatus", "ICD_IntervAttStatusList", searchDate,
                 interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK30808", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+                return new cStateResult("FK30808", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                     false);
             }
 
             return
-                new cStateResult("FK30808", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+                new cStateResult("FK30808", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                     false);
         }
 
@@ -609,18 +609,18 @@ namespace LORLANIX.EditsRules
                 !cCheckAttributeList.Execute("ICD_IntervAttLocationList", searchDate,
                     interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK30809", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30809", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
             if (cCheckAttributeBlank.Execute("ICD_IntervAttLocation", "ICD_IntervAttLocationList", searchDate,
                 interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK30809", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+                return new cStateResult("FK30809", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                     false);
             }
 
-            return new cStateResult("FK30809", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30809", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -657,19 +657,19 @@ namespace LORLANIX.EditsRules
             if (interventionCode.SystemValueAsInt == 0 ||
                 !cCheckAttributeList.Execute("ICD_IntervAttExtentList", searchDate, interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK30810", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30810", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
             if (cCheckAttributeBlank.Execute("ICD_IntervAttExtent", "ICD_IntervAttExtentList", searchDate,
                 interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK30810", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+                return new cStateResult("FK30810", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                     false);
             }
 
             return
-                new cStateResult("FK30810", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+                new cStateResult("FK30810", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                     false);
         }
 
@@ -717,7 +717,7 @@ namespace LORLANIX.EditsRules
             if (!cCommonMethods.IsDate(interventionStartDate.ValidateValue) &&
                 interventionCode.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK30811", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30811", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
@@ -732,14 +732,14 @@ namespace LORLANIX.EditsRules
                         // ToUpper makes the CANCELLED match case-insensitive here.
                         if (interventionCode.ValidateValue.ToUpper() != "CANCELLED")
                         {
-                            return new cStateResult("FK30811", occurrenceNumber, eFieldEnabled.Disable,
+                            return new cStateResult("FK30811", occurrenceNumber, eFieldEnabled.Enable,
                                 eFieldStatus.None, false);
                         }
                     }
                 }
             }
 
-            return new cStateResult("FK30811", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30811", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -801,7 +801,7 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "AB" || ambulatoryModuleLevel == "ED1" || ambulatoryModuleLevel == "ED2" ||
                 ambulatoryModuleLevel == "CLT" || interventionCode.ValidateValue == "CANCELLED")
             {
-                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
@@ -809,7 +809,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber == 1 && interventionCode.ValidateValue.Length > 0 &&
                 interventionCode.ValidateValue != "CANCELLED")
             {
-                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
@@ -818,7 +818,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber == 2 && interventionCode.ValidateValue.Length > 0 &&
                 interventionCodes[0].ValidateValue == "CANCELLED")
             {
-                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
@@ -826,11 +826,11 @@ namespace LORLANIX.EditsRules
             // through. Line 2 also reaches this check when line 1 was not cancelled.
             if (occurrenceNumber > 1 && cCommonMethods.IsDate(interventionDate.ValidateValue))
             {
-                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -862,11 +862,11 @@ namespace LORLANIX.EditsRules
             // CANCELLED, is suppressed as Appropriate.
             if (interventionCode.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK30814", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30814", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
-            return new cStateResult("FK30814", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30814", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 
@@ -898,11 +898,11 @@ namespace LORLANIX.EditsRules
             // the Always result.
             if (oohIndicator.ValidateValue == "Y")
             {
-                return new cStateResult("FK30815", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+                return new cStateResult("FK30815", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                     false);
             }
 
-            return new cStateResult("FK30815", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK30815", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -1003,7 +1003,7 @@ namespace LORLANIX.EditsRules
             // An empty code returns the Always result before the Ontario tests run.
             if (interventionCode.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK30822", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
+                return new cStateResult("FK30822", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
                     true);
             }
 
@@ -1013,11 +1013,11 @@ namespace LORLANIX.EditsRules
                  interventionLocation.ValidateValue == "01") ||
                 (provinceCode == "ON" && amcareTypeCode == "31" && interventionLocation.ValidateValue == "08"))
             {
-                return new cStateResult("FK30822", occurrenceNumber, eFieldEnabled.Disable,
+                return new cStateResult("FK30822", occurrenceNumber, eFieldEnabled.Enable,
                     eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK30822", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,
+            return new cStateResult("FK30822", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,
                 false);
         }
 

@@ -68,35 +68,14 @@ namespace WinRecs.Tests
             RecordSaveTests.NewChart(window, controller, "A84OCC");
             IModule dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             RecordSaveTests.WithFind(controller, "A84OCC", window.mnuActionsNew, RecordSaveTests.PickTheChart);
-            IField opened = null;
-            dad.UpdateSelected += (field, element, next, cancel) => opened = field;
-            InputGrid main = GridBehindItsKey();
-            main.Build(controller, dad, 0, 1);
-            LicenseException stop = Assert.Throws<LicenseException>(() => cFieldNavigate.NextAccessible(dad.Fields, dad.Fields.GetFieldByFieldID(11301), 0, 1));
-            Assert.Contains("fMultiple", stop.StackTrace);
-
-            var dialog = (fMultiple)FormatterServices.GetUninitializedObject(typeof(fMultiple));
-            var again = Assert.Throws<TargetInvocationException>(() => typeof(fMultiple).GetConstructors()[0].Invoke(dialog, new object[] { controller, dad, opened, 1 }));
-            Assert.IsType<LicenseException>(again.InnerException);
-            InputGrid grid = GridBehindItsKey();
-            typeof(fMultiple).GetField("inputGrid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, grid);
-            grid.Build(controller, dad, opened.FieldDetail.MultipleIndex, 1);
-            grid.Dock = DockStyle.Fill;
-            dialog.Controls.Add(grid);
-            dialog.Show();
-            Assert.Same(opened, grid.Field);
+            InputGrid grid = GroupDialogBehindItsKey(controller, dad, dad.Fields.GetFieldByFieldID(11301), out fMultiple dialog, out InputGrid main);
+            IField opened = grid.Field;
             void Click(string text) => RecordSaveTests.Controls(dialog).OfType<Button>().Single(b => b.Text == text).PerformClick();
             IField code = dad.Fields[FieldKeysDAD.InterventionCode], start = dad.Fields[FieldKeysDAD.IntervEpisodeStartDate];
             var rows = ((InputXceedGrid)grid.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>();
             Assert.Contains(dad.Fields.GetFieldByFieldID(11301), ((InputXceedGrid)main.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>().Select(r => r.Tag));
             Assert.All(rows, r => Assert.Equal(opened.FieldDetail.MultipleIndex, ((IField)r.Tag).FieldDetail.MultipleIndex));
-            void Type(IField field, string text)
-            {
-                // As a user does: Up or Down to the field's row, End, what was there rubbed out, the text typed in its editor, Enter.
-                for (int i = 0; i < 40 && grid.Field != field; i++) { Keys(grid, grid.Field.FieldDetail.FieldID < field.FieldDetail.FieldID ? "\u2193" : "\u2191"); }
-                Assert.Same(field, grid.Field);
-                Keys(grid, "\u2192" + new string('\b', 12) + text + "\r");
-            }
+            void Type(IField field, string text) => TypeIn(grid, field, text);
 
             Click("<");
             Type(code, "1VG53LAPN");
@@ -131,6 +110,44 @@ namespace WinRecs.Tests
             window.mnuActionsSave.PerformClick();
             Assert.Empty(RecordSaveTests.Shown);
             Assert.DoesNotContain(dad.Messages, m => m.MessageType == eMessageType.Error);
+            window.Dispose();
+            RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>
+        /// A new NACRS visit (issue 99): from the providers the main grid moves into the problems, whose dialog stops at its licence
+        /// key and is built behind it as above. Problem 1's code J189 typed in the dialog grid's editor (its type M given), a second
+        /// problem added with K358 and type 9; the visit, saved complete, is refused nothing (W12710 checks the problems' clusters)
+        /// and is found again with both.
+        /// </summary>
+        [Fact]
+        public void NacrsProblems_TypedInTheGroupDialog_AreSavedAndFoundAgain()
+        {
+            fWinRecs window = RecordSaveTests.SignedInWindow(out ICoreController controller);
+            RecordSaveTests.NewChart(window, controller, "A99NACRS");
+            IModule nacrs = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS3);
+            RecordSaveTests.WithFind(controller, "A99NACRS", window.mnuActionsNew, RecordSaveTests.PickTheChart);
+            string[] visit = SubmissionFileTests.Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON",
+                FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.RegistrationTime, "0800");
+            for (int i = 0; i < visit.Length; i += 2) { RecordSaveTests.Type(nacrs, visit[i], visit[i + 1]); }
+            InputGrid grid = GroupDialogBehindItsKey(controller, nacrs, nacrs.Fields[FieldKeysNACRS.ProviderOccCount], out fMultiple dialog, out _);
+            IField code = nacrs.Fields[FieldKeysNACRS.ProblemCode], type = nacrs.Fields[FieldKeysNACRS.ProblemType];
+            TypeIn(grid, code, "J189");
+            RecordSaveTests.Controls(dialog).OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+            TypeIn(grid, code, "K358");
+            TypeIn(grid, type, "9");
+            RecordSaveTests.Controls(dialog).OfType<Button>().Single(b => b.Text == "Next").PerformClick();
+            RecordSaveTests.Shown.Clear();
+            RecordSaveTests.Answer = "Yes";
+            window.mnuActionsSave.PerformClick();
+            RecordSaveTests.Answer = "OK";
+            Assert.Equal(new[] { "Is this abstract complete?" }, RecordSaveTests.Shown);
+            window.Dispose();
+
+            window = RecordSaveTests.SignedInWindow(out controller);
+            nacrs = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS3);
+            RecordSaveTests.WithFind(controller, "A99NACRS", window.mnuActionsFind, RecordSaveTests.PickTheChart, eModuleID.CurrentNACRS3, FieldKeysNACRS.ChartNumber);
+            Assert.Equal("J189 M K358 9", string.Join(" ", new[] { 1, 2 }.SelectMany(o => new[] { code.FieldDetail.FieldKey, type.FieldDetail.FieldKey }.Select(k => nacrs.GetFieldElement(k, o)[eFieldValueKey.Display]))));
             window.Dispose();
             RecordSaveTests.Answering.Stop();
         }
@@ -172,6 +189,38 @@ namespace WinRecs.Tests
             screen.Dispose();
             window.Dispose();
             RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>The main grid moved on from the given field into a group: its occurrence dialog (fMultiple) stops at its licence key,
+        /// and is built behind it (the grids as their constructors build them past the key) on the group's fields and shown.</summary>
+        private static InputGrid GroupDialogBehindItsKey(ICoreController controller, IModule module, IField from, out fMultiple dialog, out InputGrid main)
+        {
+            IField opened = null;
+            module.UpdateSelected += (field, element, next, cancel) => opened = field;
+            main = GridBehindItsKey();
+            main.Build(controller, module, 0, 1);
+            LicenseException stop = Assert.Throws<LicenseException>(() => cFieldNavigate.NextAccessible(module.Fields, from, 0, 1));
+            Assert.Contains("fMultiple", stop.StackTrace);
+
+            var form = dialog = (fMultiple)FormatterServices.GetUninitializedObject(typeof(fMultiple));
+            var again = Assert.Throws<TargetInvocationException>(() => typeof(fMultiple).GetConstructors()[0].Invoke(form, new object[] { controller, module, opened, 1 }));
+            Assert.IsType<LicenseException>(again.InnerException);
+            InputGrid grid = GridBehindItsKey();
+            typeof(fMultiple).GetField("inputGrid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, grid);
+            grid.Build(controller, module, opened.FieldDetail.MultipleIndex, 1);
+            grid.Dock = DockStyle.Fill;
+            dialog.Controls.Add(grid);
+            dialog.Show();
+            Assert.Same(opened, grid.Field);
+            return grid;
+        }
+
+        /// <summary>As a user does: Up or Down to the field's row, End, what was there rubbed out, the text typed in its editor, Enter.</summary>
+        private static void TypeIn(InputGrid grid, IField field, string text)
+        {
+            for (int i = 0; i < 40 && grid.Field != field; i++) { Keys(grid, grid.Field.FieldDetail.FieldID < field.FieldDetail.FieldID ? "\u2193" : "\u2191"); }
+            Assert.Same(field, grid.Field);
+            Keys(grid, "\u2192" + new string('\b', 12) + text + "\r");
         }
 
         /// <summary>Keys as the keyboard sends them (key down, its character, key up) through the message path of the grid's open

@@ -340,7 +340,7 @@ namespace WinRecs.Tests
         /// <summary>The fields a clerk fills on every NACRS visit beside the patient's name, sex, health card province and
         /// registration: an Ontario patient (health card, postal code, residence, birth date, payment), the visit (registration
         /// number, functional centre, contact mode, disposition), the coder; then the given ones.</summary>
-        private static string[] Nacrs(params string[] keysAndValues) => new[] {
+        internal static string[] Nacrs(params string[] keysAndValues) => new[] {
             FieldKeysNACRS.HealthCareNumber, "1234567897", FieldKeysNACRS.PostalCode, "K1A0B1", FieldKeysNACRS.ResidenceCode, "12345",
             FieldKeysNACRS.BirthDate, "1950/05/05", FieldKeysNACRS.ResponsibilityPayment, "01", FieldKeysNACRS.AmbulatoryRegistrationNumber, "123456",
             FieldKeysNACRS.VisitMIS, "71310", FieldKeysNACRS.VisitContactMode, "1", FieldKeysNACRS.VisitDisposition, "01",
