@@ -404,7 +404,7 @@ namespace LORLANIX.EditsRules
             // other answer. Every FA or QA assessment therefore gets the same result:
             // BlankFieldSaveOnly, error status, order value 1 and a false flag. Changing it
             // changes all eight G1 "A" rules together only if each is edited.
-            return new cStateResult("FK201103", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
+            return new cStateResult("FK201103", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1aB(eModuleID AppID, IFieldEdit G1aA)
@@ -425,7 +425,7 @@ namespace LORLANIX.EditsRules
                 return null;
 
             // The B1 parameter is not read here; the state is the same fixed one used for G1aA.
-            return new cStateResult("FK201105", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
+            return new cStateResult("FK201105", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1bB(eModuleID AppID, IFieldEdit G1bA)
@@ -442,7 +442,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201107", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
+            return new cStateResult("FK201107", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1cB(eModuleID AppID, IFieldEdit B1, IFieldEdit G1cA)
@@ -459,7 +459,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201109", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
+            return new cStateResult("FK201109", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1dB(eModuleID AppID, IFieldEdit B1, IFieldEdit G1dA)
@@ -475,7 +475,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201111", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
+            return new cStateResult("FK201111", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1eB(eModuleID AppID, IFieldEdit B1, IFieldEdit G1eA)
@@ -491,7 +491,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201113", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
+            return new cStateResult("FK201113", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1fB(eModuleID AppID, IFieldEdit B1, IFieldEdit G1fA)
@@ -507,7 +507,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201115", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
+            return new cStateResult("FK201115", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1gB(eModuleID AppID, IFieldEdit G1gA)
@@ -523,7 +523,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201117", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
+            return new cStateResult("FK201117", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1hB(eModuleID AppID, IFieldEdit G1hA)

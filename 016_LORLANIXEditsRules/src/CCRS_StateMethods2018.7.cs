@@ -370,7 +370,7 @@ namespace LORLANIX.EditsRules
             }
             else if (r3avalue == 10 || r3avalue == 11)
             {
-                R3bEnabled = eFieldEnabled.Enable;
+                R3bEnabled = eFieldEnabled.Disable;
                 R3bStatus = eFieldStatus.None;
                 R3bRecode = true;
             }

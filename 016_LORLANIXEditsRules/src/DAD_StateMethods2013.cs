@@ -19,14 +19,14 @@ namespace LORLANIX.EditsRules
             // profile, a file-create value of Y or y makes the field required.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10014", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10014", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             }
             else
             {
                 if (isFileCreate.ValidateValue.ToUpper() == "Y")
                 {
-                    return new cStateResult("FK10014", 1, eFieldEnabled.Enable, eFieldStatus.None);
+                    return new cStateResult("FK10014", 1, eFieldEnabled.Disable, eFieldStatus.None);
                 }
                 else
                 {
@@ -36,19 +36,19 @@ namespace LORLANIX.EditsRules
         }
         public override IStateResult DAD_BatchYear()
         {
-            return new cStateResult("FK10015", 1, eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK10015", 1, eFieldEnabled.Disable, eFieldStatus.None);
         }
         public override IStateResult DAD_BatchPeriod()
         {
-            return new cStateResult("FK10016", 1, eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK10016", 1, eFieldEnabled.Disable, eFieldStatus.None);
         }
         public override IStateResult DAD_BatchNumber()
         {
-            return new cStateResult("FK10017", 1, eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK10017", 1, eFieldEnabled.Disable, eFieldStatus.None);
         }
         public override IStateResult DAD_AbstractNumber()
         {
-            return new cStateResult("FK10018", 1, eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK10018", 1, eFieldEnabled.Disable, eFieldStatus.None);
         }
         public override IStateResult DAD_CoderNumber()
         {
@@ -60,7 +60,7 @@ namespace LORLANIX.EditsRules
             // category makes the field required in every province, including NB, ON and YT.
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "R")
             {
-                return new cStateResult("FK10022", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10022", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             switch (submittingProvince)
             {
@@ -89,7 +89,7 @@ namespace LORLANIX.EditsRules
                 case "ON":
                     return new cStateResult("FK10103", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 default:
-                    return new cStateResult("FK10103", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                    return new cStateResult("FK10103", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override IStateResult DAD_HCNProvince()
@@ -103,7 +103,7 @@ namespace LORLANIX.EditsRules
             // category.
             if (admissionCategory.ValidateValue.ToUpper() == "R" || admissionCategory.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK10108", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10108", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -134,7 +134,7 @@ namespace LORLANIX.EditsRules
                     if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "R")
                     {
                         return new cStateResult("FK10105", 1,
-                        eFieldEnabled.Enable, eFieldStatus.None, true);
+                        eFieldEnabled.Disable, eFieldStatus.None, true);
                     }
                     else
                     {
@@ -156,7 +156,7 @@ namespace LORLANIX.EditsRules
                     }
                 default:
                     return new cStateResult("FK10105", 1,
-                    eFieldEnabled.Enable, eFieldStatus.None, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override IStateResult DAD_Gender()
@@ -176,7 +176,7 @@ namespace LORLANIX.EditsRules
             if (birthDate.ValidateValue == "9999/09/01")
             {
                 return new cStateResult("FK10113", 1,
-                    eFieldEnabled.Enable, eFieldStatus.None, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -230,7 +230,7 @@ namespace LORLANIX.EditsRules
             }
             // This is the fallback for every case not matched above, so a change to an earlier
             // condition can quietly turn weight required.
-            return new cStateResult("FK10502", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK10502", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         /// <summary>
         /// The ancillary fields 11 to 27 share a pattern in which an institution number starting
@@ -241,7 +241,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10211", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10211", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -252,7 +252,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10212", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10212", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -263,7 +263,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10213", 1, eFieldEnabled.Enable, eFieldStatus.None,true);
+                return new cStateResult("FK10213", 1, eFieldEnabled.Disable, eFieldStatus.None,true);
             }
             else
             {
@@ -274,7 +274,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10214", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10214", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -292,7 +292,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10216", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10216", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -303,7 +303,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10217", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10217", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -314,7 +314,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10218", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10218", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -325,7 +325,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10219", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10219", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -336,7 +336,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10220", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10220", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -347,7 +347,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10221", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10221", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -358,7 +358,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10222", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10222", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -369,7 +369,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10223", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10223", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -380,7 +380,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10224", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10224", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -391,7 +391,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10225", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10225", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -402,7 +402,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10226", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10226", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -413,7 +413,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10227", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10227", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -428,7 +428,7 @@ namespace LORLANIX.EditsRules
             // module gets conditional status and all other modules get optional.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10302", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10302", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -449,7 +449,7 @@ namespace LORLANIX.EditsRules
         {
             if (entryCode.ValidateValue.ToUpper() == "N")
             {
-                return new cStateResult("FK10304", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10304", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -457,7 +457,7 @@ namespace LORLANIX.EditsRules
                 // code starting with 54 or 89 makes this field required.
                 if (cCommonMethods.Left(mainPatientService.ValidateValue, 2) == "54" || cCommonMethods.Left(mainPatientService.ValidateValue, 2) == "89")
                 {
-                    return new cStateResult("FK10304", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                    return new cStateResult("FK10304", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
                 }
                 else
                 {
@@ -483,13 +483,13 @@ namespace LORLANIX.EditsRules
             // test, the same as type "1". Every other non-empty type makes the field required.
             if (institutionType.Length > 0 && institutionType != "1")
             {
-                return new cStateResult("FK10308", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10308", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 if (entryCode.ValidateValue.ToUpper() == "S")
                 {
-                    return new cStateResult("FK10308", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                    return new cStateResult("FK10308", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
                 }
                 else
                 {
@@ -504,14 +504,14 @@ namespace LORLANIX.EditsRules
             if (entryCode.ValidateValue.ToUpper() != "E")
             {
                 return new cStateResult("FK10309", 1,
-                eFieldEnabled.Enable, eFieldStatus.None, true);
+                eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 if (institutionType != "1")
                 {
                     return new cStateResult("FK10309", 1,
-                    eFieldEnabled.Enable, eFieldStatus.None, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
                 }
                 else
                 {
@@ -543,14 +543,14 @@ namespace LORLANIX.EditsRules
             if (entryCode.ValidateValue.ToUpper() != "E")
             {
                 return new cStateResult("FK10310", 1,
-                eFieldEnabled.Enable, eFieldStatus.None, true);
+                eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 if (institutionType != "1")
                 {
                     return new cStateResult("FK10310", 1,
-                    eFieldEnabled.Enable, eFieldStatus.None, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
                 }
                 else
                 {
@@ -568,18 +568,18 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_WaitTimeED()
         {
             return new cStateResult("FK10311", 1,
-            eFieldEnabled.Enable, eFieldStatus.None);
+            eFieldEnabled.Disable, eFieldStatus.None);
         }
         public override IStateResult DAD_WaitTimeEDHours()
         {
             return new cStateResult("FK10318", 1,
-            eFieldEnabled.Enable, eFieldStatus.None);
+            eFieldEnabled.Disable, eFieldStatus.None);
         }
         public override IStateResult DAD_DischargeDate(bool isAbstractProfile, eModuleID moduleID)
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10402", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -598,7 +598,7 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10403", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -620,7 +620,7 @@ namespace LORLANIX.EditsRules
                 dischargeDisposition.ValidateValue == "09" || dischargeDisposition.ValidateValue == "12")
             {
                 return new cStateResult("FK10404", 1,
-                    eFieldEnabled.Enable, eFieldStatus.None, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -644,7 +644,7 @@ namespace LORLANIX.EditsRules
             {
                 case 0:
                     return new cStateResult("FK10024", 1,
-                     eFieldEnabled.Enable, eFieldStatus.None, true);
+                     eFieldEnabled.Disable, eFieldStatus.None, true);
                 case 1:
                     return new cStateResult("FK10024", 1,
                      eFieldEnabled.Enable, eFieldStatus.None);
@@ -664,7 +664,7 @@ namespace LORLANIX.EditsRules
             {
                 case 0:
                     return new cStateResult("FK10409", 1,
-                     eFieldEnabled.Enable, eFieldStatus.None, true);
+                     eFieldEnabled.Disable, eFieldStatus.None, true);
                 case 1:
                     return new cStateResult("FK10409", 1,
                      eFieldEnabled.Enable, eFieldStatus.None);

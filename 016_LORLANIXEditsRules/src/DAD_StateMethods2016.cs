@@ -83,11 +83,11 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                // This is the only branch that passes eFieldEnabled.Enable and true instead of
+                // This is the only branch that passes eFieldEnabled.Disable and true instead of
                 // ENABLED and false.
                 return new cStateResult("FK11902",
                                                         1,
-                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
+                                                        eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
         }
@@ -150,7 +150,7 @@ namespace LORLANIX.EditsRules
             {
                 return new cStateResult("FK11903",
                                                         1,
-                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
+                                                        eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -227,7 +227,7 @@ namespace LORLANIX.EditsRules
             {
                 return new cStateResult("FK11904",
                                                         1,
-                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
+                                                        eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -307,7 +307,7 @@ namespace LORLANIX.EditsRules
             {
                 return new cStateResult("FK11905",
                                                         1,
-                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
+                                                        eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -371,7 +371,7 @@ namespace LORLANIX.EditsRules
             {
                 return new cStateResult("FK11906",
                                                         1,
-                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
+                                                        eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -398,7 +398,7 @@ namespace LORLANIX.EditsRules
                 // Every care code other than "2" and "3" ends here, including null and empty
                 // strings.
                 return new cStateResult("FK11911", 1,
-                                        eFieldEnabled.Enable, eFieldStatus.None, true);
+                                        eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion

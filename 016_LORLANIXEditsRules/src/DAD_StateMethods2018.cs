@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit pCC, IFieldEdit fEIBA, IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors)
         {
             if (transfusionIndicator.ValidateValue.ToUpper() != "Y")
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             // The same all-products test runs for every product field. So when it fails, every
             // product field is marked Invalid together, not just the one being evaluated.
@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
                         && admissionCategory.ValidateValue.ToUpper() != "R")
                         return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     else
-                        return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                        return new cStateResult("FK10105", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
                 case "AB": case "ON":
                     // AB and ON need review only at institution type "1". Other types are
@@ -79,7 +79,7 @@ namespace LORLANIX.EditsRules
                         return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 default:
-                    return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, true);        
+                    return new cStateResult("FK10105", 1, eFieldEnabled.Disable, eFieldStatus.None, true);        
             }
         }
 
@@ -92,7 +92,7 @@ namespace LORLANIX.EditsRules
         {
             if (entryCode.ValidateValue.ToUpper() == "S"
                 || admissionCategory.ValidateValue.ToUpper() == "R")
-                return new cStateResult("FK10022", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10022", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             if (submittingProvince == "NB" || submittingProvince == "ON"
                 || submittingProvince == "YT" || submittingProvince == "NL"
@@ -120,7 +120,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult DAD_Weight(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate)
         {
-            return new cStateResult("FK10502", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK10502", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -162,10 +162,10 @@ namespace LORLANIX.EditsRules
             IFieldEdit institutionNumber, IFieldEdit entryCode)
         {
             if (entryCode.ValidateValue.ToUpper() != "E")
-                return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10309", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             if (institutionType != "1")
-                return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10309", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             if (timePatientLeftED.ValidateValue.Length > 0)
                 return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
@@ -191,10 +191,10 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_TimePatientLeftED(string institutionType, IFieldEdit datePatientLeftED, IFieldEdit entryCode)
         {
             if (entryCode.ValidateValue.ToUpper() != "E")
-                return new cStateResult("FK10310", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10310", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             if (institutionType != "1")
-                return new cStateResult("FK10310", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10310", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             if (datePatientLeftED.ValidateValue.Length > 0)
                 return new cStateResult("FK10310", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
@@ -216,7 +216,7 @@ namespace LORLANIX.EditsRules
                 "65", "66", "67", "72", "73", "74" };
 
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK10404", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10404", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             DispositionList = new List<string> { "10", "20", "30", "40" };
 
@@ -261,7 +261,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11902", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11903", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11904", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11905", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11906", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -422,7 +422,7 @@ namespace LORLANIX.EditsRules
             if (reproductiveCare == "2" || reproductiveCare == "3")
                 return new cStateResult("FK11911", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK11911", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11911", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK11907", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11907", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11907", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace LORLANIX.EditsRules
             if (reproductiveCare == "3")
                 return new cStateResult("FK11909", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK11909", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11909", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace LORLANIX.EditsRules
             if (reproductiveCare == "4")
                 return new cStateResult("FK11910", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK11910", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11910", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -493,7 +493,7 @@ namespace LORLANIX.EditsRules
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "S" || DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12204", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12204", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -505,7 +505,7 @@ namespace LORLANIX.EditsRules
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "S" || DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12205", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12205", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12205", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -526,7 +526,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK12202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK12202", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12202", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK12203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK12203", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12203", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -555,7 +555,7 @@ namespace LORLANIX.EditsRules
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12206", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12206", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12206", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathTwoTenPO(IFieldEdit dischargeDisposition)
@@ -564,7 +564,7 @@ namespace LORLANIX.EditsRules
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12207", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12207", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12207", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathGreaterTenPO(IFieldEdit dischargeDisposition)
@@ -573,7 +573,7 @@ namespace LORLANIX.EditsRules
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12208", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12208", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12208", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathAfterAdmit(IFieldEdit dischargeDisposition)
@@ -582,7 +582,7 @@ namespace LORLANIX.EditsRules
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12209", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12209", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12209", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_TraumaDeath(IFieldEdit dischargeDisposition)
@@ -591,7 +591,7 @@ namespace LORLANIX.EditsRules
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12210", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12210", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12210", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PregnancyDeath(IFieldEdit dischargeDisposition)
@@ -600,7 +600,7 @@ namespace LORLANIX.EditsRules
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12211", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12211", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12211", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_OtherDeath(IFieldEdit dischargeDisposition)
@@ -609,7 +609,7 @@ namespace LORLANIX.EditsRules
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
                 return new cStateResult("FK12212", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12212", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12212", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -762,14 +762,14 @@ namespace LORLANIX.EditsRules
             IFieldEdit statusAttribute, IFieldEdit oohIndicator, IFieldEdit revisionReason, List<IFieldEdit> intervJointIdentifiers, List<IFieldEdit> interventionCodes)
         {
             if (cjrrInstitutionFlag != "1")
-                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             // Only the first five characters of the intervention code are compared. Any code
             // sharing one of these prefixes is treated alike, whatever follows.
             string checkCode = interventionCode.Left(5);
             List<string> TAVI_CodelList = new List<string> { "1VA53", "1SQ53", "1VG53", "1VP53" };
             if (!TAVI_CodelList.Contains(checkCode) || oohIndicator.ValidateValue == "Y")
-                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             bool identifierPrimary = false;
             bool identifierSecondary = false;
@@ -835,7 +835,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit statusAttribute, IFieldEdit oohIndicator, IFieldEdit revisionReason, IFieldEdit intervJointIdentifier, List<IFieldEdit> revisionReasons)
         {
             if (cjrrInstitutionFlag != "1")
-                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             string checkCode = interventionCode.Left(5);
             List<string> TAVI_CodelList = new List<string> { "1VA53", "1SQ53", "1VG53", "1VP53" };
@@ -844,7 +844,7 @@ namespace LORLANIX.EditsRules
             // revision reason applies only to revision status.
             if (!TAVI_CodelList.Contains(checkCode) || oohIndicator.ValidateValue == "Y"
                 || oohIndicator.ValidateValue.Length == 0 && intervJointIdentifier.ValidateValue.Length > 0 && statusAttribute.ValidateValue != "R")
-                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             // Set when any occurrence on the abstract carries a revision reason, not only this
             // one. A single reason elsewhere is enough to mark this row Valid.
@@ -866,7 +866,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -878,7 +878,7 @@ namespace LORLANIX.EditsRules
             if (cjrrFlag == "1")
                 return new cStateResult("FK12901", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12901", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK12901", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -959,7 +959,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit mhFrequencyOfRestraint01, IFieldEdit mhTypeOfRestraint01)
         {
             if (mhTypeOfRestraint01.ValidateValue == "N" && mhFrequencyOfRestraint01.ValidateValue == "N")
-                return new cStateResult("FK11618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK11618", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             if ((mhFrequencyOfRestraint01.ValidateValue.Length > 0))
             {
@@ -972,14 +972,14 @@ namespace LORLANIX.EditsRules
                 return new cStateResult("FK11618", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11618", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHTypeOfRestraint03(string institutionType, List<IFieldEdit> patientServices,
             IFieldEdit mhFrequencyOfRestraint02, IFieldEdit mhTypeOfRestraint02)
         {
             if (mhTypeOfRestraint02.ValidateValue == "N" && mhFrequencyOfRestraint02.ValidateValue == "N")
-                return new cStateResult("FK11620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK11620", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             if ((mhFrequencyOfRestraint02.ValidateValue.Length > 0))
             {
@@ -992,14 +992,14 @@ namespace LORLANIX.EditsRules
                 return new cStateResult("FK11620", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11620", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHTypeOfRestraint04(string institutionType, List<IFieldEdit> patientServices,
             IFieldEdit mhFrequencyOfRestraint03, IFieldEdit mhTypeOfRestraint03)
         {
             if (mhTypeOfRestraint03.ValidateValue == "N" && mhFrequencyOfRestraint03.ValidateValue == "N")
-                return new cStateResult("FK11622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK11622", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             if ((mhFrequencyOfRestraint03.ValidateValue.Length > 0))
             {
@@ -1012,7 +1012,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult("FK11622", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11622", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -1043,7 +1043,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult("FK11617", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11617", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11617", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHFrequencyOfRestraint02(string institutionType, List<IFieldEdit> patientServices,
@@ -1069,7 +1069,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult("FK11619", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11619", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11619", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHFrequencyOfRestraint03(string institutionType, List<IFieldEdit> patientServices,
@@ -1095,7 +1095,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult("FK11621", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11621", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11621", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHFrequencyOfRestraint04(string institutionType, List<IFieldEdit> patientServices,
@@ -1121,7 +1121,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult("FK11623", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11623", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK11623", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>

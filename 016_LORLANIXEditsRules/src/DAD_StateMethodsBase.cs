@@ -599,7 +599,7 @@ namespace LORLANIX.EditsRules
 
             // Any other flag, including null or empty, makes the field not required with no error
             // and passes true as the extra argument.
-            return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -618,11 +618,11 @@ namespace LORLANIX.EditsRules
             if ((cryoprecipitatePlasma.FieldKey == fieldKey) || (cryosupernatantPlasma.FieldKey == fieldKey) || (iVIG_SCIG.FieldKey == fieldKey) ||
             (pCC.FieldKey == fieldKey) || (fEIBA.FieldKey == fieldKey) || (antithrombinIII.FieldKey == fieldKey) ||
             (fibrinogen.FieldKey == fieldKey) || (c1Inhibitor.FieldKey == fieldKey) || (proteinC_OtherFactors.FieldKey == fieldKey))
-                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             // (creates non-blood donor circumpstances)
             if (transfusionIndicator.ValidateValue.ToUpper() != "Y")
-                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
 
             // UnlikeRange needs two things: none of red cell, platelets, plasma, albumin or other
             // blood is "Y", and the institution/admit-category condition holds. Admit category "S"

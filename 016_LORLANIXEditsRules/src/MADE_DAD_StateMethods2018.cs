@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK10604", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10604", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK10605", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10605", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -47,7 +47,7 @@ namespace LORLANIX.EditsRules
         {
             // Gestation is system-controlled for every province and input in this rule set, so
             // none of the parameters are read.
-            return new cStateResult("FK12116", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK12116", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult MADE_TransferFromFacility(string provinceCode, IFieldEdit institutionFrom)
@@ -55,7 +55,7 @@ namespace LORLANIX.EditsRules
             // An empty transfer-from value makes the field system-controlled even in Manitoba.
             if (provinceCode != "MB" || institutionFrom.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK10606", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10606", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -67,7 +67,7 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode != "MB" || institutionTo.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK10607", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK10607", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (dispositionCode.ValidateValue == "01" || dispositionCode.ValidateValue == "02")
             {
@@ -111,7 +111,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            return new cStateResult("FK10610", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK10610", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
     }

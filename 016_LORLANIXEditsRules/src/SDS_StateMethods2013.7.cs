@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
 			// Out_of_Scope with the last flag true.
 			return new cStateResult("FK21823",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -123,7 +123,7 @@ namespace LORLANIX.EditsRules
 			// Conditional, Out_of_Scope and a true last flag.
 			return new cStateResult("FK21902",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -202,7 +202,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21903",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -280,7 +280,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21904",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -358,7 +358,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21905",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -416,7 +416,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21906",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -460,7 +460,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21907",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -489,7 +489,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21908",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -518,7 +518,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21909",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -528,7 +528,7 @@ namespace LORLANIX.EditsRules
 														 IFieldEdit firstStageDate, IFieldEdit firstStageTime)
 		{
 			//FK21920
-			eFieldEnabled requiredEnabled = eFieldEnabled.Enable;
+			eFieldEnabled requiredEnabled = eFieldEnabled.Disable;
 			if (reproductiveCare == "3")
 			{
 				requiredEnabled = eFieldEnabled.Enable;
@@ -540,7 +540,7 @@ namespace LORLANIX.EditsRules
 				{
 					// With all four values valid the hours can be worked out from them, so the
 					// field drops back to Conditional while keeping the last flag false.
-					requiredEnabled = eFieldEnabled.Enable;
+					requiredEnabled = eFieldEnabled.Disable;
 				}
 				return new cStateResult("FK21920",
 										1,
@@ -578,7 +578,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21910",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -598,7 +598,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK21911",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -610,7 +610,7 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21912",
 										1,
-										eFieldEnabled.Enable,
+										eFieldEnabled.Disable,
 										eFieldStatus.None,
 										true);
 			}
@@ -631,7 +631,7 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21913",
 										1,
-										eFieldEnabled.Enable,
+										eFieldEnabled.Disable,
 										eFieldStatus.None,
 										true);
 			}
@@ -652,7 +652,7 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21914",
 										1,
-										eFieldEnabled.Enable,
+										eFieldEnabled.Disable,
 										eFieldStatus.None,
 										true);
 			}
@@ -674,7 +674,7 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21915",
 										1,
-										eFieldEnabled.Enable,
+										eFieldEnabled.Disable,
 										eFieldStatus.None,
 										true);
 			}
@@ -692,7 +692,7 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21916",
 										1,
-										eFieldEnabled.Enable,
+										eFieldEnabled.Disable,
 										eFieldStatus.None,
 										true);
 			}
@@ -710,7 +710,7 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21917",
 										1,
-										eFieldEnabled.Enable,
+										eFieldEnabled.Disable,
 										eFieldStatus.None,
 										true);
 			}
@@ -728,7 +728,7 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21918",
 										1,
-										eFieldEnabled.Enable,
+										eFieldEnabled.Disable,
 										eFieldStatus.None,
 										true);
 			}
@@ -754,7 +754,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22204",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -777,7 +777,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22205",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -809,7 +809,7 @@ namespace LORLANIX.EditsRules
 
 			return new cStateResult("FK22202",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -827,7 +827,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22206",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -845,7 +845,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22207",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -863,7 +863,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22208",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -881,7 +881,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22209",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -899,7 +899,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22210",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -917,7 +917,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22211",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -935,7 +935,7 @@ namespace LORLANIX.EditsRules
 			}
 			return new cStateResult("FK22212",
 									1,
-									eFieldEnabled.Enable,
+									eFieldEnabled.Disable,
 									eFieldStatus.None,
 									true);
 		}
@@ -964,7 +964,7 @@ namespace LORLANIX.EditsRules
 			{
 				results = new cStateResult("FK22603",
 										1,
-										eFieldEnabled.Enable,
+										eFieldEnabled.Disable,
 										eFieldStatus.None,
 										false);
 			}

@@ -93,7 +93,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_Height(IFieldEdit height)
         {
-            return new cStateResult("FK20119", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK20119", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_WeightKg(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate)
         {
-            return new cStateResult("FK20120", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK20120", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -113,11 +113,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_MHLegalStatusUponArrivalToED(string institutionType,List<IFieldEdit> patientServices, IFieldEdit entryCode, IFieldEdit mhLegalStatusUponArrivalToED)
         {
-            return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21614", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         public override IStateResult SDS_MHLegalStatusAtAdmission(string institutionType,List<IFieldEdit> patientServices, IFieldEdit mhLegalStatusAtAdmission)
         {
-            return new cStateResult("FK21615", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21615", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_MHTypeOfRestraint01(string institutionType,List<IFieldEdit> patientServices, IFieldEdit entryCode)
         {
-            return new cStateResult("FK21616", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21616", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -136,17 +136,17 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_MHTypeOfRestraint02(string institutionType,List<IFieldEdit> patientServices, IFieldEdit MHFrequencyOfRestraint01, IFieldEdit MHFrequencyOfRestraint02)
         {
-            return new cStateResult("FK21618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21618", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult SDS_MHTypeOfRestraint03(string institutionType,List<IFieldEdit> patientServices, IFieldEdit MHFrequencyOfRestraint02, IFieldEdit MHFrequencyOfRestraint03)
         {
-            return new cStateResult("FK21620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21620", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult SDS_MHTypeOfRestraint04(string institutionType,List<IFieldEdit> patientServices, IFieldEdit MHTypeOfRestraint03, IFieldEdit MHFrequencyOfRestraint03)
         {
-            return new cStateResult("FK21622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21622", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -155,18 +155,18 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_MHFrequencyOfRestraint01(string institutionType,List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint01, IFieldEdit mhFrequencyOfRestraint01)
         {
-            return new cStateResult("FK21617", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21617", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
         }
 
         public override IStateResult SDS_MHFrequencyOfRestraint02(string institutionType,List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint02, IFieldEdit mhFrequencyOfRestraint02)
         {
-            return new cStateResult("FK21619", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21619", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult SDS_MHFrequencyOfRestraint03(string institutionType,List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint03, IFieldEdit mhFrequencyOfRestraint03)
         {
-            return new cStateResult("FK21621", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21621", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_MHFrequencyOfRestraint04(string institutionType,List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint04, IFieldEdit mhFrequencyOfRestraint04)
         {
-            return new cStateResult("FK21623", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21623", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         #endregion
@@ -263,7 +263,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private IStateResult CheckSDS_IntervJointIdentifier(int occurrenceNumber, IFieldEdit institutionNumber, IFieldEdit interventionCode, IFieldEdit statusAttribute, IFieldEdit oohIndicator, IFieldEdit revisionReason, List<IFieldEdit> intervJointIdentifiers, List<IFieldEdit> interventionCodes)
         {
-            return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private IStateResult CheckSDS_IntervRevisionReason(int occurrenceNumber, IFieldEdit interventionCode, IFieldEdit statusAttribute, IFieldEdit oohIndicator, IFieldEdit revisionReason, IFieldEdit intervJointIdentifier, List<IFieldEdit> revisionReasons)
         {
-            return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_CJRR_GridHeader(string cjrrFlag)
         {
-            return new cStateResult("FK22901", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK22901", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -315,7 +315,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_InstitutionFromType()
         {
-            return new cStateResult("FK20317", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK20317", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_InstitutionToType()
         {
-            return new cStateResult("FK20412", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK20412", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
         #region NeoNatal Methods

@@ -58,7 +58,7 @@ namespace LORLANIX.EditsRules
             {
                 // This is the only branch that returns a dependent, soft result; every later
                 // branch makes the field mandatory.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             else if (   institutionNumber.Left(1) == "6"  
@@ -135,7 +135,7 @@ namespace LORLANIX.EditsRules
                     }
                     else
                     {
-                        return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                        return new cStateResult("FK20105", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
                     }
                 // AB and ON split on institution type: type "1" gives NotApplicable, and any other
                 // type gives Unknown.
@@ -153,7 +153,7 @@ namespace LORLANIX.EditsRules
                 //MED-2363
                 default:
                     // Provinces not listed above get a soft result rather than a mandatory one.
-                    return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                    return new cStateResult("FK20105", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -175,7 +175,7 @@ namespace LORLANIX.EditsRules
             // NotApplicable.
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper()  == "R")            
             {
-                return new cStateResult("FK20022", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK20022", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -204,7 +204,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult SDS_Weight(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate)
         {
             //8/6/2020 - Remove this Edit - confirmed on August 5, 2020 call with Web Team
-            return new cStateResult("FK20502", 1, eFieldEnabled.Enable, eFieldStatus.None, true);           
+            return new cStateResult("FK20502", 1, eFieldEnabled.Disable, eFieldStatus.None, true);           
         }
         #endregion
 
@@ -259,11 +259,11 @@ namespace LORLANIX.EditsRules
             // other combination is soft.
             if (entryCode.ValidateValue.ToUpper()  != "E")
             {
-                return new cStateResult("FK20309", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK20309", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (institutionType != "1")
             {
-                return new cStateResult("FK20309", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK20309", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (timePatientLeftED.ValidateValue.Length > 0)
             {
@@ -305,11 +305,11 @@ namespace LORLANIX.EditsRules
             // institution goes further.
             if (entryCode.ValidateValue.ToUpper()  != "E")
             {
-                return new cStateResult("FK20310", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK20310", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (institutionType != "1")
             {
-                return new cStateResult("FK20310", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK20310", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (datePatientLeftED.ValidateValue.Length > 0)
             {
@@ -338,7 +338,7 @@ namespace LORLANIX.EditsRules
             // match either list.
             if (inpatientDDICodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK20404", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK20404", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (nonInpatientDDICodes.Contains(dischargeDisposition.ValidateValue))
             {
@@ -458,7 +458,7 @@ namespace LORLANIX.EditsRules
                     (intervProviderServices[occurrenceNumber - 2].ValidateValue.Length==0))
                 {
                     //10-APR-2024 indexing of the list of strings was off; changed param to -2 instead of -1
-                    return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                    return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
                 }
             }
             else if (institutionNumber.Left(1) == "6" || institutionNumber.Left(1) == "9")
@@ -541,7 +541,7 @@ namespace LORLANIX.EditsRules
             else
             {
                 // Care values other than "3", "4" and "5", including empty, make the field soft.
-                return new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21902", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -601,7 +601,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21903", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -672,7 +672,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21904", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -740,7 +740,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21905", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -800,7 +800,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21906", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         } 
         #endregion
@@ -836,7 +836,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK21911", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21911", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         } 
         #endregion
@@ -879,7 +879,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21907", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         } 
         #endregion
@@ -912,7 +912,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK21909", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21909", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         } 
         #endregion
@@ -939,7 +939,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK21910", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21910", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -966,7 +966,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22204", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22204", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -991,7 +991,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22205", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22205", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1021,7 +1021,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult("FK22202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK22202", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK22202", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -1043,7 +1043,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22206", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22206", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1064,7 +1064,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22207", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22207", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1085,7 +1085,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22208", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22208", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1107,7 +1107,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22209", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22209", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1128,7 +1128,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22210", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22210", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1149,7 +1149,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22211", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22211", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1170,7 +1170,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22212", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK22212", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1482,7 +1482,7 @@ namespace LORLANIX.EditsRules
             if (cjrrInstitutionFlag != "1")
             {
                 //MED-2363 BR6-019-34964
-                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,true);
+                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None,true);
             }
 
             // Only the first five characters of the intervention code are compared. For example,
@@ -1495,13 +1495,13 @@ namespace LORLANIX.EditsRules
                 "1VA53", "1SQ53", "1VG53", "1VP53" };
             if (!cjrrJointIntervCodes.Contains(theIntervention))
             {
-                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             //MED-2453
             if (oohIndicator.ValidateValue == "Y")
             {
-                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // These flags are collected across all occurrences of the joint identifier, not only
@@ -1550,7 +1550,7 @@ namespace LORLANIX.EditsRules
                 }
             }
             return new cStateResult (
-                "FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true); 
+                "FK21331", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true); 
             #endregion
 
             
@@ -1630,7 +1630,7 @@ namespace LORLANIX.EditsRules
             #region LORLANIX-6413 CJRR - Revision Reason
             if (cjrrInstitutionFlag != "1")
             {
-                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             string theIntervention = interventionCode.Left(5);
@@ -1639,13 +1639,13 @@ namespace LORLANIX.EditsRules
             if (!cjrrJointIntervCodes.Contains(theIntervention))
             {
                 //MED-2259
-                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
 
             if (oohIndicator.ValidateValue == "Y")
             {
-                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             //FK - FK23432 51.37 - condition added per GBR document comment
@@ -1654,7 +1654,7 @@ namespace LORLANIX.EditsRules
                 && intervJointIdentifier.ValidateValue.Length > 0
                 && statusAttribute.ValidateValue != "R")
             {
-                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
               
 
@@ -1695,7 +1695,7 @@ namespace LORLANIX.EditsRules
                     }
                 }
             }
-            return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             #endregion
         }       
         #endregion LORLANIX-6413 2018 Provider Updates -Revision Reason
@@ -1719,7 +1719,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                return new cStateResult("FK22901", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
+                return new cStateResult("FK22901", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
 
         }
@@ -1844,7 +1844,7 @@ namespace LORLANIX.EditsRules
             // type soft, and this check runs before any other.
             if (mhTypeOfRestraint01.ValidateValue == "N" && mhFrequencyOfRestraint01.ValidateValue == "N")
             {
-                return new cStateResult("FK21618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21618", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // The previous period's frequency must be entered before this type is mandatory. Only
             // types "1" and "5" with a mental health service get Unknown.
@@ -1863,7 +1863,7 @@ namespace LORLANIX.EditsRules
             else
             {
                 //LORLANIX-721 Soft Edit for null field, if sd-Frequency Restraint-Period 1 is null
-                return new cStateResult("FK21618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21618", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1882,7 +1882,7 @@ namespace LORLANIX.EditsRules
             // This follows the same rule as period 2, using period 2's type and frequency.
             if (mhTypeOfRestraint02.ValidateValue == "N" && mhFrequencyOfRestraint02.ValidateValue == "N")
             {
-                return new cStateResult("FK21620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21620", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (mhFrequencyOfRestraint02.ValidateValue.Length > 0)
             {
@@ -1899,7 +1899,7 @@ namespace LORLANIX.EditsRules
             else
             {
                 //LORLANIX-721 Soft Edit for null field, if sd-Frequency Restraint-Period 2 is null
-                return new cStateResult("FK21620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21620", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1918,7 +1918,7 @@ namespace LORLANIX.EditsRules
             // This follows the same rule as period 2, using period 3's type and frequency.
             if (mhTypeOfRestraint03.ValidateValue == "N" && mhFrequencyOfRestraint03.ValidateValue == "N")
             {
-                return new cStateResult("FK21622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21622", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (mhFrequencyOfRestraint03.ValidateValue.Length > 0)
             {
@@ -1934,7 +1934,7 @@ namespace LORLANIX.EditsRules
             else
             {
                 //LORLANIX-721 Soft Edit for null field, if sd-Frequency Restraint-Period 3 is null
-                return new cStateResult("FK21622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21622", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1981,7 +1981,7 @@ namespace LORLANIX.EditsRules
                 // service, get NotEntered once a type is entered.
                 return new cStateResult("FK21617", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21617", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21617", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -2021,7 +2021,7 @@ namespace LORLANIX.EditsRules
                 }
                 return new cStateResult("FK21619", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21619", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21619", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -2061,7 +2061,7 @@ namespace LORLANIX.EditsRules
                 }
                 return new cStateResult("FK21621", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21621", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21621", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -2102,7 +2102,7 @@ namespace LORLANIX.EditsRules
                 }
                 return new cStateResult("FK21623", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21623", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+            return new cStateResult("FK21623", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         #endregion
         #endregion Blood fields 2018/2019

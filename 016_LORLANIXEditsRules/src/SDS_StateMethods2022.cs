@@ -45,7 +45,7 @@ namespace LORLANIX.EditsRules
             // display-only results in this class.
             if ((institutionType == "1" || institutionType == "5") && CheckPatientServiceMentalHealth(patientServices) && entryCode.ValidateValue.ToUpper() != "E")
             {
-                return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                return new cStateResult("FK21614", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // This covers every other combination, such as another institution type or no
             // mental-health service. The field stays editable and is reported Blank rather than
@@ -75,7 +75,7 @@ namespace LORLANIX.EditsRules
                 // With reproductive care "2", the field is display-only with the trailing flag
                 // set, and it is never required.
                 case "2":
-                    return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                    return new cStateResult("FK21907", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
                 // With reproductive care "0", the field opens for entry only if a diagnosis shows
                 // one of the listed pregnancy outcomes. Otherwise it is display-only like case
                 // "2".
@@ -106,7 +106,7 @@ namespace LORLANIX.EditsRules
                         return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
 
-                    return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
+                    return new cStateResult("FK21907", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
                 // The default branch covers any reproductive-care value other than "4", "2" or
                 // "0", including empty and null. All of them make the field required.
                 default:
@@ -190,7 +190,7 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21705", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK21705", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField2, occurrenceNumber, projectNumber.SystemValueAsInt);
             // A SystemError from the base check is kept as is. Only a non-error result is upgraded
@@ -238,7 +238,7 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21706", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK21706", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField3, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (stateResult.FieldStatus == eFieldStatus.CIHIError) { return stateResult; }
@@ -281,7 +281,7 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21707", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK21707", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField4, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (stateResult.FieldStatus == eFieldStatus.CIHIError) { return stateResult; }
@@ -324,7 +324,7 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21708", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK21708", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField5, occurrenceNumber, projectNumber.SystemValueAsInt);
             return stateResult;
@@ -357,7 +357,7 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21709", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
+                return new cStateResult("FK21709", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField6, occurrenceNumber, projectNumber.SystemValueAsInt);
             return stateResult;
@@ -441,7 +441,7 @@ namespace LORLANIX.EditsRules
             // clears its value. The status from the base check is kept.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             // Under project "100" at type "1" institutions starting with "5", a "Y" in field 7
@@ -486,7 +486,7 @@ namespace LORLANIX.EditsRules
             // Project "065" with field 7 "N" hides and clears the field.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             else if ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1"))
@@ -530,7 +530,7 @@ namespace LORLANIX.EditsRules
             }
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -568,7 +568,7 @@ namespace LORLANIX.EditsRules
             }
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -634,7 +634,7 @@ namespace LORLANIX.EditsRules
             // Project "065" with field 12 "N" in any case hides and clears this field.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -677,7 +677,7 @@ namespace LORLANIX.EditsRules
             // the edit state and the clear flag.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             // The SystemError test sits inside this condition rather than as an early return. An
@@ -724,7 +724,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField15, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
@@ -769,7 +769,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField16, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             // Either branch forces a required warning, but never over a SystemError.
@@ -853,7 +853,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField18, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             // Project "225" at institutions starting with "7" or "9" makes the field required.
@@ -896,7 +896,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField19, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
@@ -936,7 +936,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField20, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
@@ -977,7 +977,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField21, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Enable;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"

@@ -1920,7 +1920,7 @@ namespace LORLANIX.EditsRules
             (
                 fieldKey,
                 (int)eFieldEnabled.Enable,
-                eFieldEnabled.Enable,
+                eFieldEnabled.Disable,
                 eFieldStatus.None,
                 true
             );            
@@ -1970,7 +1970,7 @@ namespace LORLANIX.EditsRules
                 (
                     fieldKey,
                     (int)eFieldEnabled.Enable,
-                    eFieldEnabled.Enable,
+                    eFieldEnabled.Disable,
                     eFieldStatus.None,
                     true
                 );
@@ -1982,7 +1982,7 @@ namespace LORLANIX.EditsRules
                 (
                     fieldKey,
                     (int)eFieldEnabled.Enable,
-                    eFieldEnabled.Enable,
+                    eFieldEnabled.Disable,
                     eFieldStatus.None,
                     true
                 );

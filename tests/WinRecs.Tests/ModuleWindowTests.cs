@@ -174,6 +174,35 @@ namespace WinRecs.Tests
             RecordSaveTests.Answering.Stop();
         }
 
+        /// <summary>
+        /// A new DAD abstract in the record grid: entry code S typed greys the register number (its value cleared), and the
+        /// pounds weight is grey; keys typed on either are not taken (issue 99).
+        /// </summary>
+        [Fact]
+        public void EntryCodeS_GreysTheRegisterNumber_AndThePoundsWeightTakesNoKey()
+        {
+            fWinRecs window = RecordSaveTests.SignedInWindow(out ICoreController controller);
+            RecordSaveTests.NewChart(window, controller, "A99GREY");
+            IModule dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
+            RecordSaveTests.WithFind(controller, "A99GREY", window.mnuActionsNew, RecordSaveTests.PickTheChart);
+            InputGrid grid = GridBehindItsKey();
+            grid.Build(controller, dad, 0, 1);
+            var screen = new Form();
+            screen.Controls.Add(grid);
+            screen.Show();
+            foreach (var (key, text) in new[] { (FieldKeysDAD.RegisterNumber, "123456"), (FieldKeysDAD.EntryCode, "S"), (FieldKeysDAD.RegisterNumber, "999"), (FieldKeysDAD.Weight, "150") })
+            {
+                cFieldNavigate.Move(dad.Fields, dad.Fields[key], 0, 1);
+                Keys(grid, text + "\r");
+            }
+            var rows = ((InputXceedGrid)grid.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>();
+            Assert.All(new[] { FieldKeysDAD.RegisterNumber, FieldKeysDAD.Weight }, key => Assert.Equal("Disable  LightGray",
+                dad.GetFieldElement(key).FieldEnabled + " " + dad.GetFieldElement(key)[eFieldValueKey.Display] + " " + rows.Single(r => r.Tag == dad.Fields[key]).Cells[4].BackColor.Name));
+            screen.Dispose();
+            window.Dispose();
+            RecordSaveTests.Answering.Stop();
+        }
+
         /// <summary>Keys as the keyboard sends them (key down, its character, key up) through the message path of the grid's open
         /// editor, taken again for each key: arrows (U+2190-2193 as Left, Up, Right for End, Down), Enter, Backspace and text.</summary>
         private static void Keys(InputGrid grid, string keys)
