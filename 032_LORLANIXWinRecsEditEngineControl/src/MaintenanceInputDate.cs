@@ -32,11 +32,12 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 try
                 {
                     // The value is reformatted into the user's layout. Any exception is swallowed,
-                    // and Select runs either way.
+                    // and Select runs either way, but only in a box that has the focus: a date set by
+                    // code (a short batch year clears the dates) takes no keys typed into another box.
                     inputValue.TextBoxArea.Text = FormatInputValue(value);
                 }
                 catch { }
-                inputValue.Select();
+                if (ContainsFocus) inputValue.Select();
             }
         }
         public string DisplayText

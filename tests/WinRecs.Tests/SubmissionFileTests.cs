@@ -496,6 +496,32 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void SdsSubmissionWorkArea_KeepsTheWholeBatchYearTyped()
+        {
+            // File Management's SDS submission: a click into the batch year box, then 2024 typed, each key sent to the
+            // control that has the focus as the message loop sends it (the short year clears the date boxes on the way).
+            SignedIn(out fWinRecs window);
+            string year = null;
+            UseTool(window, eMaintenanceWorkType.FileSDS_CIHI_Error, form =>
+            {
+                Control nodes = Descendants(form).OfType<MaintenanceTreeView>().Single();
+                Items(Descendants(nodes).OfType<SmartControl>().First().Items).Single(n => Equals(n.Tag, eMaintenanceWorkAreaType.FileSDS_CIHI_Submit)).PerformClick();
+                var box = ((Xceed.Editors.WinTextBox)Descendants(form).Single(c => c.Name == "wtxtBatchYear")).TextBoxArea;
+                LookUpCodesAndInstitutionTests.Send(box, 0x201, 1, 2 << 16 | 2); // WM_LBUTTONDOWN, WM_LBUTTONUP
+                LookUpCodesAndInstitutionTests.Send(box, 0x202, 0, 2 << 16 | 2);
+                foreach (char c in "2024")
+                {
+                    Control focused = Descendants(form).Single(f => f.Focused);
+                    LookUpCodesAndInstitutionTests.Send(focused, 0x100, c);
+                    LookUpCodesAndInstitutionTests.Send(focused, 0x102, c);
+                }
+                year = box.Text;
+            }, text => eMessageResponse.Yes);
+            Assert.Equal("2024", year);
+            window.Dispose();
+        }
+
+        [Fact]
         public void CjrrPeriodWithAHipAndAKnee_IsSubmittedOneFilePerJoint()
         {
             // A hip and a knee replacement of the period entered in their modules (the institution by its code, the surgery date),
