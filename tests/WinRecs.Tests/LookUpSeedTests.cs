@@ -309,8 +309,9 @@ namespace WinRecs.Tests
                 LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x201, 1, at.Y << 16 | at.X);
                 LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x202, 0, at.Y << 16 | at.X);
                 chosen = level.InputText;
-                // Delete in the list clears it (issue 92: with no user32 PeekMessage under Mono).
-                LookUpCodesAndInstitutionTests.Send(combo.TextBoxArea, 0x100, (int)Keys.Delete);
+                // Delete typed next goes where the focus is, back in the list (issue 101), and clears it (issue 92: with no user32 PeekMessage under Mono).
+                Control focused = Application.OpenForms.Cast<Form>().SelectMany(f => new Control[] { f }.Concat(All(f))).Single(c => c.Focused);
+                LookUpCodesAndInstitutionTests.Send(focused, 0x100, (int)Keys.Delete);
                 cleared = level.InputText;
             });
             window.Dispose();

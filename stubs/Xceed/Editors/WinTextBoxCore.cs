@@ -315,6 +315,8 @@ namespace Xceed.Editors
         else
         {
           m_dropDownForm.Hide();
+          // The drop-down window took the focus when shown (WinForms focuses a form it shows): the box takes it back.
+          this.Focus();
         }
 
         this.OnDroppedDownChanged( EventArgs.Empty );
