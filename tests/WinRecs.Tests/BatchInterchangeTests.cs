@@ -157,6 +157,24 @@ namespace WinRecs.Tests
                 "from cpi_record c join cpi_demographic d on d.recordid = c.recordid where c.chartnumber in ('A35IN1', 'A35IN2')", true));
         }
 
+        /// <summary>A press (mouse down and up) beside "Batch In", where a tree shows a node's plus sign, expands it.</summary>
+        [Fact]
+        public void BatchIn_PressedBesideItsName_Expands()
+        {
+            bool expanded = false;
+            InBatchInterchange(screen =>
+            {
+                SmartTreeView tree = All(screen).OfType<SmartTreeView>().First();
+                tree.Refresh(); // painted (and laid out) as it shows
+                Node batchIn = Layout(screen, "Batch In");
+                int at = ((batchIn.Bounds.Top + batchIn.Bounds.Height / 2) << 16) | 10;
+                LookUpCodesAndInstitutionTests.Send(tree, 0x201, 1, at); // WM_LBUTTONDOWN, WM_LBUTTONUP
+                LookUpCodesAndInstitutionTests.Send(tree, 0x202, 0, at);
+                expanded = batchIn.Expanded;
+            });
+            Assert.True(expanded);
+        }
+
         /// <summary>Tools > Batch Interchange; whileOpen runs once its window is up, then the window is closed.</summary>
         private void InBatchInterchange(Action<Form> whileOpen)
         {

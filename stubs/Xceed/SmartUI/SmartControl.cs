@@ -537,6 +537,10 @@ namespace Xceed.SmartUI
 
         if( graphics.ClipBounds.IntersectsWith( item.Bounds ) )
           item.Paint( graphics, this );
+        // A tree's plus/minus sign, in its place left of a node with children.
+        Controls.TreeView.SmartTreeView tree = this as Controls.TreeView.SmartTreeView;
+        if( tree != null && tree.ShowPlusMinus && item is IExpandable && item.Items.Count > 0 )
+          TextRenderer.DrawText( graphics, ( (IExpandable)item ).Expanded ? "-" : "+", this.Font, new Rectangle( item.Bounds.Left - 18, item.Bounds.Top, 16, item.Bounds.Height ), this.ForeColor );
 
         if( !item.HasDropDown && item.Items.Count > 0 )
           this.PaintItems( graphics, item.Items );

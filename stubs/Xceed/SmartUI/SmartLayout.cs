@@ -147,7 +147,12 @@ namespace Xceed.SmartUI.Controls
     protected int LayoutVerticalSubItems( SmartItem item, int top, int left, int indent )
     {
       if( !SmartLayout.ShowsChildrenInline( item ) )
+      {
+        // A collapsed item's children keep no place where they were shown: not painted nor pressed there.
+        if( item is IExpandable )
+          SmartLayout.ClearBounds( item.Items );
         return 0;
+      }
 
       int y = top;
       int childLeft = left + indent + SmartLayout.SubItemIndent;
@@ -170,6 +175,15 @@ namespace Xceed.SmartUI.Controls
     }
 
     internal const int SubItemIndent = 16;
+
+    private static void ClearBounds( SmartItemCollection items )
+    {
+      foreach( SmartItem child in items )
+      {
+        child.SetBounds( Rectangle.Empty );
+        SmartLayout.ClearBounds( child.Items );
+      }
+    }
 
     private static bool ShowsChildrenInline( SmartItem item )
     {
@@ -225,6 +239,11 @@ namespace Xceed.SmartUI.Controls
       {
         m_smartControl = smartControl;
         Margins margins = m_items.Margins;
+        // A tree that shows plus/minus buttons leaves their place left of its top nodes (a child's is the indent left
+        // of it): the strip SmartTreeView's OnMouseDown toggles a node pressed in.
+        TreeView.SmartTreeView tree = this.SmartControl as TreeView.SmartTreeView;
+        if( tree != null && tree.ShowPlusMinus && m_items.ParentItem == null )
+          margins.Left += SmartLayout.SubItemIndent + 4;
         m_origin = new Point( bounds.Left + margins.Left, bounds.Top + margins.Top );
         m_containerSize = new Size(
           Math.Max( 0, bounds.Width - margins.Left - margins.Right ),
