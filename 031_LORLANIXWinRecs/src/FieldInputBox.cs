@@ -86,7 +86,7 @@ namespace LORLANIX.WinRecs
             this.lblHeader.Text = field == null ? string.Empty : field.FieldDetail.FieldKey;
             this.systemText = fieldElement == null ? string.Empty : fieldElement[eFieldValueKey.System] ?? string.Empty;
             this.txtInput.Text = fieldElement == null ? string.Empty : fieldElement[eFieldValueKey.Input] ?? string.Empty;
-            this.txtInput.ReadOnly = fieldElement == null || fieldElement.FieldEnabled != eFieldEnabled.Enable;
+            this.txtInput.ReadOnly = fieldElement == null ? field == null : fieldElement.FieldEnabled != eFieldEnabled.Enable;
             this.UnLock = true;
             this.settingUp = false;
         }

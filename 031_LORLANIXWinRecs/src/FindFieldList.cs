@@ -129,7 +129,7 @@ namespace LORLANIX.WinRecs
             {
                 lvFieldList.TopItem.Selected = true;
             }
-            lvFieldList.Select();
+            lvFieldList.Focus();
         }
         #endregion Events
 

@@ -127,6 +127,37 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void ActionsFind_SelectSearchFieldClicked_OpensTheFieldList_AndThePickedFieldsBoxTakesTypedText()
+        {
+            // The second criteria input, as a user uses it: its button clicked, a field picked with Down and Enter, a chart typed.
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            OpenFromModulesMenu(window, controller, eModuleID.CentralPatientIndex);
+            bool listShown = false;
+            string[] picked = null;
+            string typed = null;
+            WithFind(controller, "", window.mnuActionsFind, find =>
+            {
+                FindCriteriaInput input = Private<FindCriteriaInput>(find, "findCriteriaInput2");
+                Control button = Private<Control>(input, "wbtnSearch");
+                foreach (int message in new[] { 0x201, 0x202 }) { LookUpCodesAndInstitutionTests.Send(button, message, message == 0x201 ? 1 : 0, 5 << 16 | 5); }
+                ListView list = Private<ListView>(Private<FindFieldList>(find, "findFieldList"), "lvFieldList");
+                listShown = list.Visible && list.Focused;
+                LookUpCodesAndInstitutionTests.Send(list, 0x100, (int)Keys.Down);
+                string selected = list.SelectedItems[0].Text;
+                LookUpCodesAndInstitutionTests.Send(list, 0x100, (int)Keys.Return);
+                picked = new[] { selected, button.Text };
+                TextBox box = Controls(Private<FieldInputBox>(input, "fieldEntryBox1")).OfType<TextBox>().Single();
+                foreach (char c in "T990901") { LookUpCodesAndInstitutionTests.Send(box, 0x100, c); LookUpCodesAndInstitutionTests.Send(box, 0x102, c); }
+                typed = box.Text;
+            });
+            window.Dispose();
+            Answering.Stop();
+            Assert.True(listShown);
+            Assert.Equal(picked[0], picked[1]);
+            Assert.Equal("T990901", typed);
+        }
+
+        [Fact]
         public void Find_ADadAbstractSavedWithLevelHigh_IsFoundByAUserGivenHigh_AndNotByAUserWithNoLevel()
         {
             // Saved with the sensitivity level High typed (its code 4) by WINRECS, who has no level; then WINRECS given High.
