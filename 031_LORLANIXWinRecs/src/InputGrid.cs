@@ -910,7 +910,7 @@ namespace LORLANIX.WinRecs
         /// <summary>
         /// Reacts to the result of parsing typed input. A clean result continues the pending
         /// navigation. Invalid (gold), blank (aqua) and failed (salmon) results reset the value and
-        /// keep the user on the field.
+        /// keep the user on the field, unless a click has already moved the grid to another row.
         /// </summary>
         private void Module_UpdateInputHandler(IField field, IFieldElement fieldElement)
         {
@@ -947,6 +947,8 @@ namespace LORLANIX.WinRecs
                         default:
                             break;
                     }
+                    // A click has already moved the grid off this row: a refused value does not hold the move back.
+                    if (NavigationDirection == eNavigationDirection.Move) { NavigateAfterInput(); }
                 }
             }
         }

@@ -68,28 +68,12 @@ namespace WinRecs.Tests
             RecordSaveTests.NewChart(window, controller, "A84OCC");
             IModule dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             RecordSaveTests.WithFind(controller, "A84OCC", window.mnuActionsNew, RecordSaveTests.PickTheChart);
-            IField opened = null;
-            dad.UpdateSelected += (field, element, next, cancel) => opened = field;
-            InputGrid main = GridBehindItsKey();
-            main.Build(controller, dad, 0, 1);
-            LicenseException stop = Assert.Throws<LicenseException>(() => cFieldNavigate.NextAccessible(dad.Fields, dad.Fields.GetFieldByFieldID(11301), 0, 1));
-            Assert.Contains("fMultiple", stop.StackTrace);
-
-            var dialog = (fMultiple)FormatterServices.GetUninitializedObject(typeof(fMultiple));
-            var again = Assert.Throws<TargetInvocationException>(() => typeof(fMultiple).GetConstructors()[0].Invoke(dialog, new object[] { controller, dad, opened, 1 }));
-            Assert.IsType<LicenseException>(again.InnerException);
-            InputGrid grid = GridBehindItsKey();
-            typeof(fMultiple).GetField("inputGrid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, grid);
-            grid.Build(controller, dad, opened.FieldDetail.MultipleIndex, 1);
-            grid.Dock = DockStyle.Fill;
-            dialog.Controls.Add(grid);
-            dialog.Show();
-            Assert.Same(opened, grid.Field);
-            void Click(string text) => RecordSaveTests.Controls(dialog).OfType<Button>().Single(b => b.Text == text).PerformClick();
+            InputGrid grid = Dialog(controller, dad, 11301, out InputGrid main);
+            void Click(string text) => RecordSaveTests.Controls(grid.Parent).OfType<Button>().Single(b => b.Text == text).PerformClick();
             IField code = dad.Fields[FieldKeysDAD.InterventionCode], start = dad.Fields[FieldKeysDAD.IntervEpisodeStartDate];
             var rows = ((InputXceedGrid)grid.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>();
             Assert.Contains(dad.Fields.GetFieldByFieldID(11301), ((InputXceedGrid)main.Controls[0]).DataRows.Cast<Xceed.Grid.DataRow>().Select(r => r.Tag));
-            Assert.All(rows, r => Assert.Equal(opened.FieldDetail.MultipleIndex, ((IField)r.Tag).FieldDetail.MultipleIndex));
+            Assert.All(rows, r => Assert.Equal(grid.Field.FieldDetail.MultipleIndex, ((IField)r.Tag).FieldDetail.MultipleIndex));
             void Type(IField field, string text)
             {
                 // As a user does: Up or Down to the field's row, End, what was there rubbed out, the text typed in its editor, Enter.
@@ -131,6 +115,42 @@ namespace WinRecs.Tests
             window.mnuActionsSave.PerformClick();
             Assert.Empty(RecordSaveTests.Shown);
             Assert.DoesNotContain(dad.Messages, m => m.MessageType == eMessageType.Error);
+            window.Dispose();
+            RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>
+        /// A new SDS abstract's interventions dialog: '1' typed on the anaesthetic technique row is refused by its look-up, then a
+        /// click on the next row (the out-of-hospital indicator: the mouse messages of a click on its value cell) makes that row
+        /// current, in the grid as in the module; the grid paints, then asks for no more painting, and the row takes a typed value.
+        /// </summary>
+        [Fact]
+        public void OccurrenceDialog_AfterARefusedValue_AClickOnAnotherRow_MakesItCurrent_AndItTakesATypedValue()
+        {
+            fWinRecs window = RecordSaveTests.SignedInWindow(out ICoreController controller);
+            RecordSaveTests.NewChart(window, controller, "A102RC");
+            IModule sds = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
+            RecordSaveTests.WithFind(controller, "A102RC", window.mnuActionsNew, RecordSaveTests.PickTheChart);
+            InputGrid grid = Dialog(controller, sds, 21301, out _);
+            var control = (InputXceedGrid)grid.Controls[0];
+            IField technique = sds.Fields[FieldKeysSDS.IntervAnaestheticTechnique], indicator = sds.Fields[FieldKeysSDS.IntervOOHIndicator];
+            for (int i = 0; i < 40 && grid.Field != technique; i++) { Keys(grid, "\u2193"); }
+            Keys(grid, "1\r");
+            Assert.Equal(eInputProcessStatus.InvalidSearch, technique.FieldElements[1].InputProcessStatus);
+
+            Xceed.Grid.DataRow row = control.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => r.Tag == indicator);
+            Point at = row.Cells[4].ClientPointToGrid(new Point(3, 3));
+            LookUpCodesAndInstitutionTests.Send(control, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
+            LookUpCodesAndInstitutionTests.Send(control, 0x202, 0, (at.Y << 16) | at.X);
+            Assert.Same(indicator, grid.Field);
+            Assert.Same(row, control.CurrentRow);
+            int asked = 1;
+            control.Invalidated += (s, e) => asked++;
+            for (int i = 0; i < 10 && asked > 0; i++) { asked = 0; control.Update(); } // each paint, until one asks for no other
+            Assert.Equal(0, asked);
+            Keys(grid, "N\r");
+            Assert.Equal("N", indicator.FieldElements[1][eFieldValueKey.Display]);
+            grid.Parent.Dispose();
             window.Dispose();
             RecordSaveTests.Answering.Stop();
         }
@@ -190,8 +210,33 @@ namespace WinRecs.Tests
             }
         }
 
+        /// <summary>Enter on a group's title row of a new record's grid (main) opens the group's occurrence dialog (fMultiple), which
+        /// stops at its grid's licence key; the dialog shown with its grid built behind the key, on the field that opened it.</summary>
+        private static InputGrid Dialog(ICoreController controller, IModule module, int titleFieldID, out InputGrid main)
+        {
+            IField opened = null;
+            module.UpdateSelected += (field, element, next, cancel) => opened = field;
+            main = GridBehindItsKey();
+            main.Build(controller, module, 0, 1);
+            LicenseException stop = Assert.Throws<LicenseException>(() => cFieldNavigate.NextAccessible(module.Fields, module.Fields.GetFieldByFieldID(titleFieldID), 0, 1));
+            Assert.Contains("fMultiple", stop.StackTrace);
+
+            var dialog = (fMultiple)FormatterServices.GetUninitializedObject(typeof(fMultiple));
+            var again = Assert.Throws<TargetInvocationException>(() => typeof(fMultiple).GetConstructors()[0].Invoke(dialog, new object[] { controller, module, opened, 1 }));
+            Assert.IsType<LicenseException>(again.InnerException);
+            InputGrid grid = GridBehindItsKey();
+            typeof(fMultiple).GetField("inputGrid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, grid);
+            grid.Build(controller, module, opened.FieldDetail.MultipleIndex, 1);
+            grid.Dock = DockStyle.Fill;
+            dialog.Controls.Add(grid);
+            dialog.Show();
+            Assert.Same(opened, grid.Field);
+            return grid;
+        }
+
         /// <summary>An InputGrid as far as its constructor gets before its Xceed key, with the parts of its designer's grid that Build
-        /// uses (the InputXceedGrid as far as its constructor gets before its own key).</summary>
+        /// uses (the InputXceedGrid as far as its constructor gets before its own key) and the right-click menu its constructor
+        /// makes after them, without which a click on a row's cell is not taken.</summary>
         private static InputGrid GridBehindItsKey()
         {
             InputGrid grid = BehindItsKey<InputGrid>();
@@ -204,6 +249,7 @@ namespace WinRecs.Tests
             {
                 typeof(InputGrid).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(grid, value);
             }
+            typeof(InputGrid).GetProperty("RightClickMenu", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(grid, new cInputGridRightClickMenuResults(grid).GetMenu());
             return grid;
         }
 
