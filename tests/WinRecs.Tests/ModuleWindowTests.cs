@@ -153,6 +153,42 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
+        /// A new SDS abstract's interventions dialog: '1' typed on the anaesthetic technique row is refused by its look-up, then a
+        /// click on the next row (the out-of-hospital indicator: the mouse messages of a click on its value cell) makes that row
+        /// current, in the grid as in the module; the grid paints, then asks for no more painting, and the row takes a typed value.
+        /// </summary>
+        [Fact]
+        public void OccurrenceDialog_AfterARefusedValue_AClickOnAnotherRow_MakesItCurrent_AndItTakesATypedValue()
+        {
+            fWinRecs window = RecordSaveTests.SignedInWindow(out ICoreController controller);
+            RecordSaveTests.NewChart(window, controller, "A102RC");
+            IModule sds = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
+            RecordSaveTests.WithFind(controller, "A102RC", window.mnuActionsNew, RecordSaveTests.PickTheChart);
+            InputGrid grid = GroupDialogBehindItsKey(controller, sds, sds.Fields.GetFieldByFieldID(21301), out fMultiple dialog, out _);
+            var control = (InputXceedGrid)grid.Controls[0];
+            IField technique = sds.Fields[FieldKeysSDS.IntervAnaestheticTechnique], indicator = sds.Fields[FieldKeysSDS.IntervOOHIndicator];
+            for (int i = 0; i < 40 && grid.Field != technique; i++) { Keys(grid, "\u2193"); }
+            Keys(grid, "1\r");
+            Assert.Equal(eInputProcessStatus.InvalidSearch, technique.FieldElements[1].InputProcessStatus);
+
+            Xceed.Grid.DataRow row = control.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => r.Tag == indicator);
+            Point at = row.Cells[4].ClientPointToGrid(new Point(3, 3));
+            LookUpCodesAndInstitutionTests.Send(control, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
+            LookUpCodesAndInstitutionTests.Send(control, 0x202, 0, (at.Y << 16) | at.X);
+            Assert.Same(indicator, grid.Field);
+            Assert.Same(row, control.CurrentRow);
+            int asked = 1;
+            control.Invalidated += (s, e) => asked++;
+            for (int i = 0; i < 10 && asked > 0; i++) { asked = 0; control.Update(); } // each paint, until one asks for no other
+            Assert.Equal(0, asked);
+            Keys(grid, "N\r");
+            Assert.Equal("N", indicator.FieldElements[1][eFieldValueKey.Display]);
+            dialog.Dispose();
+            window.Dispose();
+            RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>
         /// F2 on a new DAD abstract's gender row opens its look-up window (fLookUpFindResults); a row clicked there (the mouse
         /// messages of a click on its grid) and Enter put the row's code in the field and close the window.
         /// </summary>
@@ -269,7 +305,8 @@ namespace WinRecs.Tests
         }
 
         /// <summary>An InputGrid as far as its constructor gets before its Xceed key, with the parts of its designer's grid that Build
-        /// uses (the InputXceedGrid as far as its constructor gets before its own key).</summary>
+        /// uses (the InputXceedGrid as far as its constructor gets before its own key) and the right-click menu its constructor
+        /// makes after them, without which a click on a row's cell is not taken.</summary>
         private static InputGrid GridBehindItsKey()
         {
             InputGrid grid = BehindItsKey<InputGrid>();
@@ -282,6 +319,7 @@ namespace WinRecs.Tests
             {
                 typeof(InputGrid).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(grid, value);
             }
+            typeof(InputGrid).GetProperty("RightClickMenu", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(grid, new cInputGridRightClickMenuResults(grid).GetMenu());
             return grid;
         }
 
