@@ -55,6 +55,12 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
 SELECT k + n, 0, 0, 0, c, c, 'Provider type ' || c, 'Provider type ' || c, '2000-01-01', '2099-12-31', f
 FROM (VALUES (3610704, 11003), (4121001, 21003)) m (k, f), (VALUES (1, '2'), (2, '3'), (3, '4'), (4, '5'), (5, '7'), (6, '8'), (7, '9'), (8, 'H'),
   (9, 'P'), (10, 'W'), (11, 'X'), (12, 'Y')) t (n, c);
+-- The anaesthetic techniques of DAD's and SDS's intervention FK11319/FK21319 (look-ups 11319/21319): the codes the edits accept
+-- (11 12 05: 0 to 9, U, C); 016 DAD_/SDS_DefaultIntervAnaestTech give technique 0 to an out-of-hospital intervention.
+INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
+SELECT k + n, 0, 0, 0, c, c, 'Anaesthetic technique ' || c, 'Anaesthetic technique ' || c, '2000-01-01', '2099-12-31', f
+FROM (VALUES (3631900, 11319), (4131900, 21319)) m (k, f), (VALUES (1, '0'), (2, '1'), (3, '2'), (4, '3'), (5, '4'), (6, '5'), (7, '6'), (8, '7'),
+  (9, '8'), (10, '9'), (11, 'U'), (12, 'C')) t (n, c);
 
 -- A few ICD-10-CA diagnosis codes (ICD_Diagnosis10, the diagnosis look-up the DAD edits read: 10 02 53 its ages, 10 02 67 its
 -- most responsible diagnosis flag).

@@ -153,9 +153,10 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
-        /// A new SDS abstract's interventions dialog: '1' typed on the anaesthetic technique row is refused by its look-up, then a
-        /// click on the next row (the out-of-hospital indicator: the mouse messages of a click on its value cell) makes that row
-        /// current, in the grid as in the module; the grid paints, then asks for no more painting, and the row takes a typed value.
+        /// A new SDS abstract's interventions dialog: 'X' (no technique code) typed on the anaesthetic technique row is refused by its
+        /// look-up, then a click on the next row (the out-of-hospital indicator: the mouse messages of a click on its value cell) makes
+        /// that row current, in the grid as in the module; the grid paints, then asks for no more painting, and the row takes a typed
+        /// Y, which defaults the technique to 0 (the shipped technique codes).
         /// </summary>
         [Fact]
         public void OccurrenceDialog_AfterARefusedValue_AClickOnAnotherRow_MakesItCurrent_AndItTakesATypedValue()
@@ -168,7 +169,7 @@ namespace WinRecs.Tests
             var control = (InputXceedGrid)grid.Controls[0];
             IField technique = sds.Fields[FieldKeysSDS.IntervAnaestheticTechnique], indicator = sds.Fields[FieldKeysSDS.IntervOOHIndicator];
             for (int i = 0; i < 40 && grid.Field != technique; i++) { Keys(grid, "\u2193"); }
-            Keys(grid, "1\r");
+            Keys(grid, "X\r");
             Assert.Equal(eInputProcessStatus.InvalidSearch, technique.FieldElements[1].InputProcessStatus);
 
             Xceed.Grid.DataRow row = control.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => r.Tag == indicator);
@@ -181,8 +182,9 @@ namespace WinRecs.Tests
             control.Invalidated += (s, e) => asked++;
             for (int i = 0; i < 10 && asked > 0; i++) { asked = 0; control.Update(); } // each paint, until one asks for no other
             Assert.Equal(0, asked);
-            Keys(grid, "N\r");
-            Assert.Equal("N", indicator.FieldElements[1][eFieldValueKey.Display]);
+            Keys(grid, "Y\r");
+            Assert.Equal("Y", indicator.FieldElements[1][eFieldValueKey.Display]);
+            Assert.Equal("0", technique.FieldElements[1][eFieldValueKey.Display]);
             dialog.Dispose();
             window.Dispose();
             RecordSaveTests.Answering.Stop();
