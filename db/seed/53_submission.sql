@@ -55,11 +55,11 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
 SELECT k + n, 0, 0, 0, c, c, 'Provider type ' || c, 'Provider type ' || c, '2000-01-01', '2099-12-31', f
 FROM (VALUES (3610704, 11003), (4121001, 21003)) m (k, f), (VALUES (1, '2'), (2, '3'), (3, '4'), (4, '5'), (5, '7'), (6, '8'), (7, '9'), (8, 'H'),
   (9, 'P'), (10, 'W'), (11, 'X'), (12, 'Y')) t (n, c);
--- The anaesthetic techniques of DAD's and SDS's intervention FK11319/FK21319 (look-ups 11319/21319): the codes the edits accept
--- (11 12 05: 0 to 9, U, C); 016 DAD_/SDS_DefaultIntervAnaestTech give technique 0 to an out-of-hospital intervention.
+-- The anaesthetic techniques of DAD's, SDS's and NACRS's intervention FK11319/FK21319/FK30813 (look-ups 11319/21319/30813): the codes the edits accept
+-- (11 12 05: 0 to 9, U, C); 016 DAD_/SDS_/NACRS_DefaultIntervAnaestTech give technique 0 to an out-of-hospital intervention.
 INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription, validfrom, validto, lookupid)
 SELECT k + n, 0, 0, 0, c, c, 'Anaesthetic technique ' || c, 'Anaesthetic technique ' || c, '2000-01-01', '2099-12-31', f
-FROM (VALUES (3631900, 11319), (4131900, 21319)) m (k, f), (VALUES (1, '0'), (2, '1'), (3, '2'), (4, '3'), (5, '4'), (6, '5'), (7, '6'), (8, '7'),
+FROM (VALUES (3631900, 11319), (4131900, 21319), (5081300, 30813)) m (k, f), (VALUES (1, '0'), (2, '1'), (3, '2'), (4, '3'), (5, '4'), (6, '5'), (7, '6'), (8, '7'),
   (9, '8'), (10, '9'), (11, 'U'), (12, 'C')) t (n, c);
 
 -- A few ICD-10-CA diagnosis codes (ICD_Diagnosis10, the diagnosis look-up the DAD edits read: 10 02 53 its ages, 10 02 67 its
