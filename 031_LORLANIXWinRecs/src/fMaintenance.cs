@@ -34,7 +34,9 @@ namespace LORLANIX.WinRecs
             Text = MaintenanceWorkType.FormCaption;
 
             KeyPreview = true;
-            Load += new EventHandler(fMaintenance_Load);
+            // The first work area opens once the window is on the screen: under Mono, Load runs before the X window is mapped,
+            // and a work area's Fill may pump messages (its progress bar's DoEvents) while the window says it is Visible.
+            Shown += new EventHandler(fMaintenance_Shown);
             FormClosing += new FormClosingEventHandler(fMaintenance_FormClosing);
             KeyDown += new KeyEventHandler(fMaintenance_KeyDown);
         }
@@ -43,7 +45,7 @@ namespace LORLANIX.WinRecs
         private IMaintenanceWorkType MaintenanceWorkType { get; set; }
         private IMaintenanceSettings MaintenanceSettings { get; set; }
 
-        private void fMaintenance_Load(object sender, EventArgs e)
+        private void fMaintenance_Shown(object sender, EventArgs e)
         {
             MaintenanceWorkType.SelectDefault();
         }

@@ -82,7 +82,7 @@ namespace WinRecs.Tests
             return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
-        /// <summary>Tools > Chart Management; once the maintenance window is up, whileOpen works in it, then it is closed.</summary>
+        /// <summary>Tools > Chart Management; once the maintenance window is up (Visible, and so mapped: on the screen), whileOpen works in it, then it is closed.</summary>
         private void ChartManagement(Action<fMaintenance> whileOpen)
         {
             MenuItem item = window.mnuTools.Items.OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == eMaintenanceWorkType.ChartManagement);
@@ -96,7 +96,7 @@ namespace WinRecs.Tests
                     if (maintenance == null) { return; }
                     timer.Stop();
                     opened = true;
-                    try { whileOpen(maintenance); } catch (Exception ex) { failure = ex; }
+                    try { Assert.True(Mapped(maintenance), "Visible but not mapped"); whileOpen(maintenance); } catch (Exception ex) { failure = ex; }
                     maintenance.Close();
                 };
                 timer.Start();
@@ -104,6 +104,13 @@ namespace WinRecs.Tests
             }
             if (failure != null) { throw new Exception("while the maintenance window was open", failure); }
             Assert.True(opened);
+        }
+
+        /// <summary>Whether Mono has mapped the window's X window (XMapWindow): an unmapped window is not on the screen.</summary>
+        private static bool Mapped(Form form)
+        {
+            object hwnd = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle").Invoke(null, new object[] { form.Handle });
+            return (bool)hwnd.GetType().GetField("mapped", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hwnd);
         }
 
         /// <summary>A click on the work area's entry in the maintenance window's tree; returns the work area it opens.</summary>
@@ -128,7 +135,8 @@ namespace WinRecs.Tests
 
         /// <summary>
         /// In one chart-management window (each work area chosen in its tree, run with Execute): a merge from a locked source
-        /// chart is refused with the code's message; unlocked, the merge, unmerge, visit relocation and chart-number change run.
+        /// chart is refused with the code's message; unlocked, the merge, unmerge, visit relocation and chart-number change (the
+        /// number typed, F12) run.
         /// Its work areas hold MaintenanceInputBoxes, built through their real constructors.
         /// </summary>
         [Fact]
@@ -173,11 +181,12 @@ namespace WinRecs.Tests
                 Execute(maintenance);
                 Assert.Equal(Target.ToString(), Sql("select patientid from vh_record where recordid = 930011", true));
 
-                // The target chart's number is changed.
+                // The target chart's number is changed: the new number typed into its box, then F12 (Execute) pressed there.
                 ChartManageChange change = WorkArea<ChartManageChange>(maintenance, eMaintenanceWorkAreaType.ChartChange);
                 Input(change, "mibSource").InputText = Target.ToString();
-                Input(change, "mibTarget").InputText = "M930099";
-                Execute(maintenance);
+                TextBoxBase box = All(Input(change, "mibTarget")).OfType<TextBoxBase>().Single(t => t.Visible);
+                foreach (char c in "M930099") { LookUpCodesAndInstitutionTests.Send(box, 0x100, c); LookUpCodesAndInstitutionTests.Send(box, 0x102, c); }
+                LookUpCodesAndInstitutionTests.Send(box, 0x100, (int)Keys.F12);
             });
             Assert.Equal("M930099", Sql("select chartnumber from cpi_record where recordid = " + Target, true));
             Assert.Equal(Target.ToString(), Sql("select patientid from vh_record where recordid = 930011", true));
