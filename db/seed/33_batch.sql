@@ -8,7 +8,7 @@
 -- so an A08 updates what the A01 made; the visit layout maps the visit's institution (PV1-39, through HL7_CrossReference),
 -- admit date/time (PV1-44) and discharge date/time (PV1-45): the date from yyyyMMdd (recode 11), the time from HHmm (recode 13).
 INSERT INTO bat_layoutlist (recordid, hospitalid, layouttype, layoutname, moduleid, chartlayoutid, delimitcharacter, allowcreate, allowupdate, layoutcheckid, batchoutscript) VALUES
- (3, 0, 22, 'DAD visits out', 2050000, 0, ',', 0, 0, 0, 'select VH_Record.RecordID from VH_Record where VH_Record.AppID = 10000 and VH_Record.IsDelete = 0'),
+ (3, 0, 22, 'DAD visits out', 2050000, 0, ',', 0, 0, 0, 'select VH_Record.RecordID from VH_Record where VH_Record.AppID = 10000 and VH_Record.IsDelete = 0 and (VH_Record.IsProfile is null or VH_Record.IsProfile = 0)'),
  (4, 0, 32, 'Charts in', 1, 0, ',', 1, 1, 9999999, null);
 INSERT INTO bat_layout (recordid, indexkey, fieldkey, occurrence, position, fieldlen) VALUES
  (3, 'chart', 'FK2050005', 1, 1, 20), (3, 'admit date', 'FK2050205', 1, 2, 10), (3, 'discharge date', 'FK2050207', 1, 3, 10),

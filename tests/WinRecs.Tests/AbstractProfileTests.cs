@@ -111,10 +111,10 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
-        private static ListView Profiles(Form form) => ToolsMenuTests.All(form).OfType<AbstractProfileList>().Single().Controls.OfType<ListView>().Single();
+        internal static ListView Profiles(Form form) => ToolsMenuTests.All(form).OfType<AbstractProfileList>().Single().Controls.OfType<ListView>().Single();
 
         /// <summary>The profile type picked in the window's module list; the profile module it loads, from just behind the licence.</summary>
-        private static IModule Choose(Form form, eModuleType moduleType)
+        internal static IModule Choose(Form form, eModuleType moduleType)
         {
             ComboBox modules = ToolsMenuTests.All(form).OfType<ComboBox>().Single();
             // The profile module is made, its window then stops at the record grid's licence key (refused by design).

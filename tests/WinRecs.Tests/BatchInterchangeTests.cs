@@ -108,6 +108,16 @@ namespace WinRecs.Tests
         {
             long first = NewDadVisit("A35OUT1", "2026/02/01", "2026/02/03");
             long second = NewDadVisit("A35OUT2", "2026/02/02", "2026/02/05");
+            // A DAD Abstract Profile saved through Tools > Abstract Profile is a VH_Record too (IsProfile 1, no chart): not a visit.
+            ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
+            {
+                if (!(form is fAbstractProfile)) { return; }
+                AbstractProfileTests.Choose(form, eModuleType.DAD);
+                AbstractProfileTests.Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
+                ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "A35 Profile";
+                ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]").PerformClick();
+            });
+            Assert.Equal("1", Sql("select count(*) from vh_profile where profilename = 'A35 Profile'", true));
             string folder = Path.Combine(Path.GetTempPath(), "batch-out-35");
             if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
 
@@ -131,6 +141,7 @@ namespace WinRecs.Tests
             string[] lines = File.ReadAllLines(Path.Combine(folder, "visits.txt"));
             Assert.Contains(Sql($"select chartnumber from vh_record where recordid = {first}", true) + ",2026/02/01,2026/02/03,", lines);
             Assert.Contains(Sql($"select chartnumber from vh_record where recordid = {second}", true) + ",2026/02/02,2026/02/05,", lines);
+            Assert.DoesNotContain(",,,", lines);
         }
 
         /// <summary>The chart found by its number is one saved through the client (Actions > New, Save), as a user keeps it.</summary>
