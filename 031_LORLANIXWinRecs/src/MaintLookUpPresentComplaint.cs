@@ -22,7 +22,7 @@ namespace LORLANIX.WinRecs
 
             // Fill, Keep and Print all look up column and table names in the attributes object
             // passed here, so those actions depend on what it holds after this call.
-            cFetchLookUpLayout.Execute( cFetchLookUpLayout.eLookUpTable.PresentingComplaints, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes );
+            cFetchLookUpLayout.Execute( (long)cFetchLookUpLayout.eLookUpTable.PresentingComplaints, this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes );
 
             this.mibUserDisplayCode.MaintenanceInputFocus += new MaintenanceInputFocusEvent( MaintenanceInputFocus_EventHandler );
             this.mibValidationCode.MaintenanceInputFocus += new MaintenanceInputFocusEvent( MaintenanceInputFocus_EventHandler );

@@ -224,7 +224,7 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// Only Release and Keep report their result. Every other action returns false.
+        /// Release, Keep and Verify report their result, and Verify always passes. Every other action returns false.
         /// </summary>
         public override bool ExecuteAction(eMaintenanceAction maintenanceAction)
         {
@@ -249,6 +249,8 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceAction.Print:
                     cLaunchReportSelect.Execute(MaintenanceElements.CoreController, null, MaintenanceElements.RecordID, MaintenanceElements.MaintenanceWorkAreaTypeAttributes["LookUpTableName"], "LookUp", null);
                     break;
+                case eMaintenanceAction.Verify:
+                    return true;
             }
             return false;
         }

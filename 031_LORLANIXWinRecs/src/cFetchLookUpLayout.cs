@@ -13,6 +13,9 @@ namespace LORLANIX.WinRecs
     /// </summary>
     internal static class cFetchLookUpLayout
     {
+        // Layout ids (FLD_LookUpLayout.RecordID) named by their callers.
+        public enum eLookUpTable { PresentingComplaints = 317 }
+
         //Change Start 03760
         public static void Execute(long layoutID, cMaintenanceWorkAreaTypeAttributes maintenanceWorkAreaTypeAttributes)
         {

@@ -264,9 +264,8 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceWorkAreaType.LookUpProviderServices:       { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpProvServ];
                                                                               return new MaintLookUpProviderServices(this); }
 
-                // (MaintLookUpPresentComplaint does not compile yet: its layout id is named cFetchLookUpLayout.eLookUpTable.PresentingComplaints, declared nowhere; answers null until then)
-                // case eMaintenanceWorkAreaType.LookUpPresComplaint:          { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpPresComplaint];
-                //                                                               return new MaintLookUpPresentComplaint(this); }
+                case eMaintenanceWorkAreaType.LookUpPresComplaint:          { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpPresComplaint];
+                                                                              return new MaintLookUpPresentComplaint(this); }
                 case eMaintenanceWorkAreaType.LookUpDiagnosisED:            { MaintenanceWorkAreaTypeAttributes[FIELD_ENABLED] = CoreController.CoreControlDetail.StringResource[eStringResourceLabels.LookUpDiagnosisED];
                                                                               // Only the ED diagnosis editor sets ExtraCriteria.
                                                                               // The other diagnosis case shares the same editor

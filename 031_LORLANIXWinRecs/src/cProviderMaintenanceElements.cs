@@ -211,6 +211,8 @@ namespace LORLANIX.WinRecs
         {
             this.Clear();
             this.RecordID = cDataAccess.GetInstance().GetNextLookUpKey();
+            // The notes start empty under the new id, as a module's do on New.
+            this.RecordNotes.ReSet(this.RecordID);
             this.OnUpdateRecordState(eMaintRecordState.New);
         }
 
@@ -913,7 +915,9 @@ namespace LORLANIX.WinRecs
                 string sql = note.SaveSQL("PRVDR_RecordNotes");
                 if (sql.Length > 0)
                 {
-                    commands.Include(new cCommand(eCommandType.TextStatement, sql, ""));
+                    ICommand command = new cCommand(eCommandType.TextStatement, sql, "");
+                    command.Parameters.Include(new cParameter("@note", DbType.String, 0, note.Note));
+                    commands.Include(command);
                 }
             }
         }

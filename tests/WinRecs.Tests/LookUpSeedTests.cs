@@ -512,5 +512,60 @@ namespace WinRecs.Tests
             Assert.Contains("Gender", fields);
             Assert.Equal(expected, fields.Length);
         }
+
+        /// <summary>Keys typed into the visible box of the input (each key down, then its character), as the message loop hands them on.</summary>
+        internal static void TypeIn(Control input, string text)
+        {
+            TextBoxBase box = All(input).OfType<TextBoxBase>().Single(t => t.Visible);
+            foreach (char c in text) { LookUpCodesAndInstitutionTests.Send(box, 0x100, char.ToUpper(c)); LookUpCodesAndInstitutionTests.Send(box, 0x102, c); }
+        }
+
+        /// <summary>New [F5], a row as the user types it (display code, description, valid dates), Save [F7] pressed in the description.</summary>
+        private static void TypeRow(fMaintenance maintenance, string code, string description, string validFrom)
+        {
+            LookUpCodesAndInstitutionTests.Send(All(maintenance).OfType<SmartTreeView>().Single(), 0x100, (int)Keys.F5);
+            TypeIn(Input(maintenance, "mibUserDisplayCode"), code);
+            TypeIn(Input(maintenance, "mibUserDescription"), description);
+            TypeIn(Input(maintenance, "mibValidFrom"), validFrom);
+            TypeIn(Input(maintenance, "mibValidTo"), "21991231");
+            LookUpCodesAndInstitutionTests.Send(All(Input(maintenance, "mibUserDescription")).OfType<TextBoxBase>().Single(t => t.Visible), 0x100, (int)Keys.F7);
+        }
+
+        [Fact]
+        public void LookUpPresComplaintAndRehabClientGroup_OpenTheirPages_AndARowTypedIsSavedWithF7()
+        {
+            const string Clear = "delete from {0}_interchange where recordid in (select recordid from {1} where usercode like 'ZQ%'); delete from {1} where usercode like 'ZQ%'; ";
+            Scalar(string.Format(Clear, "lu_edpresentingcomplaint", "lu_edpresentingcomplaints") + string.Format(Clear, "lu_rehab_client_group", "lu_rehab_client_group"));
+            fWinRecs window = Window();
+            string[] pages = new string[2], listed = null, refused = null;
+            string shown = null;
+            Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
+            {
+                // Look Up > General > Pres Complaint: a complaint saved and found again, one with an empty valid from date refused.
+                Node(maintenance, eMaintenanceWorkAreaType.LookUpPresComplaint);
+                pages[0] = All(maintenance).OfType<MaintenanceWorkAreaUserControl>().Single(c => c.Visible).GetType().Name;
+                TypeRow(maintenance, "ZQ1", "Chest pain test", "20240101");
+                long key = Elements(maintenance).RecordID;
+                listed = Elements(maintenance).GetQuerySearch().Query().Tables[0].Select().Select(r => r["UserCode"] + " " + r["UserDescription"]).ToArray();
+                Pick(maintenance, key);
+                shown = Input(maintenance, "mibUserDescription").InputText;
+                TypeRow(maintenance, "ZQ2", "No date test", "");
+                refused = Messages(maintenance);
+                Tool(maintenance, "tbCancel");
+                // Look Up > General > Rehab Client Group.
+                Node(maintenance, eMaintenanceWorkAreaType.LookUpBasicOptionVALREFEN);
+                pages[1] = All(maintenance).OfType<MaintenanceWorkAreaUserControl>().Single(c => c.Visible).GetType().Name;
+                TypeRow(maintenance, "ZQ3", "Client group test", "20240101");
+            });
+            window.Dispose();
+
+            Assert.Equal(new[] { "MaintLookUpPresentComplaint", "MaintLookUpRehabClientGroup" }, pages);
+            Assert.Contains("ZQ1 Chest pain test", listed);
+            Assert.Equal("Chest pain test", shown);
+            Assert.Contains("Valid From Date must not be blank and must be a valid date", refused);
+            Assert.Equal("ZQ1 ZQ1 Chest pain test", Scalar("select string_agg(usercode || ' ' || validatecode || ' ' || userdescription, '; ') from lu_edpresentingcomplaints where usercode like 'ZQ%'"));
+            Assert.Equal("ZQ3 Client group test", Scalar("select string_agg(usercode || ' ' || userdescription, '; ') from lu_rehab_client_group where usercode like 'ZQ%'"));
+            Scalar(string.Format(Clear, "lu_edpresentingcomplaint", "lu_edpresentingcomplaints") + string.Format(Clear, "lu_rehab_client_group", "lu_rehab_client_group"));
+        }
     }
 }

@@ -72,7 +72,7 @@ namespace WinRecs.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is fMaintenance) && !before.Contains(f));
+                    Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is fMaintenance) && !(f is fNotes) && !before.Contains(f));
                     if (other != null)
                     {
                         shown.Add(string.Join(" ", new[] { other.Text }.Concat(All(other).Where(c => c is Label || c is TextBox).Select(c => c.Text))));
@@ -223,6 +223,58 @@ namespace WinRecs.Tests
 
             Assert.Contains(messages, m => m.Contains("\"Frequency Schedule\" cannot be blank."));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from w3_autobatchlist where userdescription = 'Unscheduled import'")));
+        }
+
+        /// <summary>A click on Provider's Notes node: the notes window it opens is worked in by keys (as the message loop hands them on), then left.</summary>
+        private static void InNotes(fMaintenance maintenance, Action<fNotes> work)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    fNotes notes = Application.OpenForms.OfType<fNotes>().FirstOrDefault(f => f.Visible);
+                    if (notes == null) { return; }
+                    timer.Stop();
+                    work(notes);
+                    LookUpCodesAndInstitutionTests.Send(notes, 0x100, (int)Keys.F10); // Home [F10]
+                };
+                timer.Start();
+                Node(maintenance, eMaintenanceWorkAreaType.ProviderNotes);
+            }
+        }
+
+        [Fact]
+        public void ProviderNotes_ANoteTypedForANewProvider_IsSavedWithF7_AndShownWhenTheProviderIsReadAgain()
+        {
+            const string Clear = "delete from prvdr_{0} where recordid in (select recordid from prvdr_lookup where usercode = 'ZQP1'); ";
+            string clear = string.Concat(new[] { "recordnotes", "interchange", "regionlink", "hospitallink", "elements", "lookup" }.Select(t => string.Format(Clear, t)));
+            Scalar(clear);
+            fWinRecs window = Window();
+            string shown = null;
+            List<string> messages = Open(Item(window.mnuMaintenance, eMaintenanceWorkType.Provider), maintenance =>
+            {
+                // New [F5], the provider typed, then in its notes New [F5] and a note typed; Save [F7].
+                LookUpCodesAndInstitutionTests.Send(All(maintenance).OfType<SmartTreeView>().Single(), 0x100, (int)Keys.F5);
+                LookUpSeedTests.TypeIn(Input(maintenance, "mibUserDisplayCode"), "ZQP1");
+                LookUpSeedTests.TypeIn(Input(maintenance, "mibUserDescription"), "Provider test");
+                LookUpSeedTests.TypeIn(Input(maintenance, "mibValidFrom"), "20240101");
+                LookUpSeedTests.TypeIn(Input(maintenance, "mibValidTo"), "21991231");
+                InNotes(maintenance, notes =>
+                {
+                    LookUpCodesAndInstitutionTests.Send(notes, 0x100, (int)Keys.F5);
+                    LookUpSeedTests.TypeIn(notes.Controls.Find("wtxtNote", true).Single(), "Call before noon");
+                });
+                LookUpCodesAndInstitutionTests.Send(All(Input(maintenance, "mibUserDescription")).OfType<TextBoxBase>().Single(t => t.Visible), 0x100, (int)Keys.F7);
+                // The provider read again, its notes opened.
+                Pick(maintenance, Elements(maintenance).RecordID);
+                InNotes(maintenance, notes => shown = notes.Controls.Find("wtxtNote", true).Single().Text);
+            });
+            window.Dispose();
+
+            Assert.Empty(messages);
+            Assert.Equal("Call before noon", shown);
+            Assert.Equal("1 2 Call before noon", Scalar("select string_agg(n.occurrence || ' ' || n.userid || ' ' || n.note, '; ') from prvdr_recordnotes n join prvdr_lookup l on l.recordid = n.recordid where l.usercode = 'ZQP1'"));
+            Scalar(clear);
         }
     }
 }
