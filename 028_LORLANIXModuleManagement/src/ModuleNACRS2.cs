@@ -478,6 +478,7 @@ namespace LORLANIX.ModuleManagement
 			// below then clears FK32302.
 			switch (verifyType)
 			{
+				case eVerifyType.Pass: // a verify that raised no message (cModule.Verify), as ModuleNACRS1 takes it
 				case eVerifyType.Idle:
 				case eVerifyType.Critical: // stands for EMTErrors: no declared member of its own
 					if (fieldValueBlank == true)
@@ -561,6 +562,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			switch (verifyType)
 			{
+				case eVerifyType.Pass:
 				case eVerifyType.Idle:
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3988";
 					break;

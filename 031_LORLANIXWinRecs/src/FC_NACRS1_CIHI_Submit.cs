@@ -239,7 +239,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
     {
         cboInstNum.DropDownHeight = 500;
         cboInstNum.Items.Clear();
-        DataSet dsCareType = cGetLookUpTable.Execute("INST_LookUp", eModuleType.NACRS.ToString(), CoreController);
+        DataSet dsCareType = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), CoreController);
 
         using (dsCareType)
         {

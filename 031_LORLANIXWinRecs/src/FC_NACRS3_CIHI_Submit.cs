@@ -59,9 +59,9 @@ namespace LORLANIX.WinRecs
 
                 int selectedEditLibrary = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcEditLibNACRS3S"]);
                 // A saved edit library is used only when the profile grants edit library access.
-                // Otherwise, or when nothing was saved, it falls back to Full.
+                // Otherwise, or when nothing was saved, it falls back to System (720).
                 if (selectedEditLibrary == 0 || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessEditsEngine).ToUpper() != "Y")
-                    selectedEditLibrary = (int)eEditLibrary.Both;
+                    selectedEditLibrary = 720; // System: the EditLibrary key the sibling screens select by default
                 cSetWinRecsComboBoxKey.Execute(cboEditLibrary, selectedEditLibrary);
 
                 int selectedInstitution = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcInstNumNACRS3S"]);

@@ -184,7 +184,7 @@ namespace LORLANIX.WinRecs
             cboInstNum.DropDownHeight = 500;
             cboInstNum.Items.Clear();
 
-            using DataSet lookUpDataSet = cGetLookUpTable.Execute("INST_LookUp", eModuleType.OCAN.ToString(), CoreController);
+            using DataSet lookUpDataSet = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.OCAN).ToString(), CoreController);
 
             // A null result or no rows leaves the list empty. CheckFileSettings then rejects it,
             // because the institution key stays at or below zero.

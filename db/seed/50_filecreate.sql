@@ -965,14 +965,28 @@ RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, con
 LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_submit_cjrr3(tablename, province, institution, batchyear, batchperiod, datefrom, dateto, caretype, lorlanixcoder) $$;
 
 -- The submission screens' look-up codes (031 FC_*_CIHI_Submit: cGetLookUpList "EditLibrary", "DADCareType", "SDSCareType",
--- "AmcareTypeL0", "BatchPeriod"; 720, 1091, 2011 and 315 are the keys the screens select by default).
+-- "AmcareTypeL0", "BatchPeriod"; 720, 1091, 2011 and 315 are the keys the screens select by default). The NACRS Level 1-3 screens'
+-- care types ("AmcareTypeL1", "AmCareTypeL1", "AmCareType"): B all ambulatory care, B-C, B-D and B-E the groups fc_submit_load
+-- filters on; 320, the key the Level 1-3 screens fall back to, is B; the File* work areas select B-E (Levels 0-2) and B (Level 3).
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription) VALUES
   (720, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'S', 'S', 'System', 'System'),
   (721, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'C', 'C', 'Custom', 'Custom'),
   (722, '', '2000-01-01', '2099-12-31', 'EditLibrary', 'B', 'B', 'Both', 'Both'),
   (1091, '', '2000-01-01', '2099-12-31', 'DADCareType', 'A', 'A', 'Acute', 'Acute'),
   (2011, '', '2000-01-01', '2099-12-31', 'SDSCareType', 'D', 'D', 'Day Surgery', 'Day Surgery'),
-  (315, '', '2000-01-01', '2099-12-31', 'AmcareTypeL0', 'B', 'B', 'Ambulatory Care', 'Ambulatory Care')
+  (315, '', '2000-01-01', '2099-12-31', 'AmcareTypeL0', 'B', 'B', 'Ambulatory Care', 'Ambulatory Care'),
+  (320, '', '2000-01-01', '2099-12-31', 'AmcareTypeL1', 'B', 'B', 'Ambulatory Care', 'Ambulatory Care'),
+  (321, '', '2000-01-01', '2099-12-31', 'AmcareTypeL1', 'B-C', 'B-C', 'Clinic', 'Clinic'),
+  (322, '', '2000-01-01', '2099-12-31', 'AmcareTypeL1', 'B-D', 'B-D', 'Day Surgery', 'Day Surgery'),
+  (323, '', '2000-01-01', '2099-12-31', 'AmcareTypeL1', 'B-E', 'B-E', 'Emergency', 'Emergency'),
+  (324, '', '2000-01-01', '2099-12-31', 'AmCareTypeL1', 'B', 'B', 'Ambulatory Care', 'Ambulatory Care'),
+  (325, '', '2000-01-01', '2099-12-31', 'AmCareTypeL1', 'B-C', 'B-C', 'Clinic', 'Clinic'),
+  (326, '', '2000-01-01', '2099-12-31', 'AmCareTypeL1', 'B-D', 'B-D', 'Day Surgery', 'Day Surgery'),
+  (327, '', '2000-01-01', '2099-12-31', 'AmCareTypeL1', 'B-E', 'B-E', 'Emergency', 'Emergency'),
+  (328, '', '2000-01-01', '2099-12-31', 'AmCareType', 'B', 'B', 'Ambulatory Care', 'Ambulatory Care'),
+  (329, '', '2000-01-01', '2099-12-31', 'AmCareType', 'B-C', 'B-C', 'Clinic', 'Clinic'),
+  (330, '', '2000-01-01', '2099-12-31', 'AmCareType', 'B-D', 'B-D', 'Day Surgery', 'Day Surgery'),
+  (331, '', '2000-01-01', '2099-12-31', 'AmCareType', 'B-E', 'B-E', 'Emergency', 'Emergency')
 ON CONFLICT (recordid) DO NOTHING;
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
   SELECT 70000 + p, '', '2000-01-01', '2099-12-31', 'BatchPeriod', lpad(p::text, 2, '0'), lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0'), 'Period ' || lpad(p::text, 2, '0')

@@ -326,6 +326,32 @@ namespace WinRecs.Tests
             ((ToolStripButton)form.GetType().GetField("tsbFileCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
         }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
 
+        /// <summary>The Tools menu's CIHI Submission File window of the NACRS level, used with the keyboard: its institution, care type and
+        /// edit library lists read as shown (each entry's code, the selected one starred), Down on the institution list, 2024 typed
+        /// as the year, Down seven times on the period list (07, October), F12 (Create File), its questions answered Yes; the boxes' texts.</summary>
+        private static List<string> SubmitOctober2024ByKeys(fWinRecs window, eMaintenanceWorkType workType, List<string> lists) => UseTool(window, workType, form =>
+        {
+            ComboBox List(string name) => (ComboBox)Descendants(form).First(c => c.Name == name);
+            void Keys(Control control, params int[] keys) { foreach (int key in keys) { LookUpCodesAndInstitutionTests.Send(control, 0x100, key); if (key >= '0' && key <= '9') { LookUpCodesAndInstitutionTests.Send(control, 0x102, key); } } }
+            lists.AddRange(new[] { "cboInstNum", "cboCareType", "cboEditLibrary" }.Select(name => string.Join(" ", List(name).Items.Cast<WRComboBoxItem>().Select(i => (i == List(name).SelectedItem ? "*" : "") + i.Code))));
+            Keys(List("cboInstNum"), (int)System.Windows.Forms.Keys.Down);
+            Keys(Descendants(form).First(c => c.Name == "txtBatchYear"), '2', '0', '2', '4');
+            Keys(List("cboBatchPeriod"), Enumerable.Repeat((int)System.Windows.Forms.Keys.Down, 7).ToArray());
+            Keys(List("cboBatchPeriod"), (int)System.Windows.Forms.Keys.F12);
+        }, text => eMessageResponse.Yes);
+
+        /// <summary>Tools > NACRS > CIHI Facility Information File of the shipped NACRS institution for 2024 (see FacilityFile).</summary>
+        private static void NacrsFacilityFile(fWinRecs window)
+        {
+            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileNACRS_CIHI_Facility, "51003", "txtBatchYear", "2024", "cboReportProvince", "ON",
+                "txtAcuteCareNum", "51001", "txtFacilityName", "Hospital one", "txtFacilitySiteName", "Emergency", "txtSiteAddress1", "1 Main St",
+                "txtSiteCity", "Ottawa", "txtSitePostal", "K1A0B1", "txtContactNameP", "Pat Coder", "txtContactPhoneP", "6135550100",
+                "txtContactEMailP", "pat@example.test", "txtFax", "6135550101", "chkEmergFlag", "Y", "cboReportLevel", "D");
+            Assert.NotEmpty(refused);
+            Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", created));
+            Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + InstitutionNACRS + " and keycode = 'NACRS_FI_2024'"));
+        }
+
         internal static void InstitutionFile(fWinRecs window, eMaintenanceWorkType workType = eMaintenanceWorkType.FileDAD_CIHI_Institution, string institution = "51001", int institutionKey = Institution, string module = "DAD")
         {
             var (refused, created) = FacilityFile(window, workType, institution, "txtBatchYear", "2024", "cboReportProvince", "ON",
@@ -460,13 +486,7 @@ namespace WinRecs.Tests
             // The facility file of the year; two visits that pass Verify (the facility's province, the patient's health card
             // province and gender from their lists), the first with its main problem J189 of type M.
             ICoreController controller = SignedIn(out fWinRecs window);
-            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileNACRS_CIHI_Facility, "51003", "txtBatchYear", "2024", "cboReportProvince", "ON",
-                "txtAcuteCareNum", "51001", "txtFacilityName", "Hospital one", "txtFacilitySiteName", "Emergency", "txtSiteAddress1", "1 Main St",
-                "txtSiteCity", "Ottawa", "txtSitePostal", "K1A0B1", "txtContactNameP", "Pat Coder", "txtContactPhoneP", "6135550100",
-                "txtContactEMailP", "pat@example.test", "txtFax", "6135550101", "chkEmergFlag", "Y", "cboReportLevel", "D");
-            Assert.NotEmpty(refused);
-            Assert.True(created.Any(m => m.StartsWith("File created")), string.Join(" // ", created));
-            Assert.Equal("1", Scalar("select keyvalue from inst_settings where recordid = " + InstitutionNACRS + " and keycode = 'NACRS_FI_2024'"));
+            NacrsFacilityFile(window);
             EnterVisit(window, controller, eModuleID.CurrentNACRS0, "C36N1", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Gagnon",
                 FieldKeysNACRS.FirstName, "Lise", FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0800",
                 FieldKeysNACRS.ProblemCode, "J189", FieldKeysNACRS.ProblemType, "M"));
@@ -492,6 +512,40 @@ namespace WinRecs.Tests
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 4002 and islitesubmit = 4551")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionNACRS)));
             Assert.Equal(1L, Audits(InstitutionNACRS, Path.GetFileName(file)));
+
+            // Level 3's window opens with System, its edit library by default, selected; its period holds no Level 3 visit, so
+            // the period closure file (its control line only) is made.
+            var lists = new List<string>();
+            shown = SubmitOctober2024ByKeys(window, eMaintenanceWorkType.FileNACRS3_CIHI_Submit, lists);
+            Assert.Equal("B C *S", lists[2]);
+            string[] level3 = Directory.GetFiles(folder + "\\NACRS\\Submit", "NAC*");
+            Assert.True(level3.Length == 1, string.Join(" // ", shown));
+            Assert.StartsWith("051003M0044", File.ReadAllLines(level3[0]).Single());
+            window.Dispose();
+        }
+
+        [Fact]
+        public void NacrsLevel1Window_ListsTheNacrsInstitution_AndSubmitsAVisitEnteredInL1()
+        {
+            // The facility file of the year; a visit entered in Modules > Abstracting > L 1 with its main problem J189 of type M.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            NacrsFacilityFile(window);
+            EnterVisit(window, controller, eModuleID.CurrentNACRS3, "C108N1", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Lavoie",
+                FieldKeysNACRS.FirstName, "Anne", FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0800",
+                FieldKeysNACRS.ProblemCode, "J189", FieldKeysNACRS.ProblemType, "M"));
+
+            // Tools > NACRS Level 1 > CIHI Submission File lists the NACRS institution and the Level 1-3 care types (all ambulatory
+            // care B selected), and its file carries the visit.
+            var lists = new List<string>();
+            List<string> shown = SubmitOctober2024ByKeys(window, eMaintenanceWorkType.FileNACRS1_CIHI_Submit, lists);
+            Assert.Equal(new[] { "51003", "*B B-C B-D B-E" }, lists.Take(2));
+            string[] files = Directory.GetFiles(folder + "\\NACRS1\\Submit");
+            Assert.True(files.Length == 1, string.Join(" // ", shown));
+            string[] lines = File.ReadAllLines(files[0]);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("051003M0044", lines[0]);
+            Assert.Contains("Lavoie", lines[1]);
+            Assert.Equal("J189   M", lines[1].Substring(873, 8));
             window.Dispose();
         }
 
