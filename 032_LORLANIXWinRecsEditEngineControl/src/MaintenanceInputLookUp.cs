@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
       SearchMode = true;
 
-      string returnValue = "";
+      string returnValue = cShowMaintenanceLookUp.Execute(CoreControlDetail, MaintenanceInputProperty, value);
 
       if (returnValue == "-1")
       {

@@ -195,5 +195,31 @@ namespace WinRecs.Tests
                 eStringResourceMessages.RelocateSuccess, eStringResourceMessages.ChangeConfirm, eStringResourceMessages.ChangeSuccess }
                 .Select(m => window.CoreController.CoreControlDetail.StringResource[m]), shown);
         }
+
+        /// <summary>
+        /// A chart number typed into the merge's source box and Enter pressed reaches the look-up's search (cShowMaintenanceLookUp),
+        /// whose results window stops at its grid's Xceed key (refused by design); behind that stop the search for the typed
+        /// chart lists it, and a chart that does not exist lists nothing.
+        /// </summary>
+        [Fact]
+        public void SourceChartTypedWithEnter_StopsAtTheSearchsLicenceKey_AndBehindItListsTheChart()
+        {
+            Exception stop = null;
+            cMaintenanceInputProperty property = null;
+            ChartManagement(maintenance =>
+            {
+                MaintenanceInputBox source = Input(WorkArea<ChartManageMerge>(maintenance, eMaintenanceWorkAreaType.ChartMerge), "mibSource");
+                property = source.MaintenanceInputProperty;
+                TextBoxBase box = All(source).OfType<TextBoxBase>().Single(t => t.Visible);
+                foreach (char c in "M930001") { LookUpCodesAndInstitutionTests.Send(box, 0x100, c); LookUpCodesAndInstitutionTests.Send(box, 0x102, c); }
+                stop = Record.Exception(() => LookUpCodesAndInstitutionTests.Send(box, 0x100, (int)Keys.Return));
+            });
+            Assert.IsType<System.ComponentModel.LicenseException>(stop?.InnerException ?? stop);
+            Assert.Contains("fQueryResults", stop.ToString());
+
+            ICoreControlDetail detail = window.CoreController.CoreControlDetail;
+            Assert.Equal(new[] { Source.ToString() }, new cMaintenanceInputQuerySearch(detail, property, "M930001").Query().Tables[0].Select().Select(r => r["RecordID"].ToString()));
+            Assert.Empty(new cMaintenanceInputQuerySearch(detail, property, "M939999").Query().Tables[0].Rows);
+        }
     }
 }
