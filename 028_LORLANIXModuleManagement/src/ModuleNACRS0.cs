@@ -25,5 +25,20 @@ namespace LORLANIX.ModuleManagement
             Fields["FK32309"].FieldElements[1][eFieldValueKey.System] = "4550";
             return operations;
         }
+
+        /// <summary>
+        /// A submitted level 0 visit is IsFileCreate 4002 (031 FC_NACRS0_CIHI_SubmitData) and its pending correction 4012 (the
+        /// level 0 correction file's selection, 001 cFileLayoutCorrectCIHI_NACRS0; 028 cRecordDelete and 031
+        /// cReSetModuleFlags_NACRS pair them so), not level 1's 4003 and 4015: its save, delete and Set Correction Pending mark it.
+        /// </summary>
+        protected override bool CheckFileCreate() => Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002";
+
+        public override void SetFileCorrection()
+        {
+            if (!IsBatchVerify && CheckFileCreate())
+            {
+                Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4012";
+            }
+        }
     }
 }

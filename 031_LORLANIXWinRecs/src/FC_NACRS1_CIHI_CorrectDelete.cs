@@ -79,7 +79,7 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// Returns false only when validation fails. When the status is not Loaded, only the two
+        /// Returns false only when validation fails. Once the settings are loaded, only the two
         /// flags are updated and true is returned.
         /// </summary>
         public bool SyncSettings(bool isCreate)
@@ -87,7 +87,7 @@ namespace LORLANIX.WinRecs
             this.BatchFileSettings.IsFileCreate = isCreate;
             this.BatchFileSettings.CompleteReVerify = cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify));
 
-            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded)
+            if (this.BatchFileSettings.SettingStatus == eFileSettingStatus.NotLoaded)
             {
                 if (!CheckFileSettings())
                     return false;

@@ -1017,3 +1017,145 @@ INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, 
   (3024, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'D', 'D', 'Level D', 'Level D'),
   (3025, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'E', 'E', 'Level E', 'Level E')
 ON CONFLICT (recordid) DO NOTHING;
+
+-- NACRS correction and deletion (031 FC_NACRS0-3_CIHI_CorrectDeleteData through cGetStoredProcedureNameNACRS): which records,
+-- from 001's correction and deletion layouts (cFileLayoutCorrect/DeleteCIHI_NACRS0-3) and the status codes the modules and the
+-- windows write. A correction is a submitted visit changed since, not deleted: levels 0 and 3 submitted IsFileCreate 4002 with
+-- IsCorrect 4012, levels 1 and 2 submitted 4003 with 4015 (028 ModuleNACRS0-3.SetFileCorrection on save, 031 cReSetModuleFlags_NACRS;
+-- the windows then write 4013 / 4016). A deletion is a submitted visit deleted since (VH_Record.IsDelete 1 or 3, which 028
+-- cRecordDelete sets, with IsCorrect 4012 / 4015). Both of the level's IsLiteSubmit, institution, admit date and care type as the
+-- submission load takes them, with IsValid/IsCustomValid as the window's own sync codes them, in the work table named tableName.
+CREATE OR REPLACE FUNCTION fc_nacrs_correctdelete_load(tablename text, institution integer, datefrom text, dateto text, caretype text,
+    lite integer, filecreate bigint, correct bigint, validcodes bigint[], warncodes bigint[])
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE plpgsql AS $$
+DECLARE
+    work text := lower(tablename);
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', work);
+    EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, isvalid integer, iscustomvalid integer)', work);
+    EXECUTE format('INSERT INTO %I SELECT r.recordid, CASE WHEN s.isvalid = ANY ($1) THEN 0 WHEN s.isvalid = ANY ($2) THEN 4 ELSE 3 END, '
+        || 'CASE WHEN s.iscustomvalid IN (3988, 4010) THEN 0 WHEN s.iscustomvalid = 3989 THEN 4 ELSE 3 END '
+        || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid LEFT JOIN lu_miscodes m ON m.recordid = v.miscode '
+        || 'WHERE coalesce(r.isprofile, 0) = 0 AND r.apptype = 30000 AND s.isfilecreate = $3 '
+        || 'AND CASE WHEN $4 IS NULL THEN r.isdelete IN (1, 3) ELSE coalesce(r.isdelete, 0) = 0 AND s.iscorrect = $4 END '
+        || 'AND CASE WHEN $5 = 1 THEN s.islitesubmit IN (4550, 4551) ELSE coalesce(s.islitesubmit, 0) IN (0, 4552) END '
+        || 'AND v.institutionnumber = $6 AND v.admitdate::date BETWEEN $7::date AND $8::date AND ($9 NOT LIKE ''B-%%'' OR m.amcaregroup = ANY ('
+        || 'CASE $9 WHEN ''B-C'' THEN ARRAY[''CL'', ''DI'', ''OT''] WHEN ''B-D'' THEN ARRAY[''DS''] ELSE ARRAY[''ED''] END)) ORDER BY r.recordid', work)
+        USING validcodes, warncodes, filecreate, correct, lite, institution, datefrom, dateto, coalesce(caretype, '');
+    RETURN QUERY EXECUTE format('SELECT recordid, isvalid, iscustomvalid FROM %I ORDER BY recordid', work);
+END $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_load0(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 1, 4002, 4012, ARRAY[3981], ARRAY[3982, 3985, 3986]) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_delete_load0(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 1, 4002, NULL, ARRAY[3981], ARRAY[3982, 3985, 3986]) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_load1(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, 4015, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007]) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_delete_load1(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, NULL, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007]) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_load2(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_correct_load1(tablename, institution, datefrom, dateto, caretype) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_delete_load2(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_delete_load1(tablename, institution, datefrom, dateto, caretype) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_load3(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4002, 4012, ARRAY[3981], ARRAY[3982, 3985]) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_delete_load3(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4002, NULL, ARRAY[3981], ARRAY[3982, 3985]) $$;
+
+-- The correction file's lines: the work table's verified records (System library: the windows build their settings with it),
+-- listed under the window's layout (156, 136, 138, 140) for its status, assessment and history statements, each with the
+-- submission line's element columns (001's correction layouts take the submission element lists; the levels' groups are 155's).
+DROP TYPE IF EXISTS fc_nacrs_line CASCADE;
+CREATE TYPE fc_nacrs_line AS (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text, admissionelements text, dischargeelements text, providerelements text, diagnosiselements text, interventionelements text, intervanaestelements text, bloodelements text, reproductiveelements text, miselements text, intervdateelements text, dischargeelements2 text, clusterelements text, clinicalelements text, projectelements text, mentalelements text, edelements text, bloodelements2 text, edvselements text, fiscal2022elements text);
+CREATE OR REPLACE FUNCTION fc_nacrs_correct_cihi(tablename text, layout integer, institution integer, batchyear text, batchperiod text)
+RETURNS SETOF fc_nacrs_line LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, layout, institution, batchyear, batchperiod, 0, 0, 0);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(155, 'ControlElements', l.recordid, 30000), fc_elements(155, 'DemographicElements', l.recordid, 30000),
+        fc_elements(155, 'AdmissionElements', l.recordid, 30000), fc_elements(155, 'DischargeElements', l.recordid, 30000),
+        fc_elements(155, 'ProviderElements', l.recordid, 30000), fc_elements(155, 'DiagnosisElements', l.recordid, 30000),
+        fc_elements(155, 'InterventionElements', l.recordid, 30000), fc_elements(155, 'IntervAnaestElements', l.recordid, 30000),
+        fc_elements(155, 'BloodElements', l.recordid, 30000), fc_elements(155, 'ReproductiveElements', l.recordid, 30000),
+        fc_elements(155, 'MISElements', l.recordid, 30000), fc_elements(155, 'IntervDateElements', l.recordid, 30000),
+        fc_elements(155, 'DischargeElements2', l.recordid, 30000), fc_elements(155, 'ClusterElements', l.recordid, 30000),
+        fc_elements(155, 'ClinicalElements', l.recordid, 30000), fc_elements(155, 'ProjectElements', l.recordid, 30000),
+        fc_elements(155, 'MentalElements', l.recordid, 30000), fc_elements(155, 'EDElements', l.recordid, 30000),
+        fc_elements(155, 'BloodElements2', l.recordid, 30000), fc_elements(155, 'EDVSElements', l.recordid, 30000),
+        fc_elements(155, 'Fiscal2022Elements', l.recordid, 30000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = layout AND l.institutionnumber = fc_nacrs_correct_cihi.institution AND l.batchyear = fc_nacrs_correct_cihi.batchyear::integer
+        AND l.batchperiod = fc_nacrs_correct_cihi.batchperiod
+    ORDER BY l.abstractnumber;
+END $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_cihi0(tablename text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS SETOF fc_nacrs_line LANGUAGE sql AS $$ SELECT * FROM fc_nacrs_correct_cihi(tablename, 156, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_cihi1(tablename text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS SETOF fc_nacrs_line LANGUAGE sql AS $$ SELECT * FROM fc_nacrs_correct_cihi(tablename, 136, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_cihi2(tablename text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer, usegrouper integer DEFAULT 0)
+RETURNS SETOF fc_nacrs_line LANGUAGE sql AS $$ SELECT * FROM fc_nacrs_correct_cihi(tablename, 138, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_cihi3(tablename text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS SETOF fc_nacrs_line LANGUAGE sql AS $$ SELECT * FROM fc_nacrs_correct_cihi(tablename, 140, institution, batchyear, batchperiod) $$;
+
+-- The deletion lines (every level): each record of the deletion work table with its control elements, marked first as 001's
+-- deletion layouts mark the record for its line (SubmitRecordType FK30009 2, FileCreateDate FK30018 today) before they purge it.
+CREATE OR REPLACE FUNCTION nacrs_2022_delete_cihi(tablename text, batchyear text, batchperiod text)
+RETURNS TABLE (recordid bigint, controlelements text) LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('UPDATE nacrs_abstract a SET submitrecordtype = ''2'' FROM %I t WHERE t.recordid = a.recordid', lower(tablename));
+    EXECUTE format('UPDATE vh_status s SET filecreatedate = to_char(now(), ''YYYY/MM/DD'') FROM %I t WHERE t.recordid = s.recordid', lower(tablename));
+    RETURN QUERY EXECUTE format('SELECT t.recordid, fc_elements(155, ''ControlElements'', t.recordid, 30000) FROM %I t ORDER BY t.recordid', lower(tablename));
+END $$;
+
+-- Level 3's CJRR files, when the institution keeps CJRR worksheets (UseWorkSheetCJRR): corrections are the correction file's
+-- verified records whose CJRR data is pending correction (VH_CJRR.IsCorrect 1, which the window then sets to 2), listed under 160,
+-- with the CJRR submission file's elements (layout 159); deletions are the deletion work table's records with a VH_CJRR_Deleted row.
+CREATE OR REPLACE FUNCTION nacrs_2022_correct_cjrr3(tablename text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS TABLE (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, cjrrintervelements text, cjrr1elements text, cjrr2elements text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, 160, institution, batchyear, batchperiod, 0, 0, 0);
+    DELETE FROM w3_filecreaterecordlist l WHERE l.layouttype = 160 AND l.institutionnumber = nacrs_2022_correct_cjrr3.institution
+        AND NOT EXISTS (SELECT 1 FROM vh_cjrr cj WHERE cj.recordid = l.recordid AND cj.iscorrect = 1);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber,
+        fc_elements(159, 'ControlElements', l.recordid, 30000), fc_elements(159, 'CJRRIntervElements', l.recordid, 30000),
+        fc_elements(159, 'CJRR1Elements', l.recordid, 30000), fc_elements(159, 'CJRR2Elements', l.recordid, 30000)
+    FROM w3_filecreaterecordlist l
+    WHERE l.layouttype = 160 AND l.institutionnumber = nacrs_2022_correct_cjrr3.institution AND l.batchyear = nacrs_2022_correct_cjrr3.batchyear::integer
+        AND l.batchperiod = nacrs_2022_correct_cjrr3.batchperiod
+    ORDER BY l.abstractnumber;
+END $$;
+CREATE OR REPLACE FUNCTION nacrs_2022_delete_cjrr(tablename text) RETURNS TABLE (recordid bigint, controlelements text) LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY EXECUTE format('SELECT t.recordid, fc_elements(159, ''ControlElements'', t.recordid, 30000) FROM %I t '
+        || 'WHERE EXISTS (SELECT 1 FROM vh_cjrr_deleted d WHERE d.recordid = t.recordid) ORDER BY t.recordid', lower(tablename));
+END $$;
+
+-- PurgeCIHI, the window's last statement after the file is written: the deleted visits the deletion lines reported are purged, as
+-- 001's deletion layouts purge each record after its line (028 ModuleNACRS1.Purge: its AUD_Purge row by the user, then cPurgeNACRS
+-- clears the visit from its tables; those the schema lacks are skipped).
+CREATE OR REPLACE FUNCTION nacrs_2022_purgecihi(tablename text, userid text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    t text;
+BEGIN
+    EXECUTE format('INSERT INTO aud_purge (moduletype, appid, recordid, chartnumber, visitdate, visittime, purgeuserid, purgedate, purgetime, isfilecreate, isfilecorrect) '
+        || 'SELECT 30000, r.appid, r.recordid, r.chartnumber, v.visitdate, v.visittime, $1::integer, now(), now(), s.isfilecreate, s.iscorrect '
+        || 'FROM %I w JOIN vh_record r ON r.recordid = w.recordid LEFT JOIN vh_visit v ON v.recordid = r.recordid LEFT JOIN vh_status s ON s.recordid = r.recordid', lower(tablename))
+        USING userid;
+    FOREACH t IN ARRAY ARRAY['vh_profile', 'vh_demographic', 'vh_visit', 'vh_status', 'vh_filecreatehistory', 'vh_interchangehistory', 'vh_record',
+        'vh_cjrr', 'vh_cjrr_parts', 'nacrs_abstract', 'nacrs_assessment', 'nacrs_visit', 'nacrs_demographic', 'nacrs_admission', 'nacrs_discharge',
+        'nacrs_calculated', 'nacrs_injury', 'nacrs_clinicaldecision', 'nacrs_specialist', 'nacrs_ancillary', 'nacrs_basicoption', 'nacrs_blood',
+        'nacrs_consults', 'nacrs_death', 'nacrs_diagnosis', 'nacrs_dischargediagnosis', 'nacrs_intervention', 'nacrs_mentalhealth', 'nacrs_mis',
+        'nacrs_presentingcomplaints', 'nacrs_project', 'nacrs_provider', 'nacrs_reproductivecare', 'nacrs_cancercare', 'nacrs_radiation',
+        'nacrs_systemicdrug', 'nacrs_userdefinedset1', 'nacrs_userdefinedset2', 'nacrs_userdefinedset3', 'nacrs_userdefinedset4',
+        'nacrs_userdefinedset5', 'nacrs_recordnotes'] LOOP
+        IF to_regclass(t) IS NOT NULL THEN
+            EXECUTE format('DELETE FROM %I WHERE recordid IN (SELECT recordid FROM %I)', t, lower(tablename));
+        END IF;
+    END LOOP;
+END $$;

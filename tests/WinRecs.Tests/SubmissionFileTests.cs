@@ -260,7 +260,7 @@ namespace WinRecs.Tests
                 if (tool == null)
                 {
                     tool = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !(f is fMessageBoxScreen));
-                    if (tool != null) { Form opened = tool; opened.BeginInvoke(new Action(() => { use(opened); used = true; })); }
+                    if (tool != null) { Form opened = tool; opened.BeginInvoke(new Action(() => { try { use(opened); } finally { used = true; } })); }
                 }
                 // Closed outside this tick, so that a question the closing asks is answered by the next ticks.
                 else if (used && tool.Visible && !Application.OpenForms.OfType<fMessageBoxScreen>().Any(b => b.Visible)) { used = false; tool.BeginInvoke(new Action(() => { tool.Close(); used = true; })); }
@@ -455,7 +455,7 @@ namespace WinRecs.Tests
         }
 
         [Fact]
-        public void NacrsLevel0PeriodWithVisits_IsSubmittedOneAbstractPerVisit()
+        public void NacrsLevel0PeriodWithVisits_IsSubmittedOneAbstractPerVisit_ThenItsCorrectionAndDeletion()
         {
             // The facility file of the year; two visits that pass Verify (the facility's province, the patient's health card
             // province and gender from their lists), the first with its main problem J189 of type M.
@@ -492,6 +492,38 @@ namespace WinRecs.Tests
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 4002 and islitesubmit = 4551")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from lock_batch where institutionnumber = " + InstitutionNACRS)));
             Assert.Equal(1L, Audits(InstitutionNACRS, Path.GetFileName(file)));
+
+            // Then the first visit found (Actions > Find), edited, its name retyped and saved, the second found and deleted:
+            // NACRS Level 0's CIHI Correction/Deletion File writes the changed visit's line and the deleted one's control line, marks
+            // the correction sent and purges the deleted visit; levels 1 to 3 have none of theirs in the period.
+            IModule module = OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS0);
+            foreach (string chart in new[] { "C36N1", "C36N2" })
+            {
+                Criteria(controller, eModuleID.CurrentNACRS0, FieldKeysNACRS.ChartNumber, chart);
+                Answering(text => eMessageResponse.Yes, () =>
+                {
+                    window.mnuActionsFind.PerformClick();
+                    if (chart == "C36N2") { window.mnuActionsDelete.PerformClick(); return; }
+                    window.mnuActionsEdit.PerformClick();
+                    module.GetFieldElement(FieldKeysNACRS.LastName)[eFieldValueKey.Input] = "Tremblay";
+                    window.mnuActionsSave.PerformClick();
+                }, PickTheChart);
+            }
+            module.Close();
+            shown = SubmitOctober2024(window, eMaintenanceWorkType.FileNACRS0_CIHI_CorrectDelete, "51003");
+            lines = File.ReadAllLines(Assert.Single(Directory.GetFiles(folder + "\\NACRS0\\Correct")));
+            Assert.True(lines.Length == 3, string.Join(" // ", shown.Concat(lines)));
+            Assert.StartsWith("051003M004407", lines[0]);
+            Assert.Contains("Tremblay", lines[1]);
+            Assert.StartsWith("C36N2", lines[2]);
+            Assert.Contains("2024/10/0909:302", lines[2]); // the visit, then record type 2 (deletion)
+            Assert.DoesNotContain("Cote", lines[2]); // the control elements only
+            Assert.Equal("4013", Scalar("select string_agg(iscorrect::text, ',') from vh_status where recordid in (" + records + ")"));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from vh_record where chartnumber = 'C36N2'")));
+            foreach (var level in new[] { eMaintenanceWorkType.FileNACRS1_CIHI_CorrectDelete, eMaintenanceWorkType.FileNACRS2_CIHI_CorrectDelete, eMaintenanceWorkType.FileNACRS3_CIHI_CorrectDelete })
+            {
+                Assert.Contains("There are no records that match the selected criteria", SubmitOctober2024(window, level, "51003"));
+            }
             window.Dispose();
         }
 
