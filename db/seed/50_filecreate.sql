@@ -1017,3 +1017,161 @@ INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, 
   (3024, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'D', 'D', 'Level D', 'Level D'),
   (3025, '', '2000-01-01', '2099-12-31', 'ReportingLevelCode', 'E', 'E', 'Level E', 'Level E')
 ON CONFLICT (recordid) DO NOTHING;
+
+-- DAD and SDS correction and deletion
+-- (031 FC_DAD/SDS_CIHI_CorrectData and _DeleteData behind Tools > DAD/SDS > CIHI Correction / Deletion File;
+-- cGetStoredProcedureNameDAD/SDS: "DAD_2022_" / "SDS_2022_" + piece). A correction takes a submitted record (IsFileCreate
+-- 2082 / 16082) changed since: the module's save of a submitted record sets IsCorrect 2092 / 16092 (028 ModuleCCR/ModuleSDS
+-- SetFileCorrection), the file sets 2093 / 16093 (cReSetFileCorrectDAD puts back 2091), as 001's cFileCorrectCIHI_DAD selects
+-- them; a deletion takes a submitted record deleted since (VH_Record.IsDelete 1 or 3, 028 cRecordDelete; 001
+-- cFileLayoutDeleteCIHI_DAD). Both in the discharge dates, at most 999 per file (001's "top 999"), in visit date and chart order.
+-- Layouts: correction 133 (MADE 173) and 163 (183) hold the submission's groups; deletion 141 (174) and 164 (184) only the
+-- control group (001 cFileElementsDeleteCIHI_DAD/SDS: 0101-0109, the submitted institution, batch and abstract numbers) with the
+-- transaction type (0107, the abstract's RecordType) D, as 001's layout sets it.
+INSERT INTO fc_submitgroup (layouttype, elementcolumn, groupid)
+  SELECT l.c, s.elementcolumn, s.groupid FROM fc_submitgroup s JOIN (VALUES (132, 133), (172, 173), (162, 163), (182, 183)) l (s, c) ON s.layouttype = l.s
+  UNION ALL VALUES (141, 'ControlElements', 10000), (174, 'ControlElements', 10000), (164, 'ControlElements', 20000), (184, 'ControlElements', 20000);
+
+CREATE OR REPLACE FUNCTION fc_correct_records(institution integer, datefrom text, dateto text, apptype integer, filecreated bigint, tocorrect bigint, deleted boolean)
+RETURNS TABLE (recordid bigint, isvalid bigint, iscustomvalid bigint) LANGUAGE sql AS $$
+    SELECT r.recordid, s.isvalid, s.iscustomvalid FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid
+    WHERE coalesce(r.isprofile, 0) = 0 AND r.apptype = $4 AND v.institutionnumber = $1 AND v.dischargedate::date BETWEEN $2::date AND $3::date
+        AND s.isfilecreate = $5 AND CASE WHEN $7 THEN r.isdelete IN (1, 3) ELSE coalesce(r.isdelete, 0) = 0 AND s.iscorrect = $6 END
+    ORDER BY v.visitdate, r.chartnumber, r.recordid $$;
+
+-- The load: those records into the work table, IsValid and IsCustomValid as the screen's sync reads them (0, 4, else 3).
+CREATE OR REPLACE FUNCTION fc_correct_load(tablename text, institution integer, datefrom text, dateto text, apptype integer, filecreated bigint,
+    tocorrect bigint, deleted boolean, validcodes bigint[], warncodes bigint[], customvalidcodes bigint[], customwarncodes bigint[])
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE plpgsql AS $$
+DECLARE
+    work text := lower(tablename);
+BEGIN
+    EXECUTE format('DROP TABLE IF EXISTS %I', work);
+    EXECUTE format('CREATE TABLE %I (recordid bigint NOT NULL, isvalid integer, iscustomvalid integer)', work);
+    EXECUTE format('INSERT INTO %I SELECT c.recordid, CASE WHEN c.isvalid = ANY ($8) THEN 0 WHEN c.isvalid = ANY ($9) THEN 4 ELSE 3 END, '
+        || 'CASE WHEN c.iscustomvalid = ANY ($10) THEN 0 WHEN c.iscustomvalid = ANY ($11) THEN 4 ELSE 3 END '
+        || 'FROM fc_correct_records($1, $2, $3, $4, $5, $6, $7) c LIMIT 999', work)
+        USING institution, datefrom, dateto, apptype, filecreated, tocorrect, deleted, validcodes, warncodes, customvalidcodes, customwarncodes;
+    RETURN QUERY EXECUTE format('SELECT recordid, isvalid, iscustomvalid FROM %I ORDER BY recordid', work);
+END $$;
+
+-- The correction file's lines: the records fc_submit_list lists under the layout (those verified under the System library), with
+-- the CIHI (fc_cihi_line) or MADE (fc_made_line) element columns of DAD and SDS.
+DROP TYPE IF EXISTS fc_cihi_line CASCADE;
+CREATE TYPE fc_cihi_line AS (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, fiscal2022elements text, controlelements2 text,
+    demographicelements text, admissionelements text, dischargeelements text, patserviceelements text, providerelements text,
+    diagnosiselements text, cancerstageelements text, interventionelements text, scuelements text, bopelements text, mentalelements text,
+    bloodelements text, reproductiveelements text, grouperelements text, projectelements text, fiscal2018elements text, cjrrintervelements text,
+    cjrr1elements text, cjrr2elements text, cjrr3elements text, cjrr4elements text, mental2elements text, blood2elements text);
+DROP TYPE IF EXISTS fc_made_line CASCADE;
+CREATE TYPE fc_made_line AS (recordid bigint, batchnumber integer, abstractnumber integer, controlelements text, demographicelements text,
+    abstractidentificationelements text, nonresidentinfoelements text, deathinfoelements text, obstetricalinformationelements text,
+    newbornstillborninformationelements text, alternatelevelcareelements text, mentalhealthelements text, supplementaldataelements text,
+    designationnonalcdelayelements text, facilitytransferselements text, emergencyroomelements text, newfield2008_2009elements text,
+    newfield2011_2012elements text, newfield2013_2014elements text, newfield2014_2015elements text, alternatelevelcareelements2 text);
+CREATE OR REPLACE FUNCTION fc_cihi_lines(tablename text, layout integer, module integer, institution integer, batchyear text, batchperiod text)
+RETURNS SETOF fc_cihi_line LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, layout, institution, batchyear, batchperiod, 0, 0, 0);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber, fc_elements(layout, 'ControlElements', l.recordid, module),
+        fc_elements(layout, 'Fiscal2022Elements', l.recordid, module), fc_elements(layout, 'ControlElements2', l.recordid, module),
+        fc_elements(layout, 'DemographicElements', l.recordid, module), fc_elements(layout, 'AdmissionElements', l.recordid, module),
+        fc_elements(layout, 'DischargeElements', l.recordid, module), fc_elements(layout, 'PatServiceElements', l.recordid, module),
+        fc_elements(layout, 'ProviderElements', l.recordid, module), fc_elements(layout, 'DiagnosisElements', l.recordid, module),
+        fc_elements(layout, 'CancerStageElements', l.recordid, module), fc_elements(layout, 'InterventionElements', l.recordid, module),
+        fc_elements(layout, 'SCUElements', l.recordid, module), fc_elements(layout, 'BOPElements', l.recordid, module),
+        fc_elements(layout, 'MentalElements', l.recordid, module), fc_elements(layout, 'BloodElements', l.recordid, module),
+        fc_elements(layout, 'ReproductiveElements', l.recordid, module), fc_elements(layout, 'GrouperElements', l.recordid, module),
+        fc_elements(layout, 'ProjectElements', l.recordid, module), fc_elements(layout, 'Fiscal2018Elements', l.recordid, module),
+        fc_elements(layout, 'CJRRIntervElements', l.recordid, module), fc_elements(layout, 'CJRR1Elements', l.recordid, module),
+        fc_elements(layout, 'CJRR2Elements', l.recordid, module), fc_elements(layout, 'CJRR3Elements', l.recordid, module),
+        fc_elements(layout, 'CJRR4Elements', l.recordid, module), fc_elements(layout, 'Mental2Elements', l.recordid, module),
+        fc_elements(layout, 'Blood2Elements', l.recordid, module)
+    FROM w3_filecreaterecordlist l WHERE l.layouttype = layout AND l.institutionnumber = fc_cihi_lines.institution
+        AND l.batchyear = fc_cihi_lines.batchyear::integer AND l.batchperiod = fc_cihi_lines.batchperiod ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+CREATE OR REPLACE FUNCTION fc_made_lines(tablename text, layout integer, module integer, institution integer, batchyear text, batchperiod text)
+RETURNS SETOF fc_made_line LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fc_submit_list(tablename, layout, institution, batchyear, batchperiod, 0, 0, 0);
+    RETURN QUERY SELECT l.recordid, l.batchnumber, l.abstractnumber, fc_elements(layout, 'ControlElements', l.recordid, module),
+        fc_elements(layout, 'DemographicElements', l.recordid, module), fc_elements(layout, 'AbstractIdentificationElements', l.recordid, module),
+        fc_elements(layout, 'NonResidentInfoElements', l.recordid, module), fc_elements(layout, 'DeathInfoElements', l.recordid, module),
+        fc_elements(layout, 'ObstetricalInformationElements', l.recordid, module), fc_elements(layout, 'NewbornStillbornInformationElements', l.recordid, module),
+        fc_elements(layout, 'AlternateLevelCareElements', l.recordid, module), fc_elements(layout, 'MentalHealthElements', l.recordid, module),
+        fc_elements(layout, 'SupplementalDataElements', l.recordid, module), fc_elements(layout, 'DesignationNonALCDelayElements', l.recordid, module),
+        fc_elements(layout, 'FacilityTransfersElements', l.recordid, module), fc_elements(layout, 'EmergencyRoomElements', l.recordid, module),
+        fc_elements(layout, 'NewField2008_2009Elements', l.recordid, module), fc_elements(layout, 'NewField2011_2012Elements', l.recordid, module),
+        fc_elements(layout, 'NewField2013_2014Elements', l.recordid, module), fc_elements(layout, 'NewField2014_2015Elements', l.recordid, module),
+        fc_elements(layout, 'AlternateLevelCareElements2', l.recordid, module)
+    FROM w3_filecreaterecordlist l WHERE l.layouttype = layout AND l.institutionnumber = fc_made_lines.institution
+        AND l.batchyear = fc_made_lines.batchyear::integer AND l.batchperiod = fc_made_lines.batchperiod ORDER BY l.batchnumber, l.abstractnumber;
+END $$;
+
+-- The deletion file's lines: every record of the work table, transaction type D, its control group.
+CREATE OR REPLACE FUNCTION fc_delete_lines(tablename text, layout integer, module text) RETURNS TABLE (recordid bigint, controlelements text) LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('UPDATE %I a SET recordtype = %L FROM %I t WHERE a.recordid = t.recordid', module || '_abstract', 'D', lower(tablename));
+    RETURN QUERY EXECUTE format('SELECT t.recordid, fc_elements($1, %L, t.recordid, $2) FROM %I t ORDER BY t.recordid', 'ControlElements', lower(tablename))
+        USING layout, CASE module WHEN 'dad' THEN 10000 ELSE 20000 END;
+END $$;
+
+-- PurgeCIHI, run with the deletion file's audit: the records sent deleted are purged as 001's deletion layout purges them (Module.Purge,
+-- 028 cPurgeDAD/cPurgeSDS: the record's rows of its VH_ and module tables), each audited in AUD_Purge (as 028 cSavePurgeLog) by the user.
+CREATE OR REPLACE FUNCTION fc_purge_records(tablename text, userid text, module text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+    t text;
+BEGIN
+    EXECUTE format('INSERT INTO aud_purge (moduletype, appid, recordid, institutionnumber, chartnumber, purgeuserid, purgedate, purgetime, batchyear, batchperiod, '
+        || 'batchnumber, abstractnumber, isvalid, isfilecreate, isfilecorrect, deletereason) SELECT r.apptype, r.appid, r.recordid, i.validatecode, r.chartnumber, $1::integer, '
+        || 'now(), now(), a.batchyear, a.batchperiod, a.batchnumber, a.abstractnumber, s.isvalid, s.isfilecreate, s.iscorrect, r.deletereason FROM %I w '
+        || 'JOIN vh_record r ON r.recordid = w.recordid LEFT JOIN vh_visit v ON v.recordid = r.recordid LEFT JOIN inst_lookup i ON i.recordid = v.institutionnumber '
+        || 'LEFT JOIN vh_status s ON s.recordid = r.recordid LEFT JOIN %I a ON a.recordid = r.recordid', lower(tablename), module || '_abstract') USING userid;
+    FOR t IN SELECT c.table_name FROM information_schema.columns c JOIN information_schema.tables b ON b.table_schema = c.table_schema AND b.table_name = c.table_name
+             WHERE c.table_schema = current_schema() AND b.table_type = 'BASE TABLE' AND c.column_name = 'recordid'
+               AND (c.table_name LIKE 'vh\_%' OR c.table_name LIKE module || '\_%') LOOP
+        EXECUTE format('DELETE FROM %I WHERE recordid IN (SELECT recordid FROM %I)', t, lower(tablename));
+    END LOOP;
+END $$;
+
+-- DAD (module 10000): correction 133 / MADE 173, deletion 141 / MADE 174.
+CREATE OR REPLACE FUNCTION dad_2022_correct_load(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_correct_load(tablename, institution, datefrom, dateto, 10000, 2082, 2092, false, ARRAY[2061]::bigint[], ARRAY[2062]::bigint[], ARRAY[2176, 2179]::bigint[], ARRAY[2177]::bigint[]) $$;
+CREATE OR REPLACE FUNCTION dad_2022_delete_load(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_correct_load(tablename, institution, datefrom, dateto, 10000, 2082, 2092, true, ARRAY[2061]::bigint[], ARRAY[2062]::bigint[], ARRAY[2176, 2179]::bigint[], ARRAY[2177]::bigint[]) $$;
+CREATE OR REPLACE FUNCTION dad_2022_correct_fullcount(institution integer, datefrom text, dateto text, caretype text) RETURNS TABLE (recordcount bigint) LANGUAGE sql AS $$
+    SELECT count(*) FROM fc_correct_records(institution, datefrom, dateto, 10000, 2082, 2092, false) $$;
+CREATE OR REPLACE FUNCTION dad_2022_delete_fullcount(institution integer, datefrom text, dateto text, caretype text) RETURNS TABLE (recordcount bigint) LANGUAGE sql AS $$
+    SELECT count(*) FROM fc_correct_records(institution, datefrom, dateto, 10000, 2082, 2092, true) $$;
+CREATE OR REPLACE FUNCTION dad_2022_correct_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS SETOF fc_cihi_line LANGUAGE sql AS $$ SELECT * FROM fc_cihi_lines(tablename, 133, 10000, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION dad_2022_correct_made(tablename text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS SETOF fc_made_line LANGUAGE sql AS $$ SELECT * FROM fc_made_lines(tablename, 173, 10000, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION dad_2022_delete_cihi(tablename text, batchyear text, batchperiod text) RETURNS TABLE (recordid bigint, controlelements text) LANGUAGE sql AS $$
+    SELECT * FROM fc_delete_lines(tablename, 141, 'dad') $$;
+CREATE OR REPLACE FUNCTION dad_2022_delete_made(tablename text, batchyear text, batchperiod text) RETURNS TABLE (recordid bigint, controlelements text) LANGUAGE sql AS $$
+    SELECT * FROM fc_delete_lines(tablename, 174, 'dad') $$;
+CREATE OR REPLACE FUNCTION dad_2022_purgecihi(tablename text, userid text) RETURNS void LANGUAGE sql AS $$ SELECT fc_purge_records(tablename, userid, 'dad') $$;
+
+-- SDS (module 20000): correction 163 / MADE 183, deletion 164 / MADE 184.
+CREATE OR REPLACE FUNCTION sds_2022_correct_load(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_correct_load(tablename, institution, datefrom, dateto, 20000, 16082, 16092, false, ARRAY[16061]::bigint[], ARRAY[16062]::bigint[], ARRAY[16064, 16067]::bigint[], ARRAY[16065]::bigint[]) $$;
+CREATE OR REPLACE FUNCTION sds_2022_delete_load(tablename text, institution integer, datefrom text, dateto text, caretype text)
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
+    SELECT * FROM fc_correct_load(tablename, institution, datefrom, dateto, 20000, 16082, 16092, true, ARRAY[16061]::bigint[], ARRAY[16062]::bigint[], ARRAY[16064, 16067]::bigint[], ARRAY[16065]::bigint[]) $$;
+CREATE OR REPLACE FUNCTION sds_2022_correct_fullcount(institution integer, datefrom text, dateto text, caretype text) RETURNS TABLE (recordcount bigint) LANGUAGE sql AS $$
+    SELECT count(*) FROM fc_correct_records(institution, datefrom, dateto, 20000, 16082, 16092, false) $$;
+CREATE OR REPLACE FUNCTION sds_2022_delete_fullcount(institution integer, datefrom text, dateto text, caretype text) RETURNS TABLE (recordcount bigint) LANGUAGE sql AS $$
+    SELECT count(*) FROM fc_correct_records(institution, datefrom, dateto, 20000, 16082, 16092, true) $$;
+CREATE OR REPLACE FUNCTION sds_2022_correct_cihi(tablename text, province text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS SETOF fc_cihi_line LANGUAGE sql AS $$ SELECT * FROM fc_cihi_lines(tablename, 163, 20000, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION sds_2022_correct_made(tablename text, institution integer, batchyear text, batchperiod text, lorlanixcoder integer)
+RETURNS SETOF fc_made_line LANGUAGE sql AS $$ SELECT * FROM fc_made_lines(tablename, 183, 20000, institution, batchyear, batchperiod) $$;
+CREATE OR REPLACE FUNCTION sds_2022_delete_cihi(tablename text, batchyear text, batchperiod text) RETURNS TABLE (recordid bigint, controlelements text) LANGUAGE sql AS $$
+    SELECT * FROM fc_delete_lines(tablename, 164, 'sds') $$;
+CREATE OR REPLACE FUNCTION sds_2022_delete_made(tablename text, batchyear text, batchperiod text) RETURNS TABLE (recordid bigint, controlelements text) LANGUAGE sql AS $$
+    SELECT * FROM fc_delete_lines(tablename, 184, 'sds') $$;
+CREATE OR REPLACE FUNCTION sds_2022_purgecihi(tablename text, userid text) RETURNS void LANGUAGE sql AS $$ SELECT fc_purge_records(tablename, userid, 'sds') $$;

@@ -454,6 +454,92 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        /// <summary>
+        /// Two visits of October 2024 of the module entered (<paramref name="visit"/>: the fields of a chart and last name) and
+        /// submitted; then the first found, edited (its last name) and saved, the second found and deleted (Actions); then the Tools
+        /// menu's CIHI Correction File and CIHI Deletion File of the module, each with the institution, 2024 and period 07 picked:
+        /// Create File. Returns the boxes' texts (and what a Create File threw) and the lines the two files hold.
+        /// </summary>
+        private (List<string> shown, string[] corrected, string[] deleted) CorrectAndDelete(fWinRecs window, ICoreController controller, string module,
+            eModuleID moduleID, string institution, string chartKey, string lastNameKey, Func<string, string, string[]> visit)
+        {
+            foreach (var (chart, lastName) in new[] { ("C109" + module[0] + "1", "Tremblay"), ("C109" + module[0] + "2", "Roy") })
+            {
+                EnterVisit(window, controller, moduleID, chart, module == "DAD", visit(chart, lastName));
+            }
+            var work = (eMaintenanceWorkType)Enum.Parse(typeof(eMaintenanceWorkType), "File" + module + "_CIHI_Submit");
+            var shown = SubmitOctober2024(window, work, institution);
+            IModule record = OpenFromModulesMenu(window, controller, moduleID);
+            foreach (string chart in new[] { "C109" + module[0] + "1", "C109" + module[0] + "2" })
+            {
+                Criteria(controller, moduleID, chartKey, chart);
+                Answering(text => eMessageResponse.Yes, () =>
+                {
+                    window.mnuActionsFind.PerformClick();
+                    if (chart.EndsWith("2")) { window.mnuActionsDelete.PerformClick(); return; }
+                    window.mnuActionsEdit.PerformClick();
+                    record.GetFieldElement(lastNameKey)[eFieldValueKey.Input] = "Tremblay-Gagnon";
+                    window.mnuActionsSave.PerformClick();
+                }, PickTheChart);
+            }
+            record.Close();
+            foreach (string kind in new[] { "Correct", "Delete" })
+            {
+                shown.AddRange(UseTool(window, (eMaintenanceWorkType)Enum.Parse(typeof(eMaintenanceWorkType), "File" + module + "_CIHI_" + kind), form =>
+                {
+                    Type(form, "cboInstNum", institution);
+                    Type(form, "txtBatchYear", "2024");
+                    Type(form, "cboBatchPeriod", "07");
+                    try { PressCreate(form); } catch (Exception e) { shown.Add(e.ToString()); }
+                }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes));
+            }
+            Func<string, string[]> lines = kind => Directory.Exists(folder + "\\" + module + "\\" + kind)
+                ? Directory.GetFiles(folder + "\\" + module + "\\" + kind).SelectMany(File.ReadAllLines).ToArray() : new string[0];
+            return (shown, lines("Correct"), lines("Delete"));
+        }
+
+        [Fact]
+        public void DadCorrectionAndDeletion_WriteTheAbstractChangedAndTheOneDeletedSinceTheirSubmission()
+        {
+            ICoreController controller = SignedIn(out fWinRecs window);
+            InstitutionFile(window);
+            var (shown, corrected, deleted) = CorrectAndDelete(window, controller, "DAD", eModuleID.CurrentDAD, "51001", FieldKeysDAD.ChartNumber, FieldKeysDAD.LastName,
+                (chart, lastName) => Dad(FieldKeysDAD.InstitutionNumber, "51001", FieldKeysDAD.LastName, lastName, FieldKeysDAD.FirstName, "Anne",
+                    FieldKeysDAD.AdmissionDate, "2024/10/01", FieldKeysDAD.DischargeDate, "2024/10/04"));
+
+            Assert.True(corrected.Length == 2 && deleted.Length == 2, string.Join(" // ", shown));
+            Assert.StartsWith("5100120240000000L001C", corrected[0]);
+            Assert.StartsWith("C109D1 ", corrected[1]);
+            Assert.Contains("Tremblay-Gagnon", corrected[1]);
+            Assert.StartsWith("510012024000000000L001D", deleted[0]);
+            Assert.StartsWith("C109D2 ", deleted[1]);
+            Assert.Contains("12:00D510012024", deleted[1]); // the transaction type D, the institution and the batch year it was submitted in
+            string records = "select recordid from vh_visit where institutionnumber = " + Institution;
+            Assert.Equal("C109D1 2093", Scalar("select string_agg(r.chartnumber || ' ' || s.iscorrect, ', ') from vh_status s join vh_record r on r.recordid = s.recordid where s.recordid in (" + records + ")"));
+            Assert.Equal("C109D2 2", Scalar("select chartnumber || ' ' || purgeuserid from aud_purge where chartnumber = 'C109D2' order by purgedate desc limit 1"));
+            window.Dispose();
+        }
+
+        [Fact]
+        public void SdsCorrectionAndDeletion_WriteTheVisitChangedAndTheOneDeletedSinceTheirSubmission()
+        {
+            ICoreController controller = SignedIn(out fWinRecs window);
+            BehindTheLicence.GrantKeys(controller.CoreControlDetail.Profile, nameof(IProfileCDKey.DPG_Grouper), nameof(IProfileCDKey.CACS_Grouper));
+            InstitutionFile(window, eMaintenanceWorkType.FileSDS_CIHI_Institution, "51002", InstitutionSDS, "SDS");
+            var (shown, corrected, deleted) = CorrectAndDelete(window, controller, "SDS", eModuleID.CurrentSDS, "51002", FieldKeysSDS.ChartNumber, FieldKeysSDS.LastName,
+                (chart, lastName) => RecordComputedValuesTests.CompleteSds.Concat(new[] { FieldKeysSDS.InstitutionNumber, "51002", FieldKeysSDS.RegisterNumber, "123456",
+                    FieldKeysSDS.IntervAnaesthetist, "12345", FieldKeysSDS.LastName, lastName, FieldKeysSDS.FirstName, "Marie", FieldKeysSDS.BirthDate, "1950/05/05",
+                    FieldKeysSDS.AdmissionDate, "2024/10/01", FieldKeysSDS.AdmissionTime, "0800", FieldKeysSDS.DischargeDate, "2024/10/01", FieldKeysSDS.DischargeTime, "1500",
+                    FieldKeysSDS.InterventionCode, "1VA53LAPN", FieldKeysSDS.IntervAttributeStatus, "R", FieldKeysSDS.IntervAttributeLocation, "L" }).ToArray());
+
+            Assert.True(corrected.Length == 2 && deleted.Length == 2, string.Join(" // ", shown));
+            Assert.StartsWith("C109S1 ", corrected[1]);
+            Assert.Contains("Tremblay-Gagnon", corrected[1]);
+            Assert.StartsWith("C109S2 ", deleted[1]);
+            Assert.Contains("D510022024", deleted[1]);
+            window.Dispose();
+        }
+
         [Fact]
         public void NacrsLevel0PeriodWithVisits_IsSubmittedOneAbstractPerVisit()
         {
