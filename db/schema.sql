@@ -986,7 +986,8 @@ CREATE TABLE IF NOT EXISTS def_record (recordid bigint NOT NULL, patientid bigin
   isdelete integer, deletereason varchar(255));
 CREATE TABLE IF NOT EXISTS def_demographic (recordid bigint NOT NULL, lastname varchar(100), firstname varchar(100));
 -- Purge (031 cAuditPurge* and 028 cSavePurgeLog write one row per purged record before its tables are cleared; cPurgeDAD then deletes
--- the record from each table it names, VH_Profile (a profile's name, FK19996 ...) among them; the tables no field fills are kept empty).
+-- the record from each table it names, VH_Profile (a profile's name, FK19996 ...) among them, as every other cPurge* class of 031 and 028
+-- does for its module; the tables no field fills are kept empty).
 CREATE TABLE IF NOT EXISTS aud_purge (moduletype integer, appid integer, recordid bigint, institutionnumber varchar(50), chartnumber varchar(50),
   fullname varchar(100), encounternumber varchar(50), encountersequence varchar(10), visitdate timestamp, visittime varchar(10), deleteuserid integer,
   deletecoder varchar(50), deletedate timestamp, deletetime timestamp, purgeuserid integer, purgecoder varchar(50), purgedate timestamp,
@@ -998,10 +999,54 @@ DO $$ DECLARE t text; BEGIN
   FOREACH t IN ARRAY ARRAY['vh_cjrr_deleted', 'vh_cjrr_parts', 'dad_demographic', 'dad_admission', 'dad_calculated', 'dad_ancillary',
     'dad_cancerstaging', 'dad_basicoption', 'dad_mentalhealth', 'dad_blood', 'dad_reproductivecare', 'dad_death', 'dad_made_abstract',
     'dad_made_demographic', 'dad_made_obstetrical', 'dad_made_newborn', 'dad_made_transferservice', 'dad_userdefinedset1',
-    'dad_userdefinedset2', 'dad_userdefinedset3', 'dad_userdefinedset4', 'dad_userdefinedset5'] LOOP
+    'dad_userdefinedset2', 'dad_userdefinedset3', 'dad_userdefinedset4', 'dad_userdefinedset5',
+    'cc_cancerstages', 'cc_collaboratestages', 'cc_demographic', 'cc_discharge', 'cc_healthcareprofessional', 'cc_recordinfo',
+    'cc_referraldate', 'cc_userdefinedset1', 'cc_userdefinedset2', 'cc_userdefinedset3', 'cc_userdefinedset4', 'cc_userdefinedset5',
+    'cjrrh_cement', 'cjrrh_userdefinedset1', 'cjrrh_userdefinedset2', 'cjrrh_userdefinedset3', 'cjrrh_userdefinedset4',
+    'cjrrh_userdefinedset5', 'cjrrk_cement', 'cjrrk_userdefinedset1', 'cjrrk_userdefinedset2', 'cjrrk_userdefinedset3',
+    'cjrrk_userdefinedset4', 'cjrrk_userdefinedset5', 'cpi_alerts', 'cpi_aliases', 'cpi_cancercare', 'cpi_chartlinks',
+    'cpi_familyhistories', 'cpi_files', 'cpi_labhistories', 'cpi_riskfactors', 'cpi_terminal', 'cpi_userdefinedset1',
+    'cpi_userdefinedset2', 'cpi_userdefinedset3', 'cpi_userdefinedset4', 'cpi_userdefinedset5', 'dad_intervention_replicate',
+    'def_transfer', 'def_transfer_history', 'irrs_ancillary', 'irrs_basicoption', 'irrs_secc', 'irrs_secd', 'irrs_sece', 'irrs_secf',
+    'irrs_secg', 'irrs_sech', 'irrs_seci', 'irrs_seci_diagnosis', 'irrs_secj', 'irrs_seck', 'irrs_secl', 'irrs_secm', 'irrs_secn',
+    'irrs_secn_medication', 'irrs_seco', 'irrs_secp', 'irrs_secq', 'irrs_secs', 'irrs_userdefinedset1', 'irrs_userdefinedset2',
+    'irrs_userdefinedset3', 'irrs_userdefinedset4', 'irrs_userdefinedset5', 'mhrs_ancillary', 'mhrs_basicoption', 'mhrs_diagnosis',
+    'mhrs_dsm4i', 'mhrs_dsm4ii', 'mhrs_dsm5', 'mhrs_intervention', 'mhrs_legacy', 'mhrs_medication', 'mhrs_medicationdeleted', 'mhrs_seca',
+    'mhrs_secaa', 'mhrs_secb', 'mhrs_secbb', 'mhrs_secc', 'mhrs_seccc', 'mhrs_secd', 'mhrs_secdd', 'mhrs_sece', 'mhrs_secf', 'mhrs_secg',
+    'mhrs_sech', 'mhrs_seci', 'mhrs_secj', 'mhrs_seck', 'mhrs_secl', 'mhrs_secm', 'mhrs_secn', 'mhrs_seco', 'mhrs_secp', 'mhrs_secq',
+    'mhrs_secr', 'mhrs_secs', 'mhrs_sect', 'mhrs_serviceinterupt', 'mhrs_userdefinedlookups', 'mhrs_userdefinednursearea',
+    'mhrs_userdefinedset1', 'mhrs_userdefinedset2', 'mhrs_userdefinedset3', 'mhrs_userdefinedset4', 'mhrs_userdefinedset5',
+    'nacrs_admission', 'nacrs_ancillary', 'nacrs_basicoption', 'nacrs_blood', 'nacrs_calculated', 'nacrs_cancercare',
+    'nacrs_clinicaldecision', 'nacrs_death', 'nacrs_demographic', 'nacrs_injury', 'nacrs_intervention_replicate', 'nacrs_mentalhealth',
+    'nacrs_radiation', 'nacrs_reproductivecare', 'nacrs_specialist', 'nacrs_systemicdrug', 'nacrs_userdefinedset1',
+    'nacrs_userdefinedset2', 'nacrs_userdefinedset3', 'nacrs_userdefinedset4', 'nacrs_userdefinedset5', 'ocan_accommodation',
+    'ocan_accommodationactions', 'ocan_accommodationlive', 'ocan_alcohol', 'ocan_basiceducation', 'ocan_benefits', 'ocan_childcare',
+    'ocan_comments', 'ocan_commentsissues', 'ocan_communication', 'ocan_company', 'ocan_conditioncategories', 'ocan_conditiondisability',
+    'ocan_conditiontreatment', 'ocan_consumer', 'ocan_consumercapacity', 'ocan_consumerdiscrimination', 'ocan_consumerimmigration',
+    'ocan_consumerlegalissue', 'ocan_consumerlegalstatus', 'ocan_consumerother', 'ocan_daytimeactbarrier', 'ocan_daytimeactivities',
+    'ocan_demographic', 'ocan_demographicphone', 'ocan_druglist', 'ocan_drugs', 'ocan_familydoctor', 'ocan_food', 'ocan_home',
+    'ocan_intimaterelationship', 'ocan_medicationlist', 'ocan_miscode', 'ocan_money', 'ocan_otheraddiction', 'ocan_otheraddictiontype',
+    'ocan_otherdependants', 'ocan_physicalhealth', 'ocan_psychiatrichistory', 'ocan_psychiatricsymptoms', 'ocan_psychiatrist',
+    'ocan_psychologicaldistress', 'ocan_psychoticsymptoms', 'ocan_safetyothers', 'ocan_safetyself', 'ocan_safetyselfrisks',
+    'ocan_selfcare', 'ocan_sexualexpression', 'ocan_summaryactions', 'ocan_summaryreferrals', 'ocan_systemdata', 'ocan_transport',
+    'ocan_userdefinedlookups', 'ocan_userdefinednursearea', 'ocan_userdefinedset1', 'ocan_userdefinedset2', 'ocan_userdefinedset3',
+    'ocan_userdefinedset4', 'ocan_userdefinedset5', 'roi_actions', 'roi_contact', 'roi_demographic', 'roi_invoice', 'roi_payments',
+    'roi_userdefinedset1', 'roi_userdefinedset2', 'roi_userdefinedset3', 'roi_userdefinedset4', 'roi_userdefinedset5', 'sds_admission',
+    'sds_ancillary', 'sds_basicoption', 'sds_blood', 'sds_calculated', 'sds_cancerstaging', 'sds_death', 'sds_demographic',
+    'sds_made_abstract', 'sds_made_demographic', 'sds_made_newborn', 'sds_made_obstetrical', 'sds_made_transferservice',
+    'sds_mentalhealth', 'sds_reproductivecare', 'sds_userdefinedset1', 'sds_userdefinedset2', 'sds_userdefinedset3', 'sds_userdefinedset4',
+    'sds_userdefinedset5', 'valrefen_ancillary', 'valrefen_basicoption', 'valrefen_diagnosis', 'valrefen_fim_rpg',
+    'valrefen_followupassess', 'valrefen_intervention', 'valrefen_rehabilitation', 'valrefen_serviceinterupt', 'valrefen_therapy',
+    'valrefen_userdefinedlookups', 'valrefen_userdefinednursearea', 'valrefen_userdefinedset1', 'valrefen_userdefinedset2',
+    'valrefen_userdefinedset3', 'valrefen_userdefinedset4', 'valrefen_userdefinedset5', 'vh_userdefinedset1', 'vh_userdefinedset2',
+    'vh_userdefinedset3', 'vh_userdefinedset4', 'vh_userdefinedset5', 'vol_printqueue', 'vol_userdefinedset1', 'vol_userdefinedset2',
+    'vol_userdefinedset3', 'vol_userdefinedset4', 'vol_userdefinedset5'] LOOP
     EXECUTE format('CREATE TABLE IF NOT EXISTS %I (recordid bigint NOT NULL)', t);
   END LOOP;
 END $$;
+-- 031 cPurgeIRRS deletes IRRS_SubmitMessages through IRRS_SubmitHistory's TransID; 028 cPurgeVOL deletes LOC_PullList by VolumeID.
+CREATE TABLE IF NOT EXISTS irrs_submitmessages (recordid bigint NOT NULL, transid varchar(50));
+CREATE TABLE IF NOT EXISTS loc_pulllist (volumeid bigint NOT NULL);
 
 -- Tools > Database Update: the patches run (031 cFetchDatabaseUpdateAudit lists them, cCheckDatabaseUpdateAudit finds one by UpdateID,
 -- cSaveDatabaseUpdateAudit writes one row per run).

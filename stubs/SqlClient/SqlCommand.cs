@@ -189,15 +189,22 @@ namespace Microsoft.Data.SqlClient
                         batch.Variables[node.Variables[0]] = node.Text == null ? DBNull.Value : NewCommand("SELECT " + node.Text, batch.Variables, batch.Types).ExecuteScalar() ?? DBNull.Value;
                         break;
                     case TSqlNodeKind.SelectAssign:
+                    case TSqlNodeKind.Fetch:
                         using (NpgsqlDataReader reader = NewCommand(node.Text, batch.Variables, batch.Types).ExecuteReader())
                         {
                             // As in T-SQL, the variables keep their values when the query finds no row; the last row wins.
+                            int status = -1;
                             while (reader.Read())
                             {
+                                status = 0;
                                 for (int i = 0; i < node.Variables.Count; i++)
                                 {
                                     batch.Variables[node.Variables[i]] = reader.GetValue(i);
                                 }
+                            }
+                            if (node.Kind == TSqlNodeKind.Fetch)
+                            {
+                                batch.Variables[TSql.FetchStatus] = status;
                             }
                         }
                         break;

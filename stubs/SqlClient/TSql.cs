@@ -12,6 +12,8 @@ namespace Microsoft.Data.SqlClient
 
         /// <summary>The batch variable that holds @@ROWCOUNT: the rows the last statement read or changed.</summary>
         internal const string RowCount = "tsql_rowcount";
+        /// <summary>The batch variable that holds @@FETCH_STATUS: 0 when the last FETCH gave a row, -1 when it did not.</summary>
+        internal const string FetchStatus = "tsql_fetch_status";
         internal const string StatementWords = "INSERT|UPDATE|DELETE|CREATE|DROP|TRUNCATE|EXEC|EXECUTE|IF|WHILE|DECLARE|SET|PRINT|RETURN|ALTER";
 
         /// <summary>The statements of a command: its T-SQL translated, with the batch's control flow (IF/ELSE, variables) as nodes.</summary>
@@ -149,6 +151,7 @@ namespace Microsoft.Data.SqlClient
             code = Regex.Replace(code, @"#(\w)", "tmp_$1");
             code = Regex.Replace(code, @"@@IDENTITY|\bSCOPE_IDENTITY\s*\(\s*\)", "lastval()", Options);
             code = Regex.Replace(code, @"@@ROWCOUNT\b", "@" + RowCount, Options);
+            code = Regex.Replace(code, @"@@FETCH_STATUS\b", "@" + FetchStatus, Options);
             // A list joined into one text: (select ', ' + x as 'text()' from ... for xml path('')) -> string_agg.
             code = Regex.Replace(code, @"\(\s*SELECT\s+(.+?)\s+AS\s+\u0001\d+\u0002\s+(FROM\s+.+?)\s+FOR\s+XML\s+PATH\s*\(\s*\u0001\d+\u0002\s*\)\s*\)", "(SELECT string_agg(($1)::text, '') $2)", Options | RegexOptions.Singleline);
             code = Regex.Replace(code, @"\bISNULL\s*\(", "tsql_isnull(", Options);
@@ -551,12 +554,12 @@ namespace Microsoft.Data.SqlClient
             for (int l = 0; l < lines.Length; l++)
             {
                 string line = lines[l];
-                if (depth == 0 && result.Length > 0 && Regex.IsMatch(line, @"^\s*(" + StatementWords + @"|SELECT|ELSE|BEGIN|END|COMMIT)\b", Options))
+                if (depth == 0 && result.Length > 0 && Regex.IsMatch(line, @"^\s*(" + StatementWords + @"|SELECT|ELSE|BEGIN|END|COMMIT|FETCH|DEALLOCATE|(OPEN|CLOSE)(?=\s+\w+\s*$))\b", Options))
                 {
                     string sofar = result.ToString().TrimEnd();
                     bool selectInsideInsert = Regex.IsMatch(line, @"^\s*SELECT\b", Options)
                         && (Regex.IsMatch(sofar, @"\bINSERT\s+INTO\b[^;]*$", Options) && !Regex.IsMatch(sofar, @"\bINSERT\s+INTO\b[^;]*\b(VALUES|SELECT)\b[^;]*$", Options)
-                            || Regex.IsMatch(sofar, @"\b(UNION(\s+ALL)?|EXISTS|IN|THEN|ELSE|BEGIN|AS)$", Options));
+                            || Regex.IsMatch(sofar, @"\b(UNION(\s+ALL)?|EXISTS|IN|THEN|ELSE|BEGIN|AS|FOR)$", Options));
                     bool keyword = Regex.IsMatch(line, @"^\s*(ELSE|BEGIN(?!\s+TRAN)|END)\b", Options) || Regex.IsMatch(sofar, @"\b(ELSE|BEGIN|THEN)$", Options)
                         || Regex.IsMatch(Flat(LastStatement(sofar)), @"^\s*(ELSE\s+)?IF\b", Options) && !Regex.IsMatch(Flat(LastStatement(sofar)), @"\b(SELECT|INSERT|UPDATE|DELETE|SET)\b", Options)
                         || Regex.IsMatch(line, @"^\s*SET\b", Options) && Regex.IsMatch(sofar, @"\bUPDATE\s+[^;]*$", Options) && !Regex.IsMatch(sofar, @"\bUPDATE\b[^;]*\bSET\b[^;]*$", Options)

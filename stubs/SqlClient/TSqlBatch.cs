@@ -1,5 +1,5 @@
 // Stand-in (stubs/SqlClient): the control flow of a T-SQL batch (IF/ELSE, WHILE, BEGIN/END, DECLARE/SET/SELECT @variable = ...,
-// RETURN, EXEC (@variable)), which PostgreSQL has only inside functions. The command runs these nodes one by one (SqlCommand.Interpret).
+// RETURN, EXEC (@variable), cursors), which PostgreSQL has only inside functions. The command runs these nodes one by one (SqlCommand.Interpret).
 using System.Text.RegularExpressions;
 
 namespace Microsoft.Data.SqlClient
@@ -14,6 +14,7 @@ namespace Microsoft.Data.SqlClient
         SelectAssign,
         Return,
         Exec,
+        Fetch,
     }
 
     internal sealed class TSqlNode
@@ -26,10 +27,10 @@ namespace Microsoft.Data.SqlClient
 
         internal TSqlNodeKind Kind { get; }
 
-        /// <summary>The statement (Sql), the condition (If, While), the value expression (Declare, Set) or the query (SelectAssign).</summary>
+        /// <summary>The statement (Sql), the condition (If, While), the value expression (Declare, Set) or the query (SelectAssign, Fetch).</summary>
         internal string Text { get; }
 
-        /// <summary>The variables set: Declare and Set one, SelectAssign one per column of its query; Exec the one holding its batch.</summary>
+        /// <summary>The variables set: Declare and Set one, SelectAssign and Fetch one per column of its query; Exec the one holding its batch.</summary>
         internal List<string> Variables { get; } = new List<string>();
 
         /// <summary>The declared type (Declare), which a variable that holds no value is sent as.</summary>
@@ -152,6 +153,20 @@ namespace Microsoft.Data.SqlClient
 
         private static TSqlNode Simple(string text, Func<string, string> restore)
         {
+            // A cursor is PostgreSQL's own, held past the statement's commit. It reads its rows when declared (T-SQL at OPEN, which the
+            // code's batches send next), so OPEN is left out; PostgreSQL's CLOSE frees it, so DEALLOCATE is left out too.
+            Match cursor = Regex.Match(text, @"^DECLARE\s+(\w+)\s+CURSOR\b.*?\bFOR\s+(?<query>.+)$", Options | RegexOptions.Singleline);
+            if (cursor.Success)
+            {
+                return new TSqlNode(TSqlNodeKind.Sql, restore("DECLARE " + cursor.Groups[1].Value + " CURSOR WITH HOLD FOR " + cursor.Groups["query"].Value));
+            }
+            Match fetch = Regex.Match(text, @"^FETCH\s+(NEXT\s+)?FROM\s+(\w+)\s+INTO\s+(?<into>@\w+(\s*,\s*@\w+)*)$", Options);
+            if (fetch.Success)
+            {
+                TSqlNode node = new TSqlNode(TSqlNodeKind.Fetch, "FETCH NEXT FROM " + fetch.Groups[2].Value);
+                node.Variables.AddRange(fetch.Groups["into"].Value.Split(',').Select(v => v.Trim().TrimStart('@')));
+                return node;
+            }
             Match declare = Regex.Match(text, @"^DECLARE\s+@(\w+)\s+(AS\s+)?(?<type>[\w\s(),]+?)(\s*=\s*(?<value>.+))?$", Options | RegexOptions.Singleline);
             if (declare.Success && !Regex.IsMatch(text, @"^DECLARE\s+@\w+\s+TABLE\b", Options))
             {
@@ -178,7 +193,7 @@ namespace Microsoft.Data.SqlClient
             {
                 return new TSqlNode(TSqlNodeKind.Return, "");
             }
-            if (Regex.IsMatch(text, @"^PRINT\b", Options) || Regex.IsMatch(text, @"^COMMIT\s+(TRAN|TRANSACTION)\b", Options))
+            if (Regex.IsMatch(text, @"^PRINT\b", Options) || Regex.IsMatch(text, @"^COMMIT\s+(TRAN|TRANSACTION)\b", Options) || Regex.IsMatch(text, @"^(OPEN|DEALLOCATE)\s+\w+$", Options))
             {
                 return null;
             }
