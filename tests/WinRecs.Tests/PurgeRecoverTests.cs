@@ -61,6 +61,84 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        /// <summary>The same for two charts (CPI), two NACRS visits and two IRRS first assessments: each purge clears every table
+        /// of its module (031 cPurgeCPI, cPurgeNACRS, cPurgeIRRS) and writes its AUD_Purge row.</summary>
+        [Fact]
+        public void PurgeRecover_RecoversOneDeletedChartNacrsVisitAndIrrsAssessment_AndPurgesAnotherOfEach()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            var types = new[] { (eModuleID.CentralPatientIndex, 0, "cpi_record"), (eModuleID.CurrentNACRS3, 2, "vh_record"), (eModuleID.CurrentIRRS_01, 5, "vh_record") };
+            string[] nacrs = RecordComputedValuesTests.CompleteNacrs.Concat(new[] { FieldKeysNACRS.BirthDate, "1979/01/01", FieldKeysNACRS.RegistrationDate, "2024/06/03",
+                FieldKeysNACRS.RegistrationTime, "1000", FieldKeysNACRS.DispositionDate, "2024/06/03", FieldKeysNACRS.DispositionTime, "1400" }).ToArray();
+            // The IRRS facility typed: its VH_Visit row, which the purge audit (031 cAuditPurgeIRRS) joins.
+            string[] irrs = IrrsSaveTests.CompleteIrrs.Concat(new[] { FieldKeysIRRS_LTC.InstitutionNumber, "51008" }).ToArray();
+            var keys = new List<long[]>();
+            foreach (var (module, _, _) in types)
+            {
+                var pair = new long[2];
+                for (int n = 0; n < 2; n++)
+                {
+                    string chart = $"A112P{keys.Count}{n}";
+                    pair[n] = NewChart(window, controller, chart);
+                    if (module != eModuleID.CentralPatientIndex)
+                    {
+                        IModule record = OpenFromModulesMenu(window, controller, module);
+                        WithFind(controller, chart, window.mnuActionsNew, PickTheChart);
+                        string[] typed = module == eModuleID.CurrentIRRS_01 ? irrs : nacrs;
+                        for (int i = 0; i < typed.Length; i += 2) { Type(record, typed[i], typed[i + 1]); }
+                        window.mnuActionsSave.PerformClick();
+                        pair[n] = record.ModuleDataAccess.RecordKey;
+                    }
+                    Answer = "Yes"; // delete this record?
+                    window.mnuActionsDelete.PerformClick();
+                    Answer = "OK";
+                }
+                keys.Add(pair);
+            }
+
+            // Tools > Purge Recover: once its window is up, each type chosen in its list, one record recovered and the other purged.
+            Answer = "Yes"; // purge the checked records?
+            Exception failure = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    fMaintenance form = Application.OpenForms.OfType<fMaintenance>().FirstOrDefault(f => f.Visible);
+                    if (form == null) { return; }
+                    timer.Stop();
+                    try
+                    {
+                        for (int t = 0; t < types.Length; t++)
+                        {
+                            ToolsMenuTests.All(form).OfType<ListBox>().Single().SelectedIndex = types[t].Item2;
+                            ListView deleted = ToolsMenuTests.All(form).OfType<IPurgeRecoverType>().Cast<Control>().Single().Controls.OfType<ListView>().Single();
+                            foreach (var (key, button) in new[] { (keys[t][0], "Recover"), (keys[t][1], "Purge") })
+                            {
+                                deleted.Items.Cast<ListViewItem>().Single(item => (item.Tag as List<long>)?[1] == key || item.Tag as long? == key).Checked = true;
+                                ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == button).PerformClick();
+                            }
+                            Assert.Empty(deleted.Items);
+                        }
+                    }
+                    catch (Exception ex) { failure = ex; }
+                    form.Close();
+                };
+                timer.Start();
+                ToolsMenuTests.Tool(window, eMaintenanceWorkType.PurgeRecover).PerformClick();
+            }
+            Answer = "OK";
+
+            Assert.Null(failure);
+            for (int t = 0; t < types.Length; t++)
+            {
+                Assert.Equal(keys[t][0] + " 0", Scalar($"select string_agg(recordid || ' ' || isdelete, ',') from {types[t].Item3} where recordid in ({keys[t][0]}, {keys[t][1]})"));
+                Assert.Equal("1", Scalar($"select count(*) from aud_purge where recordid = {keys[t][1]} and moduletype = {(int)types[t].Item1}"));
+            }
+            Assert.Equal("0 0 0 0", Scalar($"select (select count(*) from cpi_demographic where recordid = {keys[0][1]}) || ' ' || (select count(*) from nacrs_abstract where recordid = {keys[1][1]}) " +
+                $"|| ' ' || (select count(*) from irrs_visit where recordid = {keys[2][1]}) || ' ' || (select count(*) from vh_visit where recordid in ({keys[1][1]}, {keys[2][1]}))"));
+            window.Dispose();
+        }
+
         public void Dispose() => Answering.Stop();
     }
 }
