@@ -149,8 +149,9 @@ namespace Microsoft.Data.SqlClient
             code = Regex.Replace(code, @"#(\w)", "tmp_$1");
             code = Regex.Replace(code, @"@@IDENTITY|\bSCOPE_IDENTITY\s*\(\s*\)", "lastval()", Options);
             code = Regex.Replace(code, @"@@ROWCOUNT\b", "@" + RowCount, Options);
-            // A list joined into one text: (select ', ' + x as 'text()' from ... for xml path('')) -> string_agg.
-            code = Regex.Replace(code, @"\(\s*SELECT\s+(.+?)\s+AS\s+\u0001\d+\u0002\s+(FROM\s+.+?)\s+FOR\s+XML\s+PATH\s*\(\s*\u0001\d+\u0002\s*\)\s*\)", "(SELECT string_agg(($1)::text, '') $2)", Options | RegexOptions.Singleline);
+            // A list joined into one text: (select ', ' + x as 'text()' from ... for xml path('')) -> string_agg; its select list
+            // holds no subquery, so an earlier (select of the statement is not taken for it.
+            code = Regex.Replace(code, @"\(\s*SELECT\s+((?:(?!\(\s*SELECT\b).)+?)\s+AS\s+\u0001\d+\u0002\s+(FROM\s+.+?)\s+FOR\s+XML\s+PATH\s*\(\s*\u0001\d+\u0002\s*\)\s*\)", "(SELECT string_agg(($1)::text, '') $2)", Options | RegexOptions.Singleline);
             code = Regex.Replace(code, @"\bISNULL\s*\(", "tsql_isnull(", Options);
             code = Regex.Replace(code, @"\bFORMAT\s*\(", "tsql_format(", Options);
             code = Regex.Replace(code, @"\b(DATEADD|DATEDIFF|DATEPART|DATENAME)\s*\(\s*([A-Za-z]+)\s*,", m => m.Groups[1].Value + "('" + m.Groups[2].Value.ToLowerInvariant() + "',", Options);

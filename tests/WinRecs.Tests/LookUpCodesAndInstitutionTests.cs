@@ -141,6 +141,37 @@ namespace WinRecs.Tests
             dad.Items.Cast<SmartItem>().Single(i => i.Text == caption).PerformClick();
         }
 
+        /// <summary>A left click at the middle of a tree item, as the message loop hands the button messages to the tree once it has painted.</summary>
+        private static void Click(SmartTreeView tree, SmartItem item)
+        {
+            tree.Refresh();
+            int at = (item.Bounds.Top + item.Bounds.Height / 2) << 16 | (item.Bounds.Left + item.Bounds.Width / 2);
+            Send(tree, 0x201, 1, at); // WM_LBUTTONDOWN, WM_LBUTTONUP
+            Send(tree, 0x202, 0, at);
+        }
+
+        [Fact]
+        public void LookUp_DadNodeOpenedByAClick_ItsFirstLookUpOpensByOneClick()
+        {
+            // Abstracting opened, then its DAD node, whose look-ups the tree shows once the node opens: each gets its place.
+            fWinRecs window = Window();
+            string opened = null, first = null;
+            Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
+            {
+                SmartTreeView tree = All(maintenance).OfType<SmartTreeView>().Single();
+                Node dad = Nodes(tree.Items).OfType<Node>().Single(n => n.Tag is eMaintenanceWorkAreaType && (eMaintenanceWorkAreaType)n.Tag == eMaintenanceWorkAreaType.CtrlFileDAD);
+                Click(tree, tree.Items.Cast<SmartItem>().Single(i => i.Items.Contains(dad))); // Abstracting, opened
+                Click(tree, dad);
+                SmartItem lookUp = dad.Items[0];
+                first = lookUp.Text;
+                Click(tree, lookUp);
+                opened = Elements(maintenance).MaintenanceWorkAreaTypeAttributes == lookUp.Tag ? lookUp.Text : null;
+            });
+            window.Dispose();
+
+            Assert.Equal(first, opened);
+        }
+
         /// <summary>New, a code as the user types it (display code, description, valid from 2024 to 2199), Save.</summary>
         private static long NewCode(fMaintenance maintenance, string code, string description)
         {
@@ -296,6 +327,37 @@ namespace WinRecs.Tests
             Assert.True(key >= 100000, key.ToString());
             Assert.Equal(new[] { "59099: Hospital one - Rehabilitation (west)", "IRRS - Rehabilitation", "0" }, shown);
             Assert.Equal("700000 59099", Scalar("select filterlink || ' ' || validatecode from inst_lookup where recordid = " + key));
+        }
+
+        [Fact]
+        public void Provider_FindStopsAtItsLicenceKey_AndBehindItListsTheProvidersTyped()
+        {
+            // Maintenance > Provider: a provider as the user types it, saved; then Find.
+            fWinRecs window = Window();
+            long key = 0;
+            LicenseException stop = null;
+            string[] listed = null;
+            try
+            {
+                List<string> messages = Open(Item(window.mnuMaintenance, eMaintenanceWorkType.Provider), maintenance =>
+                {
+                    key = NewCode(maintenance, "P990", "Test provider");
+                    // Find (F4): its results list sets its grid's licence key (refused by design); behind it, the list's own query.
+                    stop = Assert.Throws<TargetInvocationException>(() => Send(maintenance, 0x100, (int)Keys.F4)).InnerException as LicenseException;
+                    IQuerySearch search = Elements(maintenance).GetQuerySearch();
+                    search.UseTopCount = true;
+                    listed = search.Query().Tables[0].Select().Select(r => r["RecordID"] + " " + r["UserCode"] + " " + r["UserDescription"] + " " + r["InterfaceIn"]).ToArray();
+                });
+                window.Dispose();
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                Scalar($"delete from prvdr_interchange where recordid = {key}; delete from prvdr_elements where recordid = {key}; delete from prvdr_lookup where recordid = {key}");
+            }
+            Assert.Contains("fQueryResults", stop?.StackTrace);
+            // The provider with its interface code (a new code's default is the code itself), the list the FOR XML PATH joins.
+            Assert.Contains(key + " P990 Test provider P990", listed);
         }
 
         [Fact]

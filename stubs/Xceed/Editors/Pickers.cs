@@ -450,5 +450,15 @@ namespace Xceed.Editors
       : base( boundControl )
     {
     }
+
+    /// <summary>Escape closes the drop-down, wherever in it the focus is (an empty list leaves it on the window).</summary>
+    protected override bool ProcessDialogKey( Keys keyData )
+    {
+      WinTextBox box = this.BoundControl as WinTextBox;
+      if( keyData != Keys.Escape || box == null )
+        return base.ProcessDialogKey( keyData );
+      box.DroppedDown = false;
+      return true;
+    }
   }
 }

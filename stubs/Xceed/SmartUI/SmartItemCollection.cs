@@ -402,6 +402,9 @@ namespace Xceed.SmartUI
       SmartLayout layout = this.Layout;
       if( layout != null )
         layout.Invalidate();
+      // Children shown under their item (a tree's nodes) are placed by the layout of the item's own list, up to the control's.
+      if( m_ownerItem != null && !m_ownerItem.HasDropDown )
+        m_ownerItem.InvalidateLayout();
       this.Invalidate();
     }
 
