@@ -1152,7 +1152,7 @@ END $$;
 
 -- PurgeCIHI, the window's last statement after the file is written: the deleted visits the deletion lines reported are purged, as
 -- 001's deletion layouts purge each record after its line (028 ModuleNACRS1.Purge: its AUD_Purge row by the user, then cPurgeNACRS
--- clears the visit from its tables; those the schema lacks are skipped).
+-- clears the visit from its tables, each in db/schema.sql).
 CREATE OR REPLACE FUNCTION nacrs_2022_purgecihi(tablename text, userid text) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
     t text;
@@ -1168,9 +1168,7 @@ BEGIN
         'nacrs_presentingcomplaints', 'nacrs_project', 'nacrs_provider', 'nacrs_reproductivecare', 'nacrs_cancercare', 'nacrs_radiation',
         'nacrs_systemicdrug', 'nacrs_userdefinedset1', 'nacrs_userdefinedset2', 'nacrs_userdefinedset3', 'nacrs_userdefinedset4',
         'nacrs_userdefinedset5', 'nacrs_recordnotes'] LOOP
-        IF to_regclass(t) IS NOT NULL THEN
-            EXECUTE format('DELETE FROM %I WHERE recordid IN (SELECT recordid FROM %I)', t, lower(tablename));
-        END IF;
+        EXECUTE format('DELETE FROM %I WHERE recordid IN (SELECT recordid FROM %I)', t, lower(tablename));
     END LOOP;
 END $$;
 
