@@ -520,13 +520,25 @@ namespace WinRecs.Tests
             foreach (char c in text) { LookUpCodesAndInstitutionTests.Send(box, 0x100, char.ToUpper(c)); LookUpCodesAndInstitutionTests.Send(box, 0x102, c); }
         }
 
-        /// <summary>New [F5], a row as the user types it (display code, description, valid dates), Save [F7] pressed in the description.</summary>
+        /// <summary>A click into the visible box of the input, at its right end (past the text), as the message loop hands it on.</summary>
+        private static void ClickIn(Control input)
+        {
+            TextBoxBase box = All(input).OfType<TextBoxBase>().Single(t => t.Visible);
+            int at = box.Height / 2 << 16 | box.Width - 3;
+            System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime + 50); // a click of its own, not a double click with the box's last one
+            LookUpCodesAndInstitutionTests.Send(box, 0x201, 1, at); // WM_LBUTTONDOWN, WM_LBUTTONUP
+            LookUpCodesAndInstitutionTests.Send(box, 0x202, 0, at);
+        }
+
+        /// <summary>New [F5], a row as the user types it (display code, description, valid dates each after a click into its box), Save [F7] pressed in the description.</summary>
         private static void TypeRow(fMaintenance maintenance, string code, string description, string validFrom)
         {
             LookUpCodesAndInstitutionTests.Send(All(maintenance).OfType<SmartTreeView>().Single(), 0x100, (int)Keys.F5);
             TypeIn(Input(maintenance, "mibUserDisplayCode"), code);
             TypeIn(Input(maintenance, "mibUserDescription"), description);
+            ClickIn(Input(maintenance, "mibValidFrom"));
             TypeIn(Input(maintenance, "mibValidFrom"), validFrom);
+            ClickIn(Input(maintenance, "mibValidTo"));
             TypeIn(Input(maintenance, "mibValidTo"), "21991231");
             LookUpCodesAndInstitutionTests.Send(All(Input(maintenance, "mibUserDescription")).OfType<TextBoxBase>().Single(t => t.Visible), 0x100, (int)Keys.F7);
         }
@@ -541,11 +553,13 @@ namespace WinRecs.Tests
             string shown = null;
             Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
             {
-                // Look Up > General > Pres Complaint: a complaint saved and found again, one with an empty valid from date refused.
+                // Look Up > General > Pres Complaint: two complaints saved one after the other (the second one's dates typed into the
+                // boxes New cleared), the first found again, one with an empty valid from date refused.
                 Node(maintenance, eMaintenanceWorkAreaType.LookUpPresComplaint);
                 pages[0] = All(maintenance).OfType<MaintenanceWorkAreaUserControl>().Single(c => c.Visible).GetType().Name;
                 TypeRow(maintenance, "ZQ1", "Chest pain test", "20240101");
                 long key = Elements(maintenance).RecordID;
+                TypeRow(maintenance, "ZQ4", "Back pain test", "20240101");
                 listed = Elements(maintenance).GetQuerySearch().Query().Tables[0].Select().Select(r => r["UserCode"] + " " + r["UserDescription"]).ToArray();
                 Pick(maintenance, key);
                 shown = Input(maintenance, "mibUserDescription").InputText;
@@ -563,7 +577,7 @@ namespace WinRecs.Tests
             Assert.Contains("ZQ1 Chest pain test", listed);
             Assert.Equal("Chest pain test", shown);
             Assert.Contains("Valid From Date must not be blank and must be a valid date", refused);
-            Assert.Equal("ZQ1 ZQ1 Chest pain test", Scalar("select string_agg(usercode || ' ' || validatecode || ' ' || userdescription, '; ') from lu_edpresentingcomplaints where usercode like 'ZQ%'"));
+            Assert.Equal("ZQ1 ZQ1 Chest pain test; ZQ4 ZQ4 Back pain test", Scalar("select string_agg(usercode || ' ' || validatecode || ' ' || userdescription, '; ' order by usercode) from lu_edpresentingcomplaints where usercode like 'ZQ%'"));
             Assert.Equal("ZQ3 Client group test", Scalar("select string_agg(usercode || ' ' || userdescription, '; ') from lu_rehab_client_group where usercode like 'ZQ%'"));
             Scalar(string.Format(Clear, "lu_edpresentingcomplaint", "lu_edpresentingcomplaints") + string.Format(Clear, "lu_rehab_client_group", "lu_rehab_client_group"));
         }

@@ -449,7 +449,7 @@ namespace Xceed.Editors
       return new TextBoxArea( this );
     }
 
-    /// <summary>With a mask, the text reads as the mask with its literals in place and the prompt in its empty positions.</summary>
+    /// <summary>With a mask, the text reads as the mask with its literals in place and the prompt in its empty positions; with no position filled it is kept empty, as a new box's is, so a click puts the caret at its start.</summary>
     public override string Text
     {
       get { string text = base.Text; return string.IsNullOrEmpty( m_mask ) || text.Length > 0 ? text : this.FormatToEditText( text ); }
@@ -457,7 +457,7 @@ namespace Xceed.Editors
       {
         if( m_provider != null && !m_provider.Set( value ?? string.Empty ) )
           m_provider.Clear();
-        base.Text = m_provider != null ? m_provider.ToString( true, true ) : value;
+        base.Text = m_provider == null ? value : m_provider.AssignedEditPositionCount > 0 ? m_provider.ToString( true, true ) : string.Empty;
       }
     }
 
