@@ -53,6 +53,9 @@ ALTER TABLE lu_reportdistribution ADD COLUMN IF NOT EXISTS regionid integer;
 --   HourlyOfDay (Report schedule, hourly): the validate code is the number of hours between runs.
 --   FileFormat (Report, e-mail format; a new report takes 791): the validate code is the export format 034 tests.
 --   AlphaCareType (Report, module; required): the record keys ReportInformation.CheckModule tests, 850 .. 863.
+--   DateFormat (User Profile, the user's date format): the codes 005 cCommonMethods (GetSQLDateFormat, FormatDateInput,
+--     FormatDateSystem) and the masked date boxes read, M mm/dd/yyyy, D dd/mm/yyyy, M- mm-dd-yyyy, D- dd-mm-yyyy,
+--     Y- yyyy-mm-dd; any other code is yyyy/mm/dd, listed under the empty code a profile holds where none was picked.
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
 SELECT c.id, '', '2000-01-01', '2199-12-31', c.lookupid, c.code, c.code, c.descr, c.descr FROM (VALUES
   (690, 'AccessLevel', 'N', 'No Access'), (691, 'AccessLevel', 'R', 'Read Only'), (692, 'AccessLevel', 'F', 'Full Access'),
@@ -74,6 +77,8 @@ SELECT c.id, '', '2000-01-01', '2199-12-31', c.lookupid, c.code, c.code, c.descr
   (857, 'AlphaCareType', 'VALREFEN', 'VALREFEN'), (858, 'AlphaCareType', 'CCRS', 'CCRS'), (859, 'AlphaCareType', 'MHRS', 'MHRS'),
   (860, 'AlphaCareType', 'VOL', 'Volumes'), (861, 'AlphaCareType', 'LOC', 'Chart Locator'), (862, 'AlphaCareType', 'DEF', 'Chart Deficiency'),
   (863, 'AlphaCareType', 'ROI', 'Release of Information'),
+  (800, 'DateFormat', '', 'yyyy/mm/dd'), (801, 'DateFormat', 'M', 'mm/dd/yyyy'), (802, 'DateFormat', 'D', 'dd/mm/yyyy'),
+  (803, 'DateFormat', 'M-', 'mm-dd-yyyy'), (804, 'DateFormat', 'D-', 'dd-mm-yyyy'), (805, 'DateFormat', 'Y-', 'yyyy-mm-dd'),
   -- PullFormat (Module Options LOC, pull list number): the formats LOC_SetPullListNumber builds.
   (880, 'PullFormat', 'DateLocBorr', 'Date, Location, Borrower'), (881, 'PullFormat', 'DateLocation', 'Date, Location'),
   (882, 'PullFormat', 'DateBorrower', 'Date, Borrower'), (883, 'PullFormat', 'LocBorrDate', 'Location, Borrower, Date'),
