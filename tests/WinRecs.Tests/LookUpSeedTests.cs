@@ -45,10 +45,10 @@ namespace WinRecs.Tests
         /// The main window with its Options and Maintenance menus for user 2, whose shipped profile (the seeded
         /// administrator) grants the profile screens and look-up maintenance in full.
         /// </summary>
-        private static fWinRecs Window()
+        private static fWinRecs Window(long userID = 2L)
         {
             var controller = new cCoreController();
-            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+            controller.Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, userID);
             BehindTheLicence.Grant(controller.CoreControlDetail);
             fWinRecs window = new fWinRecs(eLaunchCode.NORMAL, controller);
             cCheckLogInStatus.CreateInstance(window);
@@ -320,6 +320,113 @@ namespace WinRecs.Tests
             Assert.True(fits && dropped);
             Assert.Equal("S1", chosen);
             Assert.Equal("", cleared);
+        }
+
+        /// <summary>A click on the row of an open drop-down list that shows the text (its cell, where the list shows it).</summary>
+        private static void ClickRow(Xceed.Editors.WinComboBox combo, string text)
+        {
+            System.Drawing.Rectangle cell = Enumerable.Range(0, combo.DropDownControl.AccessibilityObject.GetChildCount()).Select(i => combo.DropDownControl.AccessibilityObject.GetChild(i))
+                .SelectMany(r => Enumerable.Range(0, r.GetChildCount()).Select(i => r.GetChild(i))).First(c => c.Value == text && !c.Bounds.IsEmpty).Bounds;
+            System.Drawing.Point at = combo.DropDownControl.PointToClient(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x201, 1, at.Y << 16 | at.X);
+            LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x202, 0, at.Y << 16 | at.X);
+        }
+
+        private static Control Focused()
+        {
+            return Application.OpenForms.Cast<Form>().SelectMany(f => new Control[] { f }.Concat(All(f))).Single(c => c.Focused);
+        }
+
+        /// <summary>A key pressed where the focus is (F6 Edit, F7 Save: the maintenance toolbar's keys).</summary>
+        private static void Press(Keys key)
+        {
+            LookUpCodesAndInstitutionTests.Send(Focused(), 0x100, (int)key);
+        }
+
+        /// <summary>Text typed where the focus is: each key down, then its character.</summary>
+        private static void Type(string text)
+        {
+            foreach (char c in text)
+            {
+                LookUpCodesAndInstitutionTests.Send(Focused(), 0x100, c);
+                LookUpCodesAndInstitutionTests.Send(Focused(), 0x102, c);
+            }
+        }
+
+        [Fact]
+        public void UserProfile_ADateFormatPickedAndSaved_ShowsTheUsersDatesDayFirst_AndReadsThemBack()
+        {
+            // A user of the site who keeps the reports (coder number D1; report and look-up maintenance as User Profile keeps them).
+            const string cleanUp = "delete from user_authenticate where recordid = 990216; delete from user_profile where recordid = 990216; " +
+                "delete from user_elements where recordid = 990216; delete from user_moduleoperations where recordid = 990216; delete from user_regionlink where recordid = 990216; " +
+                "delete from user_hospitallink where recordid = 990216; delete from user_interchange where recordid = 990216; delete from fld_usersfields where userid = 990216; " +
+                "delete from fld_visithistory where userid = 990216; delete from lu_reports_regionlink where recordid in (select recordid from lu_reports where usercode = 'DFR'); " +
+                "delete from lu_reports_hospitallink where recordid in (select recordid from lu_reports where usercode = 'DFR'); delete from lu_reports where usercode = 'DFR'; ";
+            Scalar(cleanUp + "insert into user_authenticate (recordid, username, userpassword, passwordattempt) values (990216, 'TDAYFIRST', 'B1Pw3bzLBaS9TgwWozHoeA==', 0); " +
+                "insert into user_profile (recordid, lastname, firstname, userdescription, validfrom, validto, roleid, regionid, hospitalid, codernumber) " +
+                "values (990216, 'First', 'Dana', 'Report keeper', '2000-01-01', '2199-12-31', 0, 1, 1, 'D1'); " +
+                "insert into user_elements values (990216, 'ReportFunctions', 'Y'), (990216, 'AccessLookUpMaintenance', 'F'), (990216, 'ClinicalObjectsMaintenance', 'F');");
+            int listed = -1;
+            string picked = null;
+            string[] typed = null, found = null, foundByOthers = null;
+            object saved;
+            try
+            {
+                // Options > User Profile, the user (F6): its Date Format list opened (F4), dd/mm/yyyy clicked, saved (F7).
+                fWinRecs window = Window();
+                Open(Item(window.mnuOptions, eMaintenanceWorkType.UserProfile), maintenance =>
+                {
+                    Pick(maintenance, 990216);
+                    var combo = All(Input(maintenance, "mibDateFormat")).OfType<Xceed.Editors.WinComboBox>().Single();
+                    combo.TextBoxArea.Focus();
+                    Press(Keys.F6);
+                    listed = combo.DropDownControl.DataRows.Count;
+                    LookUpCodesAndInstitutionTests.Send(combo.TextBoxArea, 0x100, (int)Keys.F4);
+                    ClickRow(combo, "dd/mm/yyyy");
+                    picked = Input(maintenance, "mibDateFormat").InputText;
+                    Press(Keys.F7);
+                });
+                window.Dispose();
+
+                // Signed in again: Maintenance > Report Maintenance, New (F5), a report whose Valid From is typed day first, saved (F7);
+                // the Find's list (behind its grid's licence stop, its own query), and that list as another user (WINRECS) sees it.
+                window = Window(990216);
+                Open(Item(window.mnuMaintenance, eMaintenanceWorkType.Reports), maintenance =>
+                {
+                    Press(Keys.F5);
+                    Input(maintenance, "mibUserDisplayCode").InputText = "DFR";
+                    Input(maintenance, "mibUserDescription").InputText = "Day first report";
+                    Input(maintenance, "mibModule").InputText = "851";
+                    All(maintenance).OfType<TextBox>().Single(t => t.Name == "txtReportName").Text = @"C:\Reports\DayFirst.rpt";
+                    Xceed.Editors.TextBoxArea validFrom = All(Input(maintenance, "mibValidFrom")).OfType<MaintenanceInputDate>().Single().Controls.OfType<Xceed.Editors.WinTextBox>().Single(b => b.Name == "inputValue").TextBoxArea;
+                    Xceed.Editors.TextBoxArea validTo = All(Input(maintenance, "mibValidTo")).OfType<MaintenanceInputDate>().Single().Controls.OfType<Xceed.Editors.WinTextBox>().Single(b => b.Name == "inputValue").TextBoxArea;
+                    validFrom.Focus();
+                    validFrom.SelectAll();
+                    Type("05032024");
+                    validTo.Focus();
+                    validTo.SelectAll();
+                    Type("31122199");
+                    Press(Keys.F7);
+                    typed = new[] { validFrom.Text, Input(maintenance, "mibValidFrom").InputText, validTo.Text };
+                    found = Elements(maintenance).GetQuerySearch().Query().Tables[0].Select().Select(r => r["User Code"] + " " + r["Valid From"] + " " + r["Valid To"]).ToArray();
+                });
+                window.Dispose();
+                saved = Scalar("select validfrom from lu_reports where usercode = 'DFR'");
+                window = Window();
+                foundByOthers = new cReportQuerySearch(window.CoreController).Query().Tables[0].Select().Select(r => r["User Code"] + " " + r["Valid From"]).ToArray();
+                window.Dispose();
+            }
+            finally
+            {
+                Scalar(cleanUp);
+            }
+
+            Assert.Equal(Convert.ToInt32(Scalar("select count(*) from lu_maintenance where lookupid = 'DateFormat'")), listed);
+            Assert.Equal("D", picked);
+            Assert.Equal(new[] { "05/03/2024", "2024/03/05", "31/12/2199" }, typed);
+            Assert.Equal(new DateTime(2024, 3, 5), saved);
+            Assert.Equal(new[] { "DFR 05/03/2024 31/12/2199" }, found);
+            Assert.Equal(new[] { "DFR 2024/03/05" }, foundByOthers);
         }
 
         /// <summary>Signs the user in as the sign-in window hands the typed name and password to LoginAuthenticator.</summary>
