@@ -668,6 +668,55 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void NacrsLevel2PeriodWithVisitsEnteredInMR_IsSubmitted_ThenItsCorrectionAndDeletion()
+        {
+            // The facility file of the year; two visits entered in Modules > Abstracting > MR (saved as its module, 30002) that pass
+            // Verify, the first with its main problem J189 of type M.
+            ICoreController controller = SignedIn(out fWinRecs window);
+            NacrsFacilityFile(window);
+            EnterVisit(window, controller, eModuleID.CurrentNACRS2, "C117N1", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Gagnon",
+                FieldKeysNACRS.FirstName, "Lise", FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0800",
+                FieldKeysNACRS.ProblemCode, "J189", FieldKeysNACRS.ProblemType, "M"));
+            EnterVisit(window, controller, eModuleID.CurrentNACRS2, "C117N2", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Cote",
+                FieldKeysNACRS.FirstName, "Paul", FieldKeysNACRS.RegistrationDate, "2024/10/09", FieldKeysNACRS.Gender, "M", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0930"));
+            string records = "select recordid from vh_visit where institutionnumber = " + InstitutionNACRS;
+
+            // Tools > Tool File Management > NACRS Level 2 > CIHI Submission File writes both visits and marks them submitted (4003).
+            List<string> shown = SubmitOctober2024(window, eMaintenanceWorkType.FileNACRS2_CIHI_Submit, "51003");
+            string[] lines = File.ReadAllLines(Assert.Single(Directory.GetFiles(folder + "\\NACRS2\\Submit")));
+            Assert.True(lines.Length == 3, string.Join(" // ", shown.Concat(lines)));
+            Assert.Contains("Gagnon", lines[1]);
+            Assert.Equal("J189   M", lines[1].Substring(873, 8));
+            Assert.Contains("Cote", lines[2]);
+            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 4003")));
+
+            // The first visit found in MR, its name retyped and saved, the second found and deleted: Level 2's Correction/Deletion
+            // File writes the changed visit's line and the deleted one's control line.
+            IModule module = OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS2);
+            foreach (string chart in new[] { "C117N1", "C117N2" })
+            {
+                Criteria(controller, eModuleID.CurrentNACRS2, FieldKeysNACRS.ChartNumber, chart);
+                Answering(text => eMessageResponse.Yes, () =>
+                {
+                    window.mnuActionsFind.PerformClick();
+                    if (chart == "C117N2") { window.mnuActionsDelete.PerformClick(); return; }
+                    window.mnuActionsEdit.PerformClick();
+                    module.GetFieldElement(FieldKeysNACRS.LastName)[eFieldValueKey.Input] = "Tremblay";
+                    window.mnuActionsSave.PerformClick();
+                }, PickTheChart);
+            }
+            module.Close();
+            shown = SubmitOctober2024(window, eMaintenanceWorkType.FileNACRS2_CIHI_CorrectDelete, "51003");
+            lines = File.ReadAllLines(Assert.Single(Directory.GetFiles(folder + "\\NACRS2\\Correct")));
+            Assert.True(lines.Length == 3, string.Join(" // ", shown.Concat(lines)));
+            Assert.Contains("Tremblay", lines[1]);
+            Assert.StartsWith("C117N2", lines[2]);
+            Assert.Contains("2024/10/0909:302", lines[2]); // the visit, then record type 2 (deletion)
+            Assert.Equal("4016", Scalar("select string_agg(iscorrect::text, ',') from vh_status where recordid in (" + records + ")"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void SdsSubmissionWorkArea_KeepsTheWholeBatchYearTyped()
         {
             // File Management's SDS submission: a click into the batch year box, then 2024 typed, each key sent to the
