@@ -793,7 +793,7 @@ namespace Xceed.SmartUI
         }
         else
         {
-          this.RaiseClick( ClickSource.Keyboard );
+          this.DoClick( ClickSource.Keyboard );
         }
         e.Handled = true;
       }
