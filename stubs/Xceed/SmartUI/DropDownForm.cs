@@ -96,6 +96,9 @@ namespace Xceed.SmartUI
       this.Hide();
       if( this.Owner != null )
         this.Owner.Activate();
+      // A submenu's keys go back to its menu (activating the menu's form does not move the focus).
+      if( this.Owner is DropDownForm )
+        ( (DropDownForm)this.Owner ).SmartControl.Focus();
     }
 
     /// <summary>Called before the form is shown; subclasses update their content here.</summary>
@@ -132,7 +135,8 @@ namespace Xceed.SmartUI
 
     protected override void OnKeyDown( KeyEventArgs e )
     {
-      if( e.KeyCode == Keys.Escape && m_parentItem != null )
+      // With the focus in the items, Escape is left to the control's handlers (a menu's gives the selection back to its item).
+      if( e.KeyCode == Keys.Escape && m_parentItem != null && !m_smartControl.Focused )
       {
         m_parentItem.CloseDropDown();
         e.Handled = true;
