@@ -343,16 +343,6 @@ namespace WinRecs.Tests
             LookUpCodesAndInstitutionTests.Send(Focused(), 0x100, (int)key);
         }
 
-        /// <summary>Text typed where the focus is: each key down, then its character.</summary>
-        private static void Type(string text)
-        {
-            foreach (char c in text)
-            {
-                LookUpCodesAndInstitutionTests.Send(Focused(), 0x100, c);
-                LookUpCodesAndInstitutionTests.Send(Focused(), 0x102, c);
-            }
-        }
-
         [Fact]
         public void UserProfile_ADateFormatPickedAndSaved_ShowsTheUsersDatesDayFirst_AndReadsThemBack()
         {
@@ -394,18 +384,16 @@ namespace WinRecs.Tests
                 Open(Item(window.mnuMaintenance, eMaintenanceWorkType.Reports), maintenance =>
                 {
                     Press(Keys.F5);
-                    Input(maintenance, "mibUserDisplayCode").InputText = "DFR";
-                    Input(maintenance, "mibUserDescription").InputText = "Day first report";
+                    TypeIn(Input(maintenance, "mibUserDisplayCode"), "DFR");
+                    TypeIn(Input(maintenance, "mibUserDescription"), "Day first report");
                     Input(maintenance, "mibModule").InputText = "851";
                     All(maintenance).OfType<TextBox>().Single(t => t.Name == "txtReportName").Text = @"C:\Reports\DayFirst.rpt";
                     Xceed.Editors.TextBoxArea validFrom = All(Input(maintenance, "mibValidFrom")).OfType<MaintenanceInputDate>().Single().Controls.OfType<Xceed.Editors.WinTextBox>().Single(b => b.Name == "inputValue").TextBoxArea;
                     Xceed.Editors.TextBoxArea validTo = All(Input(maintenance, "mibValidTo")).OfType<MaintenanceInputDate>().Single().Controls.OfType<Xceed.Editors.WinTextBox>().Single(b => b.Name == "inputValue").TextBoxArea;
-                    validFrom.Focus();
-                    validFrom.SelectAll();
-                    Type("05032024");
-                    validTo.Focus();
-                    validTo.SelectAll();
-                    Type("31122199");
+                    ClickIn(Input(maintenance, "mibValidFrom"));
+                    TypeIn(Input(maintenance, "mibValidFrom"), "05032024");
+                    ClickIn(Input(maintenance, "mibValidTo"));
+                    TypeIn(Input(maintenance, "mibValidTo"), "31122199");
                     Press(Keys.F7);
                     typed = new[] { validFrom.Text, Input(maintenance, "mibValidFrom").InputText, validTo.Text };
                     found = Elements(maintenance).GetQuerySearch().Query().Tables[0].Select().Select(r => r["User Code"] + " " + r["Valid From"] + " " + r["Valid To"]).ToArray();
