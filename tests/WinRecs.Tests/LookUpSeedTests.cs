@@ -303,15 +303,10 @@ namespace WinRecs.Tests
                 LookUpCodesAndInstitutionTests.Send(combo.TextBoxArea, 0x100, (int)Keys.F4);
                 dropped = combo.DroppedDown;
                 // A click on the level's row of the open list (its code cell, where the list shows it).
-                System.Drawing.Rectangle cell = Enumerable.Range(0, combo.DropDownControl.AccessibilityObject.GetChildCount()).Select(i => combo.DropDownControl.AccessibilityObject.GetChild(i))
-                    .SelectMany(r => Enumerable.Range(0, r.GetChildCount()).Select(i => r.GetChild(i))).First(c => c.Value == "S1" && !c.Bounds.IsEmpty).Bounds;
-                System.Drawing.Point at = combo.DropDownControl.PointToClient(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
-                LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x201, 1, at.Y << 16 | at.X);
-                LookUpCodesAndInstitutionTests.Send(combo.DropDownControl, 0x202, 0, at.Y << 16 | at.X);
+                ClickRow(combo, "S1");
                 chosen = level.InputText;
                 // Delete typed next goes where the focus is, back in the list (issue 101), and clears it (issue 92: with no user32 PeekMessage under Mono).
-                Control focused = Application.OpenForms.Cast<Form>().SelectMany(f => new Control[] { f }.Concat(All(f))).Single(c => c.Focused);
-                LookUpCodesAndInstitutionTests.Send(focused, 0x100, (int)Keys.Delete);
+                Press(Keys.Delete);
                 cleared = level.InputText;
             });
             window.Dispose();
@@ -337,7 +332,7 @@ namespace WinRecs.Tests
             return Application.OpenForms.Cast<Form>().SelectMany(f => new Control[] { f }.Concat(All(f))).Single(c => c.Focused);
         }
 
-        /// <summary>A key pressed where the focus is (F6 Edit, F7 Save: the maintenance toolbar's keys).</summary>
+        /// <summary>A key pressed where the focus is (e.g. F6 Edit, F7 Save: the maintenance toolbar's keys).</summary>
         private static void Press(Keys key)
         {
             LookUpCodesAndInstitutionTests.Send(Focused(), 0x100, (int)key);
