@@ -268,3 +268,26 @@ $$;
 -- panel lists it (cFetchMaintenanceHistory); the columns as the insert names them.
 CREATE TABLE IF NOT EXISTS aud_maintenanceaudit (auditid varchar(50) NOT NULL, maintid integer, recordid bigint, filterkey varchar(50),
   userid integer, successful integer, operation integer, operationtime timestamp);
+
+-- Maintenance > Look Up > MIS (031 MaintLookUpMIS, LU_MISCodes, look-up layout 102): the MIS functional centres' ambulatory care
+-- groups the NACRS finds, counts, loads and resets compare (LU_MISCodes.AmCareGroup: ED, DS, and CL/DI/OT for clinics), each with its
+-- care type (LU_MISCodes.AmCareTypeCode; the care types B-C, B-D, B-E of the file screens), as the screen's two boxes list them
+-- (LU_Maintenance "AmcareTypeMIS" and "AmcareGroupMIS", by validate code). The boxes stay read only: a new code takes both from a
+-- code of the same validation code that has a group (cFetchLookUp_MIS_AmcareGroup), so one standard functional centre of each group
+-- ships, as its validation code: a site's own code (user code) given one of these validation codes takes its group.
+--   71310 Emergency (ED, E; 024 DPGPAC10 emergency, 011 HL7 post-fill), 71360 Surgical day care (DS, D; DPGPAC10 day surgery),
+--   71340 Clinics (CL, C), 71415 Diagnostic imaging (DI, C), 71350 Day/night care (OT, C).
+INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
+SELECT c.id, '', '2000-01-01', '2199-12-31', c.lookupid, c.code, c.code, c.descr, c.descr FROM (VALUES
+  (332, 'AmcareTypeMIS', 'C', 'Clinic'), (333, 'AmcareTypeMIS', 'D', 'Day Surgery'), (334, 'AmcareTypeMIS', 'E', 'Emergency'),
+  (335, 'AmcareGroupMIS', 'ED', 'Emergency'), (336, 'AmcareGroupMIS', 'DS', 'Day Surgery'), (337, 'AmcareGroupMIS', 'CL', 'Clinic'),
+  (338, 'AmcareGroupMIS', 'DI', 'Diagnostic'), (339, 'AmcareGroupMIS', 'OT', 'Other')
+) AS c (id, lookupid, code, descr)
+ON CONFLICT (recordid) DO NOTHING;
+INSERT INTO lu_miscodes (recordid, regionid, hospitalid, filterlink, usercode, validatecode, userdescription, validatedescription,
+  lookupnote, validfrom, validto, interfaceout, amcaretypecode, amcaregroup)
+SELECT m.id, 0, 0, '', m.code, m.code, m.descr, m.descr, '', '2000-01-01', '2199-12-31', '', m.caretype, m.grp FROM (VALUES
+  (1, '71310', 'Emergency', 'E', 'ED'), (2, '71360', 'Surgical Day Care', 'D', 'DS'), (3, '71340', 'Clinics', 'C', 'CL'),
+  (4, '71415', 'Diagnostic Imaging', 'C', 'DI'), (5, '71350', 'Day/Night Care', 'C', 'OT')
+) AS m (id, code, descr, caretype, grp)
+WHERE NOT EXISTS (SELECT 1 FROM lu_miscodes l WHERE l.recordid = m.id);
