@@ -671,5 +671,45 @@ namespace WinRecs.Tests
             Assert.Equal("ZQ3 Client group test", Scalar("select string_agg(usercode || ' ' || userdescription, '; ') from lu_rehab_client_group where usercode like 'ZQ%'"));
             Scalar(string.Format(Clear, "lu_edpresentingcomplaint", "lu_edpresentingcomplaints") + string.Format(Clear, "lu_rehab_client_group", "lu_rehab_client_group"));
         }
+
+        [Fact]
+        public void LookUpMIS_ASitesCodeOfTheEmergencyFunctionalCentre_TakesAmCareGroupED()
+        {
+            const string Clear = "delete from lu_miscode_interchange where recordid in (select recordid from lu_miscodes where usercode = '7131099'); delete from lu_miscodes where usercode = '7131099'";
+            Scalar(Clear);
+            fWinRecs window = Window();
+            string[] shown = null;
+            object saved;
+            try
+            {
+                // Look Up > MIS, New (F5): the site's code 7131099 whose validation code (typed over the code it copied) is the emergency
+                // functional centre 71310, its description and dates typed, saved (F7), then read again.
+                Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
+                {
+                    Node(maintenance, eMaintenanceWorkAreaType.LookUpMISCodes);
+                    LookUpCodesAndInstitutionTests.Send(All(maintenance).OfType<SmartTreeView>().Single(), 0x100, (int)Keys.F5);
+                    TypeIn(Input(maintenance, "mibUserDisplayCode"), "7131099");
+                    ClickIn(Input(maintenance, "mibValidationCode"));
+                    TypeIn(Input(maintenance, "mibValidationCode"), "\b\b\b\b\b\b\b71310");
+                    TypeIn(Input(maintenance, "mibUserDescription"), "Emergency fast track");
+                    ClickIn(Input(maintenance, "mibValidFrom"));
+                    TypeIn(Input(maintenance, "mibValidFrom"), "20240101");
+                    ClickIn(Input(maintenance, "mibValidTo"));
+                    TypeIn(Input(maintenance, "mibValidTo"), "21991231");
+                    LookUpCodesAndInstitutionTests.Send(All(Input(maintenance, "mibUserDescription")).OfType<TextBoxBase>().Single(t => t.Visible), 0x100, (int)Keys.F7);
+                    Pick(maintenance, Elements(maintenance).RecordID);
+                    shown = new[] { Input(maintenance, "mibAmCareType").DisplayText, Input(maintenance, "mibAmCareGroup").DisplayText };
+                });
+                saved = Scalar("select validatecode || ' ' || amcaretypecode || ' ' || amcaregroup from lu_miscodes where usercode = '7131099'");
+            }
+            finally
+            {
+                window.Dispose();
+                Scalar(Clear);
+            }
+
+            Assert.Equal(new[] { "E - Emergency", "ED - Emergency" }, shown);
+            Assert.Equal("71310 E ED", saved);
+        }
     }
 }
