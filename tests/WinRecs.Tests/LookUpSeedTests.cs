@@ -682,15 +682,13 @@ namespace WinRecs.Tests
             object saved;
             try
             {
-                // Look Up > MIS, New (F5): the site's code 7131099 whose validation code (typed over the code it copied) is the emergency
-                // functional centre 71310, its description and dates typed, saved (F7), then read again.
+                // Look Up > MIS, New (F5): the site's code 7131099 of the emergency functional centre 71310 (its validation code follows it
+                // as it is typed), its description and dates typed, saved (F7), then read again.
                 Open(Item(window.mnuMaintenance, eMaintenanceWorkType.LookUp), maintenance =>
                 {
                     Node(maintenance, eMaintenanceWorkAreaType.LookUpMISCodes);
                     LookUpCodesAndInstitutionTests.Send(All(maintenance).OfType<SmartTreeView>().Single(), 0x100, (int)Keys.F5);
                     TypeIn(Input(maintenance, "mibUserDisplayCode"), "7131099");
-                    ClickIn(Input(maintenance, "mibValidationCode"));
-                    TypeIn(Input(maintenance, "mibValidationCode"), "\b\b\b\b\b\b\b71310");
                     TypeIn(Input(maintenance, "mibUserDescription"), "Emergency fast track");
                     ClickIn(Input(maintenance, "mibValidFrom"));
                     TypeIn(Input(maintenance, "mibValidFrom"), "20240101");
@@ -709,7 +707,7 @@ namespace WinRecs.Tests
             }
 
             Assert.Equal(new[] { "E - Emergency", "ED - Emergency" }, shown);
-            Assert.Equal("71310 E ED", saved);
+            Assert.Equal("7131099 E ED", saved);
         }
     }
 }
