@@ -274,7 +274,8 @@ CREATE TABLE IF NOT EXISTS aud_maintenanceaudit (auditid varchar(50) NOT NULL, m
 -- care type (LU_MISCodes.AmCareTypeCode; the care types B-C, B-D, B-E of the file screens), as the screen's two boxes list them
 -- (LU_Maintenance "AmcareTypeMIS" and "AmcareGroupMIS", by validate code). The boxes stay read only: a new code takes both from a
 -- code of the same validation code that has a group (cFetchLookUp_MIS_AmcareGroup), so one standard functional centre of each group
--- ships, as its validation code: a site's own code (user code) given one of these validation codes takes its group.
+-- ships, as its validation code: a site's own code takes its group when its validation code is one of these, or when, typed from one
+-- on (7131099), the validation code that follows the typed code passes it (the boxes keep a group found once).
 --   71310 Emergency (ED, E; 024 DPGPAC10 emergency, 011 HL7 post-fill), 71360 Surgical day care (DS, D; DPGPAC10 day surgery),
 --   71340 Clinics (CL, C), 71415 Diagnostic imaging (DI, C), 71350 Day/night care (OT, C).
 INSERT INTO lu_maintenance (recordid, filterlink, validfrom, validto, lookupid, usercode, validatecode, userdescription, validatedescription)
