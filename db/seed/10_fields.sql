@@ -4864,7 +4864,7 @@ INSERT INTO fld_h21 VALUES (30122,'NACRS_Abstract','','AgeCode',0,2,20,0,30100,'
  (30402,'NACRS_Abstract','','FamilyPhysicianFlag',0,2,20,0,30400,'','NACRS'),
  (30403,'NACRS_Abstract','','AmbulatoryRegistrationNumber',0,2,20,0,30400,'','NACRS'),
  (30404,'NACRS_Abstract','','AmbulatoryRegistrationSequence',0,2,20,0,30400,'','NACRS'),
- (30405,'NACRS_Abstract','','VisitMIS',0,2,20,0,30400,'','NACRS'),
+ (30405,'VH_Visit','','MISCode',0,1,10,0,30400,'','NACRS'),
  (30406,'NACRS_Abstract','','VisitType',0,2,20,0,30400,'','NACRS');
 INSERT INTO fld_h21 VALUES (30407,'NACRS_Abstract','','AmbulatoryVisitStatus',0,2,20,0,30400,'','NACRS'),
  (30408,'NACRS_Abstract','','VisitContactMode',0,2,20,0,30400,'','NACRS'),

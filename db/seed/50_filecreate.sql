@@ -125,7 +125,7 @@ END $$;
 -- none has an Occurrence column), each field of the group (in its order in the module's field definitions) read from its
 -- table and column, dates as stored (yyyy/mm/dd; an empty date, stored as 1900-01-01, blank; the date cast goes through text so that
 -- a number column, such as a look-up's key, can be read too), a look-up stored as its key (LU_LookUps, look-up layout 1; the
--- institution INST_LookUp 13; CCI code 211, ICD-10-CA code 212, attributes 251/252) as its code (ValidateCode, as 001's file layouts
+-- institution INST_LookUp 13; MIS code LU_MISCodes 102; CCI code 211, ICD-10-CA code 212, attributes 251/252) as its code (ValidateCode, as 001's file layouts
 -- join it), padded or cut to the field's size (FLD_Fields.FieldSize).
 CREATE OR REPLACE FUNCTION fc_group_elements(record bigint, module integer, grp integer) RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
@@ -160,8 +160,8 @@ BEGIN
             END IF;
             IF f.lookuplayout = 1 AND value IS NOT NULL THEN
                 SELECT lu.validatecode INTO value FROM lu_lookups lu WHERE lu.recordid::text = value AND lu.lookupid = f.lookupid;
-            ELSIF f.lookuplayout IN (13, 211, 212, 251, 252) AND value IS NOT NULL THEN
-                EXECUTE format('SELECT validatecode FROM %I WHERE recordid::text = $1', CASE f.lookuplayout WHEN 13 THEN 'inst_lookup' WHEN 211 THEN 'icd_interventions10'
+            ELSIF f.lookuplayout IN (13, 102, 211, 212, 251, 252) AND value IS NOT NULL THEN
+                EXECUTE format('SELECT validatecode FROM %I WHERE recordid::text = $1', CASE f.lookuplayout WHEN 13 THEN 'inst_lookup' WHEN 102 THEN 'lu_miscodes' WHEN 211 THEN 'icd_interventions10'
                     WHEN 212 THEN 'icd_diagnosis10' WHEN 251 THEN 'icd_intervattstatus' ELSE 'icd_intervattlocation' END) INTO value USING value;
             END IF;
             line := line || rpad(coalesce(value, ''), f.fieldsize);

@@ -28,6 +28,11 @@ UPDATE fld_fields SET tablename = 'VH_Status', columnname = 'IsLiteSubmit', main
 -- DAD abstract with disposition 04 read back failed 05 04 05D on the "0").
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 101, lookupid = 0 WHERE fieldid IN (30213, 30303, 10304, 10404);
 
+-- The NACRS visit's MIS code (FK30405, FieldKeysNACRS.VisitMIS) is VH_Visit.MISCode, as DAD's, SDS's and VALREFEN's (FK10508,
+-- FK20508, FK100117), kept as the key of its LU_MISCodes row (look-up layout 102): 016 NACRS_SetAmbulatoryCareGroup takes that
+-- row's Am Care Group by it, and the NACRS finds, resets and care type loads join VH_Visit.MISCode to LU_MISCodes.
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 102, lookupid = 0 WHERE fieldid = 30405;
+
 -- The code lists a site loads for the DAD record's look-up fields (LU_LookUps, look-up layout 1, LookUpID = the field's id), the
 -- plainest set the system edits accept: Gender FK10106 (03 04 05A: M F O U), Province issuing the health care number FK10107
 -- (03 05 05, 03 05 16: the provinces' codes), Provider type FK11003 (09 01 05A: the most responsible provider M).
@@ -235,7 +240,7 @@ UPDATE fld_fields f SET fieldsize = s.size FROM (VALUES
       30905, 30909, 30913, 30917, 30921, 32010, 32014, 32016, 32018, 32020, 32022]),
   (3, ARRAY[10018, 10111, 11703, 30123, 31203]), (4, ARRAY[10015, 11208, 11308, 11520, 30016, 30822]),
   (5, ARRAY[10014, 11004, 11005, 11317, 11321, 11334, 30015, 30604, 30605, 30815, 30817, 30829]), (6, ARRAY[10104, 10119, 30106]),
-  (7, ARRAY[10022, 10105, 11104, 30020, 30024, 30107, 30704]), (10, ARRAY[10023, 10024, 11309, 30025, 30806]), (12, ARRAY[10102, 30102]),
+  (7, ARRAY[10022, 10105, 11104, 30020, 30024, 30107, 30704]), (9, ARRAY[30405]), (10, ARRAY[10023, 10024, 11309, 30025, 30806]), (12, ARRAY[10102, 30102]),
   (15, ARRAY[11316, 11318, 30812, 30816]), (18, ARRAY[11108, 30711]), (100, ARRAY[10118, 30120])) s (size, fields)
 WHERE f.fieldid = ANY (s.fields) OR (f.fieldid BETWEEN 20000 AND 29999 AND f.fieldid - 10000 = ANY (s.fields));
 

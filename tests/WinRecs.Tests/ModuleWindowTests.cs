@@ -153,6 +153,41 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
+        /// A new NACRS visit (Modules > Abstracting > L 1, issue 120) in the record grid: on its MIS code row, 99999 (no code of Look
+        /// Up MIS) typed is refused by its look-up, then 71310 (the shipped emergency functional centre) typed is taken; the visit,
+        /// saved, keeps the code's LU_MISCodes key in VH_Visit.MISCode, where the NACRS finds, resets and loads read it.
+        /// </summary>
+        [Fact]
+        public void NacrsMisCode_AnUnknownCodeTypedIsRefused_AndAShippedOneIsSavedAsItsKeyInTheVisit()
+        {
+            fWinRecs window = RecordSaveTests.SignedInWindow(out ICoreController controller);
+            long chartKey = RecordSaveTests.NewChart(window, controller, "A120MIS");
+            IModule nacrs = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS3);
+            RecordSaveTests.WithFind(controller, "A120MIS", window.mnuActionsNew, RecordSaveTests.PickTheChart);
+            string[] visit = SubmissionFileTests.Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON",
+                FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.RegistrationTime, "0800");
+            for (int i = 0; i < visit.Length; i += 2) { if (visit[i] != FieldKeysNACRS.VisitMIS) { RecordSaveTests.Type(nacrs, visit[i], visit[i + 1]); } }
+            InputGrid grid = GridBehindItsKey();
+            grid.Build(controller, nacrs, 0, 1);
+            var screen = new Form();
+            screen.Controls.Add(grid);
+            screen.Show();
+            cFieldNavigate.Move(nacrs.Fields, nacrs.Fields[FieldKeysNACRS.VisitMIS], 0, 1);
+            Keys(grid, "99999\r");
+            Assert.Equal(eInputProcessStatus.InvalidSearch, nacrs.GetFieldElement(FieldKeysNACRS.VisitMIS).InputProcessStatus);
+            Keys(grid, "\u2192" + new string('\b', 12) + "71310\r");
+            Assert.Equal("71310", nacrs.GetFieldElement(FieldKeysNACRS.VisitMIS)[eFieldValueKey.Display]);
+            RecordSaveTests.Answer = "Yes";
+            window.mnuActionsSave.PerformClick();
+            RecordSaveTests.Answer = "OK";
+            Assert.Equal(RecordSaveTests.Scalar("select recordid from lu_miscodes where validatecode = '71310'"),
+                RecordSaveTests.Scalar($"select v.miscode from vh_record r join vh_visit v on v.recordid = r.recordid where r.patientid = {chartKey}"));
+            screen.Dispose();
+            window.Dispose();
+            RecordSaveTests.Answering.Stop();
+        }
+
+        /// <summary>
         /// A new SDS abstract's interventions dialog: 'X' (no technique code) typed on the anaesthetic technique row is refused by its
         /// look-up, then a click on the next row (the out-of-hospital indicator: the mouse messages of a click on its value cell) makes
         /// that row current, in the grid as in the module; the grid paints, then asks for no more painting, and the row takes a typed
