@@ -11,12 +11,15 @@ namespace LORLANIX.WinRecs
     /// elements' menu nodes on the left and the selected work area on the right. The toolbar drives
     /// the record cycle (Find, New, Edit, Save, Cancel) through the IMaintenanceElements; the tree
     /// swaps the work area, which keeps its values into the elements before it is released.
+    /// The menu bar above the toolbar shows while the work area asks for an item of it (ShowMenuItem)
+    /// and hands a click on the item to the work area (ExecuteMenu).
     /// fMaintenance hosts it. Written from its callers (cLoadOptionsWorkType, cLoadSystemMaintWorkType,
     /// cLoadToolsWorkType, cDockWindowManager, the work areas) on the pattern of fEditEngine_old.
     /// </summary>
     public class MaintenanceWorkType : UserControl, IMaintenanceWorkType
     {
         private IContainer components;
+        private MaintenanceMenubar maintenanceMenubar1;
         private MaintenanceToolbar maintenanceToolbar1;
         private MaintenanceTreeView maintenanceTreeView1;
         private Splitter splitter1;
@@ -32,6 +35,7 @@ namespace LORLANIX.WinRecs
             CurrentWorkAreaType = eMaintenanceWorkAreaType.None;
             MaintenanceSettings = null;
 
+            maintenanceMenubar1.MaintenanceMenuClick += new MaintenanceMenuClickEvent(maintenanceMenubar1_MaintenanceMenuClick);
             maintenanceToolbar1.MaintenanceActionClick += new MaintenanceActionClickEvent(maintenanceToolbar1_MaintenanceActionClick);
             maintenanceTreeView1.MaintenanceWorkAreaSelect += new MaintenanceWorkAreaSelectEvent(maintenanceTreeView1_MaintenanceWorkAreaSelect);
             maintenanceTreeView1.MaintenanceWorkAreaValuesSelect += new MaintenanceWorkAreaValuesSelectEvent(maintenanceTreeView1_MaintenanceWorkAreaValuesSelect);
@@ -72,6 +76,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements.UpdateRecordState += new UpdateMaintenanceStateEventHandler(maintenanceElements_UpdateRecordState);
             MaintenanceElements.MaintenanceTerminate += new MaintenanceTerminateEventHandler(maintenanceElements_MaintenanceTerminate);
 
+            maintenanceMenubar1.Visible = maintenanceMenubar1.Build(WorkType);
             maintenanceToolbar1.Build(WorkType, CoreController.CoreControlDetail.User.IsLORLANIXCoder);
 
             if (MaintenanceElements.MaintenanceMenuNodes != null)
@@ -119,6 +124,7 @@ namespace LORLANIX.WinRecs
 
         public void ShowMenuItem(eMaintenanceMenu maintenanceMenu, bool show)
         {
+            maintenanceMenubar1.Visible = maintenanceMenubar1.ShowMenuItem(maintenanceMenu, show);
         }
 
         public void ShowToolItem(eMaintenanceAction maintenanceAction, bool show)
@@ -412,6 +418,14 @@ namespace LORLANIX.WinRecs
 
         #region event handlers
 
+        private void maintenanceMenubar1_MaintenanceMenuClick(eMaintenanceMenu maintenanceMenu)
+        {
+            if (WorkAreaType != null)
+            {
+                WorkAreaType.ExecuteMenu(maintenanceMenu);
+            }
+        }
+
         private void maintenanceToolbar1_MaintenanceActionClick(eMaintenanceAction maintenanceAction)
         {
             if (MaintenanceElements == null)
@@ -439,6 +453,8 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
+            // The work area made next shows the menu items it asks for; those of the one before are hidden.
+            maintenanceMenubar1.Visible = maintenanceMenubar1.Build(WorkType);
             ShowWorkArea(selectWorkAreaType, MaintenanceElements.GetWorkAreaType(selectWorkAreaType));
         }
 
@@ -488,11 +504,17 @@ namespace LORLANIX.WinRecs
         private void InitializeComponent()
         {
             this.components = new Container();
+            this.maintenanceMenubar1 = new MaintenanceMenubar();
             this.maintenanceToolbar1 = new MaintenanceToolbar();
             this.maintenanceTreeView1 = new MaintenanceTreeView();
             this.splitter1 = new Splitter();
             this.maintenanceWorkArea1 = new MaintenanceWorkArea();
             this.SuspendLayout();
+            // 
+            // maintenanceMenubar1
+            // 
+            this.maintenanceMenubar1.Dock = DockStyle.Top;
+            this.maintenanceMenubar1.Name = "maintenanceMenubar1";
             // 
             // maintenanceToolbar1
             // 
@@ -528,6 +550,7 @@ namespace LORLANIX.WinRecs
             this.Controls.Add(this.splitter1);
             this.Controls.Add(this.maintenanceTreeView1);
             this.Controls.Add(this.maintenanceToolbar1);
+            this.Controls.Add(this.maintenanceMenubar1);
             this.Name = "MaintenanceWorkType";
             this.Size = new System.Drawing.Size(800, 540);
             this.ResumeLayout(false);

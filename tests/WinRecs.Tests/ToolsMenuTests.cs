@@ -114,6 +114,81 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
+        /// <summary>A left click at the middle of the bounds, as the message loop hands the button messages to the control.</summary>
+        private static void Click(Control control, System.Drawing.Rectangle bounds)
+        {
+            int at = (bounds.Y + bounds.Height / 2) << 16 | (bounds.X + bounds.Width / 2);
+            LookUpCodesAndInstitutionTests.Send(control, 0x201, 1, at); // WM_LBUTTONDOWN, WM_LBUTTONUP
+            LookUpCodesAndInstitutionTests.Send(control, 0x202, 0, at);
+        }
+
+        [Fact]
+        public void FileManagement_SdsSubmission_FileReSetFileCreateStatus_PutsThePeriodsSentVisitsBackToNotSent()
+        {
+            // The shipped SDS institution (51002, key 2): its submission folder as the user types it in the institution profile. The
+            // rows the test adds go when it ends (tests/Shared/ShippedDatabase.cs).
+            const string visits = "(select recordid from vh_visit where institutionnumber = 2)";
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fcreset" + Guid.NewGuid().ToString("N"));
+            RecordSaveTests.Sql("insert into inst_elements (recordid, keycode, keyvalue) values (2, 'CIHIDirectory', '" + folder + "')");
+            fWinRecs window = RecordSaveTests.SignedInWindow(out ICoreController controller);
+            BehindTheLicence.GrantKeys(controller.CoreControlDetail.Profile, nameof(IProfileCDKey.DPG_Grouper), nameof(IProfileCDKey.CACS_Grouper));
+            // Two day surgeries of October 2024 typed and saved (as RecordComputedValuesTests does), then the institution file and the
+            // period's submission file made from the Tools menu (as SubmissionFileTests does): both visits are sent.
+            foreach (var (chart, date) in new[] { ("C121S1", "2024/10/01"), ("C121S2", "2024/10/08") })
+            {
+                RecordSaveTests.NewChart(window, controller, chart);
+                IModule sds = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
+                RecordSaveTests.WithFind(controller, chart, window.mnuActionsNew, RecordSaveTests.PickTheChart);
+                string[] typed = RecordComputedValuesTests.CompleteSds.Concat(new[] { FieldKeysSDS.InstitutionNumber, "51002", FieldKeysSDS.RegisterNumber, "123456",
+                    FieldKeysSDS.IntervAnaesthetist, "12345", FieldKeysSDS.BirthDate, "1950/05/05", FieldKeysSDS.AdmissionDate, date, FieldKeysSDS.AdmissionTime, "0800",
+                    FieldKeysSDS.DischargeDate, date, FieldKeysSDS.DischargeTime, "1500" }).ToArray();
+                for (int i = 0; i < typed.Length; i += 2) { RecordSaveTests.Type(sds, typed[i], typed[i + 1]); }
+                window.mnuActionsSave.PerformClick();
+                sds.Close(); // the user's own record stays locked while open
+            }
+            RecordSaveTests.Answering.Stop();
+            SubmissionFileTests.InstitutionFile(window, eMaintenanceWorkType.FileSDS_CIHI_Institution, "51002", 2, "SDS");
+            SubmissionFileTests.UseTool(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, form =>
+            {
+                SubmissionFileTests.Type(form, "cboInstNum", "51002");
+                SubmissionFileTests.Type(form, "txtBatchYear", "2024");
+                SubmissionFileTests.Type(form, "cboBatchPeriod", "07");
+                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick();
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+            Assert.Equal("2", RecordSaveTests.Scalar("select count(*) from vh_status where isfilecreate = 16082 and recordid in " + visits));
+
+            // File Management (Tools > SDS > CIHI Detailed Error File), its SDS submission work area: a click on the institution and Down
+            // (its year and next period, 2024 08, come up), a click on the period and Up (07); then File > Re-set File Create Status, clicked.
+            Exception failure = null;
+            List<string> shown = SubmissionFileTests.UseTool(window, eMaintenanceWorkType.FileSDS_CIHI_Error, form =>
+            {
+                try
+                {
+                    LookUpCodesAndInstitutionTests.Nodes(All(All(form).OfType<MaintenanceTreeView>().Single()).OfType<SmartControl>().Single().Items).Single(n => Equals(n.Tag, eMaintenanceWorkAreaType.FileSDS_CIHI_Submit)).PerformClick();
+                    foreach (var (name, key) in new[] { ("wcboInstitutionNumber", Keys.Down), ("wcboBatchPeriod", Keys.Up) })
+                    {
+                        Control box = ((Xceed.Editors.WinComboBox)All(form).Single(c => c.Name == name)).TextBoxArea;
+                        Click(box, new System.Drawing.Rectangle(0, 0, 4, 4));
+                        LookUpCodesAndInstitutionTests.Send(All(form).Single(c => c.Focused), 0x100, (int)key);
+                    }
+                    MaintenanceMenubar menu = All(form).OfType<MaintenanceMenubar>().Single(m => m.Visible);
+                    Application.DoEvents(); // painted, so the bar's items are laid out
+                    Click(All(menu).OfType<SmartControl>().Single(), menu.mnuFile.Bounds);
+                    Application.DoEvents();
+                    Click(menu.mnuFile.DropDownForm.SmartControl, menu.mnuResetStatus.Bounds);
+                }
+                catch (Exception ex) { failure = ex; }
+            }, text => eMessageResponse.Yes);
+
+            Assert.Null(failure);
+            Assert.Equal(new[] { "File Reset Complete" }, shown);
+            Assert.Equal("16081 16081", RecordSaveTests.Scalar("select string_agg(isfilecreate::text, ' ') from vh_status where recordid in " + visits));
+            Assert.Equal("1 2 51002 2024 07 2024/10/01 2024/10/31", RecordSaveTests.Scalar("select concat_ws(' ', isreset, instsystem, instnumber, batchyear, batchperiod, datefrom, dateto) " +
+                "from aud_filecreate where instsystem = 2 and isreset = 1"));
+            window.Dispose();
+            System.IO.Directory.Delete(folder, true);
+        }
+
         [Fact]
         public void FileCreationInstitutionFile_RefusesToCreateAFileWithoutAnInstitution()
         {
