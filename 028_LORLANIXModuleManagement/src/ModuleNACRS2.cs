@@ -121,7 +121,7 @@ namespace LORLANIX.ModuleManagement
 			// only need to be valid starting codes.
 			Fields["FK39997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
-			Fields["FK30002"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentNACRS2).ToString();
+			Fields["FK30002"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.NACRS).ToString();
 			Fields["FK30003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentNACRS3).ToString();
 			Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "0";
 			Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
@@ -417,7 +417,7 @@ namespace LORLANIX.ModuleManagement
 			command.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
 			// SQL Server parameter names are not case-sensitive by default, so "@AppType" binds to
 			// @appType in the query text.
-			command.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleID.CurrentNACRS2));
+			command.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleType.NACRS));
 			command.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
 			command.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30012"].FieldElements[1][eFieldValueKey.System])));
 			command.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30013"].FieldElements[1][eFieldValueKey.System])));

@@ -100,7 +100,7 @@ namespace LORLANIX.ModuleManagement
 				// NACRS 2 ED
 				case eModuleID.CurrentNACRS2:
 					me = new cModuleElement(coreController, isProfile, eModuleType.NACRS, moduleID, "[NACRS] Level 2 AmCare", YELLOW);
-					mda = new cModuleDataAccess("RecordID", "0", "0", "", ((int)moduleID).ToString(), "NACRS_RecordNotes", "VH_Record", "", extraSearchCriteriaF4, extraSearchCriteriaF5, true);
+					mda = new cModuleDataAccess("RecordID", "0", "0", "AppType", ((int)moduleID).ToString(), "NACRS_RecordNotes", "VH_Record", "", extraSearchCriteriaF4, extraSearchCriteriaF5, true);
 					return new ModuleNACRS2(userID, coreController, me, mda, new cModuleTriggerNACRS(), new cModuleGrouperNACRS());
 				// NACRS 3 Urgent and Emergency Care Centre
 				case eModuleID.CurrentNACRS3:
@@ -322,14 +322,6 @@ namespace LORLANIX.ModuleManagement
 
 				case eModuleID.CurrentNACRS1:
 				case eModuleID.CurrentNACRS2:
-					// MR (NACRS2) keeps its records under its own id (ModuleNACRS2.PostNew), so its find filters on that and
-					// not on the NACRS type (its data access names no type column).
-					if (moduleID == eModuleID.CurrentNACRS2)
-					{
-						var appType = new LORLANIX.DataAccess.cParameters();
-						appType.Include(new LORLANIX.DataAccess.cParameter("@appType", System.Data.DbType.Int32, 0, (int)moduleID));
-						eSearch.Include(new cModuleExtraSearchTable(eExtraTableType.None, "", " VH_Record.AppType = @appType ", appType));
-					}
 					eSearch.Include(new cModuleExtraSearchTable(eExtraTableType.From, "VH_Status", " VH_Status.IsFileCreate in (4001,4003) "));
 					eSearch.Include(new cModuleExtraSearchTable(eExtraTableType.From, "VH_Visit", ""));
 					// em.AmCareGroup is null keeps visits that have no MIS code lookup row.

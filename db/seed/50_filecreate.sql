@@ -426,7 +426,7 @@ END $$;
 -- NACRS level 2 (layout 137, module 30002; the period date is the visit date).
 CREATE OR REPLACE FUNCTION nacrs_2022_submit_load2(tablename text, includesubmit integer, institution integer, datefrom text, dateto text, caretype text)
 RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
-    SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30002, 0, 'admitdate', ARRAY[4002, 4003]::bigint[], caretype,
+    SELECT * FROM fc_submit_load(tablename, includesubmit, institution, datefrom, dateto, 30000, 0, 'admitdate', ARRAY[4002, 4003]::bigint[], caretype,
         ARRAY[3981, 3984, 3985, 3986]::bigint[], ARRAY[3982, 3987, 4007]::bigint[], ARRAY[3988, 4010]::bigint[], ARRAY[3989]::bigint[]) $$;
 
 CREATE OR REPLACE FUNCTION nacrs_2022_submit_cihi2(tablename text, province text, institution integer, batchyear text, batchperiod text, datefrom text, dateto text, caretype text, abstractnumberi integer, lorlanixcoder integer, usegrouper integer DEFAULT 0, editlibrary integer DEFAULT 0)
@@ -1072,10 +1072,10 @@ RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE
     SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, NULL, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007]) $$;
 CREATE OR REPLACE FUNCTION nacrs_2022_correct_load2(tablename text, institution integer, datefrom text, dateto text, caretype text)
 RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
-    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, 4015, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007], 30002) $$;
+    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, 4015, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007], 30000) $$;
 CREATE OR REPLACE FUNCTION nacrs_2022_delete_load2(tablename text, institution integer, datefrom text, dateto text, caretype text)
 RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
-    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, NULL, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007], 30002) $$;
+    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, NULL, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007], 30000) $$;
 CREATE OR REPLACE FUNCTION nacrs_2022_correct_load3(tablename text, institution integer, datefrom text, dateto text, caretype text)
 RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
     SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4002, 4012, ARRAY[3981], ARRAY[3982, 3985]) $$;

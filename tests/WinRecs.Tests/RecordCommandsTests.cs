@@ -219,7 +219,7 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
-        /// <summary>Two MR (NACRS2) records of a chart saved (AppType 30002, the module's own id), both listed by the module's
+        /// <summary>Two MR (NACRS2) records of a chart saved (AppType 30000, the NACRS module type), both listed by the module's
         /// Actions > Find by the chart's number.</summary>
         [Fact]
         public void ActionsMenu_FindOfMrRecords_ListsTheModulesOwnRecords()
@@ -234,7 +234,7 @@ namespace WinRecs.Tests
                 TypeComplete(mr);
                 window.mnuActionsSave.PerformClick();
                 saved.Add(mr.ModuleDataAccess.RecordKey);
-                Assert.Equal("30002", Scalar($"select apptype from vh_record where recordid = {saved[i]}"));
+                Assert.Equal("30000", Scalar($"select apptype from vh_record where recordid = {saved[i]}"));
             }
 
             var found = new List<long>();
