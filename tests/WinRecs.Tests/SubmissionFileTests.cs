@@ -670,8 +670,8 @@ namespace WinRecs.Tests
         [Fact]
         public void NacrsLevel2PeriodWithVisitsEnteredInMR_IsSubmitted_ThenItsCorrectionAndDeletion()
         {
-            // The facility file of the year; two visits entered in Modules > Abstracting > MR (saved as its module, 30002) that pass
-            // Verify, the first with its main problem J189 of type M.
+            // The facility file of the year; two visits entered in Modules > Abstracting > MR with the shipped emergency MIS code 71310
+            // (saved as NACRS visits, the module type its readers take) that pass Verify, the first with its main problem J189 of type M.
             ICoreController controller = SignedIn(out fWinRecs window);
             NacrsFacilityFile(window);
             EnterVisit(window, controller, eModuleID.CurrentNACRS2, "C117N1", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Gagnon",
@@ -680,15 +680,42 @@ namespace WinRecs.Tests
             EnterVisit(window, controller, eModuleID.CurrentNACRS2, "C117N2", true, Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.LastName, "Cote",
                 FieldKeysNACRS.FirstName, "Paul", FieldKeysNACRS.RegistrationDate, "2024/10/09", FieldKeysNACRS.Gender, "M", FieldKeysNACRS.HCNProvince, "ON", FieldKeysNACRS.RegistrationTime, "0930"));
             string records = "select recordid from vh_visit where institutionnumber = " + InstitutionNACRS;
+            Assert.Equal(((int)eModuleType.NACRS).ToString(), Scalar("select string_agg(distinct apptype::text, ',') from vh_record where recordid in (" + records + ")"));
 
-            // Tools > Tool File Management > NACRS Level 2 > CIHI Submission File writes both visits and marks them submitted (4003).
-            List<string> shown = SubmitOctober2024(window, eMaintenanceWorkType.FileNACRS2_CIHI_Submit, "51003");
-            string[] lines = File.ReadAllLines(Assert.Single(Directory.GetFiles(folder + "\\NACRS2\\Submit")));
+            // Tools > Tool File Management > NACRS Level 2 > CIHI Submission File, 51003, 2024 and the period picked, its toolbar buttons
+            // clicked in turn; the Full Batch Count and Already Sent read after each.
+            var counts = new List<string>();
+            List<string> Level2(string period, params string[] buttons) => UseTool(window, eMaintenanceWorkType.FileNACRS2_CIHI_Submit, form =>
+            {
+                Type(form, "cboInstNum", "51003");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", period);
+                foreach (string button in buttons) { PressCreate(form, button); counts.Add(Descendants(form).First(c => c.Name == "lblCountFull").Text + "/" + Descendants(form).First(c => c.Name == "lblCountSent").Text); }
+            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+
+            // Batch Verify counts both visits; Create File writes them with their MIS code and marks them submitted (4003).
+            List<string> shown = Level2("07", "tsbBatchVerify", "tsbFileCreate");
+            string sent = Assert.Single(Directory.GetFiles(folder + "\\NACRS2\\Submit"));
+            string[] lines = File.ReadAllLines(sent);
             Assert.True(lines.Length == 3, string.Join(" // ", shown.Concat(lines)));
+            Assert.Equal("2/0", counts[0]);
             Assert.Contains("Gagnon", lines[1]);
             Assert.Equal("J189   M", lines[1].Substring(873, 8));
+            Assert.Equal("71310    ", lines[1].Substring(1122, 9)); // the MIS code, in the clinical elements (columns 1123-1131)
             Assert.Contains("Cote", lines[2]);
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 4003")));
+
+            // A new Batch Verify counts them Already Sent; the toolbar's Re-set File Status finds nothing sent in November (the
+            // harmless mistake), then resets October's visits (4001, audited), and a new Create File writes them again.
+            shown = Level2("07", "tsbBatchVerify").Concat(Level2("08", "tsbReset")).ToList();
+            Assert.Equal("2/2", counts[2]);
+            Assert.Contains("There are no records to re-set in this batch period", shown);
+            Level2("07", "tsbReset");
+            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from vh_status where recordid in (" + records + ") and isfilecreate = 4001")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from aud_filecreate where instsystem = " + InstitutionNACRS + " and filetype = 137 and isreset = 1 and batchperiod = '07'")));
+            shown = Level2("07", "tsbFileCreate");
+            lines = File.ReadAllLines(Assert.Single(Directory.GetFiles(folder + "\\NACRS2\\Submit").Except(new[] { sent })));
+            Assert.True(lines.Length == 3 && lines[1].Contains("Gagnon") && lines[2].Contains("Cote"), string.Join(" // ", shown.Concat(lines)));
 
             // The first visit found in MR, its name retyped and saved, the second found and deleted: Level 2's Correction/Deletion
             // File writes the changed visit's line and the deleted one's control line.
