@@ -1037,10 +1037,10 @@ ON CONFLICT (recordid) DO NOTHING;
 -- windows write. A correction is a submitted visit changed since, not deleted: levels 0 and 3 submitted IsFileCreate 4002 with
 -- IsCorrect 4012, levels 1 and 2 submitted 4003 with 4015 (028 ModuleNACRS0-3.SetFileCorrection on save, 031 cReSetModuleFlags_NACRS;
 -- the windows then write 4013 / 4016). A deletion is a submitted visit deleted since (VH_Record.IsDelete 1 or 3, which 028
--- cRecordDelete sets, with IsCorrect 4012 / 4015). Both of the level's module (AppType), IsLiteSubmit, institution, admit date and care
--- type as the submission load takes them, with IsValid/IsCustomValid as the window's own sync codes them, in the work table named tableName.
+-- cRecordDelete sets, with IsCorrect 4012 / 4015). Both of the level's IsLiteSubmit, institution, admit date and care type as the
+-- submission load takes them, with IsValid/IsCustomValid as the window's own sync codes them, in the work table named tableName.
 CREATE OR REPLACE FUNCTION fc_nacrs_correctdelete_load(tablename text, institution integer, datefrom text, dateto text, caretype text,
-    lite integer, filecreate bigint, correct bigint, validcodes bigint[], warncodes bigint[], apptype integer DEFAULT 30000)
+    lite integer, filecreate bigint, correct bigint, validcodes bigint[], warncodes bigint[])
 RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE plpgsql AS $$
 DECLARE
     work text := lower(tablename);
@@ -1050,12 +1050,12 @@ BEGIN
     EXECUTE format('INSERT INTO %I SELECT r.recordid, CASE WHEN s.isvalid = ANY ($1) THEN 0 WHEN s.isvalid = ANY ($2) THEN 4 ELSE 3 END, '
         || 'CASE WHEN s.iscustomvalid IN (3988, 4010) THEN 0 WHEN s.iscustomvalid = 3989 THEN 4 ELSE 3 END '
         || 'FROM vh_record r JOIN vh_visit v ON v.recordid = r.recordid JOIN vh_status s ON s.recordid = r.recordid LEFT JOIN lu_miscodes m ON m.recordid = v.miscode '
-        || 'WHERE coalesce(r.isprofile, 0) = 0 AND r.apptype = $10 AND s.isfilecreate = $3 '
+        || 'WHERE coalesce(r.isprofile, 0) = 0 AND r.apptype = 30000 AND s.isfilecreate = $3 '
         || 'AND CASE WHEN $4 IS NULL THEN r.isdelete IN (1, 3) ELSE coalesce(r.isdelete, 0) = 0 AND s.iscorrect = $4 END '
         || 'AND CASE WHEN $5 = 1 THEN s.islitesubmit IN (4550, 4551) ELSE coalesce(s.islitesubmit, 0) IN (0, 4552) END '
         || 'AND v.institutionnumber = $6 AND v.admitdate::date BETWEEN $7::date AND $8::date AND ($9 NOT LIKE ''B-%%'' OR m.amcaregroup = ANY ('
         || 'CASE $9 WHEN ''B-C'' THEN ARRAY[''CL'', ''DI'', ''OT''] WHEN ''B-D'' THEN ARRAY[''DS''] ELSE ARRAY[''ED''] END)) ORDER BY r.recordid', work)
-        USING validcodes, warncodes, filecreate, correct, lite, institution, datefrom, dateto, coalesce(caretype, ''), apptype;
+        USING validcodes, warncodes, filecreate, correct, lite, institution, datefrom, dateto, coalesce(caretype, '');
     RETURN QUERY EXECUTE format('SELECT recordid, isvalid, iscustomvalid FROM %I ORDER BY recordid', work);
 END $$;
 CREATE OR REPLACE FUNCTION nacrs_2022_correct_load0(tablename text, institution integer, datefrom text, dateto text, caretype text)
@@ -1071,11 +1071,9 @@ CREATE OR REPLACE FUNCTION nacrs_2022_delete_load1(tablename text, institution i
 RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
     SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, NULL, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007]) $$;
 CREATE OR REPLACE FUNCTION nacrs_2022_correct_load2(tablename text, institution integer, datefrom text, dateto text, caretype text)
-RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
-    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, 4015, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007], 30000) $$;
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_correct_load1(tablename, institution, datefrom, dateto, caretype) $$;
 CREATE OR REPLACE FUNCTION nacrs_2022_delete_load2(tablename text, institution integer, datefrom text, dateto text, caretype text)
-RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
-    SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4003, NULL, ARRAY[3981, 3984, 3985, 3986], ARRAY[3982, 3987, 4007], 30000) $$;
+RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$ SELECT * FROM nacrs_2022_delete_load1(tablename, institution, datefrom, dateto, caretype) $$;
 CREATE OR REPLACE FUNCTION nacrs_2022_correct_load3(tablename text, institution integer, datefrom text, dateto text, caretype text)
 RETURNS TABLE (recordid bigint, isvalid integer, iscustomvalid integer) LANGUAGE sql AS $$
     SELECT * FROM fc_nacrs_correctdelete_load(tablename, institution, datefrom, dateto, caretype, 0, 4002, 4012, ARRAY[3981], ARRAY[3982, 3985]) $$;
