@@ -123,7 +123,7 @@ namespace WinRecs.Tests
         }
 
         /// <summary>A left click at the middle of the bounds, as the message loop hands the button messages to the control.</summary>
-        private static void Click(Control control, System.Drawing.Rectangle bounds)
+        internal static void Click(Control control, System.Drawing.Rectangle bounds)
         {
             IntPtr at = (IntPtr)((bounds.Y + bounds.Height / 2) << 16 | (bounds.X + bounds.Width / 2));
             foreach (Message m in new[] { Message.Create(control.Handle, 0x201, (IntPtr)1, at), Message.Create(control.Handle, 0x202, IntPtr.Zero, at) })

@@ -318,7 +318,7 @@ namespace WinRecs.Tests
 
         /// <summary>The Tools menu's CIHI Submission File window of the module: the institution, 2024 and period 07 (October) picked,
         /// Create File (the question to review the records first answered No); the boxes' texts.</summary>
-        private static List<string> SubmitOctober2024(fWinRecs window, eMaintenanceWorkType workType, string institution) => UseTool(window, workType, form =>
+        internal static List<string> SubmitOctober2024(fWinRecs window, eMaintenanceWorkType workType, string institution) => UseTool(window, workType, form =>
         {
             Type(form, "cboInstNum", institution);
             Type(form, "txtBatchYear", "2024");

@@ -114,14 +114,6 @@ namespace WinRecs.Tests
             window.Dispose();
         }
 
-        /// <summary>A left click at the middle of the bounds, as the message loop hands the button messages to the control.</summary>
-        private static void Click(Control control, System.Drawing.Rectangle bounds)
-        {
-            int at = (bounds.Y + bounds.Height / 2) << 16 | (bounds.X + bounds.Width / 2);
-            LookUpCodesAndInstitutionTests.Send(control, 0x201, 1, at); // WM_LBUTTONDOWN, WM_LBUTTONUP
-            LookUpCodesAndInstitutionTests.Send(control, 0x202, 0, at);
-        }
-
         [Fact]
         public void FileManagement_SdsSubmission_FileReSetFileCreateStatus_PutsThePeriodsSentVisitsBackToNotSent()
         {
@@ -148,13 +140,7 @@ namespace WinRecs.Tests
             }
             RecordSaveTests.Answering.Stop();
             SubmissionFileTests.InstitutionFile(window, eMaintenanceWorkType.FileSDS_CIHI_Institution, "51002", 2, "SDS");
-            SubmissionFileTests.UseTool(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, form =>
-            {
-                SubmissionFileTests.Type(form, "cboInstNum", "51002");
-                SubmissionFileTests.Type(form, "txtBatchYear", "2024");
-                SubmissionFileTests.Type(form, "cboBatchPeriod", "07");
-                ((ToolStripButton)form.GetType().GetField("tsbFileCreate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick();
-            }, text => text.Contains("review") ? eMessageResponse.NO : eMessageResponse.Yes);
+            SubmissionFileTests.SubmitOctober2024(window, eMaintenanceWorkType.FileSDS_CIHI_Submit, "51002");
             Assert.Equal("2", RecordSaveTests.Scalar("select count(*) from vh_status where isfilecreate = 16082 and recordid in " + visits));
 
             // File Management (Tools > SDS > CIHI Detailed Error File), its SDS submission work area: a click on the institution and Down
@@ -168,14 +154,14 @@ namespace WinRecs.Tests
                     foreach (var (name, key) in new[] { ("wcboInstitutionNumber", Keys.Down), ("wcboBatchPeriod", Keys.Up) })
                     {
                         Control box = ((Xceed.Editors.WinComboBox)All(form).Single(c => c.Name == name)).TextBoxArea;
-                        Click(box, new System.Drawing.Rectangle(0, 0, 4, 4));
+                        MainMenusTests.Click(box, new System.Drawing.Rectangle(0, 0, 4, 4));
                         LookUpCodesAndInstitutionTests.Send(All(form).Single(c => c.Focused), 0x100, (int)key);
                     }
                     MaintenanceMenubar menu = All(form).OfType<MaintenanceMenubar>().Single(m => m.Visible);
                     Application.DoEvents(); // painted, so the bar's items are laid out
-                    Click(All(menu).OfType<SmartControl>().Single(), menu.mnuFile.Bounds);
+                    MainMenusTests.Click(All(menu).OfType<SmartControl>().Single(), menu.mnuFile.Bounds);
                     Application.DoEvents();
-                    Click(menu.mnuFile.DropDownForm.SmartControl, menu.mnuResetStatus.Bounds);
+                    MainMenusTests.Click(menu.mnuFile.DropDownForm.SmartControl, menu.mnuResetStatus.Bounds);
                 }
                 catch (Exception ex) { failure = ex; }
             }, text => eMessageResponse.Yes);
