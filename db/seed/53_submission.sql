@@ -28,10 +28,11 @@ UPDATE fld_fields SET tablename = 'VH_Status', columnname = 'IsLiteSubmit', main
 -- DAD abstract with disposition 04 read back failed 05 04 05D on the "0").
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 101, lookupid = 0 WHERE fieldid IN (30213, 30303, 10304, 10404);
 
--- The NACRS visit's MIS code (FK30405, FieldKeysNACRS.VisitMIS) is VH_Visit.MISCode, as DAD's, SDS's and VALREFEN's (FK10508,
--- FK20508, FK100117), kept as the key of its LU_MISCodes row (look-up layout 102): 016 NACRS_SetAmbulatoryCareGroup takes that
--- row's Am Care Group by it, and the NACRS finds, resets and care type loads join VH_Visit.MISCode to LU_MISCodes.
-UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 102, lookupid = 0 WHERE fieldid = 30405;
+-- The visit's MIS code of NACRS, DAD and SDS (FK30405 FieldKeysNACRS.VisitMIS, FK10508 and FK20508 MISCode) is VH_Visit.MISCode,
+-- kept as the key of its LU_MISCodes row (look-up layout 102): 016 NACRS_SetAmbulatoryCareGroup takes that row's Am Care Group
+-- by it, the NACRS finds, resets and care type loads join VH_Visit.MISCode to LU_MISCodes, and so does the profile list's Visit
+-- MIS of DAD and SDS (031 cFetchRecordProfile).
+UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 102, lookupid = 0 WHERE fieldid IN (30405, 10508, 20508);
 
 -- The code lists a site loads for the DAD record's look-up fields (LU_LookUps, look-up layout 1, LookUpID = the field's id), the
 -- plainest set the system edits accept: Gender FK10106 (03 04 05A: M F O U), Province issuing the health care number FK10107

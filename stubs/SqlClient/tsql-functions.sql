@@ -110,6 +110,9 @@ CREATE OR REPLACE FUNCTION tsql_integer(value text) RETURNS integer LANGUAGE sql
     SELECT CASE WHEN btrim(value) = '' THEN 0 ELSE int4in(value::cstring) END $$;
 CREATE OR REPLACE FUNCTION tsql_bigint(value text) RETURNS bigint LANGUAGE sql IMMUTABLE AS $$
     SELECT CASE WHEN btrim(value) = '' THEN 0 ELSE int8in(value::cstring) END $$;
+-- And an integer compared with an empty text (an empty parameter, which the stand-in sends as text) compares with 0.
+CREATE OR REPLACE FUNCTION tsql_integer_equals(left_value integer, right_value text) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
+    SELECT left_value = tsql_integer(right_value) $$;
 DO $$ BEGIN
     IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'timestamp'::regtype) THEN
         CREATE CAST (text AS timestamp) WITH FUNCTION tsql_datetime(text) AS IMPLICIT;
@@ -122,6 +125,9 @@ DO $$ BEGIN
     END IF;
     IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'bigint'::regtype) THEN
         CREATE CAST (text AS bigint) WITH FUNCTION tsql_bigint(text) AS ASSIGNMENT;
+    END IF;
+    IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'integer'::regtype AND oprright = 'text'::regtype) THEN
+        CREATE OPERATOR = (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_integer_equals);
     END IF;
 END $$;
 
