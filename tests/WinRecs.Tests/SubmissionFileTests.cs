@@ -744,6 +744,39 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void NacrsLevel2ClearAfterABatchVerify_EmptiesTheSettings_AndTheWindowCloses()
+        {
+            // Tools > NACRS Level 2 > CIHI Submission File: 51003, 2024 and period 07 (no visits) picked, Batch Verify, then a click on Clear,
+            // its question answered Yes: the file settings and counts are emptied; then the window closes. What throws is kept
+            // (and the window then dropped).
+            SignedIn(out fWinRecs window);
+            var seen = new List<string>();
+            List<string> shown = null;
+            Exception closing = Record.Exception(() => shown = UseTool(window, eMaintenanceWorkType.FileNACRS2_CIHI_Submit, form =>
+            {
+                Type(form, "cboInstNum", "51003");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "07");
+                PressCreate(form, "tsbBatchVerify");
+                try
+                {
+                    Control clear = Descendants(form).Single(c => c.Name == "btnClear");
+                    MainMenusTests.Click(clear, clear.ClientRectangle);
+                    cBatchFileSettings settings = ((FC_NACRS2_CIHI_Submit)Descendants(form).Single(c => c is FC_NACRS2_CIHI_Submit)).BatchFileSettings;
+                    seen.Add(settings.SettingStatus + " " + settings.InstitutionSystem + " '" + settings.BatchYear + "' " + Descendants(form).First(c => c.Name == "lblCountFull").Text);
+                    form.Close();
+                    seen.Add("visible " + form.Visible);
+                }
+                catch (Exception e) { seen.Add((e.InnerException ?? e).Message); form.Dispose(); }
+            }, text => eMessageResponse.Yes));
+
+            Assert.Equal(new[] { "NotLoaded 0 '' TBD", "visible False" }, seen);
+            Assert.Null(closing);
+            Assert.Contains(shown, s => s.StartsWith("This is will re-set and cancel the currently selected file settings"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void SdsSubmissionWorkArea_KeepsTheWholeBatchYearTyped()
         {
             // File Management's SDS submission: a click into the batch year box, then 2024 typed, each key sent to the
