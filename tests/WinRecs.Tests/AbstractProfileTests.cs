@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.ModuleManagement;
 using LORLANIX.Utility;
 using LORLANIX.WinRecs;
 using Xceed.SmartUI;
@@ -15,7 +16,8 @@ namespace WinRecs.Tests
     /// <summary>
     /// Tools > Abstract Profile behind the licence check: a DAD profile made with the list's New, its values and name typed and
     /// saved (by Save [F7], or by F7 in the name box), is listed when the window opens again (a change to it is saved by answering Yes
-    /// when another is picked, and stays when that save is refused), and codes a new DAD abstract from the abstract's Auto Code > Profile.
+    /// when another is picked, and stays when that save is refused), and codes a new DAD abstract from the abstract's Auto Code > Profile,
+    /// whose list shows the MIS code typed in the profile's record grid (71310, kept as its LU_MISCodes key) as its Visit MIS.
     /// </summary>
     public class AbstractProfileTests : IDisposable
     {
@@ -28,6 +30,7 @@ namespace WinRecs.Tests
             Shown.Clear();
             int seconds = 0;
             bool saveShown = false;
+            var screen = new Form();
             ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
             {
                 if (!(form is fAbstractProfile)) { return; }
@@ -35,6 +38,12 @@ namespace WinRecs.Tests
                 Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
                 Type(profile, FieldKeysDAD.DiagnosisCode, "J189");
                 Type(profile, FieldKeysDAD.DiagnosisType, "M");
+                InputGrid grid = ModuleWindowTests.GridBehindItsKey(); // the MIS code typed in the profile's record grid, behind its key
+                grid.Build(controller, profile, 0, 1);
+                screen.Controls.Add(grid);
+                screen.Show();
+                cFieldNavigate.Move(profile.Fields, profile.Fields[FieldKeysDAD.MISCode], 0, 1);
+                ModuleWindowTests.Keys(grid, "71310\r");
                 ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "A57 Pneumonia";
                 Button save = ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
                 saveShown = form.ClientRectangle.Contains(form.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))); // the window opens showing its whole control
@@ -100,14 +109,15 @@ namespace WinRecs.Tests
             Exception stop = Record.Exception(() => profileItem.PerformClick());
             Assert.IsType<LicenseException>(stop as LicenseException ?? stop?.InnerException);
             var profiles = cFetchRecordProfile.Execute(controller, eModuleType.DAD,
-                long.Parse("0" + dad.GetFieldElement("FK10013").SystemValue), long.Parse("0" + dad.GetFieldElement("FK10012").SystemValue)).Tables[0].Select().Select(r => Convert.ToInt64(r[0]) + " " + r[4]);
-            Assert.Contains(profileKey + " A57 Pneumonia", profiles);
+                long.Parse("0" + dad.GetFieldElement("FK10013").SystemValue), long.Parse("0" + dad.GetFieldElement("FK10012").SystemValue)).Tables[0].Select().Select(r => Convert.ToInt64(r[0]) + " " + r[4] + " " + r[5]);
+            Assert.Contains(profileKey + " A57 Pneumonia 71310- Emergency", profiles); // its Visit MIS
             new cAutoCodeVisit(dad).Execute(profileKey);
             Shown.Clear();
             window.mnuActionsSave.PerformClick();
             long recordKey = dad.ModuleDataAccess.RecordKey;
             Assert.Empty(Shown);
             Assert.Equal(Scalar($"select diagnosiscode from dad_diagnosis where recordid = {profileKey}"), Scalar($"select diagnosiscode from dad_diagnosis where recordid = {recordKey}"));
+            screen.Dispose();
             window.Dispose();
         }
 

@@ -327,7 +327,7 @@ namespace WinRecs.Tests
 
         /// <summary>Keys as the keyboard sends them (key down, its character, key up) through the message path of the grid's open
         /// editor, taken again for each key: arrows (U+2190-2193 as Left, Up, Right for End, Down), Enter, Backspace and text.</summary>
-        private static void Keys(InputGrid grid, string keys)
+        internal static void Keys(InputGrid grid, string keys)
         {
             foreach (char key in keys)
             {
@@ -344,7 +344,7 @@ namespace WinRecs.Tests
         /// <summary>An InputGrid as far as its constructor gets before its Xceed key, with the parts of its designer's grid that Build
         /// uses (the InputXceedGrid as far as its constructor gets before its own key) and the right-click menu its constructor
         /// makes after them, without which a click on a row's cell is not taken.</summary>
-        private static InputGrid GridBehindItsKey()
+        internal static InputGrid GridBehindItsKey()
         {
             InputGrid grid = BehindItsKey<InputGrid>();
             InputXceedGrid control = BehindItsKey<InputXceedGrid>();
