@@ -17,7 +17,8 @@ namespace WinRecs.Tests
     /// Tools > Abstract Profile behind the licence check: a DAD profile made with the list's New, its values and name typed and
     /// saved (by Save [F7], or by F7 in the name box), is listed when the window opens again (a change to it is saved by answering Yes
     /// when another is picked, and stays when that save is refused), and codes a new DAD abstract from the abstract's Auto Code > Profile,
-    /// whose list shows the MIS code typed in the profile's record grid (71310, kept as its LU_MISCodes key) as its Visit MIS.
+    /// whose list shows the MIS code typed in the profile's record grid (71310, kept as its LU_MISCodes key) as its Visit MIS; an SDS profile's
+    /// (71360) is shown so in an SDS abstract's list.
     /// </summary>
     public class AbstractProfileTests : IDisposable
     {
@@ -35,17 +36,7 @@ namespace WinRecs.Tests
             {
                 if (!(form is fAbstractProfile)) { return; }
                 IModule profile = Choose(form, eModuleType.DAD);
-                Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
-                Type(profile, FieldKeysDAD.DiagnosisCode, "J189");
-                Type(profile, FieldKeysDAD.DiagnosisType, "M");
-                InputGrid grid = ModuleWindowTests.GridBehindItsKey(); // the MIS code typed in the profile's record grid, behind its key
-                grid.Build(controller, profile, 0, 1);
-                screen.Controls.Add(grid);
-                screen.Show();
-                cFieldNavigate.Move(profile.Fields, profile.Fields[FieldKeysDAD.MISCode], 0, 1);
-                ModuleWindowTests.Keys(grid, "71310\r");
-                ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "A57 Pneumonia";
-                Button save = ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
+                Button save = NewProfile(form, controller, profile, screen, FieldKeysDAD.DiagnosisCode, FieldKeysDAD.DiagnosisType, FieldKeysDAD.MISCode, "71310", "A57 Pneumonia");
                 saveShown = form.ClientRectangle.Contains(form.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))); // the window opens showing its whole control
                 save.PerformClick();
                 profileKey = profile.ModuleDataAccess.RecordKey;
@@ -103,14 +94,7 @@ namespace WinRecs.Tests
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             WithFind(controller, "A57PROF", window.mnuActionsNew, PickTheChart);
             for (int i = 0; i < CompleteDad.Length; i += 2) { if (CompleteDad[i] != FieldKeysDAD.DiagnosisCode) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); } }
-            SmartItem profileItem = cModuleSpecifiMenuFactory.Create(controller, dad).GetMenuBar().Items.Cast<SmartItem>().SelectMany(m => m.Items.Cast<SmartItem>())
-                .Single(m => m.Text == controller.CoreControlDetail.StringResource[eStringResourceMenus.ProfileRecord]);
-            Assert.True(profileItem.Visible);
-            Exception stop = Record.Exception(() => profileItem.PerformClick());
-            Assert.IsType<LicenseException>(stop as LicenseException ?? stop?.InnerException);
-            var profiles = cFetchRecordProfile.Execute(controller, eModuleType.DAD,
-                long.Parse("0" + dad.GetFieldElement("FK10013").SystemValue), long.Parse("0" + dad.GetFieldElement("FK10012").SystemValue)).Tables[0].Select().Select(r => Convert.ToInt64(r[0]) + " " + r[4] + " " + r[5]);
-            Assert.Contains(profileKey + " A57 Pneumonia 71310- Emergency", profiles); // its Visit MIS
+            Assert.Contains(profileKey + " A57 Pneumonia 71310- Emergency", ProfileRecordList(controller, dad, "FK10013", "FK10012")); // its Visit MIS
             new cAutoCodeVisit(dad).Execute(profileKey);
             Shown.Clear();
             window.mnuActionsSave.PerformClick();
@@ -119,6 +103,58 @@ namespace WinRecs.Tests
             Assert.Equal(Scalar($"select diagnosiscode from dad_diagnosis where recordid = {profileKey}"), Scalar($"select diagnosiscode from dad_diagnosis where recordid = {recordKey}"));
             screen.Dispose();
             window.Dispose();
+        }
+
+        [Fact]
+        public void AbstractProfile_SdsProfileSaved_IsListedInAnSdsVisitsProfileRecordList_WithItsVisitMis()
+        {
+            Sql("insert into user_elements values (2, 'RecordProfileSDS', 'Y')"); // the user's SDS option "Record Profile" on
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            var screen = new Form();
+            ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
+            {
+                if (!(form is fAbstractProfile)) { return; }
+                IModule profile = Choose(form, eModuleType.SDS);
+                NewProfile(form, controller, profile, screen, FieldKeysSDS.DiagnosisCode, FieldKeysSDS.DiagnosisType, FieldKeysSDS.MISCode, "71360", "A57 Day Surgery").PerformClick();
+                profileKey = profile.ModuleDataAccess.RecordKey;
+            });
+            NewChart(window, controller, "A57SDS");
+            IModule sds = OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
+            WithFind(controller, "A57SDS", window.mnuActionsNew, PickTheChart);
+            Assert.Contains(profileKey + " A57 Day Surgery 71360- Surgical Day Care", ProfileRecordList(controller, sds, "FK20013", "FK20012"));
+            screen.Dispose();
+            window.Dispose();
+        }
+
+        /// <summary>New in the profile list; a main diagnosis J189 typed, the MIS code typed in the profile's record grid (behind its
+        /// key, real key messages) and the name; the window's Save [F7] button, not yet clicked.</summary>
+        private static Button NewProfile(Form form, ICoreController controller, IModule profile, Form screen, string diagnosisCode, string diagnosisType, string misCode, string mis, string name)
+        {
+            Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
+            Type(profile, diagnosisCode, "J189");
+            Type(profile, diagnosisType, "M");
+            InputGrid grid = ModuleWindowTests.GridBehindItsKey();
+            grid.Build(controller, profile, 0, 1);
+            screen.Controls.Add(grid);
+            screen.Show();
+            cFieldNavigate.Move(profile.Fields, profile.Fields[misCode], 0, 1);
+            ModuleWindowTests.Keys(grid, mis + "\r");
+            ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = name;
+            return ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
+        }
+
+        /// <summary>The abstract's Auto Code > Profile Record, clicked: it stops at the record profile list's licence key (refused by
+        /// design); behind it the list's rows (record key, profile name, Visit MIS) as its handler fetches them, with the abstract's
+        /// hospital and region (none when the fetch fails: its SQL error is logged).</summary>
+        private static string[] ProfileRecordList(ICoreController controller, IModule module, string hospital, string region)
+        {
+            SmartItem profileItem = cModuleSpecifiMenuFactory.Create(controller, module).GetMenuBar().Items.Cast<SmartItem>().SelectMany(m => m.Items.Cast<SmartItem>())
+                .Single(m => m.Text == controller.CoreControlDetail.StringResource[eStringResourceMenus.ProfileRecord]);
+            Assert.True(profileItem.Visible);
+            Exception stop = Record.Exception(() => profileItem.PerformClick());
+            Assert.IsType<LicenseException>(stop as LicenseException ?? stop?.InnerException);
+            return cFetchRecordProfile.Execute(controller, module.ModuleElement.ModuleType, long.Parse("0" + module.GetFieldElement(hospital, 1).SystemValue),
+                long.Parse("0" + module.GetFieldElement(region, 1).SystemValue))?.Tables[0].Select().Select(r => Convert.ToInt64(r[0]) + " " + r[4] + " " + r[5]).ToArray() ?? new string[0];
         }
 
         internal static ListView Profiles(Form form) => ToolsMenuTests.All(form).OfType<AbstractProfileList>().Single().Controls.OfType<ListView>().Single();
