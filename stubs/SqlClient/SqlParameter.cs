@@ -100,7 +100,7 @@ namespace Microsoft.Data.SqlClient
                 case DbType.AnsiStringFixedLength:
                 case DbType.Xml:
                     // As SQL Server converts text to the column's type, the server infers the type from the statement; an empty
-                    // text goes as text, which tsql-functions.sql converts to a datetime as SQL Server does (1900-01-01).
+                    // text goes as text, which tsql-functions.sql converts to a datetime as SQL Server does (1900-01-01) and compares with an integer as 0.
                     parameter.NpgsqlDbType = value is string empty && empty.Trim().Length == 0 ? NpgsqlDbType.Text : NpgsqlDbType.Unknown;
                     if (value != DBNull.Value)
                     {
