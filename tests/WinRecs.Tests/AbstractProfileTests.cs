@@ -133,10 +133,7 @@ namespace WinRecs.Tests
             Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
             Type(profile, diagnosisCode, "J189");
             Type(profile, diagnosisType, "M");
-            InputGrid grid = ModuleWindowTests.GridBehindItsKey();
-            grid.Build(controller, profile, 0, 1);
-            screen.Controls.Add(grid);
-            screen.Show();
+            InputGrid grid = ModuleWindowTests.GridOnScreen(controller, profile, screen);
             cFieldNavigate.Move(profile.Fields, profile.Fields[misCode], 0, 1);
             ModuleWindowTests.Keys(grid, mis + "\r");
             ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = name;

@@ -167,11 +167,8 @@ namespace WinRecs.Tests
             string[] visit = SubmissionFileTests.Nacrs(FieldKeysNACRS.ReportingFacility, "51003", FieldKeysNACRS.Gender, "F", FieldKeysNACRS.HCNProvince, "ON",
                 FieldKeysNACRS.RegistrationDate, "2024/10/03", FieldKeysNACRS.RegistrationTime, "0800");
             for (int i = 0; i < visit.Length; i += 2) { if (visit[i] != FieldKeysNACRS.VisitMIS) { RecordSaveTests.Type(nacrs, visit[i], visit[i + 1]); } }
-            InputGrid grid = GridBehindItsKey();
-            grid.Build(controller, nacrs, 0, 1);
             var screen = new Form();
-            screen.Controls.Add(grid);
-            screen.Show();
+            InputGrid grid = GridOnScreen(controller, nacrs, screen);
             cFieldNavigate.Move(nacrs.Fields, nacrs.Fields[FieldKeysNACRS.VisitMIS], 0, 1);
             Keys(grid, "99999\r");
             Assert.Equal(eInputProcessStatus.InvalidSearch, nacrs.GetFieldElement(FieldKeysNACRS.VisitMIS).InputProcessStatus);
@@ -236,11 +233,8 @@ namespace WinRecs.Tests
             RecordSaveTests.NewChart(window, controller, "A91LU");
             IModule dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             RecordSaveTests.WithFind(controller, "A91LU", window.mnuActionsNew, RecordSaveTests.PickTheChart);
-            InputGrid grid = GridBehindItsKey();
-            grid.Build(controller, dad, 0, 1);
             var screen = new Form();
-            screen.Controls.Add(grid);
-            screen.Show();
+            InputGrid grid = GridOnScreen(controller, dad, screen);
             cFieldNavigate.Move(dad.Fields, dad.Fields[FieldKeysDAD.Gender], 0, 1);
             var pick = new System.Windows.Forms.Timer { Interval = 100 };
             pick.Tick += (s, e) =>
@@ -307,11 +301,8 @@ namespace WinRecs.Tests
             RecordSaveTests.NewChart(window, controller, "A99GREY");
             IModule dad = RecordSaveTests.OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             RecordSaveTests.WithFind(controller, "A99GREY", window.mnuActionsNew, RecordSaveTests.PickTheChart);
-            InputGrid grid = GridBehindItsKey();
-            grid.Build(controller, dad, 0, 1);
             var screen = new Form();
-            screen.Controls.Add(grid);
-            screen.Show();
+            InputGrid grid = GridOnScreen(controller, dad, screen);
             foreach (var (key, text) in new[] { (FieldKeysDAD.RegisterNumber, "123456"), (FieldKeysDAD.EntryCode, "S"), (FieldKeysDAD.RegisterNumber, "999"), (FieldKeysDAD.Weight, "150") })
             {
                 cFieldNavigate.Move(dad.Fields, dad.Fields[key], 0, 1);
@@ -341,10 +332,20 @@ namespace WinRecs.Tests
             }
         }
 
+        /// <summary>The module's record grid, behind its key (GridBehindItsKey), built for the module's record and shown on the screen.</summary>
+        internal static InputGrid GridOnScreen(ICoreController controller, IModule module, Form screen)
+        {
+            InputGrid grid = GridBehindItsKey();
+            grid.Build(controller, module, 0, 1);
+            screen.Controls.Add(grid);
+            screen.Show();
+            return grid;
+        }
+
         /// <summary>An InputGrid as far as its constructor gets before its Xceed key, with the parts of its designer's grid that Build
         /// uses (the InputXceedGrid as far as its constructor gets before its own key) and the right-click menu its constructor
         /// makes after them, without which a click on a row's cell is not taken.</summary>
-        internal static InputGrid GridBehindItsKey()
+        private static InputGrid GridBehindItsKey()
         {
             InputGrid grid = BehindItsKey<InputGrid>();
             InputXceedGrid control = BehindItsKey<InputXceedGrid>();
