@@ -551,7 +551,7 @@ namespace LORLANIX.ModuleManagement
             Messages.FillRecordInfo(ModuleElement.ModuleID, ModuleDataAccess.RecordKey, ModuleElement.RecordElement.RecordDescription);
 
             // Modules that have FK2070202 open on the first field. All others open on the first
-            // blank field, and NavigateDefault does this only for the Coordinator owners.
+            // blank field, and NavigateDefault does this only for the owners it lists.
             if (Fields.FieldExists("FK2070202"))
                 NavigateDefault(false);
             else
@@ -1590,6 +1590,7 @@ namespace LORLANIX.ModuleManagement
             {
                 case eModuleOwner.Module:
                 case eModuleOwner.Free:
+                case eModuleOwner.Profile:
                     if (blank)
                         cFieldNavigate.FirstBlankField(Fields, 0, 1);
                     else

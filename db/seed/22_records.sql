@@ -114,8 +114,9 @@ UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, 
 -- interRAI chart FK700305 stays a number: 028 cDefaultChartIRRS01 types the chart's key into it.)
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 23, lookuplayout = 200, lookupid = 0 WHERE fieldid IN (200211, 300103, 600106, 2080202, 2040104, 2070202, 100107);
 
--- The first commit's SQL reads a diagnosis's look-up key as DAD_Diagnosis.Code and SDS_Diagnosis.Code (031 cFetchRecordProfile's
--- DAD and SDS profile lists, cFetchQuickHintList, ...); the modules keep it as DiagnosisCode. (The intervention's code: db/seed/53_submission.sql.)
+-- The first commit's SQL reads a diagnosis's look-up key as DAD_Diagnosis.Code, SDS_Diagnosis.Code and NACRS_Diagnosis.Code
+-- (031 cFetchRecordProfile's DAD, SDS and NACRS profile lists, cFetchQuickHintList, ...); the DAD and SDS modules keep it as
+-- DiagnosisCode, NACRS as ProblemCode. (The intervention's code: db/seed/53_submission.sql.)
 ALTER TABLE dad_diagnosis ADD COLUMN IF NOT EXISTS code bigint;
 CREATE OR REPLACE FUNCTION dad_code_key() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
@@ -125,6 +126,8 @@ END $$;
 CREATE TRIGGER dad_diagnosis_code BEFORE INSERT OR UPDATE ON dad_diagnosis FOR EACH ROW EXECUTE FUNCTION dad_code_key('diagnosiscode');
 ALTER TABLE sds_diagnosis ADD COLUMN IF NOT EXISTS code bigint;
 CREATE TRIGGER sds_diagnosis_code BEFORE INSERT OR UPDATE ON sds_diagnosis FOR EACH ROW EXECUTE FUNCTION dad_code_key('diagnosiscode');
+ALTER TABLE nacrs_diagnosis ADD COLUMN IF NOT EXISTS code bigint;
+CREATE TRIGGER nacrs_diagnosis_code BEFORE INSERT OR UPDATE ON nacrs_diagnosis FOR EACH ROW EXECUTE FUNCTION dad_code_key('problemcode');
 
 -- Chart deficiency statuses (LU_DEF_Status) the code sets: a new deficiency's 7 (028 ModuleDEF.PostNew), open as the find and the
 -- providers' lists take it (ValidateCode N), and 8 once its deficiencies are complete (ModuleDEF.SetDeficiencyComplete; C, closed,
