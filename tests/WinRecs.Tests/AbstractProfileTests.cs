@@ -8,6 +8,7 @@ using LORLANIX.Utility;
 using LORLANIX.WinRecs;
 using Xceed.SmartUI;
 using System.ComponentModel;
+using System.Drawing;
 using Xunit;
 using static WinRecs.Tests.RecordSaveTests;
 
@@ -17,8 +18,9 @@ namespace WinRecs.Tests
     /// Tools > Abstract Profile behind the licence check: a DAD profile made with the list's New, its values and name typed and
     /// saved (by Save [F7], or by F7 in the name box), is listed when the window opens again (a change to it is saved by answering Yes
     /// when another is picked, and stays when that save is refused), and codes a new DAD abstract from the abstract's Auto Code > Profile,
-    /// whose list shows the MIS code typed in the profile's record grid (71310, kept as its LU_MISCodes key) as its Visit MIS; an SDS profile's
-    /// (71360) is shown so in an SDS abstract's list.
+    /// whose list shows the MIS code typed in the profile's record grid (71310, kept as its LU_MISCodes key; typed after a click on its row)
+    /// as its Visit MIS and the main diagnosis (J189) as its Main Diagnosis; an SDS profile's (71360) is shown so in an SDS abstract's list,
+    /// a NACRS profile's (71310, problem J189) in a NACRS visit's.
     /// </summary>
     public class AbstractProfileTests : IDisposable
     {
@@ -94,7 +96,7 @@ namespace WinRecs.Tests
             IModule dad = OpenFromModulesMenu(window, controller, eModuleID.CurrentDAD);
             WithFind(controller, "A57PROF", window.mnuActionsNew, PickTheChart);
             for (int i = 0; i < CompleteDad.Length; i += 2) { if (CompleteDad[i] != FieldKeysDAD.DiagnosisCode) { Type(dad, CompleteDad[i], CompleteDad[i + 1]); } }
-            Assert.Contains(profileKey + " A57 Pneumonia 71310- Emergency", ProfileRecordList(controller, dad, "FK10013", "FK10012")); // its Visit MIS
+            Assert.Contains(profileKey + " A57 Pneumonia 71310- Emergency J189- Pneumonia, unspecified", ProfileRecordList(controller, dad, "FK10013", "FK10012")); // its Visit MIS and Main Diagnosis
             new cAutoCodeVisit(dad).Execute(profileKey);
             Shown.Clear();
             window.mnuActionsSave.PerformClick();
@@ -121,27 +123,55 @@ namespace WinRecs.Tests
             NewChart(window, controller, "A57SDS");
             IModule sds = OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
             WithFind(controller, "A57SDS", window.mnuActionsNew, PickTheChart);
-            Assert.Contains(profileKey + " A57 Day Surgery 71360- Surgical Day Care", ProfileRecordList(controller, sds, "FK20013", "FK20012"));
+            Assert.Contains(profileKey + " A57 Day Surgery 71360- Surgical Day Care J189- Pneumonia, unspecified", ProfileRecordList(controller, sds, "FK20013", "FK20012"));
             screen.Dispose();
             window.Dispose();
         }
 
-        /// <summary>New in the profile list; a main diagnosis J189 typed, the MIS code typed in the profile's record grid (behind its
-        /// key, real key messages) and the name; the window's Save [F7] button, not yet clicked.</summary>
+        [Fact]
+        public void AbstractProfile_NacrsProfileSaved_IsListedInANacrsVisitsProfileRecordList_WithItsVisitMisAndMainDiagnosis()
+        {
+            Sql("insert into user_elements values (2, 'RecordProfileNACRS', 'Y')"); // the user's NACRS option "Record Profile" on
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            var screen = new Form();
+            ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
+            {
+                if (!(form is fAbstractProfile)) { return; }
+                IModule profile = Choose(form, eModuleType.NACRS); // CurrentNACRS3 (AppType 30000), the first NACRS module the user may save
+                NewProfile(form, controller, profile, screen, FieldKeysNACRS.ProblemCode, FieldKeysNACRS.ProblemType, FieldKeysNACRS.VisitMIS, "71310", "A128 Emergency").PerformClick();
+                profileKey = profile.ModuleDataAccess.RecordKey;
+            });
+            NewChart(window, controller, "A128NAC");
+            IModule nacrs = OpenFromModulesMenu(window, controller, eModuleID.CurrentNACRS3);
+            WithFind(controller, "A128NAC", window.mnuActionsNew, PickTheChart);
+            Assert.Contains(profileKey + " A128 Emergency 71310- Emergency J189- Pneumonia, unspecified", ProfileRecordList(controller, nacrs, "FK30013", "FK30012"));
+            screen.Dispose();
+            window.Dispose();
+        }
+
+        /// <summary>The profile's record grid (behind its key) built as the picked module's window builds it, then New in the profile
+        /// list; a main diagnosis J189 typed, the MIS code typed in the grid after a click on its row (the mouse messages of a click
+        /// on its value cell; real key messages) and the name; the window's Save [F7] button, not yet clicked.</summary>
         private static Button NewProfile(Form form, ICoreController controller, IModule profile, Form screen, string diagnosisCode, string diagnosisType, string misCode, string mis, string name)
         {
+            InputGrid grid = ModuleWindowTests.GridOnScreen(controller, profile, screen);
+            grid.Dock = DockStyle.Fill;
             Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
             Type(profile, diagnosisCode, "J189");
             Type(profile, diagnosisType, "M");
-            InputGrid grid = ModuleWindowTests.GridOnScreen(controller, profile, screen);
-            cFieldNavigate.Move(profile.Fields, profile.Fields[misCode], 0, 1);
+            var control = (InputXceedGrid)grid.Controls[0];
+            Xceed.Grid.DataRow row = control.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => r.Tag == profile.Fields[misCode]);
+            row.BringIntoView(); // scrolled to
+            Point at = row.Cells[4].ClientPointToGrid(new Point(3, 3));
+            LookUpCodesAndInstitutionTests.Send(control, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
+            LookUpCodesAndInstitutionTests.Send(control, 0x202, 0, (at.Y << 16) | at.X);
             ModuleWindowTests.Keys(grid, mis + "\r");
             ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = name;
             return ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");
         }
 
         /// <summary>The abstract's Auto Code > Profile Record, clicked: it stops at the record profile list's licence key (refused by
-        /// design); behind it the list's rows (record key, profile name, Visit MIS) as its handler fetches them, with the abstract's
+        /// design); behind it the list's rows (record key, profile name, Visit MIS, Main Diagnosis) as its handler fetches them, with the abstract's
         /// hospital and region (none when the fetch fails: its SQL error is logged).</summary>
         private static string[] ProfileRecordList(ICoreController controller, IModule module, string hospital, string region)
         {
@@ -151,7 +181,7 @@ namespace WinRecs.Tests
             Exception stop = Record.Exception(() => profileItem.PerformClick());
             Assert.IsType<LicenseException>(stop as LicenseException ?? stop?.InnerException);
             return cFetchRecordProfile.Execute(controller, module.ModuleElement.ModuleType, long.Parse("0" + module.GetFieldElement(hospital, 1).SystemValue),
-                long.Parse("0" + module.GetFieldElement(region, 1).SystemValue))?.Tables[0].Select().Select(r => Convert.ToInt64(r[0]) + " " + r[4] + " " + r[5]).ToArray() ?? new string[0];
+                long.Parse("0" + module.GetFieldElement(region, 1).SystemValue))?.Tables[0].Select().Select(r => Convert.ToInt64(r[0]) + " " + r[4] + " " + r[5] + " " + r[6]).ToArray() ?? new string[0];
         }
 
         internal static ListView Profiles(Form form) => ToolsMenuTests.All(form).OfType<AbstractProfileList>().Single().Controls.OfType<ListView>().Single();
