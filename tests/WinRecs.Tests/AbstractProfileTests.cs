@@ -8,7 +8,6 @@ using LORLANIX.Utility;
 using LORLANIX.WinRecs;
 using Xceed.SmartUI;
 using System.ComponentModel;
-using System.Drawing;
 using Xunit;
 using static WinRecs.Tests.RecordSaveTests;
 
@@ -159,12 +158,7 @@ namespace WinRecs.Tests
             Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New
             Type(profile, diagnosisCode, "J189");
             Type(profile, diagnosisType, "M");
-            var control = (InputXceedGrid)grid.Controls[0];
-            Xceed.Grid.DataRow row = control.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => r.Tag == profile.Fields[misCode]);
-            row.BringIntoView(); // scrolled to
-            Point at = row.Cells[4].ClientPointToGrid(new Point(3, 3));
-            LookUpCodesAndInstitutionTests.Send(control, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
-            LookUpCodesAndInstitutionTests.Send(control, 0x202, 0, (at.Y << 16) | at.X);
+            ModuleWindowTests.ClickRow(grid, profile.Fields[misCode]);
             ModuleWindowTests.Keys(grid, mis + "\r");
             ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = name;
             return ToolsMenuTests.All(form).OfType<Button>().Single(b => b.Text == "Save [F7]");

@@ -204,10 +204,7 @@ namespace WinRecs.Tests
             Keys(grid, "X\r");
             Assert.Equal(eInputProcessStatus.InvalidSearch, technique.FieldElements[1].InputProcessStatus);
 
-            Xceed.Grid.DataRow row = control.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => r.Tag == indicator);
-            Point at = row.Cells[4].ClientPointToGrid(new Point(3, 3));
-            LookUpCodesAndInstitutionTests.Send(control, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
-            LookUpCodesAndInstitutionTests.Send(control, 0x202, 0, (at.Y << 16) | at.X);
+            Xceed.Grid.DataRow row = ClickRow(grid, indicator);
             Assert.Same(indicator, grid.Field);
             Assert.Same(row, control.CurrentRow);
             int asked = 1;
@@ -330,6 +327,18 @@ namespace WinRecs.Tests
                     typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { m });
                 }
             }
+        }
+
+        /// <summary>The field's row in the grid scrolled into view and clicked: the mouse messages of a click on its value cell.</summary>
+        internal static Xceed.Grid.DataRow ClickRow(InputGrid grid, IField field)
+        {
+            var control = (InputXceedGrid)grid.Controls[0];
+            Xceed.Grid.DataRow row = control.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => r.Tag == field);
+            row.BringIntoView();
+            Point at = row.Cells[4].ClientPointToGrid(new Point(3, 3));
+            LookUpCodesAndInstitutionTests.Send(control, 0x201, 1, (at.Y << 16) | at.X); // WM_LBUTTONDOWN, WM_LBUTTONUP
+            LookUpCodesAndInstitutionTests.Send(control, 0x202, 0, (at.Y << 16) | at.X);
+            return row;
         }
 
         /// <summary>The module's record grid, behind its key (GridBehindItsKey), built for the module's record and shown on the screen.</summary>
