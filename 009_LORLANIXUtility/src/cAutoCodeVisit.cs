@@ -118,8 +118,12 @@ namespace LORLANIX.Utility
                                 }
 
                                 // As with single fields, an occurrence that is already auto-coded
-                                // keeps its existing DataInput.
-                                if (Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.System].Length == 0)
+                                // keeps its existing DataInput. "0" is no value here, as in
+                                // cFieldElement.IsChanged: it is what a code's clearing function
+                                // (SDS_ClearIntervAttributes) leaves in the attributes when the code
+                                // copied just before them is written.
+                                string autoCodedValue = Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.System];
+                                if (autoCodedValue.Length == 0 || autoCodedValue == "0")
                                 {
                                     Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.Input] = GetAutoCodeFieldValue(autoCodeField, autoCodeFieldElement);
                                     // Lookup validity is checked after the write, so the value

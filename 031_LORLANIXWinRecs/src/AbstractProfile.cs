@@ -287,13 +287,13 @@ namespace LORLANIX.WinRecs
 
         /// <summary>
         /// A changed profile (its fields, or the name in its box, which reaches the module only in Save) is asked about before
-        /// another is started or picked, and Yes saves it as Save [F7] does (the record's own close question would verify it
-        /// as a record); false when the save is refused (the profile stays).
+        /// another is started or picked, or the window is closed (fAbstractProfile), and Yes saves it as Save [F7] does (the
+        /// record's own close question would verify it as a record); false when the save is refused (the profile stays).
         /// </summary>
-        private bool SaveChanges()
+        internal bool SaveChanges()
         {
             bool renamed = Module != null && Module.ModuleElement.RecordElement.RecordState != eRecordState.Idle && txtProfileName.Text != GetProfileNameModule();
-            if (Module == null || !Module.IsUpdateValue && !renamed) { return true; }
+            if (!IsUpdateValue && !renamed) { return true; }
             if (cDockWindowManager.GetInstance().ShowSaveMessageWindow(Module) != eMessageResponse.Yes)
             {
                 Module.Close();

@@ -38,6 +38,8 @@ namespace LORLANIX.WinRecs
 
         private void fAbstractProfile_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A changed profile is asked about as its control's host (033 fEditEngineWR2) asks; a refused save keeps it open.
+            if (!abstractProfile1.SaveChanges()) { e.Cancel = true; return; }
             cScreenSettingsKeep.Execute(CoreController.CoreControlDetail.User, this);
         }
 
