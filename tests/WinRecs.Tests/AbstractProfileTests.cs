@@ -19,7 +19,8 @@ namespace WinRecs.Tests
     /// when another is picked, and stays when that save is refused), and codes a new DAD abstract from the abstract's Auto Code > Profile,
     /// whose list shows the MIS code typed in the profile's record grid (71310, kept as its LU_MISCodes key; typed after a click on its row)
     /// as its Visit MIS and the main diagnosis (J189) as its Main Diagnosis; an SDS profile's (71360) is shown so in an SDS abstract's list,
-    /// a NACRS profile's (71310, problem J189) in a NACRS visit's.
+    /// and codes the visit's intervention with its status and location; a NACRS profile's (71310, problem J189) in a NACRS visit's. A changed
+    /// profile is asked about when the window closes (Escape).
     /// </summary>
     public class AbstractProfileTests : IDisposable
     {
@@ -33,20 +34,15 @@ namespace WinRecs.Tests
             int seconds = 0;
             bool saveShown = false;
             var screen = new Form();
-            ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
+            InProfileWindow(window, form =>
             {
-                if (!(form is fAbstractProfile)) { return; }
                 IModule profile = Choose(form, eModuleType.DAD);
                 Button save = NewProfile(form, controller, profile, screen, FieldKeysDAD.DiagnosisCode, FieldKeysDAD.DiagnosisType, FieldKeysDAD.MISCode, "71310", "A57 Pneumonia");
                 saveShown = form.ClientRectangle.Contains(form.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))); // the window opens showing its whole control
                 save.PerformClick();
                 profileKey = profile.ModuleDataAccess.RecordKey;
                 TextBox name = ToolsMenuTests.All(form).OfType<TextBox>().Single();
-                Action f7 = () => // F7 pressed in the name box, as the message loop hands it on
-                {
-                    Message key = Message.Create(name.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);
-                    if (!name.PreProcessMessage(ref key)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { key }); }
-                };
+                Action f7 = () => KeyDown(name, Keys.F7);
                 Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, a second profile, saved with F7 in the name box
                 name.Text = "A57 Second";
                 f7();
@@ -54,12 +50,12 @@ namespace WinRecs.Tests
                 Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, saved with no name, by the button and by F7
                 save.PerformClick();
                 f7();
+                Answer = "No"; // the window's close asks about the nameless new profile: No
             });
             string[] listed = null;
             string diagnosis = null, kept = null;
-            ToolsMenuTests.Open(ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile), form =>
+            InProfileWindow(window, form =>
             {
-                if (!(form is fAbstractProfile)) { return; }
                 IModule profile = Choose(form, eModuleType.DAD);
                 listed = Profiles(form).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                 Profiles(form).Items[1].Selected = true;
@@ -74,13 +70,14 @@ namespace WinRecs.Tests
                 ToolsMenuTests.All(form).OfType<TextBox>().Single().Text = "";
                 Answer = "Yes";
                 Profiles(form).Items[1].Selected = true; // Yes's save refused (no name): the changed profile stays
-                Answer = "OK";
+                Answer = "No"; // and the window's close asks about it: No
                 kept = profile.ModuleDataAccess.RecordKey + " " + profile.GetFieldElement(FieldKeysDAD.RegisterNumber)[eFieldValueKey.Input];
             });
 
             Assert.Equal(new[] { "This record cannot be saved because the profile name is system required and has not been entered",
-                "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?",
-                "Record has been changed. Would you like to save the changes?", "This record cannot be saved because the profile name is system required and has not been entered" }, Shown);
+                "This record cannot be saved because the profile name is system required and has not been entered",
+                "Record has been changed. Would you like to save the changes?", "Record has been changed. Would you like to save the changes?", "Record has been changed. Would you like to save the changes?",
+                "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?" }, Shown);
             Assert.Equal(profileKey + " 654321", kept);
             Assert.Equal("1 A57 Pneumonia 123456", Scalar($"select r.isprofile || ' ' || p.profilename || ' ' || v.registernumber from vh_record r join vh_profile p on p.recordid = r.recordid " +
                 $"join vh_visit v on v.recordid = r.recordid where r.recordid = {profileKey}"));
@@ -107,7 +104,7 @@ namespace WinRecs.Tests
         }
 
         [Fact]
-        public void AbstractProfile_SdsProfileSaved_IsListedInAnSdsVisitsProfileRecordList_WithItsVisitMis()
+        public void AbstractProfile_SdsProfileSaved_IsListedInAnSdsVisitsProfileRecordList_AndCodesTheVisitsInterventionWithItsStatusAndLocation()
         {
             Sql("insert into user_elements values (2, 'RecordProfileSDS', 'Y')"); // the user's SDS option "Record Profile" on
             fWinRecs window = SignedInWindow(out ICoreController controller);
@@ -116,13 +113,65 @@ namespace WinRecs.Tests
             {
                 if (!(form is fAbstractProfile)) { return; }
                 IModule profile = Choose(form, eModuleType.SDS);
-                NewProfile(form, controller, profile, screen, FieldKeysSDS.DiagnosisCode, FieldKeysSDS.DiagnosisType, FieldKeysSDS.MISCode, "71360", "A57 Day Surgery").PerformClick();
+                Button save = NewProfile(form, controller, profile, screen, FieldKeysSDS.DiagnosisCode, FieldKeysSDS.DiagnosisType, FieldKeysSDS.MISCode, "71360", "A57 Day Surgery");
+                for (int i = 0; i < Intervention.Length; i += 2) { Type(profile, Intervention[i], Intervention[i + 1]); }
+                save.PerformClick();
                 profileKey = profile.ModuleDataAccess.RecordKey;
             });
             NewChart(window, controller, "A57SDS");
             IModule sds = OpenFromModulesMenu(window, controller, eModuleID.CurrentSDS);
             WithFind(controller, "A57SDS", window.mnuActionsNew, PickTheChart);
             Assert.Contains(profileKey + " A57 Day Surgery 71360- Surgical Day Care J189- Pneumonia, unspecified", ProfileRecordList(controller, sds, "FK20013", "FK20012"));
+            string[] typed = RecordComputedValuesTests.CompleteSds.Concat(new[] { FieldKeysSDS.BirthDate, "1950/05/05", FieldKeysSDS.AdmissionDate, "2026/03/30",
+                FieldKeysSDS.AdmissionTime, "0800", FieldKeysSDS.DischargeDate, "2026/03/30", FieldKeysSDS.DischargeTime, "1045" }).ToArray();
+            for (int i = 0; i < typed.Length; i += 2) { if (typed[i] != FieldKeysSDS.DiagnosisCode && typed[i] != FieldKeysSDS.InterventionCode) { Type(sds, typed[i], typed[i + 1]); } }
+            new cAutoCodeVisit(sds).Execute(profileKey); // the list's double click, behind its key
+            Assert.Equal("1VA53LAPN R L", string.Join(" ", Enumerable.Range(0, 3).Select(i => sds.Fields[Intervention[2 * i]].FieldElements[1][eFieldValueKey.Display])));
+            window.mnuActionsSave.PerformClick(); // saved with them, as the profile's (sds_intervention code, status, location)
+            Assert.Equal("3620001 3620101 3620202", Scalar($"select concat_ws(' ', code, statusattribute, locationattribute) from sds_intervention where recordid = {sds.ModuleDataAccess.RecordKey}"));
+            screen.Dispose();
+            window.Dispose();
+        }
+
+        [Fact]
+        public void AbstractProfile_ChangedProfileClosedByEscape_AsksToSave_NoKeepsTheOldValue_YesSavesIt_ANamelessYesStaysOpen()
+        {
+            fWinRecs window = SignedInWindow(out ICoreController controller);
+            var screen = new Form();
+            string register = "select registernumber from vh_visit where recordid = ";
+            bool closedByNo = false, openAfterNamelessYes = false, closedByYes = false;
+            InProfileWindow(window, form =>
+            {
+                IModule profile = Choose(form, eModuleType.DAD);
+                NewProfile(form, controller, profile, screen, FieldKeysDAD.DiagnosisCode, FieldKeysDAD.DiagnosisType, FieldKeysDAD.MISCode, "71310", "A131 Close").PerformClick();
+                profileKey = profile.ModuleDataAccess.RecordKey;
+                Profiles(form).Items[0].Selected = true; // the saved profile picked in the list, changed, Escape: No
+                Type(profile, FieldKeysDAD.RegisterNumber, "111111");
+                Answer = "No";
+                KeyDown(ToolsMenuTests.All(form).OfType<TextBox>().Single(), Keys.Escape);
+                closedByNo = !form.Visible;
+            });
+            string afterNo = Scalar(register + profileKey);
+            InProfileWindow(window, form =>
+            {
+                IModule profile = Choose(form, eModuleType.DAD);
+                TextBox name = ToolsMenuTests.All(form).OfType<TextBox>().Single();
+                Profiles(form).Items[0].Selected = true; // picked, changed, its name rubbed out, Escape: Yes (refused)
+                Type(profile, FieldKeysDAD.RegisterNumber, "222222");
+                name.Text = "";
+                Answer = "Yes";
+                KeyDown(name, Keys.Escape);
+                openAfterNamelessYes = form.Visible;
+                name.Text = "A131 Close"; // named again, changed, Escape: Yes
+                Type(profile, FieldKeysDAD.RegisterNumber, "333333");
+                KeyDown(name, Keys.Escape);
+                closedByYes = !form.Visible;
+            });
+
+            Assert.Equal(new[] { "Record has been changed. Would you like to save the changes?", "Record has been changed. Would you like to save the changes?",
+                "This record cannot be saved because the profile name is system required and has not been entered", "Record has been changed. Would you like to save the changes?" }, Shown);
+            Assert.Equal(new[] { "", "333333" }, new[] { afterNo, Scalar(register + profileKey) }); // kept after No, saved after Yes
+            Assert.True(closedByNo && openAfterNamelessYes && closedByYes);
             screen.Dispose();
             window.Dispose();
         }
@@ -190,8 +239,44 @@ namespace WinRecs.Tests
             return (IModule)typeof(AbstractProfile).GetProperty("Module", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
         }
 
+        /// <summary>The SDS intervention typed in a profile: a left hip revision, status R, location L.</summary>
+        private static readonly string[] Intervention = { FieldKeysSDS.InterventionCode, "1VA53LAPN", FieldKeysSDS.IntervAttributeStatus, "R", FieldKeysSDS.IntervAttributeLocation, "L" };
+
+        /// <summary>A key pressed in the control, as the message loop hands it on (the window's KeyDown sees it first).</summary>
+        private static void KeyDown(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message }); }
+        }
+
+        /// <summary>Tools > Tool Abstract Profile clicked; whileOpen works in its window, which is then closed (again at each tick while it
+        /// stays open). Not ToolsMenuTests.Open, whose timer also ticks in the loops of the window's message boxes and may close the window
+        /// while the work is still in it, and the close asks about a changed profile.</summary>
+        private static void InProfileWindow(fWinRecs window, Action<Form> whileOpen)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.OfType<fAbstractProfile>().FirstOrDefault(f => f.Visible);
+                    if (form == null) { return; }
+                    timer.Stop();
+                    whileOpen?.Invoke(form);
+                    whileOpen = null;
+                    if (form.Visible) { form.Close(); }
+                    timer.Start();
+                };
+                timer.Start();
+                ToolsMenuTests.Tool(window, eMaintenanceWorkType.AbstractProfile).PerformClick();
+            }
+        }
+
         private long profileKey;
 
-        public void Dispose() => Answering.Stop();
+        public void Dispose()
+        {
+            Answering.Stop();
+            Answer = "OK";
+        }
     }
 }
