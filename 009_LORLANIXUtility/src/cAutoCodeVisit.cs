@@ -118,12 +118,12 @@ namespace LORLANIX.Utility
                                 }
 
                                 // As with single fields, an occurrence that is already auto-coded
-                                // keeps its existing DataInput. "0" is no value here, as in
+                                // keeps its existing DataInput. A look-up's "0" is no selection, as in
                                 // cFieldElement.IsChanged: it is what a code's clearing function
                                 // (SDS_ClearIntervAttributes) leaves in the attributes when the code
-                                // copied just before them is written.
+                                // copied just before them is written. Another field's "0" is a value.
                                 string autoCodedValue = Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.System];
-                                if (autoCodedValue.Length == 0 || autoCodedValue == "0")
+                                if (autoCodedValue.Length == 0 || autoCodedValue == "0" && autoCodeField.FieldDetail.LookUpLayout > 0)
                                 {
                                     Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.Input] = GetAutoCodeFieldValue(autoCodeField, autoCodeFieldElement);
                                     // Lookup validity is checked after the write, so the value
