@@ -42,7 +42,7 @@ namespace WinRecs.Tests
                 save.PerformClick();
                 profileKey = profile.ModuleDataAccess.RecordKey;
                 TextBox name = ToolsMenuTests.All(form).OfType<TextBox>().Single();
-                Action f7 = () => KeyDown(name, Keys.F7);
+                Action f7 = () => LookUpCodesAndInstitutionTests.Send(name, 0x100, (int)Keys.F7);
                 Profiles(form).ContextMenuStrip.Items[0].PerformClick(); // New, a second profile, saved with F7 in the name box
                 name.Text = "A57 Second";
                 f7();
@@ -148,7 +148,7 @@ namespace WinRecs.Tests
                 Profiles(form).Items[0].Selected = true; // the saved profile picked in the list, changed, Escape: No
                 Type(profile, FieldKeysDAD.RegisterNumber, "111111");
                 Answer = "No";
-                KeyDown(ToolsMenuTests.All(form).OfType<TextBox>().Single(), Keys.Escape);
+                LookUpCodesAndInstitutionTests.Send(ToolsMenuTests.All(form).OfType<TextBox>().Single(), 0x100, (int)Keys.Escape);
                 closedByNo = !form.Visible;
             });
             string afterNo = Scalar(register + profileKey);
@@ -160,11 +160,11 @@ namespace WinRecs.Tests
                 Type(profile, FieldKeysDAD.RegisterNumber, "222222");
                 name.Text = "";
                 Answer = "Yes";
-                KeyDown(name, Keys.Escape);
+                LookUpCodesAndInstitutionTests.Send(name, 0x100, (int)Keys.Escape);
                 openAfterNamelessYes = form.Visible;
                 name.Text = "A131 Close"; // named again, changed, Escape: Yes
                 Type(profile, FieldKeysDAD.RegisterNumber, "333333");
-                KeyDown(name, Keys.Escape);
+                LookUpCodesAndInstitutionTests.Send(name, 0x100, (int)Keys.Escape);
                 closedByYes = !form.Visible;
             });
 
@@ -241,13 +241,6 @@ namespace WinRecs.Tests
 
         /// <summary>The SDS intervention typed in a profile: a left hip revision, status R, location L.</summary>
         private static readonly string[] Intervention = { FieldKeysSDS.InterventionCode, "1VA53LAPN", FieldKeysSDS.IntervAttributeStatus, "R", FieldKeysSDS.IntervAttributeLocation, "L" };
-
-        /// <summary>A key pressed in the control, as the message loop hands it on (the window's KeyDown sees it first).</summary>
-        private static void KeyDown(Control control, Keys key)
-        {
-            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            if (!control.PreProcessMessage(ref message)) { typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message }); }
-        }
 
         /// <summary>Tools > Tool Abstract Profile clicked; whileOpen works in its window, which is then closed (again at each tick while it
         /// stays open). Not ToolsMenuTests.Open, whose timer also ticks in the loops of the window's message boxes and may close the window
