@@ -309,6 +309,10 @@ namespace LORLANIX.FileCreate
                                     count += 1;
                                 }
                             }
+                            else if (index == count)
+                            {
+                                count += 1;
+                            }
                         }
                         // An element is kept if it got content, attributes or children, or if it
                         // is mandatory even when empty.
@@ -585,7 +589,7 @@ namespace LORLANIX.FileCreate
                 }
                 else if (spec.FieldSpecs["K" + index].HasSubElemente)
                 {
-                    if (AddSubNodeOccurrence(oDoc, tempNode, spec, index, endPos, CurrentElementID, dr))
+                    if (AddSubNodeOccurrence(oDoc, tempNode, spec, (index + 1), endPos, CurrentElementID, dr))
                     {
                         addNode = false;
                     }
@@ -600,8 +604,8 @@ namespace LORLANIX.FileCreate
                         }
                     }
                 }
-                // This tests the mandatory flag of the group's first row, not of the current row.
-                if (!addNode || spec.FieldSpecs["K" +startPos].Mandatory)
+                // This tests the mandatory flag of the current row.
+                if (!addNode || spec.FieldSpecs["K" + index].Mandatory)
                 {
                     MasterNode.AppendChild(oDoc.ImportNode(tempNode, true));
                     appendNode = true;
