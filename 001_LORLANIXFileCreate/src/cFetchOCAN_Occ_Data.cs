@@ -146,7 +146,7 @@ order by Occurrence";
 		private const string textDiagnosticList = @"
 select
 
- omain_conditiontreatment_diagnosticList_tag = '',
+    domain_conditiontreatment_diagnosticList_tag = '',
     domain_conditiontreatment_diagnosticList_value = isnull(LU_domain_conditiontreatment_diagnosticList_value.ValidateCode, ''),
     domain_conditiontreatment_diagnosticList_source = isnull(LU_domain_conditiontreatment_diagnosticList_source.ValidateCode, '')
 from [dbo].[OCAN_ConditionCategories]
