@@ -90,8 +90,8 @@ namespace LORLANIX.FileCreate
 		/// <summary>
 		/// Builds one fixed-width contact record. Each text field is padded with spaces and then
 		/// cut to its width, so overlong values are truncated, never overflowing. The Auto flags
-		/// are cut to 1 character but not padded, so an empty flag shortens the record by one
-		/// character. A location of 0 yields an empty string.
+		/// are padded and cut to 1 character, so an empty flag becomes a single space.
+		/// A location of 0 yields an empty string.
 		/// </summary>
 		private string GetInstitutionRecordValues()
 		{
@@ -109,39 +109,39 @@ namespace LORLANIX.FileCreate
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactTel1").PadRight(10, ' '), 10));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactExt1").PadRight(6, ' '), 6));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactEmail1").PadRight(50, ' '), 50));
-			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactAuto1"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactAuto1").PadRight(1, ' '), 1));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContact2").PadRight(50, ' '), 50));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactTel2").PadRight(10, ' '), 10));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactExt2").PadRight(6, ' '), 6));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactEmail2").PadRight(50, ' '), 50));
-			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactAuto2"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactAuto2").PadRight(1, ' '), 1));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContact1").PadRight(50, ' '), 50));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactTel1").PadRight(10, ' '), 10));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactExt1").PadRight(6, ' '), 6));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactEmail1").PadRight(50, ' '), 50));
-			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactAuto1"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactAuto1").PadRight(1, ' '), 1));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactOrg1").PadRight(5, ' '), 5));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContact2").PadRight(50, ' '), 50));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactTel2").PadRight(10, ' '), 10));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactExt2").PadRight(6, ' '), 6));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactEmail2").PadRight(50, ' '), 50));
-			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactAuto2"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactAuto2").PadRight(1, ' '), 1));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactOrg2").PadRight(5, ' '), 5));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinator1").PadRight(50, ' '), 50));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorTel1").PadRight(10, ' '), 10));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorExt1").PadRight(6, ' '), 6));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorEmail1").PadRight(50, ' '), 50));
-			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorAuto1"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorAuto1").PadRight(1, ' '), 1));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinator2").PadRight(50, ' '), 50));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorTel2").PadRight(10, ' '), 10));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorExt2").PadRight(6, ' '), 6));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorEmail2").PadRight(50, ' '), 50));
-			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorAuto2"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorAuto2").PadRight(1, ' '), 1));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_Administrator").PadRight(50, ' '), 50));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorTel").PadRight(10, ' '), 10));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorExt").PadRight(6, ' '), 6));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorEmail").PadRight(50, ' '), 50));
-			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorAuto"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorAuto").PadRight(1, ' '), 1));
 
 			return sb.ToString();
 		}
