@@ -94,9 +94,9 @@ namespace LORLANIX.FileCreate
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacProvince").PadRight(2, ' '), 2));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacPostal").PadRight(6, ' '), 6));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_NumberBeds").PadRight(4, ' '), 4));
-            // Ownership and facility type are cut to one character without padding, so an empty
-            // value makes the record one character shorter.
-            _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_Ownership"), 1));
+            // Facility type is cut to one character without padding, so an empty value makes the
+            // record one character shorter.
+            _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_Ownership").PadRight(1, ' '), 1));
             _ = result.Append("M0044");
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacAdmin").PadRight(50, ' '), 50));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_AdminPhone").PadRight(10, ' '), 10));
