@@ -14,7 +14,7 @@ namespace LORLANIX.FileCreate
             // The capacity passed here is fixed separately from the element list. The last entry
             // ends at 2295 + 1 - 1 = 2296, so any change to the layout needs this value checked
             // against that end position.
-            var fileElements = new cFixLenElements(2222);
+            var fileElements = new cFixLenElements(2296);
             
             // The first entry has an empty label and occupies position 1, so the layout starts
             // counting at 1, not 0.
