@@ -756,7 +756,7 @@ namespace LORLANIX.FileCreate
             listFE.Include(new cFixLenElement("112i", "FK30805", 10, eFileElementFormat.Space, eFileElementDataType.Time, eFileElementJustification.None, 1258, 4));
 
             // 152	Retired	Potential E1 Option (not yet approved) XDT PDS Version Change Proposal #46
-            listFE.Include(new cFixLenElement("113", "", 1, eFileElementFormat.Space, eFileElementDataType.Retired, eFileElementJustification.None, 1269, 7));
+            listFE.Include(new cFixLenElement("113", "", 1, eFileElementFormat.Space, eFileElementDataType.Retired, eFileElementJustification.None, 1262, 14));
 
             // 153	Retired	Status Change Date/Begin Date Missing attribute 
             // 154	Retired	Status Change Time/Begin Time Participation.Activity.Service.Period.DateTimePeriod
