@@ -462,7 +462,7 @@ namespace LORLANIX.FileCreate
             var sql = new StringBuilder();
             sql.AppendLine(" insert into SU_IAR_Submited_Record([RecordID], [Z1], [X1], [X2], [X30], [AA3], [A1], [AA4], [CIHIDateSent]) ");
             sql.AppendLine(" select l.RecordID, l.Z1, l.X1, l.X2, l.ChartNumber, l.AA3, l.VisitDate, h.ValidateCode, '" + submissionDate + " " + submissionTime + "' ");
-            sql.AppendLine(" from W3_FileCreateListMHRS_IAR l left join SU_IAR_Submited_Record s on s.RecordID = l.RecordID and s.X1 = l.X1 ");
+            sql.AppendLine(" from W3_FileCreateListOCAN_IAR l left join SU_IAR_Submited_Record s on s.RecordID = l.RecordID and s.X1 = l.X1 ");
             sql.AppendLine(" left join INST_LookUp h on h.RecordID = l.InstitutionNumber ");
             sql.AppendLine(" where l.IARSubmissionID = "+ SqlNumber(IARSubmissionID) + "");
             sql.AppendLine(" and l.BatchYear = "+ SqlNumber(FileSettings[eFileSetting.BatchYear]) + "");
