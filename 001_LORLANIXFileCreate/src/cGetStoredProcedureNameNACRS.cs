@@ -4,11 +4,11 @@ namespace LORLANIX.FileCreate
 	{
 		public static string Execute( string procName, string batchYear )
 		{
-			// IndexOf is compared with greater than zero, so a name that starts with "submitload"
-			// falls into the default branch.
+			// IndexOf is compared with zero or more, so any name containing "submitload"
+			// takes the first branch.
 			switch( procName.ToLower().IndexOf( "submitload" ) )
 			{
-				case > 0:
+				case >= 0:
 					switch( batchYear.ToString() )
 					{
 						case "2018":
