@@ -103,8 +103,8 @@ namespace LORLANIX.FileCreate
             tXmlAttribute.Value = "3.0";
             ocanNode.Attributes.Append(tXmlAttribute);
             tXmlAttribute = xmlDocumentOCAN.CreateAttribute("timestamp");
-            // The local time gets a trailing Z without conversion to UTC.
-            tXmlAttribute.Value=DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss")+"Z";
+            // The UTC time gets a trailing Z.
+            tXmlAttribute.Value=DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss")+"Z";
             ocanNode.Attributes.Append(tXmlAttribute);
             tXmlAttribute = xmlDocumentOCAN.CreateAttribute("schema_version");
             tXmlAttribute.Value = "3.0";
@@ -160,7 +160,7 @@ namespace LORLANIX.FileCreate
             RI_Record_Element.AppendChild(xmlDocIAR.ImportNode(tXmlNode, true));
 
             // One timestamp is read once so the date and time parts come from the same moment.
-            DateTime tmpDate = DateTime.Now ;
+            DateTime tmpDate = DateTime.UtcNow ;
             tXmlNode = xmlDocIAR.CreateNode(XmlNodeType.Element, "exportTimestamp", "");
             tXmlNode.InnerText =string.Format("{0}T{1}Z",tmpDate.ToString("yyyy-MM-dd"),tmpDate.ToString("HH:mm:ss"));
             RI_Record_Element.AppendChild(xmlDocIAR.ImportNode(tXmlNode, true));
