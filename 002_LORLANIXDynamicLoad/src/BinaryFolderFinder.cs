@@ -164,10 +164,8 @@ namespace LORLANIX.DynamicLoad
 
         protected override string BaseSearchPath()
         {
-            // The location passes through a file URI; UnescapeDataString turns escapes such as %20
-            // back into characters before the directory is taken.
-            UriBuilder uri = new UriBuilder(Assembly.GetExecutingAssembly().Location);
-            return (Path.GetDirectoryName(Uri.UnescapeDataString(uri.Path)));
+            // The location is a local file path, so the directory is taken from it directly.
+            return (Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
         }
 
     }
