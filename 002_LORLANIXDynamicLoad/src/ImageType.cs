@@ -57,7 +57,7 @@ namespace LORLANIX.DynamicLoad
         public override bool Equals(object obj)
         {
             var other = obj as string;
-            return Equals(other);
+            return obj is ImageType ? Equals((ImageType)obj) : Equals(other);
         }
 
         public bool Equals(string other)
