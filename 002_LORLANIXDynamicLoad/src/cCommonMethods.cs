@@ -643,9 +643,9 @@ namespace LORLANIX.DynamicLoad {
             if (!DoIsDateUnknown(value) && !DoIsDateUnknownMB(value)) {
                 return false;
             }
-            // Checks the yyyy/MM/dd layout by position; values shorter than ten characters throw
-            // from Substring.
-            if (!(DoIsNumber(value.Substring(0, 4)) && DoIsNumber(value.Substring(5, 2)) && DoIsNumber(value.Substring(8, 2)) && value.Substring(4, 1) == "/" && value.Substring(7, 1) == "/")) {
+            // Checks the yyyy/MM/dd layout by position; values shorter than ten characters fail
+            // the check.
+            if (!(DoIsNumber(DoSubString(value, 0, 4)) && DoIsNumber(DoSubString(value, 5, 2)) && DoIsNumber(DoSubString(value, 8, 2)) && DoSubString(value, 4, 1) == "/" && DoSubString(value, 7, 1) == "/")) {
                 return false;
             }
             return true;
