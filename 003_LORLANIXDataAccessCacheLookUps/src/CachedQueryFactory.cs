@@ -103,7 +103,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
       {
         return null;
       }
-      return ProfileRegionLinks().FirstOrDefault();
+      return ProfileRegionLinks().Select(e => (int?)e).FirstOrDefault();
     }
 
     /// <summary>
@@ -133,7 +133,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
       {
         return null;
       }
-      return ProfileHospitalLinks().FirstOrDefault();
+      return ProfileHospitalLinks().Select(e => (int?)e).FirstOrDefault();
     }
 
     /// <summary>
