@@ -113,7 +113,7 @@ namespace LORLANIX.DataAccess
 
             public IDataReader GetData(int i) => (IDataReader)this.Values[i];
 
-            public string GetDataTypeName(int i) => (string)this.Values[i];
+            public string GetDataTypeName(int i) => this._table._columns[i].Type.Name;
 
             public DateTime GetDateTime(int i) => (DateTime)this.Values[i];
 
