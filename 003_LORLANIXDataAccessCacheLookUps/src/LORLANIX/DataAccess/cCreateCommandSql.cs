@@ -265,7 +265,11 @@ namespace LORLANIX.DataAccess
 
             DateTime dateVal;
 
-            if (DateTime.TryParse(useValue.ToString(), out dateVal))
+            if (useValue is DateTime)
+            {
+                sqlParam.Value = useValue;
+            }
+            else if (DateTime.TryParse(useValue.ToString(), out dateVal))
             {
                 sqlParam.Value = dateVal;
             }
