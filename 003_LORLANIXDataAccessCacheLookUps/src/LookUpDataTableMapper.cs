@@ -94,9 +94,10 @@ namespace LORLANIX.DataAccess.Cache.LookUps
                 });
                 // InterfaceIn and HospitalLink sit on the search row, not on the lookup row, so
                 // they are read separately. A missing property gives null and is skipped.
-                // RegionLink gets a column but is never read here.
+                // RegionLink is read the same way.
                 AddColumnValue(row.GetType().GetProperty("InterfaceIn"), row, newRow);
                 AddColumnValue(row.GetType().GetProperty("HospitalLink"), row, newRow);
+                AddColumnValue(row.GetType().GetProperty("RegionLink"), row, newRow);
                 result.Rows.Add(newRow);
             }
         }
