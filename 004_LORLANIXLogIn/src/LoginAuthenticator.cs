@@ -40,9 +40,14 @@ namespace LORLANIX.LogIn
             {
                 Log.Error("Failed to load User and/or Profile");
 
+                logInElements.LogInStatus = eLogInStatus.Fail;
                 if (logInElements.DomainLogin)
                 {
                     logInElements.LogInMessage = $"Failed to load User Profile. Please make sure your domain login({logInElements.UserName}) is setup and is not expired.";
+                }
+                else
+                {
+                    logInElements.LogInMessage = "Failed to load User and/or Profile";
                 }
                 return;
             }
