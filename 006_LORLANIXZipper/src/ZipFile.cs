@@ -15,6 +15,8 @@ namespace LORLANIX.Zipper
 
         protected readonly Package package;
 
+        private bool closed;
+
         public ZipFile(Stream stream, Action<Stream> checkArgs, FileMode packageMode, FileAccess packageAccess)
         {
             // Validates the stream before Package.Open, so a null stream or one without the needed
@@ -35,6 +37,7 @@ namespace LORLANIX.Zipper
         public void Close()
         {
             package.Close();
+            closed = true;
         }
 
         protected static void CopyStream(Stream input, Stream output)
@@ -53,7 +56,7 @@ namespace LORLANIX.Zipper
 
         public void Dispose()
         {
-            if(package != null) {
+            if(package != null && !closed) {
                 // Flushes before closing so parts written through this instance are saved to the
                 // stream.
                 Flush();
