@@ -23,9 +23,9 @@ public abstract class Constants : IEquatable<Constants>, IEquatable<string>
     }
 
     public static bool operator ==(Constants? a, Constants? b){
-        // Either side null, even both, yields false.
+        // Both null yields true; only one side null yields false.
         if(a is null || b is null){
-            return false;
+            return a is null && b is null;
         }
         return a.Equals(b);
     }
