@@ -76,7 +76,7 @@ public static class FieldKeysIRRS_LTC
   public const string HospitalAccountRecord = "FK700412";
   public const string SecondChartRegisterNumber = "FK700413";
   public const string AttendingPhysician = "FK700414";
-  public const string ReferringProvider = "FK7700415";
+  public const string ReferringProvider = "FK700415";
   public const string VisitNurseArea = "FK700416";
   public const string InterfaceDate = "FK700417";
   public const string InterfaceTime = "FK700418";

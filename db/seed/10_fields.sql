@@ -3789,7 +3789,7 @@ INSERT INTO fld_h21 VALUES (705270,'IRRS_Visit','','UserNumericField19',0,2,20,0
 INSERT INTO fld_h21 VALUES (705329,'IRRS_Visit','','UserNoteField23',0,2,20,0,705300,'','IRRS_LTC'),
  (705330,'IRRS_Visit','','UserNoteField24',0,2,20,0,705300,'','IRRS_LTC'),
  (705331,'IRRS_Visit','','UserNoteField25',0,2,20,0,705300,'','IRRS_LTC'),
- (7700415,'IRRS_Visit','','ReferringProvider',0,2,20,0,7700400,'','IRRS_LTC'),
+ (700415,'IRRS_Visit','','ReferringProvider',0,2,20,0,700400,'','IRRS_LTC'),
  (2060001,'','','RecordID',0,1,1,0,2060000,'','LOC'),
  (2060002,'LOC_Record','','TransactionType',0,2,20,0,2060000,'','LOC'),
  (2060006,'LOC_Record','','IsUserSave',0,1,10,0,2060000,'','LOC'),
