@@ -2035,7 +2035,7 @@ namespace LORLANIX.ClassInterfaces
 		 public const string UserFieldsInformationNurseArea                    =            "FK28951";
 
 		 /// <summary>
-		 /// NurseArea1 to NurseArea9 take FK28952 to FK28960 in order.
+		 /// NurseArea1 to NurseArea10 take FK28952 to FK28961 in order.
 		 /// </summary>
 		 public const string NurseArea1                                        =            "FK28952";
 
@@ -2055,10 +2055,7 @@ namespace LORLANIX.ClassInterfaces
 
 		 public const string NurseArea9                                        =            "FK28960";
 
-		 /// <summary>
-		 /// NurseArea10 uses its own literal key, which callers must match exactly as written.
-		 /// </summary>
-		 public const string NurseArea10                                       =            "FK18961";
+		 public const string NurseArea10                                       =            "FK28961";
 
 		/// <summary>
 		/// Each therapy key is followed by its units key. For example, Physiotherapy is FK29142 and
