@@ -383,7 +383,9 @@ Processing Auto Batch Item: GALNEVIK Admitting Services and Ward Transfers
         private void ExecuteDalronixCjrr(string[] lines)
         {
             OnInterchangeProgressStarted(lines.Length);
-            var iface = new DalronixCustomInterface(new WinRecsApi(coreController), lines,
+            var api = new WinRecsApi(coreController);
+            api.WinRecsUser = WinrecsUser;
+            var iface = new DalronixCustomInterface(api, lines,
                                                       interchangeLayoutFactory, interchangeMessages);
             iface.Progress += (sender, args) => OnInterchangeProgressChanged(args.Progress);
             iface.Import();
