@@ -24,7 +24,7 @@ namespace LORLANIX.ClientInterfaces
 		private const string create_10951 = @"CREATE procedure [dbo].[BAT_BatchOutScript_10951]
 as
 --Modify in source code: LORLANIX.BatchInterchange.static.cCreateBOStoreProcedure_CE.cs
-select 
+select distinct
     VH_Record.RecordID
 from VH_Record
     join VH_Visit on VH_Record.RecordID = VH_Visit.RecordID
