@@ -191,8 +191,22 @@ namespace LORLANIX.Utility
 
         public void Remove(IMessages messages)
         {
-            // Counts are not reduced on removal, so totals still include removed sets until Clear.
-            this.messagesObjects.Remove(messages);
+            // Counts of a removed set are taken back out of the totals.
+            if (this.messagesObjects.Remove(messages))
+                this.SubtractCounts(messages);
+        }
+
+        private void SubtractCounts(IMessages messages)
+        {
+            this.Count -= messages.Count;
+            this.CountCriticalMessages -= messages.CountCriticalMessages;
+            this.CountErrorMessages -= messages.CountErrorMessages;
+            this.CountWarningMessages -= messages.CountWarningMessages;
+            this.CountInformationMessages -= messages.CountInformationMessages;
+            this.CountEMTCriticalMessages -= messages.CountEMTCriticalMessages;
+            this.CountEMTErrorMessages -= messages.CountEMTErrorMessages;
+            this.CountEMTWarningMessages -= messages.CountEMTWarningMessages;
+            this.CountEMTInformationMessages -= messages.CountEMTInformationMessages;
         }
 
         public IEnumerator<IMessages> GetEnumerator()
