@@ -70,7 +70,7 @@ namespace LORLANIX.Utility
 				stringBuilder.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
 			}
 
-			return new cCommand(eCommandType.StoredProcedure, stringBuilder.ToString());
+			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
 		}
         #endregion
     }
