@@ -106,7 +106,7 @@ namespace LORLANIX.Utility
 			return query.ToString();
 		}
 
-		//(sl.UserCode is null or sl.UserCode <= @sl) and
+		//(sl.UserCode is null or len(sl.UserCode) < len(@sl) or (len(sl.UserCode) = len(@sl) and sl.UserCode <= @sl)) and
 		public static string BuildWhere(ICommand command, ICoreControlDetail coreControlDetail, cRecordSearchElements recordSearchElements)
 		{
 			if (cCommonMethods.ParseBoolean(recordSearchElements[eRecordSearchElement.InterchangeSearch]))
@@ -122,13 +122,14 @@ namespace LORLANIX.Utility
 				sensitivityLevel = ((int)coreControlDetail.User.UserProfile.SensitvityLevel).ToString();
 			}
 
-			// Bound as a string, so sl.UserCode and @sl compare as text; e.g. "10" sorts before
-			// "9".
+			// Bound as a string. Codes compare by length first, then as text, so "10" ranks above
+			// "9" as the numbers do, and no code is converted, so one such as "S1" cannot fail the
+			// search.
 			command.Parameters.Include(new cParameter("@sl", DbType.String, 50, sensitivityLevel));
 
 			// Records with no sensitivity lookup are always shown; the trailing "and" expects more
 			// conditions to follow.
-			return " (sl.UserCode is null or sl.UserCode <= @sl) and ";
+			return " (sl.UserCode is null or len(sl.UserCode) < len(@sl) or (len(sl.UserCode) = len(@sl) and sl.UserCode <= @sl)) and ";
 		}
 	}
 }
