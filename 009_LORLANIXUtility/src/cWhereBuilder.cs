@@ -804,7 +804,7 @@ namespace LORLANIX.Utility
             }
 
             // An empty criterion matches only rows whose date text is empty.
-            if (searchField.Criteria.Length == 0)
+            if (searchField.Criteria == null || searchField.Criteria.Length == 0)
             {
                 command.Parameters.Include(new cParameter(paramName, System.Data.DbType.String, 50, ""));
                 return " = " + paramName;
@@ -813,7 +813,7 @@ namespace LORLANIX.Utility
             // make sure the following date is not valid
             // YYYY/00/00 (search between 01/01 and 12/31)
             // YYYY/mm/00 (search between 01 and end of month)
-            if (searchField.Criteria.Substring(5, 2) == "00")
+            if (searchField.Criteria.Length >= 7 && searchField.Criteria.Substring(5, 2) == "00")
             {
                 // A zero month searches the whole year. For example, YYYY/00/00 becomes YYYY/01/01
                 // to YYYY/12/31.
@@ -839,7 +839,7 @@ namespace LORLANIX.Utility
                     command.Parameters.Include(new cParameter(paramName + "2", System.Data.DbType.String, 50, newCriteria2));
                 }
             }
-            else if (searchField.Criteria.Substring(8, 2) == "00")
+            else if (searchField.Criteria.Length >= 10 && searchField.Criteria.Substring(8, 2) == "00")
             {
                 // A zero day searches the whole month, from day 01 to the last day.
                 string newCriteria = searchField.Criteria.Substring(0, 8) + "01";
