@@ -26,7 +26,7 @@ internal static class cFetchNotes
     {
         // The table name is pasted in for the #### placeholder instead of being passed as a
         // parameter, so only the record ID is bound.
-        cCommand command = new cCommand( eCommandType.StoredProcedure, @"
+        cCommand command = new cCommand( eCommandType.ParameterizedQuery, @"
 select isnull(dbo.GetInterfaceIn(CAST((SELECT DISTINCT [Note] AS Value FROM #### where [RecordID]  = @RecordID and isnull([Note], '') <> '' FOR XML RAW) AS XML)), '')
 ".Replace("####", table) );
         command.Parameters.Include( new cParameter( "@RecordID", DbType.Int32, 0, recordId ) );
