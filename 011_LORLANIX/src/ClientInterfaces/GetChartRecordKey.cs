@@ -29,7 +29,7 @@ internal class GetChartRecordKey
 
         var query = CreateQuery(record, transmission);
 
-        // If nothing is found, FirstOrDefault yields null, and this cast passes that null on.
+        // If nothing is found, FindRecordKeys yields 0, which the cast turns into NoMatchFound.
         return (RecordKey)_api.FindRecordKeys(query).FirstOrDefault();
     }
 
