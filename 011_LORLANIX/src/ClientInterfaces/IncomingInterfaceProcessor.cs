@@ -461,10 +461,12 @@ namespace LORLANIX.ClientInterfaces
                 }
             }
 
-            // The return value is ignored, so a failed visit still reaches the key read-back and
-            // CloseRecord. A new record that failed can leave the record's own key here.
-            ProcessRecord(hl7Event, eventRecode, visitRecordKey, chartRecordKey, 0, visitRecord, visitLayout, transmission, visitLayout.LayoutElements);
-            if (visitRecordKey.IsNoMatchFound)  // new record inserted
+            // A failed visit gives NoMatchFound, but the record is still closed below.
+            if (!ProcessRecord(hl7Event, eventRecode, visitRecordKey, chartRecordKey, 0, visitRecord, visitLayout, transmission, visitLayout.LayoutElements))
+            {
+                visitRecordKey = RecordKey.NoMatchFound;
+            }
+            else if (visitRecordKey.IsNoMatchFound)  // new record inserted
             {
                 visitRecordKey = (RecordKey)visitRecord.RecordKey;
             }
