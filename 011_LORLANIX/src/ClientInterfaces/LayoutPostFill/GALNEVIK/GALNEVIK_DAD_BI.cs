@@ -43,8 +43,9 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill.GALNEVIK
 
 			string date = dateLayout.GetValue(transmission);
 			string time = timeLayout.GetValue(transmission);
-			// The step goes ahead if either the date is valid or the time is unknown.
-			if (!cCommonMethods.IsDate(date) && !cCommonMethods.IsTimeUnknown(time))
+			// The step goes ahead only if the date is valid and the time is an HH:MM time or the
+			// unknown time 99:99.
+			if (!cCommonMethods.IsDate(date) || !cCommonMethods.IsTimeUnknown(time))
 				return;
 			
 			// If several occurrences hold 101, the last one found wins.
