@@ -47,9 +47,9 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill.GALNEVIK
 
             var arrivalDate = arrivalDateElement.GetValue(transmission);
             var arrivalTime = arrivalTimeElement.GetValue(transmission);
-            // Skips only when the date is not a date and the time check also fails; either check
-            // passing on its own lets the copy go ahead.
-            if (!cCommonMethods.IsDate(arrivalDate) && !cCommonMethods.IsTimeUnknown(arrivalTime)) { return; }
+            // Skips when the date is not a date or the time is neither an HH:MM time nor the
+            // unknown time 99:99; both checks must pass for the copy to go ahead.
+            if (!cCommonMethods.IsDate(arrivalDate) || !cCommonMethods.IsTimeUnknown(arrivalTime)) { return; }
 
             var occurrence =
                 record.FindOccurrenceOfValidateValue("FK21703", "101") ??
