@@ -17,9 +17,11 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             try
             {
-                IDataAccess da = cDataAccess.GetInstance();
-                ICommand ct = Command(chartNumber, location);
-                return da.RetrieveStatement(ct);
+                using (IDataAccess da = cDataAccess.GetInstance())
+                {
+                    ICommand ct = Command(chartNumber, location);
+                    return da.RetrieveStatement(ct);
+                }
             }
             catch 
             { 
