@@ -40,6 +40,9 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
         private void Execute_NACRS(ILayout layout, IWinRecsRecord record, ITransmission transmission)
         {
+            // Records already saved by a user are never overwritten by post-fill.
+            if (record.IsSavedByUser)
+                return;
 
             // Only A04, A03, A08 and A07 events are corrected; any other event leaves the record
             // untouched.
