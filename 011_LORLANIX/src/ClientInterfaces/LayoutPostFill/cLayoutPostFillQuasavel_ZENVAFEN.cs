@@ -298,10 +298,10 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 if (agentOnThisHSP != null && agentOnThisHSP.Length > 0)
                 {
                     string drugTherapyStartDate = iCurrentRecord.GetValidateValue("FK400202", 1);  // Referral Date ZENVAFEN
-                    if (drugTherapyStartDate != null && drugTherapyStartDate.Length > 0)
+                    if (drugTherapyStartDate != null && drugTherapyStartDate.Length > 0 && cCommonMethods.IsDate(drugTherapyStartDate))
                     {
                         // DateTime.Parse throws when the referral date is not empty but also not a
-                        // parsable date; this step, unlike staging, is not guarded by IsDate.
+                        // parsable date; like staging, this step is guarded by IsDate.
                         DateTime compareDate = DateTime.Parse(drugTherapyStartDate);
 
                         foreach (MainLookUpRow mainLookUpRow in CachedLookUps.GetInstance().MainLookUpTable.FindByLookUpId(iCurrentRecord.GetModule().GetFieldElement("FK400223").FieldDetail.LookUpID)) // the agents lookup is FK400223's own lookup
