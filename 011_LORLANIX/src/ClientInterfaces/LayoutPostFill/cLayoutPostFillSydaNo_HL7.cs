@@ -60,10 +60,10 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         public void Execute_NACRS(ILayout iLayout, IWinRecsRecord iCurrentRecord, ITransmission iTransmission)
         {
             string eventCode = iLayout.LayoutElements["EVN"].GetValue(iTransmission);
-            // IndexOf returns the match position, so "A01" at position 0 fails the "> 0" test
-            // while A04, A03 and A08 return early; the edit below runs for A01 and for any other
+            // IndexOf returns the match position, so A01, A04, A03 and A08 all return early;
+            // the edit below runs for any other
             // event code.
-            if ((eventCode.Length == 3) && ("A01,A04,A03,A08".IndexOf(eventCode) > 0))
+            if ((eventCode.Length == 3) && ("A01,A04,A03,A08".IndexOf(eventCode) >= 0))
             {
                 return;
             }
