@@ -58,9 +58,9 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
 					if (EVN == "A01" || EVN == "A06")
 					{
-						// givenCode is null when the FK11403 element is missing, which the Length
-						// check does not handle.
-						if (givenCode.Length > 0)
+						// givenCode is null when the FK11403 element is missing; then nothing is
+						// set.
+						if ((givenCode != null) && (givenCode.Length > 0))
 						{
 							// for admit
 							if ((EVN == "A01") || (EVN == "A06"))
