@@ -48,15 +48,15 @@ begin
         insert into MHRS_SecBB(RecordID) values(@ID)
 
     Update MHRS_SecBB
-    set X50a = @X50a,
-        X50b = @X50b,
-        X50c = @X50c,
-        X50d = @X50d,
-        X50e = @X50e,
-        X50f = @X50f,
-        X50g = @X50g,
-        X50h = @X50h,
-        X50i = @X50i
+    set X50a = @RP_ProvincePlan,
+        X50b = @RP_PELRARO_WSIB,
+        X50c = @RP_OtherProvince,
+        X50d = @RP_Fed_DVA,
+        X50e = @RP_Fed_FNIHB,
+        X50f = @RP_Fed_Other,
+        X50g = @RP_CanadaSelf,
+        X50h = @RP_CanadaInsure,
+        X50i = @RP_OtherSelf
     where RecordID = @ID
 
     fetch next from cur_resp into @ID
