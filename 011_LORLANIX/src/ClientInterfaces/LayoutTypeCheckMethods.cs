@@ -48,7 +48,7 @@ namespace LORLANIX.ClientInterfaces
 
                 institutionElement = results
                     .Select(e => new { Element = e, Target = e.Target as MappingTarget.WinRecsMappingTarget })
-                    .Where(e => keyFields.Any(k => k.IndexOrFieldKey == e.Target.FieldKey))
+                    .Where(e => e.Target != null && keyFields.Any(k => k.IndexOrFieldKey == e.Target.FieldKey))
                     .Select(e => e.Element)
                     .FirstOrDefault();
             }
