@@ -87,7 +87,7 @@ namespace LORLANIX.ClientInterfaces
 
         public static bool RequiresUserSelection(this LayoutType value)
         {
-            return value.IsOneOf(LayoutType.FixedChartBI, LayoutType.FixedSelectVisitBI, LayoutType.DelimitSelectVisitBI, LayoutType.FixedSelectCPIBI, LayoutType.DelimitSelectCPIBI, LayoutType.CustomBI_GALNEVIK_Surg, LayoutType.CustomBI_GALNEVIK_Ward);
+            return value.IsOneOf(LayoutType.FixedChartBI, LayoutType.DelimitChartBI, LayoutType.FixedSelectVisitBI, LayoutType.DelimitSelectVisitBI, LayoutType.FixedSelectCPIBI, LayoutType.DelimitSelectCPIBI, LayoutType.CustomBI_GALNEVIK_Surg, LayoutType.CustomBI_GALNEVIK_Ward);
         }
 
         public static bool IsFixedWidthLayout(this LayoutType value)
