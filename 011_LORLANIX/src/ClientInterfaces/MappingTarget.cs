@@ -240,9 +240,9 @@ namespace LORLANIX.ClientInterfaces
                 var actualFieldID = fieldKey.SafeSubstring(2);                  // whether actual ID is numeric or not
                 var fieldID = 0;
 
-                // Parses only when the prefix is not "FK" or the rest is not numeric. Parsing
-                // always starts at index 2, so "001" gives 1, and a failed parse leaves 0.
-                if (invalidFieldID != "FK" || !actualFieldID.IsNumber())
+                // Parses only when the prefix is "FK" and the rest is numeric; otherwise the ID
+                // stays 0, and a failed parse leaves 0.
+                if (invalidFieldID == "FK" && actualFieldID.IsNumber())
                 {
                     int.TryParse(actualFieldID, out fieldID);
                 }
