@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LORLANIX.Common;
 
 namespace LORLANIX.ClientInterfaces.Recodes
@@ -17,7 +18,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
 			if (DateTime.TryParse(value, out var dateTime))
 			{
 				// Output is month, day and four-digit year, e.g. 03/05/2021.
-				return dateTime.ToString("MM/dd/yyyy");
+				return dateTime.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 			}
 
 			return "";
