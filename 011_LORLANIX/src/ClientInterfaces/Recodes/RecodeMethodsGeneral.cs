@@ -199,9 +199,8 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     string ret = "0";
                     if (value.Trim().Length > 0)
                     {
-                        // Trim is applied to the GetValue result without a null check, so only a
-                        // missing element, not a null value, is guarded by the ?. here.
-                        string visitDate = layout.LayoutElements["VH_Visit.AdmitDate"]?.GetValue(transmission).Trim();
+                        // Both a missing element and a null value are guarded by the ?. here.
+                        string visitDate = layout.LayoutElements["VH_Visit.AdmitDate"]?.GetValue(transmission)?.Trim();
                         if (visitDate != null && visitDate.Length > 0)
                         {
                             // DateTime.Parse throws on an admit date it cannot read, and that
