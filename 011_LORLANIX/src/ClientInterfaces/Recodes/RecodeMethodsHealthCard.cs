@@ -42,7 +42,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return obj.AddValueRecode("Seperate HCN and Version with a hyphen(returns the Version after the hypen)",
                 (value) =>
                 {
-                    value = value.Trim();
+                    value = (value ?? string.Empty).Trim();
                     if (string.IsNullOrEmpty(value) || value.Length <= 10)
                     {
                         return string.Empty;
@@ -92,7 +92,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return obj.AddValueRecode("Returns the HCN Version after the equal sign or hyphen)",
                 (value) =>
                 {
-                    value = value.Trim();
+                    value = (value ?? string.Empty).Trim();
                     if (string.IsNullOrEmpty(value) || value.Length <= 10)
                     {
                         return string.Empty;
