@@ -109,9 +109,9 @@ namespace LORLANIX.ClientInterfaces.Recodes
 					{
 						return parts[0].Trim();
 					}
-					// The value is not trimmed before this split, so trailing spaces make the last
-					// part empty and "" is returned.
-					parts = value.Split(' ');
+					// The value is trimmed before this split, so trailing spaces do not make the last
+					// part empty.
+					parts = value.Trim().Split(' ');
 					if (parts.Length > 1)
 					{
 						return parts[parts.Length - 1].Trim();
