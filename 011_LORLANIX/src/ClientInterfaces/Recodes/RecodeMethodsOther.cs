@@ -139,9 +139,9 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 }
                 else
                 {
-                    // This skips the 8 date digits plus one more character and reads 4 digits as
-                    // HHMM. It throws if the value is shorter than 13 characters.
-                    time = time.Substring(1 + 8, 4);
+                    // This skips the 8 date digits and reads 4 digits as HHMM. It throws if the
+                    // value is shorter than 12 characters.
+                    time = time.Substring(8, 4);
                     time = cCommonMethods.FormatTime(time);
                 }
 
@@ -308,7 +308,6 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     var maxDecimalCount = regex.Groups[3].Value.Length;
                     
                     while (split[0].Length > 0 && split[0][0] == '0') split[0] = split[0].Remove(0, 1);
-                    while (split[0].Length > 0 && split[0][split[0].Length - 1] == '0') split[0] = split[0].Remove(split[0].Length - 1);
 
                     if(split.Length == 1)
                     {
@@ -317,7 +316,6 @@ namespace LORLANIX.ClientInterfaces.Recodes
 
                     if (split.Length == 2)
                     {
-                        while (split[1].Length > 0 && split[1][0] == '0') split[1] = split[1].Remove(0, 1);
                         while (split[1].Length > 0 && split[1][split[1].Length - 1] == '0') split[1] = split[1].Remove(split[1].Length - 1);                        
 
                         //round decimal or add more decimal if already has
