@@ -9,6 +9,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
 			if (value.Length > 0)
 			{
 				// Characters 8 to 11 hold HHMM in a YYYYMMDDHHMM value.
+				string dateTime = value;
 				value = cCommonMethods.SubString(value, 8, 4);
 				if (!string.IsNullOrEmpty(value))
 				{
@@ -23,7 +24,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
 				// characters still pass the date check; otherwise the result is blank.
 				if (!cCommonMethods.IsTimeUnknown(value))
 				{
-					if (cCommonMethods.IsDateValidOrUnknown(cCommonMethods.FormatDateFlat(cCommonMethods.Left(value, 8))))
+					if (cCommonMethods.IsDateValidOrUnknown(cCommonMethods.FormatDateFlat(cCommonMethods.Left(dateTime, 8))))
 					{
 						value = "99:99";
 					}
