@@ -430,7 +430,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                             }
                             else if (last5_2 == "34066" || last7 == "3406610" || last7 == "3406620" || last7 == "3506605" || last7 == "3506615" || last7 == "3506620" || last7 == "3506630"
                                 || last3 == "420" || last5 == "42010" || last5_2 == "42020" || last5_2 == "42030"
-                                || last5_2 == "53066" || last7 == "5106610" || last7 == "5106620" || last7 == "34070%")
+                                || last5_2 == "53066" || last7 == "5106610" || last7 == "5106620" || last5 == "34070")
                             {
                                 institution = "0204";
                             }
