@@ -31,8 +31,8 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     else
                     {
                         // The first two characters are dropped, then leading zeros. A value of one
-                        // character throws here.
-                        value = value.Substring(2).TrimStart('0') ?? "";
+                        // character gives blank.
+                        value = (value.Length < 2 ? "" : value.Substring(2)).TrimStart('0') ?? "";
                     }
                     return value;
                 });
