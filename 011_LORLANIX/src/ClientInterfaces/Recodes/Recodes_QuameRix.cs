@@ -28,6 +28,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
 				if (value.IndexOf('-') > 0)
 				{
 					string[] dateparts = value.Split('-');
+					if (dateparts.Length < 3) return "";
 					// Reorders day-month-year into flat YYYYMMDD with the day and month padded,
 					// e.g. 5-3-2021 gives 20210305.
 					value = dateparts[2] + dateparts[1].PadLeft(2, '0') + dateparts[0].PadLeft(2, '0');
@@ -36,6 +37,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
 				else if (value.IndexOf('/') > 0)
 				{
 					string[] dateparts = value.Split('/');
+					if (dateparts.Length < 3) return "";
 					value = dateparts[2] + dateparts[1].PadLeft(2, '0') + dateparts[0].PadLeft(2, '0');
 					value = cCommonMethods.FormatDateFlat(value);
 				}
