@@ -28,7 +28,7 @@ internal static class cGetObraRia_ProviderElements
         string commandText;
         // With an empty lookup table, the provider element's raw KeyValue is returned. Otherwise
         // KeyValue is treated as a lookup RecordID, 0 when it is not numeric.
-        if (lookuptable.Length == 0)
+        if (string.IsNullOrEmpty(lookuptable))
         {
             commandText = "select [KeyValue] from [dbo].[PRVDR_Elements] where [RecordID] = @RecordID and [KeyCode] = @KeyCode";
         }
