@@ -5,8 +5,7 @@ using LORLANIX.DataAccess;
 namespace LORLANIX.ClientInterfaces
 {
     /// <summary>
-    /// Records a chart volume on a pull list. Database errors are swallowed, so a failed call gives
-    /// no sign to the caller.
+    /// Records a chart volume on a pull list. Database errors are passed on to the caller.
     /// </summary>
     internal static class cUpdatePullList_ObvoVik
     {
@@ -18,6 +17,7 @@ namespace LORLANIX.ClientInterfaces
             }
             catch
             {
+                throw;
             }
         }
 
