@@ -53,10 +53,9 @@ namespace LORLANIX.HL7.BIConvertor
             lock (syncRoot)
             {
                 if (eventListMap != null) return;
-                // The map is published before it is filled, so a thread passing the unlocked check
-                // can read it while rows are still being added. If the query throws, the map stays
-                // assigned and partly filled and is never reloaded.
-                eventListMap = new Dictionary<HL7EventType, HL7EventItem>();
+                // The map is filled locally and published only once complete. If the query throws,
+                // nothing is published and the next call loads it again.
+                var map = new Dictionary<HL7EventType, HL7EventItem>();
                 _db.ExecuteQuery(SelectCommand(), row =>
                 {
                     var item = new HL7EventItem
@@ -71,8 +70,9 @@ namespace LORLANIX.HL7.BIConvertor
                     // Duplicate EventIDs overwrite each other, so the last row read wins; RegionID
                     // and HospitalID are not part of the key. An unparseable EventID is stored
                     // under None.
-                    eventListMap[item.EventID] = item;
+                    map[item.EventID] = item;
                 });
+                eventListMap = map;
             }
         }
 
