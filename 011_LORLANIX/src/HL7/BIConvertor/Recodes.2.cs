@@ -281,7 +281,7 @@ namespace LORLANIX.HL7.BIConvertor
                     }
                     // A health card number takes precedence; the patient class is consulted only
                     // when no JHN identifier was found.
-                    if (jhn.Trim().Length > 0)
+                    if (jhn != null && jhn.Trim().Length > 0)
                     {
                         return "1";
                     }
@@ -546,7 +546,7 @@ namespace LORLANIX.HL7.BIConvertor
                     // Reads the first ZCW segment regardless of setID; a ZCW value is only used
                     // when both its date and its time parse, otherwise the regular discharge value
                     // applies.
-                    string dateTime = message.GetValue("ZCW", 1, 17, 1, 1, 1).Trim();
+                    string dateTime = message.GetValue("ZCW", 1, 17, 1, 1, 1)?.Trim();
                     if (!string.IsNullOrEmpty(dateTime))
                     {
                         string seriesDate = dateTime.Trim().Left(8);
@@ -594,7 +594,7 @@ namespace LORLANIX.HL7.BIConvertor
             {
                 return DelegatedHL7Recode.Create("if series date/time is not blank, use series date/time. Others use regular discharge date/time", (parameters, message, setID, value) =>
                 {
-                    string dateTime = message.GetValue("ZCW", 1, 17, 1, 1, 1).Trim();
+                    string dateTime = message.GetValue("ZCW", 1, 17, 1, 1, 1)?.Trim();
                     if (!string.IsNullOrEmpty(dateTime))
                     {
                         string seriesDate = dateTime.Trim().Left(8);
@@ -770,7 +770,7 @@ namespace LORLANIX.HL7.BIConvertor
                     result.Append(" ");
                     // The middle name and its separator are appended only when present, to avoid a
                     // double space.
-                    string second_name = message.GetValue("NK1", setID, 2, 1, 3, 1).Trim();
+                    string second_name = message.GetValue("NK1", setID, 2, 1, 3, 1)?.Trim() ?? "";
                     if (second_name.Length > 0)
                     {
                         result.Append(second_name);
