@@ -48,9 +48,9 @@ namespace LORLANIX.HL7.BIConvertor
                     {
                         // This reads only the first repetition of EVN.1.
                         var eventValue = message.GetValue("EVN", 1, 1, 1, 1, 1);
-                        // This is a substring test, so an empty event value also matches
-                        // (IndexOf("") is 0) and gives a blank institution.
-                        if ("A18,A34,A35,A36".IndexOf(eventValue) >= 0)
+                        // This is a substring test, so an empty event value is excluded first
+                        // (IndexOf("") is 0) and keeps its institution.
+                        if (!string.IsNullOrEmpty(eventValue) && "A18,A34,A35,A36".IndexOf(eventValue) >= 0)
                         {
                             return "";
                         }
