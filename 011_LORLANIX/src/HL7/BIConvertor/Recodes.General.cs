@@ -334,10 +334,10 @@ namespace LORLANIX.HL7.BIConvertor
                         var pid_18_1 = message.GetValue("PID", 1, 18, 1, 1, 1);
                         var pv1_3_1 = message.GetValue("PV1", 1, 3, 1, 1, 1);
 
-                        // Substring(2, 2) is the third and fourth characters of PID.18.1 and
-                        // throws when the value is shorter than 4 characters; it is the zero-based
+                        // Substring(2, 2) is the third and fourth characters of PID.18.1, and a
+                        // value shorter than 4 characters never matches; it is the zero-based
                         // form of the substring(@Enc,3,2) in the description.
-                        if (pid_18_1.Substring(2, 2) == "07")
+                        if (pid_18_1.Length >= 4 && pid_18_1.Substring(2, 2) == "07")
                         {
                             if (pv1_3_1.ToUpper() == "DIAH" )
                             { return "5"; }
@@ -362,10 +362,10 @@ namespace LORLANIX.HL7.BIConvertor
                         // exceeds 2.
                         Int32.TryParse(pid_18_2, out seq);
 
-                        // Same zero-based slice as in SetContactModeTo_5, and it throws on a
-                        // PID.18.1 shorter than 4 characters; a sequence that fails to parse stays
+                        // Same zero-based slice as in SetContactModeTo_5, and a PID.18.1 shorter
+                        // than 4 characters never matches; a sequence that fails to parse stays
                         // 0, so it yields "1".
-                        if (pid_18_1.Substring(2, 2) == "07")
+                        if (pid_18_1.Length >= 4 && pid_18_1.Substring(2, 2) == "07")
                         {
                             if (seq >2)
                             { return "2"; }
