@@ -78,7 +78,7 @@
           {
               bool l_check = true;
 
-              if (_layout.VisitLayout.LayoutElements["IsClinic"].GetValue(hl7).Trim().ToUpper().Trim() != "0")
+              if (_layout.VisitLayout.LayoutElements["IsClinic"]?.GetValue(hl7)?.Trim().ToUpper().Trim() != "0")
                   l_check = false;
               return l_check;
           }
