@@ -167,11 +167,11 @@ namespace LORLANIX.HL7.QueueWorker
             // get the record. This will place a lock on the record, and stop any changes from other threads.
             if (!ModuleRecordFiller.Execute(eventProcessor.InterchangeMessages, eventProcessor.Api, record, recordKey))
             {
-                // Processing still continues after a failed load, so the submitted and saved
-                // checks below act on the record as it was left.
+                // Processing stops after a failed load, so the record is not purged.
                 eventProcessor.InterchangeMessages.LogError(
                     $"Could not change inpatient to outpatient (load record failed) {eventProcessor.HL7.MessageEvent} {Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout)}",
                     0, "", 0, record!.ModuleId, recordKey, 0, 0);
+                return retVal;
             }
 
             // if the record has been submitted, then log an error message, as it cannot be purged
