@@ -305,7 +305,7 @@ select top 1 r.AppID, r.RecordID
 from VH_Record r 
 inner join VH_Visit v on r.RecordID = v.RecordID 
 left join HOSP_LookUp hl on r.HospitalID = hl.RecordID 
-inner join HOSP_Interchange hi on hl.RecordID = hi.RecordID 
+left join HOSP_Interchange hi on hl.RecordID = hi.RecordID 
 where r.ChartNumber = {cCommonMethods.FormatVarchar(chartNumber)}
 and (r.HospitalID is null or r.HospitalID = 0 or hi.InterchangeCode = {cCommonMethods.FormatVarchar(hospitalId)})
 order by v.AdmitDate desc, v.AdmitTime desc";
@@ -386,7 +386,7 @@ select r.AppID, r.RecordID, RegionID = isnull(r.RegionID, 0), HospitalID = isnul
 from VH_Record r 
 inner join VH_Visit v on r.RecordID = v.RecordID 
 left join HOSP_LookUp hl on r.HospitalID = hl.RecordID 
-inner join HOSP_Interchange hi on hl.RecordID = hi.RecordID 
+left join HOSP_Interchange hi on hl.RecordID = hi.RecordID 
 where r.ChartNumber = {cCommonMethods.FormatVarchar(chartNumber)}
 and v.EncounterNumber = {cCommonMethods.FormatVarchar(encounterNumber)}
 and (r.HospitalID is null or r.HospitalID = 0 or hi.InterchangeCode = {cCommonMethods.FormatVarchar(hospitalId)})
@@ -414,7 +414,7 @@ select r.RecordID
 from VH_Record r 
 inner join VH_Visit v on r.RecordID = v.RecordID 
 left join HOSP_LookUp hl on r.HospitalID = hl.RecordID 
-inner join HOSP_Interchange hi on hl.RecordID = hi.RecordID 
+left join HOSP_Interchange hi on hl.RecordID = hi.RecordID 
 where r.ChartNumber = {cCommonMethods.FormatVarchar(targetChart)} 
 and v.EncounterNumber = {cCommonMethods.FormatVarchar(oldEncounterNumber)} 
 and (r.HospitalID is null or r.HospitalID = 0 or hi.InterchangeCode = {cCommonMethods.FormatVarchar(hospital)})
@@ -564,7 +564,7 @@ from VH_Visit v
 inner join VH_Record r on r.RecordID = v.RecordID
 inner join CPI_Record c on r.PatientID = c.RecordID 
 left join HOSP_LookUp hl on r.HospitalID = hl.RecordID 
-inner join HOSP_Interchange hi on hl.RecordID = hi.RecordID 
+left join HOSP_Interchange hi on hl.RecordID = hi.RecordID 
 where c.ChartNumber = {cCommonMethods.FormatVarchar(chartNumber)} 
 and EncounterNumber = {cCommonMethods.FormatVarchar(sourceEncounter)} 
 and (r.HospitalID is null or r.HospitalID = 0 or hi.InterchangeCode = {cCommonMethods.FormatVarchar(hospital)})
