@@ -155,7 +155,7 @@ namespace LORLANIX.HL7.QueueWorker
          
             // Returns the first occurrence whose lookup id matches. The comparison reads the field
             // FK2070408 by name rather than xfieldKey.
-            if (cCommonMethods.ParseLong(systemDefValue) == recordValueID && systemDefValue != "8")
+            if (cCommonMethods.ParseLong(systemDefValue) == recordValueID && record.GetSystemValue("FK2070414", index) != "8")
             {
                return index;
             }
