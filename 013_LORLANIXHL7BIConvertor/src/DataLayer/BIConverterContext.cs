@@ -52,8 +52,8 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
             DataSet dataSet = new DataSet();
             try {
                 dataSet = _dataAccess.RetrieveStatement(command);
-            } catch (Exception) {
-                
+            } catch (Exception ex) {
+                _logger.Fault($"Error loading mappings: {ex}");
                 return new Mappings(mapList); // empty mappings - no rules
             }
 
@@ -123,13 +123,13 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
 
                 // Layout rows that are missing or have duplicate keys throw here and abort the
                 // load.
-                var mappingElements = _mappingElementsFactory.Create(recordID);
+                var mappingElements = _mappingElementsFactory.Create(layoutID);
 
 
                 IMapping map = new MappingVisit(recordID, mappingType, moduleID, instKey, mappingCheckID, postFillID, layoutID, mappingElements, _mapTypeCheckFactory);
 
-                // Conditions are loaded after construction; a failed query leaves the mapping with
-                // none.
+                // Conditions are loaded after construction; a failed query is logged and aborts the
+                // load.
                 LoadMappingConditions(map);
 
 
@@ -153,9 +153,10 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
             {
                 dataSet = _dataAccess.RetrieveStatement(command);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return; // no conditions
+                _logger.Fault($"Error loading conditions for RecordID: {map.RecordID}. {ex}");
+                throw;
             }
 
             if (dataSet == null || dataSet.Tables.Count == 0 || dataSet.Tables[0].Rows.Count == 0)
