@@ -44,9 +44,9 @@ namespace LORLANIX.HL7.BIConvertor
                 if (eventListMap != null)
                     return;
 
-                // The map is assigned before it is filled, so another thread passing the outer
-                // check can see it while rows are still being added.
-                eventListMap = new Dictionary<HL7EventType, HL7EventItem>();
+                // The map is filled first and assigned only once complete, so another thread passing
+                // the outer check never sees it while rows are still being added.
+                var map = new Dictionary<HL7EventType, HL7EventItem>();
                 cDataAccess.GetInstance()
                     .ExecuteQuery(SelectCommand(), (row) => {
 
@@ -62,9 +62,11 @@ namespace LORLANIX.HL7.BIConvertor
 
                         // A later row with the same EventID replaces an earlier one. An EventID
                         // that fails to parse lands under None.
-                        eventListMap[item.EventID] = item;
+                        map[item.EventID] = item;
 
                     });
+
+                eventListMap = map;
             }
         }
 
