@@ -68,7 +68,7 @@ namespace LORLANIX.HL7.BIConvertor
                     return;
 
                 // Create the list.
-                eventListMap = new Dictionary<HL7EventType, HL7EventItem>();
+                var map = new Dictionary<HL7EventType, HL7EventItem>();
 
                 // Load Event List Entries.
                 cDataAccess.GetInstance().ExecuteQuery(SelectCommand(), row =>
@@ -86,8 +86,10 @@ namespace LORLANIX.HL7.BIConvertor
 
                     // Keyed by EventID alone, so if several rows share an EventID the last row
                     // read wins, whatever its RegionID or HospitalID.
-                    eventListMap[item.EventID] = item;
+                    map[item.EventID] = item;
                 });
+
+                eventListMap = map;
             }
         }
 
