@@ -1,6 +1,7 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Common.Static;
+using System.Globalization;
 
 namespace LORLANIX.ClientInterfaces.Plugin
 {
@@ -175,7 +176,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
                 return;
 
             // The search date is passed as text in yyyy/MM/dd form, e.g. 2024/03/05.
-            string searchDate = module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd");
+            string searchDate = module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
 
             long providerId = cCommonMethods.ParseLong(providerField.GetSystem(occurrenceNumber));
             long currentProviderServiceId = cCommonMethods.ParseLong(providerServiceField.GetSystem(occurrenceNumber));
