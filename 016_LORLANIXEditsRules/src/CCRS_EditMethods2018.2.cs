@@ -602,10 +602,10 @@ namespace LORLANIX.EditsRules
                 .Where(r => !string.IsNullOrWhiteSpace(r.ValidateCode))
                 .Select(r => r.ValidateCode)
                 .FirstOrDefault();
-            // Because the looked-up code equals the entered value, this fires only when the field
-            // holds "0" and the MIS lookup table has a row with code "0". An empty field always
+            // This fires when the entered code has no row in the MIS lookup table, or when the field
+            // holds "0" and the table has a row with code "0". An empty field always
             // ends as not applicable.
-            if (validation.Length > 0 && irrelevant == "0" )
+            if (validation.Length > 0 && (irrelevant == null || irrelevant == "0"))
                 messages.Create("AD3_C1299", elm);
             else
                 messages.AddNotApplicableMessageKey("AD3_C1299");
