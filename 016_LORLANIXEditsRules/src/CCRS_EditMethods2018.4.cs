@@ -205,7 +205,7 @@ public partial class CCRS_EditMethods2018 : CCRS_EditMethodsBase
 
         // Same field as I3a_C1305, checked here against age. The message key string passed here is
         // what the helper records, so it must match the configured key exactly.
-        CheckIsValidDiagnosisCodeForAge(messages, module, "FK201382", "13a_C1307");
+        CheckIsValidDiagnosisCodeForAge(messages, module, "FK201382", "I3a_C1307");
     }
 
     // I3b_C1308 (modify)Other Current Diagnosis: otherDiag2
