@@ -118,11 +118,9 @@ namespace LORLANIX.EditsRules
                         intTemp1006 = cCommonMethods.ParseInteger(cCommonMethods.GetFieldValidValue(Height_K2a_Element));
                     }
 
-                    // A height only reaches this message if it is below 1 and above 248 at the
-                    // same moment. No integer can be both, so as written every under-18 record
-                    // falls to the not-applicable branch.
-                    if (intTemp1006 < 1 && intTemp1006 > 248
-                      && intTemp1006 != 0 && intTemp1006 != 1 && intTemp1006 != 248
+                    // A height above 210 reaches this message, except 248, which is handled by
+                    // K2a_C1004 (0 and 1 likewise).
+                    if (intTemp1006 != 0 && intTemp1006 != 1 && intTemp1006 != 248
                       && intTemp1006 > 210)
                     {
                         messages.Create("K2a_C1006", new IFieldElement[] { Height_K2a_Element });
