@@ -287,7 +287,7 @@ namespace LORLANIX.EditsRules
                 ("select count(*) from VH_Record r " +
                     "inner join VH_Visit v on r.RecordID = v.RecordID " +
                     "inner join CCRS_SecAD ad on r.RecordID = ad.RecordID " +
-                    "where r.AssessmentType in (26043, 26044, 26045, 26047) and r.IsDelete <> 1 " +
+                    "where r.AssessmentType in (26043, 26044, 26045, 26047) and (r.IsDelete is null or r.IsDelete <> 1) " +
                     "and r.LinkID = @lID and v.VisitDate < @aDate");
             cmd.Parameters.Add(new SqlParameter("@lID", linkID));
             cmd.Parameters.Add(new SqlParameter("@aDate", admitDate));
@@ -349,13 +349,14 @@ namespace LORLANIX.EditsRules
                     "(select LinkID, min(AdmitDate) as AD, max(DischargeDate) as DD from VH_Record r " +
                     "inner join VH_Visit v on r.RecordID = v.RecordID " +
                     "where r.IsDelete <> 1 and r.LinkID <> @lID and r.PatientID = @pID and v.InstitutionNumber = @inst " +
+                    "and not exists (select 1 from VH_Record x where x.RecordID = @lID and x.LinkID = r.LinkID) " +
                     "group by r.LinkID) m " +
                     "where @aDate > AD and @aDate < DD");
             cmd.Parameters.Add(new SqlParameter("@pID", cCommonMethods.GetFieldSystemValue(dataCommon)));
             cmd.Parameters.Add(new SqlParameter("@aDate", cCommonMethods.GetFieldValidValue(visitDate)));
             cmd.Parameters.Add(new SqlParameter("@inst", cCommonMethods.GetFieldValidValue(infoAD4)));
-            // The record key is bound as the link group to leave out, so the group the current
-            // record belongs to does not overlap with itself only when the two keys match.
+            // The record key is bound as a link group to leave out, and the stored link group of
+            // the current record is left out too, so the current stay does not overlap with itself.
             cmd.Parameters.Add(new SqlParameter("@lID", module.ModuleDataAccess.RecordKey));
 
             object value = cDataAccess.GetInstance().ExecuteScalar(cmd);
