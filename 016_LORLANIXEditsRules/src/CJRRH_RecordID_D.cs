@@ -10,8 +10,8 @@ public class CJRRH_RecordID_D: cEdit
 
     public override void Validate (int occurrenceNumber, IMessages messages)
     {
-        // This reads the FK50001 and FK50115 fields, each at occurrence 1. The rule code 1-7
+        // This reads the FK40001 and FK40115 fields, each at occurrence 1. The rule code 1-7
         // matches the method name RecordID_1_7.
-        CJRR_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.RecordID_1_7 (messages, Module.Fields["FK50001"].FieldEdit(1), Module.Fields["FK50115"].FieldEdit(1));
+        CJRR_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.RecordID_1_7 (messages, Module.Fields["FK40001"].FieldEdit(1), Module.Fields["FK40115"].FieldEdit(1));
     }
 }
