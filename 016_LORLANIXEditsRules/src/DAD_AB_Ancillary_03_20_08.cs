@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// DAD_AB_Ancillary_03_20_08
         /// </summary>
         public DAD_AB_Ancillary_03_20_08(IModule module, bool externalOccurrence)
-            : base(module, "03 03 16 AB", externalOccurrence)
+            : base(module, "03 20 08 AB", externalOccurrence)
         {
         }
 
