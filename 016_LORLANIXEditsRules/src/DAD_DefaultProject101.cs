@@ -62,7 +62,7 @@ namespace LORLANIX.EditsRules
             }
 
             //Find the occurrence that is source code 101
-            for (int i = 0; i < this.Module.Fields["FK11703"].FieldElements.Count; i++)
+            for (int i = 1; i <= this.Module.Fields["FK11703"].FieldElements.Count; i++)
             {
                 if (this.Module.Fields["FK11703"].FieldElements[i][eFieldValueKey.System] == "101")
                 {
@@ -107,14 +107,14 @@ namespace LORLANIX.EditsRules
                 }
                 else
                 {
-                    // When the lookup fails, the digits go to occurrence 0 and not to the
-                    // occurrence that was just created.
+                    // When the lookup fails, occurrence 0 is used so that no digits are
+                    // written.
                     intOcc101 = 0;
                 }
             }
 
-            // This test always passes, because intOcc101 is never negative.
-            if (intOcc101 >= 0)
+            // This test fails only when the lookup above found no row.
+            if (intOcc101 > 0)
             {
                 // The slashes are removed so that fixed indexes pick single characters; for
                 // example 2023/04/15 becomes "20230415", index 2 gives "2" and index 7 gives "5".
