@@ -519,14 +519,14 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Edit 16 17 73 applies to project "150" when field 16 is filled in. It raises a message
+        /// Edit 16 17 73 applies to project "150" when field 16 is empty. It raises a message
         /// as soon as any one of the eight date fields 17 to 24 holds a value.
         /// </summary>
         private bool CheckProjectField17_16_17_73(IMessages messages, IFieldEdit projectField17, IFieldEdit projectNumber, IFieldEdit projectField16, IFieldEdit projectField18, IFieldEdit projectField19, IFieldEdit projectField20, IFieldEdit projectField21, IFieldEdit projectField22, IFieldEdit projectField23, IFieldEdit projectField24)
         {
             if (projectNumber.ValidateValue == "150")
             {
-                if (projectField16.ValidateValue.Length > 0)
+                if (projectField16.ValidateValue.Length == 0)
                 {
                     // Even one non-empty part of the date raises the message; the parts do not all
                     // have to be filled in.
@@ -544,7 +544,7 @@ namespace LORLANIX.EditsRules
                     }
                 }
             }
-            // Projects other than "150" and an empty field 16 both end here as not applicable.
+            // Projects other than "150" and a filled field 16 both end here as not applicable.
             messages.AddNotApplicableMessageKey("16 17 73");
             return false;
         }
