@@ -190,7 +190,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Compares one occurrence against every other occurrence in the record. Occurrences are
         /// told apart by OccurrenceNumber, not by list position, so an entry never matches itself.
-        /// Two empty values compare equal, so two blank occurrences also raise the error.
+        /// Blank values are skipped, so blank occurrences never raise the error.
         /// </summary>
         private bool CheckProjectNumber_16_99_51(IMessages messages, IFieldEdit projectNumber, List<IFieldEdit> projectNumbers)
         {
@@ -198,7 +198,7 @@ namespace LORLANIX.EditsRules
             {
                 // Only the first duplicate found is reported, paired with the occurrence being
                 // checked.
-                if (projectNumber.OccurrenceNumber != f.OccurrenceNumber && projectNumber.ValidateValue == f.ValidateValue)
+                if (projectNumber.ValidateValue.Length > 0 && projectNumber.OccurrenceNumber != f.OccurrenceNumber && projectNumber.ValidateValue == f.ValidateValue)
                 {
                     messages.Create("16 99 51", projectNumber, f);
                     return true;
