@@ -443,6 +443,7 @@ public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
     {
         var diagnosisCodeSet = new HashSet<string>();
         bool flag = false;
+        int flagIndex = -1;
         var desiredDiagnosisCodes = new HashSet<string> { "J440", "J441", "J448", "J449" };
         var desiredType = new HashSet<string> { "M", "1", "2", "3", "W", "X", "Y" };
         for (int i = 0; i < diagnosisCodes.Count; i++)
@@ -458,6 +459,8 @@ public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
                 diagnosisCodeSet.Add(diagnosisCode);
                 if (!string.IsNullOrEmpty(type) && desiredType.Contains(type))
                 {
+                    if (!flag)
+                        flagIndex = i;
                     flag = true;
                 }
             }
@@ -466,7 +469,7 @@ public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
         // plain bools.
         if (diagnosisCodeSet.Count > 1 & flag)
         {
-            messages.Create("10 00 67", [diagnosisCodes[1], diagnosisTypes[1]]);
+            messages.Create("10 00 67", [diagnosisCodes[flagIndex], diagnosisTypes[flagIndex]]);
         }
         else
         {
