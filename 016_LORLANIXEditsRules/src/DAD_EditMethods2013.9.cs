@@ -555,8 +555,8 @@ namespace LORLANIX.EditsRules
              }
         }
         /// <summary>
-        /// Applies only to T31 and T32 categories. The message is created when the type equals "3"
-        /// exactly.
+        /// Applies only to T31 and T32 categories. The message is created when the type is anything
+        /// other than exactly "3".
         /// </summary>
         private bool CheckDiagnosisType_10_04_52(IMessages messages, LORLANIX.ClassInterfaces.IFieldEdit diagnosisType,  LORLANIX.ClassInterfaces.IFieldEdit diagnosisCode)
         {
@@ -564,7 +564,7 @@ namespace LORLANIX.EditsRules
             // covered.
             if (diagnosisCode.Left(3) == "T31"  || diagnosisCode.Left(3) == "T32" )
             {
-                if (diagnosisType.ValidateValue == "3") 
+                if (diagnosisType.ValidateValue != "3") 
                 {
                     messages.Create("10 04 52", diagnosisType, diagnosisCode);
                     return true;
