@@ -207,14 +207,14 @@ namespace LORLANIX.EditsRules
 
             if (occurrenceNumber > 0)
             {
-                Check_OverlappingDateTime_TWMB000005(messages, module, txInDate[occurrenceNumber - 1], txInTime[occurrenceNumber - 1], txOutDate[occurrenceNumber - 1], txOutTime[occurrenceNumber - 1]);
+                Check_OverlappingDateTime_TWMB000005(messages, module, txInDate[occurrenceNumber], txInTime[occurrenceNumber], txOutDate[occurrenceNumber], txOutTime[occurrenceNumber]);
                 return;
             }
             else if (occurrenceNumber == 0)
             {
                 for (int fe2 = 1; fe2 <= txCount; fe2++)
                 {
-                    if (Check_OverlappingDateTime_TWMB000005(messages, module, txInDate[fe2 - 1], txInTime[fe2 - 1], txOutDate[fe2 - 1], txOutTime[fe2 - 1]))
+                    if (Check_OverlappingDateTime_TWMB000005(messages, module, txInDate[fe2], txInTime[fe2], txOutDate[fe2], txOutTime[fe2]))
                         return;
                 }
             }
