@@ -248,10 +248,9 @@ public class DAD_EditMethods2014 : DAD_EditMethods2013
   {
     var admissionSet = new HashSet<string>() { "S", "R" };
     // Two independent triggers. One is a type-"1" institution whose number starts with neither "4"
-    // nor "9". The other is an institution whose number starts with "3" or "6" and has no
-    // transfusion indicator. Both require the admit category to be neither "S" nor "R". The first
-    // trigger raises even when the indicator is present.
-    if ((institutionNumber.Left(1) != "4" && institutionNumber.Left(1) != "9" && institutionType == "1" && !admissionSet.Contains(admitCategory.ValidateValue)) ||
+    // nor "9". The other is an institution whose number starts with "3" or "6". Both require the
+    // admit category to be neither "S" nor "R" and no transfusion indicator.
+    if ((institutionNumber.Left(1) != "4" && institutionNumber.Left(1) != "9" && institutionType == "1" && !admissionSet.Contains(admitCategory.ValidateValue) && transfusionIndicator.ValidateValue.Length == 0) ||
       ((institutionNumber.Left(1) == "3" || institutionNumber.Left(1) == "6") && (!admissionSet.Contains(admitCategory.ValidateValue) && transfusionIndicator.ValidateValue.Length == 0)))
       messages.Create("17 01 16", transfusionIndicator, institutionNumber, admitCategory);
     else
