@@ -75,7 +75,7 @@ namespace LORLANIX.EditsRules
                 // not in the set and fires.
                 if ((projectField12.ValidateValue != "Y") && (projectField12.ValidateValue != "N") && (projectField12.ValidateValue != "8") && (projectField12.ValidateValue != "9"))
                 {
-                    messages.Create("16 08 05C", projectNumber, projectField12);
+                    messages.Create("16 12 05C", projectNumber, projectField12);
                     return true;
                 }
             }
@@ -83,7 +83,7 @@ namespace LORLANIX.EditsRules
             // ---------------------------------------------------------------------------
             // Must explicitly indicate that this rule is not applicable if not fired
             // ---------------------------------------------------------------------------
-            messages.AddNotApplicableMessageKey("16 08 05C");
+            messages.AddNotApplicableMessageKey("16 12 05C");
             return false;
         }
 

@@ -746,7 +746,7 @@ SELECT v.messagekey, v.apptype, 'Error', v.messagekey, v.messagekey FROM (VALUES
   ('NT18 05 05', 'DAD'),
   ('NT18 07 05', 'DAD'),
   ('16 12 05B', 'DAD'),
-  ('16 08 05C', 'DAD'),
+  ('16 12 05C', 'DAD'),
   ('16 13 05B', 'DAD'),
   ('16 13 19', 'DAD'),
   ('16 21 05B', 'DAD'),
