@@ -608,7 +608,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0)
             {
                 // All six lists are read at the same 1-based index and must be parallel.
-                CheckBC_ProjectField16_16_16_16(messages, institutionNumber, institutionType, projectDataField16[occurrenceNumber - 1], projectNumber[occurrenceNumber - 1],
+                CheckBC_ProjectField16_16_16_16(messages, institutionNumber, institutionType, projectNumber[occurrenceNumber - 1], projectDataField16[occurrenceNumber - 1],
                     projectDataField17[occurrenceNumber - 1], projectDataField18[occurrenceNumber - 1], projectDataField19[occurrenceNumber - 1], projectDataField20[occurrenceNumber - 1]);
             }
             //Go through each occurrence of the intervention and stop after writing an error for an occurrence.
@@ -619,7 +619,7 @@ namespace LORLANIX.EditsRules
                 foreach (IFieldEdit ProjectNumber in projectDataField16)
                 {
                     // A true result means an error was written for this occurrence.
-                    if (CheckBC_ProjectField16_16_16_16(messages, institutionNumber, institutionType, ProjectNumber, projectNumber[ProjectNumber.OccurrenceNumber - 1],
+                    if (CheckBC_ProjectField16_16_16_16(messages, institutionNumber, institutionType, projectNumber[ProjectNumber.OccurrenceNumber - 1], ProjectNumber,
                         projectDataField17[ProjectNumber.OccurrenceNumber - 1], projectDataField18[ProjectNumber.OccurrenceNumber - 1],
                         projectDataField19[ProjectNumber.OccurrenceNumber - 1], projectDataField20[ProjectNumber.OccurrenceNumber - 1]))
                         break;
