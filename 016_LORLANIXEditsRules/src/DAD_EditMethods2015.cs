@@ -211,6 +211,7 @@ namespace LORLANIX.EditsRules
             string diagnosisCode5Str = "";
 
             int patientIndex = 0;
+            int failedIndex = 0;
             foreach (var patientService in patientServices)
             {
                 // Turns the service's own occurrence number into a list index. Occurrence 2 gives
@@ -221,7 +222,7 @@ namespace LORLANIX.EditsRules
                 // it.
                 if (patientIndex > 0 && patientServices[patientIndex].ValidateValue == "99")
                 {
-                    hasMatch = true;
+                    bool serviceMatch = true;
                     transferAreaStr = transferTypes[patientIndex].ValidateValue.ToUpper();
 
                     foreach (var diagnosisCode in diagnosisCodes)
@@ -239,22 +240,27 @@ namespace LORLANIX.EditsRules
                             {
                                 if (lookupList1.Contains(diagnosisCodeStr))
                                 {
-                                    // The break leaves only the diagnosis loop. A later 99 service
-                                    // sets the flag again.
-                                    hasMatch = false;
+                                    // The break leaves only the diagnosis loop. Each 99 service
+                                    // is judged on its own.
+                                    serviceMatch = false;
                                     break;
                                 }
                             }
                         }
+                    }
+
+                    if (serviceMatch && !hasMatch)
+                    {
+                        hasMatch = true;
+                        failedIndex = patientIndex;
                     }
                 }
             }
 
             if (hasMatch)
             {
-                // The fields named come from the index left by the last service examined, not
-                // necessarily the one that set the flag.
-                messages.Create("O10 02 05", diagnosisCodes[patientIndex], diagnosisTypes[patientIndex], transferTypes[patientIndex]);
+                // The fields named are those of the first service that set the flag.
+                messages.Create("O10 02 05", patientServices[failedIndex], transferTypes[failedIndex]);
             }
             else
             {
