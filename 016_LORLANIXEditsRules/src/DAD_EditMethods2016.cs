@@ -117,7 +117,7 @@ namespace LORLANIX.EditsRules
              */
             HashSet<string> dxCodesOfNote = new HashSet<string>()
             {
-               "Z590", "Z591", "Z598" , "Z650", "Z653", "Z740", "Z741", "Z742", "Z743", "Z748", "Z751", "Z752", "Z753", "Z754", "Z755", "Z758", "Z762", "Z763", "Z764"
+               "Z590", "Z591", "Z598" , "Z650", "Z651", "Z653", "Z740", "Z741", "Z742", "Z743", "Z748", "Z751", "Z752", "Z753", "Z754", "Z755", "Z758", "Z762", "Z763", "Z764"
             };
             var diagCode4 = "";
             var diagCode5 = "";
