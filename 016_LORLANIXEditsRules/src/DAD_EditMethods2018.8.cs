@@ -75,10 +75,11 @@ namespace LORLANIX.EditsRules
 				// "306"; a longer value ending in those digits does not match here.
 				if (projectNumber.ValidateValue == "303" || projectNumber.ValidateValue == "306")
 				{
-					// Each of the four project fields passes this test unless its first character
-					// is numeric and its whole value is a single space, which cannot both hold, so
-					// every non-null field passes.
-					if (!cCommonMethods.IsNumber(projectField21.Left(1)) || projectField21.ValidateValue != " ")
+					// The outer test passes when any of the four project fields holds a non-blank
+					// value. Each inner test passes unless its first character is numeric and its
+					// whole value is a single space, which cannot both hold, so every non-null
+					// field passes.
+					if (!string.IsNullOrWhiteSpace(projectField21.ValidateValue) || !string.IsNullOrWhiteSpace(projectField22.ValidateValue) || !string.IsNullOrWhiteSpace(projectField23.ValidateValue) || !string.IsNullOrWhiteSpace(projectField24.ValidateValue))
 					{
 						if (!cCommonMethods.IsNumber(projectField22.Left(1)) || projectField22.ValidateValue != " ")
 						{
