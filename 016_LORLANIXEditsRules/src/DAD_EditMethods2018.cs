@@ -146,7 +146,7 @@ namespace LORLANIX.EditsRules
                 // This rejects more than one character after the decimal point, as well as values
                 // outside 0.1 to 9999.9. For example, "170.25" leaves "25", which has length 2, so
                 // it is flagged.
-                if ((height.ValidateValue.Substring(height.ValidateValue.IndexOf(".") + 1)).Length > 1 || heightNumber < 0.1 || heightNumber > 9999.9)
+                if ((height.ValidateValue.IndexOf(".") >= 0 && (height.ValidateValue.Substring(height.ValidateValue.IndexOf(".") + 1)).Length > 1) || heightNumber < 0.1 || heightNumber > 9999.9)
                 {
                     messages.Create("03 28 05", height);
                     return;
