@@ -56,9 +56,9 @@ namespace LORLANIX.EditsRules
         //THEN 
         public override void PostalCode_03_02_51(IMessages messages, IFieldEdit postalCode)
         {
-            // Unlike the rule text, "AA", "AE" and "AP" are not in this set, so those two-letter
-            // codes are reported here.
-            HashSet<String> contentSet = new HashSet<string> { "NL", "NS", "NB", "PE", "QC", "ON", "MB", "SK", "AB", "BC", "YT", "NT", "NU", "US", "AL", "AK", "AZ", "AR", "CA", "CO", "CT", "DE", "DC", "FL", "GA", "HI", "ID", "IL", "IN", "IA", "KS", "KY", "LA", "ME", "MI", "MD", "MA", "MN", "MS", "MO", "MT", "NE", "NV", "NH", "NJ", "NM", "NY", "NC", "ND", "OH", "OK", "OR", "PA", "RI", "SC", "SD", "TN", "TX", "UT", "VT", "VA", "WA", "WV", "WI", "WY", "OC", "99" };
+            // As in the rule text, "AA", "AE" and "AP" are in this set, so those two-letter
+            // codes are not reported here.
+            HashSet<String> contentSet = new HashSet<string> { "AA", "AE", "AP", "NL", "NS", "NB", "PE", "QC", "ON", "MB", "SK", "AB", "BC", "YT", "NT", "NU", "US", "AL", "AK", "AZ", "AR", "CA", "CO", "CT", "DE", "DC", "FL", "GA", "HI", "ID", "IL", "IN", "IA", "KS", "KY", "LA", "ME", "MI", "MD", "MA", "MN", "MS", "MO", "MT", "NE", "NV", "NH", "NJ", "NM", "NY", "NC", "ND", "OH", "OK", "OR", "PA", "RI", "SC", "SD", "TN", "TX", "UT", "VT", "VA", "WA", "WV", "WI", "WY", "OC", "99" };
 
             // Only values of length 1 or 2 that are not in the set are reported. An empty value
             // and anything of three or more characters is not applicable. The comparison is
