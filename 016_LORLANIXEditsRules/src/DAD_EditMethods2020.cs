@@ -56,9 +56,8 @@ namespace LORLANIX.EditsRules
         private bool CheckDiagnosisCluster_10_03_52(IMessages messages, IFieldEdit diagnosisCluster, IFieldEdit diagnosisCode)
         {
             string code3 = diagnosisCode.Left(3);
-            // This takes three characters, the same as code3, so two-character set entries such as
-            // "Y4" can never match here, and neither can "Y80".
-            string code3D = diagnosisCode.Left(3);
+            // This takes two characters, so two-character set entries such as "Y4" match here.
+            string code3D = diagnosisCode.Left(2);
             string code4 = diagnosisCode.Left(4);
 
             // Entries are matched against the start of the code: "Y4" needs a two-character
