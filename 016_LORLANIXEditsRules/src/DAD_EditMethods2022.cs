@@ -155,13 +155,12 @@ namespace LORLANIX.EditsRules
                     foreach (IFieldEdit diagnosisCode in diagnosisCodes)
                     {
                         // The other-diagnosis check scans all diagnoses itself, so with occurrence
-                        // 0 it runs once for each diagnosis after the first and can raise the same
-                        // message several times.
+                        // 0 it runs only once, at the second diagnosis.
                         if (diagnosisCode.OccurrenceNumber == 1)
                         {
                             CheckMainDiagnosisCode_10_02_05(messages, diagnosisCode, diagnosisTypes[diagnosisCode.OccurrenceNumber - 1], patientServices, transferTypes);
                         }
-                        else
+                        else if (diagnosisCode.OccurrenceNumber == 2)
                         {
                             CheckOtherDiagnosisCode_10_02_05(messages, diagnosisCodes, diagnosisTypes, patientServices, transferTypes);
                         }
@@ -790,9 +789,9 @@ namespace LORLANIX.EditsRules
         {
             HashSet<string> validValues = new HashSet<string> { "01", "02", "03", "04", "05", "07", "08", "09", "10", "11", "12", "13", "14" };
 
-            // Same check as the SK rule applied to ancillary 26 and 27, and it also keys on
-            // institution numbers beginning with "7".
-            if (institutionNumber.Left(1) == "7")
+            // Same check as the SK rule applied to ancillary 26 and 27, but it keys on
+            // institution numbers beginning with "2".
+            if (institutionNumber.Left(1) == "2")
             {
                 if ((ancillary26.ValidateValue.Length != 0 && !validValues.Contains(ancillary26.ValidateValue))
                     || (ancillary27.ValidateValue.Length != 0 && validValues.Contains(ancillary27.ValidateValue)))
