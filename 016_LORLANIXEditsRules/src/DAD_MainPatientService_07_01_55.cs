@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// external-occurrence flag for use when the rule runs.
         /// </summary>
         public DAD_MainPatientService_07_01_55(IModule module, bool externalOccurrence = false)
-			: base(module, "07 01 54", externalOccurrence)
+			: base(module, "07 01 55", externalOccurrence)
 		{
 		}
 
