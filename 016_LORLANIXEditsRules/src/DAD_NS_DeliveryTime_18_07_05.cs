@@ -3,12 +3,12 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Its code string is "18 06 05 NS", the same as the gestational-age edit, not 18 07 05.
+    /// Its code string is "18 07 05 NS".
     /// </summary>
     public class DAD_NS_DeliveryTime_18_07_05 : cEdit
     {
         public DAD_NS_DeliveryTime_18_07_05(IModule module, bool externalOccurrence)
-                : base(module, "18 06 05 NS", externalOccurrence)      
+                : base(module, "18 07 05 NS", externalOccurrence)      
         { }
 
         /// <summary>
