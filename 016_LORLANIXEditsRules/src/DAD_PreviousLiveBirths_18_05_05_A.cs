@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
 	public class DAD_PreviousLiveBirths_18_05_05_A : cEdit
 	{
 		public DAD_PreviousLiveBirths_18_05_05_A(IModule module, bool externalOccurrence)
-			: base(module, "18 04 05a", externalOccurrence)
+			: base(module, "18 05 05a", externalOccurrence)
 		{
 		}
 
