@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         /// <param name="module">The module.</param>
         /// <param name="externalOccurrence">if set to <c>true</c> [external occurrence].</param>
-        public DAD_SK_ProjectField16_16_16_16(IModule module, bool externalOccurrence) : base(module, "04 06 54 SK", externalOccurrence) { }
+        public DAD_SK_ProjectField16_16_16_16(IModule module, bool externalOccurrence) : base(module, "16 16 16 16 SK", externalOccurrence) { }
 
         /// <summary>
         /// Only occurrence 1 of the project code and the related project fields is checked.
