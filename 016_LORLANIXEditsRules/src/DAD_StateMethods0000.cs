@@ -82,11 +82,11 @@ namespace LORLANIX.EditsRules
         {
             // The code list holds five-character prefixes, so the intervention code is cut to its
             // first five characters before the lookup; a shorter code cannot match any entry.
-            interventionCode.Left(5);
+            string interventionPrefix = cCommonMethods.Left(interventionCode.ValidateValue, 5);
             // Matching is exact and case-sensitive through List.Contains, so a lower-case code
             // never counts as a joint-replacement intervention.
             List<string> interventionCodes = new List<string>() { "1VA53", "1SQ53", "1VG53", "1VP53" };
-            if (interventionCodes.Contains(interventionCode.ValidateValue))
+            if (interventionCodes.Contains(interventionPrefix))
             {
                 return true;
             }
