@@ -632,7 +632,7 @@ namespace LORLANIX.EditsRules
                 (otherBlood.ValidateValue.ToUpper() != "Y"))
                 if (((institutionNumber.Left(1) != "4") && (institutionNumber.Left(1) != "9") && (institutionType == "1") && 
                     (admitCategory.ValidateValue.ToUpper() != "S") && (admitCategory.ValidateValue.ToUpper() != "R")) ||
-                    (((institutionNumber.Left(1) == "3") || (institutionNumber.Left(1) != "6")) &&
+                    (((institutionNumber.Left(1) == "3") || (institutionNumber.Left(1) == "6")) &&
                     (admitCategory.ValidateValue.ToUpper() != "S") && (admitCategory.ValidateValue.ToUpper() != "R")))
                     return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None);
 
