@@ -129,7 +129,7 @@ namespace LORLANIX.EditsRules
         {
             EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0382_N1b2",
                 (IRRS_LTC_EditMethodsBase edits) => edits.Dose_N1b2_0382, false);
-            EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0151",
+            EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0405_N1b2",
                 (edits) => edits.Dose_N1b2_0405, false);
         }
 
@@ -304,7 +304,7 @@ namespace LORLANIX.EditsRules
 
         private void EyeExam(IEdits parent)
         {
-            EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_O1g",
+            EditFactoryHelpers.Subscribe<Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(module, parent, "IRRS_0_1_O1d",
                 (IRRS_LTC_EditMethodsBase edits) => edits.EyeExam_O1d_ValidValues, false);
         }
 
