@@ -34,6 +34,11 @@ namespace LORLANIX.EditsRules
                     // The row comes from the shared cached lookup table, keyed by the project's
                     // record ID.
                     LookUpProjectsRow lookUpProjectRow = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(recordID);
+                    if (lookUpProjectRow == null)
+                    {
+                        Module.Fields.SuspendChecks(eSuspendLevel.GroupOff);
+                        return;
+                    }
                     // Defaults 1 to 13 are converted with ToString before being written; defaults
                     // 14 to 24 are assigned as they are.
                     Module.Fields["FK704205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault1.ToString();
