@@ -4,12 +4,13 @@ namespace LORLANIX.EditsRules
     using LORLANIX.DataAccess.Cache.LookUps;
     
     /// <summary>
-    /// Caches one edit rule set per fiscal year for the life of the process; the dictionary is not
-    /// locked, so concurrent first calls for a year can race on Add.
+    /// Caches one edit rule set per fiscal year for the life of the process; access to the
+    /// dictionary is serialised by a lock.
     /// </summary>
     public static class IRRS_LTC_EditMethodFactory
     {                        
         private static Dictionary<int, IRRS_LTC_EditMethodsBase>? editMethodObjects;
+        private static readonly object editMethodLock = new object();
 
         public static IRRS_LTC_EditMethodsBase Create(int fiscalYear)
         {
@@ -18,6 +19,8 @@ namespace LORLANIX.EditsRules
 
         private static IRRS_LTC_EditMethodsBase Include(int fiscalYear)
         { 
+            lock (editMethodLock)
+            {
             editMethodObjects ??= new Dictionary<int, IRRS_LTC_EditMethodsBase>();           
 
             var editMethod = GetEditsBase(fiscalYear);
@@ -36,6 +39,7 @@ namespace LORLANIX.EditsRules
             // Returns null despite the non-nullable type when the year is between 1 and 2023;
             // callers must check.
             return editMethod!;
+            }
         }
 
         private static IRRS_LTC_EditMethodsBase? GetEditsBase(int fiscalYear)
