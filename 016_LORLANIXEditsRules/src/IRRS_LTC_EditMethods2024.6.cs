@@ -53,6 +53,10 @@ namespace LORLANIX.EditsRules
                 int cnt = module.GetFieldElements("FK702803").Count();
                 for (int i = 1; i <= cnt; i++)
                 {
+                    if (i != occurrence)
+                    {
+                        continue;
+                    }
                     IFieldElement nDrugProfileInd = module.GetFieldElement("FK702811", i);
                     IFieldElement nDrugIdentificationNumber = module.GetFieldElement("FK702805", i);
                     IFieldElement nGenericName = module.GetFieldElement("FK702807", i);
