@@ -733,7 +733,7 @@ namespace LORLANIX.EditsRules
                     return;
             }
 
-            if (!module.Fields.FieldExists("FK700405"))
+            if (!module.Fields.FieldExists("FK700507"))
             {
                 return;
             }
