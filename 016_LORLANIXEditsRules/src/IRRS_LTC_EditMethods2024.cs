@@ -385,9 +385,9 @@ namespace LORLANIX.EditsRules
             IFieldElement m_Code = module.GetFieldElement(fieldKey);
             string m_MessageKey = @"IRRS_0_1_8" + "_" + m_Code.FieldDetail.CIHI_ID;
 
-            // Empty values pass. Only a non-empty value rejected by the validator raises
+            // Empty values pass. Only a non-empty value other than 0, 1 or 8 raises
             // IRRS_0_1_8.
-            if (m_Code.ValidateValue.Length > 0 && !Validators.Zero_1_2_or_8_Validator(m_Code.ValidateValue))
+            if (m_Code.ValidateValue.Length > 0 && m_Code.ValidateValue != "0" && m_Code.ValidateValue != "1" && m_Code.ValidateValue != "8")
             {
                 messages.Create("IRRS_0_1_8", m_MessageKey, m_Code.FieldDetail.CIHI_Header, 0, m_Code);
                 return;
