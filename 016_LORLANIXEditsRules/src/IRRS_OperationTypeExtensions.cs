@@ -314,13 +314,13 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// The name lists NA and UE, but the body tests only CE and NE. It therefore gives the same
-        /// answer as Is_OT_ApplicableTo_NE_CE, while NA and UE return false.
+        /// True for NA, UE and CE.
         /// </summary>
         public static bool Is_OT_ApplicableTo_NA_UE_CE(eIRRSOperationType operationType)
         {
             if (operationType == eIRRSOperationType.CE ||   
-                operationType == eIRRSOperationType.NE )
+                operationType == eIRRSOperationType.NA ||
+                operationType == eIRRSOperationType.UE)
             {
                 return true;
             }
