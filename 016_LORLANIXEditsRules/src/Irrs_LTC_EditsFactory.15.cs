@@ -152,8 +152,8 @@ namespace LORLANIX.EditsRules
                 { "FK700413",  edits => SecondChartRegisterNumber(edits) },
                 // FK700414 = Provider
                 { "FK700414",  edits => AttendingPhysician(edits) },
-                // FK7700415 = Provider 2
-                { "FK7700415",  edits => ReferringProvider(edits) },
+                // FK700415 = Provider 2
+                { "FK700415",  edits => ReferringProvider(edits) },
                 // FK700416 = Visit/Nurse Area
                 { "FK700416",  edits => VisitNurseArea(edits) },
                 // FK700417 = Interface Input Date
