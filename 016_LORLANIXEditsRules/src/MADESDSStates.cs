@@ -1240,10 +1240,9 @@ namespace LORLANIX.EditsRules
                 case "FK22012":
                     states = new MADE_SDS_AlcoholDuringPregnancy_States(Module);
                     break;
-                // This key builds its group from the MADE_DAD_ family of check classes, not the
-                // MADE_SDS_ one. The group is still bound to this module.
-                case "FK12105":
-                    states = new MADE_DAD_RoutineCare_States(Module);
+                // This key builds the routine-care group. The group is bound to this module.
+                case "FK22105":
+                    states = new MADE_SDS_RoutineCare_States(Module);
                     break;
                 // An unlisted key leaves states null, so the caller gets no group and no dependent
                 // check re-runs.
