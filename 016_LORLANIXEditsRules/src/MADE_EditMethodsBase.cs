@@ -134,10 +134,10 @@ namespace LORLANIX.EditsRules
 		{
 			// The generic test runs first so that 61999, which also starts with "61", is not
 			// treated as a facility-specific hospital code.
-			if (!CheckInstitutions_Generic(cihiInst))
+			if (!CheckInstitutions_Generic(cihiInst) && (cihiInst.ValidateValue != "60999"))
 			{
-				// Only the two-character prefix is checked once generic codes are excluded, so
-				// 60999 still passes here.
+				// Only the two-character prefix is checked once generic codes and 60999 are
+				// excluded.
 				if ((cihiInst.Left(2) == "60") || (cihiInst.Left(2) == "61"))
 				{
 					return true;
