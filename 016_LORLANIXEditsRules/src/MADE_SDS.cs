@@ -571,7 +571,7 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         /// <param name="externalOccurrence"></param>
         public MADE_SDS_ArrivalDateER_M04_61_E(IModule module, bool externalOccurrence)
-            : base(module, "M04 61A", externalOccurrence)
+            : base(module, "M04 61E", externalOccurrence)
         {
         }
 
@@ -713,7 +713,7 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         /// <param name="externalOccurrence"></param>
         public MADE_SDS_ArrivalTimeER_M04_62_E(IModule module, bool externalOccurrence)
-            : base(module, "M04 62A", externalOccurrence)
+            : base(module, "M04 62E", externalOccurrence)
         {
         }
 
