@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             // ---------------------------
             // TransferFromFacility (FK = 20606)
             // ---------------------------
-            MADE_StateMethodsBase methods = MADE_DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            MADE_StateMethodsBase methods = MADE_SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             stateResults.Include(methods?.MADE_TransferFromFacility(Module.ModuleElement.RecordElement[eRecordSettingKey.AbstractType], Module.Fields["FK20304"].FieldEdit(1)));
         }
     }
