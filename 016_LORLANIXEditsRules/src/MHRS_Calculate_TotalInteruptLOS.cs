@@ -40,9 +40,8 @@ namespace LORLANIX.EditsRules
 				dblVacationDays = cCommonMethods.ParseDouble(medRecVacationDays);
 			}
 
-			// Here the occurrence indexes start at 0, while most other fields in these rules are
-			// read at index 1.
-			for (int i = 0; i < intOccurCount; i++)
+			// Here the occurrence indexes start at 1, as with most other fields in these rules.
+			for (int i = 1; i <= intOccurCount; i++)
 			{
 				dblSLOS = 0;
 				string strMedServiceOTFromDateTime = Module.Fields["FK303303"].FieldElements[i][eFieldValueKey.System];
