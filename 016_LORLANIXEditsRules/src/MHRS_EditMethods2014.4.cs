@@ -612,11 +612,16 @@ namespace LORLANIX.EditsRules
             int dischargeDateYear = cCommonMethods.ParseDateTime(dischargeDate).Year;
             int daysAwayYear = cCommonMethods.ParseDateTime(cCommonMethods.GetFieldValidValue(fieldElement2)).Year;
 
-            // The month of the stay-began date decides the adjustment. When that month is January
-            // to March, the discharge year is lowered by one before the two years are compared.
+            // The month of each date decides its own adjustment. When that month is January to
+            // March, that date's year is lowered by one before the two years are compared.
             // For example, a stay that began on 10 February 2015 with a discharge on 1 June 2015
             // compares 2014 with 2015, so the dates are treated as falling in different years.
             if (cCommonMethods.ParseDateTime(cCommonMethods.GetFieldValidValue(fieldElement2)).Month <= 3)
+            {
+                daysAwayYear--;
+            }
+
+            if (cCommonMethods.ParseDateTime(dischargeDate).Month <= 3)
             {
                 dischargeDateYear--;
             }
@@ -668,6 +673,11 @@ namespace LORLANIX.EditsRules
             // The year adjustment is identical to the one in 002680. The two rules are meant to be
             // complementary, so they must keep the same adjustment.
             if (cCommonMethods.ParseDateTime(cCommonMethods.GetFieldValidValue(fieldElement2)).Month <= 3)
+            {
+                daysAwayYear--;
+            }
+
+            if (cCommonMethods.ParseDateTime(dischargeDate).Month <= 3)
             {
                 dischargeDateYear--;
             }
