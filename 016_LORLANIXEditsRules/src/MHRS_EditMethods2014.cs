@@ -411,10 +411,9 @@ namespace LORLANIX.EditsRules
 			// as D, F, I, O, Q, U, W, Z) fail. IgnoreCase lets lower-case input match, which the
 			// message text says must be upper case.
 			Regex regexpCAPC = new Regex(@"^[ABCEGHJKLMNPRSTVXY][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ][0-9]", RegexOptions.Compiled | RegexOptions.IgnoreCase);
-			// Any value whose first three characters form a valid forward sortation area matches
-			// this pattern. A full six-character code therefore also passes here, and so can
-			// trailing text after a valid prefix.
-			Regex regexpFSA = new Regex(@"^[ABCEGHJKLMNPRSTVXY][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ]", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+			// Only a value of exactly three characters forming a valid forward sortation area
+			// matches this pattern.
+			Regex regexpFSA = new Regex(@"^[ABCEGHJKLMNPRSTVXY][0-9][ABCDEFGHIJKLMNOPQRSTUVWXYZ]$", RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
 			// An empty postal code is not applicable rather than invalid.
 			if (fe_MHestTemp.ValidateValue.Length > 0)
@@ -556,7 +555,7 @@ namespace LORLANIX.EditsRules
                 // matches, FirstOrDefault yields the default for the AgeLow type.
                 age_low = clu.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, strMHROtherDiagn).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).Select(r => r.AgeLow).FirstOrDefault();
                 age_high = clu.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, strMHROtherDiagn).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).Select(r => r.AgeHigh).FirstOrDefault();
-                if (!string.IsNullOrWhiteSpace(age_low.ToString()) && !string.IsNullOrWhiteSpace(age_high.ToString()))
+                if (clu.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, strMHROtherDiagn).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).Any())
                 {
                     // The age range is inclusive at both ends. For example, with bounds 15 to 55,
                     // ages 15 and 55 pass while 14 and 56 are flagged.
