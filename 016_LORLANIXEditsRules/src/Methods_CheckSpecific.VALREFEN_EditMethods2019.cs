@@ -377,7 +377,7 @@ namespace LORLANIX.EditsRules
             {
                 // The allowed range is 0 to 99999 inclusive. For example, 100000 raises
                 // "91_000020" and 99999 does not.
-                if ((value < 0 || value > 99999))
+                if (!cCommonMethods.IsNumber(therapStr) || (value < 0 || value > 99999))
                 {
                     messages.Create("91_000020", msgKey, therapyTime.FieldDetail.UserHeader, 0, therapyTime);
                 }
@@ -1015,9 +1015,9 @@ namespace LORLANIX.EditsRules
             fields.Add(module.GetFieldElement("FK101023", 1));
             fields.Add(module.GetFieldElement("FK101024", 1));
             fields.Add(module.GetFieldElement("FK101025", 1));
-            fields.Add(module.GetFieldElement("FK101025", 1));
             fields.Add(module.GetFieldElement("FK101026", 1));
             fields.Add(module.GetFieldElement("FK101027", 1));
+            fields.Add(module.GetFieldElement("FK101028", 1));
             fields.Add(module.GetFieldElement("FK101029", 1));
             fields.Add(module.GetFieldElement("FK101030", 1));
 
