@@ -256,7 +256,7 @@ namespace LORLANIX.EditsRules
                 { "FK301412", I1l },
                 { "FK301413", I1m },
                 { "FK301414", I1n },
-                { "FK301415", I1g },
+                { "FK301415", I1o },
                 { "FK301416", I1p},
                 { "FK301417", I1q},
                 { "FK301418", I2a },
