@@ -274,9 +274,9 @@ namespace LORLANIX.EditsRules
                 case "FK30204":
                     returnEdit = new NACRS_ArrivalDate_Edits(Module);
                     break;
-                // Same edits class as FK30204.
+                // Time edits, paired with the date edits of FK30204.
                 case "FK30205":
-                    returnEdit = new NACRS_ArrivalDate_Edits(Module);
+                    returnEdit = new NACRS_ArrivalTime_Edits(Module);
                     break;
                 case "FK30206":
                     returnEdit = new NACRS_TriageDate_Edits(Module);
