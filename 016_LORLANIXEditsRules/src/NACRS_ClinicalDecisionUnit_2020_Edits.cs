@@ -1,8 +1,8 @@
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Changing the flag also runs the time-in check 12403 and the Ontario and British Columbia
-    /// 12203 checks. The province checks are included for every record, so any limit to one
+    /// Changing the flag also runs the time-in check 12403, the time-out check 12603 and the Ontario
+    /// and British Columbia 12203 checks. The province checks are included for every record, so any limit to one
     /// province has to come from those checks.
     /// </summary>
     public class NACRS_ClinicDecisionUnitFlag_Edits : cEdits
@@ -12,6 +12,7 @@ namespace LORLANIX.EditsRules
             Include(new NACRS_ClinicalDecisionUnitFlag_12201(module, false) );
             Include(new NACRS_ClinicalDecisionUnitFlag_12202(module, false) );
             Include(new NACRS_ClinicalDecisionUnitTimeIn_12403(module, false) );
+            Include(new NACRS_ClinicalDecisionUnitTimeOut_12603(module, false) );
             Include(new NACRS_ON_ClinicalDecisionUnitFlag_12203(module, false) );
             Include(new NACRS_BC_ClinicalDecisionUnitFlag_12203(module, false) );
         }
