@@ -21,10 +21,10 @@ namespace LORLANIX.EditsRules
         }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            // Field 31507 occurrences are passed, not 31508 or 31506, together with specialty
+            // Field 31508 occurrences are passed, not 31507 or 31506, together with specialty
             // 30409 as a single value. The method receives these positionally. A null factory
             // result skips the edit.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ConsultArrivalTime_144a02(Module.ModuleElement.RecordElement[eRecordSettingKey.CIHITempDataRecordID], messages, occurrenceNumber, Module.Fields["FK31507"].FieldEdits(), Module.Fields["FK30409"].FieldEdit());
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ConsultArrivalTime_144a02(Module.ModuleElement.RecordElement[eRecordSettingKey.CIHITempDataRecordID], messages, occurrenceNumber, Module.Fields["FK31508"].FieldEdits(), Module.Fields["FK30409"].FieldEdit());
         }
     }
 }
