@@ -233,15 +233,15 @@ namespace LORLANIX.EditsRules
                 cCommonMethods.IsDate(triageDate.ValidateValue) && cCommonMethods.IsTime(triageTime.ValidateValue))
             {
                 // The later of registration and triage becomes the reference point. This assumes
-                // DateDiffCompare returns a negative value when its first argument is earlier than
+                // DateDiffCompare returns a positive value when its first argument is earlier than
                 // its second.
                 string theDate = registrationDate.ValidateValue + " " + registrationTime.ValidateValue;
-                if (cCommonMethods.DateDiffCompare(theDate, triageDate.ValidateValue + " " + triageTime.ValidateValue) < 0)
+                if (cCommonMethods.DateDiffCompare(theDate, triageDate.ValidateValue + " " + triageTime.ValidateValue) > 0)
                 {
                     theDate = triageDate.ValidateValue + " " + triageTime.ValidateValue;
                 }
-                // 12303 is raised when the unit's time-in falls before both registration and
-                // triage.
+                // 12303 is raised when the unit's time-in falls before that later moment, so before
+                // registration or triage.
                 if (cCommonMethods.DateDiffCompare(clinicalDecisionUnitDateIn.ValidateValue + " " + clinicalDecisionUnitTimeIn.ValidateValue, theDate) > 0)
                 {
                     // R: If |Date and Time In| > |Registration date | and Time| or |Triage date| & time, 
@@ -267,7 +267,7 @@ namespace LORLANIX.EditsRules
             {
                 // The later of the registration and triage dates is used as the reference point.
                 var theDate = registrationDate.ValidateValue;
-                if (cCommonMethods.DateDiffCompare(theDate, triageDate.ValidateValue) < 0)
+                if (cCommonMethods.DateDiffCompare(theDate, triageDate.ValidateValue) > 0)
                 {
                     theDate = triageDate.ValidateValue;
                 }
