@@ -341,8 +341,8 @@ namespace LORLANIX.EditsRules
 
 
         /// <summary>
-        /// Type 01 is trimmed without a null test, so this rule expects it to be non-null whenever
-        /// type 02 is filled. A null type 02 marks E17102.
+        /// A null or blank type 01 skips the warning path when type 02 is filled. A null type 02
+        /// marks E17102.
         /// </summary>
         public override void RestraintType_171b03(IMessages messages, string ambulatoryModuleLevel, string abmulatoryCareGroup, IFieldEdit mhRestraintType01, IFieldEdit mHRestraintFrequencyUse01, IFieldEdit mhRestraintType02, IFieldEdit mHRestraintFrequencyUse02)
         {
@@ -353,7 +353,7 @@ namespace LORLANIX.EditsRules
                 {
                     if (mhRestraintType02.ValidateValue != "4")
                     {
-                        if (mhRestraintType01.ValidateValue.Trim().Length > 0)
+                        if (mhRestraintType01.ValidateValue != null && mhRestraintType01.ValidateValue.Trim().Length > 0)
                         {
                             // The warning path needs the same type code in both occurrences. For
                             // example, with types "2" and "2", frequency 02 "0" and frequency 01
