@@ -518,9 +518,8 @@ namespace LORLANIX.EditsRules
         /// <inheritdoc/>
         public override void PhysicianInitialAssessmentTime_3006(IMessages messages, string ambulatoryModuleLevel, string ambulatoryCareGroup, IFieldEdit timeofPhysicianInitialAssessment)
         {
-            // Only the "CLT" module level reaches the inner check, because the level must equal
-            // "CLT"; the two inequality tests are then always true.
-            if (ambulatoryModuleLevel != "DS" && ambulatoryModuleLevel != "CL" && ambulatoryModuleLevel == "CLT")
+            // The "DS", "CL" and "CLT" module levels go straight to not applicable.
+            if (ambulatoryModuleLevel != "DS" && ambulatoryModuleLevel != "CL" && ambulatoryModuleLevel != "CLT")
             {
                 if (ambulatoryCareGroup != "ED" && timeofPhysicianInitialAssessment.ValidateValue.Length != 0)
                 {
