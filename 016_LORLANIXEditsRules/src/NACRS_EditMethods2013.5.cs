@@ -702,7 +702,7 @@ namespace LORLANIX.EditsRules
                         string additionalThreeCharacterCode = additionalCode.Left(3);
                         // An entry with the same three-character family is not a conflict. For
                         // example, E10 with E10 passes and E10 with E11 is flagged.
-                        if ((additionalThreeCharacterCode == "E10") || (additionalThreeCharacterCode == "E11") ||
+                        if ((additionalThreeCharacterCode == "E10") || (additionalThreeCharacterCode == "E11") || (additionalThreeCharacterCode == "E12") ||
                             (additionalThreeCharacterCode == "E13") || (additionalThreeCharacterCode == "E14"))
                         {
                             // Comparing against the checked code's own family also skips the
