@@ -623,8 +623,8 @@ namespace LORLANIX.EditsRules
 
                 // A position past the end of the list, or a null entry, leaves interventionCode
                 // empty, so the error is raised instead of an index exception. The bounds check
-                // only covers the upper end of the list.
-                if (interventionCodes.Count > interventionOccurrenceNumber &&
+                // covers both ends of the list.
+                if (interventionOccurrenceNumber >= 0 && interventionCodes.Count > interventionOccurrenceNumber &&
                     interventionCodes[interventionOccurrenceNumber] != null)
                     interventionCode = interventionCodes[interventionOccurrenceNumber].ValidateValue;
 
