@@ -195,7 +195,7 @@ namespace LORLANIX.EditsRules
         }
         public override void CoderNumber_00F02(IMessages messages, string ambulatoryModuleLevel, IFieldEdit coderNumber)
         {
-            if (coderNumber.Left(2) == "Z" || coderNumber.Right(1) == "Z" || coderNumber.ValidateValue == "00")
+            if (coderNumber.Left(1) == "Z" || coderNumber.Right(1) == "Z" || coderNumber.ValidateValue == "00")
                 messages.Create("00F02", coderNumber);
             else
                 messages.AddNotApplicableMessageKey("00F02");
