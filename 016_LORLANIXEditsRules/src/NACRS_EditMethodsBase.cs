@@ -41,7 +41,7 @@ namespace LORLANIX.EditsRules {
       if (interventionCode.SystemValueAsInt == 0) return false;
       var results = this.GetInterventionRow(interventionCode);
       // The Gender comparison ignores case; a missing row or null Gender yields false.
-      if (results?.Gender.Equals(genderValue, StringComparison.OrdinalIgnoreCase) == true) return true;
+      if (results?.Gender?.Equals(genderValue, StringComparison.OrdinalIgnoreCase) == true) return true;
       return false;
     }
   }
