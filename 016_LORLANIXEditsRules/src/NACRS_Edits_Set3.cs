@@ -190,10 +190,10 @@ namespace LORLANIX.EditsRules
         ///</summary>
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            // The first reporting period setting is passed as both of the first two arguments,
-            // where the sibling edits pass the report level first.
+            // The report level is passed first and the first reporting period second, as in the
+            // sibling edits.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                EDVS_NumberOfEDInvestigativeTechnologiesPerformed_175a03(Module.ModuleElement.RecordElement[eRecordSettingKey.FirstReportingPeriod], Module.ModuleElement.RecordElement[eRecordSettingKey.FirstReportingPeriod], messages, occurrenceNumber, Module.Fields["FK32566"].FieldEdits());
+                EDVS_NumberOfEDInvestigativeTechnologiesPerformed_175a03(Module.ModuleElement.RecordElement[eRecordSettingKey.ReportLevel], Module.ModuleElement.RecordElement[eRecordSettingKey.FirstReportingPeriod], messages, occurrenceNumber, Module.Fields["FK32566"].FieldEdits());
         }
     }
     #endregion
