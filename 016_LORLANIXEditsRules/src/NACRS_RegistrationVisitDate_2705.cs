@@ -569,7 +569,7 @@ namespace LORLANIX.EditsRules
     }
     public class NACRS_ProviderType_40a06 : cEdit
     {
-        public NACRS_ProviderType_40a06(IModule module, bool externalOccurrence) : base(module, "4006", externalOccurrence) { }
+        public NACRS_ProviderType_40a06(IModule module, bool externalOccurrence) : base(module, "40a06", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
