@@ -407,7 +407,7 @@ namespace LORLANIX.EditsRules
             var (FiscalYear, Site, ModuleSetting, DataType) = (Module.ModuleElement.RecordElement.FiscalYear, Module.ModuleElement.RecordElement[eRecordSettingKey.Site], Module.ModuleElement.RecordElement[eRecordSettingKey.Module], Module.Fields["FK32022"].FieldEdit(1));
 
             var editMethods = NACRS_EditMethodFactory.Create(FiscalYear);
-            editMethods?.FrequencyOfRestraintUse_172a04(messages, Site, ModuleSetting, DataType);
+            editMethods?.FrequencyOfRestraintUse_172d04(messages, Site, ModuleSetting, DataType);
         }
     }
 }
