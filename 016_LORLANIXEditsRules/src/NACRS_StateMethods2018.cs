@@ -869,9 +869,8 @@ namespace LORLANIX.EditsRules
             {
                 foreach (IFieldEdit edInterventionPickList in edInterventionPickLists)
                 {
-                    // Results from this loop are keyed by the occurrenceNumber argument, which is
-                    // 0 in this branch, not by each item's OccurrenceNumber.
-                    stateResults.Include(CheckNACRS_EDInterventionPicklist(occurrenceNumber, ambulatoryCareGroup,edInterventionPickList));
+                    // Results from this loop are keyed by each item's own OccurrenceNumber.
+                    stateResults.Include(CheckNACRS_EDInterventionPicklist(edInterventionPickList.OccurrenceNumber, ambulatoryCareGroup,edInterventionPickList));
                 }
             }
         }
