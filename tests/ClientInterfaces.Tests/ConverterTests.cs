@@ -24,10 +24,21 @@ namespace ClientInterfaces.Tests
                 .On("ModuleType", a => eModuleType.DAD)
                 .On("IsNewRecord", a => isNew)
                 .On("ContainsField", a => true)
+                .On("EnumerateOccurrences", a => new int[0])
                 .On("GetModule", a => Fake<IModule>.Create())
                 .On("GetSystemValue", a => fields.TryGetValue((string)a[0], out var v) ? v : "")
+                .On("GetValidateValue", a => fields.TryGetValue((string)a[0], out var v) ? v : "")
                 .On("SetSystemValue", a => { fields[(string)a[0]] = (string)a[2]; return null; })
                 .On("SetInterfaceInValue", a => { fields[(string)a[0]] = (string)a[2]; return null; }));
+
+        private static ILayout PostFillLayout(int postFillId, eModuleID moduleId, Dictionary<string, string> elementValues) =>
+            Fake<ILayout>.Create(f => f
+                .On("PostFillId", a => postFillId)
+                .On("ModuleId", a => moduleId)
+                .On("LayoutElements", a => Fake<ILayoutElements>.Create(e => e
+                    .On("Item", k => elementValues.TryGetValue((string)k[0], out var v)
+                        ? Fake<ILayoutElement>.Create(x => x.On("GetValue", t => v))
+                        : null))));
 
         [Fact]
         public void AdmitMessageFieldIsRecodedByTheConverterAndWrittenIntoTheRecord()
@@ -64,6 +75,51 @@ namespace ClientInterfaces.Tests
 
             Assert.IsType<cLayoutPostFillBelreBex_NACRS>(postFill);
             Assert.Equal("224", fields["FK30405"]);
+        }
+
+        [Theory]
+        [InlineData(62, "11703D", "11703T", "FK11")]   // DAD batch post-fill
+        [InlineData(66, "21703D", "21703T", "FK21")]   // SDS batch post-fill
+        public void BatchProject101IsFilledFromAValidDateAndTimeAndSkippedForAnInvalidDate(int postFillId, string dateKey, string timeKey, string fk)
+        {
+            var filled = new Dictionary<string, string>();
+            var layout = PostFillLayout(postFillId, eModuleID.CurrentDAD, new Dictionary<string, string> { [dateKey] = "2024-03-15", [timeKey] = "14:35" });
+            LayoutPostFillFactory.Create(layout, eModuleType.DAD).Execute(layout, Record(filled), null);
+
+            Assert.Equal("101", filled[fk + "703"]);
+            Assert.Equal("2", filled[fk + "717"]);
+            Assert.Equal("4", filled[fk + "718"]);
+            Assert.Equal("1", filled[fk + "726"]);
+            Assert.Equal("5", filled[fk + "729"]);
+
+            var skipped = new Dictionary<string, string>();
+            layout = PostFillLayout(postFillId, eModuleID.CurrentDAD, new Dictionary<string, string> { [dateKey] = "", [timeKey] = "99:99" });
+            LayoutPostFillFactory.Create(layout, eModuleType.DAD).Execute(layout, Record(skipped), null);
+
+            Assert.False(skipped.ContainsKey(fk + "703"));
+            Assert.False(skipped.ContainsKey(fk + "717"));
+        }
+
+        [Fact]
+        public void AdmitPostFillWithAnAdmitDateButNoSpecialCareElementWritesNoSpecialCareDate()
+        {
+            var fields = new Dictionary<string, string>();
+            var layout = PostFillLayout(46, eModuleID.TPDADBI, new Dictionary<string, string> { ["EVN"] = "A01", ["VH_Visit.AdmitDate"] = "2024/03/15" });
+
+            LayoutPostFillFactory.Create(layout, eModuleType.DAD).Execute(layout, Record(fields), null);
+
+            Assert.False(fields.ContainsKey("FK11404"));
+        }
+
+        [Fact]
+        public void AmbulatoryAdmitEventIsAmongTheEventsThatSkipTheServiceSiteEdit()
+        {
+            var fields = new Dictionary<string, string> { ["FK30405"] = "71310" };
+            var layout = PostFillLayout(44, eModuleID.CurrentNACRS3, new Dictionary<string, string> { ["EVN"] = "A01" });
+
+            LayoutPostFillFactory.Create(layout, eModuleType.NACRS).Execute(layout, Record(fields), null);
+
+            Assert.False(fields.ContainsKey("FK30417"));
         }
 
         [Fact]
