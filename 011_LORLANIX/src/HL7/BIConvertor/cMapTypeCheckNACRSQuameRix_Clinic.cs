@@ -81,7 +81,7 @@
           {
               bool l_check = true;
 
-              if (_layout.VisitLayout.LayoutElements["IsClinic"].GetValue(hl7).Trim().ToUpper().Trim() != "1")
+              if (_layout.VisitLayout.LayoutElements["IsClinic"]?.GetValue(hl7)?.Trim().ToUpper().Trim() != "1")
                   l_check = false;
               return l_check;
           }
