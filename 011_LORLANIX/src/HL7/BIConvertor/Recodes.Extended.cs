@@ -355,8 +355,8 @@ namespace LORLANIX.HL7.BIConvertor
 				{
 					string eventTrigger = message.GetValue("EVN", 1, 1, 1, 1, 1);
 					// This is a substring test on a comma list, so an empty trigger (IndexOf of ""
-					// is 0) also returns empty.
-					if ("A18,A34,A35,A36".IndexOf(eventTrigger) >= 0) return "";
+					// is 0) is excluded first and keeps its institution.
+					if (!string.IsNullOrEmpty(eventTrigger) && "A18,A34,A35,A36".IndexOf(eventTrigger) >= 0) return "";
 
 					var pv1_3 = message.GetValue("PV1", 1, 3, 1, 1, 1);
 					var pv1_2 = message.GetValue("PV1", 1, 2, 1, 1, 1);
