@@ -336,26 +336,26 @@ namespace LORLANIX.ClientInterfaces.Recodes
         /// <summary>
         /// Becomes BOP1 of CPI. 
         /// </summary>
-        public static IRecode BasicOption1(this IRecode obj) => obj.AddValueRecode("Return BOP1 as 1, 2, or 3 when substring(@Enc,3,2) is 08, 07 or 05 respectively", (value) => !string.IsNullOrEmpty(value) && value.Length > 0 ?
+        public static IRecode BasicOption1(this IRecode obj) => obj.AddValueRecode("Return BOP1 as 1, 2, or 3 when substring(@Enc,3,2) is 08, 07 or 05 respectively", (value) => !string.IsNullOrEmpty(value) && value.Length >= 4 ?
                 (value.Substring(2, 2) == "08" ? "1" : (value.Substring(2, 2) == "07" ? "2" : (value.Substring(2, 2) == "05" ? "3" : ""))) : "");
 
         /// <summary>
         /// Returns "1" only when characters 3 and 4 are "05", the same case where BasicOption1
-        /// gives "3". Values shorter than 4 characters throw.
+        /// gives "3". Values shorter than 4 characters give blank.
         /// </summary>
-        public static IRecode SetVisitTypeTo_1(this IRecode obj) => obj.AddValueRecode("Return 1 when substring(@Enc,3,2) is 05, ie, BOP1 = 3", (value) => !string.IsNullOrEmpty(value) && value.Length > 0 ?
+        public static IRecode SetVisitTypeTo_1(this IRecode obj) => obj.AddValueRecode("Return 1 when substring(@Enc,3,2) is 05, ie, BOP1 = 3", (value) => !string.IsNullOrEmpty(value) && value.Length >= 4 ?
                 (value.Substring(2, 2) == "05" ? "1" : "") : "");
 
         /// <summary>
         /// Same "05" test as SetVisitTypeTo_1, yielding provider service "11001".
         /// </summary>
-        public static IRecode ProviderRegisterNurse(this IRecode obj) => obj.AddValueRecode("Return Provider or Provider Service 11001 when substring(@Enc,3,2) is 05, ie, BOP1 = 3", (value) => !string.IsNullOrEmpty(value) && value.Length > 0 ?
+        public static IRecode ProviderRegisterNurse(this IRecode obj) => obj.AddValueRecode("Return Provider or Provider Service 11001 when substring(@Enc,3,2) is 05, ie, BOP1 = 3", (value) => !string.IsNullOrEmpty(value) && value.Length >= 4 ?
                 (value.Substring(2, 2) == "05" ? "11001" : "") : "");
 
         /// <summary>
         /// Same "05" test, yielding provider type "3".
         /// </summary>
-        public static IRecode DalroNix_ProviderType_ConditionallySetTo3(this IRecode obj) => obj.AddValueRecode("Return Provider Type 3 when substring(@Enc,3,2) is 05, ie, BOP1 = 3", (value) => !string.IsNullOrEmpty(value) && value.Length > 0 ?
+        public static IRecode DalroNix_ProviderType_ConditionallySetTo3(this IRecode obj) => obj.AddValueRecode("Return Provider Type 3 when substring(@Enc,3,2) is 05, ie, BOP1 = 3", (value) => !string.IsNullOrEmpty(value) && value.Length >= 4 ?
                 (value.Substring(2, 2) == "05" ? "3" : "") : "");
 
         /// <summary>
