@@ -28,6 +28,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 if (value.IndexOf('-') > 0)
                 {
                     string[] v = value.Split('-');
+                    if (v.Length < 3) return "";
 
                     // The month and day are padded before joining, so 2020-4-5 becomes "20200405"
                     // before formatting.
@@ -61,6 +62,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 if (value.IndexOf('-') > 0)
                 {
                     string[] v = value.Split('-');
+                    if (v.Length < 3) return "";
 
                     // The parts are joined in reverse order, day-month-year to year-month-day. For
                     // example, 5-4-2020 becomes "20200405".
@@ -70,6 +72,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 else if (value.IndexOf('/') > 0)
                 {
                     string[] v = value.Split('/');
+                    if (v.Length < 3) return "";
 
                     value = v[2] + v[1].PadLeft(2, '0') + v[0].PadLeft(2, '0');
                     value = cCommonMethods.FormatDateFlat(value);
