@@ -1,3 +1,4 @@
+using System.Linq;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.HL7.QueueWorker;
 using LORLANIX.Utils.Logging;
@@ -107,6 +108,31 @@ namespace Workers.Tests
             Assert.Equal("V4601 1", Database.Scalar(
                 "select string_agg(v.usercode || ' ' || coalesce(s.institutionnumber::text, ''), '|') " +
                 "from cpi_record c join vh_record v on v.patientid = c.recordid join vh_visit s on s.recordid = v.recordid where c.chartnumber = '46046'"));
+        }
+
+        /// <summary>
+        /// The merge and purge events' source lookups (QueueWorkerContext) with a hospital code in the message: a visit whose record
+        /// has no hospital (VH_Record.HospitalID null) is found, as their "HospitalID is null or 0 or the code" condition says.
+        /// </summary>
+        [Fact]
+        public void Source_lookups_with_a_hospital_code_find_the_visit_of_a_record_without_a_hospital()
+        {
+            Database.Open();
+            const string cleanup = "delete from vh_visit where recordid = 913401; delete from vh_record where recordid = 913401";
+            Database.Execute(cleanup + "; insert into vh_record (recordid, apptype, appid, chartnumber) values (913401, 10000, 10000, 'C13401'); " +
+                             "insert into vh_visit (recordid, admitdate, admittime, encounternumber) values (913401, '2024-10-01', '08:15', 'E13401')");
+            try
+            {
+                var context = new QueueWorkerContext();
+
+                using (var visits = context.GetVisitRecordID("H1", "C13401", "E13401"))
+                    Assert.Equal("913401", string.Join(",", visits.Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["RecordID"].ToString())));
+                Assert.Equal(913401L, context.GetSourceAbstract("H1", "C13401").RecordID);
+            }
+            finally
+            {
+                Database.Execute(cleanup);
+            }
         }
 
         private static QueueWorker QueuedA01(out QueueInitializer initializer)
