@@ -63,6 +63,23 @@ namespace ClientInterfaces.Tests
             Assert.Equal("AB12345", fields[FieldKeysDAD.ChartNumber]);
         }
 
+        /// <summary>
+        /// Date and time recodes of the field layouts (RecodeFactory numbers) on values a sending system gives: a date-time whose
+        /// time is no time but whose date is valid gives the unknown time 99:99 (494); a month-year date with one hyphen is no
+        /// date and gives blank (504 DD-MM-YYYY, 150 YYYY-MM-DD) instead of failing the recode.
+        /// </summary>
+        [Fact]
+        public void DateAndTimeRecodesGiveUnknownOrBlankForAPartialValue()
+        {
+            string Recode(int recodeId, string value) =>
+                new RecodeFactory().Create(recodeId).Execute(RecodeParameters.CreateIncomingParameters(null, null, null, value)).Value;
+
+            Assert.Equal("08:15", Recode(494, "202410010815"));
+            Assert.Equal("99:99", Recode(494, "202410012560"));
+            Assert.Equal("", Recode(504, "03-2024"));
+            Assert.Equal("", Recode(150, "2024-03"));
+        }
+
         [Fact]
         public void FactorySelectsThePostFillByTheLayoutsNumberAndItFillsANewRecord()
         {
