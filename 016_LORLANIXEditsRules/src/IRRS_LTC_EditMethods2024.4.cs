@@ -804,9 +804,8 @@ namespace LORLANIX.EditsRules
                                     .Select(r => r.AgeHigh)
                                     .FirstOrDefault();
 
-                            // An int's string form is never blank, so this test always passes; a
-                            // code with no matching row is compared against bounds of 0 and 0.
-                            if (!string.IsNullOrWhiteSpace(ageLow.ToString()) && !string.IsNullOrWhiteSpace(ageHigh.ToString()))
+                            // Only a code with a matching row is checked against its bounds.
+                            if (lUp.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, code).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).Any())
                             {
                                 // Bounds are inclusive: an age equal to ageLow or ageHigh passes.
                                 // Example: range 0–17 with age 83 raises IRRS_0048.
