@@ -243,9 +243,9 @@ namespace LORLANIX.EditsRules
                     projectField2ForInterventionCode = 0;
                 }
                 string validateInterventionCode = "";
-                // An index past the end of the list, or a null slot, leaves the code empty, so it
+                // An index outside the list, or a null slot, leaves the code empty, so it
                 // raises 147a06 the same as a blank intervention code.
-                if (interventionCodes.Count > projectField2ForInterventionCode
+                if (projectField2ForInterventionCode >= 0 && interventionCodes.Count > projectField2ForInterventionCode
                     && interventionCodes[projectField2ForInterventionCode] != null)
                 {
                     validateInterventionCode = interventionCodes[projectField2ForInterventionCode].ValidateValue;
