@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
         {
             if (interventionCode.SystemValueAsInt == 0) return false;
             var results = this.GetInterventionRow(interventionCode);
-            if (results?.Gender.Equals(genderValue, StringComparison.OrdinalIgnoreCase) == true) return true;
+            if (results?.Gender?.Equals(genderValue, StringComparison.OrdinalIgnoreCase) == true) return true;
             return false;
         }
 
