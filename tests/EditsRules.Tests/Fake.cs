@@ -7,7 +7,7 @@ namespace EditsRules.Tests
     /// <summary>
     /// Test double for the 007 interfaces (a real module needs 028's cModuleFactory and a database, and 028's module
     /// classes are not buildable yet): getters, methods and indexers answer from the given values (by
-    /// member name, "Name:firstArgument" when given, or by the indexer argument's text; "*" answers any other member of its type); setters store the value under the property name, and a void method records that it ran (name -> true).
+    /// member name, "Name:firstArgument" when given, or by the indexer argument's text; "*" answers any other member of its type); setters store the value under the property name (an indexer's under its argument's text), and a void method records that it ran (name -> true).
     /// </summary>
     internal sealed class Fake<T> : RealProxy where T : class
     {
@@ -24,6 +24,11 @@ namespace EditsRules.Tests
             if (method.Name.StartsWith("set_") && call.ArgCount == 1)
             {
                 Values[method.Name.Substring(4)] = call.Args[0];
+                return new ReturnMessage(null, null, 0, call.LogicalCallContext, call);
+            }
+            if (method.Name == "set_Item" && call.ArgCount == 2)
+            {
+                Values[call.Args[0].ToString()] = call.Args[1];
                 return new ReturnMessage(null, null, 0, call.LogicalCallContext, call);
             }
             if (method.ReturnType == typeof(void))

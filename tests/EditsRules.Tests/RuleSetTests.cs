@@ -197,5 +197,64 @@ namespace EditsRules.Tests
             RuleSet(new DAD_RuleSetFactory(), module, FieldKeysDAD.DatePatientLeftED).Validate(messages, eVerifyLevel.Full, eEditLibrary.System, 1, true);
             Assert.Equal(reported, messages.Any(m => m.MessageKey == "MB04 13 16"));
         }
+
+        /// <summary>
+        /// An MHRS record (fiscal year 2024) holding the given fields, each with its values by occurrence (1, 2, ...); every
+        /// element answers its System and Validate value and is handed back in <paramref name="elements"/> by "key:occurrence".
+        /// Occurrence 0 reads occurrence 1, as 028's cFieldElements does.
+        /// </summary>
+        private static IModule MhrsRecord(Dictionary<string, string[]> fieldValues, Dictionary<string, object> record,
+                                          out Dictionary<string, Dictionary<string, object>> elements)
+        {
+            elements = new Dictionary<string, Dictionary<string, object>>();
+            var fields = new Dictionary<string, object>();
+            foreach (var field in fieldValues)
+            {
+                IFieldDetail detail = Fake<IFieldDetail>.With(new Dictionary<string, object> { ["FieldKey"] = field.Key });
+                var byOccurrence = new Dictionary<string, object> { ["Count"] = field.Value.Length };
+                var edits = new List<IFieldEdit>();
+                for (int i = 1; i <= field.Value.Length; i++)
+                {
+                    var values = new Dictionary<string, object> { ["System"] = field.Value[i - 1], ["Validate"] = field.Value[i - 1], ["OccurrenceNumber"] = i, ["FieldDetail"] = detail };
+                    elements[field.Key + ":" + i] = values;
+                    byOccurrence[i.ToString()] = Fake<IFieldElement>.With(values);
+                    edits.Add(Fake<IFieldEdit>.With(new Dictionary<string, object> { ["ValidateValue"] = field.Value[i - 1], ["OccurrenceNumber"] = i }));
+                }
+                byOccurrence["0"] = byOccurrence["1"];
+                fields[field.Key] = Fake<IField>.With(new Dictionary<string, object> { ["FieldElements"] = Fake<IFieldElements>.With(byOccurrence), ["FieldEdits"] = edits });
+            }
+            record["FiscalYear"] = 2024;
+            IModuleElement moduleElement = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = Fake<IRecordElement>.With(record), ["ModuleID"] = eModuleID.CurrentMHRSA });
+            return Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = Fake<IFields>.With(fields), ["ModuleElement"] = moduleElement });
+        }
+
+        [Fact]
+        public void MhrsTotalDaysAwayAddUpEveryServiceInterruption()
+        {
+            // Two interruptions of 3 and 5 days; the total goes to X130 (FK302407), each span to FK303306.
+            IModule module = MhrsRecord(new Dictionary<string, string[]> {
+                ["FK303302"] = new[] { "1", "2" }, ["FK303305"] = new[] { "1", "1" },
+                ["FK303303"] = new[] { "2015/05/01", "2015/06/01" }, ["FK303304"] = new[] { "2015/05/04", "2015/06/06" },
+                ["FK303306"] = new[] { "", "" }, ["FK302407"] = new[] { "" } },
+                new Dictionary<string, object> { ["SearchDate"] = new DateTime(2015, 6, 10) }, out var elements);
+            new MHRS_Calculate_TotalInteruptLOS(module).Execute(1);
+            Assert.Equal("5", elements["FK303306:2"]["System"]);
+            Assert.Equal("8", elements["FK302407:1"]["System"]);
+        }
+
+        [Theory]
+        [InlineData("2014/05/20", "2015/02/10", false)]
+        [InlineData("2014/05/20", "2015/05/10", true)]
+        [InlineData("2015/02/10", "2015/06/01", true)]
+        public void MhrsDaysAwayInThePreviousFiscalYearAreAskedForOnlyWhenTheStayCrossesAFiscalYear(string stayBegan, string discharged, bool reported)
+        {
+            // A short-stay (S) record with 3 days away (X130) and X131 blank; CC1 is FK300401, X80 FK302405.
+            IModule module = MhrsRecord(new Dictionary<string, string[]> {
+                ["FK302407"] = new[] { "3" }, ["FK302408"] = new[] { "" }, ["FK300401"] = new[] { stayBegan }, ["FK302405"] = new[] { discharged } },
+                new Dictionary<string, object> { [eRecordSettingKey.RecordType.ToString()] = "S" }, out _);
+            cMessages messages = new cMessages();
+            new MHRS_DaysAwayFromBedPreviousFiscalYear_X131_002680(module, false).Validate(1, messages);
+            Assert.Equal(reported, messages.Any(m => m.MessageKey == "X131_002680"));
+        }
     }
 }
