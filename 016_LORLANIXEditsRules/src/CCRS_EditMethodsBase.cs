@@ -264,7 +264,7 @@ namespace LORLANIX.EditsRules
             SqlCommand cmd = new SqlCommand
                 ("select count(*) from VH_Record r " +
                     "inner join VH_Visit v on r.RecordID = v.RecordID " +
-                    "where r.AssessmentType in (26041, 26042) and r.IsDelete <> 1 " +
+                    "where r.AssessmentType in (26041, 26042) and (r.IsDelete is null or r.IsDelete <> 1) " +
                     "and r.LinkID = @lID and v.AdmitDate > @aDate and v.AdmitDate < @dDate ");
             cmd.Parameters.Add(new SqlParameter("@lID", linkID));
             cmd.Parameters.Add(new SqlParameter("@aDate", admitDate));
@@ -348,7 +348,7 @@ namespace LORLANIX.EditsRules
                 ("select count(*) from " +
                     "(select LinkID, min(AdmitDate) as AD, max(DischargeDate) as DD from VH_Record r " +
                     "inner join VH_Visit v on r.RecordID = v.RecordID " +
-                    "where r.IsDelete <> 1 and r.LinkID <> @lID and r.PatientID = @pID and v.InstitutionNumber = @inst " +
+                    "where (r.IsDelete is null or r.IsDelete <> 1) and r.LinkID <> @lID and r.PatientID = @pID and v.InstitutionNumber = @inst " +
                     "and not exists (select 1 from VH_Record x where x.RecordID = @lID and x.LinkID = r.LinkID) " +
                     "group by r.LinkID) m " +
                     "where @aDate > AD and @aDate < DD");
@@ -380,7 +380,7 @@ namespace LORLANIX.EditsRules
             SqlCommand cmd = new SqlCommand
                 ("select count(*) from VH_Record r " +
                     "inner join VH_Visit v on r.RecordID = v.RecordID " +
-                    "where r.IsDelete <> 1 and r.AssessmentType in (26049, 26050, 26051) " +
+                    "where (r.IsDelete is null or r.IsDelete <> 1) and r.AssessmentType in (26049, 26050, 26051) " +
                     "and r.LinkID = @lID and v.AdmitDate < @aDate and v.DischargeDate > @aDate ");
             cmd.Parameters.Add(new SqlParameter("@lID", cCommonMethods.GetFieldSystemValue(dataCommon)));
             cmd.Parameters.Add(new SqlParameter("@aDate", cCommonMethods.GetFieldValidValue(visitDate)));
@@ -408,7 +408,7 @@ namespace LORLANIX.EditsRules
                 ("select count(*) from VH_Record r " +
                  "inner join VH_Visit v on r.RecordID = v.RecordID " +
                  "inner join CCRS_SecAD ad on r.RecordID = ad.RecordID " +
-                 "where r.IsDelete <> 1 and r.LinkID = @lID and r.RecordID <> @rID and v.VisitDate = @vDate and ad.AD4 = @ad4 ");
+                 "where (r.IsDelete is null or r.IsDelete <> 1) and r.LinkID = @lID and r.RecordID <> @rID and v.VisitDate = @vDate and ad.AD4 = @ad4 ");
             cmd.Parameters.Add(new SqlParameter("@lID", cCommonMethods.GetFieldSystemValue(dataCommon)));
             cmd.Parameters.Add(new SqlParameter("@vDate", cCommonMethods.GetFieldValidValue(visitDate)));
             cmd.Parameters.Add(new SqlParameter("@ad4", cCommonMethods.GetFieldValidValue(infoAD4)));
