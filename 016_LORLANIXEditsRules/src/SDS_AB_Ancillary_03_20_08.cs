@@ -4,7 +4,7 @@ namespace LORLANIX.EditsRules
 {
     public class SDS_AB_Ancillary_03_20_08 : cEdit
     {
-        public SDS_AB_Ancillary_03_20_08(IModule module, bool externalOccurrence) : base(module, "03 03 16 AB", externalOccurrence) { }
+        public SDS_AB_Ancillary_03_20_08(IModule module, bool externalOccurrence) : base(module, "03 20 08 AB", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             if (ExternalOccurrence)
