@@ -687,6 +687,12 @@ namespace LORLANIX.EditsRules
         public override void NS_ProjectField_16_00_57(IMessages messages, int occurrenceNumber, IFieldEdit institutionNumber,
            List<IFieldEdit> patientServices, List<IFieldEdit> projectNumbers)
         {
+            // An accepted project number on any occurrence satisfies the whole abstract.
+            if (projectNumbers.Any(p => p.ValidateValue == "303" || p.ValidateValue == "306"))
+            {
+                messages.AddNotApplicableMessageKey("NS16 00 57_2018");
+                return;
+            }
             if (occurrenceNumber > 0)
             {
                 CheckNS_ProjectField_16_00_57(messages, institutionNumber, patientServices, projectNumbers[occurrenceNumber - 1]);
