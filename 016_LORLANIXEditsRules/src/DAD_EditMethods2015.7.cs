@@ -204,9 +204,9 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// The rule raises an error only if all four fields 21 to 24 pass their test. A field
-        /// passes when its first character is not a digit or its value differs from a single space.
-        /// Institution "2…" and project "303" are required first.
+        /// The rule raises an error only if at least one of fields 21 to 24 holds a non-blank value;
+        /// the further tests of fields 22 to 24 (first character not a digit or value not a single
+        /// space) then always pass. Institution "2…" and project "303" are required first.
         /// </summary>
         private bool CheckNS_ProjectField21_16_21_06(IMessages messages,
            IFieldEdit institutionNumber,
@@ -218,7 +218,7 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "2" && projectNumber.ValidateValue == "303")
             {
-                if (!cCommonMethods.IsNumber(projectField21.Left(1)) || projectField21.ValidateValue != " ")
+                if (!string.IsNullOrWhiteSpace(projectField21.ValidateValue) || !string.IsNullOrWhiteSpace(projectField22.ValidateValue) || !string.IsNullOrWhiteSpace(projectField23.ValidateValue) || !string.IsNullOrWhiteSpace(projectField24.ValidateValue))
                 {
                     if (!cCommonMethods.IsNumber(projectField22.Left(1)) || projectField22.ValidateValue != " ")
                     {
