@@ -158,21 +158,23 @@ namespace LORLANIX.EditsRules
                                     if (dxCodesOfNote.Contains(diagCode4))
                                     {
                                         // A matching code of note clears the flag set for this
-                                        // service. A later service that is 99 can set it again, so
-                                        // the result reflects the last service examined.
+                                        // service.
                                         editCriteriaMet = false;
                                     }
                                 }
                             }
                         }
+                        // The first service of 99 without a code of note decides; later services
+                        // are not examined.
+                        if (editCriteriaMet) break;
                     }
                 }
             }
             if (editCriteriaMet)
             {
-                // p_occ still holds the index from the last service examined, so the message
-                // points at that position in the diagnosis, type and transfer lists.
-                messages.Create("O10 02 05_2016", new IFieldEdit[] { diagnosisCodes[p_occ], diagnosisTypes[p_occ], transferTypes[p_occ] });
+                // p_occ holds the index of the service that met the edit, so the message names
+                // that service and its transfer type.
+                messages.Create("O10 02 05_2016", new IFieldEdit[] { patientServices[p_occ], transferTypes[p_occ] });
             }
             else
             {
