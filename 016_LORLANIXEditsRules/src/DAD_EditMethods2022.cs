@@ -222,6 +222,7 @@ namespace LORLANIX.EditsRules
                     if (patientServices[serviceIndex].ValidateValue == "99")
                     {
                         isOOH = true;
+                        diagIndex = 0;
                         // Transfer type and diagnosis type are upper-cased so a lowercase w, x or
                         // y matches too.
                         transferType = transferTypes[serviceIndex].ValidateValue.ToUpper();
@@ -238,9 +239,8 @@ namespace LORLANIX.EditsRules
                                 {
                                     if (cat5Codes.Contains(diagCode3) || cat2Codes.Contains(diagCode4))
                                     {
-                                        // One exempt diagnosis clears the flag, but a later "99"
-                                        // service sets it again, so the result reflects the last
-                                        // "99" service scanned.
+                                        // One exempt diagnosis clears the flag set for this "99"
+                                        // service.
                                         isOOH = false;
                                     }
                                     else
@@ -252,14 +252,16 @@ namespace LORLANIX.EditsRules
                                 }
                             }
                         }
+                        // The first "99" service without an exempt diagnosis decides; later
+                        // services are not scanned.
+                        if (isOOH) break;
                     }
                 }
             }
 
             if (isOOH)
             {
-                // serviceIndex holds the last service scanned, not necessarily the "99" one that
-                // set the flag, when a later service follows it.
+                // serviceIndex holds the "99" service that set the flag.
                 messages.Create("O10 02 05_2022", new IFieldEdit[] { diagnosisCodes[diagIndex], diagnosisTypes[diagIndex], transferTypes[serviceIndex] });
             }
             else
