@@ -256,5 +256,76 @@ namespace EditsRules.Tests
             new MHRS_DaysAwayFromBedPreviousFiscalYear_X131_002680(module, false).Validate(1, messages);
             Assert.Equal(reported, messages.Any(m => m.MessageKey == "X131_002680"));
         }
+
+        /// <summary>A field value as the DAD rules read it (whole, by its leading characters and by position), at one occurrence.</summary>
+        private static IFieldEdit DadEdit(string value, int occurrence = 1)
+        {
+            var values = new Dictionary<string, object> { ["ValidateValue"] = value, ["DisplayValue"] = value, ["SystemValue"] = value, ["OccurrenceNumber"] = occurrence };
+            for (int i = 1; i <= 5; i++)
+                values["Left:" + i] = value.Length > i ? value.Substring(0, i) : value;
+            return Fake<IFieldEdit>.With(values);
+        }
+
+        [Fact]
+        public void DadInstitutionNumberRunsTheAlbertaAncillary20Edit()
+        {
+            // A 2015 Alberta record (institution 8xxxx) whose ancillary field 20 is blank; every other field is blank too.
+            IFieldEdit blankEdit = DadEdit("");
+            IField blank = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = blankEdit, ["FieldEdits"] = new List<IFieldEdit> { blankEdit } });
+            IFieldEdit institution = DadEdit("80001");
+            IFields fields = Fake<IFields>.With(new Dictionary<string, object> {
+                [FieldKeysDAD.InstitutionNumber] = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = institution, ["FieldEdits"] = new List<IFieldEdit> { institution } }),
+                ["*"] = blank });
+            IRecordElement record = Fake<IRecordElement>.With(new Dictionary<string, object> { ["FiscalYear"] = 2015, ["RecordState"] = eRecordState.Edit });
+            IModule module = Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = fields, ["ModuleOwner"] = eModuleOwner.Module,
+                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = record, ["ModuleID"] = eModuleID.CurrentDAD,
+                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
+                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
+                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
+            cMessages messages = new cMessages();
+            new DAD_AB_Ancillary_03_20_08(module, false).Validate(1, messages);
+            Assert.Contains(messages, m => m.MessageKey == "AB03 20 08");
+
+            messages = new cMessages();
+            new DAD_InstitutionNumber_Edits(module).Validate(0, messages);
+            Assert.Contains(messages, m => m.MessageKey == "AB03 20 08");
+        }
+
+        [Theory]
+        [InlineData("1", "20130507", false)]
+        [InlineData("", "20130507", true)]
+        [InlineData("", "", false)]
+        public void DadProject150DateIsWantedWithField16AndRefusedWithoutIt(string field16, string date, bool reported)
+        {
+            // Project 150, occurrence 1: field 16 and the date split over fields 17 to 24 (one character each).
+            List<IFieldEdit> One(string value) => new List<IFieldEdit> { DadEdit(value) };
+            string Digit(int i) => date.Length > i ? date.Substring(i, 1) : "";
+            cMessages messages = new cMessages();
+            DAD_EditMethodFactory.Create(2013).ProjectField17_16_17_73(messages, 0, One(Digit(0)), One("150"), One(field16), One(Digit(1)), One(Digit(2)), One(Digit(3)),
+                                                                        One(Digit(4)), One(Digit(5)), One(Digit(6)), One(Digit(7)));
+            Assert.Equal(reported, messages.Any(m => m.MessageKey == "16 17 73"));
+        }
+
+        [Theory]
+        [InlineData("Y", false)]
+        [InlineData("", true)]
+        public void DadTransfusionIndicatorIsWantedOnlyWhenBlank(string indicator, bool reported)
+        {
+            // 2014, a type-1 institution not starting with 4 or 9, an urgent admission (admit category U).
+            cMessages messages = new cMessages();
+            DAD_EditMethodFactory.Create(2014).TransfusionIndicator_17_01_16(messages, "ON", "1", DadEdit(indicator), DadEdit("50001"), DadEdit("U"));
+            Assert.Equal(reported, messages.Any(m => m.MessageKey == "17 01 16"));
+        }
+
+        [Theory]
+        [InlineData("T310", "3", false)]
+        [InlineData("T321", "1", true)]
+        [InlineData("S010", "1", false)]
+        public void DadBurnExtentCodesMustBeDiagnosisType3(string code, string type, bool reported)
+        {
+            cMessages messages = new cMessages();
+            DAD_EditMethodFactory.Create(2013).DiagnosisType_10_04_52(messages, 0, new List<IFieldEdit> { DadEdit(type) }, new List<IFieldEdit> { DadEdit(code) });
+            Assert.Equal(reported, messages.Any(m => m.MessageKey == "10 04 52"));
+        }
     }
 }
