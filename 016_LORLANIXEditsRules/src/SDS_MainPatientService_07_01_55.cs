@@ -5,12 +5,11 @@ using LORLANIX.Utils.Logging;
 namespace LORLANIX.EditsRules;
 
 /// <summary>
-/// This edit is built with the code "07 01 54", the same as SDS_MainPatientService_07_01_54, yet it
-/// calls MainPatientService_07_01_55.
+/// This edit is built with the code "07 01 55" and calls MainPatientService_07_01_55.
 /// </summary>
 public class SDS_MainPatientService_07_01_55 : cEdit
 {
-    public SDS_MainPatientService_07_01_55(IModule module, bool externalOccurrence) : base(module, "07 01 54", externalOccurrence)
+    public SDS_MainPatientService_07_01_55(IModule module, bool externalOccurrence) : base(module, "07 01 55", externalOccurrence)
     {
 
     }
