@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     {
         #region Constructors
 
-        public SDS_NS_DeliveryTime_18_07_05(IModule module, bool externalOccurrence) : base(module, "18 06 05 NS", externalOccurrence)
+        public SDS_NS_DeliveryTime_18_07_05(IModule module, bool externalOccurrence) : base(module, "18 07 05 NS", externalOccurrence)
         {
 
         }
