@@ -219,10 +219,9 @@ namespace LORLANIX.EditsRules
     }
 
     /// <summary>
-    /// The rule label here is "04 06 54 SK" while the class and method carry 16 16 16 16, so
-    /// messages are reported under that label, not under the class name.
+    /// The rule label here is "16 16 16 16 SK", as the class and method carry.
     /// </summary>
-    public class SDS_SK_ProjectField16_16_16_16(IModule module, bool externalOccurrence) : cEdit(module, "04 06 54 SK", externalOccurrence)
+    public class SDS_SK_ProjectField16_16_16_16(IModule module, bool externalOccurrence) : cEdit(module, "16 16 16 16 SK", externalOccurrence)
     {
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
