@@ -8,10 +8,9 @@ namespace LORLANIX.EditsRules
     public class MADE_DAD_ArrivalDateER_M04_61_E : cEdit
     {
         /// <summary>
-        /// This class passes code "M04 61A" to the base, the same code as
-        /// MADE_DAD_ArrivalDateER_M04_61_A.
+        /// This class passes code "M04 61E" to the base.
         /// </summary>
-        public MADE_DAD_ArrivalDateER_M04_61_E(IModule module, bool externalOccurrence = false) : base(module, "M04 61A", externalOccurrence) { }
+        public MADE_DAD_ArrivalDateER_M04_61_E(IModule module, bool externalOccurrence = false) : base(module, "M04 61E", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // It passes FK10604, FK10605, FK10302 and FK10303 in that order to the E method.

@@ -37,7 +37,7 @@ namespace LORLANIX.EditsRules
     public class MADE_DAD_ArrivalTimeER_M04_62_E : cEdit
     {
         public MADE_DAD_ArrivalTimeER_M04_62_E(IModule module, bool externalOccurrence = false)
-            : base(module, "M04 62A", externalOccurrence) { }
+            : base(module, "M04 62E", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If the factory returns null for this fiscal year, no messages are added.
