@@ -26,6 +26,11 @@ namespace LORLANIX.EditsRules
                     // Reset, not None as in the other defaults.
                     Module.Fields.SuspendChecks(eSuspendLevel.Disable);
                     LookUpProjectsRow projectInfo = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(projectCode);
+                    if (projectInfo == null)
+                    {
+                        Module.Fields.SuspendChecks(eSuspendLevel.Off);
+                        return;
+                    }
 
                     // Default n lands in FK2032xx with xx = n + 3, so default 1 goes to FK203204
                     // and default 24 to FK203227. Every run overwrites all 24, replacing anything

@@ -25,9 +25,12 @@ namespace LORLANIX.EditsRules
                // does not trigger edits against half-filled rows. The closing call must stay
                // paired with this one; an exception in between would leave checks suspended.
                Module.Fields.SuspendChecks( eSuspendLevel.Group);
-               // The row is used without a null check, so the project ID must exist in the cached
-               // projects table.
                LookUpProjectsRow row = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(projectID);
+               if (row == null)
+               {
+                  Module.Fields.SuspendChecks(eSuspendLevel.Off);
+                  return;
+               }
                // Defaults 1 to 13 are converted with ToString; 14 to 24 are assigned as they are.
                Module.Fields["FK11704"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = row.DataFieldDefault1.ToString();
                Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = row.DataFieldDefault2.ToString();

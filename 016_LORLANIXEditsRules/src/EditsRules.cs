@@ -405,6 +405,11 @@ namespace LORLANIX.EditsRules
 					// defaults 14 to 24 are assigned as they are.
 					Module.Fields.SuspendChecks(eSuspendLevel.Group);
 					LookUpProjectsRow project = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(recId);
+					if (project == null)
+					{
+						Module.Fields.SuspendChecks(eSuspendLevel.Off);
+						return;
+					}
 					
 					Module.Fields["FK21704"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault1.ToString();
 					Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault2.ToString();

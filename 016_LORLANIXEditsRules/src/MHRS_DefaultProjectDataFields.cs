@@ -30,9 +30,12 @@ namespace LORLANIX.EditsRules
                     // the 24 writes.
                     Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 
-                    // The result is used without a null check, so the ID must exist in the cached
-                    // projects table.
                     LookUpProjectsRow Row = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(ProjectRecordID);
+                    if (Row == null)
+                    {
+                        Module.Fields.SuspendChecks(eSuspendLevel.Off);
+                        return;
+                    }
                     // Defaults 1 to 13 are converted with ToString; defaults 14 to 24 are assigned
                     // directly.
                     Module.Fields["FK303104"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault1.ToString();

@@ -35,11 +35,14 @@ namespace LORLANIX.EditsRules
 
                     // Retrieve the project from cached LookUps
                     LookUpProjectsRow projectRow = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(projectId);
+                    if (projectRow == null)
+                    {
+                        Module.Fields.SuspendChecks(eSuspendLevel.Off);
+                        return;
+                    }
 
                     // Set the default data fields for the project
                     Module.Fields["FK31204"].FieldElements[occurrenceNumber][eFieldValueKey.System] = projectRow.DataFieldDefault1.ToString();
-                    // FindByRecordId may return null for an unknown id, and projectRow is
-                    // dereferenced here without a check.
                     Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = projectRow.DataFieldDefault2.ToString();
                     Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = projectRow.DataFieldDefault3.ToString();
                     Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = projectRow.DataFieldDefault4.ToString();

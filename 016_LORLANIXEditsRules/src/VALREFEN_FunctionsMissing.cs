@@ -171,6 +171,11 @@ namespace LORLANIX.EditsRules
                     Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 
                     LookUpProjectsRow Row = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(ProjectRecordID);
+                    if (Row == null)
+                    {
+                        Module.Fields.SuspendChecks(eSuspendLevel.Off);
+                        return;
+                    }
                     Module.Fields[FieldKeysVALREFEN.DataField1].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault1.ToString();
                     Module.Fields[FieldKeysVALREFEN.DataField2].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault2.ToString();
                     Module.Fields[FieldKeysVALREFEN.DataField3].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault3.ToString();
