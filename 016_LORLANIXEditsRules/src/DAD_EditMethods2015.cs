@@ -130,14 +130,14 @@ namespace LORLANIX.EditsRules
                 case 0:
                     foreach (var diagnosisCode in diagnosisCodes)
                     {
-                        // Occurrence 1 is the main diagnosis. With occurrence 0 the
-                        // other-diagnosis check runs once for each non-main diagnosis, and each
-                        // run scans the whole record.
+                        // Occurrence 1 is the main diagnosis. The other-diagnosis check scans
+                        // the whole record itself, so with occurrence 0 it runs only once, at the
+                        // second diagnosis.
                         if (diagnosisCode.OccurrenceNumber == 1)
                         {
                             CheckMainDiagnosisCode_10_02_05(messages, diagnosisCode, diagnosisTypes[diagnosisCode.OccurrenceNumber - 1], patientServices, transferTypes);
                         }
-                        else
+                        else if (diagnosisCode.OccurrenceNumber == 2)
                         {
                             CheckOtherDiagnosisCode_10_02_05(messages, diagnosisCodes, diagnosisTypes, patientServices, transferTypes);
                         }

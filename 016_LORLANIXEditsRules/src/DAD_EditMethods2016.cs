@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
                             // position in the types list.
                             this.CheckMainDiagnosisCode_10_02_05(messages, diagnosisCode, diagnosisTypes[diagnosisCode.OccurrenceNumber - 1], patientServices, transferTypes);
                         }
-                        else
+                        else if (diagnosisCode.OccurrenceNumber == 2)
                         {
                             this.CheckOtherDiagnosisCode_10_02_05(messages, diagnosisCodes, diagnosisTypes, patientServices, transferTypes);
                         }
