@@ -327,5 +327,66 @@ namespace EditsRules.Tests
             DAD_EditMethodFactory.Create(2013).DiagnosisType_10_04_52(messages, 0, new List<IFieldEdit> { DadEdit(type) }, new List<IFieldEdit> { DadEdit(code) });
             Assert.Equal(reported, messages.Any(m => m.MessageKey == "10 04 52"));
         }
+
+        [Theory]
+        [InlineData(2018, "170", false)]
+        [InlineData(2018, "170.5", false)]
+        [InlineData(2018, "170.25", true)]
+        [InlineData(2022, "17", false)]
+        public void DadHeightRuleTakesAWholeNumberHeight(int fiscalYear, string height, bool reported)
+        {
+            cMessages messages = new cMessages();
+            DAD_EditMethodFactory.Create(fiscalYear).Height_03_28_05(messages, DadField(height).FieldEdit(1));
+            Assert.Equal(reported, messages.Any(m => m.MessageKey == "03 28 05"));
+        }
+
+        [Theory]
+        [InlineData("20001", true)]
+        [InlineData("70001", false)]
+        public void DadNovaScotiaAncillaryRuleChecksItsOwnInstitutions(string institution, bool reported)
+        {
+            // Ancillary 26 holds a value outside the list the 2022 rule accepts.
+            cMessages messages = new cMessages();
+            DAD_EditMethodFactory.Create(2022).NS_Ancillary_03_26_08(messages, DadField(institution).FieldEdit(1), DadField("99").FieldEdit(1), DadField("").FieldEdit(1));
+            Assert.Equal(reported, messages.Any(m => m.MessageKey == "NS03 26 08_2022"));
+        }
+
+        [Fact]
+        public void DadPatientServiceRulesRunTheBirthingServiceEdit0701_55()
+        {
+            // A 2021 record of institution type 1 at institution 3xxxx whose main patient service is 54 (newborn) though the
+            // patient did not enter as a newborn: 07 01 55 raises, once its rule stands in the patient service set beside 07 01 54.
+            IField blank = DadField("");
+            blank = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = blank.FieldEdit(1), ["FieldEdits"] = new List<IFieldEdit> { blank.FieldEdit(1) } });
+            IField service = DadField("54");
+            service = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = service.FieldEdit(1), ["FieldEdits"] = new List<IFieldEdit> { service.FieldEdit(1) } });
+            IFields fields = Fake<IFields>.With(new Dictionary<string, object> { [FieldKeysDAD.InstitutionNumber] = DadField("30001"), ["FK10903"] = service, ["*"] = blank });
+            IRecordElement record = Fake<IRecordElement>.With(new Dictionary<string, object> { ["FiscalYear"] = 2021, ["RecordState"] = eRecordState.Edit,
+                                                                                            [eRecordSettingKey.DAD_ADMISSIONCATEGORY.ToString()] = "1" });
+            IModule module = Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = fields, ["ModuleOwner"] = eModuleOwner.Module,
+                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = record, ["ModuleID"] = eModuleID.CurrentDAD,
+                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
+                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
+                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
+            cMessages messages = new cMessages();
+            RuleSet(new DAD_RuleSetFactory(), module, "FK10903").Validate(messages, eVerifyLevel.Full, eEditLibrary.Both, 1, true);
+            Assert.Contains(messages, m => m.MessageKey == "07 01 55_2021");
+        }
+
+        [Theory]
+        [InlineData("1", false)]
+        [InlineData("2", true)]
+        [InlineData("8", false)]
+        public void IrrsZeroOneOrEightRuleRejectsTwo(string value, bool reported)
+        {
+            // Self-reported medication review (N6) takes 0, 1 or 8.
+            IFieldDetail detail = Fake<IFieldDetail>.With(new Dictionary<string, object> { ["FieldKey"] = "FK702906", ["CIHI_ID"] = "N6", ["CIHI_Header"] = "N6: " });
+            IFieldElement element = Fake<IFieldElement>.With(new Dictionary<string, object> { ["FieldDetail"] = detail, ["ValidateValue"] = value, ["OccurrenceNumber"] = 1 });
+            IModule module = Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = Fake<IFields>.With(new Dictionary<string, object> { ["FieldExists:FK702906"] = true }),
+                                                                                 ["GetFieldElement:FK702906"] = element });
+            cMessages messages = new cMessages();
+            IRRS_LTC_EditMethodFactory.Create(2024).SelfReportMedicationReview_N6_ValidValues(messages, module);
+            Assert.Equal(reported, messages.Any(m => m.MessageKey == "IRRS_0_1_8_N6"));
+        }
     }
 }
