@@ -603,6 +603,10 @@ namespace LORLANIX.FileCreate
                             count += 1;
                         }
                     }
+                    else if (index == count)
+                    {
+                        count += 1;
+                    }
                 }
                 // This tests the mandatory flag of the current row.
                 if (!addNode || spec.FieldSpecs["K" + index].Mandatory)
