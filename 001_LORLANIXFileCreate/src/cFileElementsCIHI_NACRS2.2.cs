@@ -13,7 +13,7 @@ namespace LORLANIX.FileCreate
             // Elements are added in ascending start position, and each start is the previous start
             // plus the previous width (for example 1+1=2, 2+2=4, 4+5=9), so changing one width
             // shifts every later start.
-            IFileElements listFE = new cFixLenElements(2222);
+            IFileElements listFE = new cFixLenElements(2296);
 
             // 1	Retired	Mailing Label   Missing attribute = "CIHI_'current version'_NACRS_"
             listFE.Include(new cFixLenElement("", "FK30009", 1, eFileElementFormat.Space, eFileElementDataType.AlphaNumeric, eFileElementJustification.None, 1, 1));

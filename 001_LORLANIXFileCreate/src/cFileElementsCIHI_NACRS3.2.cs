@@ -12,10 +12,9 @@ namespace LORLANIX.FileCreate
         /// </summary>
         static IFileElements Execute2022()
         {
-            // 2222 is passed as-is to the collection. The columns declared below run past it, up
-            // to column 2296, so check how cFixLenElements uses this value before changing it or
-            // adding fields.
-            cFixLenElements FElements = new cFixLenElements(2222);
+            // 2296 is passed as-is to the collection: the last column declared below ends there,
+            // so check this value against that end when changing or adding fields.
+            cFixLenElements FElements = new cFixLenElements(2296);
 
             // Columns are 1-based and contiguous, so each start equals the previous start plus the
             // previous width. For example, this field is 1 wide at column 1, so the next starts at
