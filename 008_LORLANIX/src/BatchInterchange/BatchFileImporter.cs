@@ -394,7 +394,9 @@ Processing Auto Batch Item: GALNEVIK Admitting Services and Ward Transfers
         private void ExecuteTrillium_ChartMerge(string[] lines)
         {
             OnInterchangeProgressStarted(lines.Length);
-            var iface = new TrilliumCustomInterface_ChartMerge(new WinRecsApi(coreController), lines,
+            var api = new WinRecsApi(coreController);
+            api.WinRecsUser = WinrecsUser;
+            var iface = new TrilliumCustomInterface_ChartMerge(api, lines,
                                                       interchangeLayoutFactory, interchangeMessages);
             iface.Progress += (sender, args) => OnInterchangeProgressChanged(args.Progress);
             iface.Import();
@@ -403,7 +405,9 @@ Processing Auto Batch Item: GALNEVIK Admitting Services and Ward Transfers
         private void ExecuteTrillium_Purge(string[] lines)
         {
             OnInterchangeProgressStarted(lines.Length);
-            var iface = new TrilliumCustomInterface_Purge(new WinRecsApi(coreController), lines,
+            var api = new WinRecsApi(coreController);
+            api.WinRecsUser = WinrecsUser;
+            var iface = new TrilliumCustomInterface_Purge(api, lines,
                                                       interchangeLayoutFactory, interchangeMessages);
             iface.Progress += (sender, args) => OnInterchangeProgressChanged(args.Progress);
             iface.Import();
@@ -412,7 +416,9 @@ Processing Auto Batch Item: GALNEVIK Admitting Services and Ward Transfers
         private void ExecuteObvoVik_Pulllist(string[] lines)
         {
             OnInterchangeProgressStarted(lines.Length);
-            var iface = new WC_CustomInterface_Pulllist(new WinRecsApi(coreController), lines,
+            var api = new WinRecsApi(coreController);
+            api.WinRecsUser = WinrecsUser;
+            var iface = new WC_CustomInterface_Pulllist(api, lines,
                                                       interchangeLayoutFactory, interchangeMessages);
             iface.Progress += (sender, args) => OnInterchangeProgressChanged(args.Progress);
             iface.Import();
