@@ -1313,8 +1313,12 @@ namespace LORLANIX.WinRecs.ReportSchedule
             {
                 return false;
             }
-            // The fixed positions assume at least 10 characters laid out as yyyy/MM/dd. A shorter
-            // value that passed the checks above throws from Substring instead of returning false.
+            // The fixed positions assume at least 10 characters laid out as yyyy/MM/dd, so a
+            // shorter value that passed the checks above returns false.
+            if (value.Length < 10)
+            {
+                return false;
+            }
             if (!DoIsNumber(value.Substring(0, 4)) ||
                 !DoIsNumber(value.Substring(5, 2)) ||
                 !DoIsNumber(value.Substring(8, 2)) ||
