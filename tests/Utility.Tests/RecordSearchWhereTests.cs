@@ -36,7 +36,7 @@ namespace Utility.Tests
 
         private const string Fixed =
             "VH_Record.AppType = @moduleType and  (VH_Record.IsDelete = 0 or VH_Record.IsDelete is null) and " +
-            " (VH_Record.IsProfile = 0 or VH_Record.IsProfile is null) and  (sl.UserCode is null or sl.UserCode <= @sl) ";
+            " (VH_Record.IsProfile = 0 or VH_Record.IsProfile is null) and  (sl.UserCode is null or len(sl.UserCode) < len(@sl) or (len(sl.UserCode) = len(@sl) and sl.UserCode <= @sl)) ";
 
         [Fact]
         public void TwoCriteriaBecomeParameterisedConditions()
