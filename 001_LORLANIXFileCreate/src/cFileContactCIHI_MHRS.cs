@@ -94,8 +94,6 @@ namespace LORLANIX.FileCreate
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacProvince").PadRight(2, ' '), 2));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacPostal").PadRight(6, ' '), 6));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_NumberBeds").PadRight(4, ' '), 4));
-            // Facility type is cut to one character without padding, so an empty value makes the
-            // record one character shorter.
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_Ownership").PadRight(1, ' '), 1));
             _ = result.Append("M0044");
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacAdmin").PadRight(50, ' '), 50));
@@ -114,7 +112,7 @@ namespace LORLANIX.FileCreate
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_DatabaseFax").PadRight(10, ' '), 10));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_DatabaseEmail").PadRight(50, ' '), 50));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_PrefLanguage").PadRight(3, ' '), 3));
-            _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacilityType"), 1));
+            _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacilityType").PadRight(1, ' '), 1));
             // The creation date comes from the local clock in invariant culture, e.g. 20240315.
             _ = result.Append(DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
             return result.ToString();
