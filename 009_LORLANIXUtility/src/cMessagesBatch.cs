@@ -186,27 +186,14 @@ namespace LORLANIX.Utility
 
             // The same set can be added twice, and its counts then add in twice.
             this.messagesObjects.Add(messages);
-            this.SetCounts(messages);
+            this.SetCounts(messages, 1);
         }
 
         public void Remove(IMessages messages)
         {
             // Counts of a removed set are taken back out of the totals.
             if (this.messagesObjects.Remove(messages))
-                this.SubtractCounts(messages);
-        }
-
-        private void SubtractCounts(IMessages messages)
-        {
-            this.Count -= messages.Count;
-            this.CountCriticalMessages -= messages.CountCriticalMessages;
-            this.CountErrorMessages -= messages.CountErrorMessages;
-            this.CountWarningMessages -= messages.CountWarningMessages;
-            this.CountInformationMessages -= messages.CountInformationMessages;
-            this.CountEMTCriticalMessages -= messages.CountEMTCriticalMessages;
-            this.CountEMTErrorMessages -= messages.CountEMTErrorMessages;
-            this.CountEMTWarningMessages -= messages.CountEMTWarningMessages;
-            this.CountEMTInformationMessages -= messages.CountEMTInformationMessages;
+                this.SetCounts(messages, -1);
         }
 
         public IEnumerator<IMessages> GetEnumerator()
@@ -219,19 +206,19 @@ namespace LORLANIX.Utility
             return GetEnumerator();
         }
 
-        private void SetCounts(IMessages messages)
+        private void SetCounts(IMessages messages, int sign)
         {
             // A snapshot sum; messages added to a set after Include are not reflected. Sets with
-            // Count 3 and 2 give a batch Count of 5.
-            this.Count += messages.Count;
-            this.CountCriticalMessages += messages.CountCriticalMessages;
-            this.CountErrorMessages += messages.CountErrorMessages;
-            this.CountWarningMessages += messages.CountWarningMessages;
-            this.CountInformationMessages += messages.CountInformationMessages;
-            this.CountEMTCriticalMessages += messages.CountEMTCriticalMessages;
-            this.CountEMTErrorMessages += messages.CountEMTErrorMessages;
-            this.CountEMTWarningMessages += messages.CountEMTWarningMessages;
-            this.CountEMTInformationMessages += messages.CountEMTInformationMessages;
+            // Count 3 and 2 give a batch Count of 5. Remove takes a set back out with sign -1.
+            this.Count += sign * messages.Count;
+            this.CountCriticalMessages += sign * messages.CountCriticalMessages;
+            this.CountErrorMessages += sign * messages.CountErrorMessages;
+            this.CountWarningMessages += sign * messages.CountWarningMessages;
+            this.CountInformationMessages += sign * messages.CountInformationMessages;
+            this.CountEMTCriticalMessages += sign * messages.CountEMTCriticalMessages;
+            this.CountEMTErrorMessages += sign * messages.CountEMTErrorMessages;
+            this.CountEMTWarningMessages += sign * messages.CountEMTWarningMessages;
+            this.CountEMTInformationMessages += sign * messages.CountEMTInformationMessages;
         }
     }
 }

@@ -211,7 +211,6 @@ namespace LORLANIX.EditsRules
             string diagnosisCode5Str = "";
 
             int patientIndex = 0;
-            int failedIndex = 0;
             foreach (var patientService in patientServices)
             {
                 // Turns the service's own occurrence number into a list index. Occurrence 2 gives
@@ -249,18 +248,20 @@ namespace LORLANIX.EditsRules
                         }
                     }
 
-                    if (serviceMatch && !hasMatch)
+                    // The first service of 99 without a code of note decides; later services
+                    // are not examined.
+                    if (serviceMatch)
                     {
                         hasMatch = true;
-                        failedIndex = patientIndex;
+                        break;
                     }
                 }
             }
 
             if (hasMatch)
             {
-                // The fields named are those of the first service that set the flag.
-                messages.Create("O10 02 05", patientServices[failedIndex], transferTypes[failedIndex]);
+                // patientIndex holds the service that set the flag.
+                messages.Create("O10 02 05", patientServices[patientIndex], transferTypes[patientIndex]);
             }
             else
             {

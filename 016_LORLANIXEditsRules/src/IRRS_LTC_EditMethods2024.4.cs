@@ -790,26 +790,17 @@ namespace LORLANIX.EditsRules
                             // 2024-05-31 gives 83 if DateDiffYears counts completed years.
                             int dateDiffYears = cCommonMethods.DateDiffYears(a4, a9);
 
-                            // Only lookup rows with a non-blank ValidTo are considered;
-                            // FirstOrDefault yields 0 for both bounds when no such row exists for
-                            // the code.
-                            int ageLow =
+                            // Only lookup rows with a non-blank ValidTo are considered, and
+                            // only a code with such a row is checked against its bounds.
+                            var diagnosisRow =
                                 lUp.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, code)
                                     .Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString()))
-                                    .Select(r => r.AgeLow)
                                     .FirstOrDefault();
-                            int ageHigh =
-                                lUp.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, code)
-                                    .Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString()))
-                                    .Select(r => r.AgeHigh)
-                                    .FirstOrDefault();
-
-                            // Only a code with a matching row is checked against its bounds.
-                            if (lUp.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, code).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).Any())
+                            if (diagnosisRow != null)
                             {
-                                // Bounds are inclusive: an age equal to ageLow or ageHigh passes.
+                                // Bounds are inclusive: an age equal to AgeLow or AgeHigh passes.
                                 // Example: range 0–17 with age 83 raises IRRS_0048.
-                                if (ageLow > dateDiffYears || ageHigh < dateDiffYears)
+                                if (diagnosisRow.AgeLow > dateDiffYears || diagnosisRow.AgeHigh < dateDiffYears)
                                 {
                                     string error = "IRRS_0048";
 

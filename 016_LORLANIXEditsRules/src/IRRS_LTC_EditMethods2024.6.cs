@@ -47,16 +47,13 @@ namespace LORLANIX.EditsRules
             // falls through to not applicable.
             if (GetIRRS_LTC_RecordType.GetRecordType(module).Is_AT_ApplicableTo_FA_RRA_RA_SCSA_DaAll())
             {
-                // The row count comes from the FK702803 elements, and rows are read 1-based
-                // through index cnt. Every other field is looked up by the same index, so all six
-                // fields must line up by occurrence.
+                // Only the given occurrence is read, when the FK702803 elements hold that row.
+                // Every other field is looked up by the same index, so all six fields must line up
+                // by occurrence.
                 int cnt = module.GetFieldElements("FK702803").Count();
-                for (int i = 1; i <= cnt; i++)
+                if (occurrence >= 1 && occurrence <= cnt)
                 {
-                    if (i != occurrence)
-                    {
-                        continue;
-                    }
+                    int i = occurrence;
                     IFieldElement nDrugProfileInd = module.GetFieldElement("FK702811", i);
                     IFieldElement nDrugIdentificationNumber = module.GetFieldElement("FK702805", i);
                     IFieldElement nGenericName = module.GetFieldElement("FK702807", i);
@@ -83,8 +80,6 @@ namespace LORLANIX.EditsRules
                             // The message is tied to the indicator's header, and all six elements
                             // are attached. The row is reported as a whole.
                             messages.Create("IRRS_0151", "IRRS_0151", nDrugProfileInd.FieldDetail.CIHI_Header, 0, nDrugProfileInd, nDrugIdentificationNumber, nGenericName, nBrandName, nAtcCode, nControlledSubstance);
-                            // The first offending row ends the scan, and later rows are not
-                            // reported.
                             return true;
                         }
                     }

@@ -548,18 +548,15 @@ namespace LORLANIX.EditsRules
             if (strMHROtherDiagn.Length > 0)
             {
                 //Use this MHR diagnosis code to find diagosis age start and age end codes in LookupDiagnosis table.
-                int age_low;
-                int age_high;
                 CachedLookUps clu = (CachedLookUps.GetInstance()); ;
-                // Both bounds come from the same filtered lookup rows, queried twice. When no row
-                // matches, FirstOrDefault yields the default for the AgeLow type.
-                age_low = clu.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, strMHROtherDiagn).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).Select(r => r.AgeLow).FirstOrDefault();
-                age_high = clu.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, strMHROtherDiagn).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).Select(r => r.AgeHigh).FirstOrDefault();
-                if (clu.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, strMHROtherDiagn).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).Any())
+                // Both bounds come from the first lookup row with a ValidTo; a code with no such
+                // row is not checked.
+                var diagnosisRow = clu.LookUpICDDiagnosis10Table.Rows.WhereEquals(r => r.ValidateCode, strMHROtherDiagn).Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString())).FirstOrDefault();
+                if (diagnosisRow != null)
                 {
                     // The age range is inclusive at both ends. For example, with bounds 15 to 55,
                     // ages 15 and 55 pass while 14 and 56 are flagged.
-                    if (age_low > s_Age || age_high < s_Age)
+                    if (diagnosisRow.AgeLow > s_Age || diagnosisRow.AgeHigh < s_Age)
                     {
                         bHitOR = true;
                     }

@@ -383,9 +383,7 @@ Processing Auto Batch Item: GALNEVIK Admitting Services and Ward Transfers
         private void ExecuteDalronixCjrr(string[] lines)
         {
             OnInterchangeProgressStarted(lines.Length);
-            var api = new WinRecsApi(coreController);
-            api.WinRecsUser = WinrecsUser;
-            var iface = new DalronixCustomInterface(api, lines,
+            var iface = new DalronixCustomInterface(new WinRecsApi(coreController) { WinRecsUser = WinrecsUser }, lines,
                                                       interchangeLayoutFactory, interchangeMessages);
             iface.Progress += (sender, args) => OnInterchangeProgressChanged(args.Progress);
             iface.Import();
@@ -394,9 +392,7 @@ Processing Auto Batch Item: GALNEVIK Admitting Services and Ward Transfers
         private void ExecuteTrillium_ChartMerge(string[] lines)
         {
             OnInterchangeProgressStarted(lines.Length);
-            var api = new WinRecsApi(coreController);
-            api.WinRecsUser = WinrecsUser;
-            var iface = new TrilliumCustomInterface_ChartMerge(api, lines,
+            var iface = new TrilliumCustomInterface_ChartMerge(new WinRecsApi(coreController) { WinRecsUser = WinrecsUser }, lines,
                                                       interchangeLayoutFactory, interchangeMessages);
             iface.Progress += (sender, args) => OnInterchangeProgressChanged(args.Progress);
             iface.Import();
@@ -405,9 +401,7 @@ Processing Auto Batch Item: GALNEVIK Admitting Services and Ward Transfers
         private void ExecuteTrillium_Purge(string[] lines)
         {
             OnInterchangeProgressStarted(lines.Length);
-            var api = new WinRecsApi(coreController);
-            api.WinRecsUser = WinrecsUser;
-            var iface = new TrilliumCustomInterface_Purge(api, lines,
+            var iface = new TrilliumCustomInterface_Purge(new WinRecsApi(coreController) { WinRecsUser = WinrecsUser }, lines,
                                                       interchangeLayoutFactory, interchangeMessages);
             iface.Progress += (sender, args) => OnInterchangeProgressChanged(args.Progress);
             iface.Import();
@@ -416,9 +410,7 @@ Processing Auto Batch Item: GALNEVIK Admitting Services and Ward Transfers
         private void ExecuteObvoVik_Pulllist(string[] lines)
         {
             OnInterchangeProgressStarted(lines.Length);
-            var api = new WinRecsApi(coreController);
-            api.WinRecsUser = WinrecsUser;
-            var iface = new WC_CustomInterface_Pulllist(api, lines,
+            var iface = new WC_CustomInterface_Pulllist(new WinRecsApi(coreController) { WinRecsUser = WinrecsUser }, lines,
                                                       interchangeLayoutFactory, interchangeMessages);
             iface.Progress += (sender, args) => OnInterchangeProgressChanged(args.Progress);
             iface.Import();

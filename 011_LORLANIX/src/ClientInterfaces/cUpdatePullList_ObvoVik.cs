@@ -11,14 +11,7 @@ namespace LORLANIX.ClientInterfaces
     {
         public static void Execute(long volumeID, string pullListID, long location, string pullDate, string pullTime)
         {
-            try
-            {
-                cDataAccess.GetInstance().ExecuteNonQuery(Command(volumeID, pullListID, location, pullDate, pullTime));
-            }
-            catch
-            {
-                throw;
-            }
+            cDataAccess.GetInstance().ExecuteNonQuery(Command(volumeID, pullListID, location, pullDate, pullTime));
         }
 
         /// <summary>
