@@ -16,8 +16,16 @@ for dll in tests/*/bin/Debug/*.Tests.dll; do
     # One test class at a time, each in a process of its own (the tests share database rows and the X display, and a
     # process that runs many client tests grows); a class that hangs is stopped (the batch grouper tests can take minutes).
     for class in $classes; do
-        timeout 1200 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -class "$class" \
-            -xml "out/test-results/$name.$class.xml" || status=1
+        for try in 1 2; do
+            timeout 1200 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -class "$class" \
+                -xml "out/test-results/$name.$class.xml"
+            rc=$?
+            # Mono can abort while the runner unloads the test domain, after the tests ran and before their results
+            # are written (seen once on CI, on arm64): a class whose process died by a signal runs once more.
+            [ "$rc" -ge 128 ] && [ "$try" -eq 1 ] && continue
+            [ "$rc" -eq 0 ] || status=1
+            break
+        done
     done
 done
 passed=0; failed=0
