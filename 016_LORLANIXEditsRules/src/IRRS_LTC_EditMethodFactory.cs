@@ -14,13 +14,14 @@ namespace LORLANIX.EditsRules
 
         public static IRRS_LTC_EditMethodsBase Create(int fiscalYear)
         {
-            return Include(fiscalYear);
+            lock (editMethodLock)
+            {
+                return Include(fiscalYear);
+            }
         }
 
         private static IRRS_LTC_EditMethodsBase Include(int fiscalYear)
         { 
-            lock (editMethodLock)
-            {
             editMethodObjects ??= new Dictionary<int, IRRS_LTC_EditMethodsBase>();           
 
             var editMethod = GetEditsBase(fiscalYear);
@@ -39,7 +40,6 @@ namespace LORLANIX.EditsRules
             // Returns null despite the non-nullable type when the year is between 1 and 2023;
             // callers must check.
             return editMethod!;
-            }
         }
 
         private static IRRS_LTC_EditMethodsBase? GetEditsBase(int fiscalYear)
