@@ -171,9 +171,20 @@ namespace EditsRules.Tests
             new CPI_PostalCode_Edits(CpiPostalCode(postalCode)).Validate(1, messages);
             Assert.Equal(expected, messages.Select(m => m.MessageKey).OrderBy(k => k).ToArray());
         }
-            private static IField DadField(string value) =>
-            Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = Fake<IFieldEdit>.With(new Dictionary<string, object> {
-                ["ValidateValue"] = value, ["DisplayValue"] = value, ["SystemValue"] = value, ["OccurrenceNumber"] = 1, ["Left:1"] = value.Length > 0 ? value.Substring(0, 1) : "" }) });
+        /// <summary>A DAD field holding the value at occurrence 1 (see DadEdit).</summary>
+        private static IField DadField(string value)
+        {
+            IFieldEdit edit = DadEdit(value);
+            return Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = edit, ["FieldEdits"] = new List<IFieldEdit> { edit } });
+        }
+
+        /// <summary>A record of the current DAD module, with no profile links, opened by a user with an empty profile.</summary>
+        private static IModule DadRecord(IFields fields, IRecordElement record) =>
+            Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = fields, ["ModuleOwner"] = eModuleOwner.Module,
+                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = record, ["ModuleID"] = eModuleID.CurrentDAD,
+                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
+                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
+                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
 
         [Theory]
         [InlineData("", true)]
@@ -183,16 +194,11 @@ namespace EditsRules.Tests
             // A 2015 Manitoba record (institution 6xxxx, institution type 1) entered through the emergency department (entry code E);
             // every other field of the record is blank.
             IField blank = DadField("");
-            blank = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = blank.FieldEdit(1), ["FieldEdits"] = new List<IFieldEdit> { blank.FieldEdit(1) } });
             IFields fields = Fake<IFields>.With(new Dictionary<string, object> { [FieldKeysDAD.InstitutionNumber] = DadField("60001"), [FieldKeysDAD.EntryCode] = DadField("E"),
                                                                                   [FieldKeysDAD.DatePatientLeftED] = DadField(dateLeft), ["*"] = blank });
             IRecordElement record = Fake<IRecordElement>.With(new Dictionary<string, object> { ["FiscalYear"] = 2015, ["RecordState"] = eRecordState.Edit,
                                                                                             [eRecordSettingKey.IgnoreEdit_04_13_01_AndOr_04_15_16.ToString()] = "1" });
-            IModule module = Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = fields, ["ModuleOwner"] = eModuleOwner.Module,
-                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = record, ["ModuleID"] = eModuleID.CurrentDAD,
-                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
-                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
-                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
+            IModule module = DadRecord(fields, record);
             cMessages messages = new cMessages();
             RuleSet(new DAD_RuleSetFactory(), module, FieldKeysDAD.DatePatientLeftED).Validate(messages, eVerifyLevel.Full, eEditLibrary.System, 1, true);
             Assert.Equal(reported, messages.Any(m => m.MessageKey == "MB04 13 16"));
@@ -270,18 +276,9 @@ namespace EditsRules.Tests
         public void DadInstitutionNumberRunsTheAlbertaAncillary20Edit()
         {
             // A 2015 Alberta record (institution 8xxxx) whose ancillary field 20 is blank; every other field is blank too.
-            IFieldEdit blankEdit = DadEdit("");
-            IField blank = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = blankEdit, ["FieldEdits"] = new List<IFieldEdit> { blankEdit } });
-            IFieldEdit institution = DadEdit("80001");
-            IFields fields = Fake<IFields>.With(new Dictionary<string, object> {
-                [FieldKeysDAD.InstitutionNumber] = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = institution, ["FieldEdits"] = new List<IFieldEdit> { institution } }),
-                ["*"] = blank });
+            IFields fields = Fake<IFields>.With(new Dictionary<string, object> { [FieldKeysDAD.InstitutionNumber] = DadField("80001"), ["*"] = DadField("") });
             IRecordElement record = Fake<IRecordElement>.With(new Dictionary<string, object> { ["FiscalYear"] = 2015, ["RecordState"] = eRecordState.Edit });
-            IModule module = Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = fields, ["ModuleOwner"] = eModuleOwner.Module,
-                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = record, ["ModuleID"] = eModuleID.CurrentDAD,
-                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
-                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
-                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
+            IModule module = DadRecord(fields, record);
             cMessages messages = new cMessages();
             new DAD_AB_Ancillary_03_20_08(module, false).Validate(1, messages);
             Assert.Contains(messages, m => m.MessageKey == "AB03 20 08");
@@ -336,7 +333,7 @@ namespace EditsRules.Tests
         public void DadHeightRuleTakesAWholeNumberHeight(int fiscalYear, string height, bool reported)
         {
             cMessages messages = new cMessages();
-            DAD_EditMethodFactory.Create(fiscalYear).Height_03_28_05(messages, DadField(height).FieldEdit(1));
+            DAD_EditMethodFactory.Create(fiscalYear).Height_03_28_05(messages, DadEdit(height));
             Assert.Equal(reported, messages.Any(m => m.MessageKey == "03 28 05"));
         }
 
@@ -347,7 +344,7 @@ namespace EditsRules.Tests
         {
             // Ancillary 26 holds a value outside the list the 2022 rule accepts.
             cMessages messages = new cMessages();
-            DAD_EditMethodFactory.Create(2022).NS_Ancillary_03_26_08(messages, DadField(institution).FieldEdit(1), DadField("99").FieldEdit(1), DadField("").FieldEdit(1));
+            DAD_EditMethodFactory.Create(2022).NS_Ancillary_03_26_08(messages, DadEdit(institution), DadEdit("99"), DadEdit(""));
             Assert.Equal(reported, messages.Any(m => m.MessageKey == "NS03 26 08_2022"));
         }
 
@@ -356,18 +353,10 @@ namespace EditsRules.Tests
         {
             // A 2021 record of institution type 1 at institution 3xxxx whose main patient service is 54 (newborn) though the
             // patient did not enter as a newborn: 07 01 55 raises, once its rule stands in the patient service set beside 07 01 54.
-            IField blank = DadField("");
-            blank = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = blank.FieldEdit(1), ["FieldEdits"] = new List<IFieldEdit> { blank.FieldEdit(1) } });
-            IField service = DadField("54");
-            service = Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = service.FieldEdit(1), ["FieldEdits"] = new List<IFieldEdit> { service.FieldEdit(1) } });
-            IFields fields = Fake<IFields>.With(new Dictionary<string, object> { [FieldKeysDAD.InstitutionNumber] = DadField("30001"), ["FK10903"] = service, ["*"] = blank });
+            IFields fields = Fake<IFields>.With(new Dictionary<string, object> { [FieldKeysDAD.InstitutionNumber] = DadField("30001"), ["FK10903"] = DadField("54"), ["*"] = DadField("") });
             IRecordElement record = Fake<IRecordElement>.With(new Dictionary<string, object> { ["FiscalYear"] = 2021, ["RecordState"] = eRecordState.Edit,
                                                                                             [eRecordSettingKey.DAD_ADMISSIONCATEGORY.ToString()] = "1" });
-            IModule module = Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = fields, ["ModuleOwner"] = eModuleOwner.Module,
-                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = record, ["ModuleID"] = eModuleID.CurrentDAD,
-                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
-                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
-                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
+            IModule module = DadRecord(fields, record);
             cMessages messages = new cMessages();
             RuleSet(new DAD_RuleSetFactory(), module, "FK10903").Validate(messages, eVerifyLevel.Full, eEditLibrary.Both, 1, true);
             Assert.Contains(messages, m => m.MessageKey == "07 01 55_2021");
