@@ -16,8 +16,8 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            // FK11403 goes in as the full occurrence list, and the occurrence number (0 when external) picks the entry. A
-            // null factory result skips the check.
+            // FK11403 goes in as the full occurrence list, and the occurrence number (0 when
+            // external) picks the entry. A null factory result skips the check.
             DAD_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?
                 .SpecialCareUnit_13_02_05_B(messages, this.ExternalOccurrence ? 0 : occurrenceNumber,
                     this.Module.Fields["FK11403"].FieldEdits());

@@ -1,9 +1,9 @@
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Changing the flag also runs the time-in check 12403, the time-out check 12603 and the Ontario
-    /// and British Columbia 12203 checks. The province checks are included for every record, so any limit to one
-    /// province has to come from those checks.
+    /// Changing the flag also runs the time-in check 12403, the time-out check 12603 and the
+    /// Ontario and British Columbia 12203 checks. The province checks are included for every
+    /// record, so any limit to one province has to come from those checks.
     /// </summary>
     public class NACRS_ClinicDecisionUnitFlag_Edits : cEdits
     {

@@ -61,8 +61,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             string eventCode = iLayout.LayoutElements["EVN"].GetValue(iTransmission);
             // IndexOf returns the match position, so A01, A04, A03 and A08 all return early;
-            // the edit below runs for any other
-            // event code.
+            // the edit below runs for any other event code.
             if ((eventCode.Length == 3) && ("A01,A04,A03,A08".IndexOf(eventCode) >= 0))
             {
                 return;
