@@ -18,11 +18,14 @@ for dll in tests/*/bin/Debug/*.Tests.dll; do
     for class in $classes; do
         for try in 1 2; do
             timeout 1200 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -class "$class" \
-                -xml "out/test-results/$name.$class.xml"
-            rc=$?
+                -xml "out/test-results/$name.$class.xml" 2>&1 | tee out/last-class.log
+            rc=${PIPESTATUS[0]}
             # Mono can abort while the runner unloads the test domain, after the tests ran and before their results
-            # are written (seen once on CI, on arm64): a class whose process died by a signal runs once more.
-            [ "$rc" -ge 128 ] && [ "$try" -eq 1 ] && continue
+            # are written (seen once on CI, on arm64), and WinForms can fail to open the display of the Xvfb just
+            # started (seen once here): a class whose process died by a signal, or found no display, runs once more.
+            if [ "$try" -eq 1 ] && { [ "$rc" -ge 128 ] || grep -q "Could not open display" out/last-class.log; }; then
+                continue
+            fi
             [ "$rc" -eq 0 ] || status=1
             break
         done
