@@ -81,9 +81,9 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Changing the main accommodation answer also subscribes the friends-help Is1Or2 rule. The
-        /// dependent answer is then rechecked against the new main answer, even though that field
-        /// was not edited.
+        /// Changing the main accommodation answer also subscribes all three help Is1Or2 rules. The
+        /// dependent answers are then rechecked against the new main answer, even though those fields
+        /// were not edited.
         /// </summary>
         private void Accommodation(IEdits parent)
         {
@@ -92,6 +92,10 @@ namespace LORLANIX.EditsRules
 
             Subscribe(parent, "OCAN_AccommodationHelpFriends_Is1Or2",
             (edits) => { return edits.AccommodationHelpFriends_Is1Or2; }, subscribeDeep: false);
+            Subscribe(parent, "OCAN_AccommodationHelpReceiveService_Is1Or2",
+            (edits) => { return edits.AccommodationHelpReceiveService_Is1Or2; }, subscribeDeep: false);
+            Subscribe(parent, "OCAN_AccommodationHelpNeedService_Is1Or2",
+            (edits) => { return edits.AccommodationHelpNeedService_Is1Or2; }, subscribeDeep: false);
         }
 
         /// <summary>
@@ -112,8 +116,8 @@ namespace LORLANIX.EditsRules
 
         /// <summary>
         /// Follows the same pattern as AccommodationHelpFriends: parent value check, own value
-        /// check, then this field's Is1Or2 rule. The main Accommodation method does not subscribe
-        /// this field's Is1Or2 rule, unlike the friends rule.
+        /// check, then this field's Is1Or2 rule. The main Accommodation method also subscribes
+        /// this field's Is1Or2 rule, like the friends rule.
         /// </summary>
         private void AccommodationHelpReceiveService(IEdits parent)
         {
@@ -128,7 +132,7 @@ namespace LORLANIX.EditsRules
 
         /// <summary>
         /// Parent value check, own value check, then this field's Is1Or2 rule. As with the
-        /// receive-service rule, the main Accommodation method does not subscribe it.
+        /// receive-service rule, the main Accommodation method also subscribes it.
         /// </summary>
         private void AccommodationHelpNeedService(IEdits parent)
         {
@@ -323,7 +327,7 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Unlike Accommodation, the main Food answer subscribes all three help Is1Or2 rules. A
+        /// Like Accommodation, the main Food answer subscribes all three help Is1Or2 rules. A
         /// change here rechecks friends, received-service and needed-service help together.
         /// </summary>
         private void Food(IEdits parent)
