@@ -705,6 +705,11 @@ public partial class OCAN_EditsFactory : IEditsFactory
         {
             return edits.PsychHospitalMentalHealth_ValidValue;
         }, false);
+
+        Subscribe(parent, "OCAN_PsychNumberAdmission_HospitalizedIsYes", (OCAN_EditMethodsBase edits) =>
+        {
+            return edits.PsychNumberAdmission_HospitalizedIsYes;
+        }, false);
     }
 
     /// <summary>
@@ -732,9 +737,8 @@ public partial class OCAN_EditsFactory : IEditsFactory
             return edits.PsychNumberAdmission_IsNumeric;
         }, false);
         
-        // This checks the count against the hospitalisation answer. It is registered only here, so
-        // it reruns when the count changes; a change to the hospitalisation answer alone does not
-        // trigger it.
+        // This checks the count against the hospitalisation answer. It is also registered under
+        // PsychHospitalMentalHealth, so it reruns when either the count or the answer changes.
         Subscribe(parent, "OCAN_PsychNumberAdmission_HospitalizedIsYes", (OCAN_EditMethodsBase edits) =>
         {
             return edits.PsychNumberAdmission_HospitalizedIsYes;
