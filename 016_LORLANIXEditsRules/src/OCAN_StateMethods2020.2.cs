@@ -436,10 +436,10 @@ namespace LORLANIX.EditsRules {
             foreach (var e in module.GetFieldElements("FK600403")) {                            // multi-occurring
                 var orgNameElement = module.GetFieldElement("FK600410", e.OccurrenceNumber);
                 // The name element's display text is compared with both "Other" and "OTH". Either
-                // one sends the occurrence to the submit-only rule for FK600409; any other text
+                // one sends the occurrence to the submit-only rule for FK600410; any other text
                 // gets the functional centre rule for the name field.
                 if (orgNameElement.DisplayValue == "Other" || orgNameElement.DisplayValue == "OTH") {
-                    SetFieldCIHISubmit(stateResults, "FK600409", e.OccurrenceNumber);
+                    SetFieldCIHISubmit(stateResults, "FK600410", e.OccurrenceNumber);
                 } else { SetMentalHealthFunctionalCentreField(stateResults, module, "FK600410", e.OccurrenceNumber); }
             }
         }
