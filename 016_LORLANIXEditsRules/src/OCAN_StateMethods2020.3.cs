@@ -26,10 +26,10 @@ namespace LORLANIX.EditsRules
         {
             foreach (IFieldElement f in module.GetFieldElements("FK600403"))
             {
-                // The "other" text field for the referral source is driven by the record's
-                // referral source answer, not by any value in the current occurrence. Every
-                // referral row therefore gets the same rule input.
-                SetFieldOther(stateResults, "FK600424", f.OccurrenceNumber, record.ReferralSource());
+                // The "other" text field for the referral source is driven by the referral
+                // source answer in the current occurrence, so each referral row follows its own
+                // answer.
+                SetFieldOther(stateResults, "FK600424", f.OccurrenceNumber, module.GetFieldElement("FK600423", f.OccurrenceNumber));
             }
         }
 
