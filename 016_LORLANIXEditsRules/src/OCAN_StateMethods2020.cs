@@ -42,9 +42,9 @@ namespace LORLANIX.EditsRules
                     status = eFieldStatus.None;
                 }
             }
-            // Reset is always true here, so the field's value is cleared even when the field is
-            // enabled.
-            stateResults.Include(new cStateResult(fieldkey, 1, enabled, status, true));
+            // Reset is true only when the field is disabled, so an enabled field keeps its
+            // value.
+            stateResults.Include(new cStateResult(fieldkey, 1, enabled, status, enabled == eFieldEnabled.Disable));
         }
 
         private void SetFieldOther(IStateResults stateResults, string fieldKey, int occNumber, IFieldElement refField)
