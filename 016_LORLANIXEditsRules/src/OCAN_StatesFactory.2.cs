@@ -124,7 +124,7 @@ public partial class OCAN_StatesFactory : IStatesFactory
             stateMethodGetter: states => states.Disability_D7);
         Subscribe(
             parent: parent,
-            stateKey: "OCAN_Disabilities_LackSpont",
+            stateKey: "OCAN_Disability_OTH",
             stateMethodGetter: states => states.Disability_OTH);
     }
 
@@ -181,7 +181,7 @@ public partial class OCAN_StatesFactory : IStatesFactory
     {
         Subscribe(
             parent: parent,
-            stateKey: "OCAN_OCANType",
+            stateKey: "OCAN_InstitutionNumber",
             stateMethodGetter: states => states.InstitutionNumber);
     }
 
@@ -217,7 +217,7 @@ public partial class OCAN_StatesFactory : IStatesFactory
     {
         Subscribe(
             parent: parent,
-            stateKey: "OCAN_LeadComplete ",
+            stateKey: "OCAN_LeadComplete",
             stateMethodGetter: states => states.LeadComplete);
         Subscribe(
             parent: parent,
