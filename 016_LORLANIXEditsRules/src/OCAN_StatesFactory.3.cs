@@ -332,6 +332,9 @@ public partial class OCAN_StatesFactory : IStatesFactory
 
     private void DoctorPostalCode(IStates parent)
     {
+        Subscribe(parent, "OCAN_FamilyDoctor",
+                static states => states.FamilyDoctor);
+
         Subscribe(parent, "OCAN_DoctorPostalCode",
                 static states => states.DoctorPostalCode);
     }
@@ -462,6 +465,9 @@ public partial class OCAN_StatesFactory : IStatesFactory
 
     private void PsychiatristPostalCode(IStates parent)
     {
+        Subscribe(parent, "OCAN_Psychiatrist",
+                static states => states.Psychiatrist);
+
         Subscribe(parent, "OCAN_PsychiatristPostalCode",
                 static states => states.PsychiatristPostalCode);
     }
