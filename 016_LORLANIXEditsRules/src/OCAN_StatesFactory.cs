@@ -183,7 +183,7 @@ namespace LORLANIX.EditsRules
             Subscribe(parent, "OCAN_Medical_Diabetes1", states => states.Medical_Diabetes1);
             Subscribe(parent, "OCAN_Medical_Diabetes2", states => states.Medical_Diabetes2);
             Subscribe(parent, "OCAN_Medical_Diabetes3", states => states.Medical_Diabetes3);
-            Subscribe(parent, "OCAN_Medical_DiabetesOth ", states => states.Medical_DiabetesOth);
+            Subscribe(parent, "OCAN_Medical_DiabetesOth", states => states.Medical_DiabetesOth);
             Subscribe(parent, "OCAN_Medical_EatingDis", states => states.Medical_EatingDis);
             Subscribe(parent, "OCAN_Medical_Epilepsy", states => states.Medical_Epilepsy);
             Subscribe(parent, "OCAN_Medical_HearImp", states => states.Medical_HearImp);
