@@ -107,7 +107,11 @@ namespace LORLANIX.EditsRules
                     if (!domainInlist)
                     {
                         //Add domain to Summary of Action
-                        occurrence = fieldGroup.CreateOccurrence();
+                        occurrence = fieldGroup.GetOccurrenceCount();
+                        if ((occurrence == 1 && fieldGroup["FK607705"].FieldElements[1][eFieldValueKey.System].Length != 0) || occurrence > 1)
+                        {
+                            occurrence = fieldGroup.CreateOccurrence();
+                        }
                         createdNewOccurrence = true;
                         // Taken after earlier entries in this loop were written, so each new
                         // domain gets a distinct priority.
@@ -161,8 +165,8 @@ namespace LORLANIX.EditsRules
                 }
                 else if (priorityToUse >= 1)
                 {
-                    int missingNumber = FindMissingNumber(priorityNumberList);
-                    // FindMissingNumber returns max + 1 when there is no gap, which fails this
+                    int missingNumber = Enumerable.Range(1, priorityToUse + 1).First(n => !priorityNumberList.Contains(n));
+                    // The search returns max + 1 when there is no gap, which fails this
                     // test and falls through to the increment.
                     if (missingNumber < priorityToUse)
                     {
