@@ -13,9 +13,9 @@ namespace LORLANIX.EditsRules
         public static IProviderTypeValidator Create(int fiscalYear, CachedLookUps cache)
         {
             IProviderTypeValidator validator;
-            // Only fiscal year 2025 selects the FY2019 validator; every other year, including
-            // 2019, uses the default.
-            if (fiscalYear == 2025)
+            // Only fiscal year 2019 selects the FY2019 validator; every other year
+            // uses the default.
+            if (fiscalYear == 2019)
             {
                 validator = new ProviderTypeValidator_FY2019(cache);
             }
