@@ -41,7 +41,7 @@ namespace LORLANIX.EditsRules
                 estimatedInvoiceTotal += cCommonMethods.ParseDecimal(amount.ValidateValue);
 
                 // Add to GST base if applicable
-                if ("12".IndexOf(Module.Fields["FK2080909"].FieldEdit(amount.OccurrenceNumber).ValidateValue) >= 0)
+                if (Array.IndexOf(new[] { "1", "2" }, Module.Fields["FK2080909"].FieldEdit(amount.OccurrenceNumber).ValidateValue) >= 0)
                 {
                     gstBase += cCommonMethods.ParseDecimal(amount.ValidateValue);
                 }
