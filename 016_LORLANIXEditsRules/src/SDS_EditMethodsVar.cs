@@ -395,12 +395,12 @@ namespace LORLANIX.EditsRules
         }
     }
     /// <summary>
-    /// This class registers under the code "20 10 15" while its name and the method it calls use
-    /// 20_10_05. Messages and lookups keyed by rule code will use the string in the base call.
+    /// This class registers under the code "20 10 05", matching its name and the method it calls
+    /// (20_10_05). Messages and lookups keyed by rule code will use the string in the base call.
     /// </summary>
     public class SDS_ProductNum_20_10_05 : cEdit
     {
-        public SDS_ProductNum_20_10_05(IModule module, bool externalOccurrence) : base(module, "20 10 15", externalOccurrence) { }
+        public SDS_ProductNum_20_10_05(IModule module, bool externalOccurrence) : base(module, "20 10 05", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
