@@ -17,7 +17,7 @@ public class SDS_GlasgowComaScale_13_09_16 : cEdit
 	/// <param name="module">The module.</param>
 	/// <param name="externalOccurrence">if set to <c>true</c> [external occurrence].</param>
 	public SDS_GlasgowComaScale_13_09_16(IModule module, bool externalOccurrence)
-		: base(module, "13 09 06", externalOccurrence)
+		: base(module, "13 09 16", externalOccurrence)
 	{
 	}
 
