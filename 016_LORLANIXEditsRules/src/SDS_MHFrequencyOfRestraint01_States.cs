@@ -6,15 +6,15 @@ using ClassInterfaces = LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Groups the checks for the first frequency-of-restraint field; it pairs the first type check
-    /// with the second frequency check.
+    /// Groups the checks for the first frequency-of-restraint field; it pairs the first frequency check
+    /// with the second type check.
     /// </summary>
     public class SDS_MHFrequencyOfRestraint01_States : cStates
     {
         public SDS_MHFrequencyOfRestraint01_States(ClassInterfaces.IModule module)
         {
-            Include(new SDS_MHTypeOfRestraint01(module, false));
-            Include(new SDS_MHFrequencyOfRestraint02(module, false));
+            Include(new SDS_MHFrequencyOfRestraint01(module, false));
+            Include(new SDS_MHTypeOfRestraint02(module, false));
         }
     }
 }
