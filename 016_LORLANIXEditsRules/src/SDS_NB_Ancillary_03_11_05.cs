@@ -4,7 +4,7 @@ namespace LORLANIX.EditsRules
 {
     public class SDS_NB_Ancillary_03_11_05 : cEdit
     {
-        public SDS_NB_Ancillary_03_11_05(IModule module, bool externalOccurrence) : base(module, "03 03 16 NB", externalOccurrence) { }
+        public SDS_NB_Ancillary_03_11_05(IModule module, bool externalOccurrence) : base(module, "03 11 05 NB", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // When no edit-method set exists for the fiscal year, nothing runs. All ten fields are
