@@ -4,7 +4,7 @@ namespace LORLANIX.EditsRules
 {
     public class SDS_NB_Ancillary_03_11_05B : cEdit
     {
-        public SDS_NB_Ancillary_03_11_05B(IModule module, bool externalOccurrence) : base(module, "03 03 16 NB", externalOccurrence) { }
+        public SDS_NB_Ancillary_03_11_05B(IModule module, bool externalOccurrence) : base(module, "03 11 05B NB", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // This uses the same nine fields and order as the non-B rule but calls the B variant.
