@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     {
         #region Constructors
 
-        public SDS_NB_RegisterNumber_01_10_16(IModule module, bool externalOccurrence) : base(module, "01 10 16 ON", externalOccurrence)
+        public SDS_NB_RegisterNumber_01_10_16(IModule module, bool externalOccurrence) : base(module, "01 10 16 NB", externalOccurrence)
         {
 
         }
