@@ -12,7 +12,7 @@ public class SDS_PE_Ancillary_03_11_08 : cEdit
     #region Constructors
 
     /// <inheritdoc />
-    public SDS_PE_Ancillary_03_11_08(IModule module, bool externalOccurrence) : base(module, "03 01 09 PE", externalOccurrence) { }
+    public SDS_PE_Ancillary_03_11_08(IModule module, bool externalOccurrence) : base(module, "03 11 08 PE", externalOccurrence) { }
 
     #endregion Constructors
 
@@ -22,7 +22,7 @@ public class SDS_PE_Ancillary_03_11_08 : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
         // Four ancillary fields are passed at occurrence 1 each, in a fixed positional order. The
-        // base constructor is given edit number 03 01 09 PE. The check is skipped with no message
+        // base constructor is given edit number 03 11 08 PE. The check is skipped with no message
         // when the year has no edit set.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_Ancillary_03_11_08(
             messages,
