@@ -12,7 +12,7 @@ public class SDS_PE_HealthCareNumber_03_01_54 : cEdit
     #region Constructors
 
     /// <inheritdoc />
-    public SDS_PE_HealthCareNumber_03_01_54(IModule module, bool externalOccurrence) : base(module, "03 01 09 PE", externalOccurrence) { }
+    public SDS_PE_HealthCareNumber_03_01_54(IModule module, bool externalOccurrence) : base(module, "03 01 54 PE", externalOccurrence) { }
 
     #endregion Constructors
 
@@ -21,8 +21,8 @@ public class SDS_PE_HealthCareNumber_03_01_54 : cEdit
     /// <inheritdoc />
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
-        // The base constructor is given edit number 03 01 09 PE while this calls the 03_01_54
-        // method. The fields passed differ from the 03 01 09 edit. A null factory result skips the
+        // The base constructor is given edit number 03 01 54 PE, matching the 03_01_54
+        // method it calls. The fields passed differ from the 03 01 09 edit. A null factory result skips the
         // check.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_03_01_54(
             messages,
