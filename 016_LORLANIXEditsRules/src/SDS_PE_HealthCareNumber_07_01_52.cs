@@ -12,7 +12,7 @@ public class SDS_PE_HealthCareNumber_07_01_52 : cEdit
     #region Constructors
 
     /// <inheritdoc />
-    public SDS_PE_HealthCareNumber_07_01_52(IModule module, bool externalOccurrence) : base(module, "03 01 09 PE", externalOccurrence) { }
+    public SDS_PE_HealthCareNumber_07_01_52(IModule module, bool externalOccurrence) : base(module, "07 01 52 PE", externalOccurrence) { }
 
     #endregion Constructors
 
@@ -22,7 +22,7 @@ public class SDS_PE_HealthCareNumber_07_01_52 : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
         // Passes occurrence 1 of the GS field, not all of its occurrences, and no occurrence
-        // number. The base constructor is given edit number 03 01 09 PE. The check is skipped when
+        // number. The base constructor is given edit number 07 01 52 PE. The check is skipped when
         // Create returns null.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_07_01_52(
             messages,
