@@ -11,6 +11,7 @@ public class SDS_Question2 : cState
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
+        if (ExternalOccurrence) occurrenceNumber = 0;
         var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
         // The related FK21703 values are passed before the rule's own values.
         stateMethods?.SDS_ProjectDataField2(
