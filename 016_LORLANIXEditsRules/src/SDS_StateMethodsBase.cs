@@ -1998,10 +1998,9 @@ namespace LORLANIX.EditsRules
                     albumin.ValidateValue.ToUpper() != "Y" &&
                     otherBlood.ValidateValue.ToUpper() != "Y")
                 {
-                    // In the second group, a first character of "3" already satisfies "not 6".
-                    // That clause therefore holds for every institution number except those
-                    // starting with "6". As a result, any admit category other than "S" or "R"
-                    // with such a number gives INVALID, regardless of institution type.
+                    // The second group holds for institution numbers starting with "3" or "6".
+                    // Any admit category other than "S" or "R" with such a number gives INVALID,
+                    // regardless of institution type.
                     if ((institutionNumber.Left(1) != "4" &&
                          institutionNumber.Left(1) != "9" &&
                          institutionType     == "1"       &&
@@ -2009,7 +2008,7 @@ namespace LORLANIX.EditsRules
                          admitCategory.ValidateValue.ToUpper() != "R") ||
 
                         ((institutionNumber.Left(1) == "3" ||
-                          institutionNumber.Left(1) != "6") &&
+                          institutionNumber.Left(1) == "6") &&
                          admitCategory.ValidateValue.ToUpper() != "S" &&
                          admitCategory.ValidateValue.ToUpper() != "R"))
                     {
