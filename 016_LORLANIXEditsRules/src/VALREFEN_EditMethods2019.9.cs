@@ -69,10 +69,11 @@ public partial class VALREFEN_EditMethods2019 : VALREFEN_EditMethodsBase
          return;
 
       string fieldValue = reasonWaiting.ValidateValue;
-      // The lookup result does not depend on the field's value. It takes the first code under list
-      // 100913 whose ValidTo is not blank. A null result means no such row exists, and only then
+      // The lookup takes the first code under list 100913 that equals the field's value and whose
+      // ValidTo is not blank. A null result means no such row exists, and only then
       // can a filled field raise the message.
       string validateCode = CachedLookUps.GetInstance().MainLookUpTable.Rows.WhereEquals(r => r.LookUpId.ToString(), "100913")
+            .Where(r => r.ValidateCode == fieldValue)
             .Where(r => !string.IsNullOrWhiteSpace(r.ValidTo.ToString()))
             .Select(r => r.ValidateCode)
             .FirstOrDefault();
