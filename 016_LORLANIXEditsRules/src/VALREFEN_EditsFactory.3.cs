@@ -205,7 +205,7 @@ namespace LORLANIX.EditsRules
 
         private void PaidAdjustedF(LORLANIX.ClassInterfaces.IEdits parent)
         {
-            Subscribe(parent, "78f_000020", (edits) => { return edits.UnpaidAdjusted_78f_000020; }, false);
+            Subscribe(parent, "78c_000020", (edits) => { return edits.PaidAdjusted_78c_000020; }, false);
 
             Subscribe(parent, "000550", (edits) => { return edits.HospitalVocationalStatus_000550; }, false);
             Subscribe(parent, "j_000550", (edits) => { return edits.Unemployed_j_000550; }, false);
