@@ -51,7 +51,7 @@ namespace LORLANIX.EditsRules
 
             // The weight and height rules below run on discharge reason changes. They re-check
             // these measurements whenever this value is edited.
-            Subscribe(parent, "40B_002000 ", (edits) => {
+            Subscribe(parent, "40B_002000", (edits) => {
                 return new EditMethodDelegate(edits.Weight_40B_002000);
             }, false);
 
