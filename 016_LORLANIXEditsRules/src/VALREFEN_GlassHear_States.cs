@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             Include(new VALREFEN_ReadingCom(module));
             Include(new VALREFEN_FinanceManage(module));
             Include(new VALREFEN_Orientation(module));
-            Include(new VALREFEN_GlassHear(module));
+            Include(new VALREFEN_GlassHear(module, false));
         }
     }
 }
