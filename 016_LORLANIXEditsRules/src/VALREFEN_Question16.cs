@@ -13,7 +13,11 @@ public class VALREFEN_Question16 : cState
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
-        // The passed occurrence number is used as given here.
+        // An external occurrence is checked as occurrence 0, as in the sibling rules 15 and 17 to 21.
+        if (ExternalOccurrence)
+        {
+            occurrenceNumber = 0;
+        }
         VALREFEN_StateMethodsBase stateMethodsBase = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
         // The argument order must match VALREFEN_ProjectDataField16; question 11 is not part of this
         // group.
