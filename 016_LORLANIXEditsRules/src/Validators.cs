@@ -244,7 +244,7 @@ and r.LinkID = @lID and v.AdmitDate = @aDate ";
             // Regex to validate the string with:
             // - Non-zero whole numbers as possible values
             // - one restriction: where there is a 0 present, it has to be directly before a decimal place without anything else after the decimal point
-            string pattern = @"^(0\.[1-9]\d*|[1-9]\d*(\.\d*[1-9])?)$";
+            string pattern = @"^(0\.\d*[1-9]|[1-9]\d*(\.\d*[1-9])?)$";
 
             // Examples: "0.5", "3" and "1.25" pass. "0", "0.50", "01", "1.0" and ".5" fail. A null
             // value makes Regex.IsMatch throw.
