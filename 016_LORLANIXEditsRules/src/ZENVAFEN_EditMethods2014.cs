@@ -134,11 +134,11 @@ namespace LORLANIX.EditsRules
 
         public override void HCN_Check_1_8(IMessages messages, IFieldEdit HCN, IFieldEdit HCNProvince, String hospitalProvince)
         {
-            // Codes 1 and 8 are flagged only when the raw hospital province value equals the card
+            // Codes 1 and 8 are flagged only when the mapped hospital province value equals the card
             // province. Every other case is not applicable.
             if ((HCN.ValidateValue == "1") || (HCN.ValidateValue == "8"))
             {
-                if (hospitalProvince == HCNProvince.ValidateValue)
+                if (GetProvinceBaseHospitalSetting(hospitalProvince) == HCNProvince.ValidateValue)
                     messages.Create("HCN_1_8", HCN, HCNProvince);
                 else
                     messages.AddNotApplicableMessageKey("HCN_1_8");
