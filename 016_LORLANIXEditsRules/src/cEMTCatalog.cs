@@ -326,7 +326,7 @@ public class cEMTCatalog : IEngineEditCatalog
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 // Get the edit object for this link
-                IEngineEdit edit = dictionary[cCommonMethods.ParseLong(row["RecordID"].ToString())];
+                dictionary.TryGetValue(cCommonMethods.ParseLong(row["RecordID"].ToString()), out IEngineEdit edit);
 
                 // Add this link to its link list.
                 if (edit != null)
@@ -351,7 +351,7 @@ public class cEMTCatalog : IEngineEditCatalog
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 // Get the edit object for this link
-                IEngineEdit edit = dictionary[cCommonMethods.ParseLong(row["RecordID"].ToString())];
+                dictionary.TryGetValue(cCommonMethods.ParseLong(row["RecordID"].ToString()), out IEngineEdit edit);
 
                 // Add this link to its link list.
                 if (edit != null)
