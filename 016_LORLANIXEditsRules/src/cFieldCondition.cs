@@ -21,10 +21,10 @@ namespace LORLANIX.EditsRules
             FieldKey1 = fieldKey1;
             OccurrenceTypeOld1 = occerrenceType1;
             // Stored zero-based, so a configured occurrence of 1 becomes 0. Occurrence2 below is
-            // kept as given and is not shifted.
+            // shifted the same way.
             Occurrence1 = occurrence1 - 1;
             FieldKey2 = fieldKey2;
-            Occurrence2 = occurrence2;
+            Occurrence2 = occurrence2 - 1;
             OccurrenceTypeOld2 = occurrenceType2;
             BetweenStartValue = betweenStartValue;
             BetweenEndValue = betweenEndValue;
