@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             sqlStatement.AppendLine("and AppID = 200000 ");
             // The gender stored on the demographic row is a lookup ID, so its ValidateCode is
             // compared with the value passed in.
-            sqlStatement.AppendLine("and (d.birthdate <> @birthdate or isnull((select l.ValidateCode from LU_Lookups l where l.RecordID = @gender), '') <> @gender)");
+            sqlStatement.AppendLine("and (d.birthdate <> @birthdate or isnull((select l.ValidateCode from LU_Lookups l where l.RecordID = d.gender), '') <> @gender)");
 
             cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, sqlStatement.ToString());
             // Null values become empty strings, so any record with a stored value will count as a
