@@ -62,8 +62,15 @@ namespace LORLANIX.EditsRules
             strSQL.Append("        else \n");
             strSQL.Append("        begin \n");
             strSQL.Append("            set @NewID = @NewID + 1 \n");
-            strSQL.Append("            set @count = 10 \n");
+            strSQL.Append("            set @count = 11 \n");
             strSQL.Append("        end \n");
+            strSQL.Append("    end \n");
+            // After nine failed attempts the number is raised once more without the match, and the
+            // raised number is read back inside the transaction.
+            strSQL.Append("    if @count = 10 \n");
+            strSQL.Append("    begin \n");
+            strSQL.Append("        update dbo.ROI_RequestID set RequestNumber = RequestNumber + 1 where RequestYear = @Year \n");
+            strSQL.Append("        set @NewID = (select RequestNumber from dbo.ROI_RequestID where RequestYear = @Year) \n");
             strSQL.Append("    end \n");
             strSQL.Append("end \n");
             strSQL.Append("set @RequestNumber = cast(@NewID as varchar(15)) \n");
