@@ -29,9 +29,9 @@ namespace LORLANIX.EditsRules
             // RETURN COMMAND OBJECT
             cCommand command = new cCommand(eCommandType.ParameterizedQuery, strSQL.ToString(), "");
             command.Parameters.Include(new cParameter("@topography", DbType.String, 50, topographyCode ?? ""));
-            // Only the first four characters of the morphology code are matched. Substring throws
-            // if the code is null or shorter than four characters.
-            command.Parameters.Include(new cParameter("@morphology", DbType.String, 50, morphologyCode.Substring(0, 4)));
+            // Only the first four characters of the morphology code are matched. A null code is
+            // passed as empty and a code shorter than four characters is passed whole.
+            command.Parameters.Include(new cParameter("@morphology", DbType.String, 50, (morphologyCode ?? "").Length < 4 ? (morphologyCode ?? "") : morphologyCode.Substring(0, 4)));
             command.Parameters.Include(new cParameter("@stageVersion", DbType.String, 50, stageVersion ?? ""));
             command.Parameters.Include(new cParameter("@searchDate", DbType.String, 50, searchDate ?? ""));
             return command;
