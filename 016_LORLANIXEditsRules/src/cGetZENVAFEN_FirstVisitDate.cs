@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
 
             // Style 111 formats the date as yyyy/mm/dd; min gives the earliest visit, or null when
             // none match.
-            query.Append("select convert(varchar(200), min(VisitDate), 111) from VH_Visit v  inner join vh_Record r on v.RecordID = v.RecordID where ");
+            query.Append("select convert(varchar(200), min(VisitDate), 111) from VH_Visit v  inner join vh_Record r on v.RecordID = r.RecordID where ");
             query.Append($" patientid = '{patientID}' and ");
             query.Append($" institutionnumber = '{institutionNumber}' and ");
             // Only visits of app ID 400000 are considered.
