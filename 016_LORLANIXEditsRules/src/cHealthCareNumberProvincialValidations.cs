@@ -334,7 +334,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static bool CheckNorthwestTerritories(string healthCareNumber)
         {
-            if (healthCareNumber.Length != 8)
+            if (healthCareNumber == null || healthCareNumber.Length != 8)
             {
                 return false;
             }
