@@ -56,8 +56,8 @@ namespace LORLANIX.AutoBatchWorker.DataLayer.Legacy
 
 
             //Create an instance of the AutoBatchWorkerContext to pass around for other methods to use. 
-            if (dataAccess == null) {
-                // No instance existed before, so it is fetched only after InitializeWinRecs has
+            if (dataAccess == null || force) {
+                // No current instance existed before, so it is fetched only after InitializeWinRecs has
                 // run.
                 dataAccess = cDataAccess.GetInstance();
             }
