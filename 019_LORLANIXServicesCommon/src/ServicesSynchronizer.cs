@@ -59,6 +59,12 @@ namespace LORLANIX.Services.Common
                 return;
             }
 
+            if (version == null)
+            {
+                logger.Warning("    => No valid database version found. Skipping synchronization for " + environment.Name + ".");
+                return;
+            }
+
             var versionFolder = this.GetVersionFolder(version);
             var versionBinFolder = GetVersionBinFolder(versionFolder);
             var versionDllName = GetVersionDllName(versionBinFolder);
@@ -91,9 +97,8 @@ namespace LORLANIX.Services.Common
 
         private string GetVersionFolder(Version version)
         {
-            // ToString(4) needs all four version parts and throws if build or revision is
-            // undefined.
-            return Path.Combine(parameters.ProductBaseFolder, version.ToString(4));
+            // ToString() yields all defined version parts, which is four for a full version.
+            return Path.Combine(parameters.ProductBaseFolder, version.ToString());
         }
 
         private string GetVersionBinFolder(string versionFolder)
