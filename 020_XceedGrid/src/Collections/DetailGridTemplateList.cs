@@ -106,6 +106,9 @@ namespace Xceed.Grid.Collections
       DetailGrid detailGrid = ( DetailGrid )value;
       detailGrid.Index = index;
       detailGrid.ContainingList = this;
+
+      for( int i = index + 1; i < this.Count; i++ )
+        this[ i ].Index = i;
     }
 
     /// <summary>
@@ -114,6 +117,10 @@ namespace Xceed.Grid.Collections
     protected override void OnRemoveComplete( int index, object value )
     {
       DetailGrid detailGrid = ( DetailGrid )value;
+
+      for( int i = index; i < this.Count; i++ )
+        this[ i ].Index = i;
+
       detailGrid.Index = -1;
       detailGrid.ContainingList = null;
 
