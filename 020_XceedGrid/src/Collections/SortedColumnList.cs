@@ -199,6 +199,12 @@ namespace Xceed.Grid.Collections
       base.OnSetComplete( index, oldValue, newValue );
 
       Column addedColumn = ( Column )newValue;
+      Column removedColumn = ( Column )oldValue;
+
+      if( ( removedColumn != addedColumn ) && ( removedColumn.ParentGrid == m_parentGrid ) )
+      {
+        removedColumn.SetSortDirection( SortDirection.None, false );
+      }
 
       if( addedColumn.SortDirection == SortDirection.None )
       {
