@@ -95,9 +95,13 @@ namespace Xceed.Grid.Collections
       {
         m_array = new object[ m_count ];
 
-        // Copies the slot objects themselves, so both lists share the same WeakReference
-        // instances.
-        System.Array.Copy( (System.Array)template.m_array, 0, (System.Array)m_array, 0, m_count );
+        // Copies each slot, giving weak slots their own WeakReference so the lists stay
+        // independent.
+        for( int i = 0; i < m_count; i++ )
+        {
+          WeakReference weakRef = template.m_array[ i ] as WeakReference;
+          m_array[ i ] = ( weakRef != null ) ? new WeakReference( weakRef.Target ) : template.m_array[ i ];
+        }
       }
       else
       {
