@@ -3024,6 +3024,9 @@ namespace Xceed.Grid
                ReadOnlyDetailGridList detailGrids = dataRows[ i ].GetDetailGridsCore();
                DetailGrid childGrid = ( detailGrids == null ) ? null : detailGrids[ (int)detailGridIndex[ currentLevel ] ];
 
+               if( childGrid == null )
+                  continue;
+
                int currentWidth = this.GetFittedWidthOfSynchronizedDetail( columnIndex, childGrid, detailGridIndex, newLevel, mode, graphics, printing );
 
                result = Math.Max( result, currentWidth );
