@@ -919,7 +919,7 @@ namespace Xceed.Grid
                               // Moving it to fixed region.
                               if( columns.PaintableFixedColumnCount > 0 )
                               {
-                                 moveSourceColumnTo = columns.GetScrollingColumnFromPaintIndex( columns.PaintableScrollingColumnCount - 1 ).VisibleIndex + 1;
+                                 moveSourceColumnTo = columns.GetFixedColumnFromPaintIndex( columns.PaintableFixedColumnCount - 1 ).VisibleIndex + 1;
                               }
 
                               sourceColumn.Fixed = true;
