@@ -78,8 +78,13 @@ namespace Xceed.Grid.Controls
       // Update forces an immediate repaint, so the pressed state is seen before the timer runs.
       this.Update();
 
-      // Calling this again while a push is pending replaces the timer reference; Push stops and
-      // disposes whichever timer the field holds.
+      // Calling this again while a push is pending stops and disposes the pending timer before
+      // starting a new one; Push stops and disposes whichever timer the field holds.
+      if( m_timer != null )
+      {
+        m_timer.Stop();
+        m_timer.Dispose();
+      }
       m_timer = new System.Windows.Forms.Timer();
       m_timer.Tick += new EventHandler( this.Push );
       m_timer.Start();
