@@ -1677,10 +1677,10 @@ namespace Xceed.Grid
         switch( dataSourceArrayType )
         {
           case DataManager.ArrayType.JaggedArray:
-            // Reads item 0 to size the fields, so this case needs at least one item, and later
+            // Reads item 0 to size the fields, an empty list gives no fields, and later
             // items are assumed to be just as wide. For example, a first item of type int[3] gives
             // the fields "0", "1" and "2".
-            length = ( (Array)dataList[ 0 ] ).GetLength( 0 ); // length for first dimension only
+            length = ( dataList.Count > 0 ) ? ( (Array)dataList[ 0 ] ).GetLength( 0 ) : 0; // length for first dimension only
             break;
 
           case DataManager.ArrayType.SystemTypeArray:
@@ -1703,7 +1703,7 @@ namespace Xceed.Grid
         switch( dataSourceArrayType )
         {
           case DataManager.ArrayType.JaggedArray:
-            Array firstDim = (Array)dataList[ 0 ];
+            Array firstDim = ( dataList.Count > 0 ) ? (Array)dataList[ 0 ] : null;
             for( var index = 0; index < length; index++ )
             {
               string indexString = index.ToString( CultureInfo.InvariantCulture );
