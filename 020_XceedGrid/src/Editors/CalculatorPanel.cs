@@ -622,14 +622,14 @@ internal class CalculatorPanel : UserControl
       m_calculator.Parent.PointToScreen( m_calculator.Location ) );
     
     // Make sure the popup window stays inside the form
-    if( showpoint.X + this.Width > form.Width )
-      showpoint.X = form.Width - this.Width;
+    if( showpoint.X + this.Width > form.ClientSize.Width )
+      showpoint.X = form.ClientSize.Width - this.Width;
     // When there is no room below the editor, the panel goes on whichever side has more space.
-    // Example: form height 300, editor at Y 250 and height 20, panel height 120: 250 > 300 - 20 -
+    // Example: form client height 300, editor at Y 250 and height 20, panel height 120: 250 > 300 - 20 -
     // 250 = 30, so the panel moves up to Y 130.
-    if( showpoint.Y + m_calculator.Height + this.Height > form.Height)
+    if( showpoint.Y + m_calculator.Height + this.Height > form.ClientSize.Height)
     {
-      if( showpoint.Y > form.Height - m_calculator.Height - showpoint.Y )
+      if( showpoint.Y > form.ClientSize.Height - m_calculator.Height - showpoint.Y )
         showpoint.Y -= this.Height;
       else
         showpoint.Y += m_calculator.Height;
