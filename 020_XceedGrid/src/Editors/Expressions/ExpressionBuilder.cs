@@ -102,7 +102,7 @@ namespace Xceed.Grid.Editors.Expressions
       if( m_complete.Count > 0 )
       {
         Expression ex = (Expression) m_complete[ m_complete.Count - 1 ];
-        ExpressionBuilder.RemoveLast( m_complete );
+        m_complete.Clear();
 
         m_lastPushWasValue = false;
 
