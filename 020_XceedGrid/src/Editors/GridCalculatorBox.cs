@@ -127,17 +127,17 @@ namespace Xceed.Grid.Editors
         case '.':
           this.FlashButton( "." );
 
-          // A second decimal key is ignored once the number holds a separator. The check uses the
-          // culture separator while the text is later parsed with the invariant culture, so both
+          // A second decimal key is ignored once the number holds a separator. The invariant
+          // separator is used because the text is later parsed with the invariant culture, so both
           // must agree for CompleteNumber to succeed.
-          if( m_number.IndexOf( this.DecimalSeparator ) == -1 )
+          if( m_number.IndexOf( '.' ) == -1 )
           {
             // Starting a number with the decimal key gives "0." so the text always has a leading
             // digit.
             if( !m_numberInProgress )
               m_number = "0";
 
-            m_number = m_number + this.DecimalSeparator;
+            m_number = m_number + '.';
             m_numberInProgress = true;
           }
 
@@ -161,7 +161,8 @@ namespace Xceed.Grid.Editors
           if( m_number == "0" )
             m_number = string.Empty;
 
-          m_number += key.ToString();
+          if( m_number.Length < m_maxLength )
+            m_number += key.ToString();
           m_numberInProgress = true;
           m_editorTouched = true;
           break;
