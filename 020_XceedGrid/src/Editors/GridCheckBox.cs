@@ -346,9 +346,8 @@ namespace Xceed.Grid.Editors
 					}
 				}
 				// Maps the style's separate horizontal and vertical alignments onto one
-				// ContentAlignment. Default counts as Center on both axes. This runs even when
-				// m_useCellAlignment is false, so CheckAlign is overwritten whenever either color
-				// is still taken from the cell.
+				// ContentAlignment. Default counts as Center on both axes. The result is applied
+				// to CheckAlign only when m_useCellAlignment is true.
 				ContentAlignment alignment = ContentAlignment.MiddleCenter;
 
 				switch( cellStyle.HorizontalAlignment )
@@ -414,7 +413,8 @@ namespace Xceed.Grid.Editors
 
 				// An ArgumentException from any assignment in this block ends it quietly.
 				// Properties already assigned keep their new values.
-				this.CheckAlign = alignment;
+				if( m_useCellAlignment )
+					this.CheckAlign = alignment;
 			}
 			catch( ArgumentException )
 			{
