@@ -112,7 +112,7 @@ namespace Xceed.Grid.Editors
 		{
 			Image image = this.GetImageToDisplay( cell.Value );
 
-			string textToPaint = this.GetTextToPaint( cell );
+			string textToPaint = ( this.DisplayStyle != DisplayStyle.Image ) ? this.GetTextToPaint( cell ) : string.Empty;
 
 			StatelessVisualGridElementStyle cellStyle = e.DisplayVisualStyle;
 
