@@ -116,6 +116,7 @@ namespace Xceed.Grid.Editors
         catch
         {
           m_mask = oldMask;
+          m_casedMask = oldMask.StartsWith( ">" ) || oldMask.StartsWith( "<" );
           throw;
         }
         finally
@@ -3003,6 +3004,10 @@ namespace Xceed.Grid.Editors
           // Empty text, or a cell without a grid or column, falls back to the single-line height.
           return ( ( ICellViewer )this ).GetFittedHeight( cell, AutoHeightMode.Minimum );
         }
+      }
+      else if( cell.GridControl == null )
+      {
+        height = ( int )Math.Ceiling( cell.Font.GetHeight() );
       }
       else
       {
