@@ -6,7 +6,7 @@ namespace Xceed.Grid.Exporting
 {
 	/// <summary>
 	/// Holds user-defined export styles and gives each an ID of the form "cs" plus the count after
-	/// insertion, so the first style added gets "cs1".
+	/// insertion (or the next number not already in use), so the first style added gets "cs1".
 	/// </summary>
 	public class CustomStyleList:System.Collections.CollectionBase
 	{
@@ -53,8 +53,12 @@ namespace Xceed.Grid.Exporting
 		{
 			ExcelStyle excelStyle = ( ExcelStyle ) value;
 			// The ID comes from the count, not the index, so inserting at position 0 in a list of
-			// two still yields "cs3", and IDs can repeat after a removal.
-			excelStyle.SetID( "cs" + this.Count.ToString() );
+			// two still yields "cs3"; a number already held by another style is skipped.
+			excelStyle.SetID( string.Empty );
+			int idNumber = this.Count;
+			while( this.IndexOf( "cs" + idNumber.ToString() ) != -1 )
+				idNumber++;
+			excelStyle.SetID( "cs" + idNumber.ToString() );
 
 			base.OnInsertComplete( index, value );
 		}
