@@ -1130,8 +1130,8 @@ namespace Xceed.Grid.Exporting
     }
 
     /// <summary>
-    /// Raw values use ToString with the current culture. A decimal such as 1.5 may come out as
-    /// "1,5" under some cultures while the Type says Number.
+    /// Raw values use ToString with the current culture, except numeric values, which use the
+    /// invariant culture so a decimal such as 1.5 stays "1.5" while the Type says Number.
     /// </summary>
     private string FormatCellValue( Cell cell )
     {
@@ -1153,6 +1153,9 @@ namespace Xceed.Grid.Exporting
 
         return "0";
       }
+
+      if( GetSpreadsheetDataType( valueType ) == ExcelNumberDataType )
+        return Convert.ToString( valueToConvert, CultureInfo.InvariantCulture );
 
       // the rest is the responsability of the ToString() method of the cell value object
 
