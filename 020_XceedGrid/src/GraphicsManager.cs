@@ -44,7 +44,7 @@ namespace Xceed.Grid
     private void Dispose( bool disposing )
     {
       // Clearing the fields makes repeated Dispose calls do nothing.
-      if( ( m_graphics != null ) && ( m_container != null ) )
+      if( disposing && ( m_graphics != null ) && ( m_container != null ) )
       {
         try
         {
