@@ -249,7 +249,7 @@ namespace Xceed.Grid
 					Point clientPoint = new Point( (int)(long)m.LParam );
 					clientPoint = this.PointToClient( clientPoint );
 					int delta = (int)(long)m.WParam;
-					delta = (short)((delta >> AutomaticScrollZone) & 0xFFFF);
+					delta = (short)((delta >> 16) & 0xFFFF);
 					OnMouseWheel( new MouseEventArgs(
 						MouseButtons.None, 0, clientPoint.X, clientPoint.Y, delta ) );
 					m.Result = IntPtr.Zero;
