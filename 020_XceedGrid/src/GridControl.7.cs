@@ -544,7 +544,7 @@ namespace Xceed.Grid
       // Walk the list from the end so that RemoveBlinkingErrorElement(i) only shifts entries that
       // have already been visited this tick.
       for( int i = m_blinkingElement.Count - 1;
-        i > 0; i-- )
+        i >= 0; i-- )
       {
         object blinkingElement = m_blinkingElement[ i ];
 
