@@ -184,6 +184,9 @@ namespace Xceed.Grid
         currentList = masterGrid.GetLastList( false, true );
 
         index = this.Owner.Controls.IndexOf( childOwnerAsScrollBar );
+
+        if( currentList != null )
+          index += currentList.Count;
       }
       else
       {
