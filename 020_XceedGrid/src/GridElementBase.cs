@@ -93,6 +93,9 @@ namespace Xceed.Grid
           throw new Xceed.Grid.GridInternalException( "An unexpected error occured while creating a GridElement." );
 
         m_template = ( GridElementBase )clonedTemplateList[ originTemplate ];
+
+        if( cloningTemplate )
+          clonedTemplateList.Add( origin, this );
       }
 
     }
