@@ -397,6 +397,7 @@ namespace Xceed.Grid
 
       if( wasDefined )
       {
+        m_groupTemplates.Clear();
         m_cachedDefaultGroupTemplate = null;
         this.OnGroupTemplateChanged( EventArgs.Empty );
       }
@@ -1172,7 +1173,7 @@ namespace Xceed.Grid
       // Title cells always get GroupLevel -1. Mouse handling, painting and drop placement all
       // treat -1 as "title, not a group".
       GroupByCell titleCell = new GroupByCell( groupByCellRectangle, String.Empty, title, -1, relatedGrid, index );
-      int offset = groupByCellRectangle.Width;
+      int offset = detailGridTitleReservedSpace - groupByCellRectangle.X;
       // The rectangle only moves past the title when a reserved space is passed in. The measuring
       // pass passes 0, so measuring never shifts the layout.
       if( ( offset > 0 ) && ( detailGridTitleReservedSpace != 0 ) )
@@ -2500,7 +2501,7 @@ namespace Xceed.Grid
             // on this grid's column header is handled by that header row. Dropping anywhere else,
             // or on nothing, removes the dragged group.
             if( ( m_dragTarget is GroupByRow )
-                && ( ( ( GroupByRow )m_dragTarget ).CanHandle( m_draggedCell.RelatedGrid, this.GetCells() ) ) )
+                && ( ( ( GroupByRow )m_dragTarget ).CanHandle( m_draggedCell.RelatedGrid, ( ( GroupByRow )m_dragTarget ).GetCells() ) ) )
             {
               //If the user have dropped the cell on a groupby row Do...
               try
