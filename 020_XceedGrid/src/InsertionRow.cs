@@ -216,7 +216,7 @@ namespace Xceed.Grid
 
                base.EndEditCore();
 
-               MasterGrid masterGrid = parentGrid.GetRootGrid();
+               MasterGrid masterGrid = ( parentGrid == null ) ? null : parentGrid.GetRootGrid();
                if( m_positionCurrent && IsCurrent && ( masterGrid != null ) )
                {
                   this.BringIntoView();
