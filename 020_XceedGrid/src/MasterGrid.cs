@@ -2991,7 +2991,7 @@ namespace Xceed.Grid
             m_currentRow = oldRow;
             m_currentRowPaintIndex = oldRowPaintIndex;
 
-            if( ( m_cellEditorManagerCore != null ) && ( m_cellEditorManagerCore.ShouldShowEditor( m_currentCell, m_currentCell.CellEditorManager ) ) &&
+            if( ( m_cellEditorManagerCore != null ) && ( m_currentCell != null ) && ( m_cellEditorManagerCore.ShouldShowEditor( m_currentCell, m_currentCell.CellEditorManager ) ) &&
                 ( oldEditingcell != null ) && ( this.EditingCell == null ) )
             {
                m_cellEditorManagerCore.BeginEdit( oldEditingcell );
