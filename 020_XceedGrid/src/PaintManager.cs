@@ -4455,7 +4455,7 @@ namespace Xceed.Grid
          {
             // the FixedColumnSplitter is in-between the Fixed Columns and the Scrolling Columns
             FixedColumnSplitter fixedColumnSplitter = detailGrid.FixedColumnSplitter;
-            if( detailGrid.GetPaintableAssumingParentIsPaintable() )
+            if( fixedColumnSplitter.GetPaintableAssumingParentIsPaintable() )
             {
                // compute the FixedColumnSplitter visible area
                currentLeft += fixedColumnSplitter.Width;
