@@ -1072,10 +1072,11 @@ namespace Xceed.Grid
 
             VisibleRow visibleRow = this.CalculateVisibleRowRectangles( graphics, grid, row, borders, ( int )currentPrintingFirstColumnPaintIndex[ grid ], ref pageRectangle );
 
-            // Only a row that fits completely (Height >= 0) is kept and the cursor advanced. A row
-            // that overflows is dropped from this page and stays the current row, so it prints
+            // Only a row that fits completely (Height >= 0) is kept and the cursor advanced, except
+            // the first row of a page, which is kept clipped so printing always advances. Any other
+            // row that overflows is dropped from this page and stays the current row, so it prints
             // whole on the next page. The loop then exits because the height is negative.
-            if( pageRectangle.Height >= 0 )
+            if( ( pageRectangle.Height >= 0 ) || ( m_bodyVisibleRows.Count == 0 ) )
             {
                if( index > 0 )
                {
