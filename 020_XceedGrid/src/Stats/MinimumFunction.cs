@@ -36,9 +36,9 @@ namespace Xceed.Grid.Stats
         }
         else if( m_dataComparer != null )
         {
-          // With a comparer set, the raw value is compared and stored, not the converted one.
-          if( m_dataComparer.Compare( value, m_min ) < 0 )
-            m_min = value;
+          // With a comparer set, the converted value is compared and stored.
+          if( m_dataComparer.Compare( resultValue, m_min ) < 0 )
+            m_min = resultValue;
         }
         else
         {
