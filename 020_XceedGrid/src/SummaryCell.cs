@@ -121,6 +121,13 @@ namespace Xceed.Grid
       }
       set
       {
+        // Null is treated as a reset, so the getter falls back to the ambient or default type.
+        if( value == null )
+        {
+          this.ResetResultDataType();
+          return;
+        }
+
         // The no-op check applies only once the value is defined. Setting a value equal to the
         // ambient value still defines it, so it is serialized from then on.
         if(  this.IsPropertyDefined( SummaryCell.ResultDataTypePropertyKey ) && 
