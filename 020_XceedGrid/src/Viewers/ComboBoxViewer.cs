@@ -404,6 +404,8 @@ namespace Xceed.Grid.Viewers
 			if( this.IsPropertyDefined( ValueMemberPropertyKey ) )
 			{
 				this.RemovePropertyValue( ValueMemberPropertyKey );
+				if( m_dataBindingManager != null )
+					this.DataBindingManager_DataChanged( m_dataBindingManager, new DataChangedEventArgs( DataChangeType.Reset, -1, -1 ) );
 				this.OnValueMemberChanged( EventArgs.Empty );
 			}
 		}
@@ -1118,12 +1120,10 @@ namespace Xceed.Grid.Viewers
 			object key = ( value == null ) ? NullKey : value;
 			if( m_displayTextDictionary != null )
 			{
-				text = m_displayTextDictionary[ key ] as string;
-
-				// A cached null is treated as a miss, so the value is formatted again and the Add
-				// call below then finds the key already present.
-				if( text != null )
-					return text;
+				// Contains is tested rather than the fetched result because null is a legitimate
+				// cached text for this value.
+				if( m_displayTextDictionary.Contains( key ) )
+					return m_displayTextDictionary[ key ] as string;
 			}
 			if( m_displayTextDictionary == null )
 			{
