@@ -1280,9 +1280,8 @@ namespace Xceed.Grid
         return false;
       }
 
-      // Reached only when every compared property matches, and the result then comes from the base
-      // comparison of the two objects.
-      return base.Equals( obj );
+      // Reached only when every compared property matches, so the two styles are equal.
+      return true;
     }
 
     public override int GetHashCode()
