@@ -485,9 +485,8 @@ namespace Xceed.Grid
 
     protected internal override int GetFittedDisplayHeight( AutoHeightMode mode, System.Drawing.Graphics graphics, bool printing )
     {
-      // Auto-height ignores content, font and mode and always fits to the default 8, even when a
-      // different fixed height was set.
-      return DefaultHeightValue;
+      // Auto-height ignores content, font and mode and always fits to the row's fixed height.
+      return m_fixedHeight;
     }
 
     [System.Security.Permissions.StrongNameIdentityPermissionAttribute(System.Security.Permissions.SecurityAction.InheritanceDemand, PublicKey="002400000480000094000000060200000024000052534131000400000100010071e9d3e8fb4b521" +
