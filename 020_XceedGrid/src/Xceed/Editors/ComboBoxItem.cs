@@ -121,7 +121,7 @@ namespace Xceed.Editors
       {
         return true;
       }
-      if( item.m_values == m_values ) //e.g. both are null
+      if( item.m_values == m_values && ( item.DataRow == null || this.DataRow == null ) ) //e.g. both are null
       {
         return true;
       }
