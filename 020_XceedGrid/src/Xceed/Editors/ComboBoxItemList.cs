@@ -441,10 +441,10 @@ namespace Xceed.Editors
       {
         get
         {
-          // Returns a new wrapper around the row each time, so the instances differ from those
-          // returned by the indexer.
+          // Returns a new wrapper around a bound row each time, so the instances differ from those
+          // returned by the indexer; cached items without a row are returned as they are.
           ComboBoxItem item = (m_list as IList)[m_currentIndex] as ComboBoxItem;
-          return new ComboBoxItem(item.DataRow);
+          return item.DataRow == null ? item : new ComboBoxItem(item.DataRow);
         }
       }
 
