@@ -688,10 +688,9 @@ namespace Xceed.Editors
                   continue;
                }
 
-               // The first placeholder always uses Columns[0], whatever column the loop stopped
-               // at. The later loop continues from the column after the one that was actually
-               // found.
-               defaultDisplayFormat = "%" + this.Columns[ 0 ].Name + "%";
+               // The first placeholder uses the column the loop stopped at. The later loop
+               // continues from the column after the one that was actually found.
+               defaultDisplayFormat = "%" + this.Columns[ columnIndex - 1 ].Name + "%";
                break;
             }
 
@@ -1776,8 +1775,7 @@ namespace Xceed.Editors
                else
                {
                   // An item with no DataRow is matched cell by cell against every row. The
-                  // comparison uses != on object, which is reference equality, so boxed value
-                  // types such as ints from different boxes never match.
+                  // comparison uses Object.Equals, so boxed values and equal strings match.
                   int selectedIndex = -1;
                   foreach( Xceed.Grid.DataRow row in ddGrid.DataRows )
                   {
@@ -1787,7 +1785,7 @@ namespace Xceed.Editors
                      {
                         // value[i] is indexed by cell position, so the item's values must be in
                         // the same order as the grid's cells.
-                        if( row.Cells[ i ].Value != value[ i ] )
+                        if( !Object.Equals( row.Cells[ i ].Value, value[ i ] ) )
                         {
                            selectedIndex = -1;
                            break;
@@ -2335,9 +2333,8 @@ namespace Xceed.Editors
          {
             Xceed.Grid.DataRow dataRow = rows[ i ];
 
-            // Cell values are compared with Equals on the cell value. A null cell makes this line
-            // throw instead of being skipped.
-            if( dataRow.Cells[ valueColumnIndex ].Value.Equals( value ) )
+            // Cell values are compared with Equals on the cell value. A null cell is skipped.
+            if( ( dataRow.Cells[ valueColumnIndex ].Value != null ) && dataRow.Cells[ valueColumnIndex ].Value.Equals( value ) )
             {
                return dataRow.Index;
             }
