@@ -457,6 +457,7 @@ namespace Xceed.Utils.Data
         m_currencyManager = currencyManger;
         m_bindingList = bindingList;
         m_dataList = list;
+        m_rowCount = list.Count;
         m_fields = fields;
         m_fieldsDictionary = fieldsDictionary;
 
@@ -669,9 +670,9 @@ namespace Xceed.Utils.Data
       int count = 0;
       switch( dataSourceArrayType ) {
         case ArrayType.JaggedArray:
-          // The column count comes from the first inner array only; an empty outer array fails on
-          // this index.
-          count = ( (Array)dataList[ 0 ] ).GetLength( 0 );
+          // The column count comes from the first inner array only; an empty outer array has no
+          // fields.
+          count = ( dataList.Count > 0 ) ? ( (Array)dataList[ 0 ] ).GetLength( 0 ) : 0;
           break;
 
         case ArrayType.SystemTypeArray:
@@ -693,7 +694,7 @@ namespace Xceed.Utils.Data
         case ArrayType.JaggedArray:
           Array dataArray = dataList as Array;
           // Every jagged field takes the element type of the first inner array.
-          Type dataType = dataList[ 0 ].GetType().GetElementType();
+          Type dataType = ( dataList.Count > 0 ) ? dataList[ 0 ].GetType().GetElementType() : null;
 
           for( int i = 0; i < count; i++ ) {
             string name = i.ToString( CultureInfo.InvariantCulture );
