@@ -63,8 +63,8 @@ namespace Xceed.Utils.Win32
 		}
 
 		/// <summary>
-		/// Native union: mi, ki and hi all start at offset 4 and overlap; type (INPUT_MOUSE,
-		/// INPUT_KEYBOARD or INPUT_HARDWARE) says which one SendInput reads.
+		/// Union: mi, ki and hi all start at offset 4 here and overlap; SendInput copies the member
+		/// named by type (INPUT_MOUSE, INPUT_KEYBOARD or INPUT_HARDWARE) to the native offset.
 		/// </summary>
 		[StructLayout( LayoutKind.Explicit )]
 		internal struct INPUT
@@ -80,11 +80,40 @@ namespace Xceed.Utils.Win32
 		}
 
 		/// <summary>
-		/// cbSize must be the marshalled size of one INPUT; the return value counts the events
-		/// actually inserted.
+		/// cbSize is kept for callers; the native size of one INPUT for this process is passed
+		/// instead. The return value counts the events actually inserted.
 		/// </summary>
-		[DllImport( "user32.dll" )]
-		internal static extern uint SendInput( uint nInputs, INPUT[] pInputs, int cbSize );
+		internal static uint SendInput( uint nInputs, INPUT[] pInputs, int cbSize )
+		{
+			int offset = IntPtr.Size;
+			int size = offset + Marshal.SizeOf( typeof( MOUSEINPUT ) );
+			int total = size * pInputs.Length;
+			IntPtr buffer = Marshal.AllocHGlobal( Math.Max( total, 1 ) );
+			try
+			{
+				Marshal.Copy( new byte[ total ], 0, buffer, total );
+				for( int i = 0; i < pInputs.Length; i++ )
+				{
+					IntPtr item = new IntPtr( buffer.ToInt64() + ( long )i * size );
+					IntPtr union = new IntPtr( item.ToInt64() + offset );
+					Marshal.WriteInt32( item, pInputs[ i ].type );
+					if( pInputs[ i ].type == INPUT_MOUSE )
+						Marshal.StructureToPtr( pInputs[ i ].mi, union, false );
+					else if( pInputs[ i ].type == INPUT_KEYBOARD )
+						Marshal.StructureToPtr( pInputs[ i ].ki, union, false );
+					else
+						Marshal.StructureToPtr( pInputs[ i ].hi, union, false );
+				}
+				return SendInputNative( nInputs, buffer, size );
+			}
+			finally
+			{
+				Marshal.FreeHGlobal( buffer );
+			}
+		}
+
+		[DllImport( "user32.dll", EntryPoint = "SendInput" )]
+		private static extern uint SendInputNative( uint nInputs, IntPtr pInputs, int cbSize );
 
 		[DllImport( "user32.dll", SetLastError = false )]
 		internal static extern void keybd_event( byte bVk, byte bScan, int dwFlags, IntPtr dwExtraInfo );
