@@ -266,11 +266,11 @@ namespace Xceed.Utils.XmlSerialization
     {
       if( propertyDescriptor.PropertyType.IsEnum == true )
       {
-        // Enum.GetName returns null for a value that is not a single defined name, such as a
-        // combination of flags, and that would not load back.
+        // ToString writes a combination of flags as comma-separated names, which Enum.Parse
+        // reads back.
         writer.WriteElementString(
           propertyDescriptor.Name,
-          Enum.GetName( propertyDescriptor.PropertyType, propertyDescriptor.GetValue( o ) ) );
+          propertyDescriptor.GetValue( o ).ToString() );
       }
       else
       {
@@ -460,7 +460,7 @@ namespace Xceed.Utils.XmlSerialization
         writer.WriteAttributeString( FamilyAttributeName, font.FontFamily.Name );
         writer.WriteAttributeString( UnitAttributeName, Enum.GetName( GraphicsUnitType, font.Unit ) );
         writer.WriteAttributeString( SizeAttributeName, XmlConvert.ToString( font.Size ) );
-        writer.WriteAttributeString( StyleAttributeName, Enum.GetName( FontStyleType, font.Style ) );
+        writer.WriteAttributeString( StyleAttributeName, font.Style.ToString() );
       }
 
       writer.WriteEndElement();
