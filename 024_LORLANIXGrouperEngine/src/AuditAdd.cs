@@ -777,19 +777,24 @@ namespace LORLANIX.GrouperEngine
         private void DoDPGAuditAdd()
         {
 
-            // The DPG path does no blank check, so a blank stored DPG_RIW makes Convert.ToDecimal
-            // throw.
+            // A blank stored DPG_RIW counts as a change, as a blank RIW does in the CMG path.
             System.Data.DataView dv1 = cmgDataAccess.FindDPGData(cmgDataHolding.UID, cmgDataHolding.GrouperYear);
             // If no DPG row exists, nothing is audited and the save still inserts or updates it.
             if (dv1.Count > 0)
             {
                 //* All the data checks here maybe less data checks
                 if (cmgDataHolding.DPG != dv1[0]["DPG"].ToString())
+                {
                     ChangeAuditValue("DPG", dv1[0]["DPG"].ToString(), cmgDataHolding.DPG);
+                    GrouperChange = true;
+                }
                 // DPG RIW is compared as decimal and logged in decimal form, as RIW is in the CMG
                 // path.
-                if (System.Convert.ToDecimal(cmgDataHolding.DPGRIW) != System.Convert.ToDecimal(dv1[0]["DPG_RIW"].ToString()))
+                if (string.IsNullOrEmpty(dv1[0]["DPG_RIW"].ToString()) || System.Convert.ToDecimal(cmgDataHolding.DPGRIW) != System.Convert.ToDecimal(dv1[0]["DPG_RIW"].ToString()))
+                {
                     ChangeAuditValue("DPGRIW", dv1[0]["DPG_RIW"].ToString(), System.Convert.ToDecimal(cmgDataHolding.DPGRIW).ToString());
+                    GrouperChange = true;
+                }
             }
 
             //* track if the record needs status changed.
