@@ -774,9 +774,9 @@ namespace LORLANIX.GrouperEngine
 			{
 				HIG_OOH_FLAG = 1;
 				DataView dv;
-				// Uses GetUpperBound, which is less than the upper bound, so the last slot is not
-				// checked. A non-OOH intervention listed for this HIG cancels the OOH adjustment.
-				for(int i = 0; i < intervOOH.GetUpperBound(0); i++)
+				// Every slot up to and including the upper bound is checked. A non-OOH
+				// intervention listed for this HIG cancels the OOH adjustment.
+				for(int i = 0; i <= intervOOH.GetUpperBound(0); i++)
 				{
 					if( intervOOH[i] != "Y" && !string.IsNullOrEmpty(intervCodes[i]) )
 					{
@@ -847,7 +847,7 @@ namespace LORLANIX.GrouperEngine
 			HIG_FI_TOTAL_CNT= 0;
 			// Flagged categories O, P and Q are neither counted nor factored. A missing factor row
 			// for any other category ends the weight calculation with return code 96.
-			for(int i =0; i < higDataHolding.FlaggedInterventionCategoryCode.GetUpperBound(0);i++)
+			for(int i =0; i <= higDataHolding.FlaggedInterventionCategoryCode.GetUpperBound(0);i++)
 			{
 				if(! string.IsNullOrEmpty(higDataHolding.FlaggedInterventionCategoryCode[i]))
 				{
