@@ -274,7 +274,7 @@ namespace LORLANIX.GrouperEngine
 			if (cacsCell != "3000") {
 				IdentifyMajorInvestigativeTech();
 				//Check genders to see if they are valid for the main diagnosis code
-			} else if ("M|F".Contains(cDiagGender) && cDiagGender != grouperDataHolding.Gender) {
+			} else if ((cDiagGender == "M" || cDiagGender == "F") && cDiagGender != grouperDataHolding.Gender) {
 				cacsCell = "9990";
 				IdentifyMajorInvestigativeTech();
 				
