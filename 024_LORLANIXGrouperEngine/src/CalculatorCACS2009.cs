@@ -246,7 +246,7 @@ namespace LORLANIX.GrouperEngine {
             }
             // A split that needs anaesthesia goes to 9990 when no technique was ranked. Otherwise
             // the split, flag and technique are refined from the table. If that table has no row,
-            // cacsCell is left as it was.
+            // the visit also goes to 9990.
             if (LOW_ANAESTHETIC_FLAG == "Y") {
                 if (LOW_ANAESTHETIC_RANK == "99") {
                     cacsCell = "9990";
@@ -260,6 +260,11 @@ namespace LORLANIX.GrouperEngine {
                         LOW_INTERVENTION_SPLIT_CODE = dv[0]["IntervSplit"].ToString();
                         LOW_ANAESTHETIC_FLAG = dv[0]["AnaesFlag"].ToString();
                         LOW_ANAESTHETIC_TECHNIQUE = dv[0]["AnaesTech"].ToString();
+                    } else {
+                        cacsCell = "9990";
+                        CACS_INTERVENTION_CODE = "";
+                        CACS_LOCATION_ATTRIBUTE_CODE = "";
+                        CACS_ANAESTHETIC_TECHNIQUE_CODE = "";
                     }
                 }
             }
@@ -477,11 +482,14 @@ namespace LORLANIX.GrouperEngine {
             else cacsMajorTechIndicator = "0";
             // Contains matches substrings of "7000|7010", so cells such as "7000" and "7010" are
             // caught, as is any substring of it.
-            if ("7000|7010".Contains(cacsCell) && cacsMajorTechIndicator != "0") cacsCell = "9990";
+            if (cacsCell != null && "7000|7010".Contains(cacsCell) && cacsMajorTechIndicator != "0") cacsCell = "9990";
             System.Data.DataView dv2 = grouperDataAccess.CACS_WeightAss(grouperDataHolding.GrouperYear, cacsCell, cacsMajorTechIndicator);
             if (dv2.Count != 0) {
                 acwValue = dv2[0]["CACSRIW"].ToString();
                 cacsDescription = dv2[0]["CACSDescription"].ToString();
+            } else {
+                acwValue = null;
+                cacsDescription = null;
             }
             // Only cell 9990 gets a default weight of "0.0000". Other cells with no weight row
             // publish null.
