@@ -217,8 +217,6 @@ namespace LORLANIX.GrouperEngine
 						{
 							CURRENT_ANAESTHETIC_FLAG = tmp_dv[0]["AnaesFlag"].ToString();
 							CURRENT_INTERVENTION_SPLIT_CODE = tmp_dv[0]["IntervSplit"].ToString();
-							// get these for computations later
-							cCACSSplit1 = CURRENT_INTERVENTION_SPLIT_CODE;
 
 							CURRENT_GENDER_VALIDATION_CODE = tmp_dv[0]["IntervGender"].ToString();
 							CURRENT_INTERVENTION_CODE = tmp_dv[0]["IntervCode"].ToString();			
@@ -233,8 +231,6 @@ namespace LORLANIX.GrouperEngine
 							{
 								CURRENT_ANAESTHETIC_FLAG = tmp_dv[0]["AnaesFlag"].ToString();
 								CURRENT_INTERVENTION_SPLIT_CODE = tmp_dv[0]["IntervSplit"].ToString();
-								// get these for computations later
-								cCACSSplit1 = CURRENT_INTERVENTION_SPLIT_CODE;
 
 								CURRENT_GENDER_VALIDATION_CODE = tmp_dv[0]["IntervGender"].ToString();
 								CURRENT_INTERVENTION_CODE = tmp_dv[0]["IntervCode"].ToString().Trim();
@@ -315,6 +311,13 @@ namespace LORLANIX.GrouperEngine
 						LOW_INTERVENTION_SPLIT_CODE = tmp_dv[0]["IntervSplit"].ToString();
 						LOW_ANAESTHETIC_FLAG = tmp_dv[0]["AnaesFlag"].ToString();
 						LOW_ANAESTHETIC_TECHNIQUE = tmp_dv[0]["AnaesTech"].ToString();
+					}
+					else
+					{
+						cacsCell = "9990";
+						CACS_INTERVENTION_CODE = "";
+						CACS_LOCATION_ATTRIBUTE_CODE = "";
+						CACS_ANAESTHETIC_TECHNIQUE_CODE = "";
 					}
 				}
 			}
