@@ -1392,19 +1392,30 @@ namespace LORLANIX.GrouperEngine
 		{
 			if (CACS_INV_TECH_TOTAL_CNT > 1)
 			{
-				// No block lookup is done here; the provincial pass reuses the block variables
-				// loaded by the national pass for the same block number.
+				// The provincial pass reuses the block variables loaded by the national pass for
+				// the same block number, and loads the block itself only when that pass did not.
 				BLOCK_NUM = 1;
 
-				CIHI_UC38_HBAM();
+				if (Variable1 == null)
+				{
+					decimal hold_riw = CACS_RIW;
+					string hold_return_code = CACS_RIW_RETURN_CODE;
+					CIHI_UC40();
+					CACS_RIW = hold_riw;
+					CACS_RIW_RETURN_CODE = hold_return_code;
+				}
+
+				if (Variable1 != null)
+				{
+					CIHI_UC38_HBAM();
+				}
 			}
 		}
 		
 		private void CIHI_UC38_HBAM()
 		{
-			// This reads Variable1 and Variable2 as CIHI_UC40 left them during the national
-			// calculation, because CIHI_UC37_HBAM does not reload the block. It therefore depends
-			// on CIHI_UC36 running before CIHI_UC36_HBAM.
+			// This reads Variable1 and Variable2 as CIHI_UC40 left them, either during the national
+			// calculation or when CIHI_UC37_HBAM loaded the block because that pass did not.
 			if (Variable1.ToUpper() == "CACS_INV_TECH_CATEGORY_CODE" && Variable2.ToUpper() == "CACS_INV_TECH_CATEGORY_CODE")
 			{
 				
