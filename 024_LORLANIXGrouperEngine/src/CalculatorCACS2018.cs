@@ -1595,10 +1595,12 @@ namespace LORLANIX.GrouperEngine
             }
             else
             {
-                // With no block row, the running weight is zeroed and Variable1 and Variable2 stay
-                // unset. UC62066 and UC62348 then read them.
+                // With no block row, the running weight is zeroed and Variable1 and Variable2 are
+                // set to "ZZ", so UC62066 and UC62348 add no interaction factors.
                 CACS_RIW_RETURN_CODE = "86";
                 CACS_RIW = 0;
+                Variable1 = "ZZ";
+                Variable2 = "ZZ";
             }
 
 
