@@ -1353,6 +1353,7 @@ namespace LORLANIX.GrouperEngine
                 // BASE_CACS_RIW then restores the base weight.
                 CACS_RIW_RETURN_CODE = "86";
                 CACS_RIW = 0;
+                Variable1 = "ZZ";
                 return;
             }
             
