@@ -280,8 +280,8 @@ namespace LORLANIX.GrouperEngine
             if (cmgDataHolding.AgeCode == "U" && cmgDataHolding.AgeUnits == -1)
             {
                 mcc_Code = "99";
-                // Only the subpartition is set here. cmg_Code is not assigned on this path, so it
-                // keeps whatever value it held at this point.
+                // cmg_Code is set to 999, as on the other unclassified exits.
+                cmg_Code = "999";
                 mcc_SubPartition_Code = "999";
                 cmg_Return_Code = "02";
                 CMG000();
@@ -656,7 +656,7 @@ namespace LORLANIX.GrouperEngine
             // CMG600 is reached only through gestation splits, not from this loop.
             while (exitLoopInd == false)
             {
-                for (int i = 0; i < 20; i++)
+                for (int i = 0; i < 20 && cmg_Return_Code != "20"; i++)
                 {
                     // Each non-empty intervention is ranked in turn. interv_Used is shared state
                     // that the following steps read.
@@ -789,8 +789,8 @@ namespace LORLANIX.GrouperEngine
             else
             {
                 // A branch with no logic row aborts the whole grouping with code 20, even while
-                // other interventions are still unscanned. The loop in CMG017 still continues
-                // afterwards and can overwrite the results set here.
+                // other interventions are still unscanned. The loop in CMG017 then stops and
+                // CMG026 does not run.
                 mcc_Code = "99";
                 cmg_Code = "999";
                 cmg_Return_Code = "20";
@@ -822,6 +822,8 @@ namespace LORLANIX.GrouperEngine
         }
         private void CMG026()
         {
+            if (cmg_Return_Code == "20")
+                return;
             // Low rank "99" means no intervention was ranked, so branch_Code keeps its diagnosis
             // or newborn value.
             if (low_Rank == "99")
@@ -880,7 +882,7 @@ namespace LORLANIX.GrouperEngine
                 // Each pending split is cleared to "0" before it is tested. A test that matches
                 // writes the code back, so after the loop only the splits that apply remain in
                 // cmgSplitCode.
-                for (int i = 0; i < 7; i++)
+                for (int i = 0; i < 7 && cmg_Return_Code != "22"; i++)
                 {
                     if (cmgSplitCode[i] != "0")
                     {
@@ -888,7 +890,8 @@ namespace LORLANIX.GrouperEngine
                         cmg_Split_Code = cmgSplitCode[i];
                         cmgSplitCode[i] = "0";
                         CMG030();
-                        CMG031();
+                        if (cmg_Return_Code != "22")
+                            CMG031();
                         exitIterationInd = false;
                     }
                 }
@@ -909,8 +912,8 @@ namespace LORLANIX.GrouperEngine
                 mcc_Code = "99";
                 cmg_Code = "999";
                 cmg_Return_Code = "22";
-                // An unknown split type ends grouping with code 22, but CMG031 still runs on the
-                // previous split_Type_Code and the loop continues.
+                // An unknown split type ends grouping with code 22, and the loop in CMG029 stops
+                // without running CMG031.
                 CMG000();
             }
         }
@@ -1112,20 +1115,22 @@ namespace LORLANIX.GrouperEngine
         }
         private void CMG046()
         {
+            if (cmg_Return_Code == "22")
+                return;
             int gestAge=0;
             if (IsNumeric(cmgDataHolding.GestationalAge))
                 gestAge = Convert.ToInt16(cmgDataHolding.GestationalAge.ToString());
-            // Convert.ToInt16 throws if Weight is not an integer that fits. A weight that failed
-            // IsNumeric in CMG103 would reach here for newborns. Non-numeric gestational age
+            // Convert.ToInt16 throws if Weight does not fit in a short. A weight that failed
+            // IsNumeric in CMG103 skips both weight checks below. Non-numeric gestational age
             // counts as 0, which never matches.
             if (((cmgDataHolding.EntryCode == "N") || (cmgDataHolding.AgeCode  == "D" && Convert.ToInt16(cmgDataHolding.AgeUnits) < 29)) && 
-                (Convert.ToInt16(cmgDataHolding.Weight) <= 750 && gestAge > 32) && gestAge < 46)
+                (IsNumeric(cmgDataHolding.Weight) && Convert.ToInt16(cmgDataHolding.Weight) <= 750 && gestAge > 32) && gestAge < 46)
             {
                 cmg_Return_Code = "05";
                 CMG047();
             }
             else if (((cmgDataHolding.EntryCode == "N") || (cmgDataHolding.AgeCode == "D" && Convert.ToInt16(cmgDataHolding.AgeUnits) < 29)) && 
-                (Convert.ToInt16(cmgDataHolding.Weight) > 750 && Convert.ToInt16(cmgDataHolding.Weight) < 999 && gestAge > 32) && gestAge < 46)
+                (IsNumeric(cmgDataHolding.Weight) && Convert.ToInt16(cmgDataHolding.Weight) > 750 && Convert.ToInt16(cmgDataHolding.Weight) < 999 && gestAge > 32) && gestAge < 46)
             {
                 cmg_Return_Code = "05";
                 CMG047();
