@@ -302,6 +302,7 @@ namespace LORLANIX.GrouperEngine
 			if (cmgDataHolding.AgeCode == "U" && cmgDataHolding.AgeUnits == -1)
 			{
 				mcc_Code = "99";
+				cmg_Code = "999";
 				mcc_SubPartition_Code = "999";
 				cmg_Return_Code = "02";
 				CMG000();
@@ -1104,6 +1105,8 @@ namespace LORLANIX.GrouperEngine
 						cmg_Split_Code = cmgSplitCode[i];
 						cmgSplitCode[i] = "0";
 						CMG030();
+						if (cmg_Return_Code == "22")
+							return;
 						CMG031();
 						exitIterationInd = false;
 					}
@@ -1376,16 +1379,16 @@ namespace LORLANIX.GrouperEngine
 
 			// A newborn with a weight under 999 and a gestation from 33 to 45 gets return code 05;
 			// the two weight ranges set the same code. For example, weight 700 and gestation 40
-			// gives 05. A weight that does not parse throws here.
+			// gives 05. A weight that does not parse fails both checks.
 			if ((cmgDataHolding.EntryCode == "N" || (cmgDataHolding.AgeCode == "D" && Convert.ToInt16(cmgDataHolding.AgeUnits) < 29))
-				&& ((Convert.ToInt16(cmgDataHolding.Weight) <= 750) && (wsyear > 32)) && wsyear < 46)
+				&& IsNumeric(cmgDataHolding.Weight) && ((Convert.ToInt16(cmgDataHolding.Weight) <= 750) && (wsyear > 32)) && wsyear < 46)
 			{
 			
 				cmg_Return_Code = "05";
 				CMG047();
 			}
 			else if ((cmgDataHolding.EntryCode == "N" || (cmgDataHolding.AgeCode == "D" && Convert.ToInt16(cmgDataHolding.AgeUnits) < 29))
-				&& (Convert.ToInt16(cmgDataHolding.Weight) > 750 && Convert.ToInt16(cmgDataHolding.Weight) < 999) && (wsyear > 32)
+				&& IsNumeric(cmgDataHolding.Weight) && (Convert.ToInt16(cmgDataHolding.Weight) > 750 && Convert.ToInt16(cmgDataHolding.Weight) < 999) && (wsyear > 32)
 				&& wsyear < 46)
 			{
 				cmg_Return_Code = "05";
