@@ -775,7 +775,7 @@ namespace LORLANIX.GrouperEngine
             CMG_DIAG_TYPE_CODE = "H";
             // The second diagnosis must be one of types 1, 2, 6, W, X or Y and present; IndexOf on
             // "" would return 0, hence the separate blank test.
-            if ("126WXY".IndexOf(diagTypes[1]) >= 0 && diagTypes[1].Trim() != "" && diagCodes[1].Trim() != "" && diagCodes[1] != "ZZZZZZZ")
+            if (diagTypes[1] != null && "126WXY".IndexOf(diagTypes[1]) >= 0 && diagTypes[1].Trim() != "" && diagCodes[1].Trim() != "" && diagCodes[1] != "ZZZZZZZ")
             {
                 DIAG_CODE = diagCodes[1];
                 
