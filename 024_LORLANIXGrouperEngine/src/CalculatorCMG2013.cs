@@ -528,7 +528,7 @@ namespace LORLANIX.GrouperEngine
             // The secondary diagnosis must be present, must not be ZZZZZZZ and must have type 1,
             // 2, 6, W, X or Y. Otherwise the result is 10. The appended space keeps Trim from
             // being called on a null value.
-            if ((!("126WXY".IndexOf(diagTypes[1]) >= 0 && (diagTypes[1] + " ").Trim() != "" && (diagCodes[1] + " ").Trim() != "") || diagCodes[1] == "ZZZZZZZ"))
+            if ((!("126WXY".IndexOf(diagTypes[1] ?? "") >= 0 && (diagTypes[1] + " ").Trim() != "" && (diagCodes[1] + " ").Trim() != "") || diagCodes[1] == "ZZZZZZZ"))
             {
                 CMG_RETURN_CODE = "10";
                 CMG_Exit();
@@ -1108,10 +1108,10 @@ namespace LORLANIX.GrouperEngine
             if ((cmgDataHolding.EntryCode == "N" || (grouper_age_code == "D" && grouper_age_num < 29)))
             {
 
-                if ((!string.IsNullOrEmpty(cmgDataHolding.Weight)))
+                if ((IsNumeric(cmgDataHolding.Weight)))
                 {
                     // Convert.ToInt16 throws if the weight is not numeric or is above 32767. The
-                    // only check before it is for an empty value.
+                    // only check before it is that the weight parses as an integer.
                     if ((Convert.ToInt16(cmgDataHolding.Weight) > 1 && Convert.ToInt16(cmgDataHolding.Weight) < 750 && gestationalAge > 32 && gestationalAge < 46))
                     {
 
