@@ -829,11 +829,11 @@ internal class CalculatorCMG2015
         // an int.
         if (IsNumeric(cmgDataHolding.GestationalAge)) gestationalAge = Convert.ToInt16(cmgDataHolding.GestationalAge.ToString());
         // Flags implausible newborn weight and gestation pairs with code 05, for example weight
-        // 700 at 40 weeks or weight 800 at 38 weeks. A non-empty, non-numeric weight makes Convert
-        // throw here.
+        // 700 at 40 weeks or weight 800 at 38 weeks. A weight that is empty or not numeric skips
+        // this check.
         if (cmgDataHolding.EntryCode=="N" || grouper_age_code=="D" && grouper_age_num < 29)
         {
-			if (!string.IsNullOrEmpty(cmgDataHolding.Weight))
+			if (IsNumeric(cmgDataHolding.Weight))
 			{
                 if (Convert.ToInt16(cmgDataHolding.Weight) > 1 &&
                     Convert.ToInt16(cmgDataHolding.Weight) < 750 &&
