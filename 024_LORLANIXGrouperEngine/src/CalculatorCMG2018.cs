@@ -975,9 +975,9 @@ namespace LORLANIX.GrouperEngine
 
             if (cmgDataHolding.EntryCode == "N" || (grouper_age_code == "D" && grouper_age_num < 29))
             {
-                if (!string.IsNullOrEmpty(cmgDataHolding.Weight))
+                if (IsNumeric(cmgDataHolding.Weight))
                 {
-                    // Convert.ToInt16 throws when the weight is not numeric or is over 32767;
+                    // Convert.ToInt16 throws when the weight is over 32767;
                     // weights from 2 to 749 g with gestation 33 to 45, or 750 to 999 g with
                     // gestation 36 to 45, are flagged "05".
                     if (Convert.ToInt16(cmgDataHolding.Weight) > 1 && Convert.ToInt16(cmgDataHolding.Weight) < 750 && gest_age > 32 && gest_age < 46)
