@@ -1459,16 +1459,17 @@ namespace LORLANIX.GrouperEngine
             if (cmgDataHolding.EntryCode == "N" || (grouper_age_code == "D" && grouper_age_num < 29))
             {
 
-                if (!String.IsNullOrEmpty(cmgDataHolding.Weight))
+                int iWeight;
+                if (!String.IsNullOrEmpty(cmgDataHolding.Weight) && Int32.TryParse(cmgDataHolding.Weight, out iWeight))
                 {
 
                     //Part 1 - weight 749 or less and GA between 32 & 46
-                    if (Convert.ToInt16(cmgDataHolding.Weight) > 1 && Convert.ToInt16(cmgDataHolding.Weight) < 750 && iGestAge1 > 32 && iGestAge1 < 46)
+                    if (iWeight > 1 && iWeight < 750 && iGestAge1 > 32 && iGestAge1 < 46)
 
                         CMG_RETURN_CODE = "05";
 
                     //Part 2 - weight 750 - 999 and GA between 35 & 46
-                    else if (Convert.ToInt16(cmgDataHolding.Weight) > 749 && Convert.ToInt16(cmgDataHolding.Weight) < 1000 && iGestAge1 > 35 && iGestAge1 < 46)
+                    else if (iWeight > 749 && iWeight < 1000 && iGestAge1 > 35 && iGestAge1 < 46)
 
                         CMG_RETURN_CODE = "05";
 
