@@ -394,6 +394,8 @@ namespace LORLANIX.GrouperEngine
 			// subpartition "1".
 			if (index != 1 || mcc_Code != "16" || mcc_Subpartition != "1")     
 				Cmb014(index);
+			else
+				Cmb015(index);
 			
 		}	
 		
