@@ -894,7 +894,8 @@ namespace LORLANIX.GrouperEngine
 
         private void UC64()
         {
-            if (Variable1.ToUpper() == "CACS_INV_TECH_CATEGORY_CODE" && Variable2.ToUpper() == "CACS_INV_TECH_CATEGORY_CODE")
+            if (Variable1 != null && Variable2 != null
+                && Variable1.ToUpper() == "CACS_INV_TECH_CATEGORY_CODE" && Variable2.ToUpper() == "CACS_INV_TECH_CATEGORY_CODE")
             {
                 // Each unordered pair of distinct categories is looked up once, with the smaller
                 // numeric code first so the table needs only one order per pair; for three
