@@ -957,7 +957,7 @@ namespace LORLANIX.GrouperEngine
             {
                 BLOCK_NUM = 1;
                 UC71();
-                UC72();
+                if (!this.IsExit) UC72();
 
             }
         }
