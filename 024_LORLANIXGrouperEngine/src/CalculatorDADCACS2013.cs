@@ -634,7 +634,7 @@ namespace LORLANIX.GrouperEngine
 
                 // The comorbidity level is matched as a substring of the delimited list, so levels
                 // 2, 3 and 4 exclude the record.
-                if ("|2|3|4|".Contains(grouperDataHolding.Comorbidity_Level))
+                if ("|2|3|4|".Contains("|" + grouperDataHolding.Comorbidity_Level + "|"))
                 {
                     IsExit = true;
                     return;
@@ -1026,7 +1026,7 @@ namespace LORLANIX.GrouperEngine
             {
                 BLOCK_NUM = 1;
                 UC71();
-                UC72();
+                if (!IsExit) UC72();
             }
         }
         private void UC72()
