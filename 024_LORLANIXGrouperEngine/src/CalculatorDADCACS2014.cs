@@ -467,10 +467,10 @@ namespace LORLANIX.GrouperEngine
                             case 2: split3 = SplitCode; break;
                             case 3: split4 = SplitCode; break;
                         }
+                        // The search stops at the first eligible intervention that matches
+                        // this split.
+                        break;
                     }
-                    // The break sits outside the match test, so only the first eligible
-                    // intervention is checked for this split.
-                    break;
                 }
             }
         }
@@ -841,6 +841,7 @@ namespace LORLANIX.GrouperEngine
             
             int wminimum_anaesthetic = 9;
             string winterv_code = "8";
+            bool wfound_anaesthetic = false;
 
             CACS_ANAESTHETIC_RETURN_CODE   = "00";
             CACS_ANAESTHETIC_CODE          = "8";
@@ -859,6 +860,7 @@ namespace LORLANIX.GrouperEngine
                 if (dv.Count > 0)
                 {
                     this.CACS_ANAESTHETIC_CODE = dv[0]["cacs_anaesthetic_code"].ToString();
+                    wfound_anaesthetic = true;
                     // The lowest numeric anaesthetic code wins, and its technique code is kept
                     // alongside it.
                     if(int.Parse(this.CACS_ANAESTHETIC_CODE)<wminimum_anaesthetic)
@@ -874,7 +876,8 @@ namespace LORLANIX.GrouperEngine
                     break;
                 }
             }
-            CACS_ANAESTHETIC_CODE      = wminimum_anaesthetic.ToString();
+            if (wfound_anaesthetic && CACS_ANAESTHETIC_RETURN_CODE == "00")
+                CACS_ANAESTHETIC_CODE      = wminimum_anaesthetic.ToString();
             CACS_ANAESTHETIC_TECH_CODE = winterv_code.ToString();
         }
 
