@@ -1148,7 +1148,7 @@ namespace LORLANIX.GrouperEngine
             {
                 BLOCK_NUM = 1;
                 UC62295();
-                UC62296();
+                if (IsExit == false) UC62296();
             }
         }
 
@@ -1170,8 +1170,7 @@ namespace LORLANIX.GrouperEngine
             {
                 CACS_RIW_RETURN_CODE = "86";
                 CACS_RIW = 0.0000M;
-                // Failing to find the block sets IsExit, but UC62296 still runs next with the
-                // Variable values left from any earlier block.
+                // Failing to find the block sets IsExit, and UC62294 then does not run UC62296.
                 IsExit = true;
             }
         }
