@@ -409,7 +409,8 @@ namespace LORLANIX.GrouperEngine
             CACS_CODE = "Z999";
             LOGIC_TYPE_CODE = "7";          // for ambulatory logic type code is set to a default value of 7
             CACS_PARTITION_CODE = "D";
-            CACS_RETURN_CODE = "00";
+            if (CACS_RETURN_CODE != "54")
+                CACS_RETURN_CODE = "00";
             MAC_CODE = "ZZ";
             BRANCH_CODE = "999";
             BRANCH_RANK = "999";
@@ -1161,7 +1162,10 @@ namespace LORLANIX.GrouperEngine
             else
             {
                 // If the interaction block is missing, the weight is zeroed and the exit flag is
-                // set. UC62296 still runs and adds any matching interaction factors.
+                // set. UC62296 still runs but adds no interaction factors.
+                Variable1 = "";
+                Variable2 = "";
+                Variable3 = "";
                 CACS_RIW_RETURN_CODE = "86";
                 CACS_RIW = 0;
                 IsExit = true;
