@@ -129,8 +129,8 @@ namespace LORLANIX.GrouperEngine
 		private void DPGOO5A()	
 		{		
 		 // Codes of 6 or more characters check the first letter and the sixth character. Codes of
-		 // 3 to 6 characters check only the "Z37" prefix. Null or shorter codes get no group in
-		 // this method.
+		 // 3 to 6 characters check only the "Z37" prefix. Null or shorter codes go on to the next
+		 // check.
 		 if (dpgDataHolding.GetDiagnosisCodes[0] != null && dpgDataHolding.GetDiagnosisCodes[0].Length >= 6)
 		 {
 		     if ((dpgDataHolding.GetDiagnosisCodes[0].Substring(0,1) == "O" &&
@@ -157,6 +157,8 @@ namespace LORLANIX.GrouperEngine
 	           else
 		           DPGOO6();
 		    }
+		 else
+		     DPGOO6();
 		}	
 		
 		private void DPGOO6()	
