@@ -152,6 +152,10 @@ namespace LORLANIX.GrouperEngine
                     DPGOO6();
                 }
             }
+            else
+            {
+                DPGOO6();
+            }
         }
         //OO6 Routine
         private void DPGOO6()
