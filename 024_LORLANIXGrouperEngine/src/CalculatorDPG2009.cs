@@ -219,6 +219,10 @@ namespace LORLANIX.GrouperEngine
                         DPG0O6();
                     }
                 }
+                else
+                {
+                    DPG0O6();
+                }
             }
         }
 
@@ -467,7 +471,7 @@ namespace LORLANIX.GrouperEngine
             int Index = 0;
 
             //**** Find codes with valid Anaesthesia Types ****
-            for (Index = 0; Index < dpgDataHolding.GetIntervAnestCodes.GetUpperBound(0); Index++)
+            for (Index = 0; Index <= dpgDataHolding.GetIntervAnestCodes.GetUpperBound(0); Index++)
             {
                 // Null or empty technique entries are skipped.
                 if (dpgDataHolding.GetIntervAnestCodes[Index] != null && !EXIT_ANEST_LOOP && dpgDataHolding.GetIntervAnestCodes[Index].Length > 0)
@@ -524,7 +528,7 @@ namespace LORLANIX.GrouperEngine
         {
             int Index = 0;
 
-            for (Index = 0; Index < dpgDataHolding.GetinterventionCodes.GetUpperBound(0); Index++)
+            for (Index = 0; Index <= dpgDataHolding.GetinterventionCodes.GetUpperBound(0); Index++)
             {
                 if (dpgDataHolding.GetinterventionCodes[Index] != null && dpgDataHolding.GetinterventionCodes[Index].Trim() != "" && !EXIT_INTV_LOOP)
                 {
@@ -617,7 +621,7 @@ namespace LORLANIX.GrouperEngine
                 dpgDataHolding.DPG = "3999";
                 dpgDataHolding.DPGRIW = "0";
                 dpgDataHolding.DPGRIWReturn = "99";
-                DPG020(Index);
+                DPG400();
             }
             
         }
