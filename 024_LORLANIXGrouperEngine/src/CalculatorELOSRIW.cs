@@ -79,9 +79,8 @@ namespace LORLANIX.GrouperEngine
 
         private void InitilizeCalculation()
         {
-            // Convert.ToInt16 throws on non-numeric text before Erw004 can validate it, so
-            // LengthOfStay must already be a whole number here.
-            total_LOS_Days = Convert.ToInt16(cmgDataHolding.LengthOfStay);
+            // Non-numeric text leaves the stay at 0 here, and Erw004 reports it as invalid.
+            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt16(cmgDataHolding.LengthOfStay) : 0;
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -688,14 +687,17 @@ namespace LORLANIX.GrouperEngine
 
         /// <summary>
         /// Stops at the first category with no factor row. That call has already set the "99"/"73"
-        /// outputs, but the chain still continues to Erw027.
+        /// outputs, and the chain then ends in Erw000.
         /// </summary>
         private void Erw025()
         {
             for (int i = 0; i < Total_falgged_intervention; i++)
             {
                 if (Erw026(i))
-                    break;
+                {
+                    Erw000();
+                    return;
+                }
             }
             Erw027();
         }
