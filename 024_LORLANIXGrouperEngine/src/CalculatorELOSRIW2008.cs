@@ -65,9 +65,10 @@ namespace LORLANIX.GrouperEngine
         }
         private void InitilizeCalculation()
         {      
-            // Convert.ToInt16 throws on a non-numeric length of stay or one outside the Int16
-            // range. It does so here, before Erw004 can tag the case with code 97.
-            total_LOS_Days = Convert.ToInt16(cmgDataHolding.LengthOfStay);
+            // A non-numeric length of stay, or one outside the Int16 range, is held here as -1,
+            // so that Erw004 tags the case with code 97.
+            short losDays;
+            total_LOS_Days = Int16.TryParse(cmgDataHolding.LengthOfStay, out losDays) ? losDays : -1;
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;            
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -275,7 +276,7 @@ namespace LORLANIX.GrouperEngine
         private void Erw004()
         {
             //ELOSRIW111
-            if (!(IsNumeric(cmgDataHolding.LengthOfStay)) || Convert.ToInt16(cmgDataHolding.LengthOfStay) < 0)
+            if (!(IsNumeric(cmgDataHolding.LengthOfStay)) || total_LOS_Days < 0)
             {
                 elos_Days = 0;
                 ip_RI_PerDiem = 0;
@@ -521,6 +522,7 @@ namespace LORLANIX.GrouperEngine
             {
 
                 decimal INTERV_OOH_IP_RIW_FACTOR = Convert.ToDecimal(asof_INTERV_OOH_RIWDv[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
+                interv_OOH_IP_RIW_FACTOR = INTERV_OOH_IP_RIW_FACTOR;
                 decimal INTERV_OOH_PD_FACTOR = Convert.ToDecimal(asof_INTERV_OOH_RIWDv[0]["INTERV_OOH_PD_FACTOR"].ToString());
                 decimal INTERV_OOH_OPD_FACTOR = Convert.ToDecimal(asof_INTERV_OOH_RIWDv[0]["INTERV_OOH_OPD_FACTOR"].ToString());
 
@@ -661,15 +663,18 @@ namespace LORLANIX.GrouperEngine
         {
             //ELOSRIW147
             int i = 0;
-            // Setting i to 100 ends the loop when a lookup fails. Erw027 then still runs with the
-            // error values already set, and later steps can overwrite them.
+            // Setting i to 100 ends the loop when a lookup fails. The error values already set
+            // are then written out by Erw000 and the calculation stops.
             while (i < Total_falgged_intervention)
             { 
                 if  (Erw026(i))
                     i = 100;
                 i++;
             }
-            Erw027();
+            if (i > 100)
+                Erw000();
+            else
+                Erw027();
         }
 
         public bool Erw026(int index)
@@ -1175,9 +1180,8 @@ namespace LORLANIX.GrouperEngine
                                            
                 ip_RIW=base_RIW * NEWRIW;
 
-                // interv_OOH_IP_RIW_FACTOR is set only when the out-of-hospital count is zero,
-                // where it becomes 1. After an Erw018 lookup it keeps its default of 0, so this
-                // floor becomes zero.
+                // interv_OOH_IP_RIW_FACTOR is 1 when the out-of-hospital count is zero, and
+                // otherwise holds the factor read in Erw018.
                 if( ip_RIW < base_RIW * interv_OOH_IP_RIW_FACTOR)
                 {
                     ip_RIW = base_RIW * interv_OOH_IP_RIW_FACTOR;
