@@ -74,7 +74,7 @@ namespace LORLANIX.GrouperEngine
         /// </summary>
         private void InitilizeCalculation()
         {
-            total_LOS_Days = Convert.ToInt16(cmgDataHolding.LengthOfStay);
+            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt16(cmgDataHolding.LengthOfStay) : 0;
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -569,12 +569,13 @@ namespace LORLANIX.GrouperEngine
 
         private void Erw018()
         {
-            // These factor values are held in locals only. RIW is set from ip_RIW, which at this
+            // The RIW factor is kept in a field for the floor in Erw046A, and the other factor
+            // values are held in locals only. RIW is set from ip_RIW, which at this
             // point still equals base RIW. If no row exists, the return code is "71".
             DataView IntervOOHRIWDataView = cmgDataAccess.Interv_OOH_RIW(methodology_Year, cmg_Code, cmg_Age_Category_Code, cmgDataHolding.OOHCategory);
             if (IntervOOHRIWDataView.Count != 0)
             {
-                decimal interv_OOH_IP_RIW_FACTOR = Convert.ToDecimal(IntervOOHRIWDataView[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
+                interv_OOH_IP_RIW_FACTOR = Convert.ToDecimal(IntervOOHRIWDataView[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
                 decimal interv_OOH_PD_FACTOR = Convert.ToDecimal(IntervOOHRIWDataView[0]["INTERV_OOH_PD_FACTOR"].ToString());
                 decimal interv_OOH_OPD_FACTOR = Convert.ToDecimal(IntervOOHRIWDataView[0]["INTERV_OOH_OPD_FACTOR"].ToString());
 
@@ -988,14 +989,19 @@ namespace LORLANIX.GrouperEngine
         {
             // One lookup runs per distinct category. Setting i to 100 ends the loop at the first
             // category with no row, which has already marked the case "99" with return code "73".
+            bool blnError = false;
             for (int i = 0; i < Total_falgged_intervention; i++)
             {
                 if (Erw026(i))
                 {
+                    blnError = true;
                     i = 100;
                 }
             }
-            Erw027();
+            if (blnError)
+                Erw000();
+            else
+                Erw027();
         }
 
 
