@@ -106,7 +106,7 @@ namespace LORLANIX.GrouperEngine
 		
 		private void InitilizeCalculation()
 		{
-			total_LOS_Days = System.Convert.ToInt16(cmgDataHolding.LengthOfStay);
+			if (!System.Int32.TryParse(cmgDataHolding.LengthOfStay, out total_LOS_Days)) total_LOS_Days = 0;
 			intervention_OOH_Count = System.Convert.ToInt32(cmgDataHolding.OOHCount);
 			methodology_Year = cmgDataHolding.GrouperYear;
 			cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -662,6 +662,7 @@ namespace LORLANIX.GrouperEngine
 				decimal interv_OOH_PD_FACTOR;
 				decimal interv_OOH_OPD_FACTOR;
 				interv_OOH_IP_RIW_FACTOR = System.Convert.ToDecimal(da2[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
+				this.interv_OOH_IP_RIW_FACTOR = interv_OOH_IP_RIW_FACTOR;
 				interv_OOH_PD_FACTOR = System.Convert.ToDecimal(da2[0]["INTERV_OOH_PD_FACTOR"].ToString());
 				interv_OOH_OPD_FACTOR = System.Convert.ToDecimal(da2[0]["INTERV_OOH_OPD_FACTOR"].ToString());
 				interv_OOH_ELOS_FACTOR = System.Convert.ToDecimal(da2[0]["INTERV_OOH_ELOS_FACTOR"].ToString());
@@ -813,14 +814,16 @@ namespace LORLANIX.GrouperEngine
 		
 		private void Erw025()
 		{
-			// Any failed lookup pushes i to 100 to stop the loop. Erw027 still runs afterwards and
-			// may overwrite the return code "73" set in Erw026.
+			// Any failed lookup pushes i to 100 to stop the loop, and the result is then output
+			// with the return code "73" set in Erw026.
+			bool tempLookupFailed = false;
 			for (int i = 0; i < Total_falgged_intervention; i++)
 			{
 				
-				if (Erw026(i)) i = 100;
+				if (Erw026(i)) { tempLookupFailed = true; i = 100; }
 			}
-			Erw027();
+			if (tempLookupFailed) Erw000();
+			else Erw027();
 		}
 		
 		public bool Erw026(int index)
