@@ -84,7 +84,7 @@ namespace LORLANIX.GrouperEngine
         }
         private void InitilizeCalculation()
         {
-            total_LOS_Days = Convert.ToInt16(cmgDataHolding.LengthOfStay);
+            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt16(cmgDataHolding.LengthOfStay) : 0;
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -570,7 +570,7 @@ namespace LORLANIX.GrouperEngine
         {
             ip_RIW = ROUND(base_RIW + pre_Delivery_Days * outlier_PerDiem, 4);
             pre_Delivery_Flag = "Y";
-            ip_PerDiem  = perDiem;
+            ip_RI_PerDiem = perDiem;
             UC22();
         }
         private void UC22()
@@ -1011,7 +1011,7 @@ namespace LORLANIX.GrouperEngine
             for (int i = 0; i < a; i++)
             {
                 if (aFlag){
-                    vlue1 = flagged_interv_Category_Code[i];
+                    vlue1 = flagged_Interv_Category_Code[i];
                 }else{
                      vlue1 = value1;
                 }               
@@ -1019,7 +1019,7 @@ namespace LORLANIX.GrouperEngine
                 {
                     if (eFlag)
                     {
-                        vlue2 = flagged_interv_Category_Code[j];
+                        vlue2 = flagged_Interv_Category_Code[j];
                     }
                     else
                     {
