@@ -90,7 +90,7 @@ namespace LORLANIX.GrouperEngine {
 
 		private void InitilizeCalculation() {
 
-			total_LOS_Days=Convert.ToInt16(cmgDataHolding.LengthOfStay);
+			total_LOS_Days=IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt32(cmgDataHolding.LengthOfStay) : -1;
 			intervention_OOH_Count=Convert.ToInt32(cmgDataHolding.OOHCount);
 			methodology_Year=cmgDataHolding.GrouperYear;
 			cmg_Age_Category_Code=cmgDataHolding.AgeCategoryCode;
@@ -947,14 +947,14 @@ namespace LORLANIX.GrouperEngine {
 			// instead of raising an error code.
 			for(int i=0;i<iSize1;i++){
 				if(IsLoop1){
-					Interv_Var1=flagged_interv_Category_Code[i];
+					Interv_Var1=flagged_Interv_Category_Code[i];
 				}else{
 					Interv_Var1=value1;
 				}
 
 				for(int j=0;j<iSize2;j++){
 					if(IsLoop2){
-						Interv_Var2=flagged_interv_Category_Code[j];
+						Interv_Var2=flagged_Interv_Category_Code[j];
 					}else{
 						Interv_Var2=value2;
 					}
