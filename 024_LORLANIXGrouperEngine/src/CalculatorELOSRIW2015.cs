@@ -49,7 +49,7 @@ namespace LORLANIX.GrouperEngine
         /// </summary>
         private void InitilizeCalculation()
         {
-            total_LOS_Days = Convert.ToInt16(cmgDataHolding.LengthOfStay);
+            int.TryParse(cmgDataHolding.LengthOfStay, out total_LOS_Days);
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -408,6 +408,7 @@ namespace LORLANIX.GrouperEngine
             if (dt_Interv_OOH_RIW.Count != 0)
             {
                 decimal OOH_IP_RIW_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
+                interv_OOH_IP_RIW_FACTOR = OOH_IP_RIW_FACTOR;
                 decimal OOH_PD_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_PD_FACTOR"].ToString());
                 decimal OOH_OPD_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_OPD_FACTOR"].ToString());
                 interv_OOH_ELOS_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_ELOS_FACTOR"].ToString());
