@@ -89,9 +89,8 @@ namespace LORLANIX.GrouperEngine
         /// </summary>
         private void InitilizeCalculation()
         {
-            // Convert.ToInt16 throws for stays above 32767 or non-numeric text, before UC39 can
-            // set code 97.
-            total_LOS_Days = Convert.ToInt16(cmgDataHolding.LengthOfStay);
+            // A stay that does not parse leaves total_LOS_Days at 0, and UC39 then sets code 97.
+            int.TryParse(cmgDataHolding.LengthOfStay, out total_LOS_Days);
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
 
