@@ -75,9 +75,9 @@ namespace LORLANIX.GrouperEngine
         #region Call Methods
         private void InitilizeCalculation()
         {
-            // Convert.ToInt16 throws when the length of stay is not numeric or is above 32767,
-            // before the validation in UC62256 runs.
-            total_LOS_Days = Convert.ToInt16(cmgDataHolding.LengthOfStay);
+            // A length of stay that does not parse leaves 0 here; the validation in UC62256
+            // reports it.
+            int.TryParse(cmgDataHolding.LengthOfStay, out total_LOS_Days);
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
