@@ -81,8 +81,8 @@ namespace LORLANIX.GrouperEngine
 
             string epi = "";
             number_Intervention_Episodes = 0;
-            // Counts distinct episode ids by substring search in a comma list, so an id that
-            // appears inside an earlier one (e.g. "1" after "12") is not counted again.
+            // Counts distinct non-empty episode ids by whole-entry match in a comma list, so an
+            // id that appears inside an earlier one (e.g. "1" after "12") is still counted.
             for (int j = 0; j <= InterventionEpisodes.GetUpperBound(0); j++)
             {
                 if (InterventionEpisodes[j] == null)
@@ -91,7 +91,7 @@ namespace LORLANIX.GrouperEngine
                     InterventionEpisodes[j] = "";
                 }
                 
-                if (epi.Contains(InterventionEpisodes[j].ToString())==false)
+                if (InterventionEpisodes[j] != "" && (epi + ",").Contains("," + InterventionEpisodes[j].ToString() + ",")==false)
                 {
                     number_Intervention_Episodes++;
                     epi = epi + "," + InterventionEpisodes[j].ToString();
@@ -264,7 +264,7 @@ namespace LORLANIX.GrouperEngine
                 i++;
 
                 //make sure only check an episode once
-                if (epi.Contains(test_intervention_episode_id))
+                if ((epi + ",").Contains("," + test_intervention_episode_id + ","))
                     continue;
                 else
                     epi = epi + "," + test_intervention_episode_id.ToString();
