@@ -122,9 +122,8 @@ namespace LORLANIX.GrouperEngine
 
         private void IOH004()
         {
-            // Stops at the first blank code, so codes after a gap are never checked; the strict
-            // less-than also leaves out the last element.
-            for (int i = intervCodes.GetLowerBound(0); i < intervCodes.GetUpperBound(0); i++)
+            // Stops at the first blank code, so codes after a gap are never checked.
+            for (int i = intervCodes.GetLowerBound(0); i <= intervCodes.GetUpperBound(0); i++)
             {
                 if (String.IsNullOrEmpty(intervCodes[i]) || (i == 20))
                 {
