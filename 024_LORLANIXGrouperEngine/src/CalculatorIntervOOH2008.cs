@@ -149,7 +149,7 @@ namespace LORLANIX.GrouperEngine
 
         private void IOH003A()
         {
-            for (int i = intervCodes.GetLowerBound(0); i < intervCodes.GetUpperBound(0); i++)
+            for (int i = intervCodes.GetLowerBound(0); i <= intervCodes.GetUpperBound(0); i++)
             {
                 // Codes with attribute "A" are blanked so IOH004 skips them; this runs before the
                 // scan so they can never set a flag.
@@ -164,7 +164,7 @@ namespace LORLANIX.GrouperEngine
         private void IOH004()
         {
             
-            for (int i = intervCodes.GetLowerBound(0); i < intervCodes.GetUpperBound(0); i++)
+            for (int i = intervCodes.GetLowerBound(0); i <= intervCodes.GetUpperBound(0); i++)
             {
                 if (i == 20)
                 {
