@@ -60,6 +60,7 @@ namespace LORLANIX.GrouperEngine
             }
             else
             {
+                conn.Close();
                 return false;
             }
 
@@ -74,7 +75,14 @@ namespace LORLANIX.GrouperEngine
             }
 
             da.SelectCommand = cmd;
-            da.Fill(ds, "TestDate");
+            try
+            {
+                da.Fill(ds, "TestDate");
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             ds.Dispose();
 
