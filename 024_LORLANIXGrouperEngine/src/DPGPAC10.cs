@@ -242,7 +242,7 @@ namespace LORLANIX.GrouperEngine
 			int hspt = 0;
 			
 			//Add all unique interventiocns into a string for parsing
-			for (i = 0; i < interv.GetUpperBound(0); i++) {
+			for (i = 0; i <= interv.GetUpperBound(0); i++) {
 				if (!string.IsNullOrEmpty(interv[i])) {
 					if (interv[i].Trim() != "") {
 						if (hspt == 0) {
