@@ -85,6 +85,8 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             string dataTableName,
             SqlCommandBuilder cb) {
 
+            if (ds.Tables[dataTableName] != null) ds.Tables[dataTableName].Clear();
+
             SqlCommand cmdSelect = new SqlCommand(SQLSelect, dcMain.MainConnection());
             cmdSelect.CommandTimeout = 30;
             da.SelectCommand = cmdSelect;
@@ -2213,6 +2215,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
         public DataView CACS_AgeSplit(string GrouperYear, string CACSSplit2, int AgeUnits) {
             CorrectAgeUnits();
+            if (mainDataHolding.InstType == "5" && mainDataHolding.AgeCode != "Y") AgeUnits = mainDataHolding.AgeUnits;
             DataView myView = new DataView();
 
             //Create a dataset
