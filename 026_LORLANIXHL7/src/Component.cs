@@ -41,11 +41,11 @@ namespace LORLANIX.HL7
         protected override SubComponent New(HPath path)
         {
             SubComponent subComponent = null;
-            // Pads with blank subcomponents up to the requested number. Because the loop runs
-            // while i is at most path.SubComponent, it adds one more than the 1-based index needs.
-            // For example, with Count 0 and SubComponent 2, three are added. Returns the last one
+            // Pads with blank subcomponents up to the requested number. The loop runs while i is
+            // less than path.SubComponent, so it adds exactly as many as the 1-based index needs.
+            // For example, with Count 0 and SubComponent 2, two are added. Returns the last one
             // added, or null if none were added.
-            for (var i = Count; i <= path.SubComponent; i++)
+            for (var i = Count; i < path.SubComponent; i++)
             {
                 subComponent = LORLANIX.HL7.SubComponent.Blank(Separators);
                 Add(subComponent);
