@@ -50,9 +50,9 @@ namespace LORLANIX.HL7
         protected override Repeat New(HPath path)
         {
             Repeat repeat = null;
-            // Like Component.New, this inclusive loop adds one more repeat than the 1-based index
+            // This loop adds repeats until the field holds as many as the 1-based index
             // needs. Each new repeat carries a blank component and subcomponent.
-            for (var i = Count; i <= path.Repeat; i++)
+            for (var i = Count; i < path.Repeat; i++)
             {
                 repeat = new Repeat(new Component(SubComponent.Blank(Separators)));
                 Add(repeat);
