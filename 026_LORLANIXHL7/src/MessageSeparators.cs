@@ -39,6 +39,7 @@ namespace LORLANIX.HL7
                 var xmit = msh.ToCharArray(3, len);
 
                 var seps = DefaultSeparators.ToArray();
+                Array.Resize(ref seps, Math.Max(seps.Length, xmit.Length));
                 // Characters that were read override the defaults by position, so short headers
                 // keep the default separators for the later slots.
                 xmit.CopyTo(seps, 0);
