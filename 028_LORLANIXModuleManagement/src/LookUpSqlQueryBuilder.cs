@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
@@ -259,7 +260,7 @@ public abstract class LookUpSqlQueryBuilder
         StringBuilder result = new StringBuilder();
         result.Append(fieldLookup.FieldLookUpLayout.ValidFromColumn);
         result.Append(" <= ");
-        result.Append(cCommonMethods.FormatVarchar(fieldLookup.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+        result.Append(cCommonMethods.FormatVarchar(fieldLookup.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
         return result.ToString();
     }
 
@@ -268,7 +269,7 @@ public abstract class LookUpSqlQueryBuilder
         StringBuilder result = new StringBuilder();
         result.Append(fieldLookup.FieldLookUpLayout.ValidToColumn);
         result.Append(" >= ");
-        result.Append(cCommonMethods.FormatVarchar(fieldLookup.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+        result.Append(cCommonMethods.FormatVarchar(fieldLookup.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
         return result.ToString();
     }
 
@@ -310,10 +311,16 @@ public abstract class LookUpSqlQueryBuilder
         filter.Append(fieldLookup.FieldLookUpLayout.ListFilterLinkColumn);
         filter.Append(" = ");
         filter.Append(cCommonMethods.ParseLong(GetFilterListValue(fieldElement)));
-        filter.Append(" and ");
-        filter.Append(CriteriaValidFrom(fieldLookup));
-        filter.Append(" and ");
-        filter.Append(CriteriaValidTo(fieldLookup));
+        if (fieldLookup.FieldLookUpLayout.ValidFromColumn.Length > 0)
+        {
+            filter.Append(" and ");
+            filter.Append(CriteriaValidFrom(fieldLookup));
+        }
+        if (fieldLookup.FieldLookUpLayout.ValidToColumn.Length > 0)
+        {
+            filter.Append(" and ");
+            filter.Append(CriteriaValidTo(fieldLookup));
+        }
         filter.Append(") ");
         return filter.ToString();
     }
