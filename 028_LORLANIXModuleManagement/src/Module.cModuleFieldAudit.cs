@@ -94,7 +94,11 @@ namespace LORLANIX.ModuleManagement
             if (fieldElement != null && fieldElement.FieldDetail.AuditElement == 1)
             {
                 // Check if values are the same !
-                if (fieldElement[eFieldValueKey.Original] == fieldElement[eFieldValueKey.System]) return;
+                if (fieldElement[eFieldValueKey.Original] == fieldElement[eFieldValueKey.System])
+                {
+                    ModuleFieldAuditItems.RemoveAll(i => i.Key == $"{fieldElement.FieldDetail.FieldID}_{fieldElement.OccurrenceNumber}");
+                    return;
+                }
                 // Original value
                 string key = $"{fieldElement.FieldDetail.FieldID}_{fieldElement.OccurrenceNumber}";
                 // Repeat edits to the same field and occurrence update the existing item in place,
