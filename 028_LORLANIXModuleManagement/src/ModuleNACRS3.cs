@@ -322,7 +322,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IVerifyType Verify(IMessages messages, eVerifyLevel verifyLevel, eEditLibrary editLibrary)
         {
-            return this.Verify(this.Messages, verifyLevel, editLibrary, true);
+            return this.Verify(messages, verifyLevel, editLibrary, true);
         }
 
         /// <summary>
