@@ -218,9 +218,8 @@ namespace LORLANIX.ModuleManagement
 
             Fields["FK2080902"].FieldElements[1][eFieldValueKey.System] = count.ToString();
 
-            // Unlike the other three groups, this count is written back into the same field it was
-            // counted from.
-            count = cCommonMethods.ParseInteger(Fields["FK2081102"].FieldEdits().Count.ToString());
+            // As with the other three groups, this count is written to the group's count field.
+            count = cCommonMethods.ParseInteger(Fields["FK2081103"].FieldEdits().Count.ToString());
             if (count == 1 && Fields["FK2081106"].FieldElements[1][eFieldValueKey.Validate].ToString().Trim().Length == 0)
             {
                 count = 0;
