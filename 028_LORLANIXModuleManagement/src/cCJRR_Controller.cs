@@ -295,11 +295,11 @@ namespace LORLANIX.ModuleManagement
                 // stands in as the fill test for that record type.
                 if (Module.ModuleElement.ModuleType == eModuleType.NACRS)
                 {
-                    fShow = cCommonMethods.ParseLong(bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
+                    fShow = bufferFieldValue != null && cCommonMethods.ParseLong(bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
                 }
                 else
                 {
-                    fShow = cCommonMethods.ParseLong(bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
+                    fShow = bufferFieldValue != null && cCommonMethods.ParseLong(bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
                 }
 
                 if (bufferFieldValue != null & fShow)
