@@ -226,7 +226,7 @@ namespace LORLANIX.ModuleManagement {
 					return 27009;//high
 				}
 				else if (fimAtIndex <= 2 && count != 0 )
-				{ return 27007;//critical low
+				{ return 27008;
 				}
 				else {
 					return 27007;//critical low
