@@ -178,9 +178,9 @@ namespace LORLANIX.ModuleManagement {
             if (cCommonMethods.GetFieldValidValue(Module, "FK700902", 1) == "5")
                 return 337310;
 
-            // FK703657 and FK703654 are not in this completeness check. When either is empty it is
-            // parsed here as it stands, and it can decide the result below.
-            if (FK701002.Length == 0 || FK701004.Length == 0 || FK701052.Length == 0 || FK701053.Length == 0 || FK702002.Length == 0 || FK702102.Length == 0 || FK702119.Length == 0 || FK702423.Length == 0 || FK702424.Length == 0 || FK703103.Length == 0 || FK703152.Length == 0) return 0;
+            // FK703657 is not in this completeness check. When it is empty it is parsed here as it
+            // stands, and it can decide the result below.
+            if (FK701002.Length == 0 || FK701004.Length == 0 || FK701052.Length == 0 || FK701053.Length == 0 || FK702002.Length == 0 || FK702102.Length == 0 || FK702119.Length == 0 || FK702423.Length == 0 || FK702424.Length == 0 || FK703103.Length == 0 || FK703152.Length == 0 || FK703654.Length == 0) return 0;
 
             int Balance = cCommonMethods.ParseInteger(FK702424);
             int Falls = cCommonMethods.ParseInteger(FK703103);
