@@ -181,8 +181,8 @@ namespace LORLANIX.ModuleManagement
         }
 
         /// <summary>
-        /// Age in years from the day difference divided by 365.25 and rounded to the nearest year,
-        /// so 84.6 becomes 85 and crosses the FRS threshold of 85. The sign depends on the argument
+        /// Age in completed years from the day difference divided by 365.25, truncated, so 84.6
+        /// stays 84 and does not cross the FRS threshold of 85. The sign depends on the argument
         /// order in DateDiffDays.
         /// </summary>
         private void Calculate_T_AGE()
@@ -199,7 +199,7 @@ namespace LORLANIX.ModuleManagement
 
             double GetAge = cCommonMethods.DateDiffDays(FK700252, FK700113) / 365.25;
 
-            T_AGE = (int)Math.Round(GetAge);
+            T_AGE = (int)Math.Truncate(GetAge);
         }
 
         /// <summary>
