@@ -293,7 +293,7 @@ namespace LORLANIX.ModuleManagement {
 
             x_eatng = 0;
             // x_intake must already be set by Set_x_intake, or this reads the value left by Clear.
-            if (z1 == "6" || z1 == "7" || z1 == "8" || z1 == "5" || x_intake == 1) {
+            if (z1 == "6" || z1 == "7" || z1 == "8" || (z1 == "5" && x_intake == 1)) {
                 x_eatng = 3; //J1970 Eating is a [3] if PEG or has IV oFood intake is a [3] if it is a [6, 7, 8] OR food intake is [5] AND feed tube use is 3 days or more, or PEG/NG
             } else if (z == "4" || z == "5" || z == "6" || z == "8") {
                 x_eatng = 3; //J1910 Self-performance of eating is a [3] if it is a [4,5,6, 8]
