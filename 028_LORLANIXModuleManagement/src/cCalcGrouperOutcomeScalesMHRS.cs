@@ -485,6 +485,7 @@ namespace LORLANIX.ModuleManagement
         private void CalculateOutcomeScales_DSI()
         {
             DSI = "";
+            DSI_ESP = -1;
 
             string DSI_1 = cCommonMethods.GetFieldValidValue(Module, "FK300701", 1);
             string DSI_2 = cCommonMethods.GetFieldValidValue(Module, "FK300704", 1);
@@ -499,8 +500,8 @@ namespace LORLANIX.ModuleManagement
             int iDSI_4 = cCommonMethods.ParseInteger(DSI_4);
             int iDSI_5 = cCommonMethods.ParseInteger(DSI_5);
 
-            // DSI_ESP is reset only after the numeric check. An early return above keeps the
-            // DSI_ESP from an earlier run, while DSI is already "".
+            // DSI_ESP is reset at the start, so an early return above leaves it at -1 and DSI
+            // as "".
             DSI_ESP = -1;
 
             if (iDSI_1 < 4 && iDSI_2 < 4 && iDSI_3 < 4 && iDSI_4 < 4 && iDSI_5 < 4)
