@@ -116,7 +116,7 @@ namespace LORLANIX.EditsRules
                     }
                 }
             }
-            return new cStateResult(field, 1, iFieldEnabled, status, true);
+            return new cStateResult(field, 1, iFieldEnabled, status, iFieldEnabled == eFieldEnabled.Disable);
         }
 
     }
