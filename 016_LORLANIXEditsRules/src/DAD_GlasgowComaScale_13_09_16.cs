@@ -10,9 +10,9 @@ namespace LORLANIX.EditsRules
     public class DAD_GlasgowComaScale_13_09_16 : cEdit
     {
         /// <summary>
-        /// The code passed to the base class is "13 09 06", even though the class name ends in 16.
+        /// The code passed to the base class is "13 09 16", matching the class name.
         /// </summary>
-        public DAD_GlasgowComaScale_13_09_16(IModule module, bool externalOccurrence = false) : base(module, "13 09 06", externalOccurrence)
+        public DAD_GlasgowComaScale_13_09_16(IModule module, bool externalOccurrence = false) : base(module, "13 09 16", externalOccurrence)
         {
         }
 
