@@ -3,12 +3,12 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
 	/// <summary>
-	/// The class name says 20_10_05, but the rule code passed to the base class is "20 10 15". Code
-	/// that looks up this rule must use "20 10 15".
+	/// The rule code passed to the base class is "20 10 05", matching the class name and the method
+	/// it calls.
 	/// </summary>
 	public class DAD_ProductNum_20_10_05 : cEdit
 	{
-		public DAD_ProductNum_20_10_05(IModule module, bool externalOccurrence) : base(module, "20 10 15", externalOccurrence)
+		public DAD_ProductNum_20_10_05(IModule module, bool externalOccurrence) : base(module, "20 10 05", externalOccurrence)
 		{
 		}
 
