@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// DAD_NB_Ancillary_03_11_05
         /// </summary>
         public DAD_NB_Ancillary_03_11_05(IModule module, bool externalOccurrence)
-            : base(module, "03 03 16 NB", externalOccurrence)
+            : base(module, "03 11 05 NB", externalOccurrence)
         {
         }
 
