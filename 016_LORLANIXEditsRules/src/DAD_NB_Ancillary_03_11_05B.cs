@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// DAD_NB_Ancillary_03_11_05B
         /// </summary>
         public DAD_NB_Ancillary_03_11_05B(IModule module, bool externalOccurrence)
-            : base(module, "03 03 16 NB", externalOccurrence)
+            : base(module, "03 11 05B NB", externalOccurrence)
         {
         }
 
