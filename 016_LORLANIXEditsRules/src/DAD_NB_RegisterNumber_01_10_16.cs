@@ -3,12 +3,12 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Its code string ends in "ON", not "NB", so its messages carry that code.
+    /// Register-number edit 01 10 16 for New Brunswick, under its own code "01 10 16 NB".
     /// </summary>
     public class DAD_NB_RegisterNumber_01_10_16 : cEdit
     {
         public DAD_NB_RegisterNumber_01_10_16(IModule module, bool externalOccurrence = false)
-                : base (module, "01 10 16 ON", externalOccurrence)     
+                : base (module, "01 10 16 NB", externalOccurrence)     
         { }
 
         /// <summary>
