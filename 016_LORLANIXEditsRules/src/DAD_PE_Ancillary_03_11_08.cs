@@ -3,13 +3,13 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// This class also reports under "03 01 09 PE", and it checks ancillary fields FK10211 through
-    /// FK10214.
+    /// This class reports under its own code "03 11 08 PE", and it checks ancillary fields FK10211
+    /// through FK10214.
     /// </summary>
     public class DAD_PE_Ancillary_03_11_08 : cEdit
     {
         public DAD_PE_Ancillary_03_11_08(IModule module, bool externalOccurrence)
-            : base(module, "03 01 09 PE", externalOccurrence)
+            : base(module, "03 11 08 PE", externalOccurrence)
         {
         }
 
