@@ -288,6 +288,21 @@ namespace EditsRules.Tests
             Assert.Contains(messages, m => m.MessageKey == "AB03 20 08");
         }
 
+        [Fact]
+        public void DadInstitutionNumberRunsEachPeiEditUnderItsOwnKey()
+        {
+            // A 2015 PEI record (institution 1xxxx) with ancillary field 11 filled, which PEI may not submit, admit category N
+            // and main patient service 10: the PE edits each keep their own key, so none is dropped beside the health-card edits.
+            IFields fields = Fake<IFields>.With(new Dictionary<string, object> { [FieldKeysDAD.InstitutionNumber] = DadField("10001"),
+                                                                                  [FieldKeysDAD.AncillaryField11] = DadField("X"), ["FK10305"] = DadField("N"),
+                                                                                  ["FK10903"] = DadField("10"), ["*"] = DadField("") });
+            IRecordElement record = Fake<IRecordElement>.With(new Dictionary<string, object> { ["FiscalYear"] = 2015, ["RecordState"] = eRecordState.Edit });
+            cMessages messages = new cMessages();
+            new DAD_InstitutionNumber_Edits(DadRecord(fields, record)).Validate(0, messages);
+            Assert.Contains(messages, m => m.MessageKey == "PE03 11 08");
+            Assert.Contains(messages, m => m.MessageKey == "PE07 01 52");
+        }
+
         [Theory]
         [InlineData("1", "20130507", false)]
         [InlineData("", "20130507", true)]
