@@ -812,7 +812,7 @@ namespace LORLANIX.GrouperEngine
             }
             HIG_OOH_FLAG = 1;
 
-            for (int i = 0; i < intervOOH.GetUpperBound(0); i++)
+            for (int i = 0; i <= intervOOH.GetUpperBound(0); i++)
             {
                 if ((intervOOH[i] != "Y") && (!String.IsNullOrEmpty(intervCodes[i])))
                 {
@@ -892,7 +892,7 @@ namespace LORLANIX.GrouperEngine
 
             HIG_FI_TOTAL_CNT = 0;
 
-            for (int i = 0; i < higDataHolding.FlaggedInterventionCategoryCode.GetUpperBound(0); i++)
+            for (int i = 0; i <= higDataHolding.FlaggedInterventionCategoryCode.GetUpperBound(0); i++)
             {
                 if (String.IsNullOrEmpty(higDataHolding.FlaggedInterventionCategoryCode[i]))
                     continue;

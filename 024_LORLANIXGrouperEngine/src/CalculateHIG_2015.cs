@@ -834,7 +834,7 @@ namespace LORLANIX.GrouperEngine
 			{
 				HIG_OOH_FLAG = 1;
 				//if any of the OOH intervention is non-invasive, OOH factors not eligible.
-				for (int i = 0; i < intervOOH.GetUpperBound(0); i++)
+				for (int i = 0; i <= intervOOH.GetUpperBound(0); i++)
 				{
 					if ((intervOOH[i] != "Y") && !string.IsNullOrEmpty(intervCodes[i]))
 					{
@@ -922,8 +922,8 @@ namespace LORLANIX.GrouperEngine
 			decimal PD_Factor;
 			decimal OPD_Factor;
 			
-			// The last slot is never read. Categories O, P and Q are neither counted nor adjusted.
-			for (int i = 0; i < higDataHolding.FlaggedInterventionCategoryCode.GetUpperBound(0); i++)
+			// Every slot is read. Categories O, P and Q are neither counted nor adjusted.
+			for (int i = 0; i <= higDataHolding.FlaggedInterventionCategoryCode.GetUpperBound(0); i++)
 			{
 				if(!string.IsNullOrEmpty(higDataHolding.FlaggedInterventionCategoryCode[i]))
 				{
