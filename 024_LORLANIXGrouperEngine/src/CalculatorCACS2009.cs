@@ -432,7 +432,7 @@ namespace LORLANIX.GrouperEngine {
             string cacsSplit2 = "";
             if (cacsCell != "3000") {
                 IdentifyMajorInvestigativeTech();
-            } else if ("M|F".Contains(cDiagGender) && cDiagGender != grouperDataHolding.Gender) {
+            } else if ((cDiagGender == "M" || cDiagGender == "F") && cDiagGender != grouperDataHolding.Gender) {
                 cacsCell = "9990";
                 IdentifyMajorInvestigativeTech();
             } else {

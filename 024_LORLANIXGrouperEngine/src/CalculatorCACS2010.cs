@@ -583,7 +583,7 @@ namespace LORLANIX.GrouperEngine
 			}
 			//If DiagGender is Male or Female and DiagnosisGender <> Patient's Gender
 			//set the CACS cell to 9990
-			else if (("M|F".Contains(cDiagGender)) && (cDiagGender != grouperDataHolding.Gender))
+			else if ((cDiagGender == "M" || cDiagGender == "F") && (cDiagGender != grouperDataHolding.Gender))
 			{
 				cacsCell = "9990";
 				IdentifyMajorInvestigativeTech();
