@@ -676,7 +676,7 @@ namespace LORLANIX.GrouperEngine
 			}
 
 			//If Investigative Technology occured (Major Invest. <> 0)
-			if (("7000|7010|7020".Contains(cacsCell)) && (investTech != "0"))
+			if ((cacsCell != null) && ("7000|7010|7020".Contains(cacsCell)) && (investTech != "0"))
 			{
 				cacsCell = "9990";
 			}
@@ -695,7 +695,7 @@ namespace LORLANIX.GrouperEngine
 			}
 
 			//Now set the cacs_intervention_code variable
-			if ("7031|7032|7033".Contains(cacsCell))
+			if (cacsCell != null && "7031|7032|7033".Contains(cacsCell))
 			{
 				CACS_INTERVENTION_CODE = MAJOR_INVESTIGATIVE_TECHNOLOGY_INTERVENTION;
 				// Once the technology level is folded into the cell, the weight lookup uses level
