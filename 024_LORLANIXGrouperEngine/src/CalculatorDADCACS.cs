@@ -542,9 +542,8 @@ namespace LORLANIX.GrouperEngine
                 }
             }
             catch { }
-            // A blank comorbidity level matches too, since an empty string is contained in any
-            // string; a null one throws outside a try.
-            if ("|2|3|4|".Contains(grouperDataHolding.Comorbidity_Level))
+            // Only the whole levels 2, 3 and 4 match; a blank or null level does not.
+            if ("|2|3|4|".Contains("|" + grouperDataHolding.Comorbidity_Level + "|"))
             {
                 IsExit = true;
                 return;

@@ -603,9 +603,8 @@ namespace LORLANIX.GrouperEngine
                 }
                 catch { }
 
-                // This is a substring test. An empty Comorbidity_Level is contained in any string
-                // and so also exits, and a null value makes Contains throw.
-                if ("|2|3|4|".Contains(grouperDataHolding.Comorbidity_Level))
+                // Only the whole levels 2, 3 and 4 exit; a blank or null level does not.
+                if ("|2|3|4|".Contains("|" + grouperDataHolding.Comorbidity_Level + "|"))
                 {
                     IsExit = true;
                     return;
