@@ -1095,6 +1095,8 @@ namespace LORLANIX.GrouperEngine
             {
                 CACS_RIW_RETURN_CODE = "86";
                 CACS_RIW = 0;
+                Variable1 = "ZZ";
+                Variable2 = "ZZ";
             }
 
 

@@ -1318,6 +1318,8 @@ namespace LORLANIX.GrouperEngine
 			{
 				CACS_RIW_RETURN_CODE = "86";
 				CACS_RIW = 0;
+				Variable1 = "ZZ";
+				Variable2 = "ZZ";
 			}
 
 		}//End of routsine

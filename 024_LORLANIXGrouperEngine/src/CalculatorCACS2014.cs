@@ -1304,9 +1304,12 @@ namespace LORLANIX.GrouperEngine
 			else
 			{
 				// When the interaction block is missing, the running total is reset to 0. The
-				// later comparison with CACS_Base_RIW then puts it back to the base weight.
+				// later comparison with CACS_Base_RIW then puts it back to the base weight, and
+				// Variable1 and Variable2 are set to "ZZ" so that no interaction factor is added.
 				CACS_RIW_RETURN_CODE="86";
 				CACS_RIW = 0;
+				Variable1 = "ZZ";
+				Variable2 = "ZZ";
 			}
 
 		}
