@@ -1253,14 +1253,22 @@ namespace LORLANIX.GrouperEngine
             }
         }
         /// <summary>
-        /// Reuses Variable1 and Variable2 loaded by UC40 during the national pass and does not
-        /// reload the block. If the national pass never ran UC40, they are null and ToUpper throws.
+        /// Reuses Variable1 and Variable2 loaded by UC40 during the national pass. If that pass
+        /// never ran UC40, the block is loaded here, keeping the national weight and return code.
         /// </summary>
         private void UC37_HBAM()
         {
             if (CACS_INV_TECH_TOTAL_CNT > 1)
             {
                 BLOCK_NUM = 1;
+                if (Variable1 == null)
+                {
+                    decimal hold_riw = CACS_RIW;
+                    string hold_return_code = CACS_RIW_RETURN_CODE;
+                    UC40();
+                    CACS_RIW = hold_riw;
+                    CACS_RIW_RETURN_CODE = hold_return_code;
+                }
                 UC38_HBAM();
 
             }

@@ -1408,8 +1408,16 @@ namespace LORLANIX.GrouperEngine
 			{
 				BLOCK_NUM = 1;
 
-				// No interaction-block lookup is made on this path; it relies on Variable1 and
-				// Variable2 already loaded by UC40 during UC36.
+				// This relies on Variable1 and Variable2 loaded by UC40 during UC36. If UC36 did
+				// not run UC40, the block is loaded here, keeping the national weight and code.
+				if (Variable1 == null)
+				{
+					decimal hold_riw = CACS_RIW;
+					string hold_return_code = CACS_RIW_RETURN_CODE;
+					UC40();
+					CACS_RIW = hold_riw;
+					CACS_RIW_RETURN_CODE = hold_return_code;
+				}
 				UC38_HBAM();
 			}
 		}

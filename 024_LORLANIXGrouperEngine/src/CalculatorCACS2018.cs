@@ -1722,9 +1722,18 @@ namespace LORLANIX.GrouperEngine
         {
             if (CACS_INV_TECH_TOTAL_CNT > 1)
             {
-                // Unlike UC62064, the block is not read again. The Variable1 and Variable2 values
-                // left by UC62065 decide whether interaction factors apply.
+                // The Variable1 and Variable2 values left by UC62065 decide whether interaction
+                // factors apply. If UC62062 did not run UC62065, the block is read here, keeping
+                // the national weight and return code.
                 BLOCK_NUM = 1;
+                if (Variable1 == null)
+                {
+                    decimal hold_riw = CACS_RIW;
+                    string hold_return_code = CACS_RIW_RETURN_CODE;
+                    UC62065();
+                    CACS_RIW = hold_riw;
+                    CACS_RIW_RETURN_CODE = hold_return_code;
+                }
                 UC62348_HBAM();
 
             }

@@ -1471,7 +1471,15 @@ namespace LORLANIX.GrouperEngine
             if (CACS_INV_TECH_TOTAL_CNT > 1)
             {
                 BLOCK_NUM = 1;
-                PROV_INVETIGATIVE_TECH_INC_RIW(); 
+                if (Variable1 == null)
+                {
+                    decimal hold_riw = CACS_RIW;
+                    string hold_return_code = CACS_RIW_RETURN_CODE;
+                    GET_CACS_INTERACTION_BLO();
+                    CACS_RIW = hold_riw;
+                    CACS_RIW_RETURN_CODE = hold_return_code;
+                }
+                PROV_INVETIGATIVE_TECH_INC_RIW();
             }
         }
 
