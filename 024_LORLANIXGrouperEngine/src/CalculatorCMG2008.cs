@@ -749,6 +749,8 @@ namespace LORLANIX.GrouperEngine
 					{
 						interv_Used = i;
 						CMG018();
+						if (cmg_Return_Code == "20")
+							return;
 						exitIterationInd = false;
 					}
 				}
