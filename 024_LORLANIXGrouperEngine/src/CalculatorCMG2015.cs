@@ -421,7 +421,7 @@ internal class CalculatorCMG2015
 		CMG_DIAG_TYPE_CODE = "H";
 		// The second diagnosis must have type 1, 2, 6, W, X or Y and be non-blank. The Trim checks
 		// are needed because IndexOf("") is 0 for any string.
-		if (!("126WXY".IndexOf(diagTypes[1]) >= 0 && !(diagTypes[1].Trim() == "") && !(diagCodes[1].Trim() == "")) ||  diagCodes[1] == "ZZZZZZZ") 
+		if (!(diagTypes[1] != null && "126WXY".IndexOf(diagTypes[1]) >= 0 && !(diagTypes[1].Trim() == "") && !(diagCodes[1].Trim() == "")) ||  diagCodes[1] == "ZZZZZZZ") 
 		{
 			CMG_RETURN_CODE = "10";
 			CMG_Exit(); return;

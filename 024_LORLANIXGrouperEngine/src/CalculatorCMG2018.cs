@@ -523,7 +523,7 @@ namespace LORLANIX.GrouperEngine
             CMG_DIAG_TYPE_CODE = "H";
             // The second diagnosis must have a type in "126WXY", must not be blank and must not be
             // the sentinel; otherwise code "10" is set.
-            if (!(("126WXY".IndexOf(diagTypes[1]) >= 0) && (diagTypes[1].Trim() != "") && (diagCodes[1].Trim() != "")) || diagCodes[1] == "ZZZZZZZ")
+            if (!((diagTypes[1] != null) && ("126WXY".IndexOf(diagTypes[1]) >= 0) && (diagTypes[1].Trim() != "") && (diagCodes[1].Trim() != "")) || diagCodes[1] == "ZZZZZZZ")
             {
                 CMG_RETURN_CODE = "10";
                 CMG_Exit();

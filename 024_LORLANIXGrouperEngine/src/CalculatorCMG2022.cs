@@ -873,7 +873,7 @@ namespace LORLANIX.GrouperEngine
 
             // The second diagnosis must be non-blank, must not be the unassigned code, and must
             // have type 1, 2, 6, W, X or Y. Otherwise grouping stops with return code 10.
-            if (!("126WXY".IndexOf(diagTypes[1]) >= 0 && !(diagTypes[1].Trim() == "") && !(diagCodes[1].Trim() == "")) 
+            if (!(diagTypes[1] != null && "126WXY".IndexOf(diagTypes[1]) >= 0 && !(diagTypes[1].Trim() == "") && !(diagCodes[1].Trim() == "")) 
                 || diagCodes[1] == cs_notassigned)
             {
                 //For cmg version 3.5 if second diag is null assume it's a birth hx 156311
