@@ -205,6 +205,10 @@ namespace Xceed.Grid.Collections
       // Setting through the indexer never applies an ascending flag, so a column with no direction
       // defaults to Ascending.
       Column column = ( Column )newValue;
+      Column removedColumn = ( Column )oldValue;
+
+      if( ( removedColumn != column ) && ( removedColumn.ParentGrid == m_parentGrid ) )
+        removedColumn.SetSortDirection( SortDirection.None, false );
 
       // Set the sort direction to ascending
       // if the direction is set to none
