@@ -2762,9 +2762,12 @@ namespace Xceed.Grid
       for( int i = 0; i < rowsCount; i++ )
       {
         Xceed.Grid.Collections.ReadOnlyDetailGridList detailGrids = rows[ i ].GetDetailGridsCore();
-        // Every row is expected to expose a detail grid at the recorded position. A row with no
-        // detail grids yields null here, and the recursive call receives it.
+        // A row with no detail grids yields null here and is skipped.
         DetailGrid childDetailGrid = ( detailGrids == null ) ? null : detailGrids[ (int) detailGridIndex[ currentLevel ] ];
+
+        if( childDetailGrid == null )
+          continue;
+
         int childWidth = this.GetFittedWidthOfSynchronizedDetail( columnIndex, childDetailGrid, detailGridIndex, nextLevel, mode, graphics, printing );
 
         columnWidth = Math.Max( columnWidth, childWidth );
