@@ -915,7 +915,7 @@ namespace Xceed.Grid
 									else
 									{
 										if( columns.PaintableFixedColumnCount > 0 )
-											newVisibleIndex = columns.GetScrollingColumnFromPaintIndex( columns.PaintableScrollingColumnCount - 1 ).VisibleIndex + 1;
+											newVisibleIndex = columns.GetFixedColumnFromPaintIndex( columns.PaintableFixedColumnCount - 1 ).VisibleIndex + 1;
 
 										sourceCol.Fixed = true;
 									}
