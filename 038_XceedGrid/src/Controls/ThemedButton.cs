@@ -73,6 +73,12 @@ namespace Xceed.Grid.Controls
       this.Invalidate();
       this.Update();
 
+      if( m_timer != null )
+      {
+        m_timer.Stop();
+        m_timer.Dispose();
+      }
+
       m_timer = new Timer();
       m_timer.Tick += new EventHandler( Push );
       m_timer.Start();
