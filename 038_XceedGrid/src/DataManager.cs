@@ -1665,10 +1665,10 @@ namespace Xceed.Grid
         switch( dataSourceArrayType )
         {
           case ArrayType.JaggedArray:
-            // Assumes the list is not empty; the field count comes from the length of the first
-            // inner array, so jagged arrays whose inner arrays differ in length can expose fewer
-            // or more fields than other items hold.
-            count = ( ( Array )dataList[ 0 ] ).GetLength( 0 );
+            // An empty list gives no fields; otherwise the field count comes from the length of
+            // the first inner array, so jagged arrays whose inner arrays differ in length can
+            // expose fewer or more fields than other items hold.
+            count = ( dataList.Count > 0 ) ? ( ( Array )dataList[ 0 ] ).GetLength( 0 ) : 0;
             break;
 
           case ArrayType.SystemTypeArray:
@@ -1691,7 +1691,7 @@ namespace Xceed.Grid
         switch( dataSourceArrayType )
         {
           case ArrayType.JaggedArray:
-            Array parentList = ( Array )dataList[ 0 ];
+            Array parentList = ( dataList.Count > 0 ) ? ( Array )dataList[ 0 ] : null;
 
             for( int i = 0; i < count; i++ )
             {
