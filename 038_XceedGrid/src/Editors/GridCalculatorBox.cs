@@ -318,8 +318,8 @@ namespace Xceed.Grid.Editors
     {
       get
       {
-        // Parses the typed text with the invariant culture, while '.' input appends the current
-        // culture's decimal separator. Under a culture that uses ',' the two do not match.
+        // Parses the typed text with the invariant culture; '.' input appends the invariant
+        // separator too, so the two match under any culture.
         return m_numberInProgress ? Double.Parse( m_number, CultureInfo.InvariantCulture ) : m_builder.LastNumber;
       }
       set
@@ -439,12 +439,12 @@ namespace Xceed.Grid.Editors
           FlashButton( "." );
           // A second decimal separator in the same number is ignored. A separator typed first
           // starts the number as "0", for example "." then "5" gives "0.5".
-          if( m_number.IndexOf( this.DecimalSeparator ) == -1 )
+          if( m_number.IndexOf( '.' ) == -1 )
           {
             if( m_numberInProgress == false )
               m_number = "0";
 
-            m_number += this.DecimalSeparator.ToString();
+            m_number += ".";
             m_numberInProgress = true;
           }
           m_editorTouched = true;
@@ -463,7 +463,8 @@ namespace Xceed.Grid.Editors
           // A lone leading zero is replaced, so typing "0" then "7" gives "7" rather than "07".
           if( m_number == "0" )
             m_number = String.Empty;
-          m_number += key.ToString();
+          if( m_number.Length < m_maxLength )
+            m_number += key.ToString();
           m_numberInProgress = true;
           m_editorTouched = true;
           break;
