@@ -346,9 +346,9 @@ namespace Xceed.Grid.Editors
             break;
         }
 
-        // CheckAlign is set even when m_useCellAlignment is false, although the early return above
-        // skips this only when all three flags are false.
-        this.CheckAlign = checkAlignment;
+        // CheckAlign follows the cell only while the user has not set it.
+        if( m_useCellAlignment )
+          this.CheckAlign = checkAlignment;
       }
       catch( ArgumentException )
       {
