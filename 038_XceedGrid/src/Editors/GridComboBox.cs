@@ -118,7 +118,7 @@ namespace Xceed.Grid.Editors
       ControlBindingsCollection bindings = this.DataBindings;
       CurrencyManager dataManager = this.DataManager;
 
-      string text = GetTextToPaint( cell );
+      string text = ( this.DisplayStyle != DisplayStyle.Image ) ? GetTextToPaint( cell ) : String.Empty;
 
       StatelessVisualGridElementStyle visualStyle = e.DisplayVisualStyle;
 
