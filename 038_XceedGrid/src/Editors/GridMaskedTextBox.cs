@@ -161,6 +161,7 @@ namespace Xceed.Grid.Editors
         catch
         {
           m_mask = maskSave;
+          m_casedMask = maskSave.StartsWith( ">" ) || maskSave.StartsWith( "<" );
           throw;
         }
         finally
@@ -2850,6 +2851,10 @@ namespace Xceed.Grid.Editors
         {
           return ( ( ICellViewer )this ).GetFittedHeight( cell, AutoHeightMode.Minimum );
         }
+      }
+      else if( cell.GridControl == null )
+      {
+        height = ( int )Math.Ceiling( cell.Font.GetHeight() );
       }
       else
       {
