@@ -58,7 +58,12 @@ namespace Xceed.Grid.Exporting
 
     protected override void OnInsertComplete( int index, object value )
     {
-      ( ( ExcelStyle )value ).SetID( "cs" + this.Count.ToString() );
+      // A number already held by another style is skipped, so IDs stay unique after a removal.
+      ( ( ExcelStyle )value ).SetID( string.Empty );
+      int idNumber = this.Count;
+      while( this.IndexOf( "cs" + idNumber.ToString() ) != -1 )
+        idNumber++;
+      ( ( ExcelStyle )value ).SetID( "cs" + idNumber.ToString() );
       base.OnInsertComplete( index, value );
     }
 
