@@ -1753,6 +1753,10 @@ namespace Xceed.Grid.Exporting
           return( "0" );
       }
 
+      // Numbers are written with the invariant culture, as the Number data type expects.
+      if( GetSpreadsheetDataType( value.GetType() ) == ExcelNumberDataType )
+        return( Convert.ToString( value, CultureInfo.InvariantCulture ) );
+
       return( value.ToString() );
     }
 
