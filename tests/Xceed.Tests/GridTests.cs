@@ -38,6 +38,20 @@ namespace Xceed.Tests
     }
 
     [Fact]
+    public void BindingAnEmptyJaggedArrayGivesNoRows()
+    {
+      using( Form form = new Form() )
+      {
+        GridControl grid = new GridControl();
+        form.Controls.Add( grid );
+        grid.DataSource = new int[ 0 ][];
+        form.Show();
+
+        Assert.Equal( 0, grid.DataRows.Count );
+      }
+    }
+
+    [Fact]
     public void SortingAColumnOrdersTheRows()
     {
       using( Form form = new Form() )
