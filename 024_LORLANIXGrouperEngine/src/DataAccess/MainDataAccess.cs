@@ -2174,7 +2174,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView CACS_MinorInvestTech(string GrouperYear) {
             string strIntervCode = "";
 
-            for (int intArray = 0; intArray < mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
+            for (int intArray = 0; intArray <= mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
 
                 if (!string.IsNullOrEmpty(mainDataHolding.GetinterventionCodes[intArray]) && mainDataHolding.GetIntervOOHCodes[intArray] != "Y") {
                     if (strIntervCode == "")
@@ -2231,7 +2231,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
         public DataView CACS_MajorInvestTech2010(string GrouperYear) {
             string strIntervCode = "";
-            for (int intArray = 0; intArray < mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
+            for (int intArray = 0; intArray <= mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
                 if (!string.IsNullOrEmpty(mainDataHolding.GetinterventionCodes[intArray])
                     && mainDataHolding.GetIntervOOHCodes[intArray] != "Y"
                     && mainDataHolding.GetIntervStatusCodes[intArray] != "A") {
@@ -2261,7 +2261,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView CACS_MajorInvestTech(string GrouperYear) {
             string strIntervCode = "";
 
-            for (int intArray = 0; intArray < mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
+            for (int intArray = 0; intArray <= mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
 
                 if (!string.IsNullOrEmpty(mainDataHolding.GetinterventionCodes[intArray])
                     && mainDataHolding.GetIntervOOHCodes[intArray] != "Y") {
