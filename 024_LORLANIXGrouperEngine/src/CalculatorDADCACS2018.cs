@@ -1061,16 +1061,16 @@ namespace LORLANIX.GrouperEngine
                     }
                     else
                     {
-                        // An unmapped code stops the scan with "87". The lowest code found so far
-                        // is still kept below, and is 9 if none was found before the stop.
+                        // An unmapped code stops the scan with "87", and the code stays "8".
                         CACS_ANAESTHETIC_RETURN_CODE = "87";
                         CACS_ANAESTHETIC_CODE = "8";
                         break;
                     }
                 }
                 // Overwrites the per-entry lookup result with the lowest rank found. When every
-                // entry was skipped this gives "9", not the default "8".
-                CACS_ANAESTHETIC_CODE = alphaRank.ToString();
+                // entry was skipped, or a code was unmapped, the default "8" stays.
+                if (alphaRank < 9 && CACS_ANAESTHETIC_RETURN_CODE == "00")
+                    CACS_ANAESTHETIC_CODE = alphaRank.ToString();
                 CACS_ANAESTHETIC_TECH_CODE = anaestheticUsed.ToString();
             }
         }

@@ -1046,18 +1046,17 @@ namespace LORLANIX.GrouperEngine
                         }
                         else
                         {
-                            // One unmatched anaesthetic sets return code 87 and stops the scan.
-                            // Line 952 still overwrites the code with the lowest value found
-                            // before the break, or 9 if none was found.
+                            // One unmatched anaesthetic sets return code 87 and stops the scan;
+                            // the code then stays "8".
                             CACS_ANAESTHETIC_RETURN_CODE = "87";
                             CACS_ANAESTHETIC_CODE = "8";
                             break;
                         }
                     }
                 }
-                // If every entry was blank or "Z", the code becomes "9" rather than the default
-                // "8".
-                CACS_ANAESTHETIC_CODE = cacs_anaesthetic_no.ToString();
+                // If every entry was blank or "Z", the default "8" stays.
+                if (cacs_anaesthetic_no < 9 && CACS_ANAESTHETIC_RETURN_CODE == "00")
+                    CACS_ANAESTHETIC_CODE = cacs_anaesthetic_no.ToString();
                 CACS_ANAESTHETIC_TECH_CODE = strAnaestheticTechCode.ToString();
             }
         }
