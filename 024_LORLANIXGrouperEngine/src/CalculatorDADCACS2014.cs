@@ -927,7 +927,7 @@ namespace LORLANIX.GrouperEngine
                 // Only interaction block 1 is ever used.
                 BLOCK_NUM = 1;
                 UC71();
-                UC72();
+                if (!IsExit) UC72();
             }
         }
 
@@ -981,8 +981,7 @@ namespace LORLANIX.GrouperEngine
             }
             else
             {
-                // When the block is missing, the weight is zeroed. UC72 still runs afterwards with
-                // Variable1 and Variable2 unset, and a null there throws.
+                // When the block is missing, the weight is zeroed and UC70 does not run UC72.
                 CACS_RIW_RETURN_CODE = "86";
                 CACS_RIW = 0;
                 IsExit = true;
