@@ -80,7 +80,7 @@ namespace LORLANIX.GrouperEngine
         private void InitilizeCalculation()
         {
             // Non-numeric text leaves the stay at 0 here, and Erw004 reports it as invalid.
-            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt16(cmgDataHolding.LengthOfStay) : 0;
+            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt32(cmgDataHolding.LengthOfStay) : 0;
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -317,7 +317,7 @@ namespace LORLANIX.GrouperEngine
         /// </summary>
         private void Erw004()
         {
-            if ((!IsNumeric(cmgDataHolding.LengthOfStay)) || Convert.ToInt16(cmgDataHolding.LengthOfStay) < 0)
+            if ((!IsNumeric(cmgDataHolding.LengthOfStay)) || Convert.ToInt32(cmgDataHolding.LengthOfStay) < 0)
             {
                 elos_Days = 0;
                 ip_RI_PerDiem = 0;

@@ -74,7 +74,7 @@ namespace LORLANIX.GrouperEngine
         /// </summary>
         private void InitilizeCalculation()
         {
-            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt16(cmgDataHolding.LengthOfStay) : 0;
+            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt32(cmgDataHolding.LengthOfStay) : 0;
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -356,7 +356,7 @@ namespace LORLANIX.GrouperEngine
             // A length of stay that is not an integer, or is negative, gives code "97" and trim
             // 997. Every other case starts as typical ("00"), and later steps may overwrite that
             // code.
-            if ((!IsNumeric(cmgDataHolding.LengthOfStay)) || Convert.ToInt16(cmgDataHolding.LengthOfStay) < 0)
+            if ((!IsNumeric(cmgDataHolding.LengthOfStay)) || Convert.ToInt32(cmgDataHolding.LengthOfStay) < 0)
             {
                 elos_Days = decimal.Zero;
                 ip_RI_PerDiem = 0.0000M;

@@ -424,7 +424,7 @@ namespace LORLANIX.GrouperEngine
 		
 		private void Erw004()
 		{
-			if (IsNumeric(cmgDataHolding.LengthOfStay) == false || Convert.ToInt16(cmgDataHolding.LengthOfStay) < 0)
+			if (IsNumeric(cmgDataHolding.LengthOfStay) == false || Convert.ToInt32(cmgDataHolding.LengthOfStay) < 0)
 			{
 				elos_Days = 0;
 				ip_RI_PerDiem = 0;

@@ -84,7 +84,7 @@ namespace LORLANIX.GrouperEngine
         }
         private void InitilizeCalculation()
         {
-            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt16(cmgDataHolding.LengthOfStay) : 0;
+            total_LOS_Days = IsNumeric(cmgDataHolding.LengthOfStay) ? Convert.ToInt32(cmgDataHolding.LengthOfStay) : 0;
             intervention_OOH_Count = Convert.ToInt32(cmgDataHolding.OOHCount);
             methodology_Year = cmgDataHolding.GrouperYear;
             cmg_Age_Category_Code = cmgDataHolding.AgeCategoryCode;
@@ -324,7 +324,7 @@ namespace LORLANIX.GrouperEngine
                 ip_RIW_ATypical_Code = "98";
                 IsExit = true; 
             }
-            else if (!IsNumeric(cmgDataHolding.LengthOfStay) || Convert.ToInt16(cmgDataHolding.LengthOfStay) < 0)
+            else if (!IsNumeric(cmgDataHolding.LengthOfStay) || Convert.ToInt32(cmgDataHolding.LengthOfStay) < 0)
             {
                 UC3();
                 trim_Days = 997;
