@@ -31,4 +31,20 @@ public class Hl7ParserTests
         Assert.False(HL7EventType.A28.IsVisit());
         Assert.True(HL7EventType.T03.IsDeficiency());
     }
+
+    [Fact]
+    public void Parse_AcceptsAHeaderWithFiveEncodingCharacters()
+    {
+        var message = HL7Parser.Parse("MSH|^~\\&#|A|B|C|D|20240101||ADT^A01|1|P|2.7\rPID|1||123456");
+        Assert.Equal("123456", message.GetValue("PID", 1, 3, 1, 1, 1));
+    }
+
+    [Fact]
+    public void SetValue_PutsANewRepeatAndSubComponentAtTheirPosition()
+    {
+        var message = HL7Parser.Parse("MSH|^~\\&|A|B|C|D|20240101||ADT^A01|1|P|2.3\rPID|1");
+        message.SetValue(HPath.Create("PID", 1, 3, 2, 1, 1), "X");
+        message.SetValue(HPath.Create("PID", 1, 5, 1, 1, 2), "Y");
+        Assert.Equal("MSH|^~\\&|A|B|C|D|20240101||ADT^A01|1|P|2.3\rPID|1||~X||&Y\r", message.ToString());
+    }
 }
