@@ -43,5 +43,32 @@ namespace Grouper.Tests
             Assert.Equal("006.2", grouper.GetELOS());
             Assert.Equal("021", grouper.GetTRIM());
         }
+
+        [Fact]
+        public void AbstractWithNonNumericLengthOfStayGetsTheInvalidStayCode()
+        {
+            ComInterOpClass grouper = new ComInterOpClass();
+            grouper.SetIs30(true);
+            grouper.SetServerName("localhost");
+            grouper.SetDatabaseName(Database);
+            grouper.SetGrouperYear("2024");
+            grouper.SetAgeCode("Y");
+            grouper.SetAgeUnits("70");
+            grouper.SetGender("M");
+            grouper.SetLengthOfStay("x");
+            grouper.SetAcuteLengthOfStay("x");
+            grouper.SetDischargeDisp("04");
+            grouper.SetEntryCode("E");
+            grouper.SetAdmitDate("20240601");
+            grouper.SetInstType("1");
+            grouper.SetDiagnosisCode("J189", 1);
+            grouper.SetDiagnosisType("M", 1);
+
+            bool failed = grouper.CalculateCMG();
+
+            Assert.False(failed, grouper.GetGrouperError());
+            Assert.Equal("139", grouper.GetCMGValue());
+            Assert.Equal("97", grouper.GetIP_RIW_ATypical_Code());
+        }
     }
 }
