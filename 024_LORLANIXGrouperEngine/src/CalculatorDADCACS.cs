@@ -491,10 +491,10 @@ namespace LORLANIX.GrouperEngine
                                 split4 = SplitCode;
                                 break;
                         }
+                        // The search stops at the first eligible intervention that matches
+                        // this split.
+                        break;
                     }
-                    // Only the first eligible intervention is tested against the split: the loop
-                    // breaks whether or not it matched.
-                    break;
                 }
             }
         }

@@ -541,10 +541,10 @@ namespace LORLANIX.GrouperEngine
                                 break;
 
                         }
+                        // The search stops at the first eligible intervention that matches
+                        // this split.
+                        break;
                     }
-                    // This break runs whether or not the lookup matched. As a result, only the
-                    // first eligible intervention is ever tested against the split.
-                    break;
 
 
                 }

@@ -509,9 +509,9 @@ namespace LORLANIX.GrouperEngine
             }
         }
         /// <summary>
-        /// Only the first eligible intervention is looked up, because the loop breaks after that
-        /// single lookup whether or not it matched. An intervention is eligible when it is not
-        /// blank, its status is not "A" and its OOH flag is not "Y".
+        /// The search stops at the first eligible intervention that matches the split. An
+        /// intervention is eligible when it is not blank, its status is not "A" and its OOH flag
+        /// is not "Y".
         /// </summary>
         private void UC82(string SplitCode, string SplitType, int SplitNumber)
         {
@@ -544,8 +544,8 @@ namespace LORLANIX.GrouperEngine
                                     split4 = SplitCode;
                                     break;
                             }
+                            break;
                         }
-                        break;
                     }
                 }
             }
