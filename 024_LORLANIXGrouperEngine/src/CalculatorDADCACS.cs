@@ -836,12 +836,12 @@ namespace LORLANIX.GrouperEngine
                     {
                         CACS_ANAESTHETIC_RETURN_CODE = "87";
                         CACS_ANAESTHETIC_CODE = "8";
-                        // After this break, the line below still overwrites the "8" with the
-                        // minimum found so far.
+                        // After this break the code stays "8".
                         break;
                     }
                 }
-                CACS_ANAESTHETIC_CODE = minCACSCode.ToString();
+                if (CACS_ANAESTHETIC_RETURN_CODE == "00")
+                    CACS_ANAESTHETIC_CODE = minCACSCode.ToString();
             }
             else
             {

@@ -897,8 +897,7 @@ namespace LORLANIX.GrouperEngine
                         }
                         else
                         {
-                            // An unknown technique stops the loop, but lines 835 onward still
-                            // overwrite the code with the best one found so far.
+                            // An unknown technique stops the loop, and the code stays "8".
                             this.CACS_ANAESTHETIC_RETURN_CODE = "87";
                             this.CACS_ANAESTHETIC_CODE = "8";
                             break;
@@ -908,7 +907,8 @@ namespace LORLANIX.GrouperEngine
                     }
 
                 }
-                this.CACS_ANAESTHETIC_CODE = i_CACS_ANAESTHETIC_CODE.ToString();
+                if (this.CACS_ANAESTHETIC_RETURN_CODE == "00")
+                    this.CACS_ANAESTHETIC_CODE = i_CACS_ANAESTHETIC_CODE.ToString();
                 this.CACS_ANAESTHETIC_TECH_CODE = i_CACS_ANAESTHETIC_TECH_CODE.ToString();
 
             }

@@ -967,15 +967,15 @@ namespace LORLANIX.GrouperEngine
                         else
                         {
                             // An anaesthetic code with no table row sets return code "87" and
-                            // stops the scan. The lowest value found before it, or 9 if none was
-                            // found, is still stored below.
+                            // stops the scan; the code then stays "8".
                             CACS_ANAESTHETIC_RETURN_CODE = "87";
                             CACS_ANAESTHETIC_CODE = "8";
                             break;
                         }
                     }
                 }
-                CACS_ANAESTHETIC_CODE = cacs_anaesthetic_code_min.ToString();
+                if (cacs_anaesthetic_code_min < 9 && CACS_ANAESTHETIC_RETURN_CODE == "00")
+                    CACS_ANAESTHETIC_CODE = cacs_anaesthetic_code_min.ToString();
                 CACS_ANAESTHETIC_TECH_CODE =code_min001.ToString();
             }
         }
