@@ -383,7 +383,8 @@ namespace LORLANIX.GrouperEngine
             this.CACS_CODE = "Z999";
             this.LOGIC_TYPE_CODE = "7";
             this.CACS_PARTITION_CODE = "D";
-            this.CACS_RETURN_CODE = "00";
+            if (this.CACS_RETURN_CODE != "54")
+                this.CACS_RETURN_CODE = "00";
             this.MAC_CODE = "ZZ";
             this.BRANCH_CODE = "999";
             // Blank or whitespace-only slots are not counted. A count of zero sends the visit to

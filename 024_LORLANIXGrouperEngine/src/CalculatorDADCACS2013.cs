@@ -370,7 +370,8 @@ namespace LORLANIX.GrouperEngine
             CACS_CODE = "Z999";
             LOGIC_TYPE_CODE = "7";
             CACS_PARTITION_CODE = "D";
-            CACS_RETURN_CODE = "00";
+            if (CACS_RETURN_CODE != "54")
+                CACS_RETURN_CODE = "00";
             MAC_CODE = "ZZ";
             BRANCH_CODE = "999";
 
