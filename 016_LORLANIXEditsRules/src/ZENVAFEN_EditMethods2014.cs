@@ -112,7 +112,7 @@ namespace LORLANIX.EditsRules
                 {
                     // A zero HCN is always flagged when the card province is "CA", whatever the
                     // hospital mapping below returns.
-                    if ((HCNProvince.ValidateValue == "CA") || (hospitalProvince == "SK"))
+                    if ((HCNProvince.ValidateValue == "CA") || (GetProvinceBaseHospitalSetting(hospitalProvince) == "SK"))
                     {
                         messageGenerated = true;
                     }
