@@ -3,13 +3,12 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// This class reports under code "03 01 09 PE", not under the 03 01 54 in its name. It passes
-    /// FK10306 where 03 01 09 passes FK10103.
+    /// Edit "03 01 54 PE". It passes FK10306 where 03 01 09 passes FK10103.
     /// </summary>
     public class DAD_PE_HealthCareNumber_03_01_54 : cEdit
     {
         public DAD_PE_HealthCareNumber_03_01_54(IModule module, bool externalOccurrence = false)
-            : base(module, "03 01 09 PE", externalOccurrence)
+            : base(module, "03 01 54 PE", externalOccurrence)
         {
         }
 

@@ -3,13 +3,12 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// This class reports under "03 01 09 PE" while checking FK10305 and the first occurrence of
-    /// FK10903.
+    /// Edit "07 01 52 PE", checking FK10305 and the first occurrence of FK10903.
     /// </summary>
     public class DAD_PE_HealthCareNumber_07_01_52 : cEdit
     {
         public DAD_PE_HealthCareNumber_07_01_52(IModule module, bool externalOccurrence = false)
-            : base(module, "03 01 09 PE", externalOccurrence)
+            : base(module, "07 01 52 PE", externalOccurrence)
         {
         }
 
