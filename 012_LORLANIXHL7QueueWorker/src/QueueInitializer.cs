@@ -142,8 +142,8 @@ namespace LORLANIX.HL7.QueueWorker
          _api = new WinRecsApi(coreController);
 
          // Data access is fetched after the core controller is created because the controller may
-         // be the step that initializes it.
-         if (da == null)
+         // be the step that initializes or, when forced, replaces it.
+         if (da == null || forceCreateNew)
          {
             da = cDataAccess.GetInstance();
          }

@@ -109,9 +109,9 @@ namespace LORLANIX.AutoBatchWorker
       // dereference it.
       coreController = InitializeWinRecs.Execute(force, dataSource, serverName, databaseName);
 
-      // When no instance existed before, the one created during core initialisation is picked up
-      // here.
-      if (dataAccess == null)
+      // When no instance existed before, or a forced one replaced it, the one created during core
+      // initialisation is picked up here.
+      if (dataAccess == null || force)
       {
         dataAccess = cDataAccess.GetInstance();
       }
