@@ -100,7 +100,7 @@ namespace LORLANIX.EditsRules
             Subscribe(parent, "24aj_000700", (edits) => edits.RP_ResponsibilityForPayment_24aj_000700, false);
             // The height and weight checks in this block also appear in DischargeDate and
             // AdmitDate, so any of the three dates reruns them. Keep the three copies aligned.
-            Subscribe(parent, "40B_002000 ", (edits) => edits.Weight_40B_002000, false);
+            Subscribe(parent, "40B_002000", (edits) => edits.Weight_40B_002000, false);
             Subscribe(parent, "40B_104000", (edits) => edits.Weight_40B_104000, false);
             Subscribe(parent, "40B_104001", (edits) => edits.Weight_40B_104001, false);
             Subscribe(parent, "40A_001990", (edits) => edits.Height_40A_001990, false);
@@ -162,7 +162,7 @@ namespace LORLANIX.EditsRules
             Subscribe(parent, "90A_003000", (edits) => edits.PrimaryReasonWaiting_90A_003000, false);
 
 
-            Subscribe(parent, "40B_002000 ", (edits) => edits.Weight_40B_002000, false);
+            Subscribe(parent, "40B_002000", (edits) => edits.Weight_40B_002000, false);
             Subscribe(parent, "40B_104000", (edits) => edits.Weight_40B_104000, false);
             Subscribe(parent, "40B_104001", (edits) => edits.Weight_40B_104001, false);
             Subscribe(parent, "40A_001990", (edits) => edits.Height_40A_001990, false);
@@ -224,7 +224,7 @@ namespace LORLANIX.EditsRules
             Subscribe_75a_75k_001589(parent);
 
 
-            Subscribe(parent, "40B_002000 ", (edits) => edits.Weight_40B_002000, false);
+            Subscribe(parent, "40B_002000", (edits) => edits.Weight_40B_002000, false);
             Subscribe(parent, "40B_104000", (edits) => edits.Weight_40B_104000, false);
             Subscribe(parent, "40B_104001", (edits) => edits.Weight_40B_104001, false);
             Subscribe(parent, "40A_001990", (edits) => edits.Height_40A_001990, false);
