@@ -726,11 +726,10 @@ namespace Xceed.Grid.Stats
         {
           if( m_dataComparer != null )
           {
-            // When a comparer is set, the raw value is compared and stored, not the converted one,
-            // so m_max can hold values of either form.
-            if( m_dataComparer.Compare( value, m_max ) > 0 )
+            // When a comparer is set, the converted value is compared and stored.
+            if( m_dataComparer.Compare( castedValue, m_max ) > 0 )
             {
-              m_max = value;
+              m_max = castedValue;
             }
           }
           else
