@@ -2368,7 +2368,7 @@ namespace Xceed.Editors
          {
             Xceed.Grid.DataRow dataRow = rows[ i ];
 
-            if( dataRow.Cells[ valueColumnIndex ].Value.Equals( value ) )
+            if( ( dataRow.Cells[ valueColumnIndex ].Value != null ) && dataRow.Cells[ valueColumnIndex ].Value.Equals( value ) )
             {
                return dataRow.Index;
             }
