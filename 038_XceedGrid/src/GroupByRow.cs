@@ -374,6 +374,7 @@ namespace Xceed.Grid
 
       if( reset )
       {
+        m_groupTemplates.Clear();
         m_cachedDefaultGroupTemplate = null;
         this.OnGroupTemplateChanged( System.EventArgs.Empty );
       }
@@ -1491,7 +1492,7 @@ namespace Xceed.Grid
     /// <summary>
     /// Returns the rightmost edge reached by the title cells of this grid and all its nested
     /// templates, each indented GridIndentWidth more than its parent. GetCells passes this to the
-    /// title cells only as a nonzero flag that makes them push the group cells to their right.
+    /// title cells, so the group cells of every grid start at that common column.
     /// </summary>
     private int GetDetailGridTitleReservedSpace( DetailGrid detailGrid, Graphics graphics, Point groupByRowDisplayLocation, int indentWidth, ref Rectangle groupByCellRectangle )
     {
@@ -1646,10 +1647,10 @@ namespace Xceed.Grid
 
       GroupByRow.GroupByCell cell = new GroupByRow.GroupByCell( groupByCellRectangle, "", title, -1, relatedGrid, index );
 
-      int width = groupByCellRectangle.Width;
+      int width = detailGridTitleReservedSpace - groupByCellRectangle.X;
 
-      // The cursor moves right past a title only when space is reserved for titles. With zero it
-      // stays put, and the next cell overlaps the title's position.
+      // The cursor moves right to the common column reserved for titles. With zero it stays put,
+      // and the next cell overlaps the title's position.
       if( ( width > 0 ) && ( detailGridTitleReservedSpace != 0 ) )
       {
         groupByCellRectangle.Offset( width + HorizontalCellSpacing, 0 );
@@ -2352,7 +2353,7 @@ namespace Xceed.Grid
         {
           if( m_dragTarget != null )
           {
-            if( ( m_dragTarget is GroupByRow ) && ( ( ( GroupByRow )m_dragTarget ).CanHandle( m_draggedCell.RelatedGrid, this.GetCells() ) ) )
+            if( ( m_dragTarget is GroupByRow ) && ( ( ( GroupByRow )m_dragTarget ).CanHandle( m_draggedCell.RelatedGrid, ( ( GroupByRow )m_dragTarget ).GetCells() ) ) )
             {
               try
               {
