@@ -220,8 +220,7 @@ namespace Xceed.Grid
 
         base.EndEditCore();
 
-        // parentGrid is dereferenced here without a null check, unlike the guarded calls above.
-        MasterGrid rootGrid = parentGrid.GetRootGrid();
+        MasterGrid rootGrid = ( parentGrid == null ) ? null : parentGrid.GetRootGrid();
 
         // Position the current cell only when requested and the row is current;
         // also make sure the row is within view so focus is set on the cell.
