@@ -4641,7 +4641,7 @@ namespace Xceed.Grid
          {
             FixedColumnSplitter fixedColumnSplitter = detailGrid.FixedColumnSplitter;
 
-            if ( detailGrid.GetPaintableAssumingParentIsPaintable() )
+            if ( fixedColumnSplitter.GetPaintableAssumingParentIsPaintable() )
             {
                leftPosition += fixedColumnSplitter.Width;
             }
