@@ -1540,7 +1540,8 @@ namespace Xceed.Grid
     /// <summary>
     /// Adds body rows from currentPrintingRow until the rows run out or the page is full. A row
     /// that fits exactly, leaving a height of 0, is kept. A row that overflows is not added and is
-    /// returned in currentPrintingRow, so it starts the next page.
+    /// returned in currentPrintingRow, so it starts the next page, unless it is the page's first
+    /// row, which is kept clipped so printing always advances.
     /// </summary>
     private void CalculateBodyVisibleRows( Graphics graphics, Hashtable currentPrintingFirstColumnPaintIndex,
       ref Row currentPrintingRow, ref Rectangle pageRectangle )
@@ -1565,7 +1566,8 @@ namespace Xceed.Grid
         VisibleRow visibleBodyRow = this.CalculateVisibleRowRectangles( graphics, currentRowGrid, currentRow,
           borders, ( int )currentPrintingFirstColumnPaintIndex[ currentRowGrid ], ref pageRectangle );
 
-        if( pageRectangle.Height < 0 )
+        // The first row of a page is kept clipped, so printing always advances.
+        if( ( pageRectangle.Height < 0 ) && ( m_bodyVisibleRows.Count > 0 ) )
         {
           // We are at the end of the sheet
           break;
