@@ -46,7 +46,7 @@ namespace Xceed.Grid
       }
 
       /// <summary>
-      /// Default height in pixels, used when no height has been set and by GetFittedDisplayHeight.
+      /// Default height in pixels, used when no height has been set.
       /// </summary>
       const int DefaultHeightValue = 8;
       private int m_fixedHeight = DefaultHeightValue;
@@ -502,12 +502,11 @@ namespace Xceed.Grid
       }
 
       /// <summary>
-      /// The row always asks for the default height, whatever the auto-height mode; this does not
-      /// follow a height changed through SetHeightCore.
+      /// The row always asks for its fixed height, whatever the auto-height mode.
       /// </summary>
       protected internal override int GetFittedDisplayHeight( AutoHeightMode mode, System.Drawing.Graphics graphics, bool printing )
       {
-         return DefaultHeightValue;
+         return m_fixedHeight;
       }
 
       [StrongNameIdentityPermission( SecurityAction.InheritanceDemand, PublicKey = "002400000480000094000000060200000024000052534131000400000100010071E9D3E8FB4B521B04EA8F76D94C5FE657793FF51E88DD9DD1AD6D056525454770A74B63478A1B63ED2AD979E65BEE25DE44BA686242CE430F0C7DF1475C18BEB5467555F740961A969E5E411CA4567C73B471F32815041356C9A106309D46EF9F232CB4BB0B0746475B5DB8CE1D4FCF17D99A80A0F7205DFD03D43B109583C2" )]
