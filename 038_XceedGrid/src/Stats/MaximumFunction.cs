@@ -37,10 +37,9 @@ namespace Xceed.Grid.Stats
         }
         else if( m_dataComparer != null )
         {
-          // The custom comparer is given the raw, unconverted value, and that raw value is stored,
-          // so with a comparer m_max may hold a mix of converted and raw values.
-          if( m_dataComparer.Compare( value, m_max ) > 0 )
-            m_max = value;
+          // The custom comparer is given the converted value, and that value is stored.
+          if( m_dataComparer.Compare( convertedValue, m_max ) > 0 )
+            m_max = convertedValue;
         }
         else
         {

@@ -35,9 +35,9 @@ namespace Xceed.Grid.Stats
         }
         else if( m_dataComparer != null )
         {
-          // With a comparer, the raw unconverted value is compared and stored.
-          if( m_dataComparer.Compare( value, m_min ) < 0 )
-            m_min = value;
+          // With a comparer, the converted value is compared and stored.
+          if( m_dataComparer.Compare( convertedValue, m_min ) < 0 )
+            m_min = convertedValue;
         }
         else
         {
