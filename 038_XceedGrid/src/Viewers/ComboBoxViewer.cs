@@ -336,6 +336,10 @@ namespace Xceed.Grid.Viewers
       if( this.IsPropertyDefined( ValueMemberPropertyKey ) == true )
       {
         this.RemovePropertyValue( ValueMemberPropertyKey );
+
+        if( m_dataBindingManager != null )
+          this.DataBindingManager_DataChanged( m_dataBindingManager, new DataChangedEventArgs( DataChangeType.Reset, -1, -1 ) );
+
         this.OnValueMemberChanged( EventArgs.Empty );
       }
     }
@@ -1028,9 +1032,9 @@ namespace Xceed.Grid.Viewers
       object internalValue = ( value == null ? NullKey : value );
       if( m_displayTextDictionary != null )
       {
-        displayText = m_displayTextDictionary[ internalValue ] as string;
-        if( displayText != null )
-          return displayText;
+        // Null is a legitimate cached text, so Contains is tested rather than the fetched result.
+        if( m_displayTextDictionary.Contains( internalValue ) )
+          return m_displayTextDictionary[ internalValue ] as string;
       }
       else
       {
