@@ -131,6 +131,13 @@ namespace Xceed.Grid
       }
       set
       {
+        // Null is treated as a reset, as for StatFieldName and TitleFormat.
+        if( value == null )
+        {
+          this.ResetResultDataType();
+          return;
+        }
+
         // Setting the same value again is a no-op, so no cache reset, repaint or event happens.
         if( this.IsPropertyDefined( SummaryCell.ResultDataTypePropertyKey ) && value.Equals( this.GetPropertyValue( SummaryCell.ResultDataTypePropertyKey ) ) )
           return;
