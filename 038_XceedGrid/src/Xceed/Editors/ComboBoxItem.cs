@@ -124,7 +124,7 @@ namespace Xceed.Editors
       if( ( comboBoxItem.DataRow != null ) && ( comboBoxItem.DataRow == this.DataRow ) )
         return true;
 
-      if( comboBoxItem.m_values == this.m_values )
+      if( ( comboBoxItem.m_values == this.m_values ) && ( ( comboBoxItem.DataRow == null ) || ( this.DataRow == null ) ) )
         return true;
 
       object[] comparedValues = this.Values;
