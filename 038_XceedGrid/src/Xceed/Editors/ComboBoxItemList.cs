@@ -513,7 +513,9 @@ namespace Xceed.Editors
       {
         get
         {
-          return new ComboBoxItem( ( m_list[ m_currentIndex ] as ComboBoxItem ).DataRow );
+          // Cached items without a row, as in batch initialization, are returned as they are.
+          ComboBoxItem item = m_list[ m_currentIndex ] as ComboBoxItem;
+          return ( item.DataRow == null ) ? item : new ComboBoxItem( item.DataRow );
         }
       }
 
