@@ -42,8 +42,8 @@ namespace Xceed.Utils.Win32
     }
 
     /// <summary>
-    /// The three input records overlap at offset 4. The type field, set to one of the INPUT_
-    /// constants, says which of them the receiver reads.
+    /// The three input records overlap at offset 4 here. The type field, set to one of the INPUT_
+    /// constants, says which of them SendInput copies to the native offset.
     /// </summary>
     [StructLayout( LayoutKind.Explicit )]
     internal struct INPUT
@@ -54,8 +54,40 @@ namespace Xceed.Utils.Win32
       [FieldOffset( 4)] public HARDWAREINPUT hi;
     }
 
-    [DllImport("user32.dll")]
-    internal static extern uint SendInput( uint nInputs, INPUT[] pInputs, int cbSize );
+    /// <summary>
+    /// cbSize is kept for callers; the native size of one INPUT for this process is passed instead.
+    /// </summary>
+    internal static uint SendInput( uint nInputs, INPUT[] pInputs, int cbSize )
+    {
+      int offset = IntPtr.Size;
+      int size = offset + Marshal.SizeOf( typeof( MOUSEINPUT ) );
+      int total = size * pInputs.Length;
+      IntPtr buffer = Marshal.AllocHGlobal( Math.Max( total, 1 ) );
+      try
+      {
+        Marshal.Copy( new byte[ total ], 0, buffer, total );
+        for( int i = 0; i < pInputs.Length; i++ )
+        {
+          IntPtr item = new IntPtr( buffer.ToInt64() + ( long )i * size );
+          IntPtr union = new IntPtr( item.ToInt64() + offset );
+          Marshal.WriteInt32( item, pInputs[ i ].type );
+          if( pInputs[ i ].type == INPUT_MOUSE )
+            Marshal.StructureToPtr( pInputs[ i ].mi, union, false );
+          else if( pInputs[ i ].type == INPUT_KEYBOARD )
+            Marshal.StructureToPtr( pInputs[ i ].ki, union, false );
+          else
+            Marshal.StructureToPtr( pInputs[ i ].hi, union, false );
+        }
+        return SendInputNative( nInputs, buffer, size );
+      }
+      finally
+      {
+        Marshal.FreeHGlobal( buffer );
+      }
+    }
+
+    [DllImport("user32.dll", EntryPoint = "SendInput")]
+    private static extern uint SendInputNative( uint nInputs, IntPtr pInputs, int cbSize );
 
     [DllImport("user32.dll")]
     internal static extern void keybd_event( byte bVk, byte bScan, int dwFlags, IntPtr dwExtraInfo );
