@@ -165,8 +165,8 @@ namespace LORLANIX.EditsRules
                 }
                 else if (priorityToUse >= 1)
                 {
-                    int missingNumber = Enumerable.Range(1, priorityToUse + 1).First(n => !priorityNumberList.Contains(n));
-                    // The search returns max + 1 when there is no gap, which fails this
+                    int missingNumber = FindMissingNumber(priorityNumberList);
+                    // FindMissingNumber returns max + 1 when there is no gap, which fails this
                     // test and falls through to the increment.
                     if (missingNumber < priorityToUse)
                     {
@@ -451,21 +451,12 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Uses the sum of 1..n+1 minus the list's sum, which gives the single missing value when
-        /// the numbers are distinct and from 1..n+1. E.g. {1, 2, 4}: 10 − 7 = 3; {1, 2}: 6 − 3 = 3.
-        /// Duplicates or extra gaps give a wrong result.
+        /// Returns the smallest number from 1 up that is not in the list, which is max + 1 when
+        /// there is no gap. E.g. {1, 2, 4}: 3; {1, 4}: 2; {1, 2}: 3.
         /// </summary>
         private static int FindMissingNumber(List<int> numbers)
         {
-            // Sorts the caller's list in place.
-            numbers.Sort();
-            int count = (numbers.Count + 1) * (numbers.Count + 2) / 2;
-            for (int i = 0; i < numbers.Count; i++)
-            {
-                count -= numbers[i];
-            }
-
-            return count;
+            return Enumerable.Range(1, numbers.Count + 1).First(n => !numbers.Contains(n));
         }
     }
 }

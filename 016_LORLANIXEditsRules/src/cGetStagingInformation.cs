@@ -1,6 +1,7 @@
 using System.Data;
 using System.Text;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
 using LORLANIX.DataAccess;
 
 namespace LORLANIX.EditsRules
@@ -31,7 +32,7 @@ namespace LORLANIX.EditsRules
             command.Parameters.Include(new cParameter("@topography", DbType.String, 50, topographyCode ?? ""));
             // Only the first four characters of the morphology code are matched. A null code is
             // passed as empty and a code shorter than four characters is passed whole.
-            command.Parameters.Include(new cParameter("@morphology", DbType.String, 50, (morphologyCode ?? "").Length < 4 ? (morphologyCode ?? "") : morphologyCode.Substring(0, 4)));
+            command.Parameters.Include(new cParameter("@morphology", DbType.String, 50, cCommonMethods.Left(morphologyCode, 4)));
             command.Parameters.Include(new cParameter("@stageVersion", DbType.String, 50, stageVersion ?? ""));
             command.Parameters.Include(new cParameter("@searchDate", DbType.String, 50, searchDate ?? ""));
             return command;

@@ -1407,11 +1407,7 @@ namespace LORLANIX.GrouperEngine
 					CACS_RIW = hold_riw;
 					CACS_RIW_RETURN_CODE = hold_return_code;
 				}
-
-				if (Variable1 != null)
-				{
-					CIHI_UC38_HBAM();
-				}
+				CIHI_UC38_HBAM();
 			}
 		}
 		

@@ -1460,7 +1460,7 @@ namespace LORLANIX.GrouperEngine
             {
 
                 int iWeight;
-                if (!String.IsNullOrEmpty(cmgDataHolding.Weight) && Int32.TryParse(cmgDataHolding.Weight, out iWeight))
+                if (Int32.TryParse(cmgDataHolding.Weight, out iWeight))
                 {
 
                     //Part 1 - weight 749 or less and GA between 32 & 46

@@ -987,21 +987,17 @@ namespace LORLANIX.GrouperEngine
 
         private void Erw025()
         {
-            // One lookup runs per distinct category. Setting i to 100 ends the loop at the first
-            // category with no row, which has already marked the case "99" with return code "73".
-            bool blnError = false;
+            // One lookup runs per distinct category. The first category with no row, which has
+            // already marked the case "99" with return code "73", ends the calculation in Erw000.
             for (int i = 0; i < Total_falgged_intervention; i++)
             {
                 if (Erw026(i))
                 {
-                    blnError = true;
-                    i = 100;
+                    Erw000();
+                    return;
                 }
             }
-            if (blnError)
-                Erw000();
-            else
-                Erw027();
+            Erw027();
         }
 
 

@@ -658,11 +658,9 @@ namespace LORLANIX.GrouperEngine
 			if (da2.Count > 0)
 			{
 				
-				decimal interv_OOH_IP_RIW_FACTOR;
 				decimal interv_OOH_PD_FACTOR;
 				decimal interv_OOH_OPD_FACTOR;
 				interv_OOH_IP_RIW_FACTOR = System.Convert.ToDecimal(da2[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
-				this.interv_OOH_IP_RIW_FACTOR = interv_OOH_IP_RIW_FACTOR;
 				interv_OOH_PD_FACTOR = System.Convert.ToDecimal(da2[0]["INTERV_OOH_PD_FACTOR"].ToString());
 				interv_OOH_OPD_FACTOR = System.Convert.ToDecimal(da2[0]["INTERV_OOH_OPD_FACTOR"].ToString());
 				interv_OOH_ELOS_FACTOR = System.Convert.ToDecimal(da2[0]["INTERV_OOH_ELOS_FACTOR"].ToString());
@@ -814,16 +812,14 @@ namespace LORLANIX.GrouperEngine
 		
 		private void Erw025()
 		{
-			// Any failed lookup pushes i to 100 to stop the loop, and the result is then output
-			// with the return code "73" set in Erw026.
-			bool tempLookupFailed = false;
+			// Any failed lookup stops the loop, and the result is then output with the return
+			// code "73" set in Erw026.
 			for (int i = 0; i < Total_falgged_intervention; i++)
 			{
 				
-				if (Erw026(i)) { tempLookupFailed = true; i = 100; }
+				if (Erw026(i)) { Erw000(); return; }
 			}
-			if (tempLookupFailed) Erw000();
-			else Erw027();
+			Erw027();
 		}
 		
 		public bool Erw026(int index)

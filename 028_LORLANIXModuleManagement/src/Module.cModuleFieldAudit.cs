@@ -93,14 +93,14 @@ namespace LORLANIX.ModuleManagement
 
             if (fieldElement != null && fieldElement.FieldDetail.AuditElement == 1)
             {
+                string key = $"{fieldElement.FieldDetail.FieldID}_{fieldElement.OccurrenceNumber}";
                 // Check if values are the same !
                 if (fieldElement[eFieldValueKey.Original] == fieldElement[eFieldValueKey.System])
                 {
-                    ModuleFieldAuditItems.RemoveAll(i => i.Key == $"{fieldElement.FieldDetail.FieldID}_{fieldElement.OccurrenceNumber}");
+                    ModuleFieldAuditItems.RemoveAll(i => i.Key == key);
                     return;
                 }
                 // Original value
-                string key = $"{fieldElement.FieldDetail.FieldID}_{fieldElement.OccurrenceNumber}";
                 // Repeat edits to the same field and occurrence update the existing item in place,
                 // so only one row is written, with the first original value and the latest new
                 // value.

@@ -485,6 +485,8 @@ namespace LORLANIX.ModuleManagement
         private void CalculateOutcomeScales_DSI()
         {
             DSI = "";
+            // DSI_ESP is reset at the start, so an early return below leaves it at -1 and DSI
+            // as "".
             DSI_ESP = -1;
 
             string DSI_1 = cCommonMethods.GetFieldValidValue(Module, "FK300701", 1);
@@ -499,10 +501,6 @@ namespace LORLANIX.ModuleManagement
             int iDSI_3 = cCommonMethods.ParseInteger(DSI_3);
             int iDSI_4 = cCommonMethods.ParseInteger(DSI_4);
             int iDSI_5 = cCommonMethods.ParseInteger(DSI_5);
-
-            // DSI_ESP is reset at the start, so an early return above leaves it at -1 and DSI
-            // as "".
-            DSI_ESP = -1;
 
             if (iDSI_1 < 4 && iDSI_2 < 4 && iDSI_3 < 4 && iDSI_4 < 4 && iDSI_5 < 4)
             {
