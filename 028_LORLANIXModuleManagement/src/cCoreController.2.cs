@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.ModuleManagement
@@ -45,7 +46,7 @@ namespace LORLANIX.ModuleManagement
         {
             foreach (var modules in ModulesList.Values)
             {
-                foreach (var module in modules)
+                foreach (var module in modules.ToList())
                 {
                     try
                     {
