@@ -42,9 +42,17 @@ namespace LORLANIX.ModuleManagement
         {
             // Null and anything that parses to 0 count as empty, so a change from "0" to "" is not
             // audited.
-            if ((currentValue == null || cCommonMethods.ParseInteger(currentValue) == 0) && (changeValue == null || cCommonMethods.ParseInteger(changeValue) == 0))
+            if ((currentValue == null || IsZeroValue(currentValue)) && (changeValue == null || IsZeroValue(changeValue)))
                 return false;
             return true;
+        }
+
+        private static bool IsZeroValue(string value)
+        {
+            decimal number;
+            if (decimal.TryParse(value, out number))
+                return number == 0;
+            return cCommonMethods.ParseInteger(value) == 0;
         }
 
         private eInputProcessStatus ValidateValue(IFieldElement fieldElement, string value)
