@@ -42,14 +42,14 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public IFieldDeleteOccurrence Include(string tableName, int occurrenceNumber)
         {
-            // Keys are the table name followed by the occurrence number with no separator, so "T1"
-            // plus 12 and "T11" plus 2 both give "T112" and share one entry.
-            IFieldDeleteOccurrence occur = this[(tableName + occurrenceNumber.ToString())];
+            // Keys are the table name followed by a separator and the occurrence number, so each
+            // table and occurrence pair has its own entry.
+            IFieldDeleteOccurrence occur = this[MakeKey(tableName, occurrenceNumber)];
 
             if (occur == null)
             {
                 occur = new cFieldDeleteOccurrence(tableName, occurrenceNumber);
-                this.elements.Add(tableName + occurrenceNumber.ToString(), occur);
+                this.elements.Add(MakeKey(tableName, occurrenceNumber), occur);
             }
 
             return occur;
@@ -60,8 +60,13 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public void Delete(string tableName, int occurrenceNumber)
         {
-            if (this.elements.ContainsKey(tableName + occurrenceNumber.ToString()))
-                this.elements.Remove((tableName + occurrenceNumber.ToString()));
+            if (this.elements.ContainsKey(MakeKey(tableName, occurrenceNumber)))
+                this.elements.Remove(MakeKey(tableName, occurrenceNumber));
+        }
+
+        private static string MakeKey(string tableName, int occurrenceNumber)
+        {
+            return tableName + "|" + occurrenceNumber.ToString();
         }
 
         public void ReSet()
