@@ -286,8 +286,8 @@ namespace LORLANIX.ModuleManagement {
       OnDeleteOccurenceInclude( sourceTableName, sourceOccurrenceNumber);
 
       OnFieldGroupOccurenceCountChanged(GetHeaderField(), GetOccurrenceCount());
-      // The number returned is reduced only when it exceeded the old count.
-      if (occurrenceNumber > sourceOccurrenceNumber) {
+      // The number returned is reduced only when it exceeds the new count.
+      if (occurrenceNumber > GetOccurrenceCount()) {
         occurrenceNumber--;
       }
       if (!simple) {
