@@ -178,6 +178,8 @@ namespace LORLANIX.ModuleManagement
                 criteria, false, maxCount, " order by " + this.FieldLookUpLayout.UserCodeColumn);
             // Replaces the set held by the instance, so a later Fill or filter reads this result.
             this.dataSet = commandRunner.Execute(command);
+            if (this.dataSet == null)
+                return null;
 
             DataView dataView = FilterLookUp_byUserCode(fieldElement, criteria);
             if (dataView.Count == 0)
@@ -186,6 +188,8 @@ namespace LORLANIX.ModuleManagement
                 command = fieldLookUpFiller.CreateCommand(this, fieldElement, this.FieldLookUpLayout.UserDescriptionColumn,
                     criteria, false, maxCount, " order by " + this.FieldLookUpLayout.UserDescriptionColumn);
                 this.dataSet = commandRunner.Execute(command);
+                if (this.dataSet == null)
+                    return null;
 
                 dataView = FilterLookUp_byDescription(fieldElement, criteria);
             }
