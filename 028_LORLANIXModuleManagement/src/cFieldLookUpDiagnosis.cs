@@ -149,18 +149,23 @@ namespace LORLANIX.ModuleManagement
 		private DataView FindLookUp(IFieldElement fieldElement, string criteria)
 		{
 			Connect(100, ConnectCriteriaUserCode(fieldElement, criteria));
-			// Assumes Connect left a non-null result with at least one table; a null result throws
-			// here.
+			// Assumes a non-null result has at least one table; a null result gives no view.
+			if (dataSet == null)
+				return null;
 			var dataView = new DataView(dataSet.Tables[0]);
 
 			if (dataView.Count == 0)
 			{
 				Connect(100, ConnectCriteriaValidateCode(fieldElement, criteria, false));
+				if (dataSet == null)
+					return null;
 				dataView = new DataView(dataSet.Tables[0]);
 
 				if (dataView.Count == 0)
 				{
 					Connect(100, ConnectCriteriaDescription(fieldElement, criteria));
+					if (dataSet == null)
+						return null;
 					dataView = new DataView(dataSet.Tables[0]);
 				}
 			}
