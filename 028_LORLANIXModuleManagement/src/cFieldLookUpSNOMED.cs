@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Globalization;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 
@@ -302,11 +303,11 @@ namespace LORLANIX.ModuleManagement
             // The date is written as yyyy/MM/dd text, so the comparison depends on how the
             // database compares that text with the column. For example, 5 March 2021 becomes
             // '2021/03/05'.
-            sb.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+            sb.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
             sb.Append(" and ");
             sb.Append(this.FieldLookUpLayout.ValidToColumn);
             sb.Append(" >= ");
-            sb.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+            sb.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
 
             // These two calls currently add nothing to the clause.
             sb.Append(this.CriteriaRegionLink());
