@@ -148,7 +148,7 @@ namespace LORLANIX.ModuleManagement
             // on the server's language settings.
             sb.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"))} between ValidFrom and ValidTo ");
             if (criteria.Trim().Length > 0)
-                sb.AppendLine($"and (UserDescription like '%{criteria.Replace("'", "''")}%' or UserCode like '%{criteria.Replace("'", "''")}%' or validcode = '{criteria.Replace("'", "''")}') ");
+                sb.AppendLine($"and (UserDescription like '%{criteria.Replace("'", "''")}%' or UserCode like '%{criteria.Replace("'", "''")}%' or ValidateCode = '{criteria.Replace("'", "''")}') ");
 
             return sb.ToString();
         }
