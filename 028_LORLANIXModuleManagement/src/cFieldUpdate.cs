@@ -94,6 +94,9 @@ namespace LORLANIX.ModuleManagement
 
         private string GetUpdateSQL(string recordKeyName, long recordKey)
         {
+            if (recordKeyName.Length == 0)
+                return "";
+
             StringBuilder sql = new StringBuilder();
             sql.Append("update ");
             sql.Append(TableName);
