@@ -272,6 +272,7 @@ namespace LORLANIX.ModuleManagement
         public void Clear()
         {
             fieldObjects.Clear();
+            values.Clear();
         }
 
         public bool FieldExists(string fieldKey)
