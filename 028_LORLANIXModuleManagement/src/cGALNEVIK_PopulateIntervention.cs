@@ -215,8 +215,9 @@ namespace LORLANIX.ModuleManagement
                                 // in the group takes the next entry.
                                 aPostOPServices = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.AFTPostOPService].Split(',');
                                 // The post-op cursor restarts only when a matching episode is
-                                // found. If none matches, the previous group's services and
-                                // iOPOccurrence carry over.
+                                // found. If none matches, the previous group's services carry
+                                // over and iOPOccurrence stays 0; procedures are read with their
+                                // episode, so one always matches.
                                 iPostOPCount = 0;
                                 break;
                             }
