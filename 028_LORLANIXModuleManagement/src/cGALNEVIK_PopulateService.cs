@@ -182,6 +182,11 @@ namespace LORLANIX.ModuleManagement
                     }
                 }
 
+                if (arrDays[i] < 0)
+                {
+                    HasNegativeDays = true;
+                }
+
                 // Patient type "99" may not stay in the first row. When it sorts to the top, it
                 // trades places with the second-ranked service, even if that one has fewer days.
                 if (arrPatType[0] == "99" && i > 0)
