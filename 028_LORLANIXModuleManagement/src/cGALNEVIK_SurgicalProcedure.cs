@@ -126,17 +126,20 @@ namespace LORLANIX.ModuleManagement
                     if (i > 1 && this[eGALNEVIK_SurgicalProcedureElement.CCI].Substring(0, 1) != ".")
                         i--;
 
-                    if (i > 9)
+                    if (i >= 9)
                         i = 9;
-                    else if (i > 7)
+                    else if (i >= 7)
                         i = 7;
                     else if (i > 5)
                         i = 5;
                     else
                         i = 0;
 
-                    myDataSet.Dispose();
-                    myDataSet = null;
+                    if (i > 0)
+                    {
+                        myDataSet.Dispose();
+                        myDataSet = null;
+                    }
                     // When fewer than 6 characters remain, i is 0 and the loop does not run, so
                     // the result stays as the empty exact lookup. At length 5 the loop stops even
                     // without rows, which leaves a usable DataSet.
