@@ -117,8 +117,7 @@ namespace LORLANIX.ModuleManagement
 
 
 			// This runs after the save commands are built, so those commands see the pending
-			// changes. Only occurrence 1 is reset here, so later occurrences keep their changed
-			// state.
+			// changes. Every occurrence is reset here.
 			this.SaveResetOriginalValues( module );
 
             return commands;
@@ -801,84 +800,87 @@ namespace LORLANIX.ModuleManagement
 
 
 		/// <summary>
-		/// Marks occurrence 1's current values as original after the save commands are built. FI
+		/// Marks every occurrence's current values as original after the save commands are built. FI
 		/// and HIG fields are reset only when those groups may be saved, matching Commands.
 		/// </summary>
 		private void SaveResetOriginalValues( IModule module )
 		{
-			module.Fields["FK18005"].FieldElements[1].ReInitialize(); //FK18005 Diagnosis Code Used
-			module.Fields["FK18006"].FieldElements[1].ReInitialize(); //FK18006 Diagnosis Type Used
-			module.Fields["FK18007"].FieldElements[1].ReInitialize(); //FK18007 Intervention Code Used
-			module.Fields["FK18008"].FieldElements[1].ReInitialize(); //FK18008 CMG
-			module.Fields["FK18009"].FieldElements[1].ReInitialize(); //FK18009 Major Complication or Comorbidity (MCC)
-			module.Fields["FK18010"].FieldElements[1].ReInitialize(); //FK18010 CMG Relative Weight
-			module.Fields["FK18011"].FieldElements[1].ReInitialize(); //FK18011 CMG Relative Weight * Cost per RIW
-			module.Fields["FK18012"].FieldElements[1].ReInitialize(); //FK18012 CMG Expected Length of Stay (ELoS)
-			module.Fields["FK18013"].FieldElements[1].ReInitialize(); //FK18013 CMG Trim Point
-			module.Fields["FK18014"].FieldElements[1].ReInitialize(); //FK18014 CMG Description
-			module.Fields["FK18015"].FieldElements[1].ReInitialize(); //FK18015 CMG Age Category
-			module.Fields["FK18016"].FieldElements[1].ReInitialize(); //FK18016 Comorbidity Level
-			module.Fields["FK18017"].FieldElements[1].ReInitialize(); //FK18017 Flagged InterventionStatus Attribute Count
-			module.Fields["FK18018"].FieldElements[1].ReInitialize(); //FK18018 Intervention Event Count
-			module.Fields["FK18019"].FieldElements[1].ReInitialize(); //FK18019 IP RIW Atypical Code
-			module.Fields["FK18020"].FieldElements[1].ReInitialize(); //FK18020 Intervention OOH Attribute Count
-			module.Fields["FK18021"].FieldElements[1].ReInitialize(); //FK18021 IP RI Level
-			module.Fields["FK18022"].FieldElements[1].ReInitialize(); //FK18022 MCC Partition
-			module.Fields["FK18023"].FieldElements[1].ReInitialize(); //FK18023 10th Percentile
-			module.Fields["FK18024"].FieldElements[1].ReInitialize(); //FK18024 25th Percentile
-			module.Fields["FK18025"].FieldElements[1].ReInitialize(); //FK18025 50th Percentile
-			module.Fields["FK18031"].FieldElements[1].ReInitialize(); //FK18031 Patient Category Code
-			module.Fields["FK18032"].FieldElements[1].ReInitialize(); //FK18032 Type of Care Code
-			module.Fields["FK18033"].FieldElements[1].ReInitialize();   //FK18033 Case Mix Weight
-
-			// Uses the same permission checks as Commands, so fields that were never saved are not
-			// marked original.
-			if( CheckFI(module))
+			for( int counter = 1; counter <= module.Fields["FK18002"].FieldElements.Count; counter++ )
 			{
-				module.Fields[ "FK18112" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18113" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18114" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18115" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18116" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18117" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18118" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18119" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18120" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18121" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18122" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18123" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18124" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18125" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18127" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18126" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18109" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18110" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18108" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18105" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18106" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18107" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18128" ].FieldElements[ 1 ].ReInitialize();
+				module.Fields["FK18005"].FieldElements[counter].ReInitialize(); //FK18005 Diagnosis Code Used
+				module.Fields["FK18006"].FieldElements[counter].ReInitialize(); //FK18006 Diagnosis Type Used
+				module.Fields["FK18007"].FieldElements[counter].ReInitialize(); //FK18007 Intervention Code Used
+				module.Fields["FK18008"].FieldElements[counter].ReInitialize(); //FK18008 CMG
+				module.Fields["FK18009"].FieldElements[counter].ReInitialize(); //FK18009 Major Complication or Comorbidity (MCC)
+				module.Fields["FK18010"].FieldElements[counter].ReInitialize(); //FK18010 CMG Relative Weight
+				module.Fields["FK18011"].FieldElements[counter].ReInitialize(); //FK18011 CMG Relative Weight * Cost per RIW
+				module.Fields["FK18012"].FieldElements[counter].ReInitialize(); //FK18012 CMG Expected Length of Stay (ELoS)
+				module.Fields["FK18013"].FieldElements[counter].ReInitialize(); //FK18013 CMG Trim Point
+				module.Fields["FK18014"].FieldElements[counter].ReInitialize(); //FK18014 CMG Description
+				module.Fields["FK18015"].FieldElements[counter].ReInitialize(); //FK18015 CMG Age Category
+				module.Fields["FK18016"].FieldElements[counter].ReInitialize(); //FK18016 Comorbidity Level
+				module.Fields["FK18017"].FieldElements[counter].ReInitialize(); //FK18017 Flagged InterventionStatus Attribute Count
+				module.Fields["FK18018"].FieldElements[counter].ReInitialize(); //FK18018 Intervention Event Count
+				module.Fields["FK18019"].FieldElements[counter].ReInitialize(); //FK18019 IP RIW Atypical Code
+				module.Fields["FK18020"].FieldElements[counter].ReInitialize(); //FK18020 Intervention OOH Attribute Count
+				module.Fields["FK18021"].FieldElements[counter].ReInitialize(); //FK18021 IP RI Level
+				module.Fields["FK18022"].FieldElements[counter].ReInitialize(); //FK18022 MCC Partition
+				module.Fields["FK18023"].FieldElements[counter].ReInitialize(); //FK18023 10th Percentile
+				module.Fields["FK18024"].FieldElements[counter].ReInitialize(); //FK18024 25th Percentile
+				module.Fields["FK18025"].FieldElements[counter].ReInitialize(); //FK18025 50th Percentile
+				module.Fields["FK18031"].FieldElements[counter].ReInitialize(); //FK18031 Patient Category Code
+				module.Fields["FK18032"].FieldElements[counter].ReInitialize(); //FK18032 Type of Care Code
+				module.Fields["FK18033"].FieldElements[counter].ReInitialize();   //FK18033 Case Mix Weight
 
-				module.Fields[ "FK18129" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18130" ].FieldElements[ 1 ].ReInitialize();
-			}
+				// Uses the same permission checks as Commands, so fields that were never saved are not
+				// marked original.
+				if( CheckFI(module))
+				{
+					module.Fields[ "FK18112" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18113" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18114" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18115" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18116" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18117" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18118" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18119" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18120" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18121" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18122" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18123" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18124" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18125" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18127" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18126" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18109" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18110" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18108" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18105" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18106" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18107" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18128" ].FieldElements[ counter ].ReInitialize();
 
-			if( this.CheckHIG( module ) )
-			{
-				module.Fields[ "FK18154" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18155" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18156" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18157" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18158" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18159" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18160" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18161" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18162" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18163" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18164" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18165" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18166" ].FieldElements[ 1 ].ReInitialize();
-				module.Fields[ "FK18167" ].FieldElements[ 1 ].ReInitialize();
+					module.Fields[ "FK18129" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18130" ].FieldElements[ counter ].ReInitialize();
+				}
+
+				if( this.CheckHIG( module ) )
+				{
+					module.Fields[ "FK18154" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18155" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18156" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18157" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18158" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18159" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18160" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18161" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18162" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18163" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18164" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18165" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18166" ].FieldElements[ counter ].ReInitialize();
+					module.Fields[ "FK18167" ].FieldElements[ counter ].ReInitialize();
+				}
 			}
 		}
 
