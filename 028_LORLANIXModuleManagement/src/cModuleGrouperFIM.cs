@@ -107,7 +107,7 @@ namespace LORLANIX.ModuleManagement
             // further down are built from the _Admit items.
             CalculateFIM_Total();
 
-            // The motor score adds twelve _Admit items and leaves out ShowerTrans_Admit.
+            // The motor score adds the thirteen motor _Admit items.
             CalculateFIM_Motor();
 
             // This adds onto FIM_Cognitive with +=, so the call to Clear before it is what resets
@@ -184,6 +184,7 @@ namespace LORLANIX.ModuleManagement
             FIM_Motor += cCommonMethods.ParseInteger(Bowel_Admit);
             FIM_Motor += cCommonMethods.ParseInteger(BedTrans_Admit);
             FIM_Motor += cCommonMethods.ParseInteger(ToiletTrans_Admit);
+            FIM_Motor += cCommonMethods.ParseInteger(ShowerTrans_Admit);
             FIM_Motor += cCommonMethods.ParseInteger(Walk_Admit);
             FIM_Motor += cCommonMethods.ParseInteger(Stairs_Admit);
         }

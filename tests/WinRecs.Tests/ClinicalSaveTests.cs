@@ -278,7 +278,7 @@ namespace WinRecs.Tests
             for (int key = 100311; key <= 100317; key++) { Type(admission, "FK" + key, key == 100311 ? "1" : "0"); }
             Type(admission, FieldKeysVALREFEN.AdmitClass, "1");
             Type(admission, FieldKeysVALREFEN.ClientGroup, "0851"); // unilateral hip replacement
-            // The admission's FIM items, 5 each: motor 60 (twelve items, the shower transfer not counted), cognitive 25.
+            // The admission's FIM items, 5 each: motor 65 (the thirteen motor items), cognitive 25.
             foreach (int key in new[] { 101811, 101812, 101813, 101814, 101815, 101816, 101821, 101822, 101826, 101827, 101828, 101831, 101833, 101836, 101838, 101841, 101842, 101843 })
             {
                 Type(admission, "FK" + key, "5");
@@ -288,7 +288,7 @@ namespace WinRecs.Tests
             window.mnuActionsSave.PerformClick();
             Assert.Empty(Shown);
             // Motor 45 to 91 of the rehab group 0851: patient group 1089 (db/seed/52_grouper_methodology.sql).
-            Assert.Equal("60 25 0851 1089", Scalar("select fim_motor || ' ' || fim_cognitive || ' ' || rehabgroup || ' ' || rehabpatientgroup from valrefen_abstract " +
+            Assert.Equal("65 25 0851 1089", Scalar("select fim_motor || ' ' || fim_cognitive || ' ' || rehabgroup || ' ' || rehabpatientgroup from valrefen_abstract " +
                 $"where recordid = {admission.ModuleDataAccess.RecordKey}"));
             window.Dispose();
         }
@@ -322,7 +322,7 @@ namespace WinRecs.Tests
             Type(discharge, FieldKeysVALREFEN.DischargeDate, "2024/06/20");
             window.mnuActionsSave.PerformClick();
             long dischargeKey = discharge.ModuleDataAccess.RecordKey;
-            Assert.Equal("60 25", Scalar($"select fim_motor || ' ' || fim_cognitive from valrefen_abstract where recordid = {dischargeKey}"));
+            Assert.Equal("65 25", Scalar($"select fim_motor || ' ' || fim_cognitive from valrefen_abstract where recordid = {dischargeKey}"));
 
             IModule wound = OpenFromModulesMenu(window, controller, eModuleID.CurrentVALREFEN_Post);
             WithFind(controller, "A73NRSP", window.mnuActionsNew, PickTheChart, eModuleID.CurrentVALREFEN_Admit, FieldKeysVALREFEN.ChartNumber);
