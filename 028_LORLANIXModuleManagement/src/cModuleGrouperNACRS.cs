@@ -231,10 +231,10 @@ namespace LORLANIX.ModuleManagement
                 }
                 else if (row == occurrence)
                 {
-                    // The value is read from row 1 and sent as slot 1. For occurrence 1 this
+                    // The value is read from this row and sent as slot 1. For occurrence 1 this
                     // leaves the order unchanged. For any other occurrence, the branch is reached
                     // at the row that equals occurrence.
-                    grouper.SetDiagnosisCode(this.GetFieldElementValidate(module.Fields["FK30704"], 1), 1);
+                    grouper.SetDiagnosisCode(this.GetFieldElementValidate(module.Fields["FK30704"], row), 1);
                 }
                 else
                 {
