@@ -169,6 +169,7 @@ namespace LORLANIX.ModuleManagement
         public void ReSet(long recordID)
         {
             RecordID = recordID;
+            isUpdateValue = false;
             noteObjects.Clear();
         }
 
