@@ -43,13 +43,12 @@ namespace LORLANIX.ModuleManagement
             da.ExecuteStatement(Command("CC_UserDefinedSet3", recordID));
             da.ExecuteStatement(Command("CC_UserDefinedSet4", recordID));
             da.ExecuteStatement(Command("CC_UserDefinedSet5", recordID));
-            // These five tables were already cleared above, so this second pass finds no rows with
-            // this RecordID and deletes nothing more.
-            da.ExecuteStatement(Command("CC_UserDefinedSet1", recordID));
-            da.ExecuteStatement(Command("CC_UserDefinedSet2", recordID));
-            da.ExecuteStatement(Command("CC_UserDefinedSet3", recordID));
-            da.ExecuteStatement(Command("CC_UserDefinedSet4", recordID));
-            da.ExecuteStatement(Command("CC_UserDefinedSet5", recordID));
+            // The five VH user-defined set tables, which also carry this RecordID.
+            da.ExecuteStatement(Command("VH_UserDefinedSet1", recordID));
+            da.ExecuteStatement(Command("VH_UserDefinedSet2", recordID));
+            da.ExecuteStatement(Command("VH_UserDefinedSet3", recordID));
+            da.ExecuteStatement(Command("VH_UserDefinedSet4", recordID));
+            da.ExecuteStatement(Command("VH_UserDefinedSet5", recordID));
         }
         //----------------------------------------------------------------------
         static private ICommand Command(String tableName, long recordID)
