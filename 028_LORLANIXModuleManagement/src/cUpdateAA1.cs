@@ -24,9 +24,9 @@ namespace LORLANIX.ModuleManagement
             var sql = new StringBuilder();
             sql.AppendLine("update aa set AA1 = @AA1 ");
             sql.AppendLine("from CCRS_SecAA aa inner join VH_Record r on aa.RecordID = r.RecordID ");
-            // Only AppType 200000 rows are updated. Rows whose AA1 is null are skipped, because
-            // comparing null with <> is never true.
-            sql.AppendLine("where r.LinkID = @LinkID and r.AppType = 200000 and AA1 <> @AA1"); 
+            // Only AppType 200000 rows are updated. Rows whose AA1 already equals the new value
+            // are skipped.
+            sql.AppendLine("where r.LinkID = @LinkID and r.AppType = 200000 and (AA1 <> @AA1 or (AA1 is null and @AA1 is not null) or (AA1 is not null and @AA1 is null))"); 
             var sqlCommand = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
             sqlCommand.Parameters.Include(new cParameter("@LinkID", System.Data.DbType.Int64, 0, linkID));
             sqlCommand.Parameters.Include(new cParameter("@AA1", System.Data.DbType.String, 0, aa1));
