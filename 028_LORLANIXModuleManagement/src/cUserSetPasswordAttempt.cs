@@ -18,7 +18,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand Command(long userID, int attempt)
         {
-            var result = new cCommand(eCommandType.StoredProcedure, "update [dbo].[USER_Authenticate] set [PasswordAttempt] = @attempt where RecordID = @recordID");
+            var result = new cCommand(eCommandType.TextStatement, "update [dbo].[USER_Authenticate] set [PasswordAttempt] = @attempt where RecordID = @recordID");
             result.Parameters.Include(new cParameter("@attempt", DbType.Int32, 0, attempt));
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, userID));
             return result;
