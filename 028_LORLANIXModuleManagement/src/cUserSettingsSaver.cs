@@ -43,7 +43,7 @@ namespace LORLANIX.ModuleManagement
 
         private ICommand DeleteCommand(string key)
         {
-            var result = new cCommand(eCommandType.StoredProcedure, "delete USER_Settings where RecordID = @recordID and KeyCode = @keyCode");
+            var result = new cCommand(eCommandType.TextStatement, "delete USER_Settings where RecordID = @recordID and KeyCode = @keyCode");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, User.UserID));
             // Size 50 matches the truncation in cUserSettings.
             result.Parameters.Include(new cParameter("@keyCode", DbType.String, 50, key));
@@ -52,7 +52,7 @@ namespace LORLANIX.ModuleManagement
 
         private ICommand InsertCommand(string key, string value)
         {
-            var result = new cCommand(eCommandType.StoredProcedure, "insert into USER_Settings (RecordID, KeyCode, KeyValue) values (@recordID, @keyCode, @keyValue)");
+            var result = new cCommand(eCommandType.TextStatement, "insert into USER_Settings (RecordID, KeyCode, KeyValue) values (@recordID, @keyCode, @keyValue)");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, User.UserID));
             result.Parameters.Include(new cParameter("@keyCode", DbType.String, 50, key));
             // Values are sent with parameter size 1000.
