@@ -523,6 +523,8 @@ namespace LORLANIX.WinRecs
         //*--------------------*
         private void mibLayoutType_MaintenanceInputValueChanged_EventHandler(string value)
         {
+            IsUpdated = true;
+
             SetUpLayoutID();
         }
 
