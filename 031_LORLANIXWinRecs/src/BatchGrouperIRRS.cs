@@ -198,7 +198,7 @@ namespace LORLANIX.WinRecs
                         cCommonMethods.DateDiffCompare(mibDateFrom.InputText, lockDate) == 0)
                     {
                         cShowMessageWindow.Execute(eMessageType.Information, "The Date From is prior to the lock down date for this instiution. Only records afer this date will be affected.");
-                        mibDateFrom.InputText = enteredDate.AddDays(1).ToString("yyyy/MM/dd");
+                        mibDateFrom.InputText = cCommonMethods.ParseDateTime(lockDate).AddDays(1).ToString("yyyy/MM/dd");
                     }
                 }
                 if (mibDate.Tag.ToString() == "To")
@@ -207,7 +207,7 @@ namespace LORLANIX.WinRecs
                         cCommonMethods.DateDiffCompare(mibDateTo.InputText, lockDate) == 0)
                     {
                         cShowMessageWindow.Execute(eMessageType.Information, "The Date To is prior to the lock down date for this instiution. Only records afer this date will be affected.");
-                        mibDateTo.InputText = enteredDate.AddDays(1).ToString("yyyy/MM/dd");
+                        mibDateTo.InputText = cCommonMethods.ParseDateTime(lockDate).AddDays(1).ToString("yyyy/MM/dd");
                     }
                 }
             }
