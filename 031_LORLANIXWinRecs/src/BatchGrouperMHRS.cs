@@ -191,7 +191,7 @@ public class BatchGrouperMHRS : MaintenanceWorkAreaUserControl,IMaintenanceWorkA
 
 		if (cCommonMethods.IsDate(lockDate) == false) { return; }
 
-		System.DateTime dateTimeValue = Convert.ToDateTime(mibDate.InputText.ToString());
+		System.DateTime dateTimeValue = Convert.ToDateTime(lockDate);
 
 		if (cCommonMethods.IsDate(mibDate.InputText))
 		{
