@@ -172,14 +172,14 @@ namespace LORLANIX.WinRecs
             if (cCommonMethods.IsDate(lockDate))
             {
                 DateTime dateNachCommonText;
-                dateNachCommonText = Convert.ToDateTime(mibDate.InputText.ToString());
+                dateNachCommonText = Convert.ToDateTime(lockDate);
 
                 if (cCommonMethods.IsDate(mibDate.InputText))
                 {
 
                     // The Tag values "From" and "To" are set in the designer and pick which box is
                     // checked. A date on or before the lock-down date triggers the message and
-                    // moves that box one day past its own value, in yyyy/MM/dd form.
+                    // moves that box one day past the lock-down date, in yyyy/MM/dd form.
                     if (mibDate.Tag.ToString() == "From" && (cCommonMethods.DateDiffCompare(this.mibDateFrom.InputText, lockDate) == 1 || cCommonMethods.DateDiffCompare(this.mibDateFrom.InputText, lockDate) == 0))
                         {
                             cShowMessageWindow.Execute(eMessageType.Information, "The Date From is prior to the lock down date for this instiution. Only records afer this date will be affected.");
