@@ -174,7 +174,7 @@ namespace LORLANIX.WinRecs
 			{
 				return;
 			}
-			System.DateTime curDate = System.Convert.ToDateTime(mibDate.InputText.ToString());
+			System.DateTime curDate = System.Convert.ToDateTime(strLockDate);
 
 			if (cCommonMethods.IsDate(mibDate.InputText))
 			{
