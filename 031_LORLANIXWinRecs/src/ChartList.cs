@@ -156,7 +156,7 @@ namespace LORLANIX.WinRecs
             // The whole ancestry build runs between suspend and resume so the tree lays out once.
             stvChartList.SuspendLayout();
             this.BuildAncestryLinks();
-            stvChartList.PerformLayout();
+            stvChartList.ResumeLayout();
         }
 
         public void SetFontSize(int font)
@@ -257,7 +257,7 @@ namespace LORLANIX.WinRecs
             // so an empty group never shows.
             parentNode.Expanded = true;
             parentNode.Visible = true;
-            stvChartList.PerformLayout();
+            stvChartList.ResumeLayout();
             // Must follow the Add calls, because the top duplicates node is shown only when at
             // least one of the three groups has items.
             ShowHideDuplicateNode();
