@@ -181,7 +181,7 @@ namespace LORLANIX.WinRecs
 					SetDataRowColour(field, dataRow);
 					dataRow.Cells[0].Value = field.UserHeader;
 					// Compares against the group set by the last Fill or Hide.
-					if (field.GroupID == GroupID)
+					if (GroupID > 0 && field.GroupID == GroupID)
 					{
 						dataRow.Visible = false;
 					}
@@ -329,7 +329,7 @@ namespace LORLANIX.WinRecs
 		{
 			base.OnPaint(e);
 
-			using (Graphics graphics = e.Graphics)
+			Graphics graphics = e.Graphics;
 			{
 				Pen grayPen = new Pen(Color.Black, 1);
 				Point topPoint = new Point(pnlButtons.Width, pnlButtons.Top);
