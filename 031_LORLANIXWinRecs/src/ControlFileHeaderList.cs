@@ -193,6 +193,7 @@ namespace LORLANIX.WinRecs
         {
             this.ControlFileFields = null;
             this.gridControl.DataRows.Clear();
+            this.currentDataRow = null;
         }
         /// <summary>
         /// Rows are added in the collection's enumeration order.
