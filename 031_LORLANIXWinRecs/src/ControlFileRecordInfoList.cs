@@ -294,7 +294,12 @@ namespace LORLANIX.WinRecs
             // Retrieve field from the currently focussed data grid element.
             cControlFileField cFileField = ((cControlFileField)currentDataRow.Tag);
 
+            Xceed.Grid.DataRow removedRow = currentDataRow;
             this.gridControl.DataRows.Remove(currentDataRow);
+            if (currentDataRow == removedRow)
+            {
+                currentDataRow = null;
+            }
 
             // Position 0 takes the field out of the record information list. AddField skips fields
             // at 0 or below, so it will not come back on the next Fill.
