@@ -251,7 +251,7 @@ namespace LORLANIX.WinRecs
                 else
                 {
                     // Non-visual fields, etc may be a diff colour
-                    SetDataRowColour(field, currentDataRow);
+                    SetDataRowColour(field, (DataRow)sender);
                 }
             }
 		}
@@ -275,7 +275,7 @@ namespace LORLANIX.WinRecs
         private void pnlButtons_Paint(object sender, PaintEventArgs e)
         {
             base.OnPaint(e);
-            using Graphics graphics = e.Graphics;
+            Graphics graphics = e.Graphics;
             Pen p = new Pen(Color.Black, 1.0f);
             Point point1 = new Point(pnlButtons.Width, pnlButtons.Top);
             Point point2 = new Point(pnlButtons.Width, pnlButtons.Height);
