@@ -271,7 +271,10 @@ namespace LORLANIX.WinRecs
             IVisitHistoryField field = (IVisitHistoryField)currentDataRow.Tag;
             // The row is gone before listeners hear of the removal, so they see the list without
             // it.
+            DataRow removedRow = currentDataRow;
             this.gridControl.DataRows.Remove(currentDataRow);
+            if (currentDataRow == removedRow)
+                currentDataRow = null;
             // Order 0 marks the field as not included, the same rule AddField uses to skip fields.
             if (field.KeepSortOrder(0))
             {
@@ -343,7 +346,7 @@ namespace LORLANIX.WinRecs
         {
             base.OnPaint(e);
 
-            using (Graphics g = e.Graphics)
+            Graphics g = e.Graphics;
             {
                 // Draw the right border of the panel
                 Pen pen = new Pen(System.Drawing.Color.Black, 1);
