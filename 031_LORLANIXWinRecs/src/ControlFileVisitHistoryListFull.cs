@@ -91,6 +91,7 @@ namespace LORLANIX.WinRecs
 		public void Clear()
 		{
 			gridControl.DataRows.Clear();
+			currentDataRow=null;
 		}
 
 		public void Fill(IVisitHistoryFields fields)
@@ -190,7 +191,7 @@ namespace LORLANIX.WinRecs
 		private void OnControlFileVisitHistoryMove()
 		{
 			// Nothing happens until some row has become current or been double-clicked.
-			if(currentDataRow!=null && currentDataRow.Tag is IVisitHistoryField)
+			if(currentDataRow!=null && currentDataRow.Visible && currentDataRow.Tag is IVisitHistoryField)
 			{
 				IVisitHistoryField field = (IVisitHistoryField)currentDataRow.Tag;
 				// The row is hidden before the event is raised, so the handler already sees the
@@ -227,7 +228,7 @@ namespace LORLANIX.WinRecs
 			}
 			else
 			{
-				SetDataRowColour(field,currentDataRow);
+				SetDataRowColour(field,(DataRow)sender);
 			}
 		}
 		#endregion
@@ -254,7 +255,7 @@ namespace LORLANIX.WinRecs
 		private void pnlButtons_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			base.OnPaint (e);
-			using (Graphics graphics = e.Graphics)
+			Graphics graphics = e.Graphics;
 			{
 				Pen pen = new Pen(Color.Black, 1);
 				var startPoint = new Point(pnlButtons.Width,pnlButtons.Top);
