@@ -135,8 +135,8 @@ namespace LORLANIX.WinRecs
 
       grdData.FixedHeaderRows.Add(this.columnManagerRow1);
 
-      // An exception while binding or laying out columns is swallowed, and Build still returns the
-      // row count.
+      // An exception while binding or laying out columns ends the init, clears the grid and makes
+      // Build return -1.
       try
       {
 
@@ -163,7 +163,10 @@ namespace LORLANIX.WinRecs
       }
       catch (Exception)
       {
-
+        grdData.EndInit();
+        ClearGrid();
+        changingRowHeight = false;
+        return -1;
       }
       changingRowHeight = false;
 
