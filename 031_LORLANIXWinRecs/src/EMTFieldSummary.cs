@@ -135,8 +135,8 @@ namespace LORLANIX.WinRecs
         {
             // Panels are hidden again on every sync because the operator and compare switches
             // below only ever turn them on. Between or NotBetween shows the range panel, and Field
-            // or Value shows its own panel, so two panels can be visible together, for example
-            // Between compared with Value.
+            // or Value shows its own panel only while the range panel is hidden, so at most one
+            // panel is visible.
             this.pnlCompareValue.Visible = false;
             this.pnlCompareField.Visible = false;
             this.pnlCompareBetween.Visible = false;
@@ -243,10 +243,10 @@ namespace LORLANIX.WinRecs
                     break;
                 case eEMTCompareType.Field:
                     this.lblCompareText.Text = "Field";
-                    this.pnlCompareField.Visible = true;
+                    this.pnlCompareField.Visible = !this.pnlCompareBetween.Visible;
                     break;
                 case eEMTCompareType.Value:
-                    this.pnlCompareValue.Visible = true;
+                    this.pnlCompareValue.Visible = !this.pnlCompareBetween.Visible;
                     this.lblCompareText.Text = "Value";
                     break;
 
