@@ -97,10 +97,15 @@ namespace LORLANIX.WinRecs
                 // The saved row height is keyed per field, with 20 as the fallback.
                 ChangeRowHeight(cCheckUserSizeSetting.Execute(CoreControlDetail.User.UserSettings["EMTFieldValueSearchGrid_RowH_" + Field.FieldDetail.FieldKey], 20));
 
-                grdData.EndInit();
             }
             catch (Exception)
             {
+                return -1;
+            }
+            finally
+            {
+                grdData.EndInit();
+                changingRowHeight = false;
             }
 
             changingRowHeight = false;
