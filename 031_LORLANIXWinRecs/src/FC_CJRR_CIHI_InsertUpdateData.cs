@@ -461,9 +461,9 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
 
     private void SetBatchSummaryCurrent()
     {
-        // This counts the rows of the first table the load procedure returned, and it expects that
-        // DataSet to be present.
-        CountCurrentBatchAll = BatchDataSet.Tables[0].Rows.Count;
+        // This counts the rows of the first table the load procedure returned, and it is 0 when no
+        // DataSet was returned.
+        CountCurrentBatchAll = BatchDataSet?.Tables[0].Rows.Count ?? 0;
         lblCountCurrent.Text = CountCurrentBatchAll.ToString();
     }
 
@@ -597,7 +597,8 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         int validInsertK = 0;
 
         CountVerify = CountInsert + CountUpdate;
-        // The two queries run only when CompleteReVerify is false. Otherwise both parts stay 0.
+        // The two queries run only when CompleteReVerify is false, and then only the invalid
+        // records are to be verified. Otherwise every insert and update is.
         if (!BatchFileSettingsH.CompleteReVerify)
         {
             string commandText = BatchSummaryInvalidHSQL();
@@ -624,8 +625,8 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
                     }
                 }
             }
+            CountVerify = validInsertH + validInsertK;
         }
-        CountVerify = validInsertH + validInsertK;
         // For example, 50 inserts and 10 updates with a CountVerify of 45 give a CountSkip of 5.
         CountSkip = CountInsert + CountUpdate - CountVerify;
     }
