@@ -273,7 +273,7 @@ namespace LORLANIX.WinRecs {
 
 		private void SetBatchSummaryCurrent() {
 			// The batch size is the row count of the first table the load procedure returns.
-			this.CountCurrentBatch = this.BatchDataSet.Tables[0].Rows.Count;
+			this.CountCurrentBatch = (this.BatchDataSet != null) ? this.BatchDataSet.Tables[0].Rows.Count : 0;
 			this.lblCountBatch.Text = this.CountCurrentBatch.ToString();
 		}
 
