@@ -361,7 +361,7 @@ namespace LORLANIX.WinRecs
         {
             // Current Batch
 
-            CountCurrentBatch = BatchDataSet.Tables[0].Rows.Count;
+            CountCurrentBatch = BatchDataSet == null ? 0 : BatchDataSet.Tables[0].Rows.Count;
 
             this.lblCountCurrent.Text = CountCurrentBatch.ToString();
         }
