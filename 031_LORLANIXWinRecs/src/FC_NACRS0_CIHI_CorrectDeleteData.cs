@@ -300,8 +300,8 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchSummaryCurrent()
         {
-            CountCorrect = BatchDataSetC.Tables[0].Rows.Count;
-            CountDelete = BatchDataSetD.Tables[0].Rows.Count;
+            CountCorrect = BatchDataSetC == null ? 0 : BatchDataSetC.Tables[0].Rows.Count;
+            CountDelete = BatchDataSetD == null ? 0 : BatchDataSetD.Tables[0].Rows.Count;
             CountTotal = CountCorrect + CountDelete;
 
             lblCountTotal.Text = CountTotal.ToString();
