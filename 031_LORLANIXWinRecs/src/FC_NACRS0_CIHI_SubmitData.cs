@@ -343,9 +343,8 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchSummaryCurrent()
         {
-            // Assumes the procedure returned at least one table; a null set or missing table
-            // throws here.
-            CountCurrentBatch = BatchDataSet.Tables[0].Rows.Count;
+            // A null set (the load failed) counts 0; CheckBatchRecordCount then returns Fail.
+            CountCurrentBatch = BatchDataSet == null ? 0 : BatchDataSet.Tables[0].Rows.Count;
             lblCountCurrent.Text = CountCurrentBatch.ToString();
         }
 
