@@ -271,8 +271,8 @@ namespace LORLANIX.WinRecs
         private void SetBatchSummaryCurrent()
         {
             // Counts come from the first table of each result set returned by the load procedures.
-            CountCorrect = BatchDataSetC.Tables[0].Rows.Count;
-            CountDelete = BatchDataSetD.Tables[0].Rows.Count;
+            CountCorrect = BatchDataSetC == null ? 0 : BatchDataSetC.Tables[0].Rows.Count;
+            CountDelete = BatchDataSetD == null ? 0 : BatchDataSetD.Tables[0].Rows.Count;
             CountTotal = CountCorrect + CountDelete;
 
             lblCountTotal.Text = CountTotal.ToString();
