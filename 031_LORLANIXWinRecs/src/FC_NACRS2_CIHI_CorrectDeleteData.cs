@@ -358,8 +358,8 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
 
     private void SetBatchSummaryCurrent()
     {
-        this.CountCorrect = this.BatchDataSetC.Tables[0].Rows.Count;
-        this.CountDelete = this.BatchDataSetD.Tables[0].Rows.Count;
+        this.CountCorrect = this.BatchDataSetC?.Tables[0].Rows.Count ?? 0;
+        this.CountDelete = this.BatchDataSetD?.Tables[0].Rows.Count ?? 0;
         this.CountTotal = this.CountCorrect + this.CountDelete;
 
         lblCountTotal.Text = this.CountTotal.ToString();
