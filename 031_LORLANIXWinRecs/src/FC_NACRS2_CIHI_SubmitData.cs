@@ -284,9 +284,9 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchSummaryCurrent()
         {
-            // This requires BatchDataSet to hold at least one table. The count is the number of
-            // rows the load procedure returned.
-            this.CountCurrentBatch = this.BatchDataSet.Tables[0].Rows.Count;
+            // The count is the number of rows the load procedure returned, or 0 when it returned
+            // no data set; CheckBatchRecordCount then returns Fail.
+            this.CountCurrentBatch = this.BatchDataSet == null ? 0 : this.BatchDataSet.Tables[0].Rows.Count;
             this.lblCountCurrent.Text = this.CountCurrentBatch.ToString();
         }
 
