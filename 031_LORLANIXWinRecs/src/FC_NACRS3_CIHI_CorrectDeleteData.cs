@@ -109,7 +109,7 @@ namespace LORLANIX.WinRecs {
 			BatchTempTableNameC = "WR3FC" + CoreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks.ToString();
 			SetBatchRecordListC();
 
-			BatchTempTableNameD = "WR3FC" + CoreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks.ToString();
+			BatchTempTableNameD = "WR3FD" + CoreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks.ToString();
 			SetBatchRecordListD();
 
 			// Reset deletes this lock with the same six values, and only when BatchLoaded is true.
@@ -401,11 +401,12 @@ namespace LORLANIX.WinRecs {
 		}
 
 		/// <summary>
-		/// Total is corrections plus deletes. For example, 30 and 4 give 34.
+		/// Total is corrections plus deletes. For example, 30 and 4 give 34. A load that returned no
+		/// data set counts 0; CheckBatchRecordCount then returns Fail.
 		/// </summary>
 		private void SetBatchSummaryCurrent() {
-			this.CountCorrect = this.BatchDataSetC.Tables[0].Rows.Count;
-			this.CountDelete = this.BatchDataSetD.Tables[0].Rows.Count;
+			this.CountCorrect = this.BatchDataSetC == null ? 0 : this.BatchDataSetC.Tables[0].Rows.Count;
+			this.CountDelete = this.BatchDataSetD == null ? 0 : this.BatchDataSetD.Tables[0].Rows.Count;
 
 			this.CountTotal = this.CountCorrect + this.CountDelete;
 			lblCountTotal.Text = this.CountTotal.ToString();
