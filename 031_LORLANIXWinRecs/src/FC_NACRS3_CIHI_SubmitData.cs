@@ -333,8 +333,8 @@ namespace LORLANIX.WinRecs
         private void SetBatchSummaryCurrent()
         {
             // The current batch is the row count of the first table returned by the load
-            // procedure.
-            CountCurrentBatch = BatchDataSet.Tables[0].Rows.Count;
+            // procedure, or 0 when it returns no data set.
+            CountCurrentBatch = BatchDataSet != null ? BatchDataSet.Tables[0].Rows.Count : 0;
             lblCountCurrent.Text = CountCurrentBatch.ToString();
         }
 
