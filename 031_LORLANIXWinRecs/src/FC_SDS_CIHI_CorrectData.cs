@@ -345,7 +345,7 @@ namespace LORLANIX.WinRecs
 
 		private void SetBatchSummaryCurrent()
 		{
-			CountCurrentBatch = BatchDataSet.Tables[0].Rows.Count;
+			CountCurrentBatch = (BatchDataSet != null) ? BatchDataSet.Tables[0].Rows.Count : 0;
 			lblCountBatch.Text = CountCurrentBatch.ToString();
 		}
 
