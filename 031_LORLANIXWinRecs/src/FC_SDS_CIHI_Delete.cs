@@ -235,11 +235,15 @@ namespace LORLANIX.WinRecs
         //only institutions starting with 8 keep the batch period enabled
         private void SetBatchPeriod()
         {
-            // This only disables the period. It is enabled again only by the case 0 fallback or by
-            // EnableSettingControls(true).
+            // This disables the period for other institutions and enables it for those starting
+            // with 8. The case 0 fallback or EnableSettingControls(true) also enable it.
             if (cCommonMethods.Left(cGetWinRecsComboBoxValue.Execute(cboInstNum), 1) != "8")
             {
                 cboBatchPeriod.Enabled = false;
+            }
+            else
+            {
+                cboBatchPeriod.Enabled = true;
             }
             //if fiscal year not set, do not set period
             if (cCommonMethods.ParseInteger(txtBatchYear.Text) == 0)
