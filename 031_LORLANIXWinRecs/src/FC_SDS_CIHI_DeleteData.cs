@@ -63,6 +63,7 @@ namespace LORLANIX.WinRecs
 
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
+        private Action ReleaseLock { get; set; }
 
         #endregion private
 
@@ -102,7 +103,11 @@ namespace LORLANIX.WinRecs
                               BatchFileSettings.InstitutionSystem,      //System Inst number 
                               BatchFileSettings.DateFrom,               //Discharge Date From
                               BatchFileSettings.DateTo);                //Discharge Date To
-
+            // Reset removes the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+            string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+            ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.SDS, careType, institution, dateFrom, dateTo);
 
             SetBatchSummaryCurrent();                           //Got the deletions in batch
             SetBatchSummaryTotal();                            //Got the deletions in period (based on discharge date)
@@ -227,15 +232,10 @@ namespace LORLANIX.WinRecs
 
         public void Reset()
         {
-            // The lock key is rebuilt from the settings held now. If SyncBatchData ran after the
-            // load, these are the settings it was given.
+            // The lock is removed with the values of the load, whatever the settings hold now.
             if (BatchLoaded)
             {
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS,
-                                  BatchFileSettings.CareType,               //Care Type      'IN', 'IO', 'VU', 'WR', 'WRDC'
-                                  BatchFileSettings.InstitutionSystem,      //System Inst number
-                                  BatchFileSettings.DateFrom,               //From date
-                                  BatchFileSettings.DateTo);                //To date
+                ReleaseLock();
             }
 
             // This runs whether or not a batch was loaded. With no table name,
@@ -301,9 +301,9 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchSummaryCurrent()
         {
-            // The load result must hold at least one table. A missing data set fails here, before
-            // CheckBatchRecordCount tests for null.
-            CountCurrentBatch = BatchDataSet.Tables[0].Rows.Count;
+            // A missing data set (the load failed) counts 0; CheckBatchRecordCount then returns
+            // Fail.
+            CountCurrentBatch = BatchDataSet == null ? 0 : BatchDataSet.Tables[0].Rows.Count;
             lblCountBatch.Text = CountCurrentBatch.ToString();
         }
 
