@@ -693,6 +693,11 @@ namespace LORLANIX.WinRecs
                 messageStatus = true;
             }
 
+            if (! vCHAPpeergroupn_50_27_05())
+            {
+                messageStatus = true;
+            }
+
             if (! vSDSinstitutionNumber_50_28_03())
             {
                 messageStatus = true;
@@ -704,6 +709,11 @@ namespace LORLANIX.WinRecs
             }
 
             if (! vSDSinstitutionNumber_50_28_22())
+            {
+                messageStatus = true;
+            }
+
+            if (! vNACRSDSIndicator_50_29_03())
             {
                 messageStatus = true;
             }
