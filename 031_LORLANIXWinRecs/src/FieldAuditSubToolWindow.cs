@@ -38,6 +38,7 @@ namespace LORLANIX.WinRecs
     private DataRow dataRow1;
     private ColumnManagerRow columnManagerRow1;
     private GridControl gridControl;
+    private IField builtField;
 
     private bool ModuleSaved { get; set; } = true;
     private long RecordKey { get; set; } = -1;
@@ -77,7 +78,7 @@ namespace LORLANIX.WinRecs
     /// </summary>
     public void KeepSettings()
     {
-      if (gridControl.Columns.Count == 0)
+      if (gridControl.Columns.Count == 0 || Field == null || Field != builtField)
         return;
 
       // The indexes 0 to 4 follow the order in which SetUpColumnsH adds the columns. The same
@@ -118,6 +119,7 @@ namespace LORLANIX.WinRecs
         int occurrence = FieldElement.OccurrenceNumber;
 
         DataView view = Module.ModuleFieldAudit.GetFieldAuditItem(fieldID, occurrence);
+        builtField = Field;
         BuildGridH(view);
       }
     }
@@ -266,6 +268,7 @@ namespace LORLANIX.WinRecs
       if (cancel)
         return;
 
+      KeepSettings();
       Field = field;
       FieldElement = fieldElement;
 
