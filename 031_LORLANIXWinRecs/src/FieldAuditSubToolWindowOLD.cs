@@ -57,6 +57,10 @@ namespace LORLANIX.WinRecs
         private ICoreController CoreController { get; set; }
 
         private IField Field { get; set; }
+        /// <summary>
+        /// The field whose columns the grid currently shows.
+        /// </summary>
+        private IField GridField { get; set; }
         private IFieldElement FieldElement { get; set; }
         private ContextMenuStrip PopUpMenu { get; set; }
         /// <summary>
@@ -91,17 +95,17 @@ namespace LORLANIX.WinRecs
             if (gridControl.Columns.Count == 0)
                 return;
 
-            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHU_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[0].Width.ToString();
+            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHU_" + GridField.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[0].Width.ToString();
 
-            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHD_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[1].Width.ToString();
+            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHD_" + GridField.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[1].Width.ToString();
 
-            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHO_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[2].Width.ToString();
+            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHO_" + GridField.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[2].Width.ToString();
 
-            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHN_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[3].Width.ToString();
+            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHN_" + GridField.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[3].Width.ToString();
 
-            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHOW_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[4].Width.ToString();
+            Module.CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_ColWHOW_" + GridField.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = gridControl.Columns[4].Width.ToString();
 
-            CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_RowHH_" + Field.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = columnManagerRow1.Height.ToString();
+            CoreController.CoreControlDetail.User.UserSettings["fieldAuditTool_RowHH_" + GridField.FieldDetail.FieldKey + "_" + Module.ModuleElement.ModuleID] = columnManagerRow1.Height.ToString();
         }
 
         private eModuleType ModuleType { get; set; }
@@ -203,6 +207,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
             SetUpColumnsH();
+            GridField = Field;
 
             foreach (DataRowView dr in view)
             {
