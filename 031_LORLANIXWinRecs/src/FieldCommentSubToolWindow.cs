@@ -17,7 +17,8 @@ namespace LORLANIX.WinRecs
             Field = null;
             FieldElement = null;
             InitializeComponent();
-            Module.UpdateSelected += Module_UpdateSelected;
+            if (Module != null)
+                Module.UpdateSelected += Module_UpdateSelected;
         }
 
         private ICoreController CoreController { get; set; }
