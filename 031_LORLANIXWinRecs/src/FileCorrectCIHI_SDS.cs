@@ -92,11 +92,15 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            // The period can only be picked for institution numbers starting with "8". Within this
-            // method only the fallback below re-enables it.
+            // The period can only be picked for institution numbers starting with "8". For other
+            // institutions only the fallback below enables it.
             if (cCommonMethods.Left(cGetWinComboBoxValue.Execute(wcboInstitutionNumber), 1) != "8")
             {
                 wcboBatchPeriod.Enabled = false;
+            }
+            else
+            {
+                wcboBatchPeriod.Enabled = true;
             }
 
             string defaultBatchPeriod = "";
