@@ -136,6 +136,10 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         {
             wcboBatchPeriod.Enabled = false;
         }
+        else
+        {
+            wcboBatchPeriod.Enabled = true;
+        }
 
         string batchPeriod = "";
 
