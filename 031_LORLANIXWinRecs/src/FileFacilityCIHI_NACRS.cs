@@ -410,10 +410,11 @@ namespace LORLANIX.WinRecs
 				}
 				case eMaintenanceAction.Save:
 				{
-					// Saves whatever MaintenanceElements holds at this moment. Screen edits reach
-					// the store only through Keep, which runs inside Validation and just before
-					// the save in Execute. The value-changed handlers do not call it.
+					// Copies the screen into MaintenanceElements through Keep, then saves it.
+					// The value-changed handlers do not call Keep.
+					Keep();
 					cSaveInstitutionElementsNACRS.Execute(MaintenanceElements, cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber));
+					IsUpdated = false;
 					return true;
 				}
 				case eMaintenanceAction.Print:
