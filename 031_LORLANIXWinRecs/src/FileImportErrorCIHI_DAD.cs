@@ -81,6 +81,8 @@ namespace LORLANIX.WinRecs
             FileImport.Execute();
             // The list is built after the import, from the process ID the import object holds.
             importErrorList.Build(FileImport.ProcessID);
+            FileImport = null;
+            MaintenanceElements.MaintenanceWorkType.UnlockToolItem(eMaintenanceAction.Execute, false);
         }
 
         public override bool ExecuteAction(eMaintenanceAction maintenanceAction)
