@@ -74,6 +74,9 @@ namespace LORLANIX.WinRecs {
             FileImport.Execute();
             // The error list is loaded from the process ID that the import produced.
             importErrorList.Build(FileImport.ProcessID);
+            // The file is now processed, so Execute waits for Find to accept another file.
+            FileImport = null;
+            MaintenanceElements.MaintenanceWorkType.UnlockToolItem(eMaintenanceAction.Execute, false);
         }
 
         /// <summary>
