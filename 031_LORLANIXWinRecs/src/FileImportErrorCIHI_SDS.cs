@@ -110,6 +110,8 @@ namespace LORLANIX.WinRecs
 
       FileImport.Execute();
       importErrorList.Build(FileImport.ProcessID);
+      FileImport = null;
+      MaintenanceElements.MaintenanceWorkType.UnlockToolItem(eMaintenanceAction.Execute, false);
     }
 
     #endregion PersonArea
