@@ -81,6 +81,7 @@ namespace LORLANIX.WinRecs
                 if (cCommonMethods.ParseBoolean(this.Module.CoreController.CoreControlDetail.User.UserSettings["grouperHIG_Select" + this.Module.ModuleElement.ModuleID.ToString()]))
                 {
                     radioButtonHIG.Checked = true;
+                    this.radioButton_Click(null, null);
                 }
             }
 
@@ -252,6 +253,9 @@ namespace LORLANIX.WinRecs
         {
             this.gridControlCMG.DataRows.Clear();
             this.gridControlCMG.Columns.Clear();
+
+            this.gridControlHIG.DataRows.Clear();
+            this.gridControlHIG.Columns.Clear();
 
             if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
