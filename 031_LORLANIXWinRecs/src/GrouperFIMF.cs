@@ -160,6 +160,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
+            columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             //get grouper fields
@@ -251,6 +252,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
+            columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             //Set columns
