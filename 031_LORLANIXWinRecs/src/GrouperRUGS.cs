@@ -22,6 +22,7 @@ namespace LORLANIX.WinRecs
     private const int COL_VALUE = 1;
     private const int COL_DESCRIPTION = 2;
     private bool changingRowHeight = false;
+    private bool addingGroupBH = false;
     private Rectangle doubleClickRectangle = new Rectangle();
     private System.Windows.Forms.Timer doubleClickTimer = new System.Windows.Forms.Timer();
     public bool isFirst = false;
@@ -213,8 +214,8 @@ namespace LORLANIX.WinRecs
       this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
       this.columnManagerRow1.HeightChanged += this.gridControl_DataRow_HeightChanged;
 
-      // AddColumnH adds a column to both grids, so fields from both groups become columns in each
-      // grid. Only group A's values are filled into the first grid's row.
+      // AddColumnH adds group A fields to the first grid and group B fields to the second grid.
+      // Only group A's values are filled into the first grid's row.
       IFieldGroup groupA = Module.Fields.GetFieldGroup(202801L);
       if(groupA != null)
       {
@@ -228,12 +229,14 @@ namespace LORLANIX.WinRecs
       IFieldGroup groupB = Module.Fields.GetFieldGroup(202901L);
       if(groupB != null)
       {
+        this.addingGroupBH = true;
         foreach(IField field in groupB)
         {
           this.AddColumnH(field);
         }
-        // The second grid's single row is filled from whichever columns carry a field, so group A
-        // columns also get values there.
+        this.addingGroupBH = false;
+        // The second grid's single row is filled from whichever columns carry a field, which are
+        // the group B columns.
         AddRowH_RUG34();
       }
 
@@ -272,7 +275,7 @@ namespace LORLANIX.WinRecs
       column.CanBeSorted = false;
       // Hidden fields still get a column, so their values remain in the row but are not shown.
       column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
-      this.gridControlRUG44.Columns.Add(column);
+      if(!this.addingGroupBH) this.gridControlRUG44.Columns.Add(column);
 
 
       column = new Xceed.Grid.Column(field.FieldDetail.FieldKey);
@@ -287,7 +290,7 @@ namespace LORLANIX.WinRecs
       column.CanBeGrouped = false;
       column.CanBeSorted = false;
       column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
-      this.gridControlRUG34.Columns.Add(column);
+      if(this.addingGroupBH) this.gridControlRUG34.Columns.Add(column);
 
     }
 
