@@ -126,7 +126,7 @@ namespace LORLANIX.WinRecs
             {
                 // Matches on module key, so the first sub view with an equal key wins if two were
                 // created for one module.
-                if (control is GrouperSubToolWindow && ((GrouperSubToolWindow)control).Module.ModuleKey == module.ModuleKey)
+                if (control is GrouperSubToolWindow && ((GrouperSubToolWindow)control).Module != null && ((GrouperSubToolWindow)control).Module.ModuleKey == module.ModuleKey)
                 {
                     return (GrouperSubToolWindow)control;
                 }
