@@ -31,6 +31,10 @@ namespace LORLANIX.WinRecs
         }
 
       this.CoreController = coreController;
+      while (this.pnlLinks.Controls.Count > 0)
+        {
+        this.pnlLinks.Controls[0].Dispose();
+        }
       int yLoc = 0;
 
       foreach (long recordId in list.Keys)
