@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs
                 MaintenanceElements.RecordState == eMaintRecordState.New);
 
  
-            // Date checks run only in Edit state. Here they just show or clear messages, and the
+            // Date checks run only in Edit and New states. Here they just show or clear messages, and the
             // result is ignored.
             Validation();
 
@@ -336,13 +336,14 @@ namespace LORLANIX.WinRecs
         #region Validation
         /// <summary>
         /// All three checks always run, with no short-circuit, so every date message is shown or
-        /// cleared in one pass. In any state other than Edit, including New, this returns true
+        /// cleared in one pass. In any state other than Edit or New, this returns true
         /// without checking.
         /// </summary>
         private bool Validation()
         {
             bool b = false;
-            if (MaintenanceElements.RecordState == eMaintRecordState.Edit)
+            if (MaintenanceElements.RecordState == eMaintRecordState.Edit ||
+                MaintenanceElements.RecordState == eMaintRecordState.New)
             {
                 if (!vCheckValidFromDate()) b = true;
                 if (!vCheckValidToDate()) b = true;
