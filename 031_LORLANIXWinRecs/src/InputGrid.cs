@@ -619,7 +619,7 @@ namespace LORLANIX.WinRecs
                 {
                     dataRow.Cells[COL_HEADER].Value = "** " + fieldElement.FieldDetail.UserHeader;
                 }
-                else
+                else if (fieldElement != null)
                 {
                     dataRow.Cells[COL_HEADER].Value = fieldElement.FieldDetail.UserHeader;
                 }
@@ -1345,8 +1345,9 @@ namespace LORLANIX.WinRecs
         {
             Module.UpdateRecordState -= new UpdateRecordStateEventHandler(Module_UpdateRecordStateHandler);
             Module.UpdateGroupCount -= new UpdateGroupCountEventHandler(Module_UpdateGroupCountHandler);
+            Module.UpdateHeader -= new UpdateHeaderEventHandler(Module_UpdateHeaderHandler);
             Module.UpdateValue -= new UpdateValueEventHandler(Module_UpdateValueHandler);
-            Module.UpdateValue -= new UpdateValueEventHandler(Module_UpdateValueHandler);
+            Module.UpdateInput -= new UpdateInputEventHandler(Module_UpdateInputHandler);
             Module.UpdateStatus -= new UpdateStatusEventHander(Module_UpdateStatusHandler);
             Module.UpdateEnabled -= new UpdateEnabledEventHandler(Module_UpdateEnabledHandler);
             Module.UpdateSelected -= new UpdateSelectedEventHandler(Module_UpdateSelectedHandler);
@@ -1716,6 +1717,7 @@ namespace LORLANIX.WinRecs
                 {
                     Module.UpdateRecordState -= new UpdateRecordStateEventHandler(Module_UpdateRecordStateHandler);
                     Module.UpdateGroupCount -= new UpdateGroupCountEventHandler(Module_UpdateGroupCountHandler);
+                    Module.UpdateHeader -= new UpdateHeaderEventHandler(Module_UpdateHeaderHandler);
                     Module.UpdateValue -= new UpdateValueEventHandler(Module_UpdateValueHandler);
                     Module.UpdateInput -= new UpdateInputEventHandler(Module_UpdateInputHandler);
                     Module.UpdateStatus -= new UpdateStatusEventHander(Module_UpdateStatusHandler);
