@@ -639,8 +639,8 @@ namespace LORLANIX.WinRecs
             {
                 if (fieldElement != null && fieldElement.IsUpdated)                
                     dataRow.Cells[COL_HEADER].Value = "** " + fieldElement.FieldDetail.UserHeader;                
-                else                
-                    dataRow.Cells[COL_HEADER].Value = fieldElement.FieldDetail.UserHeader;                                
+                else if (fieldElement != null)
+                    dataRow.Cells[COL_HEADER].Value = fieldElement.FieldDetail.UserHeader;
             }
         }
 
@@ -1153,8 +1153,9 @@ namespace LORLANIX.WinRecs
         {           
             Module.UpdateRecordState -= Module_UpdateRecordStateHandler;            
             Module.UpdateGroupCount -= Module_UpdateGroupCountHandler;
+            Module.UpdateHeader -= Module_UpdateHeaderHandler;
             Module.UpdateValue -= Module_UpdateValueHandler;
-            Module.UpdateValue -= Module_UpdateValueHandler;
+            Module.UpdateInput -= Module_UpdateInputHandler;
             Module.UpdateStatus -= Module_UpdateStatusHandler;
             Module.UpdateEnabled -= Module_UpdateEnabledHandler;
             Module.UpdateSelected -= Module_UpdateSelectedHandler;
@@ -1339,6 +1340,7 @@ namespace LORLANIX.WinRecs
                 {
                     Module.UpdateRecordState -= Module_UpdateRecordStateHandler;                                     
                     Module.UpdateGroupCount -= Module_UpdateGroupCountHandler;                    
+                    Module.UpdateHeader -= Module_UpdateHeaderHandler;
                     Module.UpdateValue -= Module_UpdateValueHandler;
                     Module.UpdateInput -= Module_UpdateInputHandler;
                     Module.UpdateStatus -= Module_UpdateStatusHandler;
