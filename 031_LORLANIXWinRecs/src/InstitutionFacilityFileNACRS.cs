@@ -589,9 +589,9 @@ namespace LORLANIX.WinRecs
             // Holds true once any rule has failed. It is inverted on return.
             bool validationResult = false;
 
-            // Rules run only in Edit state. In any other state no message is shown or hidden and
+            // Rules run only in Edit or New state. In any other state no message is shown or hidden and
             // the method returns true, which Keep then records as "Y".
-            if (MaintenanceElements.RecordState == eMaintRecordState.Edit)
+            if (MaintenanceElements.RecordState == eMaintRecordState.Edit || MaintenanceElements.RecordState == eMaintRecordState.New)
             {
                 // These are separate if statements with no early exit, so every rule runs and each
                 // failing field gets its message, not just the first.
