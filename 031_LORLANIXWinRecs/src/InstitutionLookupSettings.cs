@@ -343,7 +343,7 @@ namespace LORLANIX.WinRecs
         /// <returns></returns>
         private bool Verify()
         {
-            // Returns true without checking anything unless the record is in Edit state.
+            // Returns true without checking anything unless the record is in Edit or New state.
             return Validation();
         }
 
@@ -558,9 +558,10 @@ namespace LORLANIX.WinRecs
             bool blnRecordState = false;
 
             // Check display state for editable fields for error
-            if (MaintenanceElements.RecordState == eMaintRecordState.Edit)
+            if (MaintenanceElements.RecordState == eMaintRecordState.Edit ||
+                MaintenanceElements.RecordState == eMaintRecordState.New)
             {
-                // Checks run only when the record is in Edit state, so New and read-only states
+                // Checks run only when the record is in Edit or New state, so read-only states
                 // always pass. Each check runs even after an earlier one fails, so every failing
                 // field shows its message at once.
                 if (!vInstitutionFacilityNumb()) blnRecordState = true;
