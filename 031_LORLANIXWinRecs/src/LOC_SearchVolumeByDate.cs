@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
             }
             else if (SearchData.Substring(7, 2) == "00")
             {
-                StartDate = SearchData.Substring(0, 8) + "/01";
+                StartDate = SearchData.Substring(0, 7).Replace('-', '/') + "/01";
                 // The end date is SQL built from @StartDate, so only @StartDate is sent as a
                 // parameter.
                 EndDate = "dateadd(day, -1, dateadd(month, 1, cast(@StartDate as datetime)))";
