@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs
             mibUserDisplayCode.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.String));
             mibUserDisplayCode.MaxLength = 50;
             mibValidationCode.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.String));
-            // This limit of 1 applies only until the first Fill, which raises it to 50.
+            // This limit of 1 applies only until the first Fill or New, which raises it to 50.
             mibValidationCode.MaxLength = 1;
             mibUserDescription.Build(MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.String));
             mibUserDescription.MaxLength = 255;
@@ -138,6 +138,7 @@ namespace LORLANIX.WinRecs
         private void New()
         {
             cClearXceedControls.Execute(Controls);
+            mibValidationCode.MaxLength = 50;
             // Unlike Fill, a new record starts with an empty, editable interchange list.
             maintenanceInterchange1.Clear();
             maintenanceInterchange1.EnableControl(true);
