@@ -223,6 +223,8 @@ namespace LORLANIX.WinRecs
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["InterfaceOutColumn"]] = mibInterfaceOut.InputText;
             MaintenanceElements["BodyGroup"] = mibBodyRegion.InputText;
 
+            KeepInterfaceValue();
+
             // Only for new records, and only when default interface values were produced from the
             // display code, the interchange is rebuilt to show them.
             if (MaintenanceElements.RecordState == eMaintRecordState.New && cDefaultInterfaceValue.Execute(MaintenanceElements, mibUserDisplayCode.InputText))
