@@ -214,6 +214,7 @@ namespace LORLANIX.WinRecs
 
 			if ((MaintenanceElements.RecordState == eMaintRecordState.New) && (cDefaultInterfaceValue.Execute(MaintenanceElements, mibUserDisplayCode.InputText)))
 				maintenanceInterchange1.Build(MaintenanceElements);
+			KeepInterfaceValue();
 				
 			return true;
 		}
