@@ -248,6 +248,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements["DOSE_Gy_PER_FRACTION"] = mibDOSE_Gy_PER_FRACTION.InputText;
             MaintenanceElements["DOSE_PER_FRACTION_MIN"] = mibDOSE_PER_FRACTION_MIN.InputText;
             MaintenanceElements["DOSE_PER_FRACTION_MAX"] = mibDOSE_PER_FRACTION_MAX.InputText;
+            KeepInterfaceValue();
             // Only for a new record: if cDefaultInterfaceValue returns true for the entered user
             // code, the interchange list is rebuilt from the record, so the new defaults show.
             if ((MaintenanceElements.RecordState == eMaintRecordState.New) 
