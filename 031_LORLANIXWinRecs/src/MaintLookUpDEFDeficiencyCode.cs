@@ -331,6 +331,9 @@ namespace LORLANIX.WinRecs
             MaintenanceElements["LinkCode"] = mibLinkCode.InputText;
             MaintenanceElements["CountDays"] = mibCountDays.InputText;
 
+            // keep the interface values
+            KeepInterfaceValue();
+
             // call the methods to pick out diagnostic controls required
             // to generate default interface records. Build the 
             // interface maintenance control once the values have been returned
