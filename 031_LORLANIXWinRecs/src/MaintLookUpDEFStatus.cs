@@ -267,6 +267,8 @@ namespace LORLANIX.WinRecs
             MaintenanceElements["SuspensionType"] = mibSuspensionType.InputText;
             MaintenanceElements["LetterName"] = mibLetterName.InputText;
 
+            KeepInterfaceValue();
+
             //a new record gets its default interface value and the interface controls are rebuilt
             if (MaintenanceElements.RecordState == eMaintRecordState.New
                 && cDefaultInterfaceValue.Execute(MaintenanceElements, mibUserDisplayCode.InputText))
