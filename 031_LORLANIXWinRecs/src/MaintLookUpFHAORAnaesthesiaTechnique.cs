@@ -261,6 +261,7 @@ namespace LORLANIX.WinRecs
                 MaintenanceElements.MaintenanceWorkAreaTypeAttributes[
                     "ValidToColumn"]] = mibValidTo.InputText;
             MaintenanceElements["AnaesthesiaTechnique"] = mibAT.InputText;
+            KeepInterfaceValue();
 
             #endregion
 
