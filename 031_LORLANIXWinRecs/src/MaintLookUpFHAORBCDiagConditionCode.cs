@@ -186,6 +186,8 @@ namespace LORLANIX.WinRecs
 			this.MaintenanceElements[this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes["ValidFromColumn"]] = this.mibValidFrom.InputText;
 			this.MaintenanceElements[this.MaintenanceElements.MaintenanceWorkAreaTypeAttributes["ValidToColumn"]] = this.mibValidTo.InputText;
 
+			this.KeepInterfaceValue();
+
 			// Only for new records, default interface values are derived from the display code.
 			// The interchange is rebuilt only when that call returns true, so it reflects the new
 			// defaults.
