@@ -162,6 +162,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["ValidFromColumn"]] = mibValidFrom.InputText;
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["ValidToColumn"]] = mibValidTo.InputText;
             MaintenanceElements["CancelType"] = mibType.InputText;
+            KeepInterfaceValue();
             // Only for a new record, and only when cDefaultInterfaceValue reports true, the
             // interchange is rebuilt from the elements just written.
             if (MaintenanceElements.RecordState == eMaintRecordState.New && cDefaultInterfaceValue.Execute(MaintenanceElements, mibUserDisplayCode.InputText))
