@@ -227,6 +227,8 @@ namespace LORLANIX.WinRecs
 
             MaintenanceElements["Location"] = mibLocation.InputText;
 
+            KeepInterfaceValue();
+
             // For new records only, when cDefaultInterfaceValue.Execute returns true for the user
             // display code, the interchange is rebuilt from the elements so it shows what is now
             // stored.
