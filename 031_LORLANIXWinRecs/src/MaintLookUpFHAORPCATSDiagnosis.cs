@@ -201,6 +201,8 @@ namespace LORLANIX.WinRecs
 			MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["ValidToColumn"]]  
 				= mibValidTo.InputText;
 
+			KeepInterfaceValue();
+
 			// Default interface values are derived from the user display code for new records
 			// only. The interchange is rebuilt only when cDefaultInterfaceValue reports that it
 			// set something.
