@@ -316,6 +316,7 @@ namespace LORLANIX.WinRecs {
             MaintenanceElements["SPRProcDescription"] = mibSPRProcName.InputText;
             MaintenanceElements["SNOMEDConceptID"] = mibSNOMEDConceptID.InputText;
             MaintenanceElements["SNOMEDDescID"] = mibSNOMEDDescID.InputText;
+            KeepInterfaceValue();
 
             // Default interface values are applied only to a new record, keyed on the display code
             // just entered. The interchange panel is rebuilt only when the defaults call returns
