@@ -193,6 +193,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["ValidFromColumn"]] = mibValidFrom.InputText;
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["ValidToColumn"]] = mibValidTo.InputText;
             MaintenanceElements["PatientService"] = mibPS.InputText;
+            KeepInterfaceValue();
 
             // Default interface values come from the display code and apply to new entries only.
             // The interchange list is rebuilt only when defaults were applied.
