@@ -161,6 +161,7 @@ namespace LORLANIX.WinRecs {
             MaintenanceElements["Bed"] = mibBed.InputText;
             MaintenanceElements["SCUNumber"] = mibSCU.InputText;
             MaintenanceElements["SiteNumber"] = mibSite.InputText;
+            KeepInterfaceValue();
 
             if (MaintenanceElements.RecordState == eMaintRecordState.New) {
 				// For new records, the interchange is rebuilt only when cDefaultInterfaceValue
