@@ -267,6 +267,7 @@ namespace LORLANIX.WinRecs
 			this.MaintenanceElements["InstitutionType"] = this.mibInstitutionType.InputText;
 			this.MaintenanceElements["DefeaultInstToDAD"] = this.mibDefeaultInstToDAD.InputText;
 			this.MaintenanceElements["DefeaultInstToNACRS"] = this.mibDefeaultInstToNACRS.InputText;
+			this.KeepInterfaceValue();
 			// Default interface values are generated only for a new record, keyed on the user
 			// display code just stored; the interchange is rebuilt only when that call returns
 			// true, so it shows the new defaults.
