@@ -297,6 +297,8 @@ namespace LORLANIX.WinRecs
 			MaintenanceElements["Location"] = mibLocation.InputText;
 			MaintenanceElements["RequestPriority"] = mibRequestPrority.InputText;
 
+			KeepInterfaceValue();
+
 			// Only new records get default interface values, derived from the display code. The
 			// interchange is rebuilt only when defaults were actually applied.
 			if (MaintenanceElements.RecordState == eMaintRecordState.New)
