@@ -285,6 +285,8 @@ namespace LORLANIX.WinRecs
             MaintenanceElements["LoanHospital"] = mibLoanHospital.InputText;
             MaintenanceElements["LoanDays"] = mibDays.InputText;
 
+            KeepInterfaceValue();
+
             // Only new records get default interface values, built from the user display code.
             if (MaintenanceElements.RecordState == eMaintRecordState.New)
             {
