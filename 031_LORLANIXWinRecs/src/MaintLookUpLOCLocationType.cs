@@ -262,6 +262,7 @@ namespace LORLANIX.WinRecs
             if ((eMaintRecordState.New == MaintenanceElements.RecordState)
                 && cDefaultInterfaceValue.Execute(MaintenanceElements, mibUserDisplayCode.InputText))
             { maintenanceInterchange1.Build(MaintenanceElements); }
+            KeepInterfaceValue();
 
             return true;
         }
