@@ -223,6 +223,8 @@ namespace LORLANIX.WinRecs
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["InterfaceOutColumn"]] = mibInterfaceOut.InputText;
             MaintenanceElements["ReportPath"] = mibReportPath.InputText;
 
+            KeepInterfaceValue();
+
             // Only for a new record, and only when cDefaultInterfaceValue returns true for the
             // display code. Then the interface list is rebuilt so it shows the values derived from
             // that code.
