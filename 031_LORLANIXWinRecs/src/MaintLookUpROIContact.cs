@@ -246,6 +246,8 @@ namespace LORLANIX.WinRecs
 			MaintenanceElements["EMail"]																			= mibEmail.InputText;
 			MaintenanceElements["FilterLink"]																		= mibRequester.InputText;
 
+			KeepInterfaceValue();
+
 			// Only a new entry gets default interface values derived from its user display code.
 			// The interchange is rebuilt only when defaults were actually applied.
 			if (MaintenanceElements.RecordState == eMaintRecordState.New && cDefaultInterfaceValue.Execute(MaintenanceElements, mibUserDisplayCode.InputText))
