@@ -270,6 +270,7 @@ namespace LORLANIX.WinRecs
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["InterfaceOutColumn"]] = mibInterfaceOut.InputText;
             MaintenanceElements["Chargeable"] = mibChargeable.InputText;
             MaintenanceElements["AuthRequired"] = mibAuthRequired.InputText;
+            KeepInterfaceValue();
             // Only for new records, and only when cDefaultInterfaceValue returns true, is the
             // interchange rebuilt so it shows the interface values now on the record.
             if ((MaintenanceElements.RecordState == eMaintRecordState.New) && cDefaultInterfaceValue.Execute(MaintenanceElements, mibUserDisplayCode.InputText))
