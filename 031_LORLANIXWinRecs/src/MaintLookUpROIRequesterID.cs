@@ -367,6 +367,9 @@ namespace LORLANIX.WinRecs
 			MaintenanceElements["MaxTaxLevel"] = mibMaxTaxLevel.InputText;
 			MaintenanceElements["CostLevel"] = mibCostLevel.InputText;
 
+			// Store the interchange values and lock the panel
+			KeepInterfaceValue();
+
 			// Interface defaults are derived from the user display code only when the record is
 			// new. If the helper reports that it set values, the interchange panel is rebuilt so
 			// it shows them.
