@@ -201,6 +201,8 @@ namespace LORLANIX.WinRecs
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["ValidToColumn"]] = mibValidTo.InputText;
             MaintenanceElements[MaintenanceElements.MaintenanceWorkAreaTypeAttributes["InterfaceOutColumn"]] = mibInterfaceOut.InputText;
 
+            KeepInterfaceValue();
+
             // On a new record, cDefaultInterfaceValue receives the user display code. The
             // interchange is rebuilt only when that call returns true.
             if (MaintenanceElements.RecordState == eMaintRecordState.New)
