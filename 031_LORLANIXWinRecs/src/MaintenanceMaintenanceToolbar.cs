@@ -8,14 +8,17 @@ namespace LORLANIX.WinRecs {
   public class MaintenanceMaintenanceToolbar : System.Windows.Forms.UserControl {
     #region Public Properties
 
+    private bool allowRemove;
+
     /// <summary>
-    /// Removal is allowed exactly when the Remove button is visible.
+    /// Whether removal is allowed. The Remove button is shown exactly when it is.
     /// </summary>
     public bool AllowRemove {
       get {
-        return wbtnRemove.Visible;
+        return allowRemove;
       }
       set {
+        allowRemove = value;
         wbtnRemove.Visible = value;
       }
     }
