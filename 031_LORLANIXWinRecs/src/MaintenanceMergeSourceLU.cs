@@ -203,7 +203,7 @@ namespace LORLANIX.WinRecs
 
         /// <summary>
         /// Only the colours are reset. currentDataRow keeps its value until SelectDataRow assigns a
-        /// new row.
+        /// new row or Clear empties the grid.
         /// </summary>
         private void DeselectDataRow()
         {
@@ -240,6 +240,7 @@ namespace LORLANIX.WinRecs
             KeepSettings();
 
             SearchCount = 0;
+            currentDataRow = null;
 
             changingRowHeight = true;
             gridControl.BeginInit();
