@@ -374,6 +374,9 @@ namespace LORLANIX.WinRecs {
       gridControl.DataRows.Clear();
 
       foreach (DataCell dataCell in gridControl.DataRowTemplate.Cells) {
+        dataCell.Click -= cell_Click;
+        dataCell.DoubleClick -= cell_DoubleClick;
+        dataCell.MouseDown -= cell_MouseDown;
         dataCell.Click += cell_Click;
         dataCell.DoubleClick += cell_DoubleClick;
         dataCell.MouseDown += cell_MouseDown;
