@@ -156,11 +156,11 @@ public class MaintenanceProfileLink : UserControl
                     ((cMaintenanceProfileLink)((RadioButton)c).Tag).IsSelected = (((RadioButton)c).Checked);
                     // Only the checked option writes its RecordID, under "RegionID" or
                     // "HospitalID" by link type. When "All" is checked, neither key is written.
-                    if (((RadioButton)c).Checked && this.MaintenanceProfileLinkType == eMaintenanceProfileLink.Region)
+                    if (((RadioButton)c).Checked && this.MaintenanceElements != null && this.MaintenanceProfileLinkType == eMaintenanceProfileLink.Region)
                     {
                         this.MaintenanceElements["RegionID"] = ((cMaintenanceProfileLink)((RadioButton)c).Tag).RecordID.ToString();
                     }
-                    else if (((RadioButton)c).Checked && this.MaintenanceProfileLinkType == eMaintenanceProfileLink.Hospital)
+                    else if (((RadioButton)c).Checked && this.MaintenanceElements != null && this.MaintenanceProfileLinkType == eMaintenanceProfileLink.Hospital)
                     {
                         this.MaintenanceElements["HospitalID"] = ((cMaintenanceProfileLink)((RadioButton)c).Tag).RecordID.ToString();
                     }
@@ -174,6 +174,10 @@ public class MaintenanceProfileLink : UserControl
     /// <returns></returns>
     private bool BuildLinks()
     {
+        while (this.pnlLinks.Controls.Count > 0)
+        {
+            this.pnlLinks.Controls[0].Dispose();
+        }
         // An empty or missing list adds no controls and reports false.
         if (this.Links == null || this.Links.Count == 0)
         {
