@@ -40,6 +40,26 @@ namespace LORLANIX.WinRecs
     {
       maintenanceMessageView1.Clear();
 
+      foreach (Control previousControl in this.pnlWorkArea.Controls)
+      {
+        IMaintenanceWorkAreaType previousWorkAreaType = previousControl as IMaintenanceWorkAreaType;
+        if (previousWorkAreaType != null)
+        {
+          previousWorkAreaType.MaintenanceProgressUpdateMaximum -= new MaintenanceProgressUpdateMaximumEvent(maintenanceWorkAreaType_MaintenanceProgressUpdateMaximum);
+          previousWorkAreaType.MaintenanceProgressUpdateValue   -= new MaintenanceProgressUpdateValueEvent(maintenanceWorkAreaType_MaintenanceProgressUpdateValue);
+          previousWorkAreaType.MaintenanceMessageShow           -= new MaintenanceMessageShowEvent(maintenanceWorkAreaType_MaintenanceMessageShow);
+          previousWorkAreaType.MaintenanceMessageHide           -= new MaintenanceMessageHideEvent(maintenanceWorkAreaType_MaintenanceMessageHide);
+          previousWorkAreaType.MaintenanceFieldFocus            -= new MaintenanceInputFocusEvent(maintenanceWorkAreaType_MaintenanceFieldFocus);
+        }
+
+        IOptionType previousOptionType = previousControl as IOptionType;
+        if (previousOptionType != null)
+        {
+          previousOptionType.MaintenanceMessageShow -= new MaintenanceMessageShowEvent(maintenanceWorkAreaType_MaintenanceMessageShow);
+          previousOptionType.MaintenanceMessageHide -= new MaintenanceMessageHideEvent(maintenanceWorkAreaType_MaintenanceMessageHide);
+        }
+      }
+
       // Controls.Clear removes the previous page without disposing it.
       this.pnlWorkArea.Controls.Clear();
     }
