@@ -401,10 +401,11 @@ namespace LORLANIX.WinRecs
     {
       bool anyErrors = false;
 
-      // Checks run only in Edit state, so Fill, Edit and Verify report success in New or view
+      // Checks run only in Edit or New state, so Fill, Edit and Verify report success in view
       // state. The typed-value handlers still run their own checks in every state. Every check
       // runs even after one fails, so each bad field shows its own message.
-      if( MaintenanceElements.RecordState == eMaintRecordState.Edit )
+      if( MaintenanceElements.RecordState == eMaintRecordState.Edit ||
+          MaintenanceElements.RecordState == eMaintRecordState.New )
       {
         // Check User Display Code.
         if( !vCheckUserDisplayCode() )
