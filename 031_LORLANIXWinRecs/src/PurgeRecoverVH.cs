@@ -258,7 +258,7 @@ namespace LORLANIX.WinRecs
                         lvRecords.Items[i].SubItems[5].Text, lvRecords.Items[i].SubItems[6].Text, lvRecords.Items[i].SubItems[7].Text,
                         lvRecords.Items[i].SubItems[8].Text, lvRecords.Items[i].SubItems[9].Text, lvRecords.Items[i].SubItems[10].Text,
                         lvRecords.Items[i].SubItems[11].Text, lvRecords.Items[i].SubItems[12].Text, lvRecords.Items[i].SubItems[13].Text,
-                        lvRecords.Items[i].SubItems[14].Text, lvRecords.Items[i].SubItems[15].Text, lvRecords.Items[i].SubItems[15].Text);
+                        lvRecords.Items[i].SubItems[14].Text, lvRecords.Items[i].SubItems[15].Text, lvRecords.Items[i].SubItems[16].Text);
                     // The operation audit is written before the purge itself. If cPurgeVH throws,
                     // an audit entry already exists for a record that was not purged.
                     cOperationAuditPurgeVisit.Execute(CoreController.CoreControlDetail, cCommonMethods.ParseLong(lvRecords.Items[i].Tag.ToString()), eOperation.Purge);
