@@ -114,10 +114,9 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            // The keys depend on the current Orientation. If Orientation is changed before this
-            // runs, the vertical code reads Columns[0..2] from a horizontal grid and stores them
-            // under the vertical keys.
-            if ( Orientation == eRecordInformationOrientation.Horizontal )
+            // The keys depend on the layout the grid was last built with, not on the current
+            // Orientation: horizontal columns carry their field in Tag, vertical columns do not.
+            if ( gridControl.Columns[ COL_HEADER ].Tag is IField )
             {
                 foreach (Column gridColumn in gridControl.Columns)
                 {
