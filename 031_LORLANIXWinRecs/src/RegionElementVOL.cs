@@ -52,13 +52,11 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// Copies the inputs into MaintenanceElements first. The result is always false, whatever
-        /// Keep returns.
+        /// Copies the inputs into MaintenanceElements first. The result is whatever Keep returns.
         /// </summary>
         private bool Release()
         {
-            Keep();
-            return false;
+            return Keep();
         }
 
         private void Fill()
