@@ -257,9 +257,9 @@ namespace LORLANIX.WinRecs
 			// All three checks always run, with no early exit, so each one shows or hides its own
 			// message. Stopping at the first failure would leave stale messages on screen.
 			bool createNewMessage = false;
-			// Dates are only checked for a record in Edit state. In every other state this returns
-			// true without checking.
-			if (MaintenanceElements.RecordState == eMaintRecordState.Edit)
+			// Dates are only checked for a record in Edit or New state. In every other state this
+			// returns true without checking.
+			if (MaintenanceElements.RecordState == eMaintRecordState.Edit || MaintenanceElements.RecordState == eMaintRecordState.New)
 			{
 				if (!vCheckValidFromDate()) createNewMessage = true;
 				if (!vCheckValidToDate()) createNewMessage = true;
