@@ -781,7 +781,7 @@ namespace LORLANIX.WinRecs {
                         //value will be passed when single report is running - recordID
                         //value will be passed when report is clicked in case history only - searchString
                         if (recordID > 0 && searchString.Trim().Length == 0 || searchString.Trim().Length > 0) {
-                            discreteVal.Value = searchString;
+                            discreteVal.Value = searchString.Trim().Length > 0 ? searchString : recordID.ToString();
                             param.CurrentValues.Add(discreteVal);
                         }
                         break;
