@@ -331,32 +331,32 @@ namespace LORLANIX.WinRecs
         private const int O2n = 21;
         private const int O3aa = 22;
         private const int O3ab = 23;
-        private const int O3ac = 23;
-        private const int O3ba = 24;
-        private const int O3bb = 25;
-        private const int O3bc = 26;
-        private const int O3ca = 27;
-        private const int O3cb = 28;
-        private const int O3cc = 29;
-        private const int O3da = 30;
-        private const int O3db = 31;
-        private const int O3dc = 32;
-        private const int O3ea = 33;
-        private const int O3eb = 34;
-        private const int O3ec = 35;
-        private const int O3fa = 36;
-        private const int O3fb = 37;
-        private const int O3fc = 38;
-        private const int O3ga = 39;
-        private const int O3gb = 40;
-        private const int O3gc = 41;
-        private const int O4a = 42;
-        private const int O4b = 43;
-        private const int O5 = 44;
-        private const int O6 = 45;
-        private const int O7a = 46;
-        private const int O7b = 47;
-        private const int O7c = 48;
+        private const int O3ac = 24;
+        private const int O3ba = 25;
+        private const int O3bb = 26;
+        private const int O3bc = 27;
+        private const int O3ca = 28;
+        private const int O3cb = 29;
+        private const int O3cc = 30;
+        private const int O3da = 31;
+        private const int O3db = 32;
+        private const int O3dc = 33;
+        private const int O3ea = 34;
+        private const int O3eb = 35;
+        private const int O3ec = 36;
+        private const int O3fa = 37;
+        private const int O3fb = 38;
+        private const int O3fc = 39;
+        private const int O3ga = 40;
+        private const int O3gb = 41;
+        private const int O3gc = 42;
+        private const int O4a = 43;
+        private const int O4b = 44;
+        private const int O5 = 45;
+        private const int O6 = 46;
+        private const int O7a = 47;
+        private const int O7b = 48;
+        private const int O7c = 49;
 
         private const int TBL_P = 17;
         private const int P1a = 0;
@@ -758,7 +758,7 @@ namespace LORLANIX.WinRecs
             sb.Append("left join LU_LookUps l13 on g.G2c = l13.RecordID ");
             sb.Append("left join LU_LookUps l14 on g.G2d = l14.RecordID ");
             sb.Append("left join LU_LookUps l15 on g.G3a = l15.RecordID ");
-            sb.Append("left join LU_LookUps l16 on g.G2b = l16.RecordID ");
+            sb.Append("left join LU_LookUps l16 on g.G3b = l16.RecordID ");
             sb.Append("left join LU_LookUps l17 on g.G4a = l17.RecordID ");
             sb.Append("left join LU_LookUps l18 on g.G4b = l18.RecordID ");
             sb.Append("left join LU_LookUps l19 on g.G5 = l19.RecordID ");
@@ -1515,7 +1515,8 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// A valueString answer quotes the column text exactly as read.
+        /// A valueString answer quotes the column text, with backslashes, quotes, tabs and line
+        /// breaks escaped.
         /// </summary>
         private string GetElementValueString(int tab, int table, int column, int occ, string linkID)
         {
@@ -1542,7 +1543,7 @@ namespace LORLANIX.WinRecs
             sb.AppendLine("{");
             sb.Append(ws3);
             sb.Append("\"valueString\" : \"");
-            sb.Append(value);
+            sb.Append(value.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t"));
             sb.AppendLine("\"");
             sb.Append(ws2);
             sb.AppendLine("}");
