@@ -165,7 +165,7 @@ namespace LORLANIX.WinRecs
       grdData.MoveCurrentRow(verticalDirection);
 
       // Check if DataSource is empty.
-      if (grdData.DataSource != null)
+      if (grdData.DataSource != null && grdData.CurrentRow != null)
       {
         // Bring current row into view
         grdData.CurrentRow.BringIntoView();
