@@ -206,12 +206,13 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// Read access is not re-checked here, so all boxes start enabled unless a role locks them.
+        /// Read access is re-checked after clearing, so the other rights stay locked until Read is checked.
         /// </summary>
         private void New()
         {
             cClearXceedControls.Execute(base.Controls);
             this.SetControlsRecordState(true);
+            this.CheckReadAccess();
         }
 
         /// <summary>
