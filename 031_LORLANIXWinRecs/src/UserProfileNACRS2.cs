@@ -189,6 +189,7 @@ namespace LORLANIX.WinRecs
 		{
 			cClearXceedControls.Execute(Controls);
 			SetControlsRecordState(true);
+			CheckReadAccess();
 		}
 
 		private void Edit()
