@@ -138,10 +138,10 @@ namespace LORLANIX.WinRecs
                 // can be held without Read.
                 foreach (Control control in this.Controls)
                 {
-                    // This touches every check box except Read and Select All, so unchecking Read
-                    // also clears and locks Save All. The exclusions compare against the designer
-                    // Name strings, so renaming either field changes which boxes get cleared.
-                    if (control is MaintenanceInputBox && ((MaintenanceInputBox)control).MaintenanceInputProperty.MaintenanceInputDataType == eMaintenanceInputDataType.Check && control.Name != "mibRead" && control.Name != "mibSelectAll")
+                    // This touches every check box except Read, Select All and Save All. The
+                    // exclusions compare against the designer Name strings, so renaming any of
+                    // those fields changes which boxes get cleared.
+                    if (control is MaintenanceInputBox && ((MaintenanceInputBox)control).MaintenanceInputProperty.MaintenanceInputDataType == eMaintenanceInputDataType.Check && control.Name != "mibRead" && control.Name != "mibSelectAll" && control.Name != "mibSaveAll")
                     {
                         ((MaintenanceInputBox)control).InputText = "0";
                         ((MaintenanceInputBox)control).EnableControl(false);
