@@ -205,6 +205,7 @@ namespace LORLANIX.WinRecs
         {
             cClearXceedControls.Execute(this.Controls);
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
         /// <summary>
         /// Enabling first and then applying the Read rule leaves the dependent boxes locked when
