@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
                     Ticket = manifest.GetValueAsString("Ticket");
                     IsRunOnce = manifest.GetValueAsBoolean("IsRunOnce");
                     MinVersion = manifest.GetValueAsVersion("MinVersion");
-                    MaxVersion = manifest.GetValueAsVersion("MinVersion");
+                    MaxVersion = manifest.GetValueAsVersion("MaxVersion");
                     CreatedBy = manifest.GetValueAsString("CreatedBy");
                     CreatedOn = manifest.GetValueAsDateTime("CreatedOn");
                     ModifiedBy = manifest.GetValueAsString("ModifiedBy");
