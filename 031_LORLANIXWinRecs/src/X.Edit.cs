@@ -58,6 +58,10 @@ namespace LORLANIX.WinRecs
                 {
                     if (value.Trim().Length == 0 || value == "0" || value == "____/__/__")
                     {
+                        if (dictionary.Remove(key))
+                        {
+                            IsUpdateValue = true;
+                        }
                         return;
                     }
                 }
