@@ -330,7 +330,8 @@ namespace LORLANIX.WinRecs
             }
             catch (Exception ex)
             {
-                regionalPatientID = ex.Message;
+                this.gridControl.DataRows.Clear();
+                MessageBox.Show(this, ex.Message);
             }
         }
         #endregion
