@@ -164,10 +164,9 @@ internal static class cAQ_GetAbstract
 
         commandText.AppendLine(" and r.IsDelete not in (1, 3) ");
 
-        if (service > 0)
+        if (service > 0 && moduleType != eModuleType.NACRS)
         {
-            // Alias ps exists only in the non-MRP branch, so a service filter with MRP would
-            // reference an undefined alias.
+            // Alias ps exists only in the DAD and SDS branch.
             commandText.AppendLine($" and ps.PatientService = {service} ");
         }
 
