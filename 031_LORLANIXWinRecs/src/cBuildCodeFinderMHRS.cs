@@ -25,7 +25,7 @@ namespace LORLANIX.WinRecs
 
             //PatientID
             //FK_V_ADML__DMDATE_98 + FK_V_ADML__PERNUM_98_3 + FK_V_ADML__NML1_98 + "," + FK_V_ADML__NML2_98 
-            sRes.AppendLine("PID:" + cCommonMethods.ParseDateTime(GetData(module, "FK300601")).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
+            sRes.AppendLine("PID:" + (cCommonMethods.IsDate(GetData(module, "FK300601")) ? cCommonMethods.ParseDateTime(GetData(module, "FK300601")).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) : "") +
                                        GetData(module, "FK300103") + " " +
                                        GetData(module, "FK300201") + ", " +
                                        GetData(module, "FK300202") + " ");
