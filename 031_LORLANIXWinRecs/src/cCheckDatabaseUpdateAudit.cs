@@ -18,7 +18,7 @@ namespace LORLANIX.WinRecs
             ICommand comm = Command(updateID);
             using (DataSet ds = dataAccess.RetrieveStatement(comm))
             {
-                if (ds?.Tables[0].Rows.Count == 0)
+                if ((ds?.Tables[0].Rows.Count ?? 0) == 0)
                     return false;
                 else
                 {
