@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
 			if (deficiencyOnly)
 			{
 				// Keeps only providers that have a detail in a status other than 8 or 11.
-				strFilter.AppendLine(" where RecordID in (select distinct p.ProviderNumber from dbo.DEF_Activity d  with(nolock) inner join dbo.DEF_Provider p with(nolock)  on d.RecordID = p.RecordID where d.[Status] not in (8, 11)) ");
+				strFilter.AppendLine(" where LU_Provider.RecordID in (select distinct p.ProviderNumber from dbo.DEF_Activity d  with(nolock) inner join dbo.DEF_Provider p with(nolock)  on d.RecordID = p.RecordID where d.[Status] not in (8, 11)) ");
                 pass = true;
 			}
 
