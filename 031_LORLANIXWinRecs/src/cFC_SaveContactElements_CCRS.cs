@@ -151,9 +151,9 @@ namespace LORLANIX.WinRecs
             // Size 0 is passed because Int64 is fixed-width and needs no length.
             insert.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
             insert.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));
-            // The value parameter is declared with the same size of 50 as the key. A longer value
-            // is handled by the provider according to that declared size.
-            insert.Parameters.Include(new cParameter("@kv", DbType.String, 50, value));
+            // The value parameter is declared with the length of the value itself, so a value
+            // longer than the key size is passed whole.
+            insert.Parameters.Include(new cParameter("@kv", DbType.String, value == null ? 0 : value.Length, value));
 
             return insert;
         }
