@@ -47,9 +47,9 @@ namespace LORLANIX.WinRecs
             builder.Append(FilterProfileRegional(regionLinks));
             builder.Append(FilterProfileHospital(hospitalLinks));
 
-            // The region and hospital joins can repeat an edit row, so one edit linked to two
-            // regions may count as a duplicate by itself.
-            builder.Append(" group by e.ModuleID, e.EditName having count(e.EditName) > 1 ");
+            // The region and hospital joins can repeat an edit row, so distinct records are
+            // counted to keep one edit linked to two regions from counting as a duplicate.
+            builder.Append(" group by e.ModuleID, e.EditName having count(distinct e.RecordID) > 1 ");
             
             builder.Append(" order by e.EditName ");
 
@@ -63,8 +63,8 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private static string FilterProfileRegional(IUserProfileLinks regionLinks)
         {
-            // With null links the filter is still built, and the foreach then throws.
-            if (regionLinks != null && regionLinks.Count == 0)
+            // Null links are treated the same as no links.
+            if (regionLinks == null || regionLinks.Count == 0)
                 return ""; 
             StringBuilder builder = new StringBuilder();
             // Seeding the list with 0 keeps the IN list valid before the first comma; for example,
@@ -83,7 +83,7 @@ namespace LORLANIX.WinRecs
         private static string FilterProfileHospital(IUserProfileLinks hospitalLinks)
         {
             // The same rule as the region filter applies here to hospital links.
-            if (hospitalLinks != null && hospitalLinks.Count == 0)
+            if (hospitalLinks == null || hospitalLinks.Count == 0)
                 return "";
             StringBuilder builder = new StringBuilder();
             builder.Append(" and (h.HospitalLink is null or h.HospitalLink in (0 ");
