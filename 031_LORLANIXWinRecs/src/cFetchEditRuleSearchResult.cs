@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
                 stringBuilder.Append(" left join (select FieldId = 'FK' + convert(varchar, u.FieldID), u.AppId, f.MultipleIndex from FLD_UsersFields u with(nolock) ");
                 stringBuilder.Append($" left join FLD_Fields f with(nolock) on u.FieldID = f.FieldID where u.UserID = 1 and u.appID = {(int)moduleID}) f1 on c.Field1 = f1.FieldID and c.ModuleID = f1.AppID ");
                 stringBuilder.Append(" left join (select FieldId = 'FK' + convert(varchar, u.FieldID), u.AppId, f.MultipleIndex from FLD_UsersFields u with(nolock) ");
-                stringBuilder.Append($" left join FLD_Fields f with(nolock) on u.FieldID = f.FieldID where u.UserID = 1 and u.appID = {(int)moduleID}) f2 on c.Field1 = f2.FieldID and c.ModuleID = f2.AppID ");
+                stringBuilder.Append($" left join FLD_Fields f with(nolock) on u.FieldID = f.FieldID where u.UserID = 1 and u.appID = {(int)moduleID}) f2 on c.Field2 = f2.FieldID and c.ModuleID = f2.AppID ");
             }
             // The joins above and the extra filters from WhereSQLField share the same
             // multipleIndex test, so the f1/f2 aliases exist exactly when they are referenced.
