@@ -37,12 +37,16 @@ namespace LORLANIX.WinRecs
 			sql.Append( lookUpLayout["LookUpTableName"] );
 			sql.Append( " l  with(nolock) where " );
 			sql.Append( lookUpLayout["ValidateCodeColumn"] );
-			// The subquery groups the whole table with no LookUpID filter. If a code is duplicated
-			// only across different LookUpIDs, it still counts as duplicated here.
+			// The subquery groups only the rows of the selected LookUpID when one is given, so a code
+			// duplicated only across different LookUpIDs does not count as duplicated there.
 			sql.Append( " in (select " );
 			sql.Append( lookUpLayout["ValidateCodeColumn"] );
 			sql.Append( " from " );
 			sql.Append( lookUpLayout["LookUpTableName"] );
+			if ( CM.ParseLong( lookUpLayout["7"] ) > 0 )
+			{
+				sql.Append( " where LookUpID = l.LookUpID" );
+			}
 			sql.Append( " group by " );
 			sql.Append( lookUpLayout["ValidateCodeColumn"] );
 			sql.Append( " having count(" );
