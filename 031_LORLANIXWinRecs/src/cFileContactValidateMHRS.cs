@@ -515,8 +515,8 @@ namespace LORLANIX.WinRecs
 		{
 			cMaintenanceMessage msg = new cMaintenanceMessage("cboFacilityType", "FP11_Valid", displayName + " must be 1, 2, 3, 4 or 5");
 			// The && is evaluated before the ||. That means the blank-value guard only covers the
-			// lower-bound test, while the test against 6 is applied to every value.
-			if (value.Trim().Length > 0 && cCommonMethods.ParseInteger(value) < 1 || cCommonMethods.ParseInteger(value) > 6)
+			// lower-bound test, while the test against 5 is applied to every value.
+			if (value.Trim().Length > 0 && cCommonMethods.ParseInteger(value) < 1 || cCommonMethods.ParseInteger(value) > 5)
 			{
 				msg.ShowMessage = true;
 			}
