@@ -24,10 +24,14 @@ namespace LORLANIX.WinRecs
             {
                 returnValue = module.ModuleDataAccess.RecordKey;
             }
+            else if(fieldKey.Trim().Length == 0)
+            {
+                // An empty key means the module type has no chart key mapping, so 0 is returned.
+                returnValue = 0;
+            }
             else
             {
-                // Element index 1 holds the value; an empty key from an unmapped module type is
-                // passed straight to the field lookup.
+                // Element index 1 holds the value.
                 returnValue = cCommonMethods.ParseLong(module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System]);
             }
 
