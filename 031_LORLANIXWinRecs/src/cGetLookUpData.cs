@@ -32,12 +32,12 @@ namespace LORLANIX.WinRecs
             }
             else if(tableName == "ICD_Diagnosis10" || tableName == "ICD_Interventions10")
             {
-                sb.Append(" where UserDescription like '%");
+                sb.Append(" where (UserDescription like '%");
                 sb.Append(SqlText(criteria));
                 sb.Append("%' ");
                 sb.Append(" or ValidateCode like '%");
                 sb.Append(SqlText(criteria));
-                sb.Append("%' ");
+                sb.Append("%') ");
             }
             else
             {
