@@ -47,6 +47,7 @@ namespace LORLANIX.WinRecs
             // becomes an empty string, which the length test below treats as absent.
             commandStr.AppendLine($"set @HCN = '{healthCareNumber?.Replace("'", "''")}' ");
             commandStr.AppendLine($"set @HCNProvince = '{HCNProvince?.Replace("'", "''")}' ");
+            commandStr.AppendLine("set @RegionPatientID = @RegionalPatientID ");
             commandStr.AppendLine("declare @count int ");
             commandStr.AppendLine("Create TABLE #visit( ");
             commandStr.AppendLine("    [RecordID][int], ");
@@ -113,9 +114,9 @@ namespace LORLANIX.WinRecs
             commandStr.AppendLine("    end ");
             commandStr.AppendLine("    if @count = 0 ");
             commandStr.AppendLine("    begin ");
-            // The regional patient ID used here is read from the chart's own CPI_Record row, and
-            // only a non-empty value is used.
-            commandStr.AppendLine("        set @RegionPatientID = (select RegionPatientID from CPI_Record where RecordID = @ChartNumber and isnull(RegionPatientID, '') <> '') ");
+            // The regional patient ID used here is read from the chart's own CPI_Record row, or the
+            // value passed in when that row has none, and only a non-empty value is used.
+            commandStr.AppendLine("        set @RegionPatientID = isnull((select RegionPatientID from CPI_Record where RecordID = @ChartNumber and isnull(RegionPatientID, '') <> ''), @RegionPatientID) ");
             commandStr.AppendLine("        if isnull(@RegionPatientID, '') <> '' ");
             commandStr.AppendLine("            insert into #visit(RecordID, AppID, Institution, RegionalLink, HospitalLink, ChartNumber) ");
             commandStr.AppendLine("            select ");
@@ -170,11 +171,13 @@ namespace LORLANIX.WinRecs
             commandStr.AppendLine("     HospitalLink = isnull(HospitalLink, ''), ");
             commandStr.AppendLine("     RegionalLink = isnull(RegionalLink, '') ");
             commandStr.AppendLine("from #visit ");
-            // Entries are grouped by institution, then ordered newest first. RegisterDate here is
-            // the formatted text, so the order follows the text of the chosen format.
-            commandStr.AppendLine("order by Institution, RegisterDate desc, SequenceNumber desc ");
+            // Entries are grouped by institution, then ordered newest first. The stored value is
+            // read back as a date, not the formatted text, so the chosen format does not affect the order.
+            commandStr.AppendLine("order by Institution, convert(datetime, #visit.RegisterDate) desc, SequenceNumber desc ");
             commandStr.AppendLine("set nocount off ");     
-            return new cCommand(eCommandType.TextStatement, commandStr.ToString(), "");
+            cCommand command = new cCommand(eCommandType.TextStatement, commandStr.ToString(), "");
+            command.Parameters.Include(new cParameter("@RegionalPatientID", DbType.String, 50, regionalPatientID ?? ""));
+            return command;
         }
     }
 }
