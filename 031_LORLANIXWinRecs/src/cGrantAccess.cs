@@ -78,9 +78,7 @@ namespace LORLANIX.WinRecs
       private static ICommand Command_AddRole(string UserName, string RoleName)
       {
          System.Text.StringBuilder sb = new System.Text.StringBuilder();
-         // The role is added only while no user named WinRecs exists in the database, whatever
-         // UserName is.
-         sb.Append("if not exists (select * from [sys].[sysusers] where [name] = 'WinRecs') ");
+         // When adding the role fails, Execute checks the membership instead.
          sb.Append("exec sp_addrolemember N'" + RoleName?.Replace("'", "''") + "', N'" + UserName.Replace("'", "''") + "'");
          return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
