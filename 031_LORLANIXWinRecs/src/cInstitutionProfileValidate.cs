@@ -202,10 +202,10 @@ namespace LORLANIX.WinRecs
 
             // The value is trimmed before its length is counted, so surrounding spaces do not
             // count. For example, " 1234 " trims to 4 characters and is flagged, and "12345"
-            // passes. The flag is only ever set to true here, never cleared, so it overrides the
-            // result of the "0" check above. reportingFacilityInstitution must not be null,
+            // passes. This check is skipped when the value is "0", so the result of the "0"
+            // check above stands. reportingFacilityInstitution must not be null,
             // because Trim would throw.
-            if (reportingFacilityInstitution.Trim().Length != 5)
+            else if (reportingFacilityInstitution.Trim().Length != 5)
             {
                 //  Misssing or invalid
                 blnShowMessage = true;
