@@ -63,9 +63,9 @@ namespace LORLANIX.WinRecs
             return SmartItems;
         }
         /// <summary>
-        /// Finds the node tagged with the module id, clears its children and reloads its field list
+        /// Finds the node keyed with the module id, clears its children and reloads its field list
         /// from the database. Each call repeats the query, even if the node was already filled on
-        /// expand. Returns null when no node carries that tag, and nothing is loaded in that case.
+        /// expand. Returns null when no node carries that key, and nothing is loaded in that case.
         /// </summary>
         public SmartItem ModuleItems(eModuleID moduleID)
         {
@@ -76,9 +76,9 @@ namespace LORLANIX.WinRecs
                 return null;
             }
 
-            // The tag is passed on rather than moduleID. FillLookUpList may still swap
+            // The node's key matches moduleID. FillLookUpList may still swap
             // ctrlFileNACRS0 for whichever NACRS variant the user can use.
-            FillLookUpList((eModuleID)searchedItem.Tag, searchedItem);
+            FillLookUpList(moduleID, searchedItem);
             return searchedItem;
         }
         #endregion
@@ -102,9 +102,8 @@ namespace LORLANIX.WinRecs
                     continue;
                 }
 
-                // The type test comes first because most nodes carry other tag types, and the
-                // direct cast would throw on them.
-                if (node.Tag is eModuleID && (eModuleID)node.Tag == moduleID)
+                // Module leaves are keyed with the module id's name; tags hold work-area types.
+                if (node.Key == moduleID.ToString())
                 {
                     return node;
                 }
@@ -129,7 +128,7 @@ namespace LORLANIX.WinRecs
         {
             foreach (Node node in itemCollection)
             {
-                if (node.Tag is eModuleID && (eModuleID)node.Tag == moduleID)
+                if (node.Key == moduleID.ToString())
                 {
                     return node;
                 }
