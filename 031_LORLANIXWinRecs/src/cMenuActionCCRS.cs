@@ -220,7 +220,11 @@ namespace LORLANIX.WinRecs
 
             // If the fill fails, the old module is not closed and no success message is shown.
             if (!cRecordFill.Execute(CoreController, newModule, originalRecordKey))
+            {
+                CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.EditRecord, recordEditSetting);
+                CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.EnableAutoSave, enableAutoSave);
                 return;
+            }
 
             // This second switch works on the new module. Fields are carried over only when the
             // type crosses between the full and interRAI layouts. Switching between the full
