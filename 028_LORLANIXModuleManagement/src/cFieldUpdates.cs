@@ -32,11 +32,11 @@ namespace LORLANIX.ModuleManagement
             if (fieldUpdateObjects == null)
                 fieldUpdateObjects = new Dictionary<string, cFieldUpdate>();
 
-            cFieldUpdate fieldUpdate = this[field.FieldDetail.TableName + fieldElement.OccurrenceNumber.ToString()];
+            cFieldUpdate fieldUpdate = this[field.FieldDetail.TableName + "|" + fieldElement.OccurrenceNumber.ToString()];
             if (fieldUpdate == null)
             {
                 fieldUpdate = new cFieldUpdate(field, fieldElement);
-                fieldUpdateObjects.Add(field.FieldDetail.TableName + fieldElement.OccurrenceNumber.ToString(), fieldUpdate);
+                fieldUpdateObjects.Add(field.FieldDetail.TableName + "|" + fieldElement.OccurrenceNumber.ToString(), fieldUpdate);
             }
             return fieldUpdate;
         }
@@ -46,11 +46,11 @@ namespace LORLANIX.ModuleManagement
             if (fieldUpdateObjects == null)
                 fieldUpdateObjects = new Dictionary<string, cFieldUpdate>();
 
-            cFieldUpdate fieldUpdate = this["D_" + tableName + occurrenceNumber.ToString()];
+            cFieldUpdate fieldUpdate = this["D_" + tableName + "|" + occurrenceNumber.ToString()];
             if (fieldUpdate == null)
             {
                 fieldUpdate = new cFieldUpdate(tableName, occurrenceNumber);
-                fieldUpdateObjects.Add("D_" + tableName + occurrenceNumber.ToString(), fieldUpdate);
+                fieldUpdateObjects.Add("D_" + tableName + "|" + occurrenceNumber.ToString(), fieldUpdate);
             }
             return fieldUpdate;
         }
