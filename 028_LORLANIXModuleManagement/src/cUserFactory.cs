@@ -37,7 +37,7 @@ namespace LORLANIX.ModuleManagement
         {
             // A user with no expiry date gets 2199/04/01, so the password does not expire in
             // practice.
-            var result = new cCommand(eCommandType.StoredProcedure, "select u.RecordID, u.UserName, u.UserPassword, u.PasswordAttempt, u.PasswordChangeDays, isnull(u.PasswordExpiryDate, '2199/04/01') as PasswordExpiryDate from USER_Authenticate u with (nolock) where u.RecordID = @recordID");
+            var result = new cCommand(eCommandType.TextStatement, "select u.RecordID, u.UserName, u.UserPassword, u.PasswordAttempt, u.PasswordChangeDays, isnull(u.PasswordExpiryDate, '2199/04/01') as PasswordExpiryDate from USER_Authenticate u with (nolock) where u.RecordID = @recordID");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, userID));
             return result;
         }
@@ -46,35 +46,35 @@ namespace LORLANIX.ModuleManagement
         {
             // These columns must include everything the profile constructor reads, UserCode
             // included.
-            var result = new cCommand(eCommandType.StoredProcedure, "select u.[RecordID], u.[RegionID], u.[HospitalID], u.[RoleID], u.[IsAdmin], u.[ChartPrefix], u.[SensitvityLevel], u.[LastName], u.[MiddleName], u.[FirstName], u.[CoderNumber], u.[UserDescription], u.[ValidFrom], u.[ValidTo], u.UserCode from USER_Profile u with (nolock) where u.[RecordID] = @recordID");
+            var result = new cCommand(eCommandType.TextStatement, "select u.[RecordID], u.[RegionID], u.[HospitalID], u.[RoleID], u.[IsAdmin], u.[ChartPrefix], u.[SensitvityLevel], u.[LastName], u.[MiddleName], u.[FirstName], u.[CoderNumber], u.[UserDescription], u.[ValidFrom], u.[ValidTo], u.UserCode from USER_Profile u with (nolock) where u.[RecordID] = @recordID");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, userID));
             return result;
         }
 
         private static ICommand RegionLinksCommand(long userID)
         {
-            var result = new cCommand(eCommandType.StoredProcedure, "select u.[RecordID], u.[RegionLink] from USER_RegionLink u  with (nolock) where u.[RecordID] = @recordID");
+            var result = new cCommand(eCommandType.TextStatement, "select u.[RecordID], u.[RegionLink] from USER_RegionLink u  with (nolock) where u.[RecordID] = @recordID");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, userID));
             return result;
         }
 
         private static ICommand HospitalLinksCommand(long userID)
         {
-            var result = new cCommand(eCommandType.StoredProcedure, "select u.[RecordID], u.[HospitalLink] from USER_HospitalLink u with (nolock) where u.[RecordID] = @recordID");
+            var result = new cCommand(eCommandType.TextStatement, "select u.[RecordID], u.[HospitalLink] from USER_HospitalLink u with (nolock) where u.[RecordID] = @recordID");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, userID));
             return result;
         }
 
         private static ICommand OperationsCommand(long userID)
         {
-            var result = new cCommand(eCommandType.StoredProcedure, "select u.[AppID], u.[Read], u.[New], u.[Edit], u.[Delete], u.[Purge], u.[Print], u.[Submit], u.[Correct] from USER_ModuleOperations u with (nolock) where u.[RecordID] = @recordID");
+            var result = new cCommand(eCommandType.TextStatement, "select u.[AppID], u.[Read], u.[New], u.[Edit], u.[Delete], u.[Purge], u.[Print], u.[Submit], u.[Correct] from USER_ModuleOperations u with (nolock) where u.[RecordID] = @recordID");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, userID));
             return result;
         }
 
         private static ICommand SettingsCommand(long userID)
         {
-            var result = new cCommand(eCommandType.StoredProcedure, "select u.KeyCode, u.KeyValue from USER_Settings u with (nolock) where u.[RecordID] = @recordID");
+            var result = new cCommand(eCommandType.TextStatement, "select u.KeyCode, u.KeyValue from USER_Settings u with (nolock) where u.[RecordID] = @recordID");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, userID));
             return result;
         }
