@@ -150,6 +150,8 @@ namespace LORLANIX.ModuleManagement
 			int top = 100;
 			var command = fieldLookUpFiller.CreateCommand(this, fieldElement, FieldLookUpLayout.UserCodeColumn, criteria, false, top, " order by " + FieldLookUpLayout.UserCodeColumn);
 			dataSet = commandRunner.Execute(command);
+			if (dataSet == null)
+				return null;
 			var dataView = FilterLookUp_byUserCode(fieldElement, criteria);
 
 			if (dataView.Count == 0)
@@ -157,6 +159,8 @@ namespace LORLANIX.ModuleManagement
 					top = 100;
 					command = fieldLookUpFiller.CreateCommand(this, fieldElement, FieldLookUpLayout.UserDescriptionColumn, criteria, false, top, " order by " + FieldLookUpLayout.UserDescriptionColumn);
 					dataSet = commandRunner.Execute(command);
+					if (dataSet == null)
+						return null;
 					dataView = FilterLookUp_byDescription(fieldElement, criteria);
 			}
 

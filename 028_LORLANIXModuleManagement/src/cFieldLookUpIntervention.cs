@@ -147,17 +147,23 @@ namespace LORLANIX.ModuleManagement
             Connect(100, ConnectCriteriaUserCode(fieldElement, criteria));
             // Connect replaces dataSet on every call, so each view must be built before the next
             // Connect.
+            if (dataSet == null)
+                return null;
             var result = new DataView(dataSet.Tables[0]);
             if(result.Count == 0)
             {
                 // Look for a match on the interface code next
                 Connect(100, ConnectCriteriaValidateCode(fieldElement, criteria, false));
+                if (dataSet == null)
+                    return null;
                 result = new DataView(dataSet.Tables[0]);
 
                 if(result.Count == 0)
                 {
                     // Finally look for a match on the description
                     Connect(100, ConnectCriteriaDescription(fieldElement, criteria));
+                    if (dataSet == null)
+                        return null;
                     result = new DataView(dataSet.Tables[0]);
                 }
             }

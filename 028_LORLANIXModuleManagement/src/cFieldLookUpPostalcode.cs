@@ -141,6 +141,8 @@ namespace LORLANIX.ModuleManagement
             }
             // Look for a match on the user code first
             Connect(resultLength, ConnectCriteriaUserCode(fieldElement, criteria));
+            if (dataSet == null)
+                return null;
             var result = new DataView(dataSet.Tables[0]);
             // There is no interface-code stage here; an empty code search goes straight to
             // description.
@@ -148,6 +150,8 @@ namespace LORLANIX.ModuleManagement
             {
                 // Finally look for a match on the description
                 Connect(100, ConnectCriteriaDescription(fieldElement, criteria));
+                if (dataSet == null)
+                    return null;
                 result = new DataView(dataSet.Tables[0]);
             }
             return result;

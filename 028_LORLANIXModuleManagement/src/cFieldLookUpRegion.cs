@@ -228,6 +228,8 @@ namespace LORLANIX.ModuleManagement
             // The result replaces the stored data set that the filter methods read; the earlier
             // one is not disposed.
             this.dataSet = this.commandRunner.Execute(command);
+            if (this.dataSet == null)
+                return null;
             DataView lookUp = this.FilterLookUp_byUserCode(fieldElement, criteria);
             // When nothing matches by user code, the search is run again against the description
             // column.
@@ -237,6 +239,8 @@ namespace LORLANIX.ModuleManagement
 
                 command = this.fieldLookUpFiller.CreateCommand(this, fieldElement, this.FieldLookUpLayout.UserDescriptionColumn, criteria, false, recordCount, " order by " + this.FieldLookUpLayout.UserDescriptionColumn);
                 this.dataSet = this.commandRunner.Execute(command);
+                if (this.dataSet == null)
+                    return null;
                 lookUp = this.FilterLookUp_byDescription(fieldElement, criteria);
             }
             return lookUp;

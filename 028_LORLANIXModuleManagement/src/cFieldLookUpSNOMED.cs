@@ -203,9 +203,9 @@ namespace LORLANIX.ModuleManagement
             {
                 Connect(100, ConnectCriteriaDescription(fieldElement, criteria));
             }
-            // Uses the data set that Connect has just stored; if the runner returns null, this
-            // throws.
-            DataView lookUp = new DataView(dataSet.Tables[0]);
+            // Uses the data set that Connect has just stored; if the runner returns null, no view
+            // is returned.
+            DataView lookUp = dataSet == null ? null : new DataView(dataSet.Tables[0]);
             return lookUp;
         }
 

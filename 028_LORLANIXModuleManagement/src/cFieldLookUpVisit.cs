@@ -146,14 +146,14 @@ namespace LORLANIX.ModuleManagement
         #region Private Methods
         #region FindLookUp
         /// <summary>
-        /// Returns at most 100 rows, latest codes first. This dereferences the DataSet directly, so
-        /// a null result throws here, unlike Fill.
+        /// Returns at most 100 rows, latest codes first. A null result gives no view, so Count
+        /// returns -1.
         /// </summary>
         private DataView FindLookUp(IFieldElement fieldElement)
         {
             Connect(100, ConnectCriteriaUserCode(fieldElement));
 
-            return new DataView(dataSet.Tables[0]);
+            return dataSet == null ? null : new DataView(dataSet.Tables[0]);
         }
         #endregion FindLookUp
 

@@ -151,7 +151,7 @@ namespace LORLANIX.ModuleManagement
 
             this.dataSet = commandRunner.Execute(cmd);
 
-            return FilterLookUp_byUserCode(fieldElement, criteria);
+            return dataSet == null ? null : FilterLookUp_byUserCode(fieldElement, criteria);
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace LORLANIX.ModuleManagement
             cCommand cmd = new cCommand(eCommandType.TextStatement, basicquery, "");
             this.dataSet = commandRunner.Execute(cmd);
 
-            return FilterLookUp_byUserCode(fieldElement, criteria);
+            return dataSet == null ? null : FilterLookUp_byUserCode(fieldElement, criteria);
         }
 
         private DataRowView FilterLookUp_byKey(IFieldElement fieldElement, string criteria)

@@ -171,7 +171,7 @@ namespace LORLANIX.ModuleManagement
             cCommand command = new cCommand(eCommandType.ParameterizedQuery, commandText, "");
             dataSet = commandRunner.Execute(command);
 
-            return FilterLookUp_byUserCode(fieldElement, criteria);
+            return dataSet == null ? null : FilterLookUp_byUserCode(fieldElement, criteria);
         }
 
         /// <summary>
