@@ -4,6 +4,7 @@ using System.Text;
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
+using System.Globalization;
 
 namespace LORLANIX.ModuleManagement
 {
@@ -259,11 +260,11 @@ namespace LORLANIX.ModuleManagement
 			criteriaClausule.Append(" <= ");
 			// The date is sent as a quoted yyyy/MM/dd string, so the comparison relies on the
 			// column storing the same sortable text format.
-			criteriaClausule.Append(cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+			criteriaClausule.Append(cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
 			criteriaClausule.Append(" and ");
 			criteriaClausule.Append(FieldLookUpLayout.ValidToColumn);
 			criteriaClausule.Append(" >= ");
-			criteriaClausule.Append(cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+			criteriaClausule.Append(cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
 			criteriaClausule.Append(CriteriaRegionLink());
 			criteriaClausule.Append(CriteriaHospitalLink());
 			

@@ -4,6 +4,7 @@ using System.Data;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
+using System.Globalization;
 
 namespace LORLANIX.ModuleManagement
 {
@@ -262,12 +263,12 @@ namespace LORLANIX.ModuleManagement
             filterBuilder.Append(" <= ");
             // The search date is written as yyyy/MM/dd, so the valid-from and valid-to columns are
             // compared against that text form.
-            filterBuilder.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+            filterBuilder.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
 
             filterBuilder.Append(" and ");
             filterBuilder.Append(this.FieldLookUpLayout.ValidToColumn);
             filterBuilder.Append(" >= ");
-            filterBuilder.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+            filterBuilder.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
 
             // Region Linking
             filterBuilder.Append(CriteriaRegionLink());

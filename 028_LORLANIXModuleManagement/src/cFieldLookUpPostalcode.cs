@@ -5,6 +5,7 @@ using System.Text;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
+using System.Globalization;
 
 namespace LORLANIX.ModuleManagement
 {
@@ -306,12 +307,12 @@ namespace LORLANIX.ModuleManagement
             filterBuilder.Append(" and ");
             filterBuilder.Append(this.FieldLookUpLayout.ValidFromColumn);
             filterBuilder.Append(" <= ");
-            filterBuilder.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+            filterBuilder.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
 
             filterBuilder.Append(" and ");
             filterBuilder.Append(this.FieldLookUpLayout.ValidToColumn);
             filterBuilder.Append(" >= ");
-            filterBuilder.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+            filterBuilder.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
 
             // Region Linking
             filterBuilder.Append(CriteriaRegionLink());

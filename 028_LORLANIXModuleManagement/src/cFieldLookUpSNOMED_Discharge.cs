@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
+using System.Globalization;
 
 
 namespace LORLANIX.ModuleManagement
@@ -298,11 +299,11 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" <= ");
             // Only entries whose valid-from and valid-to dates span the record's search date are
             // kept, compared as yyyy/MM/dd text.
-            sb.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+            sb.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
             sb.Append(" and ");
             sb.Append(this.FieldLookUpLayout.ValidToColumn);
             sb.Append(" >= ");
-            sb.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")));
+            sb.Append(cCommonMethods.FormatVarchar(this.FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)));
 
             // These two calls currently add nothing to the clause.
             sb.Append(this.CriteriaRegionLink());

@@ -9,6 +9,7 @@ using LORLANIX.Utility;
 using LORLANIX.DataAccess.Cache;
 using LORLANIX.DataAccess.Cache.LookUps;
 using LORLANIX.GrouperEngine;
+using System.Globalization;
 
 
 namespace LORLANIX.ModuleManagement
@@ -223,8 +224,8 @@ namespace LORLANIX.ModuleManagement
 
             // The search date is written as yyyy/MM/dd text so the server compares it against the
             // validity range.
-            sb.AppendLine($"and {FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd").FormatVarchar()} between v.ValidFrom and v.ValidTo ");
-            sb.AppendLine($"and {FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd").FormatVarchar()} between t.ValidFrom and t.ValidTo ");
+            sb.AppendLine($"and {FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture).FormatVarchar()} between v.ValidFrom and v.ValidTo ");
+            sb.AppendLine($"and {FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture).FormatVarchar()} between t.ValidFrom and t.ValidTo ");
 
             return sb.ToString();
         }
@@ -270,8 +271,8 @@ namespace LORLANIX.ModuleManagement
                 sb.AppendLine($"and i.InterchangeCode = '{criteria.Replace("'", "''")}' ");
 
 
-            sb.AppendLine($"and {FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd").FormatVarchar()} between v.ValidFrom and v.ValidTo ");
-            sb.AppendLine($"and {FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd").FormatVarchar()} between t.ValidFrom and t.ValidTo ");
+            sb.AppendLine($"and {FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture).FormatVarchar()} between v.ValidFrom and v.ValidTo ");
+            sb.AppendLine($"and {FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture).FormatVarchar()} between t.ValidFrom and t.ValidTo ");
 
             return sb.ToString();
         }

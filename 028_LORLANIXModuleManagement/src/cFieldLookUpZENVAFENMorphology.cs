@@ -4,6 +4,7 @@ using LORLANIX.DataAccess;
 using System;
 using System.Data;
 using System.Text;
+using System.Globalization;
 
 namespace LORLANIX.ModuleManagement
 {
@@ -146,7 +147,7 @@ namespace LORLANIX.ModuleManagement
             sb.AppendLine($"from LU_CC_Morphologys_O3 v ");
             // The search date is passed as a yyyy/MM/dd literal so the comparison does not depend
             // on the server's language settings.
-            sb.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"))} between ValidFrom and ValidTo ");
+            sb.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture))} between ValidFrom and ValidTo ");
             if (criteria.Trim().Length > 0)
                 sb.AppendLine($"and (UserDescription like '%{criteria.Replace("'", "''")}%' or UserCode like '%{criteria.Replace("'", "''")}%' or ValidateCode = '{criteria.Replace("'", "''")}') ");
 

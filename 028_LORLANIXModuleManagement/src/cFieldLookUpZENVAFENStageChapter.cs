@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Text;
 using LORLANIX.DataAccess.Cache.LookUps;
+using System.Globalization;
 
 namespace LORLANIX.ModuleManagement
 {
@@ -265,9 +266,9 @@ namespace LORLANIX.ModuleManagement
             if (pStageVersion.Trim().Length > 0)
                 query.Append($"and StageVersion = '{pStageVersion.Replace("'", "''")}'");
             
-            query.AppendLine($"        and {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"))} between ValidFrom and ValidTo) m ");
+            query.AppendLine($"        and {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture))} between ValidFrom and ValidTo) m ");
             query.AppendLine("  on v.ValidateCode = m.ChapterKey and v.StageVersion = m.StageVersion ");
-            query.AppendLine($"and {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"))} between v.ValidFrom and v.ValidTo ");
+            query.AppendLine($"and {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture))} between v.ValidFrom and v.ValidTo ");
             
             if (criteria.Length > 0)
                 query.Append($"and (v.UserCode like '{criteria.Replace("'", "''")}%' or v.UserCode like '{criteria.Replace("'", "''")}%') ");

@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Text;
 using LORLANIX.DataAccess.Cache.LookUps;
+using System.Globalization;
 
 namespace LORLANIX.ModuleManagement
 {
@@ -248,7 +249,7 @@ namespace LORLANIX.ModuleManagement
             query.AppendLine($"dbo.ConvertToDateString(v.ValidTo, {dateFormat}) as ValidTo, " );
             query.AppendLine("v.ValidateDescription, v.InterfaceOut, v.LookUpNote ");
             query.AppendLine("from LU_CC_AJCC_Stage_Value v ");
-            query.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"))} between v.ValidFrom and v.ValidTo ");
+            query.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture))} between v.ValidFrom and v.ValidTo ");
             query.AppendLine($"and v.ChapterKey = '{pChapterKey.Replace("'", "''")}' ");
             query.AppendLine($"and v.StageVersion = '{pStageVersion.Replace("'", "''")}' ");
 

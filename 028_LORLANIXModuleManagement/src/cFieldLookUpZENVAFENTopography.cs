@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Text;
 using LORLANIX.DataAccess.Cache.LookUps;
+using System.Globalization;
 
 namespace LORLANIX.ModuleManagement
 {
@@ -247,7 +248,7 @@ namespace LORLANIX.ModuleManagement
             query.AppendLine($"dbo.ConvertToDateString(v.ValidTo, {dateFormat}) as ValidTo, " );
             query.AppendLine("v.ValidateDescription, v.InterfaceOut, v.LookUpNote ");
             query.AppendLine("from LU_CC_Topographys v ");
-            query.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"))} between ValidFrom and ValidTo ");
+            query.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture))} between ValidFrom and ValidTo ");
 
             if (criteria.Replace('%',' ').Trim().Length > 0)
                 query.AppendLine($"and (UserDescription like '%{criteria.Replace("'", "''")}%' or UserCode like '%{criteria.Replace("'", "''")}%') ");
@@ -289,7 +290,7 @@ namespace LORLANIX.ModuleManagement
             query.AppendLine($"dbo.ConvertToDateString(v.ValidTo, {dateFormat}) as ValidTo, " );
             query.AppendLine("v.ValidateDescription, v.InterfaceOut, v.LookUpNote ");
             query.AppendLine("from LU_CC_Topographys v inner join LU_CC_Topographys_Interchange i on v.RecordID = i.RecordID ");
-            query.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"))} between ValidFrom and ValidTo ");
+            query.AppendLine($"where {cCommonMethods.FormatVarchar(FieldDetail.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture))} between ValidFrom and ValidTo ");
 
             if (criteria.Replace('%', ' ').Trim().Length > 0)
                 query.AppendLine($"and InterchangeCode = '{criteria.Replace("'", "''")}' ");
