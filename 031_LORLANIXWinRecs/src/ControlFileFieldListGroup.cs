@@ -470,7 +470,7 @@ namespace LORLANIX.WinRecs
 		private void pnlButtons_Paint(object sender, PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			using (Graphics graphics1 = e.Graphics)
+			Graphics graphics1 = e.Graphics;
             {
 				Pen blackpen = new Pen(Color.Black, 1);
                 // This draws a 1-pixel border on the panel's right edge. Width - 1 is the last

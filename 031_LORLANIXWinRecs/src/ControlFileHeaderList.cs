@@ -343,7 +343,7 @@ namespace LORLANIX.WinRecs
         {
             base.OnPaint(e);
 
-            using (Graphics graphics = e.Graphics)
+            Graphics graphics = e.Graphics;
             {
                 Pen pen = new Pen(Color.Black, 1);
 

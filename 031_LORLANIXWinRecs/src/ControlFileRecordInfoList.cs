@@ -394,7 +394,7 @@ namespace LORLANIX.WinRecs
         private void pnlButtons_Paint(object sender, PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (var g = e.Graphics)
+            var g = e.Graphics;
             {
                 var pen = new Pen(Color.Black, 1);
                 Point right = new Point(this.pnlButtons.Width - 1, this.pnlButtons.Top);

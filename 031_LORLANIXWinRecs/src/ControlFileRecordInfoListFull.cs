@@ -429,7 +429,7 @@ namespace LORLANIX.WinRecs
 		{
 			base.OnPaint(e);
 
-			using (Graphics g = e.Graphics)
+			Graphics g = e.Graphics;
 			{
 				Pen datawindowOutlinePen = new Pen(Color.Black, 1);
 				

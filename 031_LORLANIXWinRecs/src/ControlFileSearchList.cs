@@ -363,7 +363,7 @@ namespace LORLANIX.WinRecs
 		{
 			base.OnPaint(e);
 
-			using (Graphics g = e.Graphics)
+			Graphics g = e.Graphics;
 			{
 				//--------------------------------------
 				// Draw frame between buttons and list
