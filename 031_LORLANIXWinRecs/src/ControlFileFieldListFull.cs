@@ -136,6 +136,7 @@ namespace LORLANIX.WinRecs
 		public void Clear()
 		{
 			gridControl.DataRows.Clear();
+			currentDataRow = null;
 		}
 
 		public void Fill(cControlFileFields fields, long groupID)

@@ -220,6 +220,7 @@ namespace LORLANIX.WinRecs
 			GroupID = 0;
 
 			this.gridControl.DataRows.Clear();
+			this.currentDataRow = null;
 		}
 
 		/// <summary>

@@ -191,6 +191,7 @@ namespace LORLANIX.WinRecs
         {
             // Clear the grid.
             this.gridControl.DataRows.Clear();
+            this.currentDataRow = null;
         }
 
         public void Fill(cControlFileFields fields)

@@ -139,6 +139,7 @@ namespace LORLANIX.WinRecs
 		public void Clear()
 		{
 			gridControl.DataRows.Clear();
+			currentDataRow = null;
 		}
 
 		public void Fill(cControlFileFields fields)

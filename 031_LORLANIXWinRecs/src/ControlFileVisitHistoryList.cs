@@ -171,6 +171,7 @@ namespace LORLANIX.WinRecs
         public void Clear()
         {
             this.gridControl.DataRows.Clear();
+            this.currentDataRow = null;
         }
 
         public void Fill(IVisitHistoryFields fields)
