@@ -275,7 +275,12 @@ namespace LORLANIX.WinRecs
 
 			// The row is taken out first, then the field's search position is cleared to 0, and
 			// only then are listeners told.
+			Xceed.Grid.DataRow removedRow = currentDataRow;
 			gridControl.DataRows.Remove(currentDataRow);
+			if (currentDataRow == removedRow)
+			{
+				currentDataRow = null;
+			}
 
 			if (field.KeepSearchField(0))
 			{
