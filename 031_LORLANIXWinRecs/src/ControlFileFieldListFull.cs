@@ -231,7 +231,7 @@ namespace LORLANIX.WinRecs
 		{
 			// A move needs a selected group; with GroupID zero or less it does nothing.
 			if (GroupID <= 0 ||
-				 currentDataRow == null || !(currentDataRow.Tag is cControlFileField))
+				 currentDataRow == null || !currentDataRow.Visible || !(currentDataRow.Tag is cControlFileField))
 			{
 				return;
 			}

@@ -237,7 +237,7 @@ namespace LORLANIX.WinRecs
 		{
 			// When no row has been current, or the tag is not a field, nothing is hidden and no
 			// event is raised.
-			if(currentDataRow==null || !(currentDataRow.Tag is cControlFileField))
+			if(currentDataRow==null || !currentDataRow.Visible || !(currentDataRow.Tag is cControlFileField))
 			{
 				return;
 			}

@@ -220,7 +220,7 @@ namespace LORLANIX.WinRecs
 		{
             // With no current row nothing happens. The row is hidden before the event is raised,
             // so it is gone from this list even if no handler is attached.
-            if ((currentDataRow != null) && (currentDataRow.Tag is cControlFileField field))
+            if ((currentDataRow != null) && currentDataRow.Visible && (currentDataRow.Tag is cControlFileField field))
 			{	// just to be safe
 				currentDataRow.Visible = false;
 				if (ControlFileSearchListMove != null)
