@@ -294,7 +294,7 @@ namespace LORLANIX.WinRecs
 
 		private void SetBatchSummaryCurrent()
 		{
-			this.CountCurrentBatch = this.BatchDataSet.Tables[0].Rows.Count;
+			this.CountCurrentBatch = this.BatchDataSet == null ? 0 : this.BatchDataSet.Tables[0].Rows.Count;
 			this.lblCountBatch .Text = this.CountCurrentBatch.ToString();
 		}
 

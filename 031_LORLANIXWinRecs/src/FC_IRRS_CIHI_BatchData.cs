@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SetBatchSummaryCurrent()
         {
-            CountCurrentBatchAll = BatchDataSet.Tables[0].Rows.Count;
+            CountCurrentBatchAll = BatchDataSet == null ? 0 : BatchDataSet.Tables[0].Rows.Count;
             this.lblCountCurrent.Text = CountCurrentBatchAll.ToString();
         }
 

@@ -313,7 +313,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void SetBatchSummaryCurrent()
         {
-            this.CountCurrentBatch = this.BatchDataSet.Tables[0].Rows.Count;
+            this.CountCurrentBatch = this.BatchDataSet == null ? 0 : this.BatchDataSet.Tables[0].Rows.Count;
             this.lblCountCurrent.Text = this.CountCurrentBatch.ToString();
         }
 
