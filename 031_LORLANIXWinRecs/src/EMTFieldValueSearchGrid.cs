@@ -96,12 +96,17 @@ namespace LORLANIX.WinRecs
                 { dataCell.DoubleClick += this.cell_DoubleClick; }
                 // The saved height is keyed per field; 20 is used when no setting applies.
                 ChangeRowHeight(cCheckUserSizeSetting.Execute(CoreControlDetail.User.UserSettings["EMTFieldValueSearchGrid_RowH_" + Field.FieldDetail.FieldKey], 20));
-                grdData.EndInit();
 
             }
 
             catch (Exception)
             {
+                return -1;
+            }
+            finally
+            {
+                grdData.EndInit();
+                changingRowHeight = false;
             }
             changingRowHeight = false;
             return dataView.Count;
