@@ -206,7 +206,18 @@ namespace WinRecs.Tests
         private static void Type(IModule module, string fieldKey, string text) => module.GetFieldElement(fieldKey)[eFieldValueKey.Input] = text;
 
         /// <summary>Tools > Batch Grouper, the module's entry picked in its tree, institution and dates entered, then Execute.</summary>
-        private void BatchGroup(eMaintenanceWorkAreaType workAreaType, string institution, string from, string to)
+        private void BatchGroup(eMaintenanceWorkAreaType workAreaType, string institution, string from, string to) =>
+            InBatchGrouper(workAreaType, (maintenance, workArea) =>
+            {
+                Pick(Input(workArea, "mibInstitutionNumber"), institution);
+                Input(workArea, "mibDateFrom").InputText = from;
+                Input(workArea, "mibDateTo").InputText = to;
+                MaintenanceToolbar toolbar = All(maintenance).OfType<MaintenanceToolbar>().Single();
+                ((SmartItem)typeof(MaintenanceToolbar).GetField("tbExecute", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolbar)).PerformClick();
+            });
+
+        /// <summary>Tools > Batch Grouper with the module's entry picked in its tree; <paramref name="use"/> works its area, then the window closes.</summary>
+        private void InBatchGrouper(eMaintenanceWorkAreaType workAreaType, Action<fMaintenance, MaintenanceWorkAreaUserControl> use)
         {
             MenuItem item = Items(window.mnuTools.Items).OfType<MenuItem>().Single(i => i.Tag is eMaintenanceWorkType && (eMaintenanceWorkType)i.Tag == eMaintenanceWorkType.BatchGrouper);
             Exception failure = null;
@@ -223,12 +234,7 @@ namespace WinRecs.Tests
                     {
                         Node node = Items(All(maintenance).OfType<SmartTreeView>().Single().Items).OfType<Node>().Single(n => n.Tag is eMaintenanceWorkAreaType && (eMaintenanceWorkAreaType)n.Tag == workAreaType);
                         node.PerformClick();
-                        MaintenanceWorkAreaUserControl workArea = All(maintenance).OfType<MaintenanceWorkAreaUserControl>().Single();
-                        Pick(Input(workArea, "mibInstitutionNumber"), institution);
-                        Input(workArea, "mibDateFrom").InputText = from;
-                        Input(workArea, "mibDateTo").InputText = to;
-                        MaintenanceToolbar toolbar = All(maintenance).OfType<MaintenanceToolbar>().Single();
-                        ((SmartItem)typeof(MaintenanceToolbar).GetField("tbExecute", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(toolbar)).PerformClick();
+                        use(maintenance, All(maintenance).OfType<MaintenanceWorkAreaUserControl>().Single());
                     }
                     catch (Exception ex) { failure = ex; }
                     maintenance.Close();
@@ -289,6 +295,31 @@ namespace WinRecs.Tests
 
             Assert.Equal("C501 05 Acute myocardial infarction ACW 0.2105 A", Sql("select cacscell || ' ' || mac || ' ' || cacsdescription || ' ACW ' || acw || ' ' || agecategory " +
                 $"from nacrs_groupercacs where recordid = {visit} and grouperyear = 2024", true));
+        }
+
+        [Fact]
+        public void BatchGrouper_MovesADateFromBeforeTheLockDownDate_ToTheDayAfterIt_WithOneMessage()
+        {
+            // The site's lock-down date (its profile's; the user's level here).
+            Sql("delete from user_elements where recordid = 2 and keycode = 'LockDownDate'; insert into user_elements values (2, 'LockDownDate', '2024/06/05')");
+            try
+            {
+                window.Dispose();
+                SignIn();
+                string from = null;
+                InBatchGrouper(eMaintenanceWorkAreaType.CtrlFileNACRS3, (maintenance, workArea) =>
+                {
+                    Input(workArea, "mibDateFrom").InputText = "2024/06/01";
+                    from = Input(workArea, "mibDateFrom").InputText;
+                });
+
+                Assert.Equal("2024/06/06", from);
+                Assert.Equal(1, shown.Count(m => m.Contains("lock down date")));
+            }
+            finally
+            {
+                Sql("delete from user_elements where recordid = 2 and keycode = 'LockDownDate'");
+            }
         }
 
         [Fact]
