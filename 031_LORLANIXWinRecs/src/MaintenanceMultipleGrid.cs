@@ -337,6 +337,8 @@ namespace LORLANIX.WinRecs {
       columnManagerRow1.ShowFixedColumnSplitter = (ShowFixedColumnSplitter)1;
       // Any height change to the header, the template or a data row is spread to all rows through
       // ChangeRowHeight.
+      columnManagerRow1.HeightChanged -= gridControl_DataRow_HeightChanged;
+      gridControl.DataRowTemplate.HeightChanged -= gridControl_DataRow_HeightChanged;
       columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
       gridControl.DataRowTemplate.HeightChanged += gridControl_DataRow_HeightChanged;
 
