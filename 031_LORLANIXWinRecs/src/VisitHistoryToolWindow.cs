@@ -133,7 +133,7 @@ namespace LORLANIX.WinRecs
 
             foreach (var control in Controls)
             {
-                if (control is VisitHistorySubToolWindow && ((VisitHistorySubToolWindow)control).Module.ModuleKey == module.ModuleKey)
+                if (control is VisitHistorySubToolWindow && ((VisitHistorySubToolWindow)control).Module != null && ((VisitHistorySubToolWindow)control).Module.ModuleKey == module.ModuleKey)
                 {
                     return (VisitHistorySubToolWindow)control;
                 }
