@@ -142,6 +142,7 @@ namespace LORLANIX.WinRecs
                 case eMaintenanceAction.New:
                     cClearXceedControls.Execute(Controls);
                     SetControlsRecordState(true);
+                    CheckReadAccess();
                     break;
                 case eMaintenanceAction.Edit:
                     SetControlsRecordState(true);

@@ -161,6 +161,7 @@ namespace LORLANIX.WinRecs
             // Clear the form
             cClearXceedControls.Execute(Controls);
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
         private void Edit()
         {

@@ -167,6 +167,7 @@ namespace LORLANIX.WinRecs
         {
             cClearXceedControls.Execute(Controls);
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
 
         /// <summary>

@@ -203,9 +203,10 @@ namespace LORLANIX.WinRecs
         private void New()
         {
             cClearXceedControls.Execute(Controls);
-            // All boxes start cleared and enabled without the read check, unless a role locks
-            // them.
+            // All boxes start cleared and enabled, unless a role locks them; the read check then
+            // locks the rights under the empty Read.
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
 
         private void Edit()

@@ -217,6 +217,7 @@ namespace LORLANIX.WinRecs
         {
             cClearXceedControls.Execute(this.Controls);
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
 
         private void Edit()

@@ -193,6 +193,7 @@ namespace LORLANIX.WinRecs
     {
       cClearXceedControls.Execute(this.Controls);
       SetControlsRecordState(true);
+      CheckReadAccess();
     }
     //--------------------------------------------------------------------------------------------
     private void Edit()

@@ -162,13 +162,14 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// Unlike Edit, read access is not checked here, so the cleared boxes stay enabled.
+        /// As in Edit, read access is checked here, so the rights under the cleared Read stay locked.
         /// </summary>
         private void New()
         {
             cClearXceedControls.Execute(Controls);
 
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
 
         private void Edit()

@@ -172,9 +172,10 @@ namespace LORLANIX.WinRecs
         {
             cClearXceedControls.Execute(Controls);
 
-            // Read access is not checked here, so every box on the cleared panel starts enabled
-            // until Read changes.
+            // Read access is checked after enabling, so the rights on the cleared panel stay
+            // locked until Read is checked.
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
 
         private void Edit()

@@ -191,13 +191,14 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// CheckReadAccess is not called here, so all boxes start enabled with Read empty until
-        /// Read is changed.
+        /// CheckReadAccess follows the enable, so the rights stay locked with Read empty until
+        /// Read is checked.
         /// </summary>
         private void New()
         {
             cClearXceedControls.Execute(this.Controls);
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
 
         /// <summary>

@@ -166,6 +166,7 @@ namespace LORLANIX.WinRecs
 		{
 			cClearXceedControls.Execute(Controls);
 			SetControlsRecordState(true);
+			CheckReadAccess();
 		}
 
 		private void Edit()

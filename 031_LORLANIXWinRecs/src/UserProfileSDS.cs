@@ -226,13 +226,14 @@ namespace LORLANIX.WinRecs {
         }   // UserProfileSDS.Fill()
 
         /// <summary>
-        /// Clears all boxes and enables them unless the profile is role-based. Read access is not
-        /// re-checked here.
+        /// Clears all boxes and enables them unless the profile is role-based. Read access is then
+        /// re-checked, so the rights stay locked until Read is checked.
         /// </summary>
         private void New() {
             cClearXceedControls.Execute(Controls);
 
             SetControlsRecordState(true);
+            CheckReadAccess();
         }   // UserProfileSDS.New()
 
         private void Edit() {

@@ -177,6 +177,7 @@ namespace LORLANIX.WinRecs
             // The boxes are cleared and opened for entry. A role user still gets them read only
             // through SetControlsRecordState.
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
 
         private void Edit()

@@ -164,13 +164,14 @@ namespace LORLANIX.WinRecs
             IsUpdated = false;
         }
         /// <summary>
-        /// Unlike Edit, CheckReadAccess is not run here.
+        /// As in Edit, CheckReadAccess runs after the enable.
         /// </summary>
         private void New()
         {
             cClearXceedControls.Execute(Controls);
 
             SetControlsRecordState(true);
+            CheckReadAccess();
         }
         private void Edit()
         {

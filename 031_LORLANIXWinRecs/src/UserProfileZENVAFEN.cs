@@ -216,6 +216,7 @@ namespace LORLANIX.WinRecs
 		{
 			cClearXceedControls.Execute(this.Controls);
 			SetControlsRecordState(true);
+			CheckReadAccess();
 		}
 		/// <summary>
 		/// The read rule runs after the record state so that boxes locked for a missing Read right
