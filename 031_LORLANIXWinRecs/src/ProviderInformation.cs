@@ -407,11 +407,11 @@ namespace LORLANIX.WinRecs
         private bool Validation()
         {
             // Every check runs, with no early exit, so each one shows or hides its own message. In
-            // any state other than Edit nothing is checked, so New records always pass.
+            // any state other than Edit or New nothing is checked.
             bool isInvalid = false;
 
-            // Verify fields specific for Edit mode. Do not apply to New records
-            if (MaintenanceElements.RecordState == eMaintRecordState.Edit)
+            // Verify fields in Edit and New mode.
+            if (MaintenanceElements.RecordState == eMaintRecordState.Edit || MaintenanceElements.RecordState == eMaintRecordState.New)
             {
                 if (!this.vUserDisplayCode()) isInvalid = true;
                 if (!this.vCheckValidFromDate()) isInvalid = true;
