@@ -69,5 +69,36 @@ namespace WinRecs.Tests
             Assert.Equal(CheckState.Unchecked, north.CheckState);
             Assert.False(links[990801].IsSelected);
         }
+
+        /// <summary>The single-select list shown from given links (no elements behind it): OK keeps the chosen region.</summary>
+        [Fact]
+        public void ChoosingOneRegionFromGivenLinks_KeepSelectsIt()
+        {
+            AddRegions();
+            cDataAccessFactory.Create(false, eDataSource.MSSQL, "localhost", Database);
+
+            cMaintenanceProfileLinks links = new cMaintenanceProfileLinks(false);
+            links.Build(eMaintenanceProfileLink.Region);
+            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
+            using (SqlCommand command = new SqlCommand("delete from regn_lookup where recordid in (990801, 990802);", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            MaintenanceProfileLink profileLink = new MaintenanceProfileLink();
+            Assert.True(profileLink.Build(eMaintenanceProfileLink.Region, links));
+
+            RadioButton south = RadioButtons(profileLink).Single(r => r.Tag is cMaintenanceProfileLink && ((cMaintenanceProfileLink)r.Tag).RecordID == 990802);
+            south.Checked = true;
+            profileLink.Keep();
+
+            Assert.True(links[990802].IsSelected);
+            Assert.False(links[990801].IsSelected);
+        }
+
+        private static IEnumerable<RadioButton> RadioButtons(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => (c is RadioButton ? new[] { (RadioButton)c } : new RadioButton[0]).Concat(RadioButtons(c)));
+        }
     }
 }
