@@ -421,6 +421,29 @@ namespace WinRecs.Tests
             return elements;
         }
 
+        /// <summary>User Profile, a user read and its Patient Index (CPI) rights shown, then New there: the rights stay locked until Read is ticked.</summary>
+        [Fact]
+        public void UserProfile_NewOnARightsPage_LocksTheRightsUntilReadIsTicked()
+        {
+            fWinRecs window = Window();
+            bool[] enabled = null;
+            Open(Item(window.mnuOptions, eMaintenanceWorkType.UserProfile), maintenance =>
+            {
+                Pick(maintenance, 2);
+                Node(maintenance, eMaintenanceWorkAreaType.UserCPI);
+                // New, with WINRECS picked in the "new from" list, as DoNewRecord hands the pick on.
+                Elements(maintenance).New(2);
+                typeof(MaintenanceWorkType).GetMethod("DoExecuteAction", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(WorkType(maintenance), new object[] { eMaintenanceAction.New });
+                Func<bool> open = () => All(Input(maintenance, "mibNew")).OfType<MaintenanceInputCheckBox>().Single().Enabled;
+                bool withoutRead = open();
+                Input(maintenance, "mibRead").InputText = "1";
+                enabled = new[] { withoutRead, open() };
+            });
+            window.Dispose();
+
+            Assert.Equal(new[] { false, true }, enabled);
+        }
+
         [Fact]
         public void UserProfile_FindAndNewListTheShippedUsers_AndAUserMadeFromATemplateSignsIn()
         {
