@@ -175,6 +175,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
+            columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             // Field group 38001 is shown first and 38051 after it, and this order is the column
@@ -266,6 +267,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
+            columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             SetUpColumnsV();

@@ -188,9 +188,9 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
 
-            // This handler is added again on every horizontal or vertical build and is removed
-            // only in Dispose, so after several rebuilds it runs once per build for each height
-            // change.
+            // The handler is removed before it is added, so every horizontal or vertical build
+            // leaves one subscription, which Dispose removes.
+            columnManagerRow1.HeightChanged -= new System.EventHandler(gridControl_DataRow_HeightChanged);
             columnManagerRow1.HeightChanged += new System.EventHandler(gridControl_DataRow_HeightChanged);
             // The CACS group is added before the SDS group, so its fields always come first,
             // whether as columns here or as rows in FillV.
@@ -287,6 +287,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
 
+            columnManagerRow1.HeightChanged -= gridControl_DataRow_HeightChanged;
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
             SetUpColumnsV();
             FillV();

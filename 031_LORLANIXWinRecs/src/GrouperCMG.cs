@@ -275,8 +275,9 @@ namespace LORLANIX.WinRecs
             this.columnManagerRow1.AllowColumnReorder = false;
             this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
 
-            // A new handler is added on every rebuild; the header row is not cleared with the
-            // columns, so each BuildGrid adds one more subscription to the same event.
+            // The header row is not cleared with the columns, so the handler is removed before it
+            // is added and each BuildGrid leaves one subscription to the same event.
+            this.columnManagerRow1.HeightChanged -= new EventHandler(this.gridControl_DataRow_HeightChanged);
             this.columnManagerRow1.HeightChanged += new EventHandler(this.gridControl_DataRow_HeightChanged);
 
             // Column order follows field group order, and AddRowH matches cells to fields through
@@ -470,8 +471,9 @@ namespace LORLANIX.WinRecs
             this.columnManagerRow1.AllowColumnReorder = false;
             this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
 
-            // The same handler is added on each vertical rebuild as well; Dispose removes only one
-            // subscription.
+            // As in the horizontal build, the handler is removed before it is added, so Dispose
+            // has one subscription to remove.
+            this.columnManagerRow1.HeightChanged -= new EventHandler(this.gridControl_DataRow_HeightChanged);
             this.columnManagerRow1.HeightChanged += new EventHandler(this.gridControl_DataRow_HeightChanged);
 
             this.SetUpColumnsV();

@@ -167,9 +167,10 @@ namespace LORLANIX.WinRecs
 			columnManagerRow1.AllowSort = false;
 			columnManagerRow1.AllowColumnReorder = false;
 			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
-			// Subscribed again on every rebuild, so after n rebuilds the handler runs n times per
-			// header resize; the changingRowHeight guard stops only the calls made during a
+			// Removed before it is added, so after any number of rebuilds the handler runs once
+			// per header resize; the changingRowHeight guard stops the calls made during a
 			// rebuild.
+			columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);
 			columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
 			//Add columns from the fields collection
@@ -274,6 +275,7 @@ namespace LORLANIX.WinRecs
 			columnManagerRow1.AllowSort = false;
 			columnManagerRow1.AllowColumnReorder = false;
 			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
+			columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);
 			columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
 			SetUpColumnsV();

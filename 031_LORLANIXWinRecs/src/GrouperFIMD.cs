@@ -181,7 +181,8 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
-            // This subscription is added on every rebuild, while Dispose removes it only once.
+            // Removed before it is added, so every rebuild leaves the one subscription Dispose removes.
+            columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             // set up the clumns
@@ -294,6 +295,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
+            columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             // set up the clumns

@@ -212,6 +212,7 @@ namespace LORLANIX.WinRecs
       this.columnManagerRow1.AllowSort = false;
       this.columnManagerRow1.AllowColumnReorder = false;
       this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
+      this.columnManagerRow1.HeightChanged -= this.gridControl_DataRow_HeightChanged;
       this.columnManagerRow1.HeightChanged += this.gridControl_DataRow_HeightChanged;
 
       // AddColumnH adds group A fields to the first grid and group B fields to the second grid.
@@ -369,6 +370,7 @@ namespace LORLANIX.WinRecs
       this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
       // The vertical build reattaches the same handler to the header row that the horizontal build
       // does.
+      this.columnManagerRow1.HeightChanged -= this.gridControl_DataRow_HeightChanged;
       this.columnManagerRow1.HeightChanged += this.gridControl_DataRow_HeightChanged;
 
       SetUpColumnsV();

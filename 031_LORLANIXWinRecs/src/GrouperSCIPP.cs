@@ -214,6 +214,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
 
+            columnManagerRow1.HeightChanged -= gridControl_DataRow_HeightChanged;
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
             //-----------
@@ -320,6 +321,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
             columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
+            columnManagerRow1.HeightChanged -= gridControl_DataRow_HeightChanged;
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
             SetUpColumnsV();
