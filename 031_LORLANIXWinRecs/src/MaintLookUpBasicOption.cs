@@ -182,6 +182,8 @@ namespace LORLANIX.WinRecs
                 }
             }
 
+            KeepInterfaceValue();
+
             return true;
         }
 

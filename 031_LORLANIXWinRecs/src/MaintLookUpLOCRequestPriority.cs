@@ -254,6 +254,8 @@ namespace LORLANIX.WinRecs
                 maintenanceInterchange1.Build(this.MaintenanceElements);
             }
 
+            this.KeepInterfaceValue();
+
             return true;
         }
 

@@ -174,6 +174,7 @@ namespace LORLANIX.WinRecs
       {
         maintenanceInterchange1.Build(MaintenanceElements);
       }
+      KeepInterfaceValue();
       return true;
     }
 

@@ -241,6 +241,8 @@ namespace LORLANIX.WinRecs
                 maintenanceInterchange1.Build(MaintenanceElements);
             }
 
+            KeepInterfaceValue();
+
             return true;
         }
         

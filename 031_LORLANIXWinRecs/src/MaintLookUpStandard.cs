@@ -309,6 +309,8 @@ namespace LORLANIX.WinRecs
                 maintenanceInterchange1.Build( MaintenanceElements );
             }
 
+            KeepInterfaceValue();
+
             return true;
         }
 

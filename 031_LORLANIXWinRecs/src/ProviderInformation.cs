@@ -237,6 +237,7 @@ namespace LORLANIX.WinRecs
                     this.maintenanceInterchange1.Build(MaintenanceElements);
                 }
             }
+            KeepInterfaceValue();
             return true;
         }
 

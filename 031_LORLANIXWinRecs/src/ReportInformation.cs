@@ -358,6 +358,7 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
         MaintenanceElements["AutoLaunchSave"] = mibAutoLaunchSave.InputText;
         MaintenanceElements["RoleID"] = mibRoleID.InputText;
         MaintenanceElements["InstitutionNumber"] = mibInstitution.InputText;
+        KeepInterfaceValue();
         return true;
     }
 
