@@ -480,10 +480,10 @@ namespace LORLANIX.WinRecs
         {
             bool errorMessageDisplay = false;
 
-            // Checks run only when the record is in Edit. In New or any other state, Validation
+            // Checks run only when the record is in Edit or New. In any other state, Validation
             // returns true without showing or hiding any message. The per-field handlers still
             // call vBasicOption in every state.
-            if (MaintenanceElements.RecordState == eMaintRecordState.Edit)
+            if (MaintenanceElements.RecordState == eMaintRecordState.Edit || MaintenanceElements.RecordState == eMaintRecordState.New)
             {
                 // Each option is checked on its own, with no early exit. Every pair gets its
                 // message shown or hidden, even after an earlier pair has failed. Replacing this

@@ -607,9 +607,9 @@ namespace LORLANIX.WinRecs
             // values "" and "0".
             sInstitutionNumber_CheckSDS();
 
-            // Outside Edit state no rule runs, no message is shown or hidden, and the result is
-            // true.
-            if (MaintenanceElements.RecordState == eMaintRecordState.Edit)
+            // Outside Edit and New states no rule runs, no message is shown or hidden, and the
+            // result is true.
+            if (MaintenanceElements.RecordState == eMaintRecordState.Edit || MaintenanceElements.RecordState == eMaintRecordState.New)
             {
                 // Each rule is called on its own rather than combined with &&. That way a failure
                 // does not stop later rules from running, and every message is refreshed on each
