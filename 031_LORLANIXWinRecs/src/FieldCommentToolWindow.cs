@@ -124,7 +124,7 @@ namespace LORLANIX.WinRecs
             {
                 // Matches on module key, so the first sub view with an equal key wins if two were
                 // created for one module.
-                if (control is FieldCommentSubToolWindow && ((FieldCommentSubToolWindow)control).Module.ModuleKey == module.ModuleKey)
+                if (control is FieldCommentSubToolWindow && ((FieldCommentSubToolWindow)control).Module != null && ((FieldCommentSubToolWindow)control).Module.ModuleKey == module.ModuleKey)
                 {
                     return (FieldCommentSubToolWindow)control;
                 }
