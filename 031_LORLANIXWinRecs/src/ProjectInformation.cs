@@ -238,6 +238,8 @@ namespace LORLANIX.WinRecs
         maintenanceInterchange1.Build( MaintenanceElements ); // Rebuild the interface.
       }
 
+      KeepInterfaceValue();
+
       return true;
     }
 
