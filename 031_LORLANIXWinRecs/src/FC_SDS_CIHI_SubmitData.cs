@@ -461,7 +461,7 @@ namespace LORLANIX.WinRecs
         /// <remarks>Based on current user criteria</remarks>
         private void SetBatchSummaryCurrent()
         {
-            CountCurrentBatch = BatchDataSet.Tables[0].Rows.Count;
+            CountCurrentBatch = BatchDataSet == null ? 0 : BatchDataSet.Tables[0].Rows.Count;
             lblCountCurrent.Text = CountCurrentBatch.ToString();
         }
         /// <summary>
