@@ -74,7 +74,7 @@ namespace LORLANIX.WinRecs
             SetBatchRecordListC();
 
             // delete
-            BatchTempTableNameD = "WR3FC" + CoreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks.ToString();
+            BatchTempTableNameD = "WR3FD" + CoreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks.ToString();
             SetBatchRecordListD();
 
             // insert Batch Lock

@@ -78,10 +78,10 @@ namespace LORLANIX.WinRecs
             // table name. A null user name becomes empty.
             string userName = new string((CoreController.CoreControlDetail.User.UserName ?? "").Where(char.IsLetterOrDigit).ToArray());
             // The name must be set before the load, which receives it as @tableName. The C and D
-            // names differ only in the tick count read at each point.
+            // names differ in their prefix, so two equal tick counts cannot give one table.
             BatchTempTableNameC = "WR3FC" + userName + DateTime.Now.Ticks.ToString();
             SetBatchRecordListC();
-            BatchTempTableNameD = "WR3FC" + userName + DateTime.Now.Ticks.ToString();
+            BatchTempTableNameD = "WR3FD" + userName + DateTime.Now.Ticks.ToString();
             SetBatchRecordListD();
 
             // The lock is taken only after both loads return, and Reset releases it with the same

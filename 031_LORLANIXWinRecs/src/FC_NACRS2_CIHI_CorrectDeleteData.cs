@@ -88,14 +88,13 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         // Batch File (Correction Part)
         // ----------------------------
         this.BatchTempTableNameC = "WR3FC" + userName + DateTime.Now.Ticks.ToString();
-        // This load runs between the two Ticks reads, so the deletion table gets a later stamp
-        // than the correction table. Reading both stamps back to back could give both parts the
-        // same table name.
         this.SetBatchRecordListC();
 
         // Batch File (Deletion Part)
         // --------------------------
-        this.BatchTempTableNameD = "WR3FC" + userName + DateTime.Now.Ticks.ToString();
+        // Its own prefix keeps the deletion table apart from the correction table even when both
+        // Ticks reads give the same value.
+        this.BatchTempTableNameD = "WR3FD" + userName + DateTime.Now.Ticks.ToString();
         this.SetBatchRecordListD();
 
         // Batch Lock and Summary
