@@ -253,11 +253,16 @@ namespace LORLANIX.WinRecs
 
         private void SetBatchPeriod()
         {
-            // The period box is locked unless the institution's display value starts with "8".
-            // This method unlocks it again only when the current period cannot be found.
+            // The period box is locked unless the institution's display value starts with "8", and
+            // unlocked for those. For other institutions this method unlocks it only when the
+            // current period cannot be found.
             if (cCommonMethods.Left(cGetWinRecsComboBoxValue.Execute(cboInstNum), 1) != "8")
             {
                 cboBatchPeriod.Enabled = false;
+            }
+            else
+            {
+                cboBatchPeriod.Enabled = true;
             }
 
             // With no usable year the period is cleared without a message.

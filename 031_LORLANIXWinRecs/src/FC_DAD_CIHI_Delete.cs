@@ -202,11 +202,15 @@ namespace LORLANIX.WinRecs
 
 		private void SetBatchPeriod()
 		{
-			// Institutions whose value does not start with "8" lock the period list. Only the
-			// fallback for the current year turns it on again here.
+			// Institutions whose value does not start with "8" lock the period list, and those that
+			// do unlock it. For the others only the fallback for the current year turns it on here.
 			if (cCommonMethods.Left(cGetWinRecsComboBoxValue.Execute(this.cboInstNum), 1) != "8")
 			{
 				this.cboBatchPeriod.Enabled = false;
+			}
+			else
+			{
+				this.cboBatchPeriod.Enabled = true;
 			}
 
 			if (cCommonMethods.ParseInteger(this.txtBatchYear.Text) == 0)

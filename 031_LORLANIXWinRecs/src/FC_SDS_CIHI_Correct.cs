@@ -231,9 +231,10 @@ namespace LORLANIX.WinRecs
 		}
 		private void SetBatchPeriod()
 		{
-			// The period list stays disabled unless the institution code starts with "8". Only the
-			// case 0 fallback below re-enables it.
+			// The period list is disabled unless the institution code starts with "8", and enabled for
+			// those. For other institutions only the case 0 fallback below enables it.
 			if (cCommonMethods.Left(cGetWinRecsComboBoxValue.Execute(cboInstNum), 1) != "8") cboBatchPeriod.Enabled = false;
+			else cboBatchPeriod.Enabled = true;
 
 			if (cCommonMethods.ParseInteger(txtBatchYear.Text) == 0)
 			{

@@ -122,6 +122,10 @@ namespace LORLANIX.WinRecs
             {
                 this.wcboBatchPeriod.Enabled = false;
             }
+            else
+            {
+                this.wcboBatchPeriod.Enabled = true;
+            }
             string batchPeriod = "";
             // A later year leaves batchPeriod empty, so the period combo is cleared after the
             // message.

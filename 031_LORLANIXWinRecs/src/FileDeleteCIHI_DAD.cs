@@ -169,11 +169,15 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            // Only institutions whose display starts with "8" keep the period combo editable here;
+            // Only institutions whose display starts with "8" get the period combo editable here;
             // for others it is disabled before a value is derived.
             if (cCommonMethods.Left(cGetWinComboBoxValue.Execute(wcboInstitutionNumber), 1) != "8")
             {
                 wcboBatchPeriod.Enabled = false;
+            }
+            else
+            {
+                wcboBatchPeriod.Enabled = true;
             }
 
             string batchPeriod = "";
