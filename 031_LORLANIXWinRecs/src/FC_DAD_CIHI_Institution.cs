@@ -712,9 +712,9 @@ namespace LORLANIX.WinRecs {
                 if (!vSecondaryContactPhoneExt_50_26_06()) {
                     failedTest = true;
                 }
-                // The eCHAP peer group edit (50_27_05) and the NACRS DS indicator edit (50_29_03)
-                // are not in this list. They run only from control events, so their results do not
-                // stop Verify or Execute.
+                if (!vCHAPpeergroupn_50_27_05()) {
+                    failedTest = true;
+                }
                 if (!vSDSinstitutionNumber_50_28_03()) {
                     failedTest = true;
                 }
@@ -722,6 +722,9 @@ namespace LORLANIX.WinRecs {
                     failedTest = true;
                 }
                 if (!vSDSinstitutionNumber_50_28_22()) {
+                    failedTest = true;
+                }
+                if (!vNACRSDSIndicator_50_29_03()) {
                     failedTest = true;
                 }
                 // Notify the user that there are outstanding errors

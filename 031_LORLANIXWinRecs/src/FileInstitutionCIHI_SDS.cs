@@ -748,6 +748,11 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 			Errors = true;
 		}
 
+		if (!this.vCHAPpeergroupn_50_27_05())
+		{
+			Errors = true;
+		}
+
 		if (!this.vSDSinstitutionNumber_50_28_03())
 		{
 			Errors = true;
@@ -759,6 +764,11 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		}
 
 		if (!this.vSDSinstitutionNumber_50_28_22())
+		{
+			Errors = true;
+		}
+
+		if (!this.vNACRSDSIndicator_50_29_03())
 		{
 			Errors = true;
 		}
