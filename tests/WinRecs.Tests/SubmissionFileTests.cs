@@ -567,6 +567,22 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void SdsInstitutionFile_WithTheNacrsDsIndicatorOfANonAcuteInstitution_IsRefused()
+        {
+            ICoreController controller = SignedIn(out fWinRecs window);
+            // The shipped SDS institution is not acute (InstitutionType 0), so its NACRS DS indicator must stay N (edit 50 29 03).
+            var (refused, created) = FacilityFile(window, eMaintenanceWorkType.FileSDS_CIHI_Institution, "51002", "txtBatchYear", "2024", "cboReportProvince", "ON",
+                "txtSiteAddress1", "1 Main St", "txtSiteCity", "Ottawa", "cboSiteProvince", "ON", "txtSitePostal", "K1A0B1",
+                "txtMailAddress1", "PO Box 5", "txtMailCity", "Ottawa", "cboMailProvince", "ON", "txtMailPostal", "K1A0B1",
+                "txtContactNameP", "Pat Coder", "txtContactPhoneP", "6135550100", "txtContactEMailP", "pat@example.test", "txtBedSize", "75", "chkDSFlag", "Y");
+
+            Assert.Contains("If NACRS DS indicator is Y, institution type must be acute", created);
+            Assert.DoesNotContain(created, m => m.StartsWith("File created"));
+            Assert.Null(Scalar("select keyvalue from inst_settings where recordid = " + InstitutionSDS + " and keycode = 'SDS_FI_2024'"));
+            window.Dispose();
+        }
+
+        [Fact]
         public void NacrsLevel0PeriodWithVisits_IsSubmittedOneAbstractPerVisit_ThenItsCorrectionAndDeletion()
         {
             // The facility file of the year; two visits that pass Verify (the facility's province, the patient's health card
