@@ -476,8 +476,11 @@ namespace LORLANIX.WinRecs
                     return true;
 
                 case eMaintenanceAction.Save:
-                    // This saves whatever MaintenanceElements holds for the selected institution.
+                    // The screen is copied into MaintenanceElements through Keep, then saved for the
+                    // selected institution.
+                    Keep();
                     cSaveInstitutionElementsVALREFEN.Execute(MaintenanceElements, cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber));
+                    IsUpdated = false;
                     return true;
 
                 case eMaintenanceAction.Print:

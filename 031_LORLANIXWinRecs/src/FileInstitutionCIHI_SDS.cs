@@ -369,7 +369,9 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 			case eMaintenanceAction.Keep:
 				return true;
 			case eMaintenanceAction.Save:
+				this.Keep();
 				cSaveInstitutionElementsDAD.Execute(this.MaintenanceElements, cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber));
+				this.IsUpdated = false;
 				return true;
 			case eMaintenanceAction.Print:
 				// The report selection receives the institution ID parsed as a long, plus its
