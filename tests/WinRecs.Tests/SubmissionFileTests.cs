@@ -583,6 +583,31 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void SdsDeletionFileWithNothingToDelete_ClearReleasesItsLock()
+        {
+            // Tools > SDS > CIHI Deletion File: 51002, 2024 and period 07 (no deletions) picked, Create File (nothing to send:
+            // the batch stays loaded and locked), then Clear, its question answered Yes.
+            SignedIn(out fWinRecs window);
+            InstitutionFile(window, eMaintenanceWorkType.FileSDS_CIHI_Institution, "51002", InstitutionSDS, "SDS");
+            string locks = "select count(*) from lock_batch where institutionnumber = " + InstitutionSDS;
+            var counts = new List<long>();
+            List<string> shown = UseTool(window, eMaintenanceWorkType.FileSDS_CIHI_Delete, form =>
+            {
+                Type(form, "cboInstNum", "51002");
+                Type(form, "txtBatchYear", "2024");
+                Type(form, "cboBatchPeriod", "07");
+                PressCreate(form);
+                counts.Add(Convert.ToInt64(Scalar(locks)));
+                Descendants(form).OfType<Button>().Single(b => b.Name == "btnClear").PerformClick();
+                counts.Add(Convert.ToInt64(Scalar(locks)));
+            }, text => eMessageResponse.Yes);
+
+            Assert.Contains("There are no records that match the selected criteria", shown);
+            Assert.Equal(new long[] { 1, 0 }, counts); // the batch's lock, then none after Clear
+            window.Dispose();
+        }
+
+        [Fact]
         public void NacrsLevel0PeriodWithVisits_IsSubmittedOneAbstractPerVisit_ThenItsCorrectionAndDeletion()
         {
             // The facility file of the year; two visits that pass Verify (the facility's province, the patient's health card
