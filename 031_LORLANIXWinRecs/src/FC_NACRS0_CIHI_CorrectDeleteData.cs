@@ -50,6 +50,7 @@ namespace LORLANIX.WinRecs
 
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
+        private Action ReleaseLock { get; set; }
         #endregion Properties
 
         #region Public Methods
@@ -79,6 +80,11 @@ namespace LORLANIX.WinRecs
 
             // insert Batch Lock
             cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, (long)BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            // Reset releases the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+            string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+            ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.NACRS, careType, institution, dateFrom, dateTo);
             // This must follow both loads because it counts the first table of each data set. It
             // must also precede SyncBatchSummary, which derives CountVerify and CountSkip from
             // CountCorrect.
@@ -203,12 +209,11 @@ namespace LORLANIX.WinRecs
         public void Reset()
         {
             // The lock and the record list are only touched after a successful load. The lock is
-            // deleted with the current BatchFileSettings values, so they must match those used by
-            // LoadBatchData.
+            // deleted with the values LoadBatchData kept.
             if (BatchLoaded)
             {
                 ClearFileCreateRecordList();
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, (long)BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+                ReleaseLock();
             }
             // This runs even when not loaded. An empty name makes DropBatchDataTableSQL return "",
             // so the call does nothing.

@@ -49,6 +49,7 @@ namespace LORLANIX.WinRecs
 
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
+        private Action ReleaseLock { get; set; }
 
         /// <summary>
         /// Makes a key only while BatchKey is empty. Later calls keep the first key until Reset
@@ -87,9 +88,12 @@ namespace LORLANIX.WinRecs
             // throws, no lock has been inserted yet.
             SetBatchRecordList();
 
-            // The lock uses the same six values that Reset passes to cBatchLock.Delete. Changing
-            // the settings before Reset changes which lock Delete targets.
             cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            // Reset releases the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+            string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+            ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.NACRS, careType, institution, dateFrom, dateTo);
 
             // Reads BatchDataSet, so it must follow SetBatchRecordList.
             SetBatchSummaryCurrent();
@@ -251,7 +255,7 @@ namespace LORLANIX.WinRecs
                 /* remove the batch from the file create list table */
                 ClearFileCreateRecordList();
 
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+                ReleaseLock();
             }
             DropBatchTempTableName();
             Initialize();

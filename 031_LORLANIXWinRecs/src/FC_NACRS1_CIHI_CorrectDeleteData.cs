@@ -58,6 +58,7 @@ namespace LORLANIX.WinRecs
 
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
+        private Action ReleaseLock { get; set; }
 
         /// <summary>
         /// An existing key is kept. Initialize clears it to "", so a new GUID is made only after a
@@ -87,6 +88,11 @@ namespace LORLANIX.WinRecs
             // The lock is taken only after both loads return, and Reset releases it with the same
             // six values. If a load throws, no lock is taken and BatchLoaded stays false.
             cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            // Reset releases the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+            string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+            ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.NACRS, careType, institution, dateFrom, dateTo);
 
             SetBatchSummaryCurrent();
             // This must be set before SyncBatchSummary, which returns Fail while BatchLoaded is
@@ -193,7 +199,7 @@ namespace LORLANIX.WinRecs
             if (BatchLoaded)
             {
                 ClearFileCreateRecordList();
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+                ReleaseLock();
             }
             DropBatchTempTableName(BatchTempTableNameC);
             DropBatchTempTableName(BatchTempTableNameD);

@@ -62,6 +62,7 @@ namespace LORLANIX.WinRecs
 
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
+        private System.Action ReleaseLock { get; set; }
 
         /// <summary>
         /// A new GUID is assigned only while the key is blank. Initialize blanks it, so each batch
@@ -90,9 +91,12 @@ namespace LORLANIX.WinRecs
             // reads, and it passes the table name that every later temp-table query uses.
             this.SetBatchRecordList();
 
-            // The lock key (user, module, care type, institution, DateFrom, DateTo) must match the
-            // one Reset passes to cBatchLock.Delete, or the lock is never released.
             cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+            // Reset releases the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = this.CoreController.CoreControlDetail.User.UserID, institution = this.BatchFileSettings.InstitutionSystem;
+            string careType = this.BatchFileSettings.CareType, dateFrom = this.BatchFileSettings.DateFrom, dateTo = this.BatchFileSettings.DateTo;
+            this.ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.NACRS, careType, institution, dateFrom, dateTo);
 
             this.SetBatchSummaryCurrent();
             this.SetBatchSummaryTotal();
@@ -226,7 +230,7 @@ namespace LORLANIX.WinRecs
             {
                 this.ClearFileCreateRecordList();
 
-                cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+                this.ReleaseLock();
             }
 
             this.DropBatchTempTableName();

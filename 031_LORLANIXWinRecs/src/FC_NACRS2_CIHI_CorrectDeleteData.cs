@@ -57,6 +57,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
     private ICoreController CoreController { get; set; }
 
     private cBatchFileSettings BatchFileSettings { get; set; }
+    private Action ReleaseLock { get; set; }
 
     #endregion
 
@@ -106,6 +107,11 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
             this.BatchFileSettings.InstitutionSystem,
             this.BatchFileSettings.DateFrom,
             this.BatchFileSettings.DateTo);
+        // Reset releases the lock with these values, kept here: the window's Clear empties
+        // BatchFileSettings before it resets this panel.
+        long userID = this.CoreController.CoreControlDetail.User.UserID, institution = this.BatchFileSettings.InstitutionSystem;
+        string careType = this.BatchFileSettings.CareType, dateFrom = this.BatchFileSettings.DateFrom, dateTo = this.BatchFileSettings.DateTo;
+        this.ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.NACRS, careType, institution, dateFrom, dateTo);
 
         // Both loads must come first, because this reads Tables[0] of both data sets.
         this.SetBatchSummaryCurrent();
@@ -240,13 +246,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
             // whatever session wrote them.
             this.ClearFileCreateRecordList();
 
-            cBatchLock.Delete(
-                this.CoreController.CoreControlDetail.User.UserID,
-                eModuleType.NACRS,
-                this.BatchFileSettings.CareType,
-                this.BatchFileSettings.InstitutionSystem,
-                this.BatchFileSettings.DateFrom,
-                this.BatchFileSettings.DateTo);
+            this.ReleaseLock();
         }
 
         // Drops run before Initialize, which blanks the names. An empty name produces no SQL, so

@@ -55,6 +55,7 @@ namespace LORLANIX.WinRecs
 
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
+        private Action ReleaseLock { get; set; }
 
         public void SetUpBatchKey()
         {
@@ -81,9 +82,13 @@ namespace LORLANIX.WinRecs
             this.BatchTempTableName = "WR3FC" + Regex.Replace(this.CoreController.CoreControlDetail.User.UserName ?? "", "[^A-Za-z0-9_]", "") + System.DateTime.Now.Ticks.ToString();
             //
             this.SetBatchRecordList();
-            // The lock is taken only after the record list exists. Reset removes it using the same
-            // six values, so BatchFileSettings must not change between load and reset.
+            // The lock is taken only after the record list exists.
             cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+            // Reset releases the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = this.CoreController.CoreControlDetail.User.UserID, institution = this.BatchFileSettings.InstitutionSystem;
+            string careType = this.BatchFileSettings.CareType, dateFrom = this.BatchFileSettings.DateFrom, dateTo = this.BatchFileSettings.DateTo;
+            this.ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.NACRS, careType, institution, dateFrom, dateTo);
             // Current must be set before the summary sync, because the verify and skip counts and
             // the record-count check all derive from CountCurrentBatch.
             this.SetBatchSummaryCurrent();
@@ -211,7 +216,7 @@ namespace LORLANIX.WinRecs
             if (this.BatchLoaded == true)
             {
                 this.ClearFileCreateRecordList();
-                cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+                this.ReleaseLock();
             }
             // Dropping comes before Initialize because Initialize clears the table name. The drop
             // SQL is a no-op on an empty name.

@@ -69,6 +69,7 @@ namespace LORLANIX.WinRecs {
 
 		private ICoreController CoreController { get; set; }
 		private cBatchFileSettings BatchFileSettings { get; set; }
+		private Action ReleaseLock { get; set; }
 
 
 		/// <summary>
@@ -112,10 +113,14 @@ namespace LORLANIX.WinRecs {
 			BatchTempTableNameD = "WR3FD" + CoreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks.ToString();
 			SetBatchRecordListD();
 
-			// Reset deletes this lock with the same six values, and only when BatchLoaded is true.
-			// The arguments here and in Reset must stay identical.
+			// Reset deletes this lock only when BatchLoaded is true.
 			cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem
 							, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+			// Reset releases the lock with these values, kept here: the window's Clear empties
+			// BatchFileSettings before it resets this panel.
+			long userID = CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+			string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+			ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.NACRS, careType, institution, dateFrom, dateTo);
 
 			// Must run first: it sets CountCorrect, which SyncBatchSummary uses for CountVerify
 			// and CountSkip. When CreateCJRR is false, the two CJRR summaries return early and
@@ -292,8 +297,7 @@ namespace LORLANIX.WinRecs {
 
 			if (this.BatchLoaded) {
 				this.ClearFileCreateRecordList();
-				cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem
-							, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+				ReleaseLock();
 			}
 
 			DropBatchTempTableName(this.BatchTempTableNameC);

@@ -62,6 +62,7 @@ namespace LORLANIX.WinRecs
         public Int32 BatchRecordCountCJRR { get; set; }
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
+        private Action ReleaseLock { get; set; }
 
         public void SetUpBatchKey()
         {
@@ -103,6 +104,11 @@ namespace LORLANIX.WinRecs
             // Reset deletes this lock with the same user, module, care type, institution and
             // dates, but only while BatchLoaded is true.
             cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            // Reset releases the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+            string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+            ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.NACRS, careType, institution, dateFrom, dateTo);
             // CountCurrentBatch must be set before SyncBatchSummary, which derives the grouper and
             // verify counts from it.
             SetBatchSummaryCurrent();
@@ -250,7 +256,7 @@ namespace LORLANIX.WinRecs
                 // Runs only for a loaded batch, whether or not the submission commands ran. The
                 // list is cleared before the lock is released.
                 ClearFileCreateRecordList();
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.NACRS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+                ReleaseLock();
             }
             // Runs even when no batch was loaded. With an empty table name it does nothing, and
             // the existence check lets it run more than once.

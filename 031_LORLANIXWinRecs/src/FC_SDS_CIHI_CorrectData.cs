@@ -134,6 +134,12 @@ namespace LORLANIX.WinRecs
 			set;
 		}
 
+		private Action ReleaseLock
+		{
+			get;
+			set;
+		}
+
 		public FC_SDS_CIHI_CorrectData()
 		{
 			// Initialize writes label text, so the controls must exist first.
@@ -168,6 +174,11 @@ namespace LORLANIX.WinRecs
 			// Reset deletes this lock with the same user, module and settings values, and only
 			// while BatchLoaded is true.
 			Utility.cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+			// Reset releases the lock with these values, kept here: the window's Clear empties
+			// BatchFileSettings before it resets this panel.
+			long userID = CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+			string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+			ReleaseLock = () => Utility.cBatchLock.Delete(userID, eModuleType.SDS, careType, institution, dateFrom, dateTo);
 			// SetBatchSummaryTotal reads CountCurrentBatch, so the current count must be set
 			// first, and that count needs BatchDataSet from SetBatchRecordList.
 			SetBatchSummaryCurrent();
@@ -277,7 +288,7 @@ namespace LORLANIX.WinRecs
 				// The history, audit and status commands read this list, so it must be cleared
 				// only after they have run.
 				ClearFileCreateRecordList();
-				Utility.cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, BatchFileSettings.CareType, BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+				ReleaseLock();
 			}
 			// This runs before Initialize because Initialize blanks BatchTempTableName, and a
 			// blank name makes the drop SQL empty. It also runs when no batch is loaded, and the

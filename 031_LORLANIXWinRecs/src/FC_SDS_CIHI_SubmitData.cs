@@ -127,6 +127,7 @@ namespace LORLANIX.WinRecs
         /// The settings for the file creation
         /// </summary>
         cBatchFileSettings BatchFileSettings { get; set; }
+        Action ReleaseLock { get; set; }
         /// <summary>
         /// A increment to append to the batch number
         /// if there is more than one batch for that time period
@@ -173,6 +174,11 @@ namespace LORLANIX.WinRecs
             // they will receive a warning
             cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, BatchFileSettings.CareType,
                               BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+            // Reset releases the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+            string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+            ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.SDS, careType, institution, dateFrom, dateTo);
 
             // Reads BatchDataSet, so it must follow SetBatchRecordList. The grouper, verify and
             // valid counts are all derived by subtracting from CountCurrentBatch.
@@ -355,8 +361,7 @@ namespace LORLANIX.WinRecs
                ClearFileCreateRecordList();
 
                // release the batch lock
-               cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.SDS, BatchFileSettings.CareType,
-                              BatchFileSettings.InstitutionSystem, BatchFileSettings.DateFrom, BatchFileSettings.DateTo);
+               ReleaseLock();
             }
 
             // Runs whether or not a batch was loaded. The SQL is skipped when no temp table name
