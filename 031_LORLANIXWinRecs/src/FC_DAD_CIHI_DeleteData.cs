@@ -109,6 +109,12 @@ namespace LORLANIX.WinRecs
 			set;
 		}
 
+		private Action ReleaseLock
+		{
+			get;
+			set;
+		}
+
 		/// <summary>
 		/// A key is made only when none exists, so repeat calls keep the same key until Reset
 		/// clears it.
@@ -138,6 +144,11 @@ namespace LORLANIX.WinRecs
 				, BatchFileSettings.InstitutionSystem
 				, BatchFileSettings.DateFrom
 				, BatchFileSettings.DateTo);
+			// Reset releases the lock with these values, kept here: the window's Clear empties
+			// BatchFileSettings before it resets this panel.
+			long userID = this.CoreController.CoreControlDetail.User.UserID, institution = BatchFileSettings.InstitutionSystem;
+			string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+			this.ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.DAD, careType, institution, dateFrom, dateTo);
 
 			// The current count must be set first: the total defaults to it and the remaining
 			// count is derived from both.
@@ -229,12 +240,7 @@ namespace LORLANIX.WinRecs
 			{
 				// The lock is removed with the current BatchFileSettings, so these must match the
 				// values used at insert; SyncBatchData can replace them in between.
-				cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID
-				, eModuleType.DAD
-				, BatchFileSettings.CareType
-				, BatchFileSettings.InstitutionSystem
-				, BatchFileSettings.DateFrom
-				, BatchFileSettings.DateTo);
+				this.ReleaseLock();
 			}
 
 			// The temp table must be dropped before Initialize, which clears BatchTempTableName
