@@ -80,6 +80,8 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
 
     private cBatchFileSettings BatchFileSettingsK { get; set; }
 
+    private Action ReleaseLock { get; set; }
+
     #endregion
 
     #region Public Methods
@@ -114,10 +116,18 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         // count below, the sync and the drop all use.
         SetBatchRecordList();
         // The locks are taken only after the record list is loaded. Reset releases the same two
-        // locks with the same arguments, so any change to the arguments here has to be mirrored
-        // there.
+        // locks with these values, kept here: the window's Clear empties the settings before it
+        // resets this panel.
         cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRH, BatchFileSettingsH.CareType, (long)BatchFileSettingsH.InstitutionSystem, BatchFileSettingsH.DateFrom, BatchFileSettingsH.DateTo);
         cBatchLock.Insert(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRK, BatchFileSettingsK.CareType, (long)BatchFileSettingsK.InstitutionSystem, BatchFileSettingsK.DateFrom, BatchFileSettingsK.DateTo);
+        long userID = CoreController.CoreControlDetail.User.UserID, institutionH = (long)BatchFileSettingsH.InstitutionSystem, institutionK = (long)BatchFileSettingsK.InstitutionSystem;
+        string careTypeH = BatchFileSettingsH.CareType, dateFromH = BatchFileSettingsH.DateFrom, dateToH = BatchFileSettingsH.DateTo;
+        string careTypeK = BatchFileSettingsK.CareType, dateFromK = BatchFileSettingsK.DateFrom, dateToK = BatchFileSettingsK.DateTo;
+        ReleaseLock = () =>
+        {
+            cBatchLock.Delete(userID, eModuleType.CJRRH, careTypeH, institutionH, dateFromH, dateToH);
+            cBatchLock.Delete(userID, eModuleType.CJRRK, careTypeK, institutionK, dateFromK, dateToK);
+        };
         SetBatchSummaryCurrent();
         SetBatchCountH();
         SetBatchCountK();
@@ -308,8 +318,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         if (BatchLoaded)
         {
             ClearFileCreateRecordList();
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRH, BatchFileSettingsH.CareType, (long)BatchFileSettingsH.InstitutionSystem, BatchFileSettingsH.DateFrom, BatchFileSettingsH.DateTo);
-            cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID, eModuleType.CJRRK, BatchFileSettingsK.CareType, (long)BatchFileSettingsK.InstitutionSystem, BatchFileSettingsK.DateFrom, BatchFileSettingsK.DateTo);
+            ReleaseLock();
         }
         // This runs even without a load. DropBatchDataTableSQL returns "" when no name is set, and
         // the SQL checks that the table exists before dropping it.

@@ -60,6 +60,8 @@ namespace LORLANIX.WinRecs {
 
 		private cBatchFileSettings BatchFileSettings { get; set; }
 
+		private Action ReleaseLock { get; set; }
+
 		public void SetUpBatchKey() {
 			if (this.BatchKey.Trim().Length == 0) {
 				this.BatchKey = Guid.NewGuid().ToString();
@@ -80,6 +82,11 @@ namespace LORLANIX.WinRecs {
 
 			// Lock the Date Range
 			cBatchLock.Insert(this.CoreController.CoreControlDetail.User.UserID, LORLANIX.ClassInterfaces.eModuleType.DAD, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+			// Reset releases the lock with these values, kept here: the window's Clear empties
+			// BatchFileSettings before it resets this panel.
+			long userID = this.CoreController.CoreControlDetail.User.UserID, institution = this.BatchFileSettings.InstitutionSystem;
+			string careType = this.BatchFileSettings.CareType, dateFrom = this.BatchFileSettings.DateFrom, dateTo = this.BatchFileSettings.DateTo;
+			this.ReleaseLock = () => cBatchLock.Delete(userID, LORLANIX.ClassInterfaces.eModuleType.DAD, careType, institution, dateFrom, dateTo);
 
 			// Order matters here. The current count reads BatchDataSet, and the total uses the
 			// current count to work out how many remain.
@@ -189,13 +196,12 @@ namespace LORLANIX.WinRecs {
 		}
 
 		/// <summary>
-		/// The lock is deleted using the current BatchFileSettings. Its care type, institution and
-		/// dates must still match those used at load for the same lock to be removed.
+		/// The lock is deleted with the values LoadBatchData kept.
 		/// </summary>
 		public void Reset() {
 			if (this.BatchLoaded) {
 				this.ClearFileCreateRecordList();
-				cBatchLock.Delete(this.CoreController.CoreControlDetail.User.UserID, LORLANIX.ClassInterfaces.eModuleType.DAD, this.BatchFileSettings.CareType, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.DateFrom, this.BatchFileSettings.DateTo);
+				this.ReleaseLock();
 			}
 			// The drop runs even when nothing was loaded. With an empty table name it does
 			// nothing.

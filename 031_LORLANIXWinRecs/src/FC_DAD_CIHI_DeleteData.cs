@@ -238,8 +238,7 @@ namespace LORLANIX.WinRecs
 			// tries to delete a lock it did not create.
 			if (this.BatchLoaded)
 			{
-				// The lock is removed with the current BatchFileSettings, so these must match the
-				// values used at insert; SyncBatchData can replace them in between.
+				// The lock is removed with the values LoadBatchData kept.
 				this.ReleaseLock();
 			}
 

@@ -56,6 +56,7 @@ namespace LORLANIX.WinRecs
         private ICoreController CoreController { get; set; }
         private cBatchFileSettings BatchFileSettings { get; set; }
         private int BatchNumberSeed { get; set; }
+        private Action ReleaseLock { get; set; }
 
         #endregion
 
@@ -92,6 +93,11 @@ namespace LORLANIX.WinRecs
                               Convert.ToInt64(BatchFileSettings.InstitutionSystem),
                               BatchFileSettings.DateFrom,
                               BatchFileSettings.DateTo);
+            // Reset releases the lock with these values, kept here: the window's Clear empties
+            // BatchFileSettings before it resets this panel.
+            long userID = CoreController.CoreControlDetail.User.UserID, institution = Convert.ToInt64(BatchFileSettings.InstitutionSystem);
+            string careType = BatchFileSettings.CareType, dateFrom = BatchFileSettings.DateFrom, dateTo = BatchFileSettings.DateTo;
+            ReleaseLock = () => cBatchLock.Delete(userID, eModuleType.DAD, careType, institution, dateFrom, dateTo);
 
             SetBatchSummaryCurrent();
             SetBatchSummaryTotal();
@@ -248,17 +254,11 @@ namespace LORLANIX.WinRecs
         {
             // The lock release and the record list clear need CoreController and
             // BatchFileSettings, which only LoadBatchData sets, so both are skipped until a batch
-            // has loaded. The lock is deleted with the current settings, so care type, institution
-            // and dates must still match those used at insert.
+            // has loaded. The lock is deleted with the values LoadBatchData kept.
             if (BatchLoaded)
             {
                 ClearFileCreateRecordList();
-                cBatchLock.Delete(CoreController.CoreControlDetail.User.UserID,
-                                  eModuleType.DAD,
-                                  BatchFileSettings.CareType,
-                                  Convert.ToInt64(BatchFileSettings.InstitutionSystem),
-                                  BatchFileSettings.DateFrom,
-                                  BatchFileSettings.DateTo);
+                ReleaseLock();
             }
 
             // This must run before Initialize, because Initialize blanks BatchTempTableName and
