@@ -99,8 +99,8 @@ internal static class cFC_SaveContactElements_MHRS
 		cCommand cCommand = new cCommand(eCommandType.TextStatement, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
 		cCommand.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 		cCommand.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));
-		// Values get the same size 50 as keys. That includes the name, address and e-mail fields.
-		cCommand.Parameters.Include(new cParameter("@kv", DbType.String, 50, value));
+		// Values are declared with their own length, so a name, address or e-mail longer than 50 is passed whole.
+		cCommand.Parameters.Include(new cParameter("@kv", DbType.String, value == null ? 0 : value.Length, value));
 		return cCommand;
 	}
 }

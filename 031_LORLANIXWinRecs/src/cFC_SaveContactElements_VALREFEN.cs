@@ -113,9 +113,9 @@ namespace LORLANIX.WinRecs
                 "");
             command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
             command.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));
-            // The value is declared with the same size of 50 as the key code, so longer text
-            // depends on how the data layer applies that size.
-            command.Parameters.Include(new cParameter("@kv", DbType.String, 50, value));
+            // The value is declared with its own length, so text longer than the key size is
+            // passed whole.
+            command.Parameters.Include(new cParameter("@kv", DbType.String, value == null ? 0 : value.Length, value));
             return command;
         }
 

@@ -122,7 +122,7 @@ namespace LORLANIX.WinRecs
 
             cm.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
             cm.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));
-            cm.Parameters.Include(new cParameter("@kv", DbType.String, 50, value));
+            cm.Parameters.Include(new cParameter("@kv", DbType.String, value == null ? 0 : value.Length, value));
             return cm;
         }
     }

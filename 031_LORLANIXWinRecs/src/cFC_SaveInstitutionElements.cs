@@ -122,7 +122,7 @@ internal static class cFC_SaveInstitutionElements
     }
 
     /// <summary>
-    /// Inserts one key/value pair. The key and the value are both declared as strings of size 50.
+    /// Inserts one key/value pair. The key is declared as a string of size 50, the value with its own length.
     /// </summary>
     private static ICommand SaveElementValue(long recordID, string key, string value)
     {
@@ -130,7 +130,7 @@ internal static class cFC_SaveInstitutionElements
             " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
         command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
         command.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));
-        command.Parameters.Include(new cParameter("@kv", DbType.String, 50, value));
+        command.Parameters.Include(new cParameter("@kv", DbType.String, value == null ? 0 : value.Length, value));
 
         return command;
     }
