@@ -51,12 +51,12 @@ namespace LORLANIX.WinRecs.EditEngineControls
             }
             else if (tableName == "ICD_DiagFile10" || tableName == "ICD_ProcFile10")
             {
-                sb.Append(@" where UserDescription like '%");
+                sb.Append(@" where (UserDescription like '%");
                 sb.Append(safeCriteria);
                 sb.Append(@"%' ");
                 sb.Append(@" or CIHIValue like '%");
                 sb.Append(safeCriteria);
-                sb.Append(@"%' ");
+                sb.Append(@"%') ");
             }
             else
             {
