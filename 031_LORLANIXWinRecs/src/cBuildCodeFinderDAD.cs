@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
             sRes.AppendLine("PAY:" + module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_PAY_DAD));
 
             //PatientID
-            sRes.AppendLine("PID:" + cCommonMethods.ParseDateTime(GetData(module, "FK10302")).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
+            sRes.AppendLine("PID:" + (cCommonMethods.IsDate(GetData(module, "FK10302")) ? cCommonMethods.ParseDateTime(GetData(module, "FK10302")).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) : "") +
                                        cCommonMethods.ParseDateTime(GetData(module, "FK10303")).ToString("HHmm", System.Globalization.CultureInfo.InvariantCulture) + " " +
                                        GetData(module, "FK10020") + " " +
                                        GetData(module, "FK10115") + ", " +

@@ -30,7 +30,7 @@ internal static class cBuildCodeFinderNACRS
 
       // PID: ssssyyyymmddhhmm PROV POSTALCODE, CITY
       sb.AppendLine("PID:" +
-         cCommonMethods.ParseDateTime(GetData(module, "FK30210")).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
+         (cCommonMethods.IsDate(GetData(module, "FK30210")) ? cCommonMethods.ParseDateTime(GetData(module, "FK30210")).ToString("yyyyMMdd", CultureInfo.InvariantCulture) : "") +
          cCommonMethods.ParseDateTime(GetData(module, "FK30211")).ToString("HHmm", CultureInfo.InvariantCulture) + " " +
          GetData(module, "FK30022") + " " + GetData(module, "FK30117") + ", " + GetData(module, "FK30119") + " ");
 

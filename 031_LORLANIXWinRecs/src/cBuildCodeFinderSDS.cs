@@ -31,7 +31,7 @@ internal static class cBuildCodeFinderSDS
 
       // PID: ssssyyyymmddhhmm PROV POSTALCODE, CITY
       sb.AppendLine("PID:" +
-         cCommonMethods.ParseDateTime(GetData(module, "FK20302")).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
+         (cCommonMethods.IsDate(GetData(module, "FK20302")) ? cCommonMethods.ParseDateTime(GetData(module, "FK20302")).ToString("yyyyMMdd", CultureInfo.InvariantCulture) : "") +
          cCommonMethods.ParseDateTime(GetData(module, "FK20303")).ToString("HHmm", CultureInfo.InvariantCulture) + " " +
          GetData(module, "FK20020") + " " + GetData(module, "FK20115") + ", " + GetData(module, "FK20117") + " ");
 
