@@ -330,6 +330,17 @@ namespace WinRecs.Tests
         }
 
         [Fact]
+        public void InstitutionProfile_DadFacility_NewfoundlandsInstitutionNumberZero_IsNotRefused()
+        {
+            // The DAD facility page of Options > Institution Profile: institution number 0 is Newfoundland's, so it passes there
+            // and is refused for another province.
+            var validate = new cInstitutionProfileValidate(null, null);
+
+            Assert.False(validate.vDAD_Province_Inst("DAD", "NL", "0").ShowMessage);
+            Assert.True(validate.vDAD_Province_Inst("DAD", "ON", "0").ShowMessage);
+        }
+
+        [Fact]
         public void Provider_FindStopsAtItsLicenceKey_AndBehindItListsTheProvidersTyped()
         {
             // Maintenance > Provider: a provider as the user types it, saved; then Find.
