@@ -521,15 +521,14 @@ namespace LORLANIX.GrouperEngine
             if (asof_INTERV_OOH_RIWDv.Count != 0)
             {
 
-                decimal INTERV_OOH_IP_RIW_FACTOR = Convert.ToDecimal(asof_INTERV_OOH_RIWDv[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
-                interv_OOH_IP_RIW_FACTOR = INTERV_OOH_IP_RIW_FACTOR;
+                interv_OOH_IP_RIW_FACTOR = Convert.ToDecimal(asof_INTERV_OOH_RIWDv[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
                 decimal INTERV_OOH_PD_FACTOR = Convert.ToDecimal(asof_INTERV_OOH_RIWDv[0]["INTERV_OOH_PD_FACTOR"].ToString());
                 decimal INTERV_OOH_OPD_FACTOR = Convert.ToDecimal(asof_INTERV_OOH_RIWDv[0]["INTERV_OOH_OPD_FACTOR"].ToString());
 
                      // The out-of-hospital factor is applied to ip_RIW, which still equals
                      // base_RIW here, and the result is stored in RIW. Later factors build on this
                      // RIW.
-                     RIW = ip_RIW * INTERV_OOH_IP_RIW_FACTOR;
+                     RIW = ip_RIW * interv_OOH_IP_RIW_FACTOR;
                      perDiem = perDiem * INTERV_OOH_PD_FACTOR;
                      outlier_PerDiem = outlier_PerDiem * INTERV_OOH_OPD_FACTOR;
 
@@ -662,19 +661,17 @@ namespace LORLANIX.GrouperEngine
         private void Erw025()
         {
             //ELOSRIW147
-            int i = 0;
-            // Setting i to 100 ends the loop when a lookup fails. The error values already set
-            // are then written out by Erw000 and the calculation stops.
-            while (i < Total_falgged_intervention)
-            { 
-                if  (Erw026(i))
-                    i = 100;
-                i++;
+            // The first lookup that fails has set the error values; Erw000 writes them out and the
+            // calculation stops.
+            for (int i = 0; i < Total_falgged_intervention; i++)
+            {
+                if (Erw026(i))
+                {
+                    Erw000();
+                    return;
+                }
             }
-            if (i > 100)
-                Erw000();
-            else
-                Erw027();
+            Erw027();
         }
 
         public bool Erw026(int index)

@@ -407,8 +407,7 @@ namespace LORLANIX.GrouperEngine
 
             if (dt_Interv_OOH_RIW.Count != 0)
             {
-                decimal OOH_IP_RIW_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
-                interv_OOH_IP_RIW_FACTOR = OOH_IP_RIW_FACTOR;
+                interv_OOH_IP_RIW_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_IP_RIW_FACTOR"].ToString());
                 decimal OOH_PD_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_PD_FACTOR"].ToString());
                 decimal OOH_OPD_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_OPD_FACTOR"].ToString());
                 interv_OOH_ELOS_FACTOR = Convert.ToDecimal(dt_Interv_OOH_RIW[0]["INTERV_OOH_ELOS_FACTOR"].ToString());
@@ -418,7 +417,7 @@ namespace LORLANIX.GrouperEngine
                 // rescale it from base again.
                 trim_Days = base_Trim * interv_OOH_ELOS_FACTOR;
 
-                ip_RIW = ip_RIW * OOH_IP_RIW_FACTOR;
+                ip_RIW = ip_RIW * interv_OOH_IP_RIW_FACTOR;
                 perDiem = perDiem * OOH_PD_FACTOR;
                 outlier_PerDiem = outlier_PerDiem * OOH_OPD_FACTOR;
             }

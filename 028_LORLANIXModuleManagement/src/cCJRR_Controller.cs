@@ -289,17 +289,19 @@ namespace LORLANIX.ModuleManagement
             for (Int32 index = 1; index <= lngCount; index++)
             {
                 var bufferFieldValue = cjrr_buffers[index];
+                if (bufferFieldValue == null)
+                    continue;
 
                 bool fShow = false;
                 // ACRS has no joint field, since GetJointFieldKey throws for it. This is why side
                 // stands in as the fill test for that record type.
                 if (Module.ModuleElement.ModuleType == eModuleType.NACRS)
                 {
-                    fShow = bufferFieldValue != null && cCommonMethods.ParseLong(bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
+                    fShow = cCommonMethods.ParseLong(bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
                 }
                 else
                 {
-                    fShow = bufferFieldValue != null && cCommonMethods.ParseLong(bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
+                    fShow = cCommonMethods.ParseLong(bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
                 }
 
                 if (bufferFieldValue != null & fShow)

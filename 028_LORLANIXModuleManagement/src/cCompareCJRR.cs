@@ -84,32 +84,11 @@ namespace LORLANIX.ModuleManagement
         {
             using (DataSet dataSet = cFecthAbstractCJRR.Fetch(abstractID))
             {
-                // When the abstract is not found, every field is reset to its default value.
+                // When the abstract is not found, every field keeps its earlier or default value.
                 // LinkID then stays 0, so LoadAbstractInterventions returns null and no matching
                 // takes place.
                 if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
                 {
-                    LinkID = 0;
-                    ModuleID = default(eModuleID);
-                    PatientID = 0;
-                    HospitalID = 0;
-                    ChartNumber = null;
-                    InstitutionNumber = 0;
-                    AdmitDate = null;
-                    AdmitTime = null;
-                    DischargeDate = null;
-                    DischargeTime = null;
-                    MaidenName = null;
-                    LastName = null;
-                    MiddleName = null;
-                    FirstName = null;
-                    Gender = null;
-                    BirthDate = null;
-                    PostalCode = null;
-                    HealthCareNumber = null;
-                    HealthCareVersion = null;
-                    HealthCareProvince = null;
-                    MainDiagnosisCode = 0;
                     return ;
                 }
                 LinkID = abstractID;

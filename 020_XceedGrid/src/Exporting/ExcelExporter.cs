@@ -1079,7 +1079,7 @@ namespace Xceed.Grid.Exporting
       // DisplayText always exports as String. Otherwise the type comes from the runtime value, or
       // from the column's declared type when the value is null.
       string dataType = GetSpreadsheetDataType( cell, this.CellDataFormat );
-      string value = cell.Visible ? this.FormatCellValue( cell ) : string.Empty;
+      string value = cell.Visible ? this.FormatCellValue( cell, dataType ) : string.Empty;
 
       this.WriteCell( cell, index, style, dataType, value );
     }
@@ -1133,7 +1133,7 @@ namespace Xceed.Grid.Exporting
     /// Raw values use ToString with the current culture, except numeric values, which use the
     /// invariant culture so a decimal such as 1.5 stays "1.5" while the Type says Number.
     /// </summary>
-    private string FormatCellValue( Cell cell )
+    private string FormatCellValue( Cell cell, string dataType )
     {
       if( this.CellDataFormat == CellDataFormat.DisplayText )
         return cell.GetDisplayText();
@@ -1154,7 +1154,7 @@ namespace Xceed.Grid.Exporting
         return "0";
       }
 
-      if( GetSpreadsheetDataType( valueType ) == ExcelNumberDataType )
+      if( dataType == ExcelNumberDataType )
         return Convert.ToString( valueToConvert, CultureInfo.InvariantCulture );
 
       // the rest is the responsability of the ToString() method of the cell value object

@@ -2214,8 +2214,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         }
 
         public DataView CACS_AgeSplit(string GrouperYear, string CACSSplit2, int AgeUnits) {
-            CorrectAgeUnits();
-            if (mainDataHolding.InstType == "5" && mainDataHolding.AgeCode != "Y") AgeUnits = mainDataHolding.AgeUnits;
+            if (CorrectAgeUnits()) AgeUnits = mainDataHolding.AgeUnits;
             DataView myView = new DataView();
 
             //Create a dataset
@@ -2412,7 +2411,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             return myView;
         }
 
-        private void CorrectAgeUnits() {
+        private bool CorrectAgeUnits() {
             if (mainDataHolding.InstType == "5" && mainDataHolding.AgeCode != "Y") {
                 if (mainDataHolding.AgeCode == "M" && mainDataHolding.AgeUnits <= 23 && mainDataHolding.AgeUnits >= 12) {
                     mainDataHolding.AgeUnits = 1;
@@ -2420,7 +2419,9 @@ namespace LORLANIX.GrouperEngine.DataAccess {
                 else {
                     mainDataHolding.AgeUnits = 0;
                 }
+                return true;
             }
+            return false;
         }
 
         ///////////////////////////////     CACS Onlineocs   /////////////////////////
