@@ -107,9 +107,9 @@ namespace LORLANIX.WinRecs
             while (this.MessagesList.Count > 0)
             {
                 IMessages messages = this.MessagesList[0];
-                // A record is never split across pages; a record longer than one page is never
-                // printed and stays in the list.
-                if (count + messages.Count > linesPerPage)
+                // A record is never split across pages; a record longer than one page is printed
+                // alone on its own page.
+                if (count > 0 && count + messages.Count > linesPerPage)
                 {
                     break;
                 }
@@ -119,9 +119,8 @@ namespace LORLANIX.WinRecs
 
                 foreach (IMessage message in messages)
                 {
-                    // Message lines use the smaller font's height for spacing, so they sit closer
-                    // together than the description lines.
-                    yPos = e.MarginBounds.Top + (arialFont.GetHeight(e.Graphics) * 2) + (count * childFont.GetHeight(e.Graphics));
+                    // Message lines use the same line height as the description lines.
+                    yPos = e.MarginBounds.Top + (arialFont.GetHeight(e.Graphics) * 2) + (count * arialFont.GetHeight(e.Graphics));
                     e.Graphics.DrawString(message.MessageText, childFont, Brushes.Black, e.MarginBounds.Left + 50, yPos, new StringFormat());
                     count++;
                 }
@@ -129,9 +128,8 @@ namespace LORLANIX.WinRecs
                 this.MessagesList.Remove(messages);
             }
             PageNumber++;
-            // Always a single page; records that do not fit stay in MessagesList and are not
-            // printed.
-            e.HasMorePages = false;
+            // Records that do not fit stay in MessagesList and are printed on the next page.
+            e.HasMorePages = this.MessagesList.Count > 0;
         }
         /// <summary>
         /// Never hooked to PrintPage; it would fail while BatchMessagesList is null.
