@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" else cast(DateSubmittedToCCIM + ' ' +  TimeSubmittedToCCIM as datetime) end)), 120), '') ");
             sb.Append(" from VH_Record r with(nolock) inner join MHRS_IAR_CCIM s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sb.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
-            sb.Append(" and s.IAR_CCIM_IsSubmitted = 312912 and s.IAR_CCIM_IsCorrected = 312921 ");
+            sb.Append(" and s.IAR_CCIM_IsSubmitted = 312912 ");
             sb.Append(" and v.InstitutionNumber = ");
             sb.Append(cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and v.VisitDate between ");
