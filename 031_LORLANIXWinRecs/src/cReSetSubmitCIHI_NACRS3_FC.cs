@@ -106,9 +106,9 @@ namespace LORLANIX.WinRecs
 			sb.Append(",");
 			sb.Append(institutionDisplay.FormatVarchar());
 			sb.Append(",");
-			// A numeric year is written as a bare number, for example "2024" becomes 2024. Other
-			// non-blank text, such as "FY24", is written as SQL null.
-			sb.Append(int.TryParse(batchYear, out int year) ? year.ToString() : batchYear == null || batchYear.Trim().Length == 0 ? batchYear : "null");
+			// A numeric year is written as a bare number, for example "2024" becomes 2024. Any
+			// other text, such as "FY24" or a blank year, is written as SQL null.
+			sb.Append(int.TryParse(batchYear, out int year) ? year.ToString() : "null");
 			sb.Append(",");
 			sb.Append(batchPeriod.FormatVarchar());
 			sb.Append(",");
