@@ -11,8 +11,8 @@ namespace LORLANIX.WinRecs
     internal class cRecentMenuItems : IEnumerable<cRecentMenuItem>
     {
         /// <summary>
-        /// The key is the module id number followed by the record key, with no separator, so module
-        /// 1 with record 23 and module 12 with record 3 both become "123" and share an entry.
+        /// The key is the module id number, an underscore, then the record key, so module
+        /// 1 with record 23 and module 12 with record 3 become "1_23" and "12_3" and stay apart.
         /// </summary>
         private Dictionary<string, cRecentMenuItem> menuObjects;
 
@@ -37,11 +37,11 @@ namespace LORLANIX.WinRecs
             // Every existing entry is pushed one step older first, so the included item's order 0
             // stays the lowest; with entries at 0,1,2, a new one gives 1,2,3 plus the new 0.
             this.IncrementMenuItemOrder();
-            cRecentMenuItem returnValue = this[((int)recentMenuItem.ModuleID).ToString() + recentMenuItem.RecordKey.ToString()];
+            cRecentMenuItem returnValue = this[((int)recentMenuItem.ModuleID).ToString() + "_" + recentMenuItem.RecordKey.ToString()];
             if (returnValue == null)
             {
                 returnValue = recentMenuItem;
-                this.menuObjects.Add(((int)returnValue.ModuleID).ToString() + returnValue.RecordKey.ToString(), returnValue); 
+                this.menuObjects.Add(((int)returnValue.ModuleID).ToString() + "_" + returnValue.RecordKey.ToString(), returnValue); 
             }
             // A record that is already listed is reset to order 0, and its stored caption is
             // replaced by the new one.
@@ -59,10 +59,10 @@ namespace LORLANIX.WinRecs
         /// <param name="recentMenuItem"></param>
         public void Remove(cRecentMenuItem recentMenuItem)
         {
-            cRecentMenuItem menuItem = this[((int)recentMenuItem.ModuleID).ToString() + recentMenuItem.RecordKey.ToString()];
+            cRecentMenuItem menuItem = this[((int)recentMenuItem.ModuleID).ToString() + "_" + recentMenuItem.RecordKey.ToString()];
             if (menuItem != null)
             { 
-                this.menuObjects.Remove(((int)menuItem.ModuleID).ToString() + menuItem.RecordKey.ToString());
+                this.menuObjects.Remove(((int)menuItem.ModuleID).ToString() + "_" + menuItem.RecordKey.ToString());
             }
             // After a removal the count can only go down, so this trim does nothing unless the
             // list was already over the limit.
