@@ -276,8 +276,7 @@ namespace LORLANIX.WinRecs
                 // Rows with an empty printer name are skipped.
                 if (_printer.Length > 0)
                 {
-                  printerElement.Add(new System.Xml.Linq.XElement("name", this.DataSetPrinters.Tables[0].Rows[prtIndex][0].ToString()));
-                  printerElement.Element("name").Add(new System.Xml.Linq.XAttribute("copy", _count.ToString()));
+                  printerElement.Add(new System.Xml.Linq.XElement("name", new System.Xml.Linq.XAttribute("copy", _count.ToString()), this.DataSetPrinters.Tables[0].Rows[prtIndex][0].ToString()));
                 }
               }
             }
@@ -403,6 +402,8 @@ namespace LORLANIX.WinRecs
 
           this.DataSetPrinters.Tables.Add(printers);
         }
+
+        retVal = true;
       }
       catch (System.Xml.XmlException xmlEx)
       {
