@@ -44,9 +44,8 @@ namespace LORLANIX.WinRecs
                 sql.AppendLine($"if not exists (select * from dbo.VOL_Content where RecordID = {volumeID})");
                 sql.AppendLine($"insert into dbo.VOL_Content(RecordID) values({volumeID})");
 
-                // Care flags are computed only from the visits linked in this call, not from
-                // everything already on the volume, so a type held only by earlier visits is reset
-                // to 0.
+                // Care flags are computed from every visit now linked to the volume, including
+                // visits linked earlier.
                 sql.AppendLine("update dbo.VOL_Content ");
                 sql.AppendLine("set DAD = (case when a.DAD > 0 then 8031 else 0 end), ");
                 sql.AppendLine("   SDS = (case when a.SDS > 0 then 8036 else 0 end), ");
@@ -66,7 +65,7 @@ namespace LORLANIX.WinRecs
                 sql.AppendLine("             CJRR = sum(case when appid = 40000 or appid = 50000 then 1 else 0 end), ");
                 sql.AppendLine("             CancerCare = sum(case when appid >= 400000 and appid < 500000 then 1 else 0 end), ");
                 sql.AppendLine("             Outpatient = sum(case when appid = 2050000 then 1 else 0 end) ");
-                sql.AppendLine($"      from vh_record where recordid in ({linkedIDs}) ");
+                sql.AppendLine($"      from vh_record where VolumeID = {volumeID} ");
                 sql.AppendLine("      ) a ");
                 sql.AppendLine($"where RecordID = {volumeID}");
 
