@@ -126,8 +126,8 @@ internal class cSharedValidateMessages
     if (str.Length > 0 && cCommonMethods.IsNumber(str))
     {
       // IsNumber may accept text that int.Parse cannot, such as a value too large for an int.
-      int num = int.Parse(str);
-      if (num < 1 || num > maxNumberBeds)
+      int num;
+      if (!int.TryParse(str, out num) || num < 1 || num > maxNumberBeds)
         maintenanceMessage.ShowMessage = true;
     }
     return maintenanceMessage;
