@@ -647,8 +647,8 @@ namespace LORLANIX.WinRecs
 
         /// <summary>
         /// IsOutside is true only while the modal dialog is open. The dialog is kept in
-        /// batchOptimizerMultiple because FormClosing reads its isfMultipleUpdated flag, and each
-        /// call replaces it. The grids are recalculated only when the dialog reports an update.
+        /// batchOptimizerMultiple, and each call replaces it. The grids are recalculated only when
+        /// the dialog reports an update.
         /// </summary>
         private void DisplayfMultiple()
         {
@@ -1283,14 +1283,9 @@ namespace LORLANIX.WinRecs
             }
             if (isDiagnosisChanged || isInterventionChanged)
             {
-                // batchOptimizerMultiple is never null here. The edit flags are only set by
-                // UpdateOptimizer, which runs only after DisplayfMultiple has created the dialog.
-                // The check reads only the most recently opened dialog, so if that one reported no
-                // update the prompts are skipped and the current values stay.
-                if (batchOptimizerMultiple.isfMultipleUpdated)
-                {
-                    DoKeepfMultipleValues();
-                }
+                // The prompts are shown whenever an edit was accepted, whatever the most recently
+                // opened dialog reported.
+                DoKeepfMultipleValues();
 
                 // Clearing must come before ExecuteModuleGrouper. The restore only writes the
                 // occurrences held in the snapshot and adds missing ones; it never removes any.
