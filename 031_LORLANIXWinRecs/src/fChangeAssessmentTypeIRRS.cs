@@ -124,7 +124,7 @@ namespace LORLANIX.WinRecs
         }
         private void FillParentList()
         {
-            lvLinks.Items.Clear();
+            lvLinks.Clear();
             CreateHeaderLinks();
             // Only the return option changes the fetch; its checked state is passed as the last
             // argument.
