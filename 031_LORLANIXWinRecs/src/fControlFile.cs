@@ -1133,8 +1133,8 @@ namespace LORLANIX.WinRecs
     private void maintenanceTreeView1_MaintenanceWorkAreaSelect(eMaintenanceWorkAreaType currentWorkAreaType,
       eMaintenanceWorkAreaType selectWorkAreaType)
     {
-      // keep it
-      controlFileFieldSettings1.Keep();
+      // keep it and offer to save pending changes
+      Check();
 
       // fill the module
       FillModule(GetWorkAreaTypeModule(selectWorkAreaType));
