@@ -193,6 +193,7 @@ namespace LORLANIX.WinRecs
                     {
                         bSrch = true;
                         lvProvider.Visible = true;
+                        lvProvider.BringToFront();
                         return;
                     }
 
