@@ -389,11 +389,11 @@ namespace LORLANIX.WinRecs
 			if(bFromSelected)
 			{
 				// Update From Provider
-				mP_From_ID			= cCommonMethods.ParseLong(lvProvider.Items[provider].Tag.ToString());
+				long newFromID		= cCommonMethods.ParseLong(lvProvider.Items[provider].Tag.ToString());
 
 				// The ID is zeroed before the text is cleared. That way the TextChanged prompt,
 				// which needs both IDs above zero, cannot fire.
-				if(mP_From_ID == mP_To_ID)
+				if(newFromID == mP_To_ID)
 				{
 					mP_From_ID	= 0;
 					txtPFrom.Text			= "";
@@ -404,6 +404,7 @@ namespace LORLANIX.WinRecs
 					// SubItems[1] is the Provider Number column and SubItems[2] is the Provider
 					// Name column, as filled by LoadProviders.
 					txtPFrom.Text			= lvProvider.Items[provider].SubItems[1].Text;
+					mP_From_ID				= newFromID;
 					lblFromProviderName.Text= lvProvider.Items[provider].SubItems[2].Text;
 
 					//Load all Deficiency
