@@ -148,7 +148,8 @@ namespace LORLANIX.WinRecs
 		{
 			this.SystemValue = systemValue;
 			this.SelectedValue = selectedValue;
-			Close();
+			if (IsHandleCreated) { Close(); }
+			else { Shown += (s, e) => BeginInvoke(new MethodInvoker(Close)); }
 		}
 
 		#endregion lookUpResultsGrid_LookUpFindResultsSelectedEvent
