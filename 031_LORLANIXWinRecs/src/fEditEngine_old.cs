@@ -186,7 +186,8 @@ namespace LORLANIX.WinRecs
 
             this.Text = " WinRecs Tools - Edit Engine Editor: " + GetModuleCaption();
 
-            FillEditRecord(cCommonMethods.ParseLong(frmEditEngineFind.QueryResult.SelectValue));
+            EditRecordID = cCommonMethods.ParseLong(frmEditEngineFind.QueryResult.SelectValue);
+            FillEditRecord(EditRecordID);
         }
 
         private void DoNewEditRecord()
