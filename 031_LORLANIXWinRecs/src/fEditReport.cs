@@ -93,18 +93,21 @@ namespace LORLANIX.WinRecs
             {
                 // Update replaces the row instead of editing it. The delete must come first so the
                 // re-insert with the same RecordId never leaves two rows for one entry.
-                SaveReportSettings(cDataAccess.GetInstance().GetNextLookUpKey().ToString(), wtxtReportName.TextBoxArea.Text, wtxtReportPath.TextBoxArea.Text);
+                cDataAccess.GetInstance().ExecuteStatement(SaveReportSettings(cDataAccess.GetInstance().GetNextLookUpKey().ToString(), wtxtReportName.TextBoxArea.Text, wtxtReportPath.TextBoxArea.Text));
             }
             else if (CommandType == "Update")
             {
-                DeleteReportSettings(RecordId);
-                SaveReportSettings(RecordId, wtxtReportName.TextBoxArea.Text, wtxtReportPath.TextBoxArea.Text);
+                // The delete and re-insert run as one transaction so a failed insert keeps the old row.
+                cCommands commands = new cCommands();
+                commands.Include(DeleteReportSettings(RecordId));
+                commands.Include(SaveReportSettings(RecordId, wtxtReportName.TextBoxArea.Text, wtxtReportPath.TextBoxArea.Text));
+                cDataAccess.GetInstance().ExecuteStatements(commands);
             }
 
             Close();
         }
 
-        private void SaveReportSettings(string RecordID, string ReportName, string ReportPath)
+        private ICommand SaveReportSettings(string RecordID, string ReportName, string ReportPath)
         {
             var sbSQL = new StringBuilder();
 
@@ -117,10 +120,10 @@ namespace LORLANIX.WinRecs
             sbSQL.Append(")");
 
 
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, sbSQL.ToString(), ""));
+            return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
         }
 
-        private void DeleteReportSettings(string RecordID)
+        private ICommand DeleteReportSettings(string RecordID)
         {
             var sbSQL = new StringBuilder();
 
@@ -128,7 +131,7 @@ namespace LORLANIX.WinRecs
             sbSQL.Append(cCommonMethods.FormatVarchar(RecordID));
 
 
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, sbSQL.ToString(), ""));
+            return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
         }
     }
 }
