@@ -275,7 +275,7 @@ namespace LORLANIX.WinRecs
 
         private bool ExecuteFile()
         {
-            if (!cCheckLogInStatus.GetInstance().Execute() || !tsbFileCreate.Enabled)
+            if (!cCheckLogInStatus.GetInstance().Execute() || !tsbFileCreate.Enabled || !tsbBatchVerify.Enabled)
             {
                 return false;
             }
