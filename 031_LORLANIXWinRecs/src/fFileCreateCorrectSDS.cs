@@ -961,8 +961,7 @@ namespace LORLANIX.WinRecs
             }
             else if (e.KeyCode == Keys.F12)
             {
-                ExecuteFile();
-                ExecuteFileNextBatch();
+                if (ExecuteFile()) ExecuteFileNextBatch();
             }
         }
 
@@ -994,8 +993,7 @@ namespace LORLANIX.WinRecs
 
         private void tsbFileCreate_Click(object sender, EventArgs e)
         {
-            ExecuteFile();
-            ExecuteFileNextBatch();
+            if (ExecuteFile()) ExecuteFileNextBatch();
         }
 
         private void tsbBatchReport_Click(object sender, EventArgs e)
