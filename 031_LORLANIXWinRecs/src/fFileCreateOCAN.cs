@@ -366,7 +366,12 @@ namespace LORLANIX.WinRecs
             fc_Control.BatchFileSettings.SetFileName(0, cGetFileNameCIHI_OCAN.Execute(fc_Control.BatchFileSettings.ClinicYear, fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.SequenceNumber));
             string pathFileOutput = fileFolderPath + "\\" + fc_Control.BatchFileSettings.GetFileName(0);
             // The argument is the full output path, not only the folder.
-            CreateFileCIHI(pathFileOutput);
+            if (!CreateFileCIHI(pathFileOutput))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             // The batch record commands run only after the file has been written, so an exception
             // while writing leaves them unrun.
@@ -589,9 +594,11 @@ namespace LORLANIX.WinRecs
                 }
 
                 cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
+
+                return true;
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -749,6 +756,12 @@ namespace LORLANIX.WinRecs
         private void LoadModule(eModuleID moduleID)
         {
             HideModules();
+
+            SetModule(moduleID);
+            if (Module == null)
+            {
+                return;
+            }
 
             // Each call adds a new panel, and earlier panels stay in pnlModule, hidden.
             ModuleSubToolWindow moduleSubToolWindow = new ModuleSubToolWindow();
