@@ -259,7 +259,7 @@ namespace LORLANIX.WinRecs
             // BatchFileMessages. ExecuteVerify(true) then skips its own load and verifies.
             // ValidRecordCount goes last because CountValid is refreshed only by
             // SetBatchValidCount during verification.
-            if ((!cCheckLogInStatus.GetInstance().Execute()) || (!tsbFileCreate.Enabled) || !LoadFileSettings(true) || !ExecuteVerify(true) || !ValidRecordCount())
+            if ((!cCheckLogInStatus.GetInstance().Execute()) || (!tsbFileCreate.Enabled) || (!tsbBatchVerify.Enabled) || !LoadFileSettings(true) || !ExecuteVerify(true) || !ValidRecordCount())
                 return false;
 
             // After a create, ExecuteVerify returns early while its button is disabled. So in this
