@@ -222,7 +222,7 @@ namespace LORLANIX.WinRecs
          {
             verifyFile = eVerifyFile.LORLANIXCoder;
          }
-         else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Information || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Warning)
+         else if (this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
          {
             verifyFile = eVerifyFile.Warn;
          }
