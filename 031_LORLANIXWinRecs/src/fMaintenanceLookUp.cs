@@ -215,6 +215,7 @@ namespace LORLANIX.WinRecs
 				{
 					case eMessageResponse.Yes:
 						// Save
+						Keep();
 						Save();
 
 						// Return
@@ -352,6 +353,8 @@ namespace LORLANIX.WinRecs
 
 		private void New()
 		{
+			if (Check() is false) return;
+
 			// Clear
 			cClearXceedControls.Execute(this.Controls);
 			Clear();
