@@ -167,6 +167,11 @@ namespace LORLANIX.WinRecs
                                 wtxtNote.TextBoxArea.Text = "";
                                 DisplayFormControls(false);
                             }
+                            else
+                            {
+                                Occurrence = Notes.Count;
+                                Fill();
+                            }
                         }
                         else
                         {
