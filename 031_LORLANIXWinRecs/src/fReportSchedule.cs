@@ -544,9 +544,9 @@ namespace LORLANIX.WinRecs
             {
                 printDialog1.AllowPrintToFile = false;
                 printDialog1.AllowSomePages = false;
-                printDialog1.ShowDialog();
-                // An empty printer name leaves the current text unchanged.
-                if (printDialog1.PrinterSettings.PrinterName.Length > 0)
+                // A cancelled dialog, or an empty printer name, leaves the current text unchanged.
+                if (printDialog1.ShowDialog() == DialogResult.OK &&
+                    printDialog1.PrinterSettings.PrinterName.Length > 0)
                 {
                     txtPrinter.Text = printDialog1.PrinterSettings.PrinterName;
                 }
