@@ -612,9 +612,9 @@ namespace LORLANIX.WinRecs
             chkFail.Checked = cCommonMethods.ParseBoolean(settings["SrchHistIRRS_Fail"]);
             chkSuccess.Checked = cCommonMethods.ParseBoolean(settings["SrchHistIRRS_Pass"]);
             chkApproved.Checked = cCommonMethods.ParseBoolean(settings["SrchHistIRRS_Approve"]);
-            cboInstNum.SelectedIndex = cCommonMethods.ParseIntegerNegative(settings["SrchHistIRRS_Inst"]);
-            cboNurseArea.SelectedIndex = cCommonMethods.ParseIntegerNegative(settings["SrchHistIRRS_Nurse"]);
-            cboCoder.SelectedIndex = cCommonMethods.ParseIntegerNegative(settings["SrchHistIRRS_Coder"]);
+            cboInstNum.SelectedIndex = IndexWithinItems(cboInstNum, cCommonMethods.ParseIntegerNegative(settings["SrchHistIRRS_Inst"]));
+            cboNurseArea.SelectedIndex = IndexWithinItems(cboNurseArea, cCommonMethods.ParseIntegerNegative(settings["SrchHistIRRS_Nurse"]));
+            cboCoder.SelectedIndex = IndexWithinItems(cboCoder, cCommonMethods.ParseIntegerNegative(settings["SrchHistIRRS_Coder"]));
             mibChart.InputText = settings["SrchHistIRRS_CN"];
 
             // Dates
@@ -622,6 +622,11 @@ namespace LORLANIX.WinRecs
                 mibDateFrom.InputText = settings["SrchHistIRRS_DF"];
 
             mibDateTo.InputText = DateTime.Now.ToString("yyyy/MM/dd");
+        }
+
+        private static int IndexWithinItems(ComboBox comboBox, int index)
+        {
+            return index < comboBox.Items.Count ? index : -1;
         }
 
         /// <summary>
