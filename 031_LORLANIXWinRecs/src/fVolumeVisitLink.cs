@@ -279,6 +279,7 @@ namespace LORLANIX.WinRecs
             catch
             {
                 cShowMessageWindow.Execute(eMessageType.Error, "Fail to save the volume visit link.");
+                return;
             }
 
             this.ValueChanged = false;
