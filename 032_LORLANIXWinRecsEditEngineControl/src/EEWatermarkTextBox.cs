@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs.EditEngineControls {
     /// </summary>
     public override Font Font {
       get { return base.Font; }
-      set { base.Font = font; }
+      set { base.Font = value; }
     }
 
     /// <summary>
