@@ -710,7 +710,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
                                 return;
 
                             case DialogResult.No:
-                                moduleID = ModuleID;
+                                ModuleID = moduleID;
                                 break;
                         }
                     }
