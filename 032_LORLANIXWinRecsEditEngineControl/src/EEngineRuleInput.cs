@@ -229,19 +229,18 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // allowed here.
             using (dsResult)
             {
-                if (dsResult != null && dsResult.Tables[0].Rows.Count > 0)
+                this.Found = dsResult != null && dsResult.Tables[0].Rows.Count > 0;
+                if (this.Found)
                 {
                     // Only the first returned row is used.
                     this.AssignValue(
                         cCommonMethods.ParseLong(dsResult.Tables[0].Rows[0]["RecordID"].ToString()),
                         cCommonMethods.ParseEnum<eEngineRuleType>(dsResult.Tables[0].Rows[0]["EngnType"].ToString(), eEngineRuleType.None),
                         dsResult.Tables[0].Rows[0]["Name"].ToString(),
-                        this.RuleMultipleIndex
+                        multipleIndex
                     );
                 }
             }
-
-            this.Found = true;
 
             this.SearchMode = false;
         }
