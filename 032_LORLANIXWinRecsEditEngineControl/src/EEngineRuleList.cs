@@ -454,7 +454,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         {
             if (Rules != null)
             {
-                for (int r = 1; r < Rules.Count; r++)
+                for (int r = 1; r <= Rules.Count; r++)
                 {
                     if (ruleKey == Rules[r].RuleKey.ToString())
                     {
