@@ -353,7 +353,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 			{
 				for (int rowId = 0; rowId < gridControl.Rows.Count; rowId++)
 				{
-					ruleValue = gridControl.Rows[rowId].Cells[0].Value.ToString();
+					ruleValue = Convert.ToString(gridControl.Rows[rowId].Cells[0].Value);
 					if (ruleValue.Contains("?") || ruleValue.Contains("*"))
 					{
 						return false;
