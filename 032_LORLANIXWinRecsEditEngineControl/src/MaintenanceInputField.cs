@@ -190,8 +190,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
     {
       if (MaintenanceInputValueChanged != null)
       {
-        // Passes the control's own Text, not InputText.
-        MaintenanceInputValueChanged(this.Text);
+        // Passes InputText, the selected field key.
+        MaintenanceInputValueChanged(InputText);
       }
     }
 
