@@ -175,9 +175,8 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // and the province is "5". Both conditions must hold.
             if (cCommonMethods.ParseLong(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CanHIG)) > 0 && coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "5")
             {
-                // The HIG code is given the standard date type, although the other HIG fields use
-                // alpha.
-                dictionary.Add("FKHIG", new cField("FKHIG", "Grouper: HIG Code", 0, cField.eeFieldDataType.eSTANDARD_DATE));
+                // The HIG code is given the alpha type, like the other HIG fields.
+                dictionary.Add("FKHIG", new cField("FKHIG", "Grouper: HIG Code", 0, cField.eeFieldDataType.eALPHA));
                 dictionary.Add("FKHIGWght", new cField("FKHIGWght", "Grouper: HIG Weight", 0, cField.eeFieldDataType.eALPHA));
                 dictionary.Add("FKHIGELOS", new cField("FKHIGELOS", "Grouper: HIG ELOS", 0, cField.eeFieldDataType.eALPHA));
                 dictionary.Add("FKHIGAgeCat", new cField("FKHIGAgeCat", "Grouper: HIG Age Category", 0, cField.eeFieldDataType.eALPHA));
