@@ -140,7 +140,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
 
         private void Form_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape)
+            if (e.KeyCode == Keys.Escape && !e.Handled)
                 { this.Close(); }
         }
         
@@ -187,7 +187,10 @@ namespace LORLANIX.WinRecs.EditEngineControls
             if (e.KeyCode == Keys.F1)
                 { WhenKeyF1(); }
             else if (e.KeyCode == Keys.Escape)
-                { WhenKeyEscape(); }
+            {
+                WhenKeyEscape();
+                e.Handled = true;
+            }
             else if (e.KeyCode == Keys.Up)
                 { WhenKeyUp(); }
             else if (e.KeyCode == Keys.Down)
