@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             switch (profileType)
             {
                 case eProfileType.Hospital:
-                    profileElements = GetHospitalElements(links.HospitalID);
+                    profileElements = GetHospitalElements(links?.HospitalID ?? 0);
                     break;
                 case eProfileType.User:
                     profileElements = UserElements;
@@ -135,7 +135,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         {
             if (linkID > 0)
             {
-                return GetHospitalByRecordID(linkID).HospitalElements;
+                return GetHospitalByRecordID(linkID)?.HospitalElements;
             }
             else if (Hospitals.Count > 0)
             {
