@@ -13,8 +13,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
         public static long Execute(string userName)
         {
-            if (userName.ToUpper().Trim() == "LORLANIXCODER") return 1;
-
             return FetchUserID(userName);
         }
 
