@@ -103,7 +103,7 @@ namespace LORLANIX.Winrecs.LaunchReport
             if (folderName.Length > 0)
                 saveFileDialog1.FileName = folderName;
 
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
 
             // out file name
             string fname = saveFileDialog1.FileName;
