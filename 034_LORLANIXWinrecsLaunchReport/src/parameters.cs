@@ -207,12 +207,18 @@ namespace LORLANIX.Winrecs.LaunchReport
                     this.DataSetPrinters.Tables.Add(table);
                 }
 
+                success = true;
+
             }
             catch (System.Xml.XmlException ex)
             {
 
-                // Only XML parse errors are caught here. They are shown to the user, and the
+                // XML parse errors and file open errors are caught here. They are shown to the user, and the
                 // method then returns normally.
+                MessageBox.Show(ex.Message, "Fail to open and parsing the parameter file", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (System.IO.IOException ex)
+            {
                 MessageBox.Show(ex.Message, "Fail to open and parsing the parameter file", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
