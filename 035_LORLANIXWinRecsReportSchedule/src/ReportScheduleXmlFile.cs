@@ -130,6 +130,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
 			catch (Exception ex)
 			{
 				MessageBox.Show("Fail loading schedule setting file.\n\rError: " + ex.Message);
+				Servers = null;
 			}
 		}
 
@@ -165,6 +166,11 @@ namespace LORLANIX.WinRecs.ReportSchedule
 		public void Merge(ReportScheduleXmlFile other)
 		{
 			this.CheckIsInitialized();
+
+			if (!this.IsInitialized || !other.IsInitialized)
+			{
+				return;
+			}
 
 			// The default template holds only the SQL_SERVER_NAME placeholder, so when it is
 			// present everything is cleared and the merged servers replace it rather than sit
