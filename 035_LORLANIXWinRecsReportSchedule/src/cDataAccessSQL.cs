@@ -211,7 +211,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
 				{
 					// Rollback comes before the retry so the recursive call starts a fresh
 					// transaction on a new connection.
-					trans.Rollback();
+					if (trans.Connection != null) trans.Rollback();
 
 					if ((err.Number == 1205) && (this.DeadlockCount < DEAD_LOCK_ATTEMPTS))
 					{
