@@ -72,11 +72,15 @@ namespace Xceed.DockingWindows.Layout
 
                 groupArea = layoutable.Area as GroupArea;
                 groupAreaResults = layoutable.Results as GroupAreaResults;
-                // groupAreaResults is used on this path even when it is null, so this branch only
-                // completes when the results object exists and either the core call failed or the
-                // area is not a GroupArea.
+                // Without a results object the core call's result is returned as is; otherwise this
+                // branch completes when either the core call failed or the area is not a GroupArea.
                 if ((!result) || (groupArea == null) || (groupAreaResults == null))
                 {
+                    if (groupAreaResults == null)
+                    {
+                        return result;
+                    }
+
                     groupAreaResults.ResetGroupAreaResults();
                     if (groupAreaResults.PostMinMaxResults(layoutable,
                                                            actualMinmax,
