@@ -558,8 +558,8 @@ namespace Xceed.DockingWindows.Layout
         /// <summary>
         /// Gives out leftover space one step at a time: children are sorted by how much they lack,
         /// and each moves to its next step up or down in the direction of the space. With
-        /// distributeAllSpace set, the passes repeat until the sign check breaks. Returns what
-        /// could not be placed.
+        /// distributeAllSpace set, the passes repeat until the sign check breaks or a pass places
+        /// nothing. Returns what could not be placed.
         /// </summary>
         protected override double LayoutDistributeRemainingSpace(LayoutableCollection layoutables, double space, bool distributeAllSpace)
         {
@@ -591,6 +591,7 @@ namespace Xceed.DockingWindows.Layout
                 }
 
                 // Assigned remaining space
+                double passStartAdjustments = adjustments;
                 for (index = 0; index < count; ++index)
                 {
                     layoutable = layoutables[index];
@@ -671,6 +672,12 @@ namespace Xceed.DockingWindows.Layout
 
                         layoutableResults.Bounds.Width = (float)totalSize;
                     }
+                }
+
+                // A pass that places nothing cannot be followed by one that does.
+                if (adjustments == passStartAdjustments)
+                {
+                    distributeAllSpace = false;
                 }
             }
             // Toggle space direction.
