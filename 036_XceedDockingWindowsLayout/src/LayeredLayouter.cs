@@ -24,6 +24,7 @@ namespace Xceed.DockingWindows.Layout
 
             // In a LayeredGroup, all the objects are overlaped to fill the whole physical space.
             MinMax temporaryMinMax = new MinMax( 0, 0, 0, 0, 0, 0 );
+            bool isFirstUnion = true;
             foreach( ILayoutable current in visibles )
             {
                 Area currentArea = current.Area;
@@ -59,7 +60,15 @@ namespace Xceed.DockingWindows.Layout
 
                 if( mayhaveConstraints == true )
                 {
-                    MinMaxUnion( temporaryMinMax, layoutableMinMax );
+                    if( isFirstUnion )
+                    {
+                        temporaryMinMax.CopyFrom( layoutableMinMax );
+                        isFirstUnion = false;
+                    }
+                    else
+                    {
+                        MinMaxUnion( temporaryMinMax, layoutableMinMax );
+                    }
                 }
             }
 
