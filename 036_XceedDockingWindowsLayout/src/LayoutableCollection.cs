@@ -303,6 +303,7 @@ public class RepeatedSequence : IEnumerable
   {
    m_sequence = sequence;
    m_enumerator = m_sequence.List.GetEnumerator ();
+   m_repetition = m_sequence.NumRepetitions;
   }
   public void Reset()
   {
