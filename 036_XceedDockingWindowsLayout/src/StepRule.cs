@@ -81,7 +81,8 @@ namespace Xceed.DockingWindows.Layout
             // Alignment always uses m_from, even when the bounds come from min and max. The double
             // % keeps the dividend's sign, so values move toward m_from. With m_from 10 and step
             // 25, 62 becomes 60 and -20 becomes -15.
-            newValue = newValue - ( newValue - m_from ) % m_step; // snap down.
+            if( m_step != 0 )
+                newValue = newValue - ( newValue - m_from ) % m_step; // snap down.
 
             // Validate against the Min/Max bounds.
             ComputeDeltas( from, to, ref newValue, out negativeDelta, out positiveDelta );
@@ -198,7 +199,7 @@ namespace Xceed.DockingWindows.Layout
                 {
                     double mod;
                     mod = ( value - m_from ) % m_step;
-                    if( mod != 0 )
+                    if( ( mod != 0 ) && ( m_step != 0 ) )
                     {
                         value -= mod;
                         value += m_step; // snap up.
