@@ -22,9 +22,12 @@ namespace Xceed.DockingWindows.Layout
 
     public StepRuleCollection( params float[] items )
     {
-      // These floats go straight into the inner list without passing through Add, so they are
-      // neither sorted nor StepRule instances; a later Snap cast to StepRule would throw on them.
-      InnerList.AddRange( items );
+      // Each float becomes a StepRule added through Add, so the list stays sorted and holds only
+      // StepRule instances.
+      foreach( float item in items )
+      {
+        Add( new StepRule( item ) );
+      }
     }
 
     public StepRuleCollection( float from, float to, float step )
@@ -104,9 +107,9 @@ namespace Xceed.DockingWindows.Layout
         }
         else if( internalValue > to )
         {
-          // The value is above this rule's To, and the scan runs downward, so no earlier rule can
-          // hold it; setting i to -1 ends the loop and forces the plain min/max clamp.
-          i = -1;
+          // The value is above this rule's To, but an earlier rule with a lower From may still
+          // hold it, so the scan goes on.
+          continue;
         }
       }
 
@@ -173,7 +176,7 @@ namespace Xceed.DockingWindows.Layout
         }
         else if( internalValue > to )
         {
-          i = -1;
+          continue;
         }
       }
 
@@ -222,7 +225,7 @@ namespace Xceed.DockingWindows.Layout
         }
         else if( internalValue > to )
         {
-          i = -1;
+          continue;
         }
       }
 
@@ -274,13 +277,15 @@ namespace Xceed.DockingWindows.Layout
           ( index >= 0 ) && ( item.CompareTo( this.InnerList[ index ] ) < 0 );
           index-- ) ;
 
+        index++;
+
         if( index < 0 )
         {
           index = 0;
         }
 
-        // Inserting at index puts the new item before an element that does not compare higher than
-        // it, so an equal or lower element ends up after it. Returns that index, or -1 for null.
+        // Inserting at index puts the new item after an element that does not compare higher than
+        // it, so an equal or lower element ends up before it. Returns that index, or -1 for null.
         this.InnerList.Insert( index, (object)item );
       }
       else
