@@ -633,6 +633,8 @@ namespace Xceed.DockingWindows.Layout
 
       do
       {
+        double passStartSpace = remainingSpace;
+
         if( space < 0 )
         {
           InsertionSort.Sort( layoutables, GroupLayouter.RemainderDeltaAscendingOrder );
@@ -714,6 +716,10 @@ namespace Xceed.DockingWindows.Layout
             results.Bounds.Height = (float)autoSize;
           }
         }
+
+        // A pass that places nothing cannot be followed by one that does.
+        if( remainingSpace == passStartSpace )
+          distributeAllSpace = false;
       }
       while( distributeAllSpace );
 
