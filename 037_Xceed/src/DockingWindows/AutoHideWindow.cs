@@ -234,7 +234,7 @@ namespace Xceed.DockingWindows
 			{
 				case AutoHidePosition.Left:
 				case AutoHidePosition.Right:
-					return new Size(toolWindowSize.Width + 4, this.Height + CaptionHeight);
+					return new Size(toolWindowSize.Width + 4, this.Height);
 				case AutoHidePosition.Top:
 				case AutoHidePosition.Bottom:
 					return new Size(this.Width, toolWindowSize.Height + 4 + CaptionHeight);
@@ -476,6 +476,9 @@ namespace Xceed.DockingWindows
 
 			base.SetVisibleCore(value);
 
+			foreach (ToolWindow candidate in suspendedToolWindows)
+				candidate.ResumeSizeChanged();
+			suspendedToolWindows.Clear();
 
 			if (value == false)
 				SetPseudoVisible(true);
