@@ -414,9 +414,9 @@ namespace Xceed.DockingWindows
 
 		private Color m_inactiveBackColor = SystemColors.InactiveCaption;
 		/// <summary>
-		/// By default the inactive foreground matches the inactive background.
+		/// By default the inactive foreground is the system inactive caption text colour.
 		/// </summary>
-		private Color m_inactiveForeColor = SystemColors.InactiveCaption;
+		private Color m_inactiveForeColor = SystemColors.InactiveCaptionText;
 		private Color m_borderColor = SystemColors.ActiveCaption;
 		private Color m_inactiveBorderColor = SystemColors.ControlDark;
 	}
