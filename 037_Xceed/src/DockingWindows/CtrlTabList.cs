@@ -159,7 +159,7 @@ namespace Xceed.DockingWindows
         return;
       }
 
-      if( index > m_topIndex + m_visibleItemCount - 1 )
+      if( m_visibleItemCount > 0 && index > m_topIndex + m_visibleItemCount - 1 )
       {
         m_topIndex = index - m_visibleItemCount + 1;
         this.Layout();
