@@ -525,7 +525,7 @@ namespace Xceed.DockingWindows
       }
       else
       {
-        target = DockLayoutManager.GetControlFromPoint( m_draggedWindow.Handle, mousePos,
+        target = ( m_mainDockManager.ClientHost == null ) ? null : DockLayoutManager.GetControlFromPoint( m_draggedWindow.Handle, mousePos,
                               m_mainDockManager.ClientHost.GetType() );
 
         if( ( position != DockPosition.Group ) && ( m_mainDockManager != null ) && ( m_mainDockManager.ClientHost == target ) )
@@ -650,7 +650,7 @@ namespace Xceed.DockingWindows
         // Without a tab group under the cursor, the client host is tested instead. Inner hints are
         // shown only over a tab group or an MdiClient.
         if( targetTabGroup == null )
-          target = DockLayoutManager.GetControlFromPoint( m_draggedWindow.Handle, mousePos,
+          target = ( m_mainDockManager.ClientHost == null ) ? null : DockLayoutManager.GetControlFromPoint( m_draggedWindow.Handle, mousePos,
                             m_mainDockManager.ClientHost.GetType() );
 
         if( ( targetTabGroup != null ) || ( target is System.Windows.Forms.MdiClient ) )
