@@ -36,7 +36,11 @@ namespace Xceed.DockingWindows
       {
         if( value != m_control )
         {
+          if( m_control != null )
+            m_control.VisibleChanged -= new EventHandler( this.VisibleChangedHandler );
           m_control = value;
+          if( m_control != null )
+            m_control.VisibleChanged += new EventHandler( this.VisibleChangedHandler );
         }
       }
     }
