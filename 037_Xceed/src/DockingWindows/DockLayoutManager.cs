@@ -2792,6 +2792,20 @@ namespace Xceed.DockingWindows
 			this.RemoveDockedWindow(dockedWindow, true);
 		}
 
+		private void ForgetDockedEntries(DockLayoutable layoutable)
+		{
+			this.m_htDockedPositions.Remove(layoutable);
+			this.m_htDockedGroups.Remove(layoutable);
+			foreach (object obj in this.m_htDockedGroups.Values)
+			{
+				ArrayList arrayList = obj as ArrayList;
+				if (arrayList != null)
+				{
+					arrayList.Remove(layoutable);
+				}
+			}
+		}
+
 		private DockLayoutContext RemoveDockedWindow(DockedWindow dockedWindow, bool applyLayout)
 		{
 			if (dockedWindow == null)
@@ -2812,6 +2826,7 @@ namespace Xceed.DockingWindows
 				{
 					throw new DockingWindowsInternalException("The layout being removed is not part of a group.");
 				}
+				this.ForgetDockedEntries(dockLayoutDockedWindow);
 				this.UnregisterDockLayoutControl(dockLayoutDockedWindow);
 				this.m_rootLayout = null;
 				return this.UpdateLayout(applyLayout);
@@ -2824,6 +2839,7 @@ namespace Xceed.DockingWindows
 					this.RemoveSplitters();
 				}
 				dockLayoutGroup.Children.Remove(dockLayoutDockedWindow);
+				this.ForgetDockedEntries(dockLayoutDockedWindow);
 				this.UnregisterDockLayoutControl(dockLayoutDockedWindow);
 				dockLayoutDockedWindow = null;
 				// A group left with one child is dissolved. That child moves up into the parent
