@@ -322,7 +322,8 @@ namespace Xceed.DockingWindows
 			Size size = new Size( width, height );
 			if( size.IsEmpty )
 			{
-				m_lastKnownGoodSize = this.Size;
+				if( !this.Size.IsEmpty )
+					m_lastKnownGoodSize = this.Size;
 			}
 			else
 			{
