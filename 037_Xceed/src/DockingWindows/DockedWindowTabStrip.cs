@@ -229,7 +229,7 @@ namespace Xceed.DockingWindows
           }
           else
           {
-            m_dragManager.BeginDrag( mousePos, toolWindow );
+            m_dragManager.BeginDrag( this.PointToScreen( mousePos ), toolWindow );
           }
         }
           break;
