@@ -47,7 +47,10 @@ namespace Xceed.DockingWindows.DragHelper
 
       Graphics g = e.Graphics;
       // Fills only this.Region; with no region set the form draws no pattern.
-      g.FillRegion( m_backgroundBrush, this.Region );
+      if( this.Region != null )
+      {
+        g.FillRegion( m_backgroundBrush, this.Region );
+      }
     }
 
     private static TextureBrush CreateWindowMoveFrameBrush()
