@@ -755,6 +755,12 @@ namespace Xceed.DockingWindows
 						return;
 					}
 
+					if( m_mouseDownPosition != Point.Empty )
+					{
+						m_mouseDownPosition = Point.Empty;
+						this.Capture = false;
+					}
+
 					break;
 				}
 			}
