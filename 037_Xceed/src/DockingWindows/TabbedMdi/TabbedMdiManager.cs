@@ -1238,7 +1238,8 @@ namespace Xceed.DockingWindows.TabbedMdi
 				{
 					if( this.SelectedTabGroup == null )
 						this.SelectedTabGroup = this.TabGroups[ 0 ];
-					this.SelectedTabGroup.MdiForms.Add( form );
+					if( this.GetTabGroup( form ) == null )
+						this.SelectedTabGroup.MdiForms.Add( form );
 				}
 			}
 		}
