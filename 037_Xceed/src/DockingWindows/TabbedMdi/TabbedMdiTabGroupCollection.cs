@@ -86,7 +86,7 @@ namespace Xceed.DockingWindows.TabbedMdi
 		/// </summary>
 		protected override void ClearItems()
 		{
-			while( this.Count > 0 )
+			for( int attempts = this.Count; attempts > 0 && this.Count > 0; attempts-- )
 			{
 				this.RemoveAt( 0 );
 			}
