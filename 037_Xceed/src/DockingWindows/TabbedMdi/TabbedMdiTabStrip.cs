@@ -501,9 +501,8 @@ namespace Xceed.DockingWindows.TabbedMdi
 						if( iterateGroup.TabStrip.Bounds.Contains( mousePoint ) )
 						{
 							m_autoInsertGroup = iterateGroup;
-							// Only Y is taken relative to the target strip; X is left in parent
-							// space.
-							Point pointInTabStrip = new Point( mousePoint.X, mousePoint.Y - iterateGroup.TabStrip.Location.Y );
+							// Both X and Y are taken relative to the target strip.
+							Point pointInTabStrip = new Point( mousePoint.X - iterateGroup.TabStrip.Location.X, mousePoint.Y - iterateGroup.TabStrip.Location.Y );
 							this.m_autoInsertGroupIndex = iterateGroup.TabStrip.Tabs.IndexOf( iterateGroup.TabStrip.GetTabAtPoint( pointInTabStrip ) );
 
 							rcFrame = GetFrameRectGroupInsert( iterateGroup );
