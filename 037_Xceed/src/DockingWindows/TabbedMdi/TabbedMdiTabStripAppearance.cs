@@ -191,9 +191,8 @@ namespace Xceed.DockingWindows.TabbedMdi
 		{
 			get
 			{
-				// The getter falls back to false, but DefaultValueAttribute on ShowDragHints
-				// declares true.
-				return false;
+				// This must stay in sync with DefaultValueAttribute( true ) on ShowDragHints.
+				return true;
 			}
 		}
 
