@@ -642,9 +642,9 @@ namespace Xceed.DockingWindows
         {
           m_mdiChildWindow.Activate();
         }
-        // Expand is called when the state is AutoHide. This assumes an auto-hide window exists for
-        // that state.
-        if( this.State == ToolWindowState.AutoHide )
+        // Expand is called when the state is AutoHide and an auto-hide window exists for that
+        // state.
+        if( ( this.State == ToolWindowState.AutoHide ) && ( m_autoHideWindow != null ) )
         {
           m_autoHideWindow.Expand();
         }
