@@ -89,12 +89,13 @@ namespace Xceed.Utils.Drawing
             _fontCollection.AddMemoryFont( fontMemPointer, fontSize );
           }
         }
-        finally
+        catch
         {
-          // Note: PrivateFontCollection.AddMemoryFont makes its own copy to store,
-          // so we need to free font file buffer after we add it to the collection.
+          // Note: PrivateFontCollection.AddMemoryFont keeps using the buffer it is given,
+          // so the font file buffer is only freed when it could not be added to the collection.
 
           Marshal.FreeHGlobal( fontMemPointer );
+          throw;
         }
       }
     }
