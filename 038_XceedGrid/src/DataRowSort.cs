@@ -645,7 +645,7 @@ namespace Xceed.Grid
       int y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( x == 0 && y == 0 )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
         {
@@ -1052,6 +1052,7 @@ namespace Xceed.Grid
 
         if( ( value == null ) || ( value == DBNull.Value ) )
         {
+          m_values[ i ] = TimeSpan.MinValue;
           m_valuesIsNull[ i ] = ValueNull;
         }
         else
