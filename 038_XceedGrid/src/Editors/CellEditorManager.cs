@@ -1020,9 +1020,8 @@ namespace Xceed.Grid.Editors
       System.Delegate handler = this.GetEventHandler( ValidatingEditorEventKey );
       if( handler != null )
       {
-        // Handlers start from valid = true, not from the core result, so subscribing to Validating
-        // replaces the built-in validation outcome.
-        ValidatingEditorEventArgs e = new ValidatingEditorEventArgs( control, cell, true );
+        // Handlers start from the core result and have the final say on the validation outcome.
+        ValidatingEditorEventArgs e = new ValidatingEditorEventArgs( control, cell, valid );
         this.RaiseEvent( handler, e );
         valid = e.Valid;
       }
