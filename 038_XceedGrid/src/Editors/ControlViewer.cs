@@ -184,7 +184,7 @@ namespace Xceed.Grid.Editors
 				// Apply style
 				this.ApplyCellStyle( cell );
 				// Paint the control (dissect the nested structure).
-				this.PaintControl( m_control, m_onPaintMethod, m_userPaint, e.Graphics, Point.Empty );
+				this.PaintControl( m_control, m_onPaintMethod, m_userPaint, e.Graphics, e.DisplayRectangle.Location );
 
 				return true;
 			}
