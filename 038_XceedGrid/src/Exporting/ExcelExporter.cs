@@ -1101,6 +1101,7 @@ namespace Xceed.Grid.Exporting
         m_spreadsheetColumnWidths = null;
         m_graphics.Dispose();
         m_graphics = null;
+        m_rowStarted = false;
         m_exportInProgress = false;
       }
     }
@@ -1827,9 +1828,9 @@ namespace Xceed.Grid.Exporting
       }
 
       Color lineColor = this.GridLineColor;
-      // An empty grid-line color means no Borders at all; this is the default value of
+      // An empty or transparent grid-line color means no Borders at all; empty is the default value of
       // GridLineColor.
-      if( !lineColor.IsEmpty )
+      if( !lineColor.IsEmpty && ( GetSpreadsheetColor( lineColor ) != String.Empty ) )
       {
         this.WriteStyleBorders( lineColor );
       }
@@ -1911,11 +1912,11 @@ namespace Xceed.Grid.Exporting
         return( String.Empty );
       }
 
-      // Known colors are written by name; any other color is written as an HTML hex string, with
-      // no alpha.
+      // Known colors are written from their RGB values; any other color is written as an HTML hex
+      // string, with no alpha.
       if( color.IsKnownColor )
       {
-        return( color.Name );
+        return( String.Format( CultureInfo.InvariantCulture, "#{0:X2}{1:X2}{2:X2}", color.R, color.G, color.B ) );
       }
 
       return( ColorTranslator.ToHtml( color ) );
