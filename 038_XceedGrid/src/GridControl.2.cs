@@ -370,7 +370,7 @@ namespace Xceed.Grid
 
     public void ResetTitle()
     {
-      this.m_rootGrid.ResetAllowCellNavigation();
+      this.m_rootGrid.ResetTitle();
     }
 
     private bool ShouldSerializeTitle()
