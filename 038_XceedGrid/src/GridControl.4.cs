@@ -689,7 +689,8 @@ namespace Xceed.Grid
               {
                 // We don't want to repeat the current row, so we'll move to the
                 // previous Row after the last offset row.
-                Row rowOffsetedByRow = ( row == null ) ? null : row.GetPreviousRow( RowState.Paintable, ref nRowCount );
+                int previousRowCount = nRowCount;
+                Row rowOffsetedByRow = ( row == null ) ? null : row.GetPreviousRow( RowState.Paintable, ref previousRowCount );
                 if( rowOffsetedByRow != null )
                 {
                   // We need to decrement the nRowCount by 1 because we moved
@@ -1415,9 +1416,11 @@ namespace Xceed.Grid
         nextCell = this.GetCurrentableCell( nextColumn, currentRow, false );
         if( nextCell == currentCell && currentCell.ParentColumn.Fixed )
         {
-
-          nextColumn = currentGrid.Columns.GetScrollingColumnFromPaintIndex( paintableScrollingColsCount - 1 );
-          nextCell = this.GetCurrentableCell( nextColumn, currentRow, false );
+          if( paintableScrollingColsCount > 0 )
+          {
+            nextColumn = currentGrid.Columns.GetScrollingColumnFromPaintIndex( paintableScrollingColsCount - 1 );
+            nextCell = this.GetCurrentableCell( nextColumn, currentRow, false );
+          }
           if( nextCell == null )
             nextCell = currentCell;
         }
