@@ -105,8 +105,9 @@ namespace Xceed.Grid
 
         // Reaching ToPage ends the job even if rows remain; without this the spooler would request
         // one more, empty page.
-        if( ( PrinterSettings.PrintRange == PrintRange.SomePages )
+        if( ( ( PrinterSettings.PrintRange == PrintRange.SomePages )
           && ( m_currentPageNumber == PrinterSettings.ToPage ) )
+          || ( PrinterSettings.PrintRange == PrintRange.CurrentPage ) )
         {
           e.HasMorePages = false;
         }
