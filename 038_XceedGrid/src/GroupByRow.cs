@@ -1450,6 +1450,7 @@ namespace Xceed.Grid
     private Bitmap m_dragBitmap = null;
     private Xceed.Grid.VisualGridElement m_dragSource = null;
     private Xceed.Grid.VisualGridElement m_dragTarget = null;
+    private DetailGrid m_synchronizedTemplatesGrid = null;
 
     private enum GroupByRowState : byte
     {
@@ -1929,12 +1930,12 @@ namespace Xceed.Grid
     }
 
     /// <summary>
-    /// Rollback for a failed grouping change. It restores into this row's ParentGrid, which is not
-    /// necessarily the detail grid that was edited.
+    /// Rollback for a failed grouping change. It restores into the detail grid whose templates
+    /// were last synchronized.
     /// </summary>
     private void RestoreGroupTemplates( Group[ ] oldTemplate )
     {
-      DetailGrid grid = this.ParentGrid;
+      DetailGrid grid = m_synchronizedTemplatesGrid;
 
       if( grid != null )
       {
@@ -1958,6 +1959,7 @@ namespace Xceed.Grid
     private void SynchronizeGroupTemplates( DetailGrid detailGrid, out Group[ ] oldTemplate )
     {
       oldTemplate = null;
+      m_synchronizedTemplatesGrid = detailGrid;
 
       if( detailGrid != null )
       {
