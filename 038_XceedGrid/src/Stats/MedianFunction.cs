@@ -123,9 +123,9 @@ namespace Xceed.Grid.Stats
         }
       }
 
-      // An odd count returns the stored middle value in the accumulation type, not converted to
-      // the result type.
-      return m_values[ m_count / 2 ];
+      // An odd count returns the stored middle value converted to the result type.
+      return Xceed.Utils.XceedConvert.ChangeType( m_values[ m_count / 2 ],
+        this.RealResultDataType, this.FormatProvider );
     }
 
     public override object GetPreciseResult()
