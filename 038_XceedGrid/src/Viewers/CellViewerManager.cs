@@ -973,10 +973,10 @@ namespace Xceed.Grid.Viewers
         this.SetControlValue( cell );
 
         Size size = e.DisplayRectangle.Size;
-        Rectangle controlBounds = new Rectangle( 0, 0, size.Width, size.Height );
+        Rectangle controlBounds = new Rectangle( e.DisplayRectangle.Location, size );
         Rectangle cellDisplayBounds = controlBounds;
 
-        // Bounds start as the whole display rectangle at the origin (0, 0). A handler may change
+        // Bounds start as the whole display rectangle at its location. A handler may change
         // both size and location, and the location is later used as the drawing offset for the
         // snapshot.
         this.CalculateControlBounds( cell, ref controlBounds );
