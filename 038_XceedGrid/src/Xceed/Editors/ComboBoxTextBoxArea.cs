@@ -522,8 +522,14 @@ namespace Xceed.Editors
     {
       WinComboBox parent = this.ParentWinTextBox;
 
-      // Every raw-text change resets the combo's selection to the exact match, or to -1 when none
-      // matches.
+      if( parent == null )
+      {
+        base.OnRawTextChanged( e );
+        return;
+      }
+
+      // Every raw-text change while hosted resets the combo's selection to the exact match, or to
+      // -1 when none matches.
       int foundIndex = parent.Find( base.FormatToEditText( base.RawText ),
         WinComboBox.SearchPattern.Exact, parent.CompareType );
 
