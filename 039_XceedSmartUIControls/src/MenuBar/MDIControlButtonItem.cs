@@ -100,6 +100,7 @@ namespace Xceed.SmartUI.Controls.MenuBar
     {
       switch( e.SmartPaint.UIStyle )
       {
+        case Xceed.SmartUI.UIStyle.UIStyle.WindowsXP:
         case Xceed.SmartUI.UIStyle.UIStyle.Office2007Blend:
         case Xceed.SmartUI.UIStyle.UIStyle.Office2007R2Blend:
         {
