@@ -49,6 +49,9 @@ namespace Xceed.SmartUI.Controls.MenuBar
 
       foreach( SmartItem item in this.VisibleSmartItems )
       {
+        if( item is MDIControlButtonItem )
+          continue;
+
         Size idealSize = item.IdealSize;
 
         // The first item of a row is never wrapped, even when it is wider than the container.
