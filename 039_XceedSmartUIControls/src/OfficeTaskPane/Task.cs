@@ -72,7 +72,7 @@ namespace Xceed.SmartUI.Controls.OfficeTaskPane
 
         public override SmartItemSection HitTest( Point point )
         {
-            if( ! this.DesignMode && ! this.HasImage && ( point.X < this.ImageSize.Width + 2 ) )
+            if( ! this.DesignMode && this.HasImage && ( point.X < this.ImageSize.Width + 2 ) )
                 return SmartItemSection.Image;
 			
 			return SmartItemSection.Item;
