@@ -107,7 +107,7 @@ namespace Xceed.SmartUI.Controls.OptionList
     [Browsable( true )]
     [Localizable( false )]
     [MergableProperty( true )]
-    [DefaultValue( false )]
+    [DefaultValue( true )]
     [Category( "Behavior" )]
     [Description( "Indicates if the node is part of a group." )]
     public bool Grouped
