@@ -186,7 +186,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
             // vertically. CalculateSize uses the same +7, so the item is always tall enough for
             // it.
             int computeTextBoxHeight = this.VirtualTextBox.PreferredHeight + 7;
-            System.Drawing.Rectangle textBoxBounds = new System.Drawing.Rectangle( e.Bounds.Width - cumputeTextBoxWidth, ( e.Bounds.Height - computeTextBoxHeight ) / 2, cumputeTextBoxWidth, computeTextBoxHeight );
+            System.Drawing.Rectangle textBoxBounds = new System.Drawing.Rectangle( e.Bounds.X + e.Bounds.Width - cumputeTextBoxWidth, e.Bounds.Y + ( e.Bounds.Height - computeTextBoxHeight ) / 2, cumputeTextBoxWidth, computeTextBoxHeight );
 
             // The fill area starts 2 pixels inside the frame.
             System.Drawing.Rectangle innerTextBoxBounds = new System.Drawing.Rectangle( textBoxBounds.Left + 2, textBoxBounds.Top + 2, textBoxBounds.Width - 4, textBoxBounds.Height - 4 );
