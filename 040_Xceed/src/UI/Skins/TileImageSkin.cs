@@ -178,12 +178,12 @@ namespace Xceed.UI.Skins
       }
 
       Graphics gSkin = Graphics.FromImage( resultBitmap );
-      // dx and dy adjust the destinations when the two strips differ in size. Example: left margin
-      // 3, right margin 5 gives dx = 2.
+      // dx and dy adjust the bottom or right destination when the two strips differ in size.
+      // Example: left margin 3, right margin 5 gives dx = 2.
       int dx = bottomOrRightRectangle.Width - swapRectangle.Width;
       int dy = bottomOrRightRectangle.Height - swapRectangle.Height;
       Rectangle destBottomOrRight = new Rectangle( bottomOrRightRectangle.X + dx, bottomOrRightRectangle.Y + dy, swapRectangle.Width, swapRectangle.Height );
-      Rectangle destSwap = new Rectangle( swapRectangle.X + dx, swapRectangle.Y + dy, bottomOrRightRectangle.Width, bottomOrRightRectangle.Height );
+      Rectangle destSwap = new Rectangle( swapRectangle.X, swapRectangle.Y, bottomOrRightRectangle.Width, bottomOrRightRectangle.Height );
 
       // The whole skin is drawn first so everything outside the two swapped strips stays as it
       // was.
