@@ -780,7 +780,7 @@ namespace Xceed.UI
 
 			// Maps the pixel offset linearly onto the value range. Example: range 0..90, travel 58
 			// and offset 29 give 90 * 29 / 58 = 45. Integer division truncates.
-			position = ( actualScrollRange != 0 ) ? ( ( ( maximum - minimum ) * thumbPosition ) / actualScrollRange ) : minimum;
+			position = ( actualScrollRange != 0 ) ? ( minimum + ( ( ( maximum - minimum ) * thumbPosition ) / actualScrollRange ) ) : minimum;
 		}
 		   
 		/// <summary>
@@ -1058,7 +1058,7 @@ namespace Xceed.UI
 			}
 			else
 			{
-				position = ( actualScrollRange != 0 ) ? ( ( ( maximum - minimum ) * thumbPosition ) / actualScrollRange ) : minimum;
+				position = ( actualScrollRange != 0 ) ? ( minimum + ( ( ( maximum - minimum ) * thumbPosition ) / actualScrollRange ) ) : minimum;
 			}
 		}
 
@@ -1080,7 +1080,7 @@ namespace Xceed.UI
 			// Mirrors the value. Example: maximum 90 and position 30 become 60, so the thumb is
 			// drawn toward the right edge.
 			if( rightToLeft == true )
-				position = maximum - position;
+				position = maximum + minimum - position;
 
 			// Start by setting everything to empty (keep in mind that only thumb size will remain empty if insufficient space)
 			leftButtonRectangle = Rectangle.Empty;
