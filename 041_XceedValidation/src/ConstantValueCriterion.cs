@@ -279,6 +279,10 @@ namespace Xceed.Validation
                                     valid = Int64.Parse( valueToValidate ) == ( System.Int32 )constant;
                                 else if( constantTypeInt64 == typeof( System.Int64 ) )
                                     valid = Int64.Parse( valueToValidate ) == ( System.Int64 )constant;
+                                else if( constantTypeInt64 == typeof( System.Single ) )
+                                    valid = Int64.Parse( valueToValidate ) == ( System.Single )constant;
+                                else if( constantTypeInt64 == typeof( System.Double ) )
+                                    valid = Int64.Parse( valueToValidate ) == ( System.Double )constant;
                                 break;
 
                             case ValidationDataType.Date:
@@ -349,6 +353,10 @@ namespace Xceed.Validation
                                     valid = !( Int64.Parse( valueToValidate ) == ( System.Int32 )constant );
                                 else if( constantTypeInt64 == typeof( System.Int64 ) )
                                     valid = !( Int64.Parse( valueToValidate ) == ( System.Int64 )constant );
+                                else if( constantTypeInt64 == typeof( System.Single ) )
+                                    valid = !( Int64.Parse( valueToValidate ) == ( System.Single )constant );
+                                else if( constantTypeInt64 == typeof( System.Double ) )
+                                    valid = !( Int64.Parse( valueToValidate ) == ( System.Double )constant );
                                 break;
 
                             case ValidationDataType.Date:
@@ -415,6 +423,10 @@ namespace Xceed.Validation
                                     valid = Int64.Parse( valueToValidate ) < ( System.Int32 )constant;
                                 else if( constantTypeInt64 == typeof( System.Int64 ) )
                                     valid = Int64.Parse( valueToValidate ) < ( System.Int64 )constant;
+                                else if( constantTypeInt64 == typeof( System.Single ) )
+                                    valid = Int64.Parse( valueToValidate ) < ( System.Single )constant;
+                                else if( constantTypeInt64 == typeof( System.Double ) )
+                                    valid = Int64.Parse( valueToValidate ) < ( System.Double )constant;
                                 break;
 
                             case ValidationDataType.Date:
@@ -480,6 +492,10 @@ namespace Xceed.Validation
                                     valid = Int64.Parse( valueToValidate ) > ( System.Int32 )constant;
                                 else if( constantTypeInt64 == typeof( System.Int64 ) )
                                     valid = Int64.Parse( valueToValidate ) > ( System.Int64 )constant;
+                                else if( constantTypeInt64 == typeof( System.Single ) )
+                                    valid = Int64.Parse( valueToValidate ) > ( System.Single )constant;
+                                else if( constantTypeInt64 == typeof( System.Double ) )
+                                    valid = Int64.Parse( valueToValidate ) > ( System.Double )constant;
                                 break;
 
                             case ValidationDataType.Date:
@@ -545,6 +561,10 @@ namespace Xceed.Validation
                                     valid = Int64.Parse( valueToValidate ) <= ( System.Int32 )constant;
                                 else if( constantTypeInt64 == typeof( System.Int64 ) )
                                     valid = Int64.Parse( valueToValidate ) <= ( System.Int64 )constant;
+                                else if( constantTypeInt64 == typeof( System.Single ) )
+                                    valid = Int64.Parse( valueToValidate ) <= ( System.Single )constant;
+                                else if( constantTypeInt64 == typeof( System.Double ) )
+                                    valid = Int64.Parse( valueToValidate ) <= ( System.Double )constant;
                                 break;
 
                             case ValidationDataType.Date:
@@ -610,6 +630,10 @@ namespace Xceed.Validation
                                     valid = Int64.Parse( valueToValidate ) >= ( System.Int32 )constant;
                                 else if( constantTypeInt64 == typeof( System.Int64 ) )
                                     valid = Int64.Parse( valueToValidate ) >= ( System.Int64 )constant;
+                                else if( constantTypeInt64 == typeof( System.Single ) )
+                                    valid = Int64.Parse( valueToValidate ) >= ( System.Single )constant;
+                                else if( constantTypeInt64 == typeof( System.Double ) )
+                                    valid = Int64.Parse( valueToValidate ) >= ( System.Double )constant;
                                 break;
 
                             case ValidationDataType.Date:
