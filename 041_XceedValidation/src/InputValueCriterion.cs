@@ -217,9 +217,9 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								// String.CompareTo is culture-aware, and this relies on it
-								// returning exactly -1 or 1.
-								l_verify = ( valueToValidate.CompareTo( l_controlText ) == -1 );
+								// String.CompareTo is culture-aware, and only the sign of
+								// its result is used.
+								l_verify = ( valueToValidate.CompareTo( l_controlText ) < 0 );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) < int.Parse( l_controlText ) );
@@ -244,7 +244,7 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								l_verify = ( valueToValidate.CompareTo( l_controlText ) == 1 );
+								l_verify = ( valueToValidate.CompareTo( l_controlText ) > 0 );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) > int.Parse( l_controlText ) );
@@ -269,7 +269,7 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								l_verify = ( ( valueToValidate.CompareTo( l_controlText ) == -1 ) || ( valueToValidate.CompareTo( l_controlText ) == 0 ) );
+								l_verify = ( ( valueToValidate.CompareTo( l_controlText ) < 0 ) || ( valueToValidate.CompareTo( l_controlText ) == 0 ) );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) <= int.Parse( l_controlText ) );
@@ -294,7 +294,7 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								l_verify = ( ( valueToValidate.CompareTo( l_controlText ) == 1 ) || ( valueToValidate.CompareTo( l_controlText ) == 0 ) );
+								l_verify = ( ( valueToValidate.CompareTo( l_controlText ) > 0 ) || ( valueToValidate.CompareTo( l_controlText ) == 0 ) );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) >= int.Parse( l_controlText ) );
