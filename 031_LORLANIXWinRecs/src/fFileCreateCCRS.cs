@@ -489,7 +489,7 @@ namespace LORLANIX.WinRecs
         private bool ExecuteFile()
         {
             if (!cCheckLogInStatus.GetInstance().Execute()) { return false; }
-            if (!this.tsbFileCreate.Enabled) { return false; }
+            if (!this.tsbFileCreate.Enabled || !this.tsbBatchVerify.Enabled) { return false; }
             if (!this.LoadFileSettings(true)) { return false; }
             if (!this.ExecuteVerify(true)) { return false; }
             if (!this.ValidRecordCount()) { return false; }

@@ -369,7 +369,7 @@ namespace LORLANIX.WinRecs
             // Same busy guard as in ExecuteVerify. Both buttons stay disabled after a successful
             // create until fc_Control_FileSettingsReset or ExecuteFileNextBatch turns them back
             // on.
-            if (!tsbFileCreate.Enabled)
+            if (!tsbFileCreate.Enabled || !tsbBatchVerify.Enabled)
             {
                 return false;
             }

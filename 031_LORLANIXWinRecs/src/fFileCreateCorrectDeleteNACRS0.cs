@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
             // The steps short-circuit in this order: login, button enabled, load settings, batch
             // verify, then record count. A No to the settings checks, a Yes to reviewing messages,
             // or nothing left to submit stops here before anything is written.
-            if (!cCheckLogInStatus.GetInstance().Execute() || !this.tsbFileCreate.Enabled || (!this.LoadFileSettings(true) || !this.ExecuteVerify(true)) || !this.ValidRecordCount())
+            if (!cCheckLogInStatus.GetInstance().Execute() || !this.tsbFileCreate.Enabled || !this.tsbBatchVerify.Enabled || (!this.LoadFileSettings(true) || !this.ExecuteVerify(true)) || !this.ValidRecordCount())
                 return false;
             // Both buttons stay disabled after a successful create. Only
             // fc_Control_FileSettingsReset turns them back on.

@@ -253,7 +253,7 @@ namespace LORLANIX.WinRecs
             // The steps run left to right and stop at the first failure: login, button state,
             // settings load in create mode, verify without reload, then the record count check,
             // which reads counts set during verify.
-            if (!cCheckLogInStatus.GetInstance().Execute() || !tsbFileCreate.Enabled || !LoadFileSettings(true) || !ExecuteVerify(true) || !ValidRecordCount())
+            if (!cCheckLogInStatus.GetInstance().Execute() || !tsbFileCreate.Enabled || !tsbBatchVerify.Enabled || !LoadFileSettings(true) || !ExecuteVerify(true) || !ValidRecordCount())
             {
                 return false;
             }

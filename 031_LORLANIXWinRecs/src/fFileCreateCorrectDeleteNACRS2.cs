@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
             // The order matters here. LoadFileSettings(true) loads the batch, and
             // ExecuteVerify(true) then verifies it without reloading. ValidRecordCount reads
             // CountValid, which is only set by SetBatchValidCount during that verify.
-            if (!cCheckLogInStatus.GetInstance().Execute() || !this.tsbFileCreate.Enabled || !this.LoadFileSettings(true) || !this.ExecuteVerify(true) || !this.ValidRecordCount())
+            if (!cCheckLogInStatus.GetInstance().Execute() || !this.tsbFileCreate.Enabled || !this.tsbBatchVerify.Enabled || !this.LoadFileSettings(true) || !this.ExecuteVerify(true) || !this.ValidRecordCount())
             {
                 return false;
             }

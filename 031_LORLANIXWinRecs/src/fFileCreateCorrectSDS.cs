@@ -328,7 +328,7 @@ namespace LORLANIX.WinRecs
             if (!cCheckLogInStatus.GetInstance().Execute()) return false;
             // The create button stays disabled after a file is written. A second create is refused
             // until the settings reset handler or the next-batch prompt re-enables it.
-            if (!tsbFileCreate.Enabled) return false;
+            if (!tsbFileCreate.Enabled || !tsbBatchVerify.Enabled) return false;
             if (!LoadFileSettings(true)) return false;
             
             if (!ExecuteVerify(true)) return false;

@@ -420,7 +420,7 @@ namespace LORLANIX.WinRecs
 				return false;
 			}
 
-			if (!tsbFileCreate.Enabled)
+			if (!tsbFileCreate.Enabled || !tsbBatchVerify.Enabled)
 			{
 				return false;
 			}

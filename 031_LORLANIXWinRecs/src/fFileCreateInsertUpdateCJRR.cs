@@ -360,7 +360,7 @@ namespace LORLANIX.WinRecs
             // Order matters here. Settings are loaded before verify because verify skips loading
             // on create. The valid counts are checked after verify because BatchVerify refreshes
             // them through SetBatchValidCount.
-            if (!this.tsbFileCreate.Enabled || !this.LoadFileSettings(true) || !this.ExecuteVerify(true) || !this.ValidRecordCount()) { return false; }
+            if (!this.tsbFileCreate.Enabled || !this.tsbBatchVerify.Enabled || !this.LoadFileSettings(true) || !this.ExecuteVerify(true) || !this.ValidRecordCount()) { return false; }
 
             // Both buttons stay disabled after a successful create. Only
             // fc_Control_FileSettingsReset turns them back on, so one settings selection produces

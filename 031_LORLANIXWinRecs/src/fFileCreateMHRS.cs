@@ -411,7 +411,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private bool ExecuteFile()
         {
-            if (!cCheckLogInStatus.GetInstance().Execute() || !tsbFileCreate.Enabled || !LoadFileSettings(true)
+            if (!cCheckLogInStatus.GetInstance().Execute() || !tsbFileCreate.Enabled || !tsbBatchVerify.Enabled || !LoadFileSettings(true)
                 || !ExecuteVerify(true) || !ValidRecordCount())
             {
                 return false;

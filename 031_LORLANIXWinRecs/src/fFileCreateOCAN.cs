@@ -344,7 +344,7 @@ namespace LORLANIX.WinRecs
         private bool ExecuteFile()
         {
             if (!cCheckLogInStatus.GetInstance().Execute() ||
-                !tsbFileCreate.Enabled ||
+                !tsbFileCreate.Enabled || !tsbBatchVerify.Enabled ||
                 !LoadFileSettings(true) ||
                 !ExecuteVerify(true) ||
                 !ValidRecordCount())

@@ -297,7 +297,7 @@ namespace LORLANIX.WinRecs
             {
                 return false;
             }
-            if(!this.tsbFileCreate.Enabled)
+            if(!this.tsbFileCreate.Enabled || !this.tsbBatchVerify.Enabled)
             {
                 return false;
             }

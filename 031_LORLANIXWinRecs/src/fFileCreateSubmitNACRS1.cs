@@ -277,7 +277,7 @@ namespace LORLANIX.WinRecs
       private bool ExecuteFile()
       {
          if (cCheckLogInStatus.GetInstance().Execute() &&
-             this.tsbFileCreate.Enabled &&
+             this.tsbFileCreate.Enabled && this.tsbBatchVerify.Enabled &&
              this.LoadFileSettings(true) &&
              this.ExecuteVerify(true) &&
              this.ValidRecordCount())

@@ -388,7 +388,7 @@ namespace LORLANIX.WinRecs
             }
 
             // cannot double click the create button
-            if (!this.tsbFileCreate.Enabled)
+            if (!this.tsbFileCreate.Enabled || !this.tsbBatchVerify.Enabled)
             {
                 return false;
             }

@@ -259,7 +259,7 @@ namespace LORLANIX.WinRecs {
         /// </summary>
         private bool ExecuteFile() {
             if (!cCheckLogInStatus.GetInstance().Execute() ||
-                !this.tsbFileCreate.Enabled ||
+                !this.tsbFileCreate.Enabled || !this.tsbBatchVerify.Enabled ||
                 !LoadFileSettings(true) ||
                 !ExecuteVerify(true) ||
                 !ValidRecordCount()) {

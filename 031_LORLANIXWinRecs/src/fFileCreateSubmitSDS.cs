@@ -275,7 +275,7 @@ namespace LORLANIX.WinRecs
         private bool ExecuteFile()
         {
             if (!cCheckLogInStatus.GetInstance().Execute() ||
-                !this.tsbFileCreate.Enabled ||
+                !this.tsbFileCreate.Enabled || !this.tsbBatchVerify.Enabled ||
                 !LoadFileSettings(true) ||
                 !ExecuteVerify(true) || !ValidRecordCount())
                 return false;

@@ -333,7 +333,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private bool ExecuteFile()
         {
-            if (!cCheckLogInStatus.GetInstance().Execute() || !tsbFileCreate.Enabled
+            if (!cCheckLogInStatus.GetInstance().Execute() || !tsbFileCreate.Enabled || !tsbBatchVerify.Enabled
                 || !LoadFileSettings(true) || !ExecuteVerify(true) || !ValidRecordCount()) { return false; }
 
             // Both buttons stay disabled after a successful create. Only
