@@ -1322,9 +1322,7 @@ namespace LORLANIX.WinRecs
                     {
                         // This matches tsbFileCreate_Click, so the key and the button behave the
                         // same.
-                        ExecuteFile();                   
-
-                        ExecuteFileNextBatch();
+                        if (ExecuteFile()) ExecuteFileNextBatch();
                     
                         break;
                     }
@@ -1367,9 +1365,7 @@ namespace LORLANIX.WinRecs
         }
         private void tsbFileCreate_Click(object sender, EventArgs e)
         {
-            ExecuteFile();
-
-            ExecuteFileNextBatch();
+            if (ExecuteFile()) ExecuteFileNextBatch();
         }
         private void tsbBatchReport_Click(object sender, EventArgs e)
         {

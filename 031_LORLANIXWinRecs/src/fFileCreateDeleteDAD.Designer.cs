@@ -859,8 +859,7 @@ namespace LORLANIX.WinRecs
 
             if (e.KeyCode == System.Windows.Forms.Keys.F12)
             {
-                this.ExecuteFile();
-                this.ExecuteFileNextBatch();
+                if (this.ExecuteFile()) this.ExecuteFileNextBatch();
             }
         }
 
@@ -895,8 +894,7 @@ namespace LORLANIX.WinRecs
 
         private void tsbFileCreate_Click(object sender, System.EventArgs e)
         {
-            this.ExecuteFile();
-            this.ExecuteFileNextBatch();
+            if (this.ExecuteFile()) this.ExecuteFileNextBatch();
         }
 
         private void tsbBatchReport_Click(object sender, System.EventArgs e)

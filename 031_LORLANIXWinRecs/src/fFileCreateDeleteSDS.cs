@@ -886,8 +886,7 @@ namespace LORLANIX.WinRecs
             if (e.KeyCode == Keys.F12) {
                 // F12 does the same as the create button, including the offer to create the next
                 // file.
-                this.ExecuteFile();
-                this.ExecuteFileNextBatch();
+                if (this.ExecuteFile()) this.ExecuteFileNextBatch();
                 return;
             }
         }
@@ -926,8 +925,7 @@ namespace LORLANIX.WinRecs
 
         private void tsbFileCreate_Click(object sender, EventArgs e)
         {
-            this.ExecuteFile();
-            this.ExecuteFileNextBatch();
+            if (this.ExecuteFile()) this.ExecuteFileNextBatch();
         }
 
         private void tsbBatchReport_Click(object sender, EventArgs e)
