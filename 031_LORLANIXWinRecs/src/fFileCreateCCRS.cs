@@ -513,7 +513,12 @@ namespace LORLANIX.WinRecs
 
             // The file is written before the batch record commands run. If writing throws, the
             // record updates, sequence number and lock cleanup below are not reached.
-            this.CreateFileCIHI(filePath);
+            if (!this.CreateFileCIHI(filePath))
+            {
+                this.tsbBatchVerify.Enabled = true;
+                this.tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             //batch commands
             ICommands commands = this.fc_Data.BatchRecordCommands();
@@ -674,7 +679,7 @@ namespace LORLANIX.WinRecs
                 // disposing the data set does not affect it.
                 cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
             }
-            return true;
+            return contentDataSet != null;
         }
 
         private bool CreateFileClose()

@@ -420,7 +420,12 @@ namespace LORLANIX.WinRecs
             //
             // create mandatory CIHI file
             //
-            CreateFileCIHI(fileCIHI);
+            if (!CreateFileCIHI(fileCIHI))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             //
             // create optional MADE file
@@ -676,7 +681,7 @@ namespace LORLANIX.WinRecs
             //
             using (DataSet batchDataSet = fc_Data.GetBatchFileContent())
             {
-                // With no content dataset, no file is written, but the method still returns true.
+                // With no content dataset, no file is written and the method returns false.
                 if (batchDataSet != null)
                 {
                     // The header line carries the record count, so the rows are counted before any
@@ -715,10 +720,11 @@ namespace LORLANIX.WinRecs
                     // create file
                     //
                     cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
+                    return true;
                 }
             }
 
-            return true;
+            return false;
         }
         private bool CreateFileMADE(string fileFolderPath)
         {

@@ -294,7 +294,12 @@ namespace LORLANIX.WinRecs
             // Order matters. The file is written with the current sequence number. Only then are
             // the batch record statements run and the sequence number advanced. The batch lock is
             // released last. If writing throws, none of the later steps run.
-            this.CreateFileCIHI(fileFolderPath);
+            if (!this.CreateFileCIHI(fileFolderPath))
+            {
+                this.tsbBatchVerify.Enabled = true;
+                this.tsbFileCreate.Enabled = true;
+                return false;
+            }
             ICommands commands = this.fc_Data.BatchRecordCommands();
             cDataAccess.GetInstance().ExecuteStatements(commands);
             this.fc_Control.BatchFileSettings.UpdateSequenceNumber();
@@ -383,8 +388,8 @@ namespace LORLANIX.WinRecs
             this.FileContentsCIHI.Clear();
             DataSet batchFileContentC = this.fc_Data.GetBatchFileContentC();
             DataSet batchFileContentD = this.fc_Data.GetBatchFileContentD();
-            // If either content set is null, no file is written and BatchRecordCount is left as it
-            // was, yet the method still returns true.
+            // If either content set is null, no file is written, BatchRecordCount is left as it
+            // was and the method returns false.
             if (batchFileContentC != null && batchFileContentD != null)
             {
                 int count1 = batchFileContentC.Tables[0].Rows.Count;
@@ -420,7 +425,7 @@ namespace LORLANIX.WinRecs
                 }
                 bool num3 = cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
             }
-            return true;
+            return batchFileContentC != null && batchFileContentD != null;
         }
 
         /// <summary>

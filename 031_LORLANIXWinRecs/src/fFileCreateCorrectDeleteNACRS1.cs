@@ -274,7 +274,12 @@ namespace LORLANIX.WinRecs
 
             // The file is written before the batch record statements run, so an exception while
             // writing leaves the records, the sequence number and the batch lock untouched.
-            CreateFileCIHI(fileCIHI);
+            if (!CreateFileCIHI(fileCIHI))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             ICommands recordCommands = fc_Data.BatchRecordCommands();
             cDataAccess.GetInstance().ExecuteStatements(recordCommands);
@@ -424,7 +429,7 @@ namespace LORLANIX.WinRecs
             DataSet contentC = fc_Data.GetBatchFileContentC();
             DataSet contentD = fc_Data.GetBatchFileContentD();
             // When either dataset is null, no header, lines or file are produced, and the method
-            // still returns true.
+            // returns false.
             if (contentC != null && contentD != null)
             {
                 int total1 = contentC.Tables[0].Rows.Count;
@@ -467,7 +472,7 @@ namespace LORLANIX.WinRecs
                 // The file is written once, after every line has been collected.
                 cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
             }
-            return true;
+            return contentC != null && contentD != null;
         }
 
         private void CheckBatchRecordLineC(long recordID, DataRow content)

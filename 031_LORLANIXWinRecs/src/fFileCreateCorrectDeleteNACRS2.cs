@@ -299,7 +299,12 @@ namespace LORLANIX.WinRecs
             this.fc_Control.BatchFileSettings.SetFileName(0, cGetFileNameSubmitCIHI_NACRS.Execute(this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod, this.fc_Control.BatchFileSettings.InstitutionDisplay, "2", this.fc_Control.BatchFileSettings.SequenceNumber));
 
             string fileCreateName = fileFolder + "\\" + this.fc_Control.BatchFileSettings.GetFileName(0);
-            this.CreateFileCIHI(fileCreateName);
+            if (!this.CreateFileCIHI(fileCreateName))
+            {
+                this.tsbBatchVerify.Enabled = true;
+                this.tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             // This runs after the file is written. If writing throws, these statements, the
             // sequence update and the lock removal are all skipped.
@@ -487,7 +492,7 @@ namespace LORLANIX.WinRecs
             DataSet batchDataSetD = fc_Data.GetBatchFileContentD();
 
             // If either content set is null, no header or lines are written and no file is
-            // created, and the method still returns true.
+            // created, and the method returns false.
             if (batchDataSetC != null && batchDataSetD != null)
             {
                 int batchDataCountC = batchDataSetC.Tables[0].Rows.Count;
@@ -534,7 +539,7 @@ namespace LORLANIX.WinRecs
                 cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
             }
 
-            return true;
+            return batchDataSetC != null && batchDataSetD != null;
         }
 
         #region File Create - File Contents

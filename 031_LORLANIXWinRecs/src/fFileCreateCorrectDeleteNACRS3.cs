@@ -307,7 +307,12 @@ namespace LORLANIX.WinRecs
             string fileFolderPathCJRR = "";
             string fileFolderPathDJRR = "";
 
-            _ = CreateFileCIHI(fileFolderPathCIHI);
+            if (!CreateFileCIHI(fileFolderPathCIHI))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             // A CJRR correction file needs the CJRR option, at least one correction, and either
             // valid CJRR records or the coder setting.
@@ -499,8 +504,8 @@ namespace LORLANIX.WinRecs
             DataSet batchFileContentsC = fc_Data.GetBatchFileContentC();
             DataSet batchFileContentsD = fc_Data.GetBatchFileContentD();
 
-            // Both datasets must be present. If either is null, no file is written, but the method
-            // still reports true.
+            // Both datasets must be present. If either is null, no file is written and the method
+            // reports false.
             if (batchFileContentsC != null && batchFileContentsD != null)
             {
                 int progress = 0;
@@ -554,7 +559,7 @@ namespace LORLANIX.WinRecs
                 }
             }
 
-            return true;
+            return batchFileContentsC != null && batchFileContentsD != null;
         }
 
 

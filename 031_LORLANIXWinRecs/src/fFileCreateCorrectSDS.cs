@@ -349,7 +349,12 @@ namespace LORLANIX.WinRecs
             // as is.
             string filePath2 = "";
 
-            CreateFileCIHI(filePath1);
+            if (!CreateFileCIHI(filePath1))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
@@ -492,7 +497,7 @@ namespace LORLANIX.WinRecs
         /// <summary>
         /// Writes the national file: one header line carrying the data row count, then one line per
         /// row. The argument is the full file path. If no content dataset comes back, no file is
-        /// written and true is still returned.
+        /// written and false is returned.
         /// </summary>
         private bool CreateFileCIHI(string fileFolderPath)
         {
@@ -528,7 +533,7 @@ namespace LORLANIX.WinRecs
                 cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
             }
 
-            return true;
+            return resultsDataset != null;
         }
 
         private bool CreateFileMADE(string fileFolderPath)

@@ -232,7 +232,12 @@ namespace LORLANIX.WinRecs
             string filePathCIHI = fileFolderPath + "\\" + this.fc_Control.BatchFileSettings.GetFileName(0);
             string filePathMADE = "";
 
-            this.CreateFileCIHI(filePathCIHI);
+            if (!this.CreateFileCIHI(filePathCIHI))
+            {
+                this.tsbBatchVerify.Enabled = true;
+                this.tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             if (cCheckMADE.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
             {
@@ -430,7 +435,7 @@ namespace LORLANIX.WinRecs
                 cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
             }
 
-            return true;
+            return fileDataSet != null;
         }
 
         private bool CreateFileMADE(string fileFolderPath)

@@ -196,7 +196,11 @@ namespace LORLANIX.WinRecs
             string fileFullPathMade = "";
 
             // create CIHI file
-            this.CreateFileCIHI(fileFullPath);
+            if (!this.CreateFileCIHI(fileFullPath)) {
+                this.tsbBatchVerify.Enabled = true;
+                this.tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             // create MADE file
             if (cCheckMADE.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber))) {
@@ -425,7 +429,7 @@ namespace LORLANIX.WinRecs
                     );
             }
 
-            return true;
+            return dataSet != null;
         }
 
         private bool CreateFileMADE(string fileFolderPath)

@@ -455,7 +455,12 @@ namespace LORLANIX.WinRecs
 			// and the record statements have run.
 			fc_Control.BatchFileSettings.SetFileName(0, cGetFileNameCIHI_IAR_MHRS.Execute(fc_Control.BatchFileSettings.ClinicYear, fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.SequenceNumber));
 			string filePath = fileFolderPath + "\\" + fc_Control.BatchFileSettings.GetFileName(0);
-			CreateFileCIHI(filePath);
+			if (!CreateFileCIHI(filePath))
+			{
+				tsbBatchVerify.Enabled = true;
+				tsbFileCreate.Enabled = true;
+				return false;
+			}
 
 			// The batch record statements are run after the file is written, so they describe the
 			// file just created.
@@ -667,7 +672,7 @@ namespace LORLANIX.WinRecs
 				cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
 			}
 
-			return true;
+			return fileContent != null;
 		}
 
 		private bool CreateFileClose()

@@ -429,7 +429,12 @@ namespace LORLANIX.WinRecs
                 fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.SequenceNumber));
             string filePathCIHI = fileFolder + @"\" + fc_Control.BatchFileSettings.GetFileName(0);
 
-            CreateFileCIHI(filePathCIHI);
+            if (!CreateFileCIHI(filePathCIHI))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             ICommands batchRecordCommands = fc_Data.BatchRecordCommands();
             cDataAccess.GetInstance().ExecuteStatements(batchRecordCommands);
@@ -626,7 +631,7 @@ namespace LORLANIX.WinRecs
                 // finished lines.
                 cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
             }
-            return true;
+            return ds != null;
         }
         private bool CreateFileClose()
         {

@@ -279,7 +279,12 @@ namespace LORLANIX.WinRecs
             // folder.
             string fileNameCIHI = fileFolderPath + "\\" + fc_Control.BatchFileSettings.GetFileName(0);
             string fileNameMADE = "";
-            CreateFileCIHI(fileNameCIHI);
+            if (!CreateFileCIHI(fileNameCIHI))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             // Create a CIHI / MADE file
             if (cCheckMADE.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber)))
@@ -438,11 +443,11 @@ namespace LORLANIX.WinRecs
 
                 // The dataset is already disposed when this runs, but its lines are held in
                 // FileContentsCIHI. When GetBatchFileContent returns null, no file is written and
-                // true is still returned.
+                // false is returned.
                 cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
             }
 
-            return true;
+            return ds != null;
         }
 
         private bool CreateFileMADE(string fileFolderPath)

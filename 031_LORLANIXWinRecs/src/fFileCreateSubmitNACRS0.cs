@@ -325,7 +325,12 @@ namespace LORLANIX.WinRecs
               this.fc_Control.BatchFileSettings.SequenceNumber));
             string fileName = fileFolderPath + "\\" + this.fc_Control.BatchFileSettings.GetFileName(0);
 
-            this.CreateFileCIHI(fileName);
+            if (!this.CreateFileCIHI(fileName))
+            {
+                this.tsbBatchVerify.Enabled = true;
+                this.tsbFileCreate.Enabled = true;
+                return false;
+            }
 
 
             // Placed after the file write, so these statements do not run if writing throws.
@@ -540,7 +545,7 @@ namespace LORLANIX.WinRecs
                     cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
                 }
             }
-            return true;
+            return batchFileContent != null;
         }
         /// <summary>
         /// To create a CIHI period close file holding only the control header.

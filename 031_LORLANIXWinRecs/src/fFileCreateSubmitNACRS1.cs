@@ -303,7 +303,12 @@ namespace LORLANIX.WinRecs
             // The file is written before the batch record update commands run. If writing throws,
             // the records are not marked and the sequence, period and abstract tracking below stay
             // unchanged.
-            this.CreateFileCIHI(filePath);
+            if (!this.CreateFileCIHI(filePath))
+            {
+               this.tsbBatchVerify.Enabled = true;
+               this.tsbFileCreate.Enabled = true;
+               return false;
+            }
             ICommands batchUpdateCommands = this.fc_Data.BatchRecordCommands();
             cDataAccess.GetInstance().ExecuteStatements(batchUpdateCommands);
 
@@ -525,9 +530,10 @@ namespace LORLANIX.WinRecs
                }
 
                cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
+               return true;
             }
          }
-         return true;
+         return false;
       }
 
       private bool CreateFileClose()

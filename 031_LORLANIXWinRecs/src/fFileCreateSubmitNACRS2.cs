@@ -428,7 +428,12 @@ namespace LORLANIX.WinRecs
 
             // The file is written before the batch record updates and the numbering updates. If
             // the write throws, none of those updates run.
-            this.CreateFileCIHI(fileNamePath);
+            if (!this.CreateFileCIHI(fileNamePath))
+            {
+                this.tsbBatchVerify.Enabled = true;
+                this.tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             // get the overall batch update commands
             ICommands batchRecordCommands = this.fc_Data.BatchRecordCommands();
@@ -672,8 +677,8 @@ namespace LORLANIX.WinRecs
             // get the file contents which must follow the schema.xml
             DataSet fileContent = this.fc_Data.GetBatchFileContent();
 
-            // A null content set writes no file at all, yet the method still returns true, so
-            // ExecuteFile carries on with the updates.
+            // A null content set writes no file at all and the method returns false, so
+            // ExecuteFile stops before the updates.
             if (fileContent != null)
             {
                 using (fileContent)
@@ -714,7 +719,7 @@ namespace LORLANIX.WinRecs
                 cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
             }
 
-            return true;
+            return fileContent != null;
         }
 
         // Create a file with a control field of zero per batch period

@@ -280,7 +280,11 @@ namespace LORLANIX.WinRecs {
             string filePathCIHI = fileFolderPath + "\\" + this.fc_Control.BatchFileSettings.GetFileName(0);
 
             string filePathCJRR = "";
-            this.CreateFileCIHI(filePathCIHI);
+            if (!this.CreateFileCIHI(filePathCIHI)) {
+                this.tsbBatchVerify.Enabled = true;
+                this.tsbFileCreate.Enabled = true;
+                return false;
+            }
             // The second file is written only when the batch includes such records, and at least
             // one of them is valid or the coder setting is on.
             if (this.fc_Data.CreateCJRR && this.fc_Data.CountCurrentBatchCJRR > 0) {
@@ -400,7 +404,7 @@ namespace LORLANIX.WinRecs {
 
         /// <summary>
         /// The argument is the full file path. When no content data set is returned, nothing is
-        /// written and true is still returned.
+        /// written and false is returned.
         /// </summary>
         private bool CreateFileCIHI(string fileFolderPath) {
             this.FileContentsCIHI.Clear();
@@ -432,7 +436,7 @@ namespace LORLANIX.WinRecs {
 
                 cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
             }
-            return true;
+            return dataSet != null;
         }
 
         /// <summary>

@@ -296,7 +296,12 @@ namespace LORLANIX.WinRecs
             string filePathMADE = "";
             // CIHI
 
-            CreateFileCIHI(filePath);
+            if (!CreateFileCIHI(filePath))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
 
             // MADE
 
@@ -450,7 +455,7 @@ namespace LORLANIX.WinRecs
         /// <summary>
         /// The parameter is the full file path, not a folder. CurrentRecord and BatchNumber are
         /// reset so that the first row always starts a new batch header. If GetBatchFileContent
-        /// returns null, nothing is written and the method still returns true.
+        /// returns null, nothing is written and the method returns false.
         /// </summary>
         private bool CreateFileCIHI(string fileFolderPath)
         {
@@ -488,7 +493,7 @@ namespace LORLANIX.WinRecs
                 var result = cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
             }
 
-            return true;
+            return dataSet != null;
         }
         /// <summary>
         /// Must run after CreateFileCIHI has finished, because it resets the shared batch counters

@@ -348,7 +348,12 @@ namespace LORLANIX.WinRecs
                 fc_Control.BatchFileSettings.SequenceNumber));
             string file = dir + "\\" + fc_Control.BatchFileSettings.GetFileName(0);
 
-            CreateFileCIHI(file);
+            if (!CreateFileCIHI(file))
+            {
+                tsbBatchVerify.Enabled = true;
+                tsbFileCreate.Enabled = true;
+                return false;
+            }
             ICommands cmds = fc_Data.BatchRecordCommands();
 
             cDataAccess.GetInstance().ExecuteStatements(cmds);
@@ -503,7 +508,7 @@ namespace LORLANIX.WinRecs
                 // The file is written only when content was returned.
                 cCreateBatchFileStream.Execute(fileFolderPath, FileContentsCIHI);
             }
-            return true;
+            return ds != null;
         }
 
         private bool CreateFileClose()
