@@ -276,5 +276,38 @@ namespace WinRecs.Tests
             Assert.Equal("1 2 Call before noon", Scalar("select string_agg(n.occurrence || ' ' || n.userid || ' ' || n.note, '; ') from prvdr_recordnotes n join prvdr_lookup l on l.recordid = n.recordid where l.usercode = 'ZQP1'"));
             Scalar(clear);
         }
+
+        [Fact]
+        public void UnavailabilityType_TypedAfterNew_IsSavedAsTyped_WhenNewAgainIsAnsweredYes()
+        {
+            Scalar("delete from lu_maintenance where usercode = 'ZQU1'");
+            fWinRecs window = Window();
+            // Provider Unavailability's New Type window, as its button opens it.
+            var lookUp = new fMaintenanceLookUp(window.CoreController, "DefUnAvailableType", " Provider Unavailability: ");
+            lookUp.Show();
+            var asked = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (fMessageBoxScreen box in Application.OpenForms.OfType<fMessageBoxScreen>().Where(f => f.Visible).ToList())
+                    {
+                        asked.Add(All(box).OfType<Label>().First().Text);
+                        All(box).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                    }
+                };
+                timer.Start();
+                lookUp.tbNew.PerformClick();
+                LookUpSeedTests.TypeIn(lookUp.Controls.Find("mibUserDisplayCode", true).Single(), "ZQU1");
+                LookUpSeedTests.TypeIn(lookUp.Controls.Find("mibUserDescription", true).Single(), "Leave");
+                lookUp.tbNew.PerformClick(); // New again with the type unsaved: the save prompt, answered Yes
+            }
+            lookUp.Close();
+            window.Dispose();
+
+            Assert.Single(asked);
+            Assert.Equal("ZQU1 Leave", Scalar("select usercode || ' ' || userdescription from lu_maintenance where usercode = 'ZQU1'"));
+            Scalar("delete from lu_maintenance where usercode = 'ZQU1'");
+        }
     }
 }
