@@ -98,7 +98,7 @@ namespace LORLANIX.DynamicLoad {
                             sqlTransaction.Commit();
 
                         } catch (Exception ex) {
-                            sqlTransaction.Rollback();
+                            if (sqlTransaction.Connection != null) sqlTransaction.Rollback();
                             throw new SystemException("Encountered Unexpected Error.", ex);
                         }
 

@@ -309,7 +309,7 @@ namespace LORLANIX.DataAccess
                     {
                         // The rollback happens before any retry, so the retry starts again with a
                         // new transaction on a new connection and repeats the whole list.
-                        transaction.Rollback();
+                        if (transaction.Connection != null) transaction.Rollback();
                         if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                         {
                             Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.ExecuteStatements)}; retrying attempt number {DeadlockCount}");
