@@ -323,9 +323,8 @@ namespace LORLANIX.WinRecs.ReportSchedule
         {
             // The integer part is taken from the decimal's text by cutting at '.', so the result
             // truncates toward zero. Example: "1.239" times 100 is 123.900, which gives 123. The
-            // text is produced under the current culture, so a culture that uses ',' as the
-            // separator leaves the fraction in place and the integer parse then returns 0.
-            string result = (DoParseDecimal(value) * multiply).ToString();
+            // text is produced under the invariant culture, so the separator is always '.'.
+            string result = (DoParseDecimal(value) * multiply).ToString(CultureInfo.InvariantCulture);
             int pos = result.IndexOf('.');
             if (pos > 0)
             {
