@@ -1299,11 +1299,11 @@ namespace LORLANIX.Common
         /// <summary>
         /// The value is scaled and then truncated toward zero by cutting at the decimal point. For
         /// example, "12.345" with multiply 100 gives 1234. A value that does not parse becomes 0.
-        /// The cut relies on '.' being the separator in the current culture's ToString.
+        /// The product is written in the invariant culture, so the cut is at '.'.
         /// </summary>
         public static int ParseDecimalToInt(string value, int multiply)
         {
-            string returnValueStr = (DoParseDecimal(value) * multiply).ToString();
+            string returnValueStr = (DoParseDecimal(value) * multiply).ToString(CultureInfo.InvariantCulture);
 
             int indexDecimal = returnValueStr.IndexOf('.');
             if (indexDecimal > 0)
