@@ -106,5 +106,29 @@ namespace Reports.Tests
             Assert.Equal("The file(" + Path.Combine(folder, "reports", "Missing.rpt") + ") does not exist in the saved path or there is a problem accessing it, please make sure file exists in the specified path and its accessible", message);
             Assert.Null(Runner.FindFile(folder, "Missing.*"));
         }
+
+        [Fact]
+        public void AMissingParametersFileIsReportedAndReadsAsNotLoaded()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(folder, "no-parameters"));
+            string message = null;
+            bool read;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                };
+                timer.Start();
+                read = new cParameters().Read();
+                timer.Stop();
+            }
+
+            Assert.False(read);
+            Assert.Contains("parameters.xml", message);
+        }
     }
 }
