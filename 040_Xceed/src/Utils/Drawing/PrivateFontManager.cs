@@ -134,8 +134,8 @@ namespace Xceed.Utils.Drawing
 
         try
         {
-          // The unmanaged block is released in the finally, so a failure in Copy or AddMemoryFont
-          // does not leak it.
+          // AddMemoryFont keeps using the block it is given, so it is released only when Copy or
+          // AddMemoryFont fails.
           System.Runtime.InteropServices.Marshal.Copy( fontData, 0, data, fileSize );
           // Only the collection call holds the lock. Reading and copying the resource happen
           // outside it.
@@ -144,9 +144,10 @@ namespace Xceed.Utils.Drawing
             _fontCollection.AddMemoryFont( data, fileSize );
           }
         }
-        finally
+        catch
         {
           System.Runtime.InteropServices.Marshal.FreeHGlobal( data );
+          throw;
         }
       }
     }
