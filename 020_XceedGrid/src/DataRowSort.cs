@@ -306,8 +306,7 @@ namespace Xceed.Grid
 	}
 
 	/// <summary>
-	/// Same null-flag scheme with 0m. 0.00m == 0m holds, so a zero of any scale reaches the flag
-	/// check.
+	/// Same null-flag scheme with 0m. A null row ranks before every non-null value.
 	/// </summary>
 	internal class DecimalDataStore : DataStore
 	{
@@ -340,7 +339,7 @@ namespace Xceed.Grid
       decimal x = m_values[ xDataRowIndex ];
       decimal y = m_values[ yDataRowIndex ];
 
-      if( ( x == 0m ) && ( y == 0m ) )
+      if( ( m_valuesIsNull[ xDataRowIndex ] == DecimalDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == DecimalDataStore.ValueNull ) )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == DecimalDataStore.ValueNull )
         {
@@ -368,7 +367,7 @@ namespace Xceed.Grid
 	}
 
 	/// <summary>
-	/// Same null-flag scheme. A null row holds 0.0 and ranks before a non-null 0.0.
+	/// Same null-flag scheme. A null row holds 0.0 and ranks before every non-null value.
 	/// </summary>
 	internal class DoubleDataStore : DataStore
 	{
@@ -401,7 +400,7 @@ namespace Xceed.Grid
       double x = m_values[ xDataRowIndex ];
       double y = m_values[ yDataRowIndex ];
 
-      if( ( x == 0.0 ) && ( y == 0.0 ) )
+      if( ( m_valuesIsNull[ xDataRowIndex ] == DoubleDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == DoubleDataStore.ValueNull ) )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == DoubleDataStore.ValueNull )
         {
@@ -461,7 +460,7 @@ namespace Xceed.Grid
 	}
 
 	/// <summary>
-	/// Same null-flag scheme. A null row holds 0f and ranks before a non-null 0f.
+	/// Same null-flag scheme. A null row holds 0f and ranks before every non-null value.
 	/// </summary>
 	internal class FloatDataStore : DataStore
 	{
@@ -494,7 +493,7 @@ namespace Xceed.Grid
       float x = m_values[ xDataRowIndex ];
       float y = m_values[ yDataRowIndex ];
 
-      if( ( x == 0f ) && ( y == 0f ) )
+      if( ( m_valuesIsNull[ xDataRowIndex ] == FloatDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == FloatDataStore.ValueNull ) )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == FloatDataStore.ValueNull )
         {
@@ -522,8 +521,7 @@ namespace Xceed.Grid
   }
 
 	/// <summary>
-	/// Same null-flag scheme. A null row holds 0, and the flags are consulted only when both sides
-	/// are 0.
+	/// Same null-flag scheme. A null row holds 0 and ranks before every non-null value.
 	/// </summary>
 	internal class IntDataStore : DataStore
 	{
@@ -556,7 +554,7 @@ namespace Xceed.Grid
       int x = m_values[ xDataRowIndex ];
       int y = m_values[ yDataRowIndex ];
 
-      if( ( x == 0 ) && ( y == 0 ) )
+      if( ( m_valuesIsNull[ xDataRowIndex ] == IntDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == IntDataStore.ValueNull ) )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == IntDataStore.ValueNull )
         {
@@ -584,7 +582,7 @@ namespace Xceed.Grid
   }
 
 	/// <summary>
-	/// Same null-flag scheme with 0L. The flags are consulted only when both sides are 0.
+	/// Same null-flag scheme with 0L. A null row ranks before every non-null value.
 	/// </summary>
 	internal class LongDataStore : DataStore
 	{
@@ -617,7 +615,7 @@ namespace Xceed.Grid
       long x = m_values[ xDataRowIndex ];
       long y = m_values[ yDataRowIndex ];
 
-      if( ( x == 0L ) && ( y == 0L ) )
+      if( ( m_valuesIsNull[ xDataRowIndex ] == LongDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == LongDataStore.ValueNull ) )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == LongDataStore.ValueNull )
         {
@@ -673,8 +671,7 @@ namespace Xceed.Grid
 	}
 
 	/// <summary>
-	/// Same null-flag scheme. A null row holds 0, and the flags are consulted only when both sides
-	/// are 0.
+	/// Same null-flag scheme. A null row holds 0 and ranks before every non-null value.
 	/// </summary>
 	internal class SByteDataStore : DataStore
 	{
@@ -707,7 +704,7 @@ namespace Xceed.Grid
       sbyte x = m_values[ xDataRowIndex ];
       sbyte y = m_values[ yDataRowIndex ];
 
-      if( ( x == (sbyte)0 ) && ( y == (sbyte)0 ) )
+      if( ( m_valuesIsNull[ xDataRowIndex ] == SByteDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == SByteDataStore.ValueNull ) )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == SByteDataStore.ValueNull )
         {
@@ -735,8 +732,7 @@ namespace Xceed.Grid
   }
 
 	/// <summary>
-	/// Same null-flag scheme. A null row holds 0, and the flags are consulted only when both sides
-	/// are 0.
+	/// Same null-flag scheme. A null row holds 0 and ranks before every non-null value.
 	/// </summary>
 	internal class ShortDataStore : DataStore
 	{
@@ -769,7 +765,7 @@ namespace Xceed.Grid
       short x = m_values[ xDataRowIndex ];
       short y = m_values[ yDataRowIndex ];
 
-      if( ( x == (short)0 ) && ( y == (short)0 ) )
+      if( ( m_valuesIsNull[ xDataRowIndex ] == ShortDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == ShortDataStore.ValueNull ) )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == ShortDataStore.ValueNull )
         {
@@ -914,6 +910,7 @@ namespace Xceed.Grid
 
         if( ( value == null ) || ( value == System.DBNull.Value ) )
         {
+          m_values[ i ] = TimeSpan.MinValue;
           m_valuesIsNull[ i ] = TimeSpanDataStore.ValueNull;
         }
         else

@@ -387,7 +387,7 @@ namespace Xceed.Grid
       decimal y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( x == decimal.Zero && y == decimal.Zero )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
         {
@@ -462,7 +462,7 @@ namespace Xceed.Grid
       double y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( x == 0.0 && y == 0.0 )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
         {
@@ -570,7 +570,7 @@ namespace Xceed.Grid
       float x = m_values[ xDataRowIndex ];
       float y = m_values[ yDataRowIndex ];
 
-      if( x == 0 && y == 0 )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
         {
@@ -720,7 +720,7 @@ namespace Xceed.Grid
       long y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( x == 0 && y == 0 )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
         {
@@ -823,7 +823,7 @@ namespace Xceed.Grid
       sbyte y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( x == 0 && y == 0 )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
         {
@@ -897,7 +897,7 @@ namespace Xceed.Grid
       short y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( x == 0 && y == 0 )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
       {
         if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
         {
