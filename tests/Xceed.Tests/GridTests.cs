@@ -69,6 +69,25 @@ namespace Xceed.Tests
       }
     }
 
+    /// <summary>An empty cell sorts first, also before a negative number.</summary>
+    [Fact]
+    public void SortingPutsAnEmptyCellBeforeANegativeNumber()
+    {
+      using( Form form = new Form() )
+      {
+        GridControl grid = new GridControl();
+        form.Controls.Add( grid );
+        DataTable table = CreatePatients();
+        table.Rows.Add( -5, "Evans" );
+        table.Rows.Add( DBNull.Value, "Dunn" );
+        grid.DataSource = table;
+        form.Show();
+
+        grid.Columns[ "Chart" ].SortDirection = SortDirection.Ascending;
+        Assert.Equal( new object[] { "Dunn", "Evans", "Adams", "Baker", "Carter" }, Names( grid ) );
+      }
+    }
+
     /// <summary>A click on another cell while a cell is edited in place: the application's message filter forwards it from the
     /// editor's window to the grid (the point mapped from the editor to the screen), which moves to the clicked cell.</summary>
     [Fact]
