@@ -978,7 +978,7 @@ namespace Xceed.Grid.Editors
       Delegate eventHandler = this.GetEventHandler( CellEditorManager.ValidatingEditorEventKey );
       if( eventHandler != null )
       {
-        ValidatingEditorEventArgs e = new ValidatingEditorEventArgs( control, cell, true );
+        ValidatingEditorEventArgs e = new ValidatingEditorEventArgs( control, cell, valid );
 
         this.RaiseEvent( eventHandler, e );
 
