@@ -84,11 +84,10 @@ namespace Xceed.Grid.Editors
         {
           return false;
         }
-        // Painting happens at Point.Empty. The caller's Graphics is assumed to be already
-        // positioned at the cell.
+        // The control is painted at the cell's display rectangle.
         this.m_control.Size = e.DisplayRectangle.Size;
         this.ApplyCellStyle( cell );
-        this.PaintControl( this.m_control, this.m_onPaintMethod, this.m_userPaint, e.Graphics, Point.Empty );
+        this.PaintControl( this.m_control, this.m_onPaintMethod, this.m_userPaint, e.Graphics, e.DisplayRectangle.Location );
 
         return true;
       }
