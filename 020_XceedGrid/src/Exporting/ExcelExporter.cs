@@ -185,6 +185,7 @@ namespace Xceed.Grid.Exporting
         m_spreadsheetColumnWidths = null;
         m_graphics.Dispose();
         m_graphics = null;
+        m_rowStarted = false;
 
         m_exportInProgress = false;
       }
@@ -1214,9 +1215,9 @@ namespace Xceed.Grid.Exporting
       }
 
       Color gridLineColor = this.GridLineColor;
-      // Borders go into every style only when a grid line colour is set. An empty colour means no
-      // Borders element at all.
-      if( gridLineColor.IsEmpty == false )
+      // Borders go into every style only when a grid line colour is set. An empty or transparent
+      // colour means no Borders element at all.
+      if( ( gridLineColor.IsEmpty == false ) && ( GetSpreadsheetColor( gridLineColor ) != string.Empty ) )
       {
         this.WriteStyleBorders( gridLineColor );
       }
@@ -1280,7 +1281,7 @@ namespace Xceed.Grid.Exporting
 
     /// <summary>
     /// Transparent maps to an empty string so callers skip the attribute. Known colours use their
-    /// name, for example "Red"; others use HTML hex such as "#1A2B3C".
+    /// RGB values, as others do, in HTML hex such as "#1A2B3C".
     /// </summary>
     private static string GetSpreadsheetColor( Color color )
     {
@@ -1288,7 +1289,7 @@ namespace Xceed.Grid.Exporting
         return string.Empty;
 
       if( color.IsKnownColor )
-        return color.Name;
+        return string.Format( CultureInfo.InvariantCulture, "#{0:X2}{1:X2}{2:X2}", color.R, color.G, color.B );
 
       return System.Drawing.ColorTranslator.ToHtml( color );
     }
