@@ -700,7 +700,8 @@ namespace Xceed.Grid
           int paintRowsOffset = m_paintManager.GetVerticalScrollOffsetFromPixelOffset( g, ref pixelRowsOffset, ref currentRow );
           if( paintRowsOffset == 0 )
           {
-            Row previousRow = ( currentRow == null ) ? null : currentRow.GetPreviousRow( RowState.Paintable, ref paintRowsOffset );
+            int previousRowsOffset = paintRowsOffset;
+            Row previousRow = ( currentRow == null ) ? null : currentRow.GetPreviousRow( RowState.Paintable, ref previousRowsOffset );
 
             if( previousRow != null )
             {
