@@ -78,8 +78,11 @@ namespace Xceed.Grid
         if( ( nextCell == currentCell )
           && currentCell.ParentColumn.Fixed )
         {
-          columnToTry = currentGrid.Columns.GetScrollingColumnFromPaintIndex( scrollingColumnCount - 1 );
-          nextCell = GetCurrentableCell( columnToTry, currentRow, false );
+          if( scrollingColumnCount > 0 )
+          {
+            columnToTry = currentGrid.Columns.GetScrollingColumnFromPaintIndex( scrollingColumnCount - 1 );
+            nextCell = GetCurrentableCell( columnToTry, currentRow, false );
+          }
 
           if( nextCell == null )
           {
