@@ -121,7 +121,8 @@ namespace Xceed.Grid
         }
 
         // Stop printing if we have reached the last page
-        if( PrinterSettings.PrintRange == PrintRange.SomePages && m_currentPageNumber == PrinterSettings.ToPage )
+        if( ( PrinterSettings.PrintRange == PrintRange.SomePages && m_currentPageNumber == PrinterSettings.ToPage ) ||
+            ( PrinterSettings.PrintRange == PrintRange.CurrentPage ) )
         {
           // Reaching ToPage ends the job even if rows remain.
           e.HasMorePages = false;
