@@ -1706,10 +1706,8 @@ namespace Xceed.Grid
     /// Restoring clears first, so templates added by the failed operation are dropped before the
     /// old ones are re-added in their original order.
     /// </summary>
-    private void RestoreGroupTemplates( Group[] oldTemplate )
+    private void RestoreGroupTemplates( DetailGrid detailGrid, Group[] oldTemplate )
     {
-      DetailGrid detailGrid = this.ParentGrid;
-
       if( detailGrid != null )
       {
         // Clear current templates.
@@ -1824,7 +1822,7 @@ namespace Xceed.Grid
       }
       catch
       {
-        this.RestoreGroupTemplates( oldTemplate );
+        this.RestoreGroupTemplates( detailGrid, oldTemplate );
         throw;
       }
     }
@@ -1930,7 +1928,7 @@ namespace Xceed.Grid
       }
       catch
       {
-        this.RestoreGroupTemplates( oldTemplate );
+        this.RestoreGroupTemplates( detailGrid, oldTemplate );
         throw;
       }
     }
