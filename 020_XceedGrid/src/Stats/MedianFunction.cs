@@ -118,7 +118,7 @@ namespace Xceed.Grid.Stats
       else
       {
         //odd number of values: return the middle value
-        return m_values[ m_count / 2 ];
+        return XceedConvert.ChangeType( m_values[ m_count / 2 ], this.RealResultDataType, this.FormatProvider );
       }
     }
 
