@@ -1253,10 +1253,10 @@ namespace Xceed.Grid.Viewers
 				this.SetControlValue( cell );
 
 				Size size = e.DisplayRectangle.Size;
-				// Bounds are expressed relative to the cell's display rectangle with origin (0,0).
-				// Only the size is applied to the control; the location is used as the drawing
-				// offset in PaintControl.
-				Rectangle oldControlBounds = new Rectangle( 0, 0, size.Width, size.Height );
+				// Bounds start as the cell's display rectangle at its location (Y below 0 for a cell
+				// cut off at the top). Only the size is applied to the control; the location is used
+				// as the drawing offset in PaintControl.
+				Rectangle oldControlBounds = new Rectangle( e.DisplayRectangle.Location, size );
 				Rectangle controlBounds = oldControlBounds;
 
 				this.CalculateControlBounds( cell, ref controlBounds );
