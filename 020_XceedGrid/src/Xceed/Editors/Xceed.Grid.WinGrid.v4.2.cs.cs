@@ -544,6 +544,12 @@ namespace Xceed.Editors
         protected override void OnRawTextChanged( EventArgs e )
         {
             WinComboBox winComboBox = this.ParentWinTextBox;
+            if( winComboBox == null )
+            {
+                base.OnRawTextChanged( e );
+                return;
+            }
+
             // Only an exact match selects an item; any other text sets the index to Find's result,
             // which may be -1.
             int match = winComboBox.Find( this.FormatToEditText( this.RawText ), WinComboBox.SearchPattern.Exact, winComboBox.CompareType );
