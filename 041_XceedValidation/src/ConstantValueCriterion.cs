@@ -402,9 +402,8 @@ namespace Xceed.Validation
                         {
                             case ValidationDataType.String:
                                 // String.CompareTo is culture-sensitive and only promises a sign,
-                                // not exactly -1 or 1. On platforms where it returns other
-                                // magnitudes, this test fails even when the entry sorts first.
-                                valid = valueToValidate.CompareTo( constantValue ) == -1;
+                                // not exactly -1 or 1, so only the sign is tested.
+                                valid = valueToValidate.CompareTo( constantValue ) < 0;
                                 break;
 
                             case ValidationDataType.Int32:
@@ -471,9 +470,7 @@ namespace Xceed.Validation
                         switch( this.DataType )
                         {
                             case ValidationDataType.String:
-                                // This relies on CompareTo returning exactly 1 for "greater". Any
-                                // other positive result would count as not greater.
-                                valid = valueToValidate.CompareTo( constantValue ) == 1;
+                                valid = valueToValidate.CompareTo( constantValue ) > 0;
                                 break;
 
                             case ValidationDataType.Int32:
@@ -540,9 +537,9 @@ namespace Xceed.Validation
                         switch( this.DataType )
                         {
                             case ValidationDataType.String:
-                                // Less-than-or-equal is built from the -1 and 0 results of two
+                                // Less-than-or-equal is built from the negative and 0 results of two
                                 // CompareTo calls.
-                                valid = ( valueToValidate.CompareTo( constantValue ) == -1 ) || ( valueToValidate.CompareTo( constantValue ) == 0 );
+                                valid = ( valueToValidate.CompareTo( constantValue ) < 0 ) || ( valueToValidate.CompareTo( constantValue ) == 0 );
                                 break;
 
                             case ValidationDataType.Int32:
@@ -609,9 +606,9 @@ namespace Xceed.Validation
                         switch( this.DataType )
                         {
                             case ValidationDataType.String:
-                                // Greater-than-or-equal is built from the 1 and 0 results of two
+                                // Greater-than-or-equal is built from the positive and 0 results of two
                                 // CompareTo calls.
-                                valid = ( valueToValidate.CompareTo( constantValue ) == 1 ) || ( valueToValidate.CompareTo( constantValue ) == 0 );
+                                valid = ( valueToValidate.CompareTo( constantValue ) > 0 ) || ( valueToValidate.CompareTo( constantValue ) == 0 );
                                 break;
 
                             case ValidationDataType.Int32:

@@ -291,10 +291,9 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								// String.CompareTo is culture-aware, and this relies on it
-								// returning exactly -1 or 1, not just a negative or positive
-								// number.
-								l_verify = ( valueToValidate.CompareTo( l_cellText ) == -1 );
+								// String.CompareTo is culture-aware, and only the sign of
+								// its result is used.
+								l_verify = ( valueToValidate.CompareTo( l_cellText ) < 0 );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) < int.Parse( l_cellText ) );
@@ -319,7 +318,7 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								l_verify = ( valueToValidate.CompareTo( l_cellText ) == 1 );
+								l_verify = ( valueToValidate.CompareTo( l_cellText ) > 0 );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) > int.Parse( l_cellText ) );
@@ -346,7 +345,7 @@ namespace Xceed.Validation
 							case ValidationDataType.String:
 								// The value passes when it sorts before or equal to the other
 								// cell's text, for example "APPLE" against "BANANA".
-								l_verify = ( ( valueToValidate.CompareTo( l_cellText ) == -1 ) || ( valueToValidate.CompareTo( l_cellText ) == 0 ) );
+								l_verify = ( ( valueToValidate.CompareTo( l_cellText ) < 0 ) || ( valueToValidate.CompareTo( l_cellText ) == 0 ) );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) <= int.Parse( l_cellText ) );
@@ -371,7 +370,7 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								l_verify = ( ( valueToValidate.CompareTo( l_cellText ) == 1 ) || ( valueToValidate.CompareTo( l_cellText ) == 0 ) );
+								l_verify = ( ( valueToValidate.CompareTo( l_cellText ) > 0 ) || ( valueToValidate.CompareTo( l_cellText ) == 0 ) );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) >= int.Parse( l_cellText ) );
