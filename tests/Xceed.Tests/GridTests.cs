@@ -113,6 +113,27 @@ namespace Xceed.Tests
       }
     }
 
+    /// <summary>End on the last cell of a grid whose columns are all fixed keeps that cell (there is no scrolling column to go to).</summary>
+    [Fact]
+    public void EndOnTheLastFixedCellOfAGridWithOnlyFixedColumnsKeepsTheCell()
+    {
+      using( Form form = new Form() )
+      {
+        GridControl grid = new GridControl();
+        form.Controls.Add( grid );
+        grid.DataSource = CreatePatients();
+        grid.Columns[ "Chart" ].Fixed = true;
+        grid.Columns[ "Name" ].Fixed = true;
+        form.Show();
+        Cell last = grid.DataRows[ 0 ].Cells[ "Name" ];
+        grid.CurrentCell = last;
+
+        grid.MoveCurrentCell( HorizontalDirection.Rightmost );
+
+        Assert.Same( last, grid.CurrentCell );
+      }
+    }
+
     /// <summary>The names in display order (the grid keeps DataRows in data order and sorts its display list).</summary>
     private static object[] Names( GridControl grid )
     {
