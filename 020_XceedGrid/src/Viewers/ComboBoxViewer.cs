@@ -1208,9 +1208,9 @@ namespace Xceed.Grid.Viewers
 				if( value == null )
 					value = NullKey;
 
-				// Hashtable.Add throws on a duplicate key, so the value field must hold distinct
-				// values, with at most one null row.
-				m_indexDictionary.Add( value, i );
+				// A value held by several rows (or several null rows) maps to the first of them.
+				if( !m_indexDictionary.Contains( value ) )
+					m_indexDictionary.Add( value, i );
 			}
 		}
 

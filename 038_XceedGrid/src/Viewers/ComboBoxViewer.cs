@@ -1097,7 +1097,8 @@ namespace Xceed.Grid.Viewers
           object value = dataStore.GetData( i );
           if ( value == null )
             value = NullKey;
-          m_indexDictionary.Add( value, i );
+          if( !m_indexDictionary.Contains( value ) )
+            m_indexDictionary.Add( value, i );
         }
       }
     }
