@@ -127,6 +127,10 @@ namespace Xceed.Editors
       }
       object[] values1 = this.Values;
       object[] values2 = item.Values;
+      if( values1 == null || values2 == null )
+      {
+        return values1 == values2;
+      }
       int count = values1.Length;
       if( count != values2.Length )
       {

@@ -129,6 +129,10 @@ namespace Xceed.Editors
 
       object[] comparedValues = this.Values;
       object[] objectComparedValues = comboBoxItem.Values;
+
+      if( ( comparedValues == null ) || ( objectComparedValues == null ) )
+        return ( comparedValues == objectComparedValues );
+
       int count = comparedValues.Length;
 
       if( count != objectComparedValues.Length )
@@ -155,7 +159,8 @@ namespace Xceed.Editors
 
       for( int i = 0; i < count; i++ )
       {
-        multiplier ^= m_values[ i ].GetHashCode();
+        if( m_values[ i ] != null )
+          multiplier ^= m_values[ i ].GetHashCode();
       }
 
       return multiplier;
