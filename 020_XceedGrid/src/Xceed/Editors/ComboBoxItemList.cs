@@ -378,8 +378,8 @@ namespace Xceed.Editors
     }
 
     /// <summary>
-    /// Copies into the same positions as the source and stops at the shorter of the array and the
-    /// list, so index only skips leading slots and does not shift the items.
+    /// Copies the items into the array starting at index, and stops when the array or the list
+    /// runs out.
     /// </summary>
     public void CopyTo(Array array, int index)
     {
@@ -387,18 +387,18 @@ namespace Xceed.Editors
       if( m_comboBox.InBatchInitialization )
       {
         IList list = this.BatchInitialisationItemList;
-        int length = Math.Min( array.Length, list.Count );
-        for(int i = index; i < length; i++)
+        int length = Math.Min( array.Length - index, list.Count );
+        for(int i = 0; i < length; i++)
         {
-          array.SetValue(list[i], i);
+          array.SetValue(list[i], index + i);
         }
       }
       else
       {
-        int length = Math.Min( array.Length, m_comboBox.DropDownControl.DataRows.Count );
-        for( int i = index; i < length; i++ )
+        int length = Math.Min( array.Length - index, m_comboBox.DropDownControl.DataRows.Count );
+        for( int i = 0; i < length; i++ )
         {
-          array.SetValue( new ComboBoxItem( m_comboBox.DropDownControl.DataRows[ i ] ), i );
+          array.SetValue( new ComboBoxItem( m_comboBox.DropDownControl.DataRows[ i ] ), index + i );
         }
       }
     }

@@ -452,22 +452,22 @@ namespace Xceed.Editors
       if( this.m_comboBox.InBatchInitialization )
       {
         IList list = BatchInitialisationItemList;
-        int count = Math.Min( array.Length, list.Count );
+        int count = Math.Min( array.Length - index, list.Count );
         int arrayIndex = index;
 
-        for( int i = arrayIndex; i < count; i++ )
+        for( int i = 0; i < count; i++ )
         {
-          array.SetValue( list[ i ], i );
+          array.SetValue( list[ i ], arrayIndex + i );
         }
       }
       else
       {
-        int count = Math.Min( array.Length, m_comboBox.DropDownControl.DataRows.Count );
+        int count = Math.Min( array.Length - index, m_comboBox.DropDownControl.DataRows.Count );
         int arrayIndex = index;
 
-        for( int i = arrayIndex; i < count; i++ )
+        for( int i = 0; i < count; i++ )
         {
-          array.SetValue( new ComboBoxItem( m_comboBox.DropDownControl.DataRows[ i ] ), i );
+          array.SetValue( new ComboBoxItem( m_comboBox.DropDownControl.DataRows[ i ] ), arrayIndex + i );
         }
       }
     }
