@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs
             sqlWhere.Append(" cast(DateSubmittedToCCIM + ' ' +  TimeSubmittedToCCIM as datetime) end)), 120), '') ");
             sqlWhere.Append(" from VH_Record r with(nolock) inner join MHRS_IAR_CCIM s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sqlWhere.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");  //User selects institution, batch period, clinic year.
-            sqlWhere.Append(" and s.IAR_CCIM_IsSubmitted = 312912 and s.IAR_CCIM_IsCorrected = 312921 ");
+            sqlWhere.Append(" and s.IAR_CCIM_IsSubmitted = 312912 ");
             sqlWhere.Append(" and (isdate(DateCorrectedToCCIM) = 1 or isdate(DateSubmittedToCCIM) = 1) ");
             sqlWhere.Append(" and v.InstitutionNumber = ");
             sqlWhere.Append(institutionNumber);
