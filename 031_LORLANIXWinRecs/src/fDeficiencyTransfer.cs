@@ -216,6 +216,7 @@ namespace LORLANIX.WinRecs
 						default:
 							bSrch = true;
 							lvProvider.Visible = true;
+							lvProvider.BringToFront();
 							break;
 					}
 				}
@@ -271,6 +272,7 @@ namespace LORLANIX.WinRecs
 						default:
 							bSrch = true;
 							lvProvider.Visible = true;
+							lvProvider.BringToFront();
 							break;
 					}
 				}
