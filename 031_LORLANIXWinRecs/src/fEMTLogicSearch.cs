@@ -140,7 +140,8 @@ namespace LORLANIX.WinRecs
             SystemValue = systemValue;
             SelectedValue = selectedValue;
 
-            Close();
+            if (IsHandleCreated) { Close(); }
+            else { Shown += (s, e) => BeginInvoke(new MethodInvoker(Close)); }
         }
 
         void txtSearchText_TextChanged(object sender, EventArgs e)
