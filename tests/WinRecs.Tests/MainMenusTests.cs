@@ -122,6 +122,18 @@ namespace WinRecs.Tests
             Assert.Equal(eModuleID.None, modules.ModuleID);
         }
 
+        [Fact]
+        public void RecentRecords_OfTwoModulesWhoseNumberAndKeyRunTogetherAlike_KeepTheirOwnRecords()
+        {
+            // DAD (10000) record 15 and VALREFEN discharge (100001) record 5 both read 1000015 when written together.
+            var recent = new cRecentMenuItems();
+            recent.Include(new cRecentMenuItem(2, eModuleID.CurrentDAD, 15, "DAD 15", 0));
+            recent.Include(new cRecentMenuItem(2, eModuleID.CurrentVALREFEN_Disch, 5, "VALREFEN 5", 0));
+
+            Assert.Equal(new[] { "CurrentVALREFEN_Disch 5 VALREFEN 5", "CurrentDAD 15 DAD 15" },
+                recent.Select(i => i.ModuleID + " " + i.RecordKey + " " + i.MenuCaption).ToArray());
+        }
+
         /// <summary>A left click at the middle of the bounds, as the message loop hands the button messages to the control.</summary>
         internal static void Click(Control control, System.Drawing.Rectangle bounds)
         {
