@@ -327,6 +327,18 @@ namespace WinRecs.Tests
             return Descendants(tool).OfType<T>().Single(s => s.GetType().GetProperty("Module").GetValue(s) == module);
         }
 
+        /// <summary>A volume holding a DAD visit, an SDS visit linked to it (the chart volume's visit link, Save): it holds both.</summary>
+        [Fact]
+        public void VolumeVisitLink_OfAVisitToAVolumeHoldingAnotherCareType_KeepsBothCareTypes()
+        {
+            Sql("insert into vh_record (recordid, appid, volumeid) values (994311, 10000, 994310), (994312, 20000, 0)");
+            new cCoreController().Initialize(true, eLogInType.WinRecs, false, eDataSource.MSSQL, "localhost", Database, 2L);
+
+            cSaveVolumeVisitLink.Execute(994310, "994312", "");
+
+            Assert.Equal("8031 8036", Scalar("select concat_ws(' ', dad, sds) from vol_content where recordid = 994310"));
+        }
+
         /// <summary>The rows of the sub tool window's grid, as the cells' texts.</summary>
         private static List<string[]> Rows(Control subToolWindow) => ((Xceed.Grid.GridControl)Private(subToolWindow, "gridControl")).DataRows.Cast<Xceed.Grid.DataRow>()
             .Select(r => r.Cells.Cast<Xceed.Grid.Cell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
