@@ -292,7 +292,7 @@ namespace LORLANIX.WinRecs
             {
                 // Warn is tested before Error. So a batch with a system caution and an EMT error
                 // is reported as Warn, and the user sees the warning prompt.
-                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.Warning)
+                if (BatchFileMessages.MajorMessageTypeSystem == eMessageType.Warning || BatchFileMessages.MajorMessageTypeEMT == eMessageType.EMT_Warning)
                 {
                     verifyStatus = eVerifyFile.Warn;
                 }
