@@ -105,12 +105,6 @@ namespace Xceed.DockingWindows.Layout
           clippedValue = stepRule.Snap( ref value, out negativeDelta, out positiveDelta, min, max );
           break;
         }
-        else if( internalValue > to )
-        {
-          // The value is above this rule's To, but an earlier rule with a lower From may still
-          // hold it, so the scan goes on.
-          continue;
-        }
       }
 
       // i only ends below zero when no rule matched, because a match breaks out with i still at
@@ -174,10 +168,6 @@ namespace Xceed.DockingWindows.Layout
             break;
           }
         }
-        else if( internalValue > to )
-        {
-          continue;
-        }
       }
 
       if( i < 0 )
@@ -222,10 +212,6 @@ namespace Xceed.DockingWindows.Layout
             value = snappedValue;
             break;
           }
-        }
-        else if( internalValue > to )
-        {
-          continue;
         }
       }
 
@@ -278,11 +264,6 @@ namespace Xceed.DockingWindows.Layout
           index-- ) ;
 
         index++;
-
-        if( index < 0 )
-        {
-          index = 0;
-        }
 
         // Inserting at index puts the new item after an element that does not compare higher than
         // it, so an equal or lower element ends up before it. Returns that index, or -1 for null.
