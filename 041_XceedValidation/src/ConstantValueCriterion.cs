@@ -539,7 +539,7 @@ namespace Xceed.Validation
                             case ValidationDataType.String:
                                 // Less-than-or-equal is built from the negative and 0 results of two
                                 // CompareTo calls.
-                                valid = ( valueToValidate.CompareTo( constantValue ) < 0 ) || ( valueToValidate.CompareTo( constantValue ) == 0 );
+                                valid = ( valueToValidate.CompareTo( constantValue ) <= 0 );
                                 break;
 
                             case ValidationDataType.Int32:
@@ -608,7 +608,7 @@ namespace Xceed.Validation
                             case ValidationDataType.String:
                                 // Greater-than-or-equal is built from the positive and 0 results of two
                                 // CompareTo calls.
-                                valid = ( valueToValidate.CompareTo( constantValue ) > 0 ) || ( valueToValidate.CompareTo( constantValue ) == 0 );
+                                valid = ( valueToValidate.CompareTo( constantValue ) >= 0 );
                                 break;
 
                             case ValidationDataType.Int32:

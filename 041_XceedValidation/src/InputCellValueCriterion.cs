@@ -345,7 +345,7 @@ namespace Xceed.Validation
 							case ValidationDataType.String:
 								// The value passes when it sorts before or equal to the other
 								// cell's text, for example "APPLE" against "BANANA".
-								l_verify = ( ( valueToValidate.CompareTo( l_cellText ) < 0 ) || ( valueToValidate.CompareTo( l_cellText ) == 0 ) );
+								l_verify = ( valueToValidate.CompareTo( l_cellText ) <= 0 );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) <= int.Parse( l_cellText ) );
@@ -370,7 +370,7 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								l_verify = ( ( valueToValidate.CompareTo( l_cellText ) > 0 ) || ( valueToValidate.CompareTo( l_cellText ) == 0 ) );
+								l_verify = ( valueToValidate.CompareTo( l_cellText ) >= 0 );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) >= int.Parse( l_cellText ) );

@@ -269,7 +269,7 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								l_verify = ( ( valueToValidate.CompareTo( l_controlText ) < 0 ) || ( valueToValidate.CompareTo( l_controlText ) == 0 ) );
+								l_verify = ( valueToValidate.CompareTo( l_controlText ) <= 0 );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) <= int.Parse( l_controlText ) );
@@ -294,7 +294,7 @@ namespace Xceed.Validation
 						switch( this.DataType )
 						{
 							case ValidationDataType.String:
-								l_verify = ( ( valueToValidate.CompareTo( l_controlText ) > 0 ) || ( valueToValidate.CompareTo( l_controlText ) == 0 ) );
+								l_verify = ( valueToValidate.CompareTo( l_controlText ) >= 0 );
 								break;
 							case ValidationDataType.Int32:
 								l_verify = ( int.Parse( valueToValidate ) >= int.Parse( l_controlText ) );

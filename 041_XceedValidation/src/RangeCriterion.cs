@@ -197,7 +197,7 @@ namespace Xceed.Validation
 				case ValidationDataType.String:
 					// Inclusive at both ends: with Min "B" and Max "D", "C" and "D" pass and "E"
 					// fails.
-					l_verify = ( ( valueToValidate.CompareTo( l_minText ) > 0 || valueToValidate.CompareTo( l_minText ) == 0 ) && ( valueToValidate.CompareTo( l_maxText ) < 0 || valueToValidate.CompareTo( l_maxText ) == 0 ) );
+					l_verify = ( ( valueToValidate.CompareTo( l_minText ) >= 0 ) && ( valueToValidate.CompareTo( l_maxText ) <= 0 ) );
 					break;
 				case ValidationDataType.Int32:
 					l_verify = ( int.Parse( valueToValidate ) >= (int)XceedConvert.ChangeType( l_min, typeof(int) ) ) && ( int.Parse( valueToValidate ) <= (int)XceedConvert.ChangeType( l_max, typeof(int) ) );
