@@ -1252,11 +1252,10 @@ namespace Xceed.Grid.Viewers
 				// content, size and appearance and not with those of the previously painted cell.
 				this.SetControlValue( cell );
 
-				Size size = e.DisplayRectangle.Size;
 				// Bounds start as the cell's display rectangle at its location (Y below 0 for a cell
 				// cut off at the top). Only the size is applied to the control; the location is used
 				// as the drawing offset in PaintControl.
-				Rectangle oldControlBounds = new Rectangle( e.DisplayRectangle.Location, size );
+				Rectangle oldControlBounds = e.DisplayRectangle;
 				Rectangle controlBounds = oldControlBounds;
 
 				this.CalculateControlBounds( cell, ref controlBounds );

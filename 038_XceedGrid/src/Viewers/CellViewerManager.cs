@@ -972,8 +972,7 @@ namespace Xceed.Grid.Viewers
         // cell, so each paint must set it again.
         this.SetControlValue( cell );
 
-        Size size = e.DisplayRectangle.Size;
-        Rectangle controlBounds = new Rectangle( e.DisplayRectangle.Location, size );
+        Rectangle controlBounds = e.DisplayRectangle;
         Rectangle cellDisplayBounds = controlBounds;
 
         // Bounds start as the whole display rectangle at its location. A handler may change
