@@ -108,7 +108,6 @@ namespace LORLANIX.WinRecs
                 grdData.EndInit();
                 changingRowHeight = false;
             }
-            changingRowHeight = false;
             return dataView.Count;
         }
 

@@ -108,8 +108,6 @@ namespace LORLANIX.WinRecs
                 changingRowHeight = false;
             }
 
-            changingRowHeight = false;
-
             return dataView.Count;
         }
 
