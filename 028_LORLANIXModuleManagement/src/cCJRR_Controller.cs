@@ -304,7 +304,7 @@ namespace LORLANIX.ModuleManagement
                     fShow = cCommonMethods.ParseLong(bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
                 }
 
-                if (bufferFieldValue != null & fShow)
+                if (fShow)
                 {
                     Int32 lngOccurrence = 1;
                     if (occurrenceGroup.GetOccurrenceCount() < index)
