@@ -805,6 +805,9 @@ namespace LORLANIX.ModuleManagement
 		/// </summary>
 		private void SaveResetOriginalValues( IModule module )
 		{
+			bool saveFI = CheckFI( module );
+			bool saveHIG = CheckHIG( module );
+
 			for( int counter = 1; counter <= module.Fields["FK18002"].FieldElements.Count; counter++ )
 			{
 				module.Fields["FK18005"].FieldElements[counter].ReInitialize(); //FK18005 Diagnosis Code Used
@@ -834,7 +837,7 @@ namespace LORLANIX.ModuleManagement
 
 				// Uses the same permission checks as Commands, so fields that were never saved are not
 				// marked original.
-				if( CheckFI(module))
+				if( saveFI )
 				{
 					module.Fields[ "FK18112" ].FieldElements[ counter ].ReInitialize();
 					module.Fields[ "FK18113" ].FieldElements[ counter ].ReInitialize();
@@ -864,7 +867,7 @@ namespace LORLANIX.ModuleManagement
 					module.Fields[ "FK18130" ].FieldElements[ counter ].ReInitialize();
 				}
 
-				if( this.CheckHIG( module ) )
+				if( saveHIG )
 				{
 					module.Fields[ "FK18154" ].FieldElements[ counter ].ReInitialize();
 					module.Fields[ "FK18155" ].FieldElements[ counter ].ReInitialize();
