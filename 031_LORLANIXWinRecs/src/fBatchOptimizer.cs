@@ -28,7 +28,6 @@ namespace LORLANIX.WinRecs
         private BatchDiagnosisSummary diagnosisSummary = null;
         private BatchDiagnosisMain mainDiagnosisSummary = null;
         private BatchGrouperSummary grouperSummary = null;
-        private fMultiple batchOptimizerMultiple = null;
         /// <summary>
         /// These are set once an accepted edit has been recalculated and are never reset. They stop
         /// re-cloning and make FormClosing prompt and restore the grouper snapshot.
@@ -646,14 +645,13 @@ namespace LORLANIX.WinRecs
         }
 
         /// <summary>
-        /// IsOutside is true only while the modal dialog is open. The dialog is kept in
-        /// batchOptimizerMultiple, and each call replaces it. The grids are recalculated only when
-        /// the dialog reports an update.
+        /// IsOutside is true only while the modal dialog is open. The grids are recalculated only
+        /// when the dialog reports an update.
         /// </summary>
         private void DisplayfMultiple()
         {
             Module.IsOutside = true;
-            batchOptimizerMultiple = new fMultiple(CoreController, Module, Field, 1);
+            var batchOptimizerMultiple = new fMultiple(CoreController, Module, Field, 1);
             batchOptimizerMultiple.ShowDialog();
             if (batchOptimizerMultiple.isfMultipleUpdated)
             {
