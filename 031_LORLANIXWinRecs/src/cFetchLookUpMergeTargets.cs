@@ -23,6 +23,10 @@ namespace LORLANIX.WinRecs
 		//--------------------------------------------------------------------------
 		private static string SQL (ICoreController coreController, cMaintenanceWorkAreaTypeAttributes lookUpLayout, string criteria)
 		{
+			// Attribute "7" is parsed as a long. A value of zero or below leaves the result
+			// unfiltered by LookUpID.
+			long lookUpID = CM.ParseLong( lookUpLayout["7"] );
+
 			// This select list is built the same way as the one in cFetchLookUpMergeSources, so
 			// targets and sources come back with the same column layout.
 			StringBuilder sql = new StringBuilder();
@@ -43,7 +47,7 @@ namespace LORLANIX.WinRecs
 			sql.Append( lookUpLayout["ValidateCodeColumn"] );
 			sql.Append( " from " );
 			sql.Append( lookUpLayout["LookUpTableName"] );
-			if ( CM.ParseLong( lookUpLayout["7"] ) > 0 )
+			if ( lookUpID > 0 )
 			{
 				sql.Append( " where LookUpID = l.LookUpID" );
 			}
@@ -53,9 +57,6 @@ namespace LORLANIX.WinRecs
 			sql.Append( lookUpLayout["ValidateCodeColumn"] );
 			sql.Append( ") > 1)" );
 
-			// Attribute "7" is parsed as a long. A value of zero or below leaves the result
-			// unfiltered by LookUpID.
-			long lookUpID = CM.ParseLong( lookUpLayout["7"] );
 			if ( lookUpID > 0 )
 			{
 				sql.Append( " and LookUpID = " );
