@@ -45,9 +45,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // Form Event Handlers
             Load += new System.EventHandler(FormLoad_EventHandler);
             Shown += new System.EventHandler(fLookUpFindResults_Shown);
-            // The designer attaches fFindResults_KeyDown first, so it runs before this handler,
-            // and KeyPreview lets both see keys ahead of the focused control.
-            KeyDown += new System.Windows.Forms.KeyEventHandler(Form_KeyDown);
             FormClosing += new System.Windows.Forms.FormClosingEventHandler(fLookUpFindResults_FormClosing);
             // Search TextBox Event
             txtSearchText.TextBoxArea.TextChanged += new System.EventHandler(txtSearchText_TextChanged);
@@ -138,12 +135,6 @@ namespace LORLANIX.WinRecs.EditEngineControls
             txtSearchText.Focus();
         }
 
-        private void Form_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Escape && !e.Handled)
-                { this.Close(); }
-        }
-        
         /// <summary>
         /// Runs on every close path, so window and grid settings are kept even when the search is
         /// cancelled.
