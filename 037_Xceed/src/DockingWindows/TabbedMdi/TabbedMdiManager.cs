@@ -1217,12 +1217,6 @@ namespace Xceed.DockingWindows.TabbedMdi
 			// group, or to group 0 when none is selected.
 			if( ( form != null ) && ( ! m_bSkipAddingControlToGroups ) && ( this.GetTabGroup( form ) == null ) )
 			{
-				if( ( this.SelectedTabGroup == null ) && ( this.TabGroups.Count > 0 ) )
-				{
-					this.SelectedTabGroup = this.TabGroups[ 0 ];
-					this.SelectedTabGroup.MdiForms.Add( form );
-				}
-
 				// With no groups at all, a new group is created to host the form.
 				if( this.TabGroups.Count == 0 )
 				{
@@ -1238,8 +1232,7 @@ namespace Xceed.DockingWindows.TabbedMdi
 				{
 					if( this.SelectedTabGroup == null )
 						this.SelectedTabGroup = this.TabGroups[ 0 ];
-					if( this.GetTabGroup( form ) == null )
-						this.SelectedTabGroup.MdiForms.Add( form );
+					this.SelectedTabGroup.MdiForms.Add( form );
 				}
 			}
 		}
