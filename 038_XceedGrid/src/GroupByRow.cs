@@ -1450,7 +1450,6 @@ namespace Xceed.Grid
     private Bitmap m_dragBitmap = null;
     private Xceed.Grid.VisualGridElement m_dragSource = null;
     private Xceed.Grid.VisualGridElement m_dragTarget = null;
-    private DetailGrid m_synchronizedTemplatesGrid = null;
 
     private enum GroupByRowState : byte
     {
@@ -1931,12 +1930,10 @@ namespace Xceed.Grid
 
     /// <summary>
     /// Rollback for a failed grouping change. It restores into the detail grid whose templates
-    /// were last synchronized.
+    /// were synchronized.
     /// </summary>
-    private void RestoreGroupTemplates( Group[ ] oldTemplate )
+    private void RestoreGroupTemplates( DetailGrid grid, Group[ ] oldTemplate )
     {
-      DetailGrid grid = m_synchronizedTemplatesGrid;
-
       if( grid != null )
       {
         grid.GroupTemplates.Clear();
@@ -1959,7 +1956,6 @@ namespace Xceed.Grid
     private void SynchronizeGroupTemplates( DetailGrid detailGrid, out Group[ ] oldTemplate )
     {
       oldTemplate = null;
-      m_synchronizedTemplatesGrid = detailGrid;
 
       if( detailGrid != null )
       {
@@ -2038,7 +2034,7 @@ namespace Xceed.Grid
           }
           catch
           {
-            this.RestoreGroupTemplates( oldTemplate );
+            this.RestoreGroupTemplates( detailGrid, oldTemplate );
 
             throw;
           }
@@ -2084,7 +2080,7 @@ namespace Xceed.Grid
         }
         catch
         {
-          this.RestoreGroupTemplates( oldTemplate );
+          this.RestoreGroupTemplates( detailGrid, oldTemplate );
 
           throw;
         }
