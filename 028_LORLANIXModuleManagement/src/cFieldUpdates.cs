@@ -32,11 +32,11 @@ namespace LORLANIX.ModuleManagement
             if (fieldUpdateObjects == null)
                 fieldUpdateObjects = new Dictionary<string, cFieldUpdate>();
 
-            cFieldUpdate fieldUpdate = this[field.FieldDetail.TableName + "|" + fieldElement.OccurrenceNumber.ToString()];
+            cFieldUpdate fieldUpdate = this[MakeKey(field.FieldDetail.TableName, fieldElement.OccurrenceNumber)];
             if (fieldUpdate == null)
             {
                 fieldUpdate = new cFieldUpdate(field, fieldElement);
-                fieldUpdateObjects.Add(field.FieldDetail.TableName + "|" + fieldElement.OccurrenceNumber.ToString(), fieldUpdate);
+                fieldUpdateObjects.Add(MakeKey(field.FieldDetail.TableName, fieldElement.OccurrenceNumber), fieldUpdate);
             }
             return fieldUpdate;
         }
@@ -46,13 +46,18 @@ namespace LORLANIX.ModuleManagement
             if (fieldUpdateObjects == null)
                 fieldUpdateObjects = new Dictionary<string, cFieldUpdate>();
 
-            cFieldUpdate fieldUpdate = this["D_" + tableName + "|" + occurrenceNumber.ToString()];
+            cFieldUpdate fieldUpdate = this["D_" + MakeKey(tableName, occurrenceNumber)];
             if (fieldUpdate == null)
             {
                 fieldUpdate = new cFieldUpdate(tableName, occurrenceNumber);
-                fieldUpdateObjects.Add("D_" + tableName + "|" + occurrenceNumber.ToString(), fieldUpdate);
+                fieldUpdateObjects.Add("D_" + MakeKey(tableName, occurrenceNumber), fieldUpdate);
             }
             return fieldUpdate;
+        }
+
+        private static string MakeKey(string tableName, int occurrenceNumber)
+        {
+            return tableName + "|" + occurrenceNumber.ToString();
         }
 
         #region IEnumerable<cFieldTable>

@@ -21,6 +21,11 @@ namespace LORLANIX.WinRecs
             this.menuObjects = new Dictionary<string, cRecentMenuItem>();
         }
 
+        private static string MakeKey(cRecentMenuItem recentMenuItem)
+        {
+            return ((int)recentMenuItem.ModuleID).ToString() + "_" + recentMenuItem.RecordKey.ToString();
+        }
+
         public cRecentMenuItem this[string key]
         {
             get
@@ -37,11 +42,11 @@ namespace LORLANIX.WinRecs
             // Every existing entry is pushed one step older first, so the included item's order 0
             // stays the lowest; with entries at 0,1,2, a new one gives 1,2,3 plus the new 0.
             this.IncrementMenuItemOrder();
-            cRecentMenuItem returnValue = this[((int)recentMenuItem.ModuleID).ToString() + "_" + recentMenuItem.RecordKey.ToString()];
+            cRecentMenuItem returnValue = this[MakeKey(recentMenuItem)];
             if (returnValue == null)
             {
                 returnValue = recentMenuItem;
-                this.menuObjects.Add(((int)returnValue.ModuleID).ToString() + "_" + returnValue.RecordKey.ToString(), returnValue); 
+                this.menuObjects.Add(MakeKey(returnValue), returnValue); 
             }
             // A record that is already listed is reset to order 0, and its stored caption is
             // replaced by the new one.
@@ -59,10 +64,10 @@ namespace LORLANIX.WinRecs
         /// <param name="recentMenuItem"></param>
         public void Remove(cRecentMenuItem recentMenuItem)
         {
-            cRecentMenuItem menuItem = this[((int)recentMenuItem.ModuleID).ToString() + "_" + recentMenuItem.RecordKey.ToString()];
+            cRecentMenuItem menuItem = this[MakeKey(recentMenuItem)];
             if (menuItem != null)
             { 
-                this.menuObjects.Remove(((int)menuItem.ModuleID).ToString() + "_" + menuItem.RecordKey.ToString());
+                this.menuObjects.Remove(MakeKey(menuItem));
             }
             // After a removal the count can only go down, so this trim does nothing unless the
             // list was already over the limit.
