@@ -22,7 +22,6 @@ namespace LORLANIX.WinRecs
     private const int COL_VALUE = 1;
     private const int COL_DESCRIPTION = 2;
     private bool changingRowHeight = false;
-    private bool addingGroupBH = false;
     private Rectangle doubleClickRectangle = new Rectangle();
     private System.Windows.Forms.Timer doubleClickTimer = new System.Windows.Forms.Timer();
     public bool isFirst = false;
@@ -222,7 +221,7 @@ namespace LORLANIX.WinRecs
       {
         foreach(IField field in groupA)
         {
-          this.AddColumnH(field);
+          this.AddColumnH(field, false);
         }
         AddRowH();
       }
@@ -230,12 +229,10 @@ namespace LORLANIX.WinRecs
       IFieldGroup groupB = Module.Fields.GetFieldGroup(202901L);
       if(groupB != null)
       {
-        this.addingGroupBH = true;
         foreach(IField field in groupB)
         {
-          this.AddColumnH(field);
+          this.AddColumnH(field, true);
         }
-        this.addingGroupBH = false;
         // The second grid's single row is filled from whichever columns carry a field, which are
         // the group B columns.
         AddRowH_RUG34();
@@ -248,7 +245,7 @@ namespace LORLANIX.WinRecs
       this.changingRowHeight = false;
     }
 
-    private void AddColumnH(IField field)
+    private void AddColumnH(IField field, bool groupB)
     {
       // Fields without full access get no column in either grid.
       if(field.FieldDetail.AccessLevel != eAccessLevel.Full)
@@ -276,7 +273,7 @@ namespace LORLANIX.WinRecs
       column.CanBeSorted = false;
       // Hidden fields still get a column, so their values remain in the row but are not shown.
       column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
-      if(!this.addingGroupBH) this.gridControlRUG44.Columns.Add(column);
+      if(!groupB) this.gridControlRUG44.Columns.Add(column);
 
 
       column = new Xceed.Grid.Column(field.FieldDetail.FieldKey);
@@ -291,7 +288,7 @@ namespace LORLANIX.WinRecs
       column.CanBeGrouped = false;
       column.CanBeSorted = false;
       column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
-      if(this.addingGroupBH) this.gridControlRUG34.Columns.Add(column);
+      if(groupB) this.gridControlRUG34.Columns.Add(column);
 
     }
 
