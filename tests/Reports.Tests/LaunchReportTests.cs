@@ -84,6 +84,32 @@ namespace Reports.Tests
             WriteParameters(dataHome, "Missing.rpt");
             cCommandLineParserRS.Parse("/F E /T 127.0.0.1 /O 1 /M reports@example.test");
 
+            string message = MessageShownBy(() =>
+            {
+                using (fReport form = new fReport())
+                {
+                    Assert.True(form.IsDisposed);
+                }
+            });
+
+            Assert.Equal("The file(" + Path.Combine(folder, "reports", "Missing.rpt") + ") does not exist in the saved path or there is a problem accessing it, please make sure file exists in the specified path and its accessible", message);
+            Assert.Null(Runner.FindFile(folder, "Missing.*"));
+        }
+
+        [Fact]
+        public void AMissingParametersFileIsReportedAndReadsAsNotLoaded()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(folder, "no-parameters"));
+            bool read = true;
+            string message = MessageShownBy(() => read = new cParameters().Read());
+
+            Assert.False(read);
+            Assert.Contains("parameters.xml", message);
+        }
+
+        /// <summary>Runs the step and returns the text of the message box it shows, which is closed.</summary>
+        private static string MessageShownBy(Action run)
+        {
             string message = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
@@ -96,39 +122,10 @@ namespace Reports.Tests
                     box.Close();
                 };
                 timer.Start();
-                using (fReport form = new fReport())
-                {
-                    timer.Stop();
-                    Assert.True(form.IsDisposed);
-                }
-            }
-
-            Assert.Equal("The file(" + Path.Combine(folder, "reports", "Missing.rpt") + ") does not exist in the saved path or there is a problem accessing it, please make sure file exists in the specified path and its accessible", message);
-            Assert.Null(Runner.FindFile(folder, "Missing.*"));
-        }
-
-        [Fact]
-        public void AMissingParametersFileIsReportedAndReadsAsNotLoaded()
-        {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(folder, "no-parameters"));
-            string message = null;
-            bool read;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box == null) return;
-                    message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    box.Close();
-                };
-                timer.Start();
-                read = new cParameters().Read();
+                run();
                 timer.Stop();
             }
-
-            Assert.False(read);
-            Assert.Contains("parameters.xml", message);
+            return message;
         }
     }
 }

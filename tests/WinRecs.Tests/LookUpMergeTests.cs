@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ModuleManagement;
 using LORLANIX.WinRecs;
-using Microsoft.Data.SqlClient;
 using Xunit;
 
 namespace WinRecs.Tests
@@ -18,20 +17,10 @@ namespace WinRecs.Tests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
 
-        private static object Execute(string sql)
-        {
-            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
-
         [Fact]
         public void SourceList_ClearedWhenTheTargetIsCleared_MergesNothing()
         {
-            Execute("insert into lu_languages (recordid, usercode, validatecode, userdescription) values (9138001, 'M138A', 'M138', 'Merge target'), (9138002, 'M138B', 'M138', 'Merge source')");
+            LookUpCodesAndInstitutionTests.Scalar("insert into lu_languages (recordid, usercode, validatecode, userdescription) values (9138001, 'M138A', 'M138', 'Merge target'), (9138002, 'M138B', 'M138', 'Merge source')");
             try
             {
                 var controller = new cCoreController();
@@ -55,11 +44,11 @@ namespace WinRecs.Tests
                 }
 
                 Assert.Equal(0, asked);
-                Assert.Equal(2L, Convert.ToInt64(Execute("select count(*) from lu_languages where recordid in (9138001, 9138002)")));
+                Assert.Equal(2L, Convert.ToInt64(LookUpCodesAndInstitutionTests.Scalar("select count(*) from lu_languages where recordid in (9138001, 9138002)")));
             }
             finally
             {
-                Execute("delete from lu_languages where recordid in (9138001, 9138002)");
+                LookUpCodesAndInstitutionTests.Scalar("delete from lu_languages where recordid in (9138001, 9138002)");
             }
         }
     }

@@ -79,26 +79,16 @@ namespace WinRecs.Tests
 
             cMaintenanceProfileLinks links = new cMaintenanceProfileLinks(false);
             links.Build(eMaintenanceProfileLink.Region);
-            using (SqlConnection connection = new SqlConnection("Data Source=localhost;Initial Catalog=" + Database))
-            using (SqlCommand command = new SqlCommand("delete from regn_lookup where recordid in (990801, 990802);", connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
+            RecordToolWindowsTests.Sql("delete from regn_lookup where recordid in (990801, 990802);");
             MaintenanceProfileLink profileLink = new MaintenanceProfileLink();
             Assert.True(profileLink.Build(eMaintenanceProfileLink.Region, links));
 
-            RadioButton south = RadioButtons(profileLink).Single(r => r.Tag is cMaintenanceProfileLink && ((cMaintenanceProfileLink)r.Tag).RecordID == 990802);
+            RadioButton south = LookUpCodesAndInstitutionTests.All(profileLink).OfType<RadioButton>().Single(r => r.Tag is cMaintenanceProfileLink && ((cMaintenanceProfileLink)r.Tag).RecordID == 990802);
             south.Checked = true;
             profileLink.Keep();
 
             Assert.True(links[990802].IsSelected);
             Assert.False(links[990801].IsSelected);
-        }
-
-        private static IEnumerable<RadioButton> RadioButtons(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => (c is RadioButton ? new[] { (RadioButton)c } : new RadioButton[0]).Concat(RadioButtons(c)));
         }
     }
 }
