@@ -537,8 +537,7 @@ namespace Xceed.Validation
                         switch( this.DataType )
                         {
                             case ValidationDataType.String:
-                                // Less-than-or-equal is built from the negative and 0 results of two
-                                // CompareTo calls.
+                                // Less-than-or-equal takes the negative and 0 results of one CompareTo call.
                                 valid = ( valueToValidate.CompareTo( constantValue ) <= 0 );
                                 break;
 
@@ -606,8 +605,7 @@ namespace Xceed.Validation
                         switch( this.DataType )
                         {
                             case ValidationDataType.String:
-                                // Greater-than-or-equal is built from the positive and 0 results of two
-                                // CompareTo calls.
+                                // Greater-than-or-equal takes the positive and 0 results of one CompareTo call.
                                 valid = ( valueToValidate.CompareTo( constantValue ) >= 0 );
                                 break;
 
