@@ -339,19 +339,16 @@ namespace Xceed.Grid
       decimal x = m_values[ xDataRowIndex ];
       decimal y = m_values[ yDataRowIndex ];
 
-      if( ( m_valuesIsNull[ xDataRowIndex ] == DecimalDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == DecimalDataStore.ValueNull ) )
+      if( m_valuesIsNull[ xDataRowIndex ] == DecimalDataStore.ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == DecimalDataStore.ValueNull )
-        {
-          if( m_valuesIsNull[ yDataRowIndex ] == DecimalDataStore.ValueNull )
-            return 0;
-
-          return -1;
-        }
-
         if( m_valuesIsNull[ yDataRowIndex ] == DecimalDataStore.ValueNull )
-          return 1;
+          return 0;
+
+        return -1;
       }
+
+      if( m_valuesIsNull[ yDataRowIndex ] == DecimalDataStore.ValueNull )
+        return 1;
 
       if( x > y )
         return 1;
@@ -400,19 +397,16 @@ namespace Xceed.Grid
       double x = m_values[ xDataRowIndex ];
       double y = m_values[ yDataRowIndex ];
 
-      if( ( m_valuesIsNull[ xDataRowIndex ] == DoubleDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == DoubleDataStore.ValueNull ) )
+      if( m_valuesIsNull[ xDataRowIndex ] == DoubleDataStore.ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == DoubleDataStore.ValueNull )
-        {
-          if( m_valuesIsNull[ yDataRowIndex ] == DoubleDataStore.ValueNull )
-            return 0;
-
-          return -1;
-        }
-
         if( m_valuesIsNull[ yDataRowIndex ] == DoubleDataStore.ValueNull )
-          return 1;
+          return 0;
+
+        return -1;
       }
+
+      if( m_valuesIsNull[ yDataRowIndex ] == DoubleDataStore.ValueNull )
+        return 1;
 
       if( x > y )
         return 1;
@@ -493,19 +487,16 @@ namespace Xceed.Grid
       float x = m_values[ xDataRowIndex ];
       float y = m_values[ yDataRowIndex ];
 
-      if( ( m_valuesIsNull[ xDataRowIndex ] == FloatDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == FloatDataStore.ValueNull ) )
+      if( m_valuesIsNull[ xDataRowIndex ] == FloatDataStore.ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == FloatDataStore.ValueNull )
-        {
-          if( m_valuesIsNull[ yDataRowIndex ] == FloatDataStore.ValueNull )
-            return 0;
-
-          return -1;
-        }
-
         if( m_valuesIsNull[ yDataRowIndex ] == FloatDataStore.ValueNull )
-          return 1;
+          return 0;
+
+        return -1;
       }
+
+      if( m_valuesIsNull[ yDataRowIndex ] == FloatDataStore.ValueNull )
+        return 1;
 
       if( x > y )
         return 1;
@@ -554,19 +545,16 @@ namespace Xceed.Grid
       int x = m_values[ xDataRowIndex ];
       int y = m_values[ yDataRowIndex ];
 
-      if( ( m_valuesIsNull[ xDataRowIndex ] == IntDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == IntDataStore.ValueNull ) )
+      if( m_valuesIsNull[ xDataRowIndex ] == IntDataStore.ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == IntDataStore.ValueNull )
-        {
-          if( m_valuesIsNull[ yDataRowIndex ] == IntDataStore.ValueNull )
-            return 0;
-
-          return -1;
-        }
-
         if( m_valuesIsNull[ yDataRowIndex ] == IntDataStore.ValueNull )
-          return 1;
+          return 0;
+
+        return -1;
       }
+
+      if( m_valuesIsNull[ yDataRowIndex ] == IntDataStore.ValueNull )
+        return 1;
 
       if( x > y )
         return 1;
@@ -615,19 +603,16 @@ namespace Xceed.Grid
       long x = m_values[ xDataRowIndex ];
       long y = m_values[ yDataRowIndex ];
 
-      if( ( m_valuesIsNull[ xDataRowIndex ] == LongDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == LongDataStore.ValueNull ) )
+      if( m_valuesIsNull[ xDataRowIndex ] == LongDataStore.ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == LongDataStore.ValueNull )
-        {
-          if( m_valuesIsNull[ yDataRowIndex ] == LongDataStore.ValueNull )
-            return 0;
-
-          return -1;
-        }
-
         if( m_valuesIsNull[ yDataRowIndex ] == LongDataStore.ValueNull )
-          return 1;
+          return 0;
+
+        return -1;
       }
+
+      if( m_valuesIsNull[ yDataRowIndex ] == LongDataStore.ValueNull )
+        return 1;
 
       if( x > y )
         return 1;
@@ -704,19 +689,16 @@ namespace Xceed.Grid
       sbyte x = m_values[ xDataRowIndex ];
       sbyte y = m_values[ yDataRowIndex ];
 
-      if( ( m_valuesIsNull[ xDataRowIndex ] == SByteDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == SByteDataStore.ValueNull ) )
+      if( m_valuesIsNull[ xDataRowIndex ] == SByteDataStore.ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == SByteDataStore.ValueNull )
-        {
-          if( m_valuesIsNull[ yDataRowIndex ] == SByteDataStore.ValueNull )
-            return 0;
-
-          return -1;
-        }
-
         if( m_valuesIsNull[ yDataRowIndex ] == SByteDataStore.ValueNull )
-          return 1;
+          return 0;
+
+        return -1;
       }
+
+      if( m_valuesIsNull[ yDataRowIndex ] == SByteDataStore.ValueNull )
+        return 1;
 
       if( x > y )
         return 1;
@@ -765,19 +747,16 @@ namespace Xceed.Grid
       short x = m_values[ xDataRowIndex ];
       short y = m_values[ yDataRowIndex ];
 
-      if( ( m_valuesIsNull[ xDataRowIndex ] == ShortDataStore.ValueNull ) || ( m_valuesIsNull[ yDataRowIndex ] == ShortDataStore.ValueNull ) )
+      if( m_valuesIsNull[ xDataRowIndex ] == ShortDataStore.ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == ShortDataStore.ValueNull )
-        {
-          if( m_valuesIsNull[ yDataRowIndex ] == ShortDataStore.ValueNull )
-            return 0;
-
-          return -1;
-        }
-
         if( m_valuesIsNull[ yDataRowIndex ] == ShortDataStore.ValueNull )
-          return 1;
+          return 0;
+
+        return -1;
       }
+
+      if( m_valuesIsNull[ yDataRowIndex ] == ShortDataStore.ValueNull )
+        return 1;
 
       if( x > y )
         return 1;

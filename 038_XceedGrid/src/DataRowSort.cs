@@ -387,24 +387,21 @@ namespace Xceed.Grid
       decimal y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
+        if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
         {
-          if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-          {
-            // Since both are zero and null then they are the same.
-            return 0;
-          }
+          // Since both are zero and null then they are the same.
+          return 0;
+        }
 
-          // Since x is null and y is not, x < y in .Net.
-          return -1;
-        }
-        else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-        {
-          // Since y is null and x is not, x > y in .Net.
-          return 1;
-        }
+        // Since x is null and y is not, x < y in .Net.
+        return -1;
+      }
+      else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      {
+        // Since y is null and x is not, x > y in .Net.
+        return 1;
       }
 
       if( x > y )
@@ -462,24 +459,21 @@ namespace Xceed.Grid
       double y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
+        if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
         {
-          if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-          {
-            // Since both are zero and null then they are the same.
-            return 0;
-          }
+          // Since both are zero and null then they are the same.
+          return 0;
+        }
 
-          // Since x is null and y is not, x < y in .Net.
-          return -1;
-        }
-        else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-        {
-          // Since y is null and x is not, x > y in .Net.
-          return 1;
-        }
+        // Since x is null and y is not, x < y in .Net.
+        return -1;
+      }
+      else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      {
+        // Since y is null and x is not, x > y in .Net.
+        return 1;
       }
 
       if( x > y )
@@ -570,24 +564,21 @@ namespace Xceed.Grid
       float x = m_values[ xDataRowIndex ];
       float y = m_values[ yDataRowIndex ];
 
-      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
+        if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
         {
-          if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-          {
-            // Since both are zero and null then they are the same.
-            return 0;
-          }
+          // Since both are zero and null then they are the same.
+          return 0;
+        }
 
-          // Since x is null and y is not, x < y in .Net.
-          return -1;
-        }
-        else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-        {
-          // Since y is null and x is not, x > y in .Net.
-          return 1;
-        }
+        // Since x is null and y is not, x < y in .Net.
+        return -1;
+      }
+      else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      {
+        // Since y is null and x is not, x > y in .Net.
+        return 1;
       }
 
       if( x > y )
@@ -645,24 +636,21 @@ namespace Xceed.Grid
       int y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
+        if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
         {
-          if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-          {
-            // Since both are zero and null then they are the same.
-            return 0;
-          }
+          // Since both are zero and null then they are the same.
+          return 0;
+        }
 
-          // Since x is null and y is not, x < y in .Net.
-          return -1;
-        }
-        else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-        {
-          // Since y is null and x is not, x > y in .Net.
-          return 1;
-        }
+        // Since x is null and y is not, x < y in .Net.
+        return -1;
+      }
+      else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      {
+        // Since y is null and x is not, x > y in .Net.
+        return 1;
       }
 
       if( x > y )
@@ -720,24 +708,21 @@ namespace Xceed.Grid
       long y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
+        if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
         {
-          if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-          {
-            // Since both are zero and null then they are the same.
-            return 0;
-          }
+          // Since both are zero and null then they are the same.
+          return 0;
+        }
 
-          // Since x is null and y is not, x < y in .Net.
-          return -1;
-        }
-        else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-        {
-          // Since y is null and x is not, x > y in .Net.
-          return 1;
-        }
+        // Since x is null and y is not, x < y in .Net.
+        return -1;
+      }
+      else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      {
+        // Since y is null and x is not, x > y in .Net.
+        return 1;
       }
 
       if( x > y )
@@ -823,24 +808,21 @@ namespace Xceed.Grid
       sbyte y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
+        if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
         {
-          if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-          {
-            // Since both are zero and null then they are the same.
-            return 0;
-          }
+          // Since both are zero and null then they are the same.
+          return 0;
+        }
 
-          // Since x is null and y is not, x < y in .Net.
-          return -1;
-        }
-        else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-        {
-          // Since y is null and x is not, x > y in .Net.
-          return 1;
-        }
+        // Since x is null and y is not, x < y in .Net.
+        return -1;
+      }
+      else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      {
+        // Since y is null and x is not, x > y in .Net.
+        return 1;
       }
 
       if( x > y )
@@ -897,24 +879,21 @@ namespace Xceed.Grid
       short y = m_values[ yDataRowIndex ];
 
       // Do the IF here.
-      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull || m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
       {
-        if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
+        if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
         {
-          if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-          {
-            // Since both are zero and null then they are the same.
-            return 0;
-          }
+          // Since both are zero and null then they are the same.
+          return 0;
+        }
 
-          // Since x is null and y is not, x < y in .Net.
-          return -1;
-        }
-        else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
-        {
-          // Since y is null and x is not, x > y in .Net.
-          return 1;
-        }
+        // Since x is null and y is not, x < y in .Net.
+        return -1;
+      }
+      else if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+      {
+        // Since y is null and x is not, x > y in .Net.
+        return 1;
       }
 
       if( x > y )
