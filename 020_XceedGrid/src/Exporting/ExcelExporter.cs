@@ -1215,9 +1215,9 @@ namespace Xceed.Grid.Exporting
       }
 
       Color gridLineColor = this.GridLineColor;
-      // Borders go into every style only when a grid line colour is set. An empty or transparent
-      // colour means no Borders element at all.
-      if( ( gridLineColor.IsEmpty == false ) && ( GetSpreadsheetColor( gridLineColor ) != string.Empty ) )
+      // Borders go into every style only when a grid line colour is set. An empty colour means no
+      // Borders element at all; WriteStyleBorders writes none for a transparent one either.
+      if( gridLineColor.IsEmpty == false )
       {
         this.WriteStyleBorders( gridLineColor );
       }
@@ -1297,6 +1297,8 @@ namespace Xceed.Grid.Exporting
     private void WriteStyleBorders( Color lineColor )
     {
       string spreadsheetColor = GetSpreadsheetColor( lineColor );
+      if( spreadsheetColor == string.Empty )
+        return;
 
       m_xmlWriter.WriteStartElement( "Borders" );
 

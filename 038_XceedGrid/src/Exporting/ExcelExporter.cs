@@ -1828,9 +1828,9 @@ namespace Xceed.Grid.Exporting
       }
 
       Color lineColor = this.GridLineColor;
-      // An empty or transparent grid-line color means no Borders at all; empty is the default value of
-      // GridLineColor.
-      if( !lineColor.IsEmpty && ( GetSpreadsheetColor( lineColor ) != String.Empty ) )
+      // An empty grid-line color means no Borders at all; this is the default value of
+      // GridLineColor. WriteStyleBorders writes none for a transparent one either.
+      if( !lineColor.IsEmpty )
       {
         this.WriteStyleBorders( lineColor );
       }
@@ -1930,6 +1930,8 @@ namespace Xceed.Grid.Exporting
     private void WriteStyleBorders( Color lineColor )
     {
       String lineColorHtml = GetSpreadsheetColor( lineColor );
+      if( lineColorHtml == String.Empty )
+        return;
 
       m_xmlWriter.WriteStartElement( "Borders" );
 
