@@ -286,7 +286,8 @@ namespace LORLANIX.WinRecs
 
       /// <summary>
       /// Returns true when nothing is loaded, when nothing changed, or after saving. It returns
-      /// false only when the user answers No to the save prompt, and callers treat false as stop.
+      /// false only when the user answers No to the save prompt, and callers treat false as stop,
+      /// except the module select, which fills the new module either way.
       /// Keep runs first so edits still sitting in the settings panel are counted in IsUpdated.
       /// </summary>
       private bool Check()
@@ -1127,8 +1128,8 @@ namespace LORLANIX.WinRecs
     #region maintenance tree view modules
 
     /// <summary>
-    /// Keep writes the open field's panel edits into the current ControlFileFields before
-    /// FillModule replaces that object.
+    /// Check keeps the open field's panel edits in the current ControlFileFields and offers to
+    /// save them before FillModule replaces that object; after No they are dropped.
     /// </summary>
     private void maintenanceTreeView1_MaintenanceWorkAreaSelect(eMaintenanceWorkAreaType currentWorkAreaType,
       eMaintenanceWorkAreaType selectWorkAreaType)
