@@ -74,13 +74,13 @@ namespace Xceed.DockingWindows.Layout
                 groupAreaResults = layoutable.Results as GroupAreaResults;
                 // Without a results object the core call's result is returned as is; otherwise this
                 // branch completes when either the core call failed or the area is not a GroupArea.
-                if ((!result) || (groupArea == null) || (groupAreaResults == null))
+                if (groupAreaResults == null)
                 {
-                    if (groupAreaResults == null)
-                    {
-                        return result;
-                    }
+                    return result;
+                }
 
+                if ((!result) || (groupArea == null))
+                {
                     groupAreaResults.ResetGroupAreaResults();
                     if (groupAreaResults.PostMinMaxResults(layoutable,
                                                            actualMinmax,
