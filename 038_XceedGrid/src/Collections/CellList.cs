@@ -572,7 +572,7 @@ namespace Xceed.Grid.Collections
       this.ArrayRemoveAt( oldIndex );
 
       // preserve strong ref if necessary
-      if( ( cell != null ) && !strongRef )
+      if( ( cell != null ) && strongRef )
         this.ArrayInsert( newIndex, new WeakReference( cell ) );
       else
         this.ArrayInsert( newIndex, cell );
