@@ -1,4 +1,4 @@
--- Module field definitions (issue 21): one FLD_Fields row per key of the module key classes in 007 (FieldKeysCPI, FieldKeysVH,
+-- Module field definitions: one FLD_Fields row per key of the module key classes in 007 (FieldKeysCPI, FieldKeysVH,
 -- FieldKeysDAD, ...; FieldKey = 'FK' || FieldID) and one FLD_UsersFields row per module that opens it (028 cModuleFactory: AppID =
 -- module id) for the seeded users 2 (WINRECS), 6 (HL7 queue worker) and 7 (AutoBatch worker), whose RoleID 0 is their own RecordID.
 -- Storage (028 cFieldSelect/cFieldTableGroup/cFieldFiller): every table has RecordID; a field group with an occurrence key

@@ -1,4 +1,4 @@
--- Record tables and procedures the module saves and sign-in call that no other file holds (issue 21); plainest working form.
+-- Record tables and procedures the module saves and sign-in call that no other file holds; plainest working form.
 
 -- VH_CJRR: the CJRR submission state of a visit (028 cRecordDeleteNACRS_CJRR marks IsFile / IsCorrect when a NACRS record is
 -- deleted; 001's CJRR files read it).

@@ -1,4 +1,4 @@
--- Look-up layouts (FLD_LookUpLayout) and the look-up tables they name (issue 22). The maintenance elements (profile screens,
+-- Look-up layouts (FLD_LookUpLayout) and the look-up tables they name. The maintenance elements (profile screens,
 -- Maintenance > Look Up Code Maintenance work areas) read their table and column names from these rows (031 cFetchLookUpLayout);
 -- the services' look-up caches (003 CachedTableQueries) load the tables. Plainest form: the columns the code reads.
 

@@ -1,4 +1,4 @@
--- Maintenance (issue 31). Provider: the tables a provider is read from and written to beside PRVDR_LookUp and PRVDR_Elements
+-- Maintenance. Provider: the tables a provider is read from and written to beside PRVDR_LookUp and PRVDR_Elements
 -- (cProviderMaintenanceElements: Fill reads them all, Save deletes and re-inserts them), and the list of module types its Services
 -- page offers (ProviderServices, a drop-down over LU_MaintProvServModuleType; sites add their own rows).
 CREATE TABLE IF NOT EXISTS prvdr_unavailable (recordid integer NOT NULL, occurrence integer NOT NULL, typeid integer,
@@ -15,7 +15,7 @@ ALTER TABLE fld_fields ADD COLUMN IF NOT EXISTS lookupworkareatype integer, ADD 
 -- storing the requester's key, which 016 ROI_SetRequesterInformation reads; the ROI node lists it with its own screen
 -- (eMaintenanceWorkAreaType.LookUpROI_RequesterID, 85: cMaintLookUpElements opens MaintLookUpROIRequesterID).
 UPDATE fld_fields SET maindatatype = 5, fielddatatype = 50, lookuplayout = 304, lookupid = 0, lookupworkareatype = 85 WHERE fieldid = 2080302;
--- Maintenance and Options (issue 34): the seeded administrator's access elements, the provider elements table, the report
+-- Maintenance and Options: the seeded administrator's access elements, the provider elements table, the report
 -- distribution's region, the look-up codes the maintenance and profile screens list, the batch layout types and the region,
 -- hospital and global elements the profile pages read.
 

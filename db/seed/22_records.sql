@@ -1,4 +1,4 @@
--- Records (issue 33): the chart link of the visit modules, the relations the record find and the module windows read, the field
+-- Records: the chart link of the visit modules, the relations the record find and the module windows read, the field
 -- audit procedure and the reciprocal billing flag's type. Plainest working form.
 
 -- The chart a visit belongs to: the visit's chart field (VH_Record.PatientID: FK10020 DAD, FK20020 SDS, FK30022 NACRS) is a

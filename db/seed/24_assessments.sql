@@ -31,7 +31,7 @@ DELETE FROM fld_usersfields WHERE fieldid IN (200150, 200151, 200152, 200158) AN
 -- The admission class and the discharge reason are numbers, as the finds of the linked VALREFEN modules compare them (028
 -- cModuleFactory F5: 9334, 9458).
 -- They are typed as numbers (FK100902, FK100915), so a blank is stored as null and found again blank: as text, a blank went
--- into the number column as 0 and was read back as the value 0 (issue 73).
+-- into the number column as 0 and was read back as the value 0.
 -- The eighteen FIM items (FK101811 Eating ... FK101843 Memory) are look-ups of the FIM ratings 1-7, whose keys are the ratings
 -- (LU_LookUps, layout 1, one look-up 101811): the admission's grouper reads a rating as the item's System value (028
 -- cModuleGrouperVALREFEN), a later assessment's as the admission's item joined to LU_LookUps.RecordID (cFetchGrouperFIM).

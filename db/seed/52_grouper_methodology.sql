@@ -1,4 +1,4 @@
--- Grouper methodology (issue 37): the plainest rows that let the grouper engine (024) group, for the years the groupers
+-- Grouper methodology: the plainest rows that let the grouper engine (024) group, for the years the groupers
 -- ask for (the record's fiscal year): CMG 2024 (inpatient, DAD: pneumonia J189, MCC 05, CMG 139) and CACS 2019
 -- (ambulatory, NACRS: visit disposition 61, CACS Q901) and 2024 (below). A site loads the full methodology of each year the same way.
 INSERT INTO tgrouper_cmg_mcc_assign (methodology_year, classification_code, diag_code, gender_code, mcc_code, mcc_subpartition_code, branch_code)
@@ -95,7 +95,7 @@ INSERT INTO lu_lookups (recordid, regionid, hospitalid, filterlink, usercode, va
   (1073, 0, 0, 0, 'Y', 'Y', 'Years', 'Years', '2000-01-01', '2099-12-31', 10112);
 
 
--- The grouper tables the record saves read (issue 67), in their plainest form, with the rows a site loads for the years the
+-- The grouper tables the record saves read, in their plainest form, with the rows a site loads for the years the
 -- CMG/CACS rows above cover (2019, 2024):
 -- the VALREFEN rehab patient group (028 cModuleGrouperFIM): the client group's rehab group (cGetRehabGroup, tGrouper_RPG_RG), its
 -- patient group by the admission's FIM motor and cognitive scores and age (cGetRehabPatientGroup, tGrouper_RPG_RPG) and the

@@ -1,4 +1,4 @@
--- Submission files from the records entered through the client (issue 36): the record fields the submission loads
+-- Submission files from the records entered through the client: the record fields the submission loads
 -- (db/seed/50_filecreate.sql fc_submit_load, and the screens' own counts in 031 FC_*_CIHI_SubmitData) match on.
 
 -- The abstract's institution is the institution's key (INST_LookUp.RecordID, look-up layout 13), as the loads and the file

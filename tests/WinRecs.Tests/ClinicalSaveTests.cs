@@ -8,7 +8,7 @@ using static WinRecs.Tests.RecordSaveTests;
 namespace WinRecs.Tests
 {
     /// <summary>
-    /// The clinical modules' saves from the Modules and Actions menus behind the licence check (issue 54), for a chart kept
+    /// The clinical modules' saves from the Modules and Actions menus behind the licence check, for a chart kept
     /// from the patient index and picked where New asks for one, with what the save's messages ask for typed, as in
     /// RecordSaveTests (whose helpers these use). Each save runs the module's SetCurrentFlag procedure for the record's link.
     /// </summary>

@@ -305,7 +305,7 @@ namespace WinRecs.Tests
                 // A click on the level's row of the open list (its code cell, where the list shows it).
                 ClickRow(combo, "S1");
                 chosen = level.InputText;
-                // Delete typed next goes where the focus is, back in the list (issue 101), and clears it (issue 92: with no user32 PeekMessage under Mono).
+                // Delete typed next goes where the focus is, back in the list, and clears it (with no user32 PeekMessage under Mono).
                 Press(Keys.Delete);
                 cleared = level.InputText;
             });

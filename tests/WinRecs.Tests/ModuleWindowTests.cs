@@ -115,7 +115,7 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
-        /// A new NACRS visit (issue 99): from the providers the main grid moves into the problems, whose dialog stops at its licence
+        /// A new NACRS visit: from the providers the main grid moves into the problems, whose dialog stops at its licence
         /// key and is built behind it as above. Problem 1's code J189 typed in the dialog grid's editor (its type M given), a second
         /// problem added with K358 and type 9; the visit, saved complete, is refused nothing (W12710 checks the problems' clusters)
         /// and is found again with both.
@@ -153,7 +153,7 @@ namespace WinRecs.Tests
         }
 
         /// <summary>
-        /// A new NACRS visit (Modules > Abstracting > L 1, issue 120) in the record grid: on its MIS code row, 99999 (no code of Look
+        /// A new NACRS visit (Modules > Abstracting > L 1) in the record grid: on its MIS code row, 99999 (no code of Look
         /// Up MIS) typed is refused by its look-up, then 71310 (the shipped emergency functional centre) typed is taken; the visit,
         /// saved, keeps the code's LU_MISCodes key in VH_Visit.MISCode, where the NACRS finds, resets and loads read it.
         /// </summary>
@@ -289,7 +289,7 @@ namespace WinRecs.Tests
 
         /// <summary>
         /// A new DAD abstract in the record grid: entry code S typed greys the register number (its value cleared), and the
-        /// pounds weight is grey; keys typed on either are not taken (issue 99).
+        /// pounds weight is grey; keys typed on either are not taken.
         /// </summary>
         [Fact]
         public void EntryCodeS_GreysTheRegisterNumber_AndThePoundsWeightTakesNoKey()
