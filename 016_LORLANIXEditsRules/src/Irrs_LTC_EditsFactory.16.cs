@@ -1,6 +1,0 @@
-namespace LORLANIX.EditsRules
-{
-    public partial class Irrs_LTC_EditsFactory : IEditsFactory
-    {
-    }
-}
