@@ -4,7 +4,7 @@ namespace LORLANIX.FileCreate
 {
     // Stand-ins: cFileElementsCIHI_DAD.Execute and cFileElementsCIHI_SDS.Execute call these
     // year layouts, but the element lists themselves are in no file of the repository (only the
-    // DAD 2013 list exists, in cFileElementsCIHI_DAD.2.cs). They say so instead of building a
+    // DAD 2013 list exists, in cFileElementsCIHI_DAD.Layout2013.cs). They say so instead of building a
     // wrong layout.
     internal static partial class cFileElementsCIHI_DAD
     {
