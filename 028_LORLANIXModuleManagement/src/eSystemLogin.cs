@@ -1,7 +1,7 @@
 namespace LORLANIX.ModuleManagement
 {
     /// <summary>
-    /// System logins that never get a default coder (called by ModuleDEF in cDefense.cs). Their user
+    /// System logins that never get a default coder (called by ModuleDEF in ModuleDEF.cs). Their user
     /// ids are not known from the code, so the values are negative and match no user: only the
     /// "coder == 1" check there stays in force until the real ids are known.
     /// </summary>
