@@ -14,36 +14,36 @@ namespace LORLANIX.ModuleManagement {
             // result switches both the module ID and the record key.
             long reEntryID = cGetRecordReEntryCCRS.Execute(linkID);
             if (reEntryID > 0L) {
-                source = module.CoreController.GetModule((LORLANIX.ClassInterfaces.eModuleOwner)12, (LORLANIX.ClassInterfaces.eModuleID)200001);
+                source = module.CoreController.GetModule(LORLANIX.ClassInterfaces.eModuleOwner.System, LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_09);
                 source.ModuleDataAccess.RecordKey = reEntryID;
             } else {
-                source = module.CoreController.GetModule((LORLANIX.ClassInterfaces.eModuleOwner)12, (LORLANIX.ClassInterfaces.eModuleID)200000);
+                source = module.CoreController.GetModule(LORLANIX.ClassInterfaces.eModuleOwner.System, LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_0A);
                 source.ModuleDataAccess.RecordKey = linkID;
             }
             source.Fill();
             // The new assessment is tied back to the link by storing the link ID in FK200006.
-            module.Fields["FK200006"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = linkID.ToString();
-            module.Fields["FK200211"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200211"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200205"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200205"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200202"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200202"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200203"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200203"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200204"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200204"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200120"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200120"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200210"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200210"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200121"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200121"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200122"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200122"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200130"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200130"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200132"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200132"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200131"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200131"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200156"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200156"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200110"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200110"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200140"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200140"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200154"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200154"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200212"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200212"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200123"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200123"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200124"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200124"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200125"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200125"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
-            module.Fields["FK200302"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = source.Fields["FK200302"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3];
+            module.Fields["FK200006"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = linkID.ToString();
+            module.Fields["FK200211"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200211"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200205"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200205"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200202"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200202"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200203"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200203"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200204"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200204"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200120"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200120"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200210"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200210"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200121"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200121"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200122"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200122"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200130"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200130"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200132"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200132"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200131"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200131"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200156"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200156"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200110"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200110"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200140"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200140"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200154"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200154"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200212"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200212"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200123"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200123"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200124"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200124"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200125"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200125"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
+            module.Fields["FK200302"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = source.Fields["FK200302"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
             // The source module is closed before it is handed back to the core controller. Both
             // calls run on every path past the guard. Neither runs if Fill or a field copy throws.
             source.Close();
@@ -61,11 +61,11 @@ namespace LORLANIX.ModuleManagement {
             }
             // The patient module is opened by record key and always closed again after copying. A
             // non-positive patient ID returns before any module is requested.
-            LORLANIX.ClassInterfaces.IModule patient = module.CoreController.GetModule((LORLANIX.ClassInterfaces.eModuleOwner)12, (LORLANIX.ClassInterfaces.eModuleID)1);
+            LORLANIX.ClassInterfaces.IModule patient = module.CoreController.GetModule(LORLANIX.ClassInterfaces.eModuleOwner.System, LORLANIX.ClassInterfaces.eModuleID.CentralPatientIndex);
             patient.ModuleDataAccess.RecordKey = patientID;
             patient.Fill();
             // The patient ID is written unconditionally, unlike the chart fields below.
-            module.Fields["FK200211"].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)3] = patientID.ToString();
+            module.Fields["FK200211"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = patientID.ToString();
             AssignInputValue(module, patient, "FK200205", "FK1106");
             AssignInputValue(module, patient, "FK200202", "FK1103");
             AssignInputValue(module, patient, "FK200203", "FK1104");
@@ -91,8 +91,8 @@ namespace LORLANIX.ModuleManagement {
         /// emptiness test uses key 13 of the target.
         /// </summary>
         private static void AssignInputValue(LORLANIX.ClassInterfaces.IModule visit, LORLANIX.ClassInterfaces.IModule cpi, string visitKey, string cpiKey) {
-            if (visit.Fields[visitKey].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)13].Length == 0) {
-                visit.Fields[visitKey].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)7] = cpi.Fields[cpiKey].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)11];
+            if (visit.Fields[visitKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Validate].Length == 0) {
+                visit.Fields[visitKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Input] = cpi.Fields[cpiKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Display];
             }
         }
         /// <summary>
@@ -100,8 +100,8 @@ namespace LORLANIX.ModuleManagement {
         /// and 7 becomes 9; every other code, including an empty one, passes through unchanged.
         /// </summary>
         private static void AssignInputValueMarital(LORLANIX.ClassInterfaces.IModule visit, LORLANIX.ClassInterfaces.IModule cpi, string visitKey, string cpiKey) {
-            if (visit.Fields[visitKey].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)13].Length == 0) {
-                string value = cpi.Fields[cpiKey].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)13];
+            if (visit.Fields[visitKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Validate].Length == 0) {
+                string value = cpi.Fields[cpiKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Validate];
                 switch (value) {
                 case "4":
                     value = "5";
@@ -113,7 +113,7 @@ namespace LORLANIX.ModuleManagement {
                     value = "9";
                     break;
                 }
-                visit.Fields[visitKey].FieldElements[1][(LORLANIX.ClassInterfaces.eFieldValueKey)7] = value;
+                visit.Fields[visitKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Input] = value;
             }
         }
     }
@@ -189,7 +189,7 @@ namespace LORLANIX.ModuleManagement {
                 }
                 // An AppID that does not parse falls back to module ID 0. The record ID and link
                 // ID are still returned.
-                LORLANIX.ClassInterfaces.eModuleID moduleID = LORLANIX.Common.cCommonMethods.ParseEnum<LORLANIX.ClassInterfaces.eModuleID>(data.Tables[0].Rows[0][0].ToString(), (LORLANIX.ClassInterfaces.eModuleID)0);
+                LORLANIX.ClassInterfaces.eModuleID moduleID = LORLANIX.Common.cCommonMethods.ParseEnum<LORLANIX.ClassInterfaces.eModuleID>(data.Tables[0].Rows[0][0].ToString(), LORLANIX.ClassInterfaces.eModuleID.None);
                 return new LORLANIX.Utility.cSearchResult(LORLANIX.Common.cCommonMethods.ParseLong(data.Tables[0].Rows[0][1].ToString()), moduleID, linkID, 0L);
             }
         }
@@ -383,7 +383,7 @@ namespace LORLANIX.ModuleManagement {
             sql.AppendLine("end");
             sql.AppendLine("close cur_purge");
             sql.AppendLine("deallocate cur_purge");
-            dataAccess.ExecuteStatement(new LORLANIX.DataAccess.cCommand((LORLANIX.ClassInterfaces.eCommandType)1, sql.ToString(), ""));
+            dataAccess.ExecuteStatement(new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sql.ToString(), ""));
         }
         /// <summary>
         /// Builds "delete &lt;table&gt; where RecordID = &lt;id&gt;" from a fixed table name and a
@@ -395,7 +395,7 @@ namespace LORLANIX.ModuleManagement {
             sql.Append(tableName);
             sql.Append(" where RecordID = ");
             sql.Append(recordID);
-            return new LORLANIX.DataAccess.cCommand((LORLANIX.ClassInterfaces.eCommandType)1, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sql.ToString(), "");
         }
         /// <summary>
         /// Runs after a single purge. It acts only when no record under the link is still flagged
@@ -410,7 +410,7 @@ namespace LORLANIX.ModuleManagement {
             sql.AppendLine($" if not exists (select * from VH_Record where LinkID = {linkID} and AppType = 200000 and iscurrent = 1) ");
             sql.AppendLine("Update v set iscurrent = 1 from VH_Record v inner join ");
             sql.AppendLine($" (select top 1 * from VH_Record where LinkID = {linkID} and AppType = 200000 order by usercode desc, recordid desc) x on v.recordid = x.recordid");
-            return new LORLANIX.DataAccess.cCommand((LORLANIX.ClassInterfaces.eCommandType)1, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sql.ToString(), "");
         }
     }
 }
