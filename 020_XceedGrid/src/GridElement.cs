@@ -1698,7 +1698,7 @@ namespace Xceed.Grid
 		/// </summary>
 		internal void SmartInvalidate(bool affectsMinimum, bool affectsAllContents)
 		{
-			bool flag = affectsMinimum || affectsAllContents;
+			bool needsLayout = affectsMinimum || affectsAllContents;
 			Row row = this as Row;
 			if (row == null)
 			{
@@ -1711,12 +1711,12 @@ namespace Xceed.Grid
 			if (row != null)
 			{
 				AutoHeightMode autoHeightMode = row.AutoHeightMode;
-				flag = ((autoHeightMode == AutoHeightMode.Minimum && affectsMinimum) ||
+				needsLayout = ((autoHeightMode == AutoHeightMode.Minimum && affectsMinimum) ||
 				        (autoHeightMode == AutoHeightMode.AllContent && affectsAllContents));
 			}
 			// If a relayout is needed but the element has no parent grid, nothing is invalidated
 			// at all.
-			if (flag)
+			if (needsLayout)
 			{
 				DetailGrid detailGrid = this.ParentGrid;
 				if (detailGrid != null)
@@ -1789,22 +1789,22 @@ namespace Xceed.Grid
 		internal static string GenerateAccessibleName(string unformatedText)
 		{
 			StringBuilder stringBuilder = new StringBuilder(64);
-			bool flag = true;
-			bool flag2 = false;
+			bool first = true;
+			bool lastIsSpace = false;
 			for (int i = 0; i < unformatedText.Length; i++)
 			{
 				char c = unformatedText[i];
-				if (c >='A' && c <='Z' && !flag)
+				if (c >='A' && c <='Z' && !first)
 				{
-					if (!flag2)
+					if (!lastIsSpace)
 					{
 						stringBuilder.Append(' ');
 					}
 					stringBuilder.Append(c.ToString().ToLower(CultureInfo.InvariantCulture));
 				}
-				else if (c >='0' && c <='9' && !flag)
+				else if (c >='0' && c <='9' && !first)
 				{
-					if (!flag2)
+					if (!lastIsSpace)
 					{
 						stringBuilder.Append(' ');
 					}
@@ -1817,8 +1817,8 @@ namespace Xceed.Grid
 				// These flags track whether the previous character was a space and whether this is
 				// the first character, so no space is added before the first character and no
 				// doubled space is produced.
-				flag2 = (c == ' ');
-				flag = false;
+				lastIsSpace = (c == ' ');
+				first = false;
 			}
 			return stringBuilder.ToString();
 		}
