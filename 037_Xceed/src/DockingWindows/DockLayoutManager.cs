@@ -786,7 +786,7 @@ namespace Xceed.DockingWindows
 		{
 			// The change is computed before assignment. Both the old and the new window repaint
 			// their focus visuals even when they are the same window.
-			bool flag = this.m_activeToolWindow != toolWindow;
+			bool activeChanged = this.m_activeToolWindow != toolWindow;
 			if (this.m_activeToolWindow != null)
 			{
 				this.m_activeToolWindow.UpdateFocusVisuals();
@@ -796,7 +796,7 @@ namespace Xceed.DockingWindows
 			{
 				this.m_activeToolWindow.UpdateFocusVisuals();
 			}
-			if (flag)
+			if (activeChanged)
 			{
 				this.RaiseEvent(DockLayoutManager.ActiveToolWindowChangedEventKey, EventArgs.Empty);
 			}
@@ -1445,22 +1445,22 @@ namespace Xceed.DockingWindows
 
 		private static bool ValidateType(Type typeToValidate, Type targetType)
 		{
-			bool flag = typeToValidate == targetType;
-			if (!flag)
+			bool isMatch = typeToValidate == targetType;
+			if (!isMatch)
 			{
 				Type controlType = typeof(Control);
 				// The base-type walk stops at Control. Control itself and its bases never count as
 				// a match unless they are targetType exactly.
 				for (Type baseType = typeToValidate.BaseType; baseType != null && baseType != controlType; baseType = baseType.BaseType)
 				{
-					flag = (baseType == targetType);
-					if (flag)
+					isMatch = (baseType == targetType);
+					if (isMatch)
 					{
 						break;
 					}
 				}
 			}
-			return flag;
+			return isMatch;
 		}
 
 		internal static bool ContainsPoint(Control control, Point pt)
@@ -1698,19 +1698,19 @@ namespace Xceed.DockingWindows
 						dockLayoutGroup = (this.m_rootLayout as DockLayoutGroup);
 						if (dockLayoutGroup != null)
 						{
-							bool flag = false;
+							bool hasVisibleChild = false;
 							foreach (object obj in dockLayoutGroup.Children)
 							{
 								DockLayoutable dockLayoutable = (DockLayoutable)obj;
 								if (dockLayoutable != null && dockLayoutable.Visible)
 								{
-									flag = true;
+									hasVisibleChild = true;
 									break;
 								}
 							}
 							// A group with no visible child gets a placeholder for this one pass.
 							// The finally block removes it again, so it is never kept or saved.
-							if (!flag && !dockLayoutGroup.Children.Contains(this.m_virtualLayoutable))
+							if (!hasVisibleChild && !dockLayoutGroup.Children.Contains(this.m_virtualLayoutable))
 							{
 								dockLayoutGroup.Children.Add(this.m_virtualLayoutable);
 							}
@@ -2006,7 +2006,7 @@ namespace Xceed.DockingWindows
 				DockLayoutDockedWindow dockLayoutDockedWindow = dockLayoutable as DockLayoutDockedWindow;
 				if (dockLayoutDockedWindow != null)
 				{
-					bool flag = false;
+					bool hasRecordedPosition = false;
 					foreach (object obj in this.m_layouts)
 					{
 						DictionaryEntry dictionaryEntry = (DictionaryEntry)obj;
@@ -2018,7 +2018,7 @@ namespace Xceed.DockingWindows
 							{
 								if ((arrayList[j] as DockLayoutDockedWindow) == dockLayoutDockedWindow)
 								{
-									flag = true;
+									hasRecordedPosition = true;
 									break;
 								}
 								j++;
@@ -2027,7 +2027,7 @@ namespace Xceed.DockingWindows
 					}
 					// Windows that have a recorded position are skipped here, because the pass in
 					// ApplyAutoHidePositions sets them.
-					if (!flag)
+					if (!hasRecordedPosition)
 					{
 						dockLayoutDockedWindow.Control.SetAutoHidePosition(position);
 					}
@@ -2120,14 +2120,14 @@ namespace Xceed.DockingWindows
 			{
 				throw new ArgumentNullException("group");
 			}
-			bool flag = true;
+			bool isLast = true;
 			// Walk backwards and insert a splitter after every child except the last one. For
 			// example, A B C becomes A S B S C. Inserting at i+1 does not disturb indexes that are
 			// still to be visited.
 			for (int i = group.Children.Count - 1; i >= 0; i--)
 			{
 				DockLayoutable dockLayoutable = group.Children[i];
-				if (!flag)
+				if (!isLast)
 				{
 					DockLayoutSplitter dockLayoutSplitter = new DockLayoutSplitter(this);
 					this.RegisterDockLayoutControl(dockLayoutSplitter);
@@ -2140,7 +2140,7 @@ namespace Xceed.DockingWindows
 				{
 					this.AddSplitters(dockLayoutGroup);
 				}
-				flag = false;
+				isLast = false;
 			}
 		}
 
@@ -2479,13 +2479,13 @@ namespace Xceed.DockingWindows
 
 		private DockLayoutDragInfo DraggingDockableWindow(IDockable dockableWindow, Point mousePosition, Control childAtPoint)
 		{
-			bool flag = false;
+			bool isDockingPoint = false;
 			DockPosition dockPosition = DockPosition.Group;
 			if (childAtPoint != null)
 			{
 				if (childAtPoint == this.m_clientHost)
 				{
-					flag = this.IsDockingPointHelper(childAtPoint.ClientRectangle, childAtPoint.PointToClient(mousePosition), out dockPosition);
+					isDockingPoint = this.IsDockingPointHelper(childAtPoint.ClientRectangle, childAtPoint.PointToClient(mousePosition), out dockPosition);
 				}
 				else
 				{
@@ -2494,15 +2494,15 @@ namespace Xceed.DockingWindows
 					{
 						// The target may replace childAtPoint with the control that actually
 						// receives the drop, and CanDockTo checks that control.
-						flag = dockTarget.IsDockingPoint(childAtPoint.PointToClient(mousePosition), ref childAtPoint, out dockPosition);
-						if (flag && !dockableWindow.CanDockTo(childAtPoint))
+						isDockingPoint = dockTarget.IsDockingPoint(childAtPoint.PointToClient(mousePosition), ref childAtPoint, out dockPosition);
+						if (isDockingPoint && !dockableWindow.CanDockTo(childAtPoint))
 						{
-							flag = false;
+							isDockingPoint = false;
 						}
 					}
 				}
 			}
-			if (!flag)
+			if (!isDockingPoint)
 			{
 				childAtPoint = null;
 				if (this.m_hitTestOutside)
@@ -2512,10 +2512,10 @@ namespace Xceed.DockingWindows
 					// When nothing under the cursor accepts the drop, the whole dock area grown by
 					// the margin is tested, so the cursor may sit just outside it.
 					rectangle.Inflate(dockMargin.Width, this.DockMargin.Height);
-					flag = this.IsDockingPointHelper(rectangle, mousePosition, out dockPosition);
+					isDockingPoint = this.IsDockingPointHelper(rectangle, mousePosition, out dockPosition);
 				}
 			}
-			if (flag)
+			if (isDockingPoint)
 			{
 				if (dockPosition == DockPosition.Group)
 				{
@@ -2756,18 +2756,18 @@ namespace Xceed.DockingWindows
 					{
 						// The new window may take at most half of the target along the split axis.
 						// For example, a target 300 wide limits its fixed width to 150.
-						int num = size.Width / 2;
-						if (fixedSize.Width > num)
+						int halfWidth = size.Width / 2;
+						if (fixedSize.Width > halfWidth)
 						{
-							fixedSize.Width = num;
+							fixedSize.Width = halfWidth;
 						}
 					}
 					else
 					{
-						int num2 = size.Height / 2;
-						if (fixedSize.Height > num2)
+						int halfHeight = size.Height / 2;
+						if (fixedSize.Height > halfHeight)
 						{
-							fixedSize.Height = num2;
+							fixedSize.Height = halfHeight;
 						}
 					}
 					dockLayoutDockedWindow.FixedSize = fixedSize;
@@ -2871,7 +2871,7 @@ namespace Xceed.DockingWindows
 						}
 						else
 						{
-							int num = parentGroup.Children.IndexOf(dockLayoutGroup);
+							int index = parentGroup.Children.IndexOf(dockLayoutGroup);
 							parentGroup.Children.Remove(dockLayoutGroup);
 							dockLayoutGroup = null;
 							foreach (object obj in dockLayoutGroup2.Children)
@@ -2880,9 +2880,9 @@ namespace Xceed.DockingWindows
 								// When a nested group is flattened into its parent, each of its
 								// children keeps its current laid-out size as a fixed size.
 								dockLayoutable2.FixedSize = dockLayoutable2.LaidOutBounds.Size;
-								parentGroup.Children.Insert(num, dockLayoutable2);
+								parentGroup.Children.Insert(index, dockLayoutable2);
 								dockLayoutable2.ParentGroup = parentGroup;
-								num++;
+								index++;
 							}
 							dockLayoutGroup2 = null;
 						}
