@@ -362,50 +362,50 @@ namespace LORLANIX.ClientInterfaces.Plugin
             // stays short.
             string GetResourceStringValue(GenClassInterfaces.eStringResourceMessages key) => this.GetStringResourceValue(key).Result;
             var errors = new WinRecsApiErrors();
-            var def = new GenTools.cChartManageMerge(coreController);
-            def.SetCharts(sourceID, sourceChart, targetID, targetChart);
+            var merge = new GenTools.cChartManageMerge(coreController);
+            merge.SetCharts(sourceID, sourceChart, targetID, targetChart);
             // Checks run in order and stop at the first failure, so at most one error is reported.
             // The merge is executed only when every check passes, and a false result from Execute
             // becomes the "Merge Failed" error.
-            if (!def.HasValidSourceChart())
+            if (!merge.HasValidSourceChart())
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeNoSource)}");
-            else if (!def.HasValidTargetChart())
+            else if (!merge.HasValidTargetChart())
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeNoTarget)}");
             }
-            else if (def.HasSameChart())
+            else if (merge.HasSameChart())
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeSameCharts)}");
             }
-            else if (def.HasMergeSourceChart())
+            else if (merge.HasMergeSourceChart())
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeSourceMerged)}");
             }
-            else if (def.HasMergeTargetChart())
+            else if (merge.HasMergeTargetChart())
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeTargetMerged)}");
             }
-            else if (def.HasLockSourceChart())
+            else if (merge.HasLockSourceChart())
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeSourceLocked)}");
             }
-            else if (def.HasLockTargetChart())
+            else if (merge.HasLockTargetChart())
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeTargetLocked)}");
             }
-            else if (def.HasInvalidVisitHospitalLink(coreController.CoreControlDetail.User))
+            else if (merge.HasInvalidVisitHospitalLink(coreController.CoreControlDetail.User))
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeInvalidHospital)}");
             }
-            else if (def.HasVisitDuplicates())
+            else if (merge.HasVisitDuplicates())
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeDuplicateEntry)}");
             }
-            else if (def.HasSourceWithSubmittedRecords(sourceID)) 
+            else if (merge.HasSourceWithSubmittedRecords(sourceID)) 
             {
                 errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] Source Visits flagged as submitted to CIHI. Manual merge required ");
             }
-            else if (def.Execute() == false)
+            else if (merge.Execute() == false)
             {
                 errors.AddError($"Merge Failed [{GenClassInterfaces.eModuleType.VHIST}]");
             }
