@@ -272,12 +272,12 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             for (int i = 1; i <= record.GetOccurrenceCount("FK31506"); i++)
             {
                 string consult = record.GetValidateValue("FK31506", i);
-                string odlsak = record.GetValidateValue("FK31503", i);
-                string odlchua = record.GetValidateValue("FK31504", i);
+                string consultDate = record.GetValidateValue("FK31503", i);
+                string consultTime = record.GetValidateValue("FK31504", i);
                 // A consult with no code but with a valid date or time gets default code "33000".
                 if (consult != null && consult.Length == 0)
                 {
-                    if (cCommonMethods.IsDate(odlsak) || cCommonMethods.IsTime(odlchua))
+                    if (cCommonMethods.IsDate(consultDate) || cCommonMethods.IsTime(consultTime))
                     {
                         record.SetInterfaceInValue("FK31506", i, "33000");
                     }
