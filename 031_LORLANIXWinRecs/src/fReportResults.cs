@@ -148,12 +148,12 @@ namespace LORLANIX.WinRecs
       Xceed.Grid.DataRow r = SelectedRecord();
 
       // Cells 0, 2 and 3 follow the column order of the query in CheckReportRecord: RecordID,
-      // RegionID, UserCode, ReportPath. Cell 1 (UserCode) is not passed on.
+      // RegionID, UserCode, ReportPath. Cell 1 (RegionID) is not passed on.
       string RecordID = r.Cells[0].Value.ToString();
-      string RegionID = r.Cells[2].Value.ToString();
+      string ReportName = r.Cells[2].Value.ToString();
       string ReportPath = r.Cells[3].Value.ToString();
 
-      fEditReport fr = new fEditReport(CoreController, RecordID, RegionID, ReportPath, "Update");
+      fEditReport fr = new fEditReport(CoreController, RecordID, ReportName, ReportPath, "Update");
       fr.StartPosition = FormStartPosition.CenterParent;
       fr.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.EditReport];
       fr.ShowDialog();
@@ -193,7 +193,7 @@ namespace LORLANIX.WinRecs
 
     private void btnAddReport_Click(object sender, EventArgs e)
     {
-      // Record ID "0", an empty region and path, and "New" open the editor for a new report.
+      // Record ID "0", an empty report name and path, and "New" open the editor for a new report.
       fEditReport fr = new fEditReport(CoreController, "0", "","","New");
       fr.StartPosition = FormStartPosition.CenterParent;
       fr.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.AddNewReport];
