@@ -98,9 +98,7 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
             mibValidTo_MaintenanceInputValueChange;
         mibModule.MaintenanceInputValueChanged +=
             MaintenanceInputValueChanged_EventHandler;
-        // The visible path editor is txtReportName, even though the handler name refers to the
-        // hidden mibReportName.
-        txtReportName.KeyDown += mibReportName_KeyDown;
+        txtReportName.KeyDown += txtReportName_KeyDown;
         btnPath.Click += btnPath_Click;
         mibEmailFormat.MaintenanceInputValueChanged +=
             MaintenanceInputValueChanged_EventHandler;
@@ -635,7 +633,7 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
     /// that preset path, so the box is rewritten with its own value and an empty result never
     /// clears it.
     /// </summary>
-    private void mibReportName_KeyDown(object sender, KeyEventArgs e)
+    private void txtReportName_KeyDown(object sender, KeyEventArgs e)
     {
         if (e.KeyData == Keys.F2)
         {
@@ -653,7 +651,7 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
     /// btnPath is a Label used as a button. It reuses the F2 path by passing a synthetic key event.
     /// </summary>
     private void btnPath_Click(object sender, System.EventArgs e) =>
-            mibReportName_KeyDown(sender, new KeyEventArgs(Keys.F2));
+            txtReportName_KeyDown(sender, new KeyEventArgs(Keys.F2));
 
     private void wbtnProfileLinks_Click(object sender, System.EventArgs e) =>
             cShowMaintenanceProfileLinks.Execute(MaintenanceElements);
