@@ -333,15 +333,13 @@ namespace LORLANIX.WinRecs
         /// rule ID as the sub key and Show Message as boolean if it is to be displayed
         /// </summary>
         /// <param name="controlName"></param>
-        /// <param name="userDisplayCode"></param>
+        /// <param name="reportName"></param>
         /// <returns></returns>
-        public static cMaintenanceMessage vReportName(string controlName, string userDisplayCode)
+        public static cMaintenanceMessage vReportName(string controlName, string reportName)
         {
             cMaintenanceMessage message = new cMaintenanceMessage(controlName, "MS - 18", "Report Name must not be blank");
 
-            // The parameter is named userDisplayCode but holds the report name checked by this
-            // rule.
-            if (userDisplayCode.Trim().Length == 0)
+            if (reportName.Trim().Length == 0)
             {
                 message.ShowMessage = true;
             }
