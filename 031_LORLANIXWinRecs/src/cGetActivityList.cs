@@ -10,16 +10,13 @@ namespace LORLANIX.WinRecs
     /// </summary>
     internal static class cGetActivityList
     {
-        /// <summary>
-        /// The argument is a volume ID even though the parameter is named PatientID.
-        /// </summary>
         public static System.Data.DataSet Execute(
                     LORLANIX.ClassInterfaces.ICoreController coreController,
-                    string PatientID
+                    string VolumeID
             )
         {
             return cDataAccess.GetInstance()
-                           .RetrieveStatement(Command(coreController, PatientID));
+                           .RetrieveStatement(Command(coreController, VolumeID));
         }
 
         private static LORLANIX.ClassInterfaces.ICommand Command(
