@@ -213,15 +213,15 @@ namespace LORLANIX.WinRecs
         private static string GetLinks(IUserProfileLinks userLink)
         {
             StringBuilder links = new StringBuilder();
-            // Despite its name, this flag turns true after the first item, so a comma goes before
-            // every link except the first.
-            bool firstLink = false;
+            // This flag turns true after the first item, so a comma goes before every link except
+            // the first.
+            bool pastFirstLink = false;
 
             foreach (IUserProfileLink l in userLink)
             {
-                if (firstLink) links.Append(",");
+                if (pastFirstLink) links.Append(",");
                 links.Append($"{l.LinkID}");
-                firstLink = true;
+                pastFirstLink = true;
             }
             return links.ToString();
         }
