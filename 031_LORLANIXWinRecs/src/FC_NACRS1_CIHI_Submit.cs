@@ -214,16 +214,16 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
     {
         cboEditLibrary.DropDownHeight = 500;
         cboEditLibrary.Items.Clear();
-        DataSet dsCareType = cGetLookUpList.Execute("EditLibrary", "");
+        DataSet dsEditLibrary = cGetLookUpList.Execute("EditLibrary", "");
 
-        using (dsCareType)
+        using (dsEditLibrary)
         {
-            if (dsCareType == null || dsCareType.Tables[0].Rows.Count == 0)
+            if (dsEditLibrary == null || dsEditLibrary.Tables[0].Rows.Count == 0)
             {
                 return;
             }
 
-            foreach (DataRow dr in dsCareType.Tables[0].Rows)
+            foreach (DataRow dr in dsEditLibrary.Tables[0].Rows)
             {
                 cboEditLibrary.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), dr[1].ToString(), dr[2].ToString()));
             }
@@ -239,16 +239,16 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
     {
         cboInstNum.DropDownHeight = 500;
         cboInstNum.Items.Clear();
-        DataSet dsCareType = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), CoreController);
+        DataSet dsInstitution = cGetLookUpTable.Execute("INST_LookUp", ((int)eModuleType.NACRS).ToString(), CoreController);
 
-        using (dsCareType)
+        using (dsInstitution)
         {
-            if (dsCareType == null || dsCareType.Tables[0].Rows.Count == 0)
+            if (dsInstitution == null || dsInstitution.Tables[0].Rows.Count == 0)
             {
                 return;
             }
 
-            foreach (DataRow dr in dsCareType.Tables[0].Rows)
+            foreach (DataRow dr in dsInstitution.Tables[0].Rows)
             {
                 string displahValue = dr[3].ToString().Trim();
                 string displayDescription = dr[4].ToString().Trim();
@@ -268,16 +268,16 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
     {
         cboBatchPeriod.DropDownHeight = 500;
         cboBatchPeriod.Items.Clear();
-        DataSet dsCareType = cGetLookUpList.Execute("BatchPeriod", "");
+        DataSet dsBatchPeriod = cGetLookUpList.Execute("BatchPeriod", "");
 
-        using (dsCareType)
+        using (dsBatchPeriod)
         {
-            if (dsCareType == null || dsCareType.Tables[0].Rows.Count == 0)
+            if (dsBatchPeriod == null || dsBatchPeriod.Tables[0].Rows.Count == 0)
             {
                 return;
             }
 
-            foreach (DataRow dr in dsCareType.Tables[0].Rows)
+            foreach (DataRow dr in dsBatchPeriod.Tables[0].Rows)
             {
                 cboBatchPeriod.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), dr[1].ToString(), dr[2].ToString()));
             }
