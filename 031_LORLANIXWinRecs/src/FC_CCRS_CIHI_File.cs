@@ -191,15 +191,15 @@ namespace LORLANIX.WinRecs
                 {
                     // Columns 3 and 4 are preferred. If either is blank, both fall back to columns
                     // 1 and 2. Column 0 is the key.
-                    string s1 = dr[3].ToString().Trim();
-                    string s2 = dr[4].ToString().Trim();
-                    if (s1.Length == 0 || s2.Length == 0)                    
+                    string code = dr[3].ToString().Trim();
+                    string description = dr[4].ToString().Trim();
+                    if (code.Length == 0 || description.Length == 0)                    
                     {
-                        s1 = dr[1].ToString().Trim();
-                        s2 = dr[2].ToString().Trim();
+                        code = dr[1].ToString().Trim();
+                        description = dr[2].ToString().Trim();
                     }
 
-                    this.cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), s1, s2));
+                    this.cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), code, description));
                 }
             }
         }

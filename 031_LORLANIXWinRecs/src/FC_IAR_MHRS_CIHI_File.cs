@@ -173,17 +173,17 @@ namespace LORLANIX.WinRecs
                 {
                     foreach (DataRow dr in ds.Tables[0].Rows)
                     {
-                        string Key = dr[3].ToString().Trim();
-                        string Value = dr[4].ToString().Trim();
+                        string code = dr[3].ToString().Trim();
+                        string description = dr[4].ToString().Trim();
                         // Columns 3 and 4 are preferred. If either is blank, both fall back to
-                        // columns 1 and 2 so the key and value always come from the same pair.
+                        // columns 1 and 2 so the code and description always come from the same pair.
                         // Column 0 is the integer key.
-                        if (Key.Length == 0 || Value.Length == 0)
+                        if (code.Length == 0 || description.Length == 0)
                         {
-                            Key = dr[1].ToString().Trim();
-                            Value = dr[2].ToString().Trim();
+                            code = dr[1].ToString().Trim();
+                            description = dr[2].ToString().Trim();
                         }
-                        cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), Key, Value));
+                        cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), code, description));
                     }
                 }
             }

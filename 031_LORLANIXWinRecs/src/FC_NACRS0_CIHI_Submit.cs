@@ -207,16 +207,16 @@ namespace LORLANIX.WinRecs
                 if (ds == null || ds.Tables[0].Rows.Count == 0) { return; }
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    // Columns 3 and 4 are preferred; if either is blank, both name and value fall
+                    // Columns 3 and 4 are preferred; if either is blank, both code and description fall
                     // back to columns 1 and 2.
-                    string name = dr[3].ToString().Trim();
-                    string value = dr[4].ToString().Trim();
-                    if (name.Length == 0 || value.Length == 0)
+                    string code = dr[3].ToString().Trim();
+                    string description = dr[4].ToString().Trim();
+                    if (code.Length == 0 || description.Length == 0)
                     {
-                        name = dr[1].ToString().Trim();
-                        value = dr[2].ToString().Trim();
+                        code = dr[1].ToString().Trim();
+                        description = dr[2].ToString().Trim();
                     }
-                    this.cboInstNum.Items.Add(new WRComboBoxItem(dr[0].ToString().ParseInteger(), name, value));
+                    this.cboInstNum.Items.Add(new WRComboBoxItem(dr[0].ToString().ParseInteger(), code, description));
                 }
             }
         }

@@ -162,16 +162,16 @@ namespace LORLANIX.WinRecs
                 if (ds == null || ds.Tables[0].Rows.Count == 0) return;
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    string s = dr[3].ToString().Trim();
-                    string s1 = dr[4].ToString().Trim();
+                    string code = dr[3].ToString().Trim();
+                    string description = dr[4].ToString().Trim();
                     // Columns 3 and 4 are used only when both are non-blank. Otherwise both come
                     // from columns 1 and 2, so the two texts are never taken from different pairs.
-                    if (s.Length == 0 || s1.Length == 0)
+                    if (code.Length == 0 || description.Length == 0)
                     {
-                        s = dr[1].ToString().Trim();
-                        s1 = dr[2].ToString().Trim();
+                        code = dr[1].ToString().Trim();
+                        description = dr[2].ToString().Trim();
                     }
-                    this.cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), s, s1));
+                    this.cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), code, description));
                 }
             }
         }

@@ -199,14 +199,14 @@ namespace LORLANIX.WinRecs
 		        {
                     // The display values come from columns 3 and 4. If either is blank, both are
                     // taken from columns 1 and 2 instead.
-                    String nacrsUIC = dr[3].ToString().Trim();
-                    String hospsaw = dr[4].ToString().Trim();
-                    if (nacrsUIC.Length == 0 || hospsaw.Length == 0)
+                    String code = dr[3].ToString().Trim();
+                    String description = dr[4].ToString().Trim();
+                    if (code.Length == 0 || description.Length == 0)
                     {
-                        nacrsUIC = dr[1].ToString().Trim();
-                        hospsaw = dr[2].ToString().Trim();
+                        code = dr[1].ToString().Trim();
+                        description = dr[2].ToString().Trim();
                     }
-                    cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), nacrsUIC, hospsaw));
+                    cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), code, description));
 		        }
             }
         }

@@ -367,14 +367,14 @@ public class FC_NACRS_CIHI_Facility : UserControl, IFileCreateSettingsPanel
         }
         foreach (DataRow row in dataSet.Tables[0].Rows)
         {
-            string text = row[3].ToString().Trim();
-            string text3 = row[4].ToString().Trim();
-            if (text.Length == 0 || text3.Length == 0)
+            string code = row[3].ToString().Trim();
+            string description = row[4].ToString().Trim();
+            if (code.Length == 0 || description.Length == 0)
             {
-                text = row[1].ToString().Trim();
-                text3 = row[2].ToString().Trim();
+                code = row[1].ToString().Trim();
+                description = row[2].ToString().Trim();
             }
-            cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(row[0].ToString()), text, text3));
+            cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(row[0].ToString()), code, description));
         }
     }
 

@@ -361,14 +361,14 @@ namespace LORLANIX.WinRecs
 
 				foreach(System.Data.DataRow row in ds.Tables[0].Rows)
 				{
-					var header = row[3].ToString().Trim();
-					var address = row[4].ToString().Trim();
-					if (header.Length == 0 || address.Length == 0)
+					var code = row[3].ToString().Trim();
+					var description = row[4].ToString().Trim();
+					if (code.Length == 0 || description.Length == 0)
 					{
-						header = row[1].ToString().Trim();
-						address = row[2].ToString().Trim();
+						code = row[1].ToString().Trim();
+						description = row[2].ToString().Trim();
 					}
-					cboInstNum.Items.Add(new WRComboBoxItem(LORLANIX.Common.cCommonMethods.ParseInteger(row[0].ToString()), header, address));
+					cboInstNum.Items.Add(new WRComboBoxItem(LORLANIX.Common.cCommonMethods.ParseInteger(row[0].ToString()), code, description));
 				}
 			}
 		}
