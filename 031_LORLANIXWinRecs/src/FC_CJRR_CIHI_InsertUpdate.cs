@@ -197,17 +197,17 @@ namespace LORLANIX.WinRecs
                 {
                     foreach (System.Data.DataRow _dr in _dataSet.Tables[0].Rows)
                     {
-                        String _name = _dr[3].ToString().Trim();
-                        String _abbrev = _dr[4].ToString().Trim();
+                        String code = _dr[3].ToString().Trim();
+                        String description = _dr[4].ToString().Trim();
                         // Columns 3 and 4 are used only when both are non-blank; otherwise both
                         // fall back to columns 1 and 2.
-                        if (_name.Length == 0 || _abbrev.Length == 0)
+                        if (code.Length == 0 || description.Length == 0)
                         {
-                            _name = _dr[1].ToString().Trim();
-                            _abbrev = _dr[2].ToString().Trim();
+                            code = _dr[1].ToString().Trim();
+                            description = _dr[2].ToString().Trim();
                         }
 
-                        cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(_dr[0].ToString()), _name, _abbrev));
+                        cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(_dr[0].ToString()), code, description));
                     }
                 }
             }

@@ -202,15 +202,15 @@ namespace LORLANIX.WinRecs
                     {
                         // Columns 3 and 4 are used as a pair. If either is blank, both come from
                         // columns 1 and 2, so an item never mixes the two.
-                        string onRecordDate = drLookUp[3].ToString().Trim();
-                        string onExpiration = drLookUp[4].ToString().Trim();
-                        if (onRecordDate.Length == 0 || onExpiration.Length == 0)
+                        string code = drLookUp[3].ToString().Trim();
+                        string description = drLookUp[4].ToString().Trim();
+                        if (code.Length == 0 || description.Length == 0)
                         {
-                            onRecordDate = drLookUp[1].ToString().Trim();
-                            onExpiration = drLookUp[2].ToString().Trim();
+                            code = drLookUp[1].ToString().Trim();
+                            description = drLookUp[2].ToString().Trim();
                         }
                         cboInstNum.Items.Add(
-                            new WRComboBoxItem(cCommonMethods.ParseInteger(drLookUp[0].ToString()), onRecordDate, onExpiration));
+                            new WRComboBoxItem(cCommonMethods.ParseInteger(drLookUp[0].ToString()), code, description));
                     }
                 }
             }

@@ -155,15 +155,15 @@ namespace LORLANIX.WinRecs
 				{
 					// Columns 3 and 4 are preferred. If either is blank, the pair from columns 1
 					// and 2 is used.
-					string facilityName = currRow[3].ToString().Trim();
-					string facilityNumber = currRow[4].ToString().Trim();
-					if (facilityName.Length == 0 || facilityNumber.Length == 0)
+					string code = currRow[3].ToString().Trim();
+					string description = currRow[4].ToString().Trim();
+					if (code.Length == 0 || description.Length == 0)
 					{
-						facilityName = currRow[1].ToString().Trim();
-						facilityNumber = currRow[2].ToString().Trim();
+						code = currRow[1].ToString().Trim();
+						description = currRow[2].ToString().Trim();
 					}
 
-					this.cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(currRow[0].ToString()), facilityName, facilityNumber));
+					this.cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(currRow[0].ToString()), code, description));
 				}
 			}
 		}

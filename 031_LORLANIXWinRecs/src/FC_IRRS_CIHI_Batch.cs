@@ -180,20 +180,20 @@ namespace LORLANIX.WinRecs
                 {
                     foreach (DataRow r in ds.Tables[0].Rows)
                     {
-                        // Columns 3 and 4 are preferred for the name and number. If either is
+                        // Columns 3 and 4 are preferred for the code and description. If either is
                         // blank, both come from columns 1 and 2 together, so the pair is never
                         // mixed.
-                        string name = r[3].ToString().Trim();
-                        string number = r[4].ToString().Trim();
+                        string code = r[3].ToString().Trim();
+                        string description = r[4].ToString().Trim();
 
-                        if (name.Length == 0 || number.Length == 0)
+                        if (code.Length == 0 || description.Length == 0)
                         {
-                            name = r[1].ToString().Trim();
-                            number = r[2].ToString().Trim();
+                            code = r[1].ToString().Trim();
+                            description = r[2].ToString().Trim();
                         }
 
                         // Column 0 becomes the item key used for the institution.
-                        cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(r[0].ToString()), name, number));
+                        cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(r[0].ToString()), code, description));
                     }
                 }
             }
