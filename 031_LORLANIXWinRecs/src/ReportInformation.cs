@@ -191,12 +191,12 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
         conditionString.Append(" left join USER_HospitalLink h on h.RecordID = p.RecordID");
         conditionString.Append(" left join USER_RegionLink r on r.RecordID = p.RecordID");
         conditionString.Append(" where roleid = 0 and p.recordid > 7");
-        var userHospitalProfileLinks = MaintenanceElements.CoreController.CoreControlDetail.User
+        var userProfileLinks = MaintenanceElements.CoreController.CoreControlDetail.User
             .UserHospitalProfileLinks;
-        if (userHospitalProfileLinks.Count > 0)
+        if (userProfileLinks.Count > 0)
         {
             var hospitalLinkList = new System.Text.StringBuilder();
-            foreach (IUserProfileLink hospitalLink in userHospitalProfileLinks)
+            foreach (IUserProfileLink hospitalLink in userProfileLinks)
             {
                 _ = hospitalLinkList.Append($",{hospitalLink.LinkID.ToString()}");
             }
@@ -209,12 +209,12 @@ public class ReportInformation : MaintenanceWorkAreaUserControl, IMaintenanceWor
 
         // The variable is reused here for the region links, and it filters the region join the
         // same way.
-        userHospitalProfileLinks = MaintenanceElements.CoreController.CoreControlDetail.User
+        userProfileLinks = MaintenanceElements.CoreController.CoreControlDetail.User
             .UserRegionProfileLinks;
-        if (userHospitalProfileLinks.Count > 0)
+        if (userProfileLinks.Count > 0)
         {
             var regionLinkList = new System.Text.StringBuilder();
-            foreach (IUserProfileLink regionLink in userHospitalProfileLinks)
+            foreach (IUserProfileLink regionLink in userProfileLinks)
             {
                 _ = regionLinkList.Append($",{regionLink.LinkID.ToString()}");
             }
