@@ -394,15 +394,15 @@ namespace LORLANIX.WinRecs
             {
                 int count1 = batchFileContentC.Tables[0].Rows.Count;
                 int count2 = batchFileContentD.Tables[0].Rows.Count;
-                int num1 = count1 + count2;
-                this.fc_Data.BatchRecordCount = num1;
+                int recordCount = count1 + count2;
+                this.fc_Data.BatchRecordCount = recordCount;
                 this.progressBar.Value = 0;
-                this.progressBar.Maximum = num1;
-                int num2 = 0;
+                this.progressBar.Maximum = recordCount;
+                int progress = 0;
                 // The control header is the first line. It carries the total of correction and
                 // deletion rows, e.g. 12 + 3 gives "15". The period is left-padded to two digits,
                 // so "3" becomes "03".
-                this.FileContentsCIHI.Add(cGetControlHeaderSubmitCIHI_NACRS.Execute(this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod.PadLeft(2, '0'), num1.ToString(), this.fc_Control.BatchFileSettings.PeriodClose, "0"));
+                this.FileContentsCIHI.Add(cGetControlHeaderSubmitCIHI_NACRS.Execute(this.fc_Control.BatchFileSettings.InstitutionDisplay, this.fc_Control.BatchFileSettings.BatchYear, this.fc_Control.BatchFileSettings.BatchPeriod.PadLeft(2, '0'), recordCount.ToString(), this.fc_Control.BatchFileSettings.PeriodClose, "0"));
                 // Corrections are always written before deletions. Each DataSet is disposed once
                 // its rows have been written.
                 using (DataSet dataSet = batchFileContentC)
@@ -411,7 +411,7 @@ namespace LORLANIX.WinRecs
                     {
                         long recordID = cCommonMethods.ParseLong(content["RecordID"].ToString());
                         this.CheckBatchRecordLineC(recordID, content);
-                        this.UpdateProgressBarCreate(++num2);
+                        this.UpdateProgressBarCreate(++progress);
                     }
                 }
                 using (DataSet dataSet = batchFileContentD)
@@ -420,10 +420,10 @@ namespace LORLANIX.WinRecs
                     {
                         long recordID = cCommonMethods.ParseLong(row["RecordID"].ToString());
                         this.CheckBatchRecordLineD(recordID, row);
-                        this.UpdateProgressBarCreate(++num2);
+                        this.UpdateProgressBarCreate(++progress);
                     }
                 }
-                bool num3 = cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
+                cCreateBatchFileStream.Execute(fileFolderPath, this.FileContentsCIHI);
             }
             return batchFileContentC != null && batchFileContentD != null;
         }
