@@ -180,8 +180,7 @@ namespace LORLANIX.WinRecs
 			// Non-coders get the validation code as a plain 5-character text box again when
 			// viewing or editing a stored record, because New() may have turned it into a combo
 			// over LU_Institutions.
-			bool flag = this.MaintenanceElements.RecordState != eMaintRecordState.New && !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
-			if (flag)
+			if (this.MaintenanceElements.RecordState != eMaintRecordState.New && !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
 			{
 				this.mibValidationCode.Build(this.MaintenanceElements.CoreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.String));
 				this.mibValidationCode.MaxLength = 5;
@@ -202,10 +201,9 @@ namespace LORLANIX.WinRecs
 			// Fields are editable only in Edit or New state; in any other state the form is
 			// read-only.
 			cSetXceedControlsRecordState.Execute(base.Controls, this.MaintenanceElements.RecordState == eMaintRecordState.Edit || this.MaintenanceElements.RecordState == eMaintRecordState.New);
-			bool flag2 = this.MaintenanceElements.RecordState != eMaintRecordState.New && !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
 			// Non-coders may not change the validation code or default description of a stored
 			// record.
-			if (flag2)
+			if (this.MaintenanceElements.RecordState != eMaintRecordState.New && !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
 			{
 				this.mibValidationCode.EnableControl(false);
 				this.mibDefaultDescription.EnableControl(false);
@@ -226,8 +224,7 @@ namespace LORLANIX.WinRecs
 			this.maintenanceInterchange1.Clear();
 			this.maintenanceInterchange1.EnableControl(true);
 			cSetXceedControlsRecordState.Execute(base.Controls, true);
-			bool flag = !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
-			if (flag)
+			if (!this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
 			{
 				// Non-coders must pick a new record's validation code from the existing
 				// LU_Institutions codes instead of typing one.
@@ -240,8 +237,7 @@ namespace LORLANIX.WinRecs
 			this.maintenanceInterchange1.EnableControl(true);
 			this.maintenanceInterchange1.EnableValue(true);
 			cSetXceedControlsRecordState.Execute(base.Controls, true);
-			bool flag = !this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder;
-			if (flag)
+			if (!this.MaintenanceElements.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
 			{
 				// Non-coders keep the user-facing fields in edit mode, but validation code,
 				// default description and institution type stay locked.
@@ -271,8 +267,7 @@ namespace LORLANIX.WinRecs
 			// Default interface values are generated only for a new record, keyed on the user
 			// display code just stored; the interchange is rebuilt only when that call returns
 			// true, so it shows the new defaults.
-			bool flag = this.MaintenanceElements.RecordState == eMaintRecordState.New && cDefaultInterfaceValue.Execute(this.MaintenanceElements, this.mibUserDisplayCode.InputText);
-			if (flag)
+			if (this.MaintenanceElements.RecordState == eMaintRecordState.New && cDefaultInterfaceValue.Execute(this.MaintenanceElements, this.mibUserDisplayCode.InputText))
 			{
 				this.maintenanceInterchange1.Build(this.MaintenanceElements);
 			}
@@ -325,8 +320,7 @@ namespace LORLANIX.WinRecs
 		{
 			// A key-down of Enter moves focus to the next control as Tab does; the message is
 			// still passed to the base, so Enter is not swallowed.
-			bool flag = m.Msg == 256 && (int)m.WParam == 13;
-			if (flag)
+			if (m.Msg == 256 && (int)m.WParam == 13)
 			{
 				this.ProcessTabKey(true);
 			}
@@ -363,15 +357,13 @@ namespace LORLANIX.WinRecs
 			this.IsUpdated = true;
 			// Tests the stored ValidateCode, not the text box, so on a new record the validation
 			// code keeps following the display code on every change until a saved value exists.
-			bool flag = this.MaintenanceElements["ValidateCode"].Length == 0;
-			if (flag)
+			if (this.MaintenanceElements["ValidateCode"].Length == 0)
 			{
 				this.mibValidationCode.InputText = this.mibUserDisplayCode.InputText;
 			}
 			// Interface out follows the display code in the same way, only while no interface
 			// value is stored on the record.
-			bool flag2 = this.MaintenanceElements["InterfaceOut"].Length == 0;
-			if (flag2)
+			if (this.MaintenanceElements["InterfaceOut"].Length == 0)
 			{
 				this.mibInterfaceOut.InputText = this.mibUserDisplayCode.InputText;
 			}
@@ -394,8 +386,7 @@ namespace LORLANIX.WinRecs
 			this.IsUpdated = true;
 			// The default description mirrors the user description only while the stored
 			// ValidateDescription is empty.
-			bool flag = this.MaintenanceElements["ValidateDescription"].Length == 0;
-			if (flag)
+			if (this.MaintenanceElements["ValidateDescription"].Length == 0)
 			{
 				this.mibDefaultDescription.InputText = this.mibUserDescription.InputText;
 			}
@@ -409,8 +400,7 @@ namespace LORLANIX.WinRecs
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
