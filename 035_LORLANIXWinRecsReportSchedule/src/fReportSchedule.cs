@@ -331,7 +331,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
 		{
 			string Printer;
 			int Copies = 1;
-			string FileName;
+			string EMailAddress;
 			string EMailFormat;
 			string ReportFileName = "";
 			string ReportFolder = "";
@@ -362,15 +362,15 @@ namespace LORLANIX.WinRecs.ReportSchedule
 						EMailFormat = "rpt";
 					}
 
-					FileName = lvReports.Items[i].SubItems[RS_Column_EMail_Address].Text.Trim();
+					EMailAddress = lvReports.Items[i].SubItems[RS_Column_EMail_Address].Text.Trim();
 
 					string reportName = lvReports.Items[i].Text.Trim();
 
 					// An e-mail address takes precedence over a printer, so a row with both is
 					// only mailed; a row with neither sends nothing but still gets the new date.
-					if (FileName.Trim().Length > 0)
+					if (EMailAddress.Trim().Length > 0)
 					{
-						SendE_Mail(new string[] { EMailFormat, FileName, reportName, ReportFolder, ReportFileName, Copies.ToString(), Printer });
+						SendE_Mail(new string[] { EMailFormat, EMailAddress, reportName, ReportFolder, ReportFileName, Copies.ToString(), Printer });
 					}
 					else if (Printer.Trim().Length > 0)
 					{
@@ -409,31 +409,31 @@ namespace LORLANIX.WinRecs.ReportSchedule
 		}
 
 		/// <summary>
-		/// Info holds, in order: format, address, report name, folder, file name, copies, and a
-		/// seventh value read into SendTo.
+		/// Info holds, in order: format, address, report name, folder, file name, copies and the
+		/// printer.
 		/// </summary>
 		private void SendE_Mail(object Info)
 		{
 			string[] MailInfo = (string[])Info;
 			string EMailFormat;
-			string FileName;
+			string EMailAddress;
 			string ReportName;
 			string FolderName = "";
-			string FileName1 = "";
-			string SendTo;
+			string ReportFileName = "";
+			string Printer;
 			int Copies = 1;
 
 			EMailFormat = MailInfo[0];
-			FileName = MailInfo[1];
+			EMailAddress = MailInfo[1];
 			ReportName = MailInfo[2];
 			FolderName = MailInfo[3];
-			FileName1 = MailInfo[4];
+			ReportFileName = MailInfo[4];
 			Copies = cCommonMethods.ParseInteger(MailInfo[5]);
-			SendTo = MailInfo[6];
+			Printer = MailInfo[6];
 
-			if (FileName.Length > 0)
+			if (EMailAddress.Length > 0)
 			{
-				cReports Report = new cReports(this.HospitalID.ToString(), FolderName, FileName1, 0, "", null);
+				cReports Report = new cReports(this.HospitalID.ToString(), FolderName, ReportFileName, 0, "", null);
 
 				// The sender falls back from the command line to the ScheduleEMail setting, then
 				// to the current Windows user's address; failures are ignored, so it may stay
@@ -462,7 +462,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
 				Report.SMTPServerUserName = this.SMTPServerUserName;
 				Report.SMTPServerPassword = this.SMTPServerPassword;
 				Report.SMTPServerSSL = this.SMTPServerSSL;
-				Report.MailReport(FileName, ReportName, EMailFormat, Copies, SendTo);
+				Report.MailReport(EMailAddress, ReportName, EMailFormat, Copies, Printer);
 
 				Report = null;
 			}
