@@ -48,15 +48,15 @@ namespace LORLANIX.WinRecs {
             if (fileName.Length > 0) {
                 FileImport = new cFileImportErrorCIHI_NACRS(MaintenanceElements.CoreController, fileName);
 
-                long progressID = cGetFileImportErrorCIHI_NACRS_ProcessID.Execute(FileImport.FileName);
+                long processID = cGetFileImportErrorCIHI_NACRS_ProcessID.Execute(FileImport.FileName);
                 // A positive process ID means this file name has already been imported.
-                if (progressID > 0) {
+                if (processID > 0) {
                     cShowMessageWindow.Execute(eMessageType.Information, "This file has already been processed");
                     // Clearing FileImport makes a later Execute return at once, so a file that was
                     // already processed is never imported again; its stored errors are shown
                     // instead.
                     FileImport = null;
-                    importErrorList.Build(progressID);
+                    importErrorList.Build(processID);
                 } else {
                     MaintenanceElements.MaintenanceWorkType.UpdateLabel(cShowFileDialog.GetFileName(fileName));
                     MaintenanceElements.MaintenanceWorkType.UnlockToolItem(eMaintenanceAction.Execute, true);
