@@ -132,9 +132,9 @@ namespace LORLANIX.WinRecs
 		/// <returns>ICommand</returns>
 		private static ICommand AUD_FileCreate(IFileSettings fileSettings)
 		{
-			long institutionNumber = cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]);
+			long institutionSystem = cCommonMethods.ParseLong(fileSettings[eFileSetting.InstitutionSystem]);
 
-			string institutionSystem = fileSettings[eFileSetting.InstitutionDisplay];
+			string institutionDisplay = fileSettings[eFileSetting.InstitutionDisplay];
 
 			long batchYear = cCommonMethods.ParseLong(fileSettings[eFileSetting.BatchYear]);
 
@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs
 
 			stringBuilder.Append("insert into\tAUD_FileCreate " +
 								 "([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber]) " +
-								 "values('" + Guid.NewGuid() + "',100000,192,'',1," + institutionNumber + "," + cCommonMethods.FormatVarchar(institutionSystem) + "," + batchYear + "," + cCommonMethods.FormatVarchar(batchPeriod) + "," + cCommonMethods.FormatVarchar(fromDate) + "," + cCommonMethods.FormatVarchar(toDate) + ",'',getdate(),1)");
+								 "values('" + Guid.NewGuid() + "',100000,192,'',1," + institutionSystem + "," + cCommonMethods.FormatVarchar(institutionDisplay) + "," + batchYear + "," + cCommonMethods.FormatVarchar(batchPeriod) + "," + cCommonMethods.FormatVarchar(fromDate) + "," + cCommonMethods.FormatVarchar(toDate) + ",'',getdate(),1)");
 			
 			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
 		}
