@@ -386,7 +386,7 @@ CREATE TABLE aud_reportviewer (
     actionlocation  varchar(255)
 );
 
--- Also read/written here and already requested by 028 (/tmp/requests/db-028.sql); kept only if that file is not applied:
+-- Also read and written by 028 (module management):
 CREATE TABLE IF NOT EXISTS user_settings (recordid integer NOT NULL, keycode varchar(50) NOT NULL, keyvalue varchar(1000));
 CREATE TABLE IF NOT EXISTS hosp_lookup (recordid integer NOT NULL, regionid integer, usercode varchar(50), validatecode varchar(50), userdescription varchar(200));
 

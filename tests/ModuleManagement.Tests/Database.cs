@@ -8,7 +8,7 @@ using Microsoft.Data.SqlClient;
 namespace ModuleManagement.Tests
 {
     /// <summary>
-    /// The test database (WINRECS_TEST_DB, default winrecs, with /tmp/requests/db-028.sql applied) reached through the
+    /// The test database (WINRECS_TEST_DB, default winrecs, made by db/setup-db.sh) reached through the
     /// program's own data access (cDataAccessFactory); Execute adds or removes test rows directly.
     /// </summary>
     internal static class Database
