@@ -181,9 +181,8 @@ namespace Xceed.DockingWindows
 			Form form = this.m_dockHost as Form;
 			if (form != null && form.IsMdiContainer)
 			{
-				foreach (object obj in form.Controls)
+				foreach (Control control in form.Controls)
 				{
-					Control control = (Control)obj;
 					if (control is MdiClient)
 					{
 						this.m_clientHost = control;
@@ -909,9 +908,8 @@ namespace Xceed.DockingWindows
 				{
 					try
 					{
-						foreach (object obj in this.ToolWindows)
+						foreach (ToolWindow toolWindow in this.ToolWindows)
 						{
-							ToolWindow toolWindow = (ToolWindow)obj;
 							// Resetting every ToolWindow must return m_rootLayout to the
 							// ClientHost layout, or to null when there is no ClientHost. LoadXml
 							// throws an internal exception if it does not.
@@ -929,11 +927,10 @@ namespace Xceed.DockingWindows
 						// A failed load can leave some ToolWindows attached to docked windows
 						// built from the bad file. Every window recorded so far is reset before
 						// the snapshot is replayed.
-						foreach (object obj2 in this.m_loadedToolWindowGroups.Values)
+						foreach (ToolWindowCollection toolWindowGroup in this.m_loadedToolWindowGroups.Values)
 						{
-							foreach (object obj3 in ((ToolWindowCollection)obj2))
+							foreach (ToolWindow toolWindow2 in toolWindowGroup)
 							{
-								ToolWindow toolWindow2 = (ToolWindow)obj3;
 								toolWindow2.Reset();
 							}
 						}
@@ -982,9 +979,8 @@ namespace Xceed.DockingWindows
 		private void SaveLayoutToolWindowsSection(XmlWriter writer)
 		{
 			writer.WriteStartElement("ToolWindows");
-			foreach (object obj in this.ToolWindows)
+			foreach (ToolWindow toolWindow in this.ToolWindows)
 			{
-				ToolWindow toolWindow = (ToolWindow)obj;
 				toolWindow.SaveXml(writer, false, Size.Empty);
 			}
 			writer.WriteEndElement();
@@ -1107,9 +1103,8 @@ namespace Xceed.DockingWindows
 			{
 				throw new ArgumentNullException("group");
 			}
-			foreach (object obj in group.Children)
+			foreach (DockLayoutable dockLayoutable in group.Children)
 			{
-				DockLayoutable dockLayoutable = (DockLayoutable)obj;
 				if (!dockLayoutable.LoadedSize.IsEmpty)
 				{
 					// A fixed-size child takes its saved size directly. Only proportional children
@@ -1316,9 +1311,8 @@ namespace Xceed.DockingWindows
 			// Tab order and selection must be applied before the groups are switched to auto-hide,
 			// while the windows still sit in their docked windows.
 			this.ApplyToolWindowOrderAndSelection();
-			foreach (object obj in autoHideToolWindows.Keys)
+			foreach (ToolWindow autoHideToolWindow in autoHideToolWindows.Keys)
 			{
-				ToolWindow autoHideToolWindow = (ToolWindow)obj;
 				if (autoHideToolWindow.ParentGroup.State != ToolWindowState.AutoHide)
 				{
 					autoHideToolWindow.ParentGroup.State = ToolWindowState.AutoHide;
@@ -1332,14 +1326,12 @@ namespace Xceed.DockingWindows
 
 		private void ApplyToolWindowOrderAndSelection()
 		{
-			foreach (object obj in this.m_loadedToolWindowGroups.Keys)
+			foreach (DockedWindow dockedWindow in this.m_loadedToolWindowGroups.Keys)
 			{
-				DockedWindow dockedWindow = (DockedWindow)obj;
 				ToolWindowCollection toolWindowCollection = (ToolWindowCollection)this.m_loadedToolWindowGroups[dockedWindow];
 				int index = 0;
-				foreach (object obj2 in toolWindowCollection)
+				foreach (ToolWindow toolWindow in toolWindowCollection)
 				{
-					ToolWindow toolWindow = (ToolWindow)obj2;
 					if (dockedWindow.ToolWindows.Contains(toolWindow))
 					{
 						// Only windows still inside this docked window are reordered. index counts
@@ -1348,9 +1340,8 @@ namespace Xceed.DockingWindows
 					}
 				}
 			}
-			foreach (object obj3 in this.m_loadedSelectedToolWindows.Keys)
+			foreach (DockedWindow selectedDockedWindow in this.m_loadedSelectedToolWindows.Keys)
 			{
-				DockedWindow selectedDockedWindow = (DockedWindow)obj3;
 				ToolWindow selectedToolWindow = (ToolWindow)this.m_loadedSelectedToolWindows[selectedDockedWindow];
 				selectedDockedWindow.SelectedToolWindow = selectedToolWindow;
 			}
@@ -1363,9 +1354,8 @@ namespace Xceed.DockingWindows
 
 		private void m_dockHostForm_Activated(object sender, EventArgs e)
 		{
-			foreach (object obj in this.ToolWindows)
+			foreach (ToolWindow toolWindow in this.ToolWindows)
 			{
-				ToolWindow toolWindow = (ToolWindow)obj;
 				// A window hosted in a parent tests the parent's focus, so focus inside any part
 				// of it counts.
 				bool containsFocus = (toolWindow.Parent != null) ? toolWindow.Parent.ContainsFocus : toolWindow.ContainsFocus;
@@ -1699,9 +1689,8 @@ namespace Xceed.DockingWindows
 						if (dockLayoutGroup != null)
 						{
 							bool hasVisibleChild = false;
-							foreach (object obj in dockLayoutGroup.Children)
+							foreach (DockLayoutable dockLayoutable in dockLayoutGroup.Children)
 							{
-								DockLayoutable dockLayoutable = (DockLayoutable)obj;
 								if (dockLayoutable != null && dockLayoutable.Visible)
 								{
 									hasVisibleChild = true;
@@ -1724,9 +1713,8 @@ namespace Xceed.DockingWindows
 				ArrayList arrayList = new ArrayList();
 				if (this.ToolWindows != null && this.ToolWindows.Count > 0)
 				{
-					foreach (object obj2 in this.ToolWindows)
+					foreach (ToolWindow toolWindow in this.ToolWindows)
 					{
-						ToolWindow toolWindow = (ToolWindow)obj2;
 						// SizeChanged is held back on every ToolWindow while bounds are applied.
 						// Each one is resumed once, after all of them have moved.
 						toolWindow.SuspendSizeChanged();
@@ -1743,9 +1731,8 @@ namespace Xceed.DockingWindows
 					// this method.
 					if (this.m_bIsResumingLayout)
 					{
-						foreach (object obj3 in this.ToolWindows)
+						foreach (ToolWindow toolWindow2 in this.ToolWindows)
 						{
-							ToolWindow toolWindow2 = (ToolWindow)obj3;
 							if (toolWindow2.IsValidParentGroup)
 							{
 								toolWindow2.ParentGroup.Layout();
@@ -1755,9 +1742,9 @@ namespace Xceed.DockingWindows
 				}
 				if (arrayList.Count > 0)
 				{
-					foreach (object obj4 in arrayList)
+					foreach (ToolWindow suspendedToolWindow in arrayList)
 					{
-						((ToolWindow)obj4).ResumeSizeChanged();
+						suspendedToolWindow.ResumeSizeChanged();
 					}
 				}
 				result = dockLayoutContext;
@@ -1974,9 +1961,8 @@ namespace Xceed.DockingWindows
 			}
 			// Windows docked against a specific target then get their recorded dock position,
 			// overriding the position derived from the tree.
-			foreach (object obj in this.m_layouts)
+			foreach (DictionaryEntry dictionaryEntry in this.m_layouts)
 			{
-				DictionaryEntry dictionaryEntry = (DictionaryEntry)obj;
 				ArrayList arrayList = this.m_htDockedGroups[dictionaryEntry.Value] as ArrayList;
 				if (arrayList != null && arrayList.Count > 0)
 				{
@@ -2007,9 +1993,8 @@ namespace Xceed.DockingWindows
 				if (dockLayoutDockedWindow != null)
 				{
 					bool hasRecordedPosition = false;
-					foreach (object obj in this.m_layouts)
+					foreach (DictionaryEntry dictionaryEntry in this.m_layouts)
 					{
-						DictionaryEntry dictionaryEntry = (DictionaryEntry)obj;
 						ArrayList arrayList = this.m_htDockedGroups[dictionaryEntry.Value] as ArrayList;
 						if (arrayList != null && arrayList.Count > 0)
 						{
@@ -2274,9 +2259,8 @@ namespace Xceed.DockingWindows
 		{
 			if (this.IsMainManager)
 			{
-				foreach (object obj in this.ToolWindows)
+				foreach (ToolWindow toolWindow in this.ToolWindows)
 				{
-					ToolWindow toolWindow = (ToolWindow)obj;
 					toolWindow.BindingContext = this.m_dockHost.BindingContext;
 				}
 			}
@@ -2592,9 +2576,8 @@ namespace Xceed.DockingWindows
 				{
 					return (DockLayoutManager)DockLayoutManager._activeManagers[dockOrClientHost];
 				}
-				foreach (object obj in dockOrClientHost.Controls)
+				foreach (Control childControl in dockOrClientHost.Controls)
 				{
-					Control childControl = (Control)obj;
 					DockLayoutManager dockLayoutManager = DockLayoutManager.GetDockLayoutManager(childControl);
 					if (dockLayoutManager != null)
 					{
@@ -2874,9 +2857,8 @@ namespace Xceed.DockingWindows
 							int index = parentGroup.Children.IndexOf(dockLayoutGroup);
 							parentGroup.Children.Remove(dockLayoutGroup);
 							dockLayoutGroup = null;
-							foreach (object obj in dockLayoutGroup2.Children)
+							foreach (DockLayoutable dockLayoutable2 in dockLayoutGroup2.Children)
 							{
-								DockLayoutable dockLayoutable2 = (DockLayoutable)obj;
 								// When a nested group is flattened into its parent, each of its
 								// children keeps its current laid-out size as a fixed size.
 								dockLayoutable2.FixedSize = dockLayoutable2.LaidOutBounds.Size;
