@@ -78,11 +78,11 @@ namespace Xceed.DockingWindows
 			int count = this.ToolWindows.Count;
 			while (i < count)
 			{
-				CtrlTabListItem value = new CtrlTabListItem(this.ToolWindows[i].Text)
+				CtrlTabListItem listItem = new CtrlTabListItem(this.ToolWindows[i].Text)
 				{
 					Tag = this.ToolWindows[i]
 				};
-				items.Add(value);
+				items.Add(listItem);
 				i++;
 			}
 		}
@@ -311,10 +311,10 @@ namespace Xceed.DockingWindows
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(DockLayoutManager.StylePropertyKey);
-				if (obj != null)
+				object storedValue = this.GetPropertyValue(DockLayoutManager.StylePropertyKey);
+				if (storedValue != null)
 				{
-					return (RenderStyle)obj;
+					return (RenderStyle)storedValue;
 				}
 				return this.DefaultStyle;
 			}
@@ -438,9 +438,9 @@ namespace Xceed.DockingWindows
 		{
 			if (this.DockHost != null)
 			{
-				foreach (object obj in this.DockHost.Controls)
+				foreach (object child in this.DockHost.Controls)
 				{
-					DockedWindow dockedWindow = obj as DockedWindow;
+					DockedWindow dockedWindow = child as DockedWindow;
 					if (dockedWindow != null)
 					{
 						dockedWindow.ApplyTabStripAppearance();
@@ -486,16 +486,16 @@ namespace Xceed.DockingWindows
 		{
 			if (this.DockHost != null)
 			{
-				foreach (object obj in this.DockHost.Controls)
+				foreach (object child in this.DockHost.Controls)
 				{
-					DockedWindow dockedWindow = obj as DockedWindow;
+					DockedWindow dockedWindow = child as DockedWindow;
 					if (dockedWindow != null)
 					{
 						dockedWindow.ApplyCaptionAppearance();
 					}
 					else
 					{
-						AutoHideWindow autoHideWindow = obj as AutoHideWindow;
+						AutoHideWindow autoHideWindow = child as AutoHideWindow;
 						if (autoHideWindow != null)
 						{
 							autoHideWindow.ApplyCaptionAppearance();
@@ -522,10 +522,10 @@ namespace Xceed.DockingWindows
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(DockLayoutManager.AllowAutoHidePropertyKey);
-				if (obj != null)
+				object storedValue = this.GetPropertyValue(DockLayoutManager.AllowAutoHidePropertyKey);
+				if (storedValue != null)
 				{
-					return (bool)obj;
+					return (bool)storedValue;
 				}
 				return this.DefaultAllowAutoHide;
 			}
@@ -586,10 +586,10 @@ namespace Xceed.DockingWindows
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(DockLayoutManager.AllowHidePropertyKey);
-				if (obj != null)
+				object storedValue = this.GetPropertyValue(DockLayoutManager.AllowHidePropertyKey);
+				if (storedValue != null)
 				{
-					return (bool)obj;
+					return (bool)storedValue;
 				}
 				return this.DefaultAllowHide;
 			}
@@ -650,10 +650,10 @@ namespace Xceed.DockingWindows
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(DockLayoutManager.AllowFloatingPropertyKey);
-				if (obj != null)
+				object storedValue = this.GetPropertyValue(DockLayoutManager.AllowFloatingPropertyKey);
+				if (storedValue != null)
 				{
-					return (bool)obj;
+					return (bool)storedValue;
 				}
 				return this.DefaultAllowFloating;
 			}
@@ -714,10 +714,10 @@ namespace Xceed.DockingWindows
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(DockLayoutManager.AllowDockingPropertyKey);
-				if (obj != null)
+				object storedValue = this.GetPropertyValue(DockLayoutManager.AllowDockingPropertyKey);
+				if (storedValue != null)
 				{
-					return (bool)obj;
+					return (bool)storedValue;
 				}
 				return this.DefaultAllowDocking;
 			}
@@ -929,9 +929,9 @@ namespace Xceed.DockingWindows
 						// the snapshot is replayed.
 						foreach (ToolWindowCollection toolWindowGroup in this.m_loadedToolWindowGroups.Values)
 						{
-							foreach (ToolWindow toolWindow2 in toolWindowGroup)
+							foreach (ToolWindow toolWindow in toolWindowGroup)
 							{
-								toolWindow2.Reset();
+								toolWindow.Reset();
 							}
 						}
 						this.m_loadedToolWindowGroups = new Hashtable();
@@ -1710,7 +1710,7 @@ namespace Xceed.DockingWindows
 				{
 					layoutable = this.m_rootLayout;
 				}
-				ArrayList arrayList = new ArrayList();
+				ArrayList suspendedToolWindows = new ArrayList();
 				if (this.ToolWindows != null && this.ToolWindows.Count > 0)
 				{
 					foreach (ToolWindow toolWindow in this.ToolWindows)
@@ -1718,7 +1718,7 @@ namespace Xceed.DockingWindows
 						// SizeChanged is held back on every ToolWindow while bounds are applied.
 						// Each one is resumed once, after all of them have moved.
 						toolWindow.SuspendSizeChanged();
-						arrayList.Add(toolWindow);
+						suspendedToolWindows.Add(toolWindow);
 					}
 				}
 				DockLayoutContext dockLayoutContext = new DockLayoutContext(applyLayout);
@@ -1731,18 +1731,18 @@ namespace Xceed.DockingWindows
 					// this method.
 					if (this.m_bIsResumingLayout)
 					{
-						foreach (ToolWindow toolWindow2 in this.ToolWindows)
+						foreach (ToolWindow toolWindow in this.ToolWindows)
 						{
-							if (toolWindow2.IsValidParentGroup)
+							if (toolWindow.IsValidParentGroup)
 							{
-								toolWindow2.ParentGroup.Layout();
+								toolWindow.ParentGroup.Layout();
 							}
 						}
 					}
 				}
-				if (arrayList.Count > 0)
+				if (suspendedToolWindows.Count > 0)
 				{
-					foreach (ToolWindow suspendedToolWindow in arrayList)
+					foreach (ToolWindow suspendedToolWindow in suspendedToolWindows)
 					{
 						suspendedToolWindow.ResumeSizeChanged();
 					}
@@ -1899,9 +1899,9 @@ namespace Xceed.DockingWindows
 				return;
 			}
 			Rectangle dockRectangle = this.DockRectangle;
-			foreach (object obj in this.m_dockHost.Controls)
+			foreach (object child in this.m_dockHost.Controls)
 			{
-				AutoHideWindow autoHideWindow = obj as AutoHideWindow;
+				AutoHideWindow autoHideWindow = child as AutoHideWindow;
 				if (autoHideWindow != null && autoHideWindow.SelectedToolWindow != null)
 				{
 					Rectangle rect = dockRectangle;
@@ -1963,13 +1963,13 @@ namespace Xceed.DockingWindows
 			// overriding the position derived from the tree.
 			foreach (DictionaryEntry dictionaryEntry in this.m_layouts)
 			{
-				ArrayList arrayList = this.m_htDockedGroups[dictionaryEntry.Value] as ArrayList;
-				if (arrayList != null && arrayList.Count > 0)
+				ArrayList dockedLayouts = this.m_htDockedGroups[dictionaryEntry.Value] as ArrayList;
+				if (dockedLayouts != null && dockedLayouts.Count > 0)
 				{
 					int i = 0;
-					while (i < arrayList.Count)
+					while (i < dockedLayouts.Count)
 					{
-						DockLayoutDockedWindow dockLayoutDockedWindow = arrayList[i] as DockLayoutDockedWindow;
+						DockLayoutDockedWindow dockLayoutDockedWindow = dockedLayouts[i] as DockLayoutDockedWindow;
 						if (dockLayoutDockedWindow != null)
 						{
 							DockedWindow control = dockLayoutDockedWindow.Control;
@@ -1995,13 +1995,13 @@ namespace Xceed.DockingWindows
 					bool hasRecordedPosition = false;
 					foreach (DictionaryEntry dictionaryEntry in this.m_layouts)
 					{
-						ArrayList arrayList = this.m_htDockedGroups[dictionaryEntry.Value] as ArrayList;
-						if (arrayList != null && arrayList.Count > 0)
+						ArrayList dockedLayouts = this.m_htDockedGroups[dictionaryEntry.Value] as ArrayList;
+						if (dockedLayouts != null && dockedLayouts.Count > 0)
 						{
 							int j = 0;
-							while (j < arrayList.Count)
+							while (j < dockedLayouts.Count)
 							{
-								if ((arrayList[j] as DockLayoutDockedWindow) == dockLayoutDockedWindow)
+								if ((dockedLayouts[j] as DockLayoutDockedWindow) == dockLayoutDockedWindow)
 								{
 									hasRecordedPosition = true;
 									break;
@@ -2547,19 +2547,19 @@ namespace Xceed.DockingWindows
 			// The bounds are measured with a temporary window docked using applyLayout false. It
 			// is then removed and disposed, so nothing is shown or left in the layout.
 			DockedWindow dockedWindow = new MovingDockedWindow(this);
-			Rectangle empty = Rectangle.Empty;
+			Rectangle dragBounds = Rectangle.Empty;
 			DockLayoutContext layoutContext = this.AddDockedWindow(dockedWindow, targetControl, position, false);
 			// There is no entry when the layout was not computed, for example while layout is
 			// suspended. Rectangle.Empty is then returned.
-			object obj = layoutContext.ControlBounds[dockedWindow];
-			if (obj != null)
+			object storedBounds = layoutContext.ControlBounds[dockedWindow];
+			if (storedBounds != null)
 			{
-				empty = (Rectangle)obj;
-				empty = this.m_dockHost.RectangleToScreen(empty);
+				dragBounds = (Rectangle)storedBounds;
+				dragBounds = this.m_dockHost.RectangleToScreen(dragBounds);
 			}
 			this.RemoveDockedWindow(dockedWindow, false);
 			dockedWindow.Dispose();
-			return empty;
+			return dragBounds;
 		}
 
 		private static DockLayoutManager GetDockLayoutManager(Control dockOrClientHost)
@@ -2675,14 +2675,14 @@ namespace Xceed.DockingWindows
 						// layoutable, and m_htDockedPositions keeps each one's position.
 						// ApplyAutoHidePositions uses these instead of the position derived from
 						// the tree.
-						ArrayList arrayList = this.m_htDockedGroups[dockLayoutable] as ArrayList;
-						if (arrayList == null)
+						ArrayList dockedLayouts = this.m_htDockedGroups[dockLayoutable] as ArrayList;
+						if (dockedLayouts == null)
 						{
-							arrayList = new ArrayList();
+							dockedLayouts = new ArrayList();
 						}
-						arrayList.Add(dockLayoutDockedWindow);
+						dockedLayouts.Add(dockLayoutDockedWindow);
 						this.m_htDockedPositions[dockLayoutDockedWindow] = position;
-						this.m_htDockedGroups[dockLayoutable] = arrayList;
+						this.m_htDockedGroups[dockLayoutable] = dockedLayouts;
 						// The new wrapper group takes over the target's size and weight, so the
 						// siblings in the parent group keep their proportions.
 						dockLayoutGroup.FixedSize = dockLayoutable.FixedSize;
@@ -2696,14 +2696,14 @@ namespace Xceed.DockingWindows
 				else
 				{
 					dockLayoutable.DockPosition = position;
-					ArrayList arrayList2 = this.m_htDockedGroups[dockLayoutable] as ArrayList;
-					if (arrayList2 == null)
+					ArrayList dockedLayouts = this.m_htDockedGroups[dockLayoutable] as ArrayList;
+					if (dockedLayouts == null)
 					{
-						arrayList2 = new ArrayList();
+						dockedLayouts = new ArrayList();
 					}
-					arrayList2.Add(dockLayoutDockedWindow);
+					dockedLayouts.Add(dockLayoutDockedWindow);
 					this.m_htDockedPositions[dockLayoutDockedWindow] = position;
-					this.m_htDockedGroups[dockLayoutable] = arrayList2;
+					this.m_htDockedGroups[dockLayoutable] = dockedLayouts;
 				}
 				if (targetControl == null)
 				{
@@ -2720,14 +2720,14 @@ namespace Xceed.DockingWindows
 				}
 				else
 				{
-					int index2 = dockLayoutGroup.Children.IndexOf(dockLayoutable);
+					int targetIndex = dockLayoutGroup.Children.IndexOf(dockLayoutable);
 					if (position == DockPosition.Left || position == DockPosition.Top)
 					{
-						dockLayoutGroup.Children.Insert(index2, dockLayoutDockedWindow);
+						dockLayoutGroup.Children.Insert(targetIndex, dockLayoutDockedWindow);
 					}
 					else if (position == DockPosition.Right || position == DockPosition.Bottom)
 					{
-						dockLayoutGroup.Children.Insert(index2 + 1, dockLayoutDockedWindow);
+						dockLayoutGroup.Children.Insert(targetIndex + 1, dockLayoutDockedWindow);
 					}
 				}
 				dockLayoutDockedWindow.ParentGroup = dockLayoutGroup;
@@ -2779,12 +2779,12 @@ namespace Xceed.DockingWindows
 		{
 			this.m_htDockedPositions.Remove(layoutable);
 			this.m_htDockedGroups.Remove(layoutable);
-			foreach (object obj in this.m_htDockedGroups.Values)
+			foreach (object dockedGroup in this.m_htDockedGroups.Values)
 			{
-				ArrayList arrayList = obj as ArrayList;
-				if (arrayList != null)
+				ArrayList dockedLayouts = dockedGroup as ArrayList;
+				if (dockedLayouts != null)
 				{
-					arrayList.Remove(layoutable);
+					dockedLayouts.Remove(layoutable);
 				}
 			}
 		}
@@ -2839,8 +2839,8 @@ namespace Xceed.DockingWindows
 					else
 					{
 						DockLayoutGroup parentGroup = dockLayoutGroup.ParentGroup;
-						DockLayoutGroup dockLayoutGroup2 = dockLayoutable as DockLayoutGroup;
-						if (dockLayoutGroup2 == null)
+						DockLayoutGroup childGroup = dockLayoutable as DockLayoutGroup;
+						if (childGroup == null)
 						{
 							int index = parentGroup.Children.IndexOf(dockLayoutGroup);
 							parentGroup.Children.Remove(dockLayoutGroup);
@@ -2857,16 +2857,16 @@ namespace Xceed.DockingWindows
 							int index = parentGroup.Children.IndexOf(dockLayoutGroup);
 							parentGroup.Children.Remove(dockLayoutGroup);
 							dockLayoutGroup = null;
-							foreach (DockLayoutable dockLayoutable2 in dockLayoutGroup2.Children)
+							foreach (DockLayoutable nestedChild in childGroup.Children)
 							{
 								// When a nested group is flattened into its parent, each of its
 								// children keeps its current laid-out size as a fixed size.
-								dockLayoutable2.FixedSize = dockLayoutable2.LaidOutBounds.Size;
-								parentGroup.Children.Insert(index, dockLayoutable2);
-								dockLayoutable2.ParentGroup = parentGroup;
+								nestedChild.FixedSize = nestedChild.LaidOutBounds.Size;
+								parentGroup.Children.Insert(index, nestedChild);
+								nestedChild.ParentGroup = parentGroup;
 								index++;
 							}
-							dockLayoutGroup2 = null;
+							childGroup = null;
 						}
 					}
 				}
