@@ -1460,8 +1460,7 @@ namespace Xceed.DockingWindows
 			if (control.Parent != null)
 			{
 				Point point = control.Parent.PointToClient(pt);
-				Rectangle bounds = control.Bounds;
-				if (bounds.Contains(point))
+				if (control.Bounds.Contains(point))
 				{
 					return true;
 				}
@@ -2492,10 +2491,9 @@ namespace Xceed.DockingWindows
 				if (this.m_hitTestOutside)
 				{
 					Rectangle rectangle = this.m_dockHost.RectangleToScreen(this.DockRectangle);
-					Size dockMargin = this.DockMargin;
 					// When nothing under the cursor accepts the drop, the whole dock area grown by
 					// the margin is tested, so the cursor may sit just outside it.
-					rectangle.Inflate(dockMargin.Width, this.DockMargin.Height);
+					rectangle.Inflate(this.DockMargin.Width, this.DockMargin.Height);
 					isDockingPoint = this.IsDockingPointHelper(rectangle, mousePosition, out dockPosition);
 				}
 			}
