@@ -1283,8 +1283,8 @@ namespace Xceed.DockingWindows
 			Hashtable autoHideToolWindows = new Hashtable();
 			while (xpathNodeIterator.MoveNext())
 			{
-				XPathNavigator current = xpathNodeIterator.Current;
-				string key = current.GetAttribute("key", string.Empty);
+				XPathNavigator toolWindowElement = xpathNodeIterator.Current;
+				string key = toolWindowElement.GetAttribute("key", string.Empty);
 				ToolWindow toolWindow = this.ToolWindows[key];
 				if (toolWindow == null)
 				{
@@ -1292,8 +1292,8 @@ namespace Xceed.DockingWindows
 				}
 				// A missing or unknown state, or a missing visible attribute, makes Enum.Parse or
 				// bool.Parse throw. That triggers the rollback.
-				ToolWindowState toolWindowState = (ToolWindowState)Enum.Parse(typeof(ToolWindowState), current.GetAttribute("state", string.Empty));
-				bool visible = bool.Parse(current.GetAttribute("visible", string.Empty));
+				ToolWindowState toolWindowState = (ToolWindowState)Enum.Parse(typeof(ToolWindowState), toolWindowElement.GetAttribute("state", string.Empty));
+				bool visible = bool.Parse(toolWindowElement.GetAttribute("visible", string.Empty));
 				if (toolWindowState == ToolWindowState.AutoHide)
 				{
 					// An auto-hide window is first placed as Docked. Auto-hide is applied
@@ -1971,10 +1971,10 @@ namespace Xceed.DockingWindows
 						DockLayoutDockedWindow dockLayoutDockedWindow = dockedLayouts[i] as DockLayoutDockedWindow;
 						if (dockLayoutDockedWindow != null)
 						{
-							DockedWindow control = dockLayoutDockedWindow.Control;
-							if (control != null)
+							DockedWindow dockedWindow = dockLayoutDockedWindow.Control;
+							if (dockedWindow != null)
 							{
-								control.SetAutoHidePosition((AutoHidePosition)this.m_htDockedPositions[dockLayoutDockedWindow]);
+								dockedWindow.SetAutoHidePosition((AutoHidePosition)this.m_htDockedPositions[dockLayoutDockedWindow]);
 							}
 						}
 						i++;
@@ -2241,12 +2241,12 @@ namespace Xceed.DockingWindows
 			{
 				return;
 			}
-			Delegate @delegate = (Delegate)this.m_events[eventKey];
-			if (@delegate != null)
+			Delegate eventDelegate = (Delegate)this.m_events[eventKey];
+			if (eventDelegate != null)
 			{
 				// Handlers are called through DynamicInvoke, so an exception thrown by a handler
 				// arrives wrapped in a TargetInvocationException.
-				@delegate.DynamicInvoke(new object[]
+				eventDelegate.DynamicInvoke(new object[]
 				{
 					this,
 					e
