@@ -115,7 +115,7 @@ namespace Xceed.DockingWindows.TabbedMdi
 					{
 						// Dragging is switched off while forms are configured and restored
 						// afterwards.
-						bool tmp = item.TabStrip.AllowDrag;
+						bool allowDrag = item.TabStrip.AllowDrag;
 						item.TabStrip.AllowDrag = false;
 
 						foreach( System.Windows.Forms.Form mdiChild in item.MdiForms )
@@ -123,7 +123,7 @@ namespace Xceed.DockingWindows.TabbedMdi
 							m_manager.ConfigureForm( mdiChild );
 						}
 
-						item.TabStrip.AllowDrag = tmp;
+						item.TabStrip.AllowDrag = allowDrag;
 
 						item.SetManager( m_manager );
 
