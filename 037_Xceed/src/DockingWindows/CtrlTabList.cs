@@ -392,8 +392,8 @@ namespace Xceed.DockingWindows
     /// </summary>
     protected override void SetBoundsCore( int x, int y, int width, int height, BoundsSpecified specified )
     {
-      int tmp = height / ( c_defaultItemSize.Height + c_itemIndent );
-      height = tmp * ( c_defaultItemSize.Height + c_itemIndent );
+      int rowCount = height / ( c_defaultItemSize.Height + c_itemIndent );
+      height = rowCount * ( c_defaultItemSize.Height + c_itemIndent );
 
       base.SetBoundsCore( x, y, c_width, height, specified );
       this.Layout();
