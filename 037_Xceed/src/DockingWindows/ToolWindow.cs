@@ -878,7 +878,7 @@ namespace Xceed.DockingWindows
     protected override void WndProc( ref Message m )
     {
       // #define WM_NCPAINT                      0x0085
-      if( ( m.Msg == 0x0085 ) && this.HasBorder )
+      if( ( m.Msg == Constants.WM_NCPAINT ) && this.HasBorder )
       {
         IntPtr dc = User32.GetWindowDC( m.HWnd );
 
