@@ -220,8 +220,7 @@ namespace Xceed.DockingWindows.Layout
 
         public override string ToString()
         {
-            string text;
-            text = string.Format( "(m={0:F}/{1:F}, M={2:F}/{3:F}, D={4:F}/{5:F})",
+            return string.Format( "(m={0:F}/{1:F}, M={2:F}/{3:F}, D={4:F}/{5:F})",
                 MinSize.Width,
                 MinSize.Height,
                 MaxSize.Width,
@@ -229,7 +228,6 @@ namespace Xceed.DockingWindows.Layout
                 DefaultSize.Width,
                 DefaultSize.Height
             );
-            return text;
         }
 
         public bool IsWidthInfinite()
