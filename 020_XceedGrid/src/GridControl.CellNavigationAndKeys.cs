@@ -714,7 +714,7 @@ namespace Xceed.Grid
           if( ( newColumn == null ) &&
             ( paintableFixedColumnCount > 0 ) )
           {
-            newColumn = grid.Columns.GetFixedColumnFromPaintIndex( paintableFixedColumnCount - 1 ) as Column;
+            newColumn = grid.Columns.GetFixedColumnFromPaintIndex( paintableFixedColumnCount - 1 );
           }
 
           // newColumn may still be null here, which clears the current column.

@@ -1289,8 +1289,8 @@ namespace Xceed.Grid
                 int templ = ( int )( long )m.LParam;
                 // The x coordinate comes from the low 16 bits of LParam; for example, 0x00640032
                 // yields an x of 0x32, which is 50.
-                int loword = ( int )( templ & 0xFFFF );
-                int hiword = ( int )( templ >> AutomaticScrollZone );
+                int loword = templ & 0xFFFF;
+                int hiword = templ >> AutomaticScrollZone;
                 this.SetMouseClickEventArgs( new MouseEventArgs( mouseButtons, clicks, loword, hiword, 0 ) );
             }
         }
