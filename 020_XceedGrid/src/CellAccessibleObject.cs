@@ -95,7 +95,7 @@ namespace Xceed.Grid
     {
       AccessibleStates states = base.GetStateCore();
 
-      Cell owner = ( Cell )this.Owner as Cell;
+      Cell owner = ( Cell )this.Owner;
       Row ownerRow = owner.ParentRow;
 
       // A cell with no parent row reports only the base states: it is neither focusable nor
@@ -134,7 +134,7 @@ namespace Xceed.Grid
     /// </summary>
     protected override string GetValueCore()
     {
-      Cell owner = ( Cell )this.Owner as Cell;
+      Cell owner = ( Cell )this.Owner;
 
       object cell_value = owner.Value;
       CellViewerManager cell_viewer_manager = owner.CellViewerManager;
@@ -167,7 +167,7 @@ namespace Xceed.Grid
     {
       if( ( flags & AccessibleSelection.TakeFocus ) != 0 )
       {
-        Cell owner = ( Cell )this.Owner as Cell;
+        Cell owner = ( Cell )this.Owner;
         Row ownerRow = owner.ParentRow;
         GridControl gridControl = owner.GridControl;
 
@@ -195,7 +195,7 @@ namespace Xceed.Grid
 
     protected override AccessibleObject GetChildCore( int index )
     {
-      Cell owner = ( Cell )this.Owner as Cell;
+      Cell owner = ( Cell )this.Owner;
 
       if( ( owner.EditorShown != null )
         && ( index == 0 ) )
