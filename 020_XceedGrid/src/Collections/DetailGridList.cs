@@ -94,12 +94,12 @@ namespace Xceed.Grid.Collections
 
     internal int InternalAdd( DetailGrid grid )
     {
-      return base.InternalAdd( ( object )grid );
+      return base.InternalAdd( grid );
     }
 
     internal void InternalInsert( int index, DetailGrid grid )
     {
-      base.InternalInsert( index, ( object )grid );
+      base.InternalInsert( index, grid );
     }
 
     internal void InternalRemoveAt( int index )
@@ -109,7 +109,7 @@ namespace Xceed.Grid.Collections
 
     internal void InternalRemove( DetailGrid grid )
     {
-      base.InternalRemove( ( object )grid );
+      base.InternalRemove( grid );
     }
 
     internal void InternalClear()
