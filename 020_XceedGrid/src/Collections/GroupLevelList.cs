@@ -65,12 +65,12 @@ namespace Xceed.Grid.Collections
 
     internal int InternalAdd( GroupLevel groupLevel )
     {
-      return base.InternalAdd( ( object )groupLevel );
+      return base.InternalAdd( groupLevel );
     }
 
     internal void InternalInsert( int index, GroupLevel groupLevel )
     {
-      base.InternalInsert( index, ( object )groupLevel );
+      base.InternalInsert( index, groupLevel );
     }
 
     internal void InternalRemoveAt( int index )
@@ -80,7 +80,7 @@ namespace Xceed.Grid.Collections
 
     internal void InternalRemove( GroupLevel groupLevel )
     {
-      base.InternalRemove( ( object )groupLevel );
+      base.InternalRemove( groupLevel );
     }
 
     internal void InternalClear()
