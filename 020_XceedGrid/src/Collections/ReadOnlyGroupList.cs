@@ -58,12 +58,12 @@ namespace Xceed.Grid.Collections
 
     internal int InternalAdd( Group group )
     {
-      return base.InternalAdd( ( object )group );
+      return base.InternalAdd( group );
     }
 
     internal void InternalInsert( int index, Group group )
     {
-      base.InternalInsert( index, ( object )group );
+      base.InternalInsert( index, group );
     }
 
     internal void InternalRemoveAt( int index )
@@ -73,7 +73,7 @@ namespace Xceed.Grid.Collections
 
     internal void InternalRemove( Group group )
     {
-      base.InternalRemove( ( object )group );
+      base.InternalRemove( group );
     }
 
     internal void InternalClear()
