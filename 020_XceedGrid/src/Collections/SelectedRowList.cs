@@ -88,7 +88,7 @@ namespace Xceed.Grid.Collections
       // the SelectedRowList.
       for( int i = count - 1; i >= 0; i-- )
       {
-        selectedRow = ( Row )this[ i ];
+        selectedRow = this[ i ];
 
         if( selectedRow != row )
         {
@@ -140,7 +140,7 @@ namespace Xceed.Grid.Collections
           // the SelectedRowList.
           for( int i = this.Count - 1; i >= 0; i-- )
           {
-            ( ( Row )this[ i ] ).SetSelected( false );
+            this[ i ].SetSelected( false );
           }
         }
 
