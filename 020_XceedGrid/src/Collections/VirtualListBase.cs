@@ -306,7 +306,7 @@ namespace Xceed.Grid.Collections
         EnsureCapacity( m_count + 1 );
 
       if( index < m_count )
-        System.Array.Copy( (System.Array)m_array, index, (System.Array)m_array, index + 1, m_count - index );
+        System.Array.Copy( m_array, index, m_array, index + 1, m_count - index );
 
       m_array[ index ] = value;
       m_count++;
@@ -321,7 +321,7 @@ namespace Xceed.Grid.Collections
       m_count--;
 
       if( index < m_count )
-        System.Array.Copy( (System.Array)m_array, index + 1, (System.Array)m_array, index, m_count - index );
+        System.Array.Copy( m_array, index + 1, m_array, index, m_count - index );
 
       // Clears the vacated tail slot so the array does not keep the last item alive.
       m_array[ m_count ] = null;
@@ -339,7 +339,7 @@ namespace Xceed.Grid.Collections
     {
       m_count = objects.Length;
       m_array = new object[ m_count ];
-      objects.CopyTo( (System.Array)m_array, 0 );
+      objects.CopyTo( m_array, 0 );
       m_version++;
     }
 
@@ -402,7 +402,7 @@ namespace Xceed.Grid.Collections
         // Shifts the tail right by one before writing; e.g. count 3, insert at 1 moves slots 1..2
         // to 2..3.
         if( index < m_count )
-          System.Array.Copy( (System.Array)m_array, index, (System.Array)m_array, index + 1, m_count - index );
+          System.Array.Copy( m_array, index, m_array, index + 1, m_count - index );
 
         m_array[ index ] = new WeakReference( value );
         m_count++;
@@ -419,7 +419,7 @@ namespace Xceed.Grid.Collections
           m_count--;
 
           if( index < m_count )
-            System.Array.Copy( (System.Array)m_array, index + 1, (System.Array)m_array, index, m_count - index );
+            System.Array.Copy( m_array, index + 1, m_array, index, m_count - index );
 
           m_array[ m_count ] = null;
           m_version++;
@@ -446,7 +446,7 @@ namespace Xceed.Grid.Collections
         m_count--;
 
         if( index < m_count )
-          System.Array.Copy( (System.Array)m_array, index + 1, (System.Array)m_array, index, m_count - index );
+          System.Array.Copy( m_array, index + 1, m_array, index, m_count - index );
 
         m_array[ m_count ] = null;
         m_version++;
@@ -535,7 +535,7 @@ namespace Xceed.Grid.Collections
         copyItems[ i ] = this.GetVirtualItem( i );
       }
 
-      System.Array.Copy( (System.Array)copyItems, 0, array, startIndex, m_count );
+      System.Array.Copy( copyItems, 0, array, startIndex, m_count );
     }
 
     public bool IsSynchronized
@@ -631,7 +631,7 @@ namespace Xceed.Grid.Collections
 
       object[] newArray = new object[ newCapacity ];
 
-      System.Array.Copy( (System.Array)m_array, 0, (System.Array)newArray, 0, oldCapacity );
+      System.Array.Copy( m_array, 0, newArray, 0, oldCapacity );
 
       m_array = newArray;
     }
