@@ -1157,7 +1157,7 @@ namespace Xceed.Grid
 
           for( int j = 0; j < rowsCount; j++ )
           {
-            ( ( DataRow )rows[ j ] ).ResetDetailGridsPaintableRowCount();
+            rows[ j ].ResetDetailGridsPaintableRowCount();
           }
 
           dg.ResetPaintableRowCount();
