@@ -2113,7 +2113,7 @@ namespace Xceed.Grid
 
 			if( gridControl != null )
 			{
-				( (Control)gridControl ).Invalidate();
+				gridControl.Invalidate();
 			}
 		}
 
