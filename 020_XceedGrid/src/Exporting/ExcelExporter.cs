@@ -1491,7 +1491,7 @@ namespace Xceed.Grid.Exporting
           }
         }
 
-        VisibleDetailGridList visibleDetailGrids = this.GetVisibleDetailGrids( ( DataRow )dataRow );
+        VisibleDetailGridList visibleDetailGrids = this.GetVisibleDetailGrids( dataRow );
         int detailGridsCount = visibleDetailGrids.Count;
 
         for( int detailGridIndex = 0; detailGridIndex < detailGridsCount; detailGridIndex++ )
@@ -1782,7 +1782,7 @@ namespace Xceed.Grid.Exporting
         return;
       }
 
-      VisibleDetailGridList visibleDetailGrids = this.GetVisibleDetailGrids( ( DataRow )dataRow );
+      VisibleDetailGridList visibleDetailGrids = this.GetVisibleDetailGrids( dataRow );
       int detailGridsCount = visibleDetailGrids.Count;
 
       // No detailGrid to write.
