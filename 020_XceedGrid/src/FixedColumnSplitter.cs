@@ -260,7 +260,7 @@ namespace Xceed.Grid
       {
         // The splitter is visible by default only where fixed columns are allowed, by the grid or
         // by the Licenser when there is no grid.
-        GridControl gridControl = this.GridControl as GridControl;
+        GridControl gridControl = this.GridControl;
 
         if( gridControl != null )
           return gridControl.AllowFixedColumn;
@@ -386,11 +386,11 @@ namespace Xceed.Grid
 
     internal void PaintVerticalSplitterSugested( int positionX )
     {
-      GridControl grid = this.GridControl as GridControl;
+      GridControl grid = this.GridControl;
       if( grid == null )
         return;
 
-      PaintManager vpt = grid.PaintManager as PaintManager;
+      PaintManager vpt = grid.PaintManager;
       if( vpt == null )
         return;
 
@@ -592,11 +592,11 @@ namespace Xceed.Grid
 
     private void CalculateSplitterNextLocation( int x, int y )
     {
-      GridControl grid = this.GridControl as GridControl;
+      GridControl grid = this.GridControl;
       if( grid == null )
         return;
 
-      PaintManager vpt = grid.PaintManager as PaintManager;
+      PaintManager vpt = grid.PaintManager;
       if( vpt == null )
         return;
 
@@ -625,7 +625,7 @@ namespace Xceed.Grid
           // itself lie between the line and the column, so they are subtracted too.
           if( i == 0 )
           {
-            GroupLevelList groupLevels = m_parentGrid.GroupLevels as GroupLevelList;
+            GroupLevelList groupLevels = m_parentGrid.GroupLevels;
             int count2 = groupLevels.Count;
             for( int j = 0; j < count2; j++ )
             {
@@ -655,11 +655,11 @@ namespace Xceed.Grid
 
     private void ChangeFixedColumn( int newSplitterPosition )
     {
-      GridControl grid = this.GridControl as GridControl;
+      GridControl grid = this.GridControl;
       if( grid == null )
         throw new InvalidOperationException( "An attempt was made to set the position while the fixed column splitter is not associated with a grid." );
 
-      PaintManager vpt = grid.PaintManager as PaintManager;
+      PaintManager vpt = grid.PaintManager;
       if( vpt == null )
         throw new InvalidOperationException( "An attempt was made to set the position while the fixed column splitter is not associated with a grid." );
 
