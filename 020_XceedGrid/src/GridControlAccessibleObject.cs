@@ -85,7 +85,7 @@ namespace Xceed.Grid
     /// </summary>
     private int GetChildCountCore()
     {
-      MasterGrid masterGrid = this.Owner.RootGrid as MasterGrid;
+      MasterGrid masterGrid = this.Owner.RootGrid;
 
       IStructuredList currentList = masterGrid.GetFirstList( false, true );
       // For example, lists of 5 and 2 elements give 9 children.
@@ -122,7 +122,7 @@ namespace Xceed.Grid
       if( index < 0 )
         return null;
 
-      MasterGrid masterGrid = this.Owner.RootGrid as MasterGrid;
+      MasterGrid masterGrid = this.Owner.RootGrid;
 
       IStructuredList currentList = masterGrid.GetFirstList( false, true );
       int childCount = 0;
@@ -157,7 +157,7 @@ namespace Xceed.Grid
       IStructuredList currentList = null;
       int index = 0;
 
-      MasterGrid masterGrid = this.Owner.RootGrid as MasterGrid;
+      MasterGrid masterGrid = this.Owner.RootGrid;
 
       WinScrollBar childOwnerAsScrollBar = null;
 
