@@ -1748,7 +1748,7 @@ namespace Xceed.Grid
 			GridControl gridControl = this.GridControl;
 			if (gridControl != null)
 			{
-				((Control)gridControl).Invalidate();
+				gridControl.Invalidate();
 			}
 		}
 
