@@ -1177,17 +1177,17 @@ namespace Xceed.Grid
       // properties are the ones assigned.
       if( this.IsFontDefined )
       {
-        ( (Control)grid ).Font = this.Font;
+        grid.Font = this.Font;
       }
 
       if( this.IsForeColorDefined )
       {
-        ( (Control)grid ).ForeColor = this.ForeColor;
+        grid.ForeColor = this.ForeColor;
       }
 
       if( this.IsBackColorDefined )
       {
-        ( (Control)grid ).BackColor = this.BackColor;
+        grid.BackColor = this.BackColor;
       }
 
       if( this.IsClipPartialLineDefined )
