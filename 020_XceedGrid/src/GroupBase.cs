@@ -366,7 +366,7 @@ namespace Xceed.Grid
             StatCache statCache = null;
             for( int i = 0; i < this.Count; i++ )
             {
-               statCache = (StatCache)( this[ i ] );
+               statCache = this[ i ];
 
                if( ( statCache.StatFunction == statFunction )
                   && ( statCache.DataType == dataType )
