@@ -1436,7 +1436,7 @@ namespace Xceed.Grid
             {
               GridControl gridControl = this.GridControl;
               bool hasFocusSupport = ( ( gridControl != null )
-                                       && ( ( ( System.Windows.Forms.Control )gridControl ).CanFocus )
+                                       && ( gridControl.CanFocus )
                                        && ( gridControl.CanSelect ) );
 
               // When the control can take focus, the drag waits until the mouse-down focus change
@@ -2041,7 +2041,7 @@ namespace Xceed.Grid
 
           ColumnHeaderUIState state = ColumnManagerCell.GetCurrentState( e.Printing, RectangleToScreen( cell.DisplayRectangle ), column, alignment, true, isPressed, isHot );
 
-          theme.CalculateColumnHeaderRectangles( cell.DisplayRectangle, state, ( ( ( System.Windows.Forms.Control )this.GridControl ).RightToLeft == System.Windows.Forms.RightToLeft.Yes ), 8, out labelRect, out imageRect );
+          theme.CalculateColumnHeaderRectangles( cell.DisplayRectangle, state, ( this.GridControl.RightToLeft == System.Windows.Forms.RightToLeft.Yes ), 8, out labelRect, out imageRect );
 
           // Paint cell baseline.
           theme.PaintColumnHeaderBackground( graphics, cell.DisplayRectangle, state, foreColor, backColor, null, 0, Xceed.UI.ImageStyle.Tile, 1.0 );
@@ -2103,7 +2103,7 @@ namespace Xceed.Grid
           if( cellDisplayRectangle.Right > maxRight )
             maxRight = cellDisplayRectangle.Right;
 
-          theme.CalculateColumnHeaderRectangles( cellDisplayRectangle, state, ( ( ( System.Windows.Forms.Control )this.GridControl ).RightToLeft == System.Windows.Forms.RightToLeft.Yes ), 8, out labelRect, out imageRect );
+          theme.CalculateColumnHeaderRectangles( cellDisplayRectangle, state, ( this.GridControl.RightToLeft == System.Windows.Forms.RightToLeft.Yes ), 8, out labelRect, out imageRect );
           // Paint the column header background.
           theme.PaintColumnHeaderBackground( graphics, cellDisplayRectangle, state, foreColor, backColor, null, 0, Xceed.UI.ImageStyle.Tile, 1.0 );
 
