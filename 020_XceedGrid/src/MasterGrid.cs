@@ -131,16 +131,16 @@ namespace Xceed.Grid
          m_fixedFooterRows = new StructuredRowList( StructuredListType.FixedFooter, this );
          m_fixedHeaderRows = new StructuredRowList( StructuredListType.FixedHeader, this );
 
-         ( (Control)m_gridControl ).BackColorChanged += new EventHandler( this.Grid_BackColorChanged );
-         ( (Control)m_gridControl ).ForeColorChanged += new EventHandler( this.Grid_ForeColorChanged );
-         ( (Control)m_gridControl ).BackgroundImageChanged += new EventHandler( this.Grid_BackgroundImageChanged );
-         ( (Control)m_gridControl ).FontChanged += new EventHandler( this.Grid_FontChanged );
+         m_gridControl.BackColorChanged += new EventHandler( this.Grid_BackColorChanged );
+         m_gridControl.ForeColorChanged += new EventHandler( this.Grid_ForeColorChanged );
+         m_gridControl.BackgroundImageChanged += new EventHandler( this.Grid_BackgroundImageChanged );
+         m_gridControl.FontChanged += new EventHandler( this.Grid_FontChanged );
 
          // Snapshot of the control's ambient values, used as AmbientBackColor, AmbientForeColor
          // and AmbientFont until the control changes them.
-         m_gridControlBackColor = ( (Control)m_gridControl ).BackColor;
-         m_gridControlForeColor = ( (Control)m_gridControl ).ForeColor;
-         m_gridControlFont = ( (Control)m_gridControl ).Font;
+         m_gridControlBackColor = m_gridControl.BackColor;
+         m_gridControlForeColor = m_gridControl.ForeColor;
+         m_gridControlFont = m_gridControl.Font;
       }
 
       ~MasterGrid()
@@ -243,11 +243,11 @@ namespace Xceed.Grid
                // either.
                if( this.ShouldSerializeBackgroundImage() )
                {
-                  ( (Control)m_gridControl ).BackgroundImage = this.BackgroundImage;
+                  m_gridControl.BackgroundImage = this.BackgroundImage;
                }
                else
                {
-                  ( (Control)m_gridControl ).BackgroundImage = null;
+                  m_gridControl.BackgroundImage = null;
                }
             }
             finally
@@ -693,7 +693,7 @@ namespace Xceed.Grid
             {
                // The column must belong to the synchronized root of the grid that holds the
                // current row, not necessarily to this grid.
-               if( value.ParentGrid != ( (DetailGrid)this.CurrentGrid ).SynchronizedRootGrid )
+               if( value.ParentGrid != this.CurrentGrid.SynchronizedRootGrid )
                   throw new ArgumentException( "The specified column cannot be the current column because it does not belong to the current grid.", "CurrentColumn" );
                if( !value.GetPaintableAssumingParentIsPaintable() )
                   throw new ArgumentException( "The specified column cannot be the current column because it is not visible.", "CurrentColumn" );
@@ -1285,7 +1285,7 @@ namespace Xceed.Grid
             {
                // Creating a pen for a control that is disposed or being disposed is refused with
                // ObjectDisposedException.
-               if( ( (Control)m_gridControl ).IsDisposed || m_gridControl.Disposing )
+               if( m_gridControl.IsDisposed || m_gridControl.Disposing )
                   throw new ObjectDisposedException( m_gridControl.GetType().FullName );
 
                m_treeLinePen = new Pen( this.TreeLineColor, TreeLineWidth );
@@ -1480,7 +1480,7 @@ namespace Xceed.Grid
 
             if( m_gridLinePen == null )
             {
-               if( ( (Control)m_gridControl ).IsDisposed || m_gridControl.Disposing )
+               if( m_gridControl.IsDisposed || m_gridControl.Disposing )
                   throw new ObjectDisposedException( m_gridControl.GetType().FullName );
 
                // The pen takes both color and dash style, so changes to either mark it dirty.
@@ -2146,11 +2146,11 @@ namespace Xceed.Grid
             {
                if( this.ShouldSerializeFont() )
                {
-                  ( (Control)m_gridControl ).Font = this.Font;
+                  m_gridControl.Font = this.Font;
                }
                else
                {
-                  ( (Control)m_gridControl ).Font = null;
+                  m_gridControl.Font = null;
                }
             }
             finally
@@ -2178,11 +2178,11 @@ namespace Xceed.Grid
                // reset.
                if( this.ShouldSerializeBackColor() )
                {
-                  ( (Control)m_gridControl ).BackColor = this.BackColor;
+                  m_gridControl.BackColor = this.BackColor;
                }
                else
                {
-                  ( (Control)m_gridControl ).BackColor = this.DefaultBackColor;
+                  m_gridControl.BackColor = this.DefaultBackColor;
                }
             }
             finally
@@ -2206,7 +2206,7 @@ namespace Xceed.Grid
 
             try
             {
-               ( (Control)m_gridControl ).ForeColor = this.ForeColor;
+               m_gridControl.ForeColor = this.ForeColor;
             }
             finally
             {
@@ -2228,11 +2228,11 @@ namespace Xceed.Grid
          {
             if( this.IsPropertyDefined( MasterGrid.InGridControlBackColorSetKey ) )
             {
-               this.BackColor = ( (Control)m_gridControl ).BackColor;
+               this.BackColor = m_gridControl.BackColor;
             }
             else
             {
-               m_gridControlBackColor = ( (Control)m_gridControl ).BackColor;
+               m_gridControlBackColor = m_gridControl.BackColor;
             }
          }
       }
@@ -2243,11 +2243,11 @@ namespace Xceed.Grid
          {
             if( this.IsPropertyDefined( MasterGrid.InGridControlForeColorSetKey ) )
             {
-               this.ForeColor = ( (Control)m_gridControl ).ForeColor;
+               this.ForeColor = m_gridControl.ForeColor;
             }
             else
             {
-               m_gridControlForeColor = ( (Control)m_gridControl ).ForeColor;
+               m_gridControlForeColor = m_gridControl.ForeColor;
             }
          }
       }
@@ -2258,7 +2258,7 @@ namespace Xceed.Grid
          // control are ignored.
          if( ( !this.IsPropertyDefined( MasterGrid.InBackgroundImageChangedKey ) ) && ( this.IsPropertyDefined( MasterGrid.InGridControlBackgroundImageSetKey ) ) )
          {
-            this.BackgroundImage = ( (Control)m_gridControl ).BackgroundImage;
+            this.BackgroundImage = m_gridControl.BackgroundImage;
          }
       }
 
@@ -2268,11 +2268,11 @@ namespace Xceed.Grid
          {
             if( this.IsPropertyDefined( MasterGrid.InGridControlFontSetKey ) )
             {
-               this.Font = ( (Control)m_gridControl ).Font;
+               this.Font = m_gridControl.Font;
             }
             else
             {
-               m_gridControlFont = ( (Control)m_gridControl ).Font;
+               m_gridControlFont = m_gridControl.Font;
             }
          }
       }
@@ -2640,7 +2640,7 @@ namespace Xceed.Grid
          {
             if( m_gridLineBackPen == null )
             {
-               if( ( (Control)m_gridControl ).IsDisposed || m_gridControl.Disposing )
+               if( m_gridControl.IsDisposed || m_gridControl.Disposing )
                   throw new ObjectDisposedException( m_gridControl.GetType().FullName );
 
                m_gridLineBackPen = new Pen( this.GridLineBackColor, GridLineWidth );
