@@ -672,7 +672,7 @@ namespace Xceed.Grid
             {
                // Bitmap.Clone throws OutOfMemoryException for a crop rectangle outside the image,
                // such as an empty intersection. That case yields null instead of an exception.
-               return ( Bitmap )bitmap.Clone( bounds, bitmap.PixelFormat );
+               return bitmap.Clone( bounds, bitmap.PixelFormat );
             }
             catch( OutOfMemoryException )
             {
