@@ -165,7 +165,7 @@ namespace Xceed.Grid
         return null;
 
       if( parentGroup is MasterGrid )
-        return ( ( Control )parentGroup.GridControl ).AccessibilityObject;
+        return parentGroup.GridControl.AccessibilityObject;
 
       return parentGroup.AccessibilityObject;
     }
