@@ -2079,7 +2079,7 @@ namespace Xceed.Grid
 			}
 			else
 			{
-				Theme.CalculateRowHeaderRectangle( displayRectangle, rowHeaderUiState, ( ( Control )this.GridControl ).RightToLeft == RightToLeft.Yes, 8, out checkBoxRect );
+				Theme.CalculateRowHeaderRectangle( displayRectangle, rowHeaderUiState, this.GridControl.RightToLeft == RightToLeft.Yes, 8, out checkBoxRect );
 
 				Theme.PaintRowHeader( e.Graphics, displayRectangle, rowHeaderUiState, displayStyle.ForeColor, backColor, displayStyle.BackgroundImage, displayStyle.BackgroundImageAlignment, ( Xceed.UI.ImageStyle )displayStyle.BackgroundImageStyle, 1, checkBoxRect );
 			}
