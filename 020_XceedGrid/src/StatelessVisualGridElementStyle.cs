@@ -660,7 +660,7 @@ namespace Xceed.Grid
 
       if( this.IsBackgroundImageDefined )
       {
-        ( ( Control )grid ).BackgroundImage = this.BackgroundImage;
+        grid.BackgroundImage = this.BackgroundImage;
       }
 
       if( this.IsBackgroundImageAlignmentDefined )
