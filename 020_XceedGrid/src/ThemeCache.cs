@@ -21,7 +21,7 @@ namespace Xceed.Grid
         // Check-then-create without locking; concurrent first accesses could create two instances,
         // and the last one stored wins.
         if( ThemeCache.IsPropertyDefined( WindowsClassicKey ) )
-          return ( Theme )ThemeCache.GetPropertyValue( WindowsClassicKey );
+          return ThemeCache.GetPropertyValue( WindowsClassicKey );
 
         Xceed.UI.Theme theme = new Xceed.UI.Classic.ClassicTheme();
         ThemeCache.m_properties[ WindowsClassicKey ] = theme;
@@ -36,7 +36,7 @@ namespace Xceed.Grid
       get
       {
         if( ThemeCache.IsPropertyDefined( WindowsXPKey ) )
-          return ( Theme )ThemeCache.GetPropertyValue( WindowsXPKey );
+          return ThemeCache.GetPropertyValue( WindowsXPKey );
 
         Xceed.UI.Theme theme = new Xceed.UI.Adaptive.UserPreferenceXPTheme();
         ThemeCache.m_properties[ WindowsXPKey ] = theme;
@@ -51,7 +51,7 @@ namespace Xceed.Grid
       get
       {
         if( ThemeCache.IsPropertyDefined( WindowsXPBlueKey ) )
-          return ( Theme )ThemeCache.GetPropertyValue( WindowsXPBlueKey );
+          return ThemeCache.GetPropertyValue( WindowsXPBlueKey );
 
         Xceed.UI.Theme theme = new Xceed.UI.WindowsXP.WindowsXPTheme();
         ThemeCache.m_properties[ WindowsXPBlueKey ] = theme;
@@ -66,7 +66,7 @@ namespace Xceed.Grid
       get
       {
         if( ThemeCache.IsPropertyDefined( SystemKey ) )
-          return (Theme) ThemeCache.GetPropertyValue( SystemKey );
+          return ThemeCache.GetPropertyValue( SystemKey );
 
         Xceed.UI.Theme theme = new Xceed.UI.Adaptive.UserPreferenceTheme();
         ThemeCache.m_properties[ SystemKey ] = theme;
