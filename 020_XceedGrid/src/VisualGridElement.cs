@@ -173,7 +173,7 @@ namespace Xceed.Grid
     [Description( "The alignment of the grid element's background image." )]
     [Localizable( true )]
     [ApplyToDesigner( true )]
-    [AmbientValue( ( ContentAlignment ) ( ( ContentAlignment ) ( -1 ) ) )]
+    [AmbientValue( ( ContentAlignment ) ( -1 ) )]
     public ContentAlignment BackgroundImageAlignment
     {
       get
@@ -244,7 +244,7 @@ namespace Xceed.Grid
     [Description( "The style of the grid element's background image." )]
     [Localizable( true )]
     [ApplyToDesigner( true )]
-    [AmbientValue( ( ImageStyle ) ( ( ImageStyle ) ( -1 ) ) )]
+    [AmbientValue( ( ImageStyle ) ( -1 ) )]
     public ImageStyle BackgroundImageStyle
     {
       get
