@@ -94,7 +94,7 @@ namespace Xceed.Editors
       string[] items = ( count > 0 ) ? new string[ count ] : null;
       for( int i = 0; i < count; i++ )
       {
-        ColumnInfo node = this[ i ] as ColumnInfo;
+        ColumnInfo node = this[ i ];
         items[ i ] = node.Name;
       }
       return items;
