@@ -104,9 +104,9 @@ namespace Xceed.Editors
                     // LParam holds screen coordinates in its low and high words; the Point(int)
                     // constructor splits them, and PointToClient converts them so the raised event
                     // reports client coordinates like a normal wheel event.
-                    Point location = new Point( unchecked( ( int )( long )( IntPtr )m.LParam ) );
+                    Point location = new Point( unchecked( ( int )( long )m.LParam ) );
                     location = this.PointToClient( location );
-                    int scrollValue = unchecked( ( int )( long )( IntPtr )m.WParam );
+                    int scrollValue = unchecked( ( int )( long )m.WParam );
                     // WM_MOUSEWHEEL packs the wheel delta in the high word of WParam; casting to
                     // short keeps its sign, so a notch down gives -120 rather than 65416.
                     scrollValue = unchecked( ( short )( ( scrollValue >> 16 ) & 0xFFFF ) );
@@ -628,7 +628,7 @@ namespace Xceed.Editors
             string imageMember = winComboBox.ImageMember;
             if( imageMember != string.Empty )
             {
-                ComboBoxItem selectedItem = winComboBox.SelectedItem as ComboBoxItem;
+                ComboBoxItem selectedItem = winComboBox.SelectedItem;
                 if( selectedItem != null )
                     image = Xceed.Grid.Viewers.ImageViewer.GetImageFromObject( selectedItem[ imageMember ] );
             }
