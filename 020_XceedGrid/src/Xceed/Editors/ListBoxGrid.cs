@@ -881,7 +881,7 @@ namespace Xceed.Editors
           return null;
         else
         {
-          bound = ( ( ResizableFloatingWindow )window ).BoundControl;
+          bound = window.BoundControl;
           return bound as WinComboBox;
         }
       }
