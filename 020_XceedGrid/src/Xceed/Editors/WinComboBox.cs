@@ -2362,7 +2362,7 @@ namespace Xceed.Editors
 
          // This maps the unsorted startIndex to its position in the sorted rows. An index outside
          // DataRows throws when the row is looked up.
-         int startingSortedIndex = rows.IndexOf( ( (GridControl)this.DropDownControl ).DataRows[ startIndex ] );
+         int startingSortedIndex = rows.IndexOf( this.DropDownControl.DataRows[ startIndex ] );
 
          for( int i = startingSortedIndex; i < dataRowCount; i++ )
          {
@@ -2415,7 +2415,7 @@ namespace Xceed.Editors
          // startIndex is a position in DataRows, which is unsorted. It is turned into a position
          // in the sorted list so the scan starts there and runs in display order. The value that
          // is returned is still a DataRows index.
-         int startingSortedIndex = rows.IndexOf( ( (GridControl)this.DropDownControl ).DataRows[ startIndex ] );
+         int startingSortedIndex = rows.IndexOf( this.DropDownControl.DataRows[ startIndex ] );
 
          // Find uses code page 1251 to turn text into bytes and ASCII to turn them back when
          // accents are ignored. Characters outside ASCII then come back as '?', and the item text
