@@ -158,10 +158,10 @@ namespace Xceed.Grid
 			// false skips the parent and gets DefaultFont.
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.FontPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.FontPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (Font)obj;
+					return (Font)storedValue;
 				}
 				if (this.IsFontAmbient)
 				{
@@ -266,10 +266,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.ForeColorPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.ForeColorPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (Color)obj;
+					return (Color)storedValue;
 				}
 				if (this.IsForeColorAmbient)
 				{
@@ -366,10 +366,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.BackColorPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.BackColorPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (Color)obj;
+					return (Color)storedValue;
 				}
 				if (this.IsBackColorAmbient)
 				{
@@ -465,10 +465,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.ClipPartialLinePropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.ClipPartialLinePropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (bool)obj;
+					return (bool)storedValue;
 				}
 				if (this.IsClipPartialLineAmbient)
 				{
@@ -559,10 +559,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.WordWrapPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.WordWrapPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (bool)obj;
+					return (bool)storedValue;
 				}
 				if (this.IsWordWrapAmbient)
 				{
@@ -656,10 +656,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.HorizontalAlignmentPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.HorizontalAlignmentPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (HorizontalAlignment)obj;
+					return (HorizontalAlignment)storedValue;
 				}
 				if (this.IsHorizontalAlignmentAmbient)
 				{
@@ -762,10 +762,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.VerticalAlignmentPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.VerticalAlignmentPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (VerticalAlignment)obj;
+					return (VerticalAlignment)storedValue;
 				}
 				if (this.IsVerticalAlignmentAmbient)
 				{
@@ -998,10 +998,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.TrimmingPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.TrimmingPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (StringTrimming)obj;
+					return (StringTrimming)storedValue;
 				}
 				if (this.IsTrimmingAmbient)
 				{
@@ -1092,10 +1092,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.ReadOnlyPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.ReadOnlyPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (bool)obj;
+					return (bool)storedValue;
 				}
 				if (this.IsReadOnlyAmbient)
 				{
@@ -1223,10 +1223,10 @@ namespace Xceed.Grid
 		{
 			// Unlike ReportStyle, this never creates a style. It returns null when none is stored,
 			// which lets a template be inspected without materializing one.
-			object obj = this.GetPropertyValue(GridElement.ReportStylePropertyKey);
-			if (obj != PropertyNotSetObject)
+			object storedValue = this.GetPropertyValue(GridElement.ReportStylePropertyKey);
+			if (storedValue != PropertyNotSetObject)
 			{
-				return (GridElementReportStyle)obj;
+				return (GridElementReportStyle)storedValue;
 			}
 			return null;
 		}
@@ -1268,10 +1268,10 @@ namespace Xceed.Grid
 			// is unset and its parent grid is hidden, the result is false.
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.VisiblePropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.VisiblePropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					if ((bool)obj)
+					if ((bool)storedValue)
 					{
 						return this.ParentVisible;
 					}
@@ -1420,10 +1420,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.TagPropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.TagPropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return obj;
+					return storedValue;
 				}
 				return this.DefaultTag;
 			}
@@ -1470,10 +1470,10 @@ namespace Xceed.Grid
 		{
 			get
 			{
-				object obj = this.GetPropertyValue(GridElement.OverrideUIStylePropertyKey);
-				if (obj != PropertyNotSetObject)
+				object storedValue = this.GetPropertyValue(GridElement.OverrideUIStylePropertyKey);
+				if (storedValue != PropertyNotSetObject)
 				{
-					return (bool)obj;
+					return (bool)storedValue;
 				}
 				if (this.IsOverrideUIStyleAmbient)
 				{
