@@ -21,9 +21,9 @@ namespace Xceed.Grid
     {
       get
       {
-        object obj = this.GetPropertyValue( TextPropertyKey );
-        if( obj != PropertyNotSetObject )
-          return ( string )obj;
+        object storedValue = this.GetPropertyValue( TextPropertyKey );
+        if( storedValue != PropertyNotSetObject )
+          return ( string )storedValue;
 
         return this.DefaultText;
       }
