@@ -63,10 +63,10 @@ namespace Xceed.Grid
     {
       get
       {
-        object obj = this.GetPropertyValue( FormatProviderPropertyKey );
+        object storedValue = this.GetPropertyValue( FormatProviderPropertyKey );
         // An explicitly stored null is returned as null rather than falling back to the default.
-        if( obj != PropertyNotSetObject )
-          return ( IFormatProvider )obj;
+        if( storedValue != PropertyNotSetObject )
+          return ( IFormatProvider )storedValue;
 
         return this.DefaultFormatProvider;
       }
@@ -139,9 +139,9 @@ namespace Xceed.Grid
     {
       get
       {
-        object obj = this.GetPropertyValue( RunningStatGroupLevelPropertyKey );
-        if( obj != PropertyNotSetObject )
-          return( int )obj;
+        object storedValue = this.GetPropertyValue( RunningStatGroupLevelPropertyKey );
+        if( storedValue != PropertyNotSetObject )
+          return( int )storedValue;
 
         return this.DefaultRunningStatGroupLevel;
       }
@@ -282,9 +282,9 @@ namespace Xceed.Grid
     {
       get
       {
-        object obj = this.GetPropertyValue( TextFormatPropertyKey );
-        if( obj != PropertyNotSetObject )
-          return( string )obj;
+        object storedValue = this.GetPropertyValue( TextFormatPropertyKey );
+        if( storedValue != PropertyNotSetObject )
+          return( string )storedValue;
 
         return this.DefaultTextFormat;
       }
