@@ -454,7 +454,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 		{
 			// Theme and Theme7 share one painter. Any style not listed falls back to the Office XP
 			// look.
-			switch( ( (SmartPaint)e.SmartPaint ).UIStyle )
+			switch( e.SmartPaint.UIStyle )
 			{
 				case ( UIStyle.UIStyle.Theme ):
 				case ( UIStyle.UIStyle.Theme7 ):
@@ -524,8 +524,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 		{
 			int dropDownButtonWidth = SystemInformation.VerticalScrollBarWidth;
 
-			Size captionSize = this.SizeNeededForCaption( e.Graphics, ( (SmartPaint)e.SmartPaint ).Font,
-				( (SmartPaint)e.SmartPaint ).StringFormat );
+			Size captionSize = this.SizeNeededForCaption( e.Graphics, e.SmartPaint.Font,
+				e.SmartPaint.StringFormat );
 
 			int comboBoxWidth = e.Bounds.Width - captionSize.Width;
 			// If 17 pixels or fewer would be left for the box, the caption is dropped and the box
@@ -537,10 +537,10 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				captionSize.Width = 0;
 			}
 
-			int comboBoxHeight = ( (SmartPaint)e.SmartPaint ).GetStringHeight() + ComboBoxTool.ThemeComboTextMargin +
+			int comboBoxHeight = e.SmartPaint.GetStringHeight() + ComboBoxTool.ThemeComboTextMargin +
 				( ComboBoxTool.ThemeComboBorders * 4 );
 
-			Color originalColor = ( (SmartPaint)e.SmartPaint ).ForeColor;
+			Color originalColor = e.SmartPaint.ForeColor;
 
 			// The box is right-aligned so the caption fills the space on its left, and it is
 			// centred vertically within the bounds height.
@@ -570,8 +570,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				buttonPart = ThemePart.ComboDropDownButtonDisabled;
 			}
 
-			( (SmartPaint)e.SmartPaint ).DrawThemePart( backgroundPart, comboBoxBounds );
-			( (SmartPaint)e.SmartPaint ).DrawThemePart( buttonPart, arrowBounds );
+			e.SmartPaint.DrawThemePart( backgroundPart, comboBoxBounds );
+			e.SmartPaint.DrawThemePart( buttonPart, arrowBounds );
 			m_comboBoxBounds = comboBoxBounds;
 
 			// For a box 120 wide with a 17-pixel button, text width is 120 - 2 - 4 - 17 + 1 = 98.
@@ -590,7 +590,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			else
 				backgroundColor = SystemColors.Control;
 
-			( (SmartPaint)e.SmartPaint ).FillRectangle( backgroundColor, new Rectangle(
+			e.SmartPaint.FillRectangle( backgroundColor, new Rectangle(
 				textBounds.X - ComboBoxTool.ThemeComboBorders,
 				textBounds.Y - ComboBoxTool.ThemeComboBorders,
 				textBounds.Width + ( ComboBoxTool.ThemeComboBorders * 2 ),
@@ -600,21 +600,21 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			// shows the selection itself.
 			if( this.Focused && !this.IsDropDownOpen )
 			{
-				( (SmartPaint)e.SmartPaint ).FillRectangle( SystemColors.Highlight, textBounds );
-				( (SmartPaint)e.SmartPaint ).ForeColor = SystemColors.HighlightText;
+				e.SmartPaint.FillRectangle( SystemColors.Highlight, textBounds );
+				e.SmartPaint.ForeColor = SystemColors.HighlightText;
 			}
 			else
 			{
-				( (SmartPaint)e.SmartPaint ).ForeColor = SystemColors.WindowText;
+				e.SmartPaint.ForeColor = SystemColors.WindowText;
 			}
 
 			if( this.SelectedItem != null )
 			{
-				( (SmartPaint)e.SmartPaint ).StringFormat.FormatFlags = StringFormatFlags.NoWrap;
-				( (SmartPaint)e.SmartPaint ).DrawString( this.SelectedItem.Text, textBounds, ContentAlignment.MiddleLeft );
+				e.SmartPaint.StringFormat.FormatFlags = StringFormatFlags.NoWrap;
+				e.SmartPaint.DrawString( this.SelectedItem.Text, textBounds, ContentAlignment.MiddleLeft );
 			}
 
-			( (SmartPaint)e.SmartPaint ).ForeColor = originalColor;
+			e.SmartPaint.ForeColor = originalColor;
 
 			Rectangle captionBounds = new Rectangle( e.Bounds.X, e.Bounds.Y, captionSize.Width, e.Bounds.Height );
 			this.PaintCaption( captionBounds, e );
@@ -625,7 +625,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 		private void PaintWithOfficeXPLook( SmartItemPaintEventArgs e )
 		{
-			Size captionSize = this.SizeNeededForCaption( e.Graphics, ( (SmartPaint)e.SmartPaint ).Font, ( (SmartPaint)e.SmartPaint ).StringFormat );
+			Size captionSize = this.SizeNeededForCaption( e.Graphics, e.SmartPaint.Font, e.SmartPaint.StringFormat );
 
 			int comboBoxWidth = e.Bounds.Width - captionSize.Width;
 			// Same caption-dropping rule as the theme look, with a 13-pixel limit.
@@ -635,10 +635,10 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				captionSize.Width = 0;
 			}
 
-			int comboBoxHeight = ( ( (SmartPaint)e.SmartPaint ).GetStringHeight() + ( ComboBoxTool.OfficeXPComboTextMargin * 2 ) + ( ComboBoxTool.OfficeXPComboBorders * 2 ) );
+			int comboBoxHeight = ( e.SmartPaint.GetStringHeight() + ( ComboBoxTool.OfficeXPComboTextMargin * 2 ) + ( ComboBoxTool.OfficeXPComboBorders * 2 ) );
 
 			Color drawingColor = Color.Empty;
-			Color originalColor = ( (SmartPaint)e.SmartPaint ).ForeColor;
+			Color originalColor = e.SmartPaint.ForeColor;
 
 			Rectangle comboBoxBounds = new Rectangle( e.Bounds.Right - comboBoxWidth, ( e.Bounds.Height - comboBoxHeight ) / 2, comboBoxWidth, comboBoxHeight );
 
@@ -652,25 +652,25 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				// border appears on hover, focus or open list outside design mode, and always when
 				// disabled.
 				if( ( ( this.HasMouseOver ) || ( this.Focused ) || ( this.IsDropDownOpen ) ) && ( !base.DesignMode ) )
-					drawingColor = ( (SmartPaint)e.SmartPaint ).GetColorFromTheme( ThemeColor.ItemBorder );
+					drawingColor = e.SmartPaint.GetColorFromTheme( ThemeColor.ItemBorder );
 			}
 			else
 			{
 				backgroundColor = SystemColors.Control;
-				drawingColor = ( (SmartPaint)e.SmartPaint ).GetColorFromTheme( ThemeColor.ItemDisabledBorder );
+				drawingColor = e.SmartPaint.GetColorFromTheme( ThemeColor.ItemDisabledBorder );
 			}
-			( (SmartPaint)e.SmartPaint ).FillRectangle( backgroundColor, new Rectangle( comboBoxBounds.Left + 1, comboBoxBounds.Top + 1, comboBoxBounds.Width - 2, comboBoxBounds.Height - 2 ) );
+			e.SmartPaint.FillRectangle( backgroundColor, new Rectangle( comboBoxBounds.Left + 1, comboBoxBounds.Top + 1, comboBoxBounds.Width - 2, comboBoxBounds.Height - 2 ) );
 
-			Color arrowBackColor = ( (SmartPaint)e.SmartPaint ).GetColorFromTheme( ThemeColor.ItemCheckArea );
+			Color arrowBackColor = e.SmartPaint.GetColorFromTheme( ThemeColor.ItemCheckArea );
 
 			if( ( this.HasMouseOver ) || ( this.Focused ) || ( this.IsDropDownOpen ) )
 			{
 				if( !base.DesignMode )
 				{
 					if( this.IsDropDownOpen )
-						arrowBackColor = ( (SmartPaint)e.SmartPaint ).GetColorFromTheme( ThemeColor.ItemCheckAreaPressed );
+						arrowBackColor = e.SmartPaint.GetColorFromTheme( ThemeColor.ItemCheckAreaPressed );
 					else
-						arrowBackColor = ( (SmartPaint)e.SmartPaint ).GetColorFromTheme( ThemeColor.ItemCheckAreaSelected );
+						arrowBackColor = e.SmartPaint.GetColorFromTheme( ThemeColor.ItemCheckAreaSelected );
 
 					// The active button grows by one pixel on each side so its fill covers the box
 					// border.
@@ -679,7 +679,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			}
 
 			if( this.Enabled )
-				( (SmartPaint)e.SmartPaint ).FillRectangle( arrowBackColor, arrowBounds );
+				e.SmartPaint.FillRectangle( arrowBackColor, arrowBounds );
 
 			using( Bitmap bitmap = new Bitmap( typeof( ComboBoxTool ), "DropDownArrow.png" ) )
 			{
@@ -698,8 +698,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 					// The arrow bitmap is tinted through a mask: control text normally, highlight
 					// text when open, the disabled border colour when disabled.
-					using( Bitmap arrowMask = ( (SmartPaint)e.SmartPaint ).CreateBitmapMask( arrowColor, bitmap ) )
-						( (SmartPaint)e.SmartPaint ).DrawBitmap( arrowMask,
+					using( Bitmap arrowMask = e.SmartPaint.CreateBitmapMask( arrowColor, bitmap ) )
+						e.SmartPaint.DrawBitmap( arrowMask,
 							arrowBounds.Left + ( arrowBounds.Width - 4 ) / 2, arrowBounds.Top + ( arrowBounds.Height - 2 ) / 2 );
 				}
 			}
@@ -708,10 +708,10 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 			if( drawingColor != Color.Empty )
 			{
-				( (SmartPaint)e.SmartPaint ).DrawRectangle( drawingColor, comboBoxBounds );
+				e.SmartPaint.DrawRectangle( drawingColor, comboBoxBounds );
 
 				if( this.Enabled )
-					( (SmartPaint)e.SmartPaint ).DrawLine( drawingColor, new Point( arrowBounds.Left - 1, arrowBounds.Top ), new Point( arrowBounds.Left - 1, arrowBounds.Bottom - 1 ) );
+					e.SmartPaint.DrawLine( drawingColor, new Point( arrowBounds.Left - 1, arrowBounds.Top ), new Point( arrowBounds.Left - 1, arrowBounds.Bottom - 1 ) );
 			}
 
 			// For a box 120 wide, text width is 120 - 1 - 4 - 2 - 11 = 102.
@@ -726,22 +726,22 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				// The highlight is one pixel larger than the text area. The bounds are shrunk back
 				// so the text keeps its place.
 				realTextBounds.Inflate( 1, 1 );
-				( (SmartPaint)e.SmartPaint ).FillRectangle( SystemColors.Highlight, realTextBounds );
+				e.SmartPaint.FillRectangle( SystemColors.Highlight, realTextBounds );
 				realTextBounds.Inflate( -1, -1 );
-				( (SmartPaint)e.SmartPaint ).ForeColor = SystemColors.HighlightText;
+				e.SmartPaint.ForeColor = SystemColors.HighlightText;
 			}
 			else
 			{
-				( (SmartPaint)e.SmartPaint ).ForeColor = SystemColors.WindowText;
+				e.SmartPaint.ForeColor = SystemColors.WindowText;
 			}
 
 			if( this.SelectedItem != null )
 			{
-				( (SmartPaint)e.SmartPaint ).StringFormat.FormatFlags = StringFormatFlags.NoWrap;
-				( (SmartPaint)e.SmartPaint ).DrawString( this.SelectedItem.Text, realTextBounds, ContentAlignment.MiddleLeft );
+				e.SmartPaint.StringFormat.FormatFlags = StringFormatFlags.NoWrap;
+				e.SmartPaint.DrawString( this.SelectedItem.Text, realTextBounds, ContentAlignment.MiddleLeft );
 			}
 
-			( (SmartPaint)e.SmartPaint ).ForeColor = originalColor;
+			e.SmartPaint.ForeColor = originalColor;
 
 			Rectangle captionBounds = new Rectangle( e.Bounds.X, e.Bounds.Y, captionSize.Width, e.Bounds.Height );
 			this.PaintCaption( captionBounds, e );
@@ -751,7 +751,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 		private void PaintWithOffice2003Look( SmartItemPaintEventArgs e )
 		{
-			Size captionSize = this.SizeNeededForCaption( e.Graphics, ( (SmartPaint)e.SmartPaint ).Font, ( (SmartPaint)e.SmartPaint ).StringFormat );
+			Size captionSize = this.SizeNeededForCaption( e.Graphics, e.SmartPaint.Font, e.SmartPaint.StringFormat );
 
 			int comboBoxWidth = e.Bounds.Width - captionSize.Width;
 			// Same caption-dropping rule, with a 9-pixel limit.
@@ -761,12 +761,12 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				captionSize.Width = 0;
 			}
 
-			int comboBoxHeight = ( ( (SmartPaint)e.SmartPaint ).GetStringHeight() + ComboBoxTool.Office2003ComboTextMargin + ( ComboBoxTool.Office2003ComboBorders * 4 ) );
+			int comboBoxHeight = ( e.SmartPaint.GetStringHeight() + ComboBoxTool.Office2003ComboTextMargin + ( ComboBoxTool.Office2003ComboBorders * 4 ) );
 
 			// drawingColor starts as the window colour, not Empty, so the border below is always
 			// drawn. Idle, it matches the background.
 			Color drawingColor = SystemColors.Window;
-			Color originalColor = ( (SmartPaint)e.SmartPaint ).ForeColor;
+			Color originalColor = e.SmartPaint.ForeColor;
 
 			Rectangle comboBoxBounds = new Rectangle( e.Bounds.Right - comboBoxWidth, ( e.Bounds.Height - comboBoxHeight ) / 2, comboBoxWidth, comboBoxHeight );
 
@@ -777,14 +777,14 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			if( this.IsEnabled )
 			{
 				if( ( ( this.HasMouseOver ) || ( this.Focused ) || ( this.IsDropDownOpen ) ) && ( !base.DesignMode ) )
-					drawingColor = ( (SmartPaint)e.SmartPaint ).GetColorFromTheme( ThemeColor.ItemBorder );
+					drawingColor = e.SmartPaint.GetColorFromTheme( ThemeColor.ItemBorder );
 			}
 			else
 			{
 				backgroundColor = SystemColors.Control;
-				drawingColor = ( (SmartPaint)e.SmartPaint ).GetColorFromTheme( ThemeColor.ItemDisabledBorder );
+				drawingColor = e.SmartPaint.GetColorFromTheme( ThemeColor.ItemDisabledBorder );
 			}
-			( (SmartPaint)e.SmartPaint ).FillRectangle( backgroundColor, new Rectangle( comboBoxBounds.Left + ComboBoxTool.Office2003ComboBorders, comboBoxBounds.Top + ComboBoxTool.Office2003ComboBorders, comboBoxBounds.Width - arrowBounds.Width - ( ComboBoxTool.Office2003ComboBorders * 2 ), comboBoxBounds.Height - ( ComboBoxTool.Office2003ComboBorders * 2 ) ) );
+			e.SmartPaint.FillRectangle( backgroundColor, new Rectangle( comboBoxBounds.Left + ComboBoxTool.Office2003ComboBorders, comboBoxBounds.Top + ComboBoxTool.Office2003ComboBorders, comboBoxBounds.Width - arrowBounds.Width - ( ComboBoxTool.Office2003ComboBorders * 2 ), comboBoxBounds.Height - ( ComboBoxTool.Office2003ComboBorders * 2 ) ) );
 
 			if( ( this.HasMouseOver ) || ( this.Focused ) || ( this.IsDropDownOpen ) )
 			{
@@ -795,9 +795,9 @@ namespace Xceed.SmartUI.Controls.ToolBar
 					arrowBounds.Inflate( 1, 1 );
 
 					if( this.IsDropDownOpen )
-						( (SmartPaint)e.SmartPaint ).DrawThemePart( ThemePart.ComboDropDownButton_PressedEnabled, arrowBounds );
+						e.SmartPaint.DrawThemePart( ThemePart.ComboDropDownButton_PressedEnabled, arrowBounds );
 					else
-						( (SmartPaint)e.SmartPaint ).DrawThemePart( ThemePart.ComboDropDownButton_HotEnabled, arrowBounds );
+						e.SmartPaint.DrawThemePart( ThemePart.ComboDropDownButton_HotEnabled, arrowBounds );
 				}
 			}
 
@@ -809,8 +809,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 					if( !this.IsEnabled )
 						arrowColor = drawingColor;
 
-					using( Bitmap arrowMask = ( (SmartPaint)e.SmartPaint ).CreateBitmapMask( arrowColor, bitmap ) )
-						( (SmartPaint)e.SmartPaint ).DrawBitmap( arrowMask,
+					using( Bitmap arrowMask = e.SmartPaint.CreateBitmapMask( arrowColor, bitmap ) )
+						e.SmartPaint.DrawBitmap( arrowMask,
 							arrowBounds.Left + ( arrowBounds.Width - 4 ) / 2, arrowBounds.Top + ( arrowBounds.Height - 2 ) / 2 );
 				}
 			}
@@ -819,10 +819,10 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 			if( drawingColor != Color.Empty )
 			{
-				( (SmartPaint)e.SmartPaint ).DrawRectangle( drawingColor, comboBoxBounds );
+				e.SmartPaint.DrawRectangle( drawingColor, comboBoxBounds );
 
 				if( this.Enabled )
-					( (SmartPaint)e.SmartPaint ).DrawLine( drawingColor, new Point( arrowBounds.Left - 1, arrowBounds.Top ), new Point( arrowBounds.Left - 1, arrowBounds.Bottom - 1 ) );
+					e.SmartPaint.DrawLine( drawingColor, new Point( arrowBounds.Left - 1, arrowBounds.Top ), new Point( arrowBounds.Left - 1, arrowBounds.Bottom - 1 ) );
 			}
 
 			Rectangle realTextBounds = new Rectangle(
@@ -834,22 +834,22 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			if( this.Focused && !this.IsDropDownOpen )
 			{
 				realTextBounds.Inflate( 1, 1 );
-				( (SmartPaint)e.SmartPaint ).FillRectangle( SystemColors.Highlight, realTextBounds );
+				e.SmartPaint.FillRectangle( SystemColors.Highlight, realTextBounds );
 				realTextBounds.Inflate( -1, -1 );
-				( (SmartPaint)e.SmartPaint ).ForeColor = SystemColors.HighlightText;
+				e.SmartPaint.ForeColor = SystemColors.HighlightText;
 			}
 			else
 			{
-				( (SmartPaint)e.SmartPaint ).ForeColor = SystemColors.WindowText;
+				e.SmartPaint.ForeColor = SystemColors.WindowText;
 			}
 
 			if( this.SelectedItem != null )
 			{
-				( (SmartPaint)e.SmartPaint ).StringFormat.FormatFlags = StringFormatFlags.NoWrap;
-				( (SmartPaint)e.SmartPaint ).DrawString( this.SelectedItem.Text, realTextBounds, ContentAlignment.MiddleLeft );
+				e.SmartPaint.StringFormat.FormatFlags = StringFormatFlags.NoWrap;
+				e.SmartPaint.DrawString( this.SelectedItem.Text, realTextBounds, ContentAlignment.MiddleLeft );
 			}
 
-			( (SmartPaint)e.SmartPaint ).ForeColor = originalColor;
+			e.SmartPaint.ForeColor = originalColor;
 
 			Rectangle captionBounds = new Rectangle( e.Bounds.X, e.Bounds.Y, captionSize.Width, e.Bounds.Height );
 			this.PaintCaption( captionBounds, e );
@@ -859,7 +859,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 		private void PaintWithWindowsClassicLook( SmartItemPaintEventArgs e )
 		{
-			Size captionSize = this.SizeNeededForCaption( e.Graphics, ( (SmartPaint)e.SmartPaint ).Font, ( (SmartPaint)e.SmartPaint ).StringFormat );
+			Size captionSize = this.SizeNeededForCaption( e.Graphics, e.SmartPaint.Font, e.SmartPaint.StringFormat );
 
 			int comboBoxWidth = e.Bounds.Width - captionSize.Width;
 			// Same caption-dropping rule, with a 22-pixel limit.
@@ -877,20 +877,20 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			// For a box 120 by 22, text is 120 - 16 - 4 - 2 = 98 wide and 22 - 4 - 2 = 16 high.
 			Rectangle textBounds = new Rectangle( comboBoxBounds.Left + 2 + 1, comboBoxBounds.Top + 2 + 1, comboBoxBounds.Width - buttonBounds.Width - ( 2 * 2 ) - 2, comboBoxBounds.Height - ( 2 * 2 ) - 2 );
 
-			( (SmartPaint)e.SmartPaint ).FillRectangle( this.IsEnabled ? SystemColors.Window : SystemColors.Control, comboBoxBounds );
-			( (SmartPaint)e.SmartPaint ).DrawBorder( SystemColors.ControlDark, SystemColors.ControlLightLight, comboBoxBounds );
+			e.SmartPaint.FillRectangle( this.IsEnabled ? SystemColors.Window : SystemColors.Control, comboBoxBounds );
+			e.SmartPaint.DrawBorder( SystemColors.ControlDark, SystemColors.ControlLightLight, comboBoxBounds );
 
 			// The inner bevel is drawn one pixel in, and the bounds are restored so
 			// m_comboBoxBounds gets the outer rectangle.
 			comboBoxBounds.Inflate( -1, -1 );
-			( (SmartPaint)e.SmartPaint ).DrawBorder( SystemColors.ControlDarkDark, SystemColors.ControlLight, comboBoxBounds );
+			e.SmartPaint.DrawBorder( SystemColors.ControlDarkDark, SystemColors.ControlLight, comboBoxBounds );
 			comboBoxBounds.Inflate( 1, 1 );
 
-			( (SmartPaint)e.SmartPaint ).FillRectangle( SystemColors.Control, buttonBounds );
-			( (SmartPaint)e.SmartPaint ).DrawBorder( SystemColors.ControlLightLight, SystemColors.ControlDark, buttonBounds );
+			e.SmartPaint.FillRectangle( SystemColors.Control, buttonBounds );
+			e.SmartPaint.DrawBorder( SystemColors.ControlLightLight, SystemColors.ControlDark, buttonBounds );
 
 			buttonBounds.Inflate( -1, -1 );
-			( (SmartPaint)e.SmartPaint ).DrawBorder( SystemColors.ControlLight, SystemColors.ControlDarkDark, buttonBounds );
+			e.SmartPaint.DrawBorder( SystemColors.ControlLight, SystemColors.ControlDarkDark, buttonBounds );
 
 			buttonBounds.Inflate( 1, 1 );
 
@@ -900,7 +900,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			{
 				using( Bitmap bitmap = new Bitmap( typeof( ComboBoxTool ), "DropDownArrow.png" ) )
 				{
-					( (SmartPaint)e.SmartPaint ).DrawBitmap( bitmap, buttonBounds.Left +
+					e.SmartPaint.DrawBitmap( bitmap, buttonBounds.Left +
 						( buttonBounds.Width - bitmap.Width ) / 2, buttonBounds.Top +
 						( buttonBounds.Height - bitmap.Height ) / 2 );
 				}
@@ -914,17 +914,17 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			// This look highlights on IsSelected, not Focused.
 			if( ( this.IsSelected ) && ( !this.IsDropDownOpen ) )
 			{
-				( (SmartPaint)e.SmartPaint ).FillRectangle( SystemColors.Highlight, textBounds );
+				e.SmartPaint.FillRectangle( SystemColors.Highlight, textBounds );
 				foreground = SystemColors.HighlightText;
 			}
 
 			if( this.SelectedItem != null )
 			{
-				Color backgroundColor = ( (SmartPaint)e.SmartPaint ).ForeColor;
-				( (SmartPaint)e.SmartPaint ).ForeColor = foreground;
-				( (SmartPaint)e.SmartPaint ).StringFormat.FormatFlags = StringFormatFlags.NoWrap;
-				( (SmartPaint)e.SmartPaint ).DrawString( this.SelectedItem.Text, textBounds, ContentAlignment.MiddleLeft );
-				( (SmartPaint)e.SmartPaint ).ForeColor = backgroundColor;
+				Color backgroundColor = e.SmartPaint.ForeColor;
+				e.SmartPaint.ForeColor = foreground;
+				e.SmartPaint.StringFormat.FormatFlags = StringFormatFlags.NoWrap;
+				e.SmartPaint.DrawString( this.SelectedItem.Text, textBounds, ContentAlignment.MiddleLeft );
+				e.SmartPaint.ForeColor = backgroundColor;
 			}
 
 			m_comboBoxBounds = comboBoxBounds;
