@@ -158,7 +158,7 @@ namespace Xceed.SmartUI.Controls.MenuBar
     protected override void PaintForeground( SmartItemPaintEventArgs e )
     {
       base.PaintForeground( e );
-      Color forecolor = ( (SmartPaint)e.SmartPaint ).ForeColor;
+      Color forecolor = e.SmartPaint.ForeColor;
 
       using( Brush brush = new SolidBrush( forecolor ) )
       {
