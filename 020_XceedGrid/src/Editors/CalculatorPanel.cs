@@ -728,22 +728,22 @@ internal class CalculatorPanel : UserControl
 	/// </summary>
 	private void MemoryClearButton_Click(object sender, EventArgs e)
 	{
-    this.m_calculator.SendKey( (char)'r' );
+    this.m_calculator.SendKey( 'r' );
 	}
 
 	private void Button2_Click(object sender, EventArgs e)
 	{
-    this.m_calculator.SendKey( (char)'s' );
+    this.m_calculator.SendKey( 's' );
 	}
 
 	private void Button3_Click(object sender, EventArgs e)
 	{
-    this.m_calculator.SendKey( (char)'a' );
+    this.m_calculator.SendKey( 'a' );
 	}
 
 	private void Button4_Click(object sender, EventArgs e)
 	{
-    this.m_calculator.SendKey( (char)'g' );
+    this.m_calculator.SendKey( 'g' );
 	}
 }
 }
