@@ -21,14 +21,14 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)
             {
-                case (eModuleID)10000: //DAD CAD-CDI Transferred In/Out
-                case (eModuleID)10001: //DAD CAD-CDI Terminate
+                case eModuleID.CurrentDAD: //DAD CAD-CDI Transferred In/Out
+                case eModuleID.CurrentCCR: //DAD CAD-CDI Terminate
                     Execute_DAD(layout, record, transmission);
                     break;
-                case (eModuleID)30000: //NACRS
-                case (eModuleID)30001: //NACRS
-                case (eModuleID)30002: //NACRS
-                case (eModuleID)30003: //NACRS
+                case eModuleID.CurrentNACRS3: //NACRS
+                case eModuleID.CurrentNACRS1: //NACRS
+                case eModuleID.CurrentNACRS2: //NACRS
+                case eModuleID.CurrentNACRS0: //NACRS
                     Execute_NACRS(layout, record, transmission);
                     break;
                 default:
@@ -132,16 +132,16 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
             switch (moduleId)
             {
-                case (eModuleID)1:          // DAD
+                case eModuleID.CentralPatientIndex:          // DAD
                     ProcessDAD(layout, record, transmission);
                     break;
-                case (eModuleID)700000:     // IPC_O_CDI_IN
-                case (eModuleID)700001:     // IPC_O_CDI_OUT
-                case (eModuleID)700002:     // IP_O_CDI_IN
-                case (eModuleID)700003:     // IP_O_CDI_OUT
-                case (eModuleID)700004:     // IP_O_Daysurg_IN
-                case (eModuleID)700005:     // IP_O_Daysurg_OUT
-                case (eModuleID)700015:     // ED registration
+                case eModuleID.CurrentIRRS_01:     // IPC_O_CDI_IN
+                case eModuleID.CurrentIRRS_02:     // IPC_O_CDI_OUT
+                case eModuleID.CurrentIRRS_03:     // IP_O_CDI_IN
+                case eModuleID.CurrentIRRS_04:     // IP_O_CDI_OUT
+                case eModuleID.CurrentIRRS_05:     // IP_O_Daysurg_IN
+                case eModuleID.CurrentIRRS_06:     // IP_O_Daysurg_OUT
+                case eModuleID.CurrentIRRS_0R:     // ED registration
                     ProcessIRRS(layout, record, transmission);
                     break;
             }
