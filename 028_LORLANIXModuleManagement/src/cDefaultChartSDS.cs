@@ -22,18 +22,18 @@ namespace LORLANIX.ModuleManagement
       }
       // Opens a separate patient module. It is loaded by key and filled before any field is read,
       // so the reads below see the stored chart values.
-      IModule patientModule = module.CoreController.GetModule((eModuleOwner)12, (eModuleID)1);
+      IModule patientModule = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
       patientModule.ModuleDataAccess.RecordKey = patientID;
       patientModule.Fill();
       // The patient link is written every time, whether or not the visit already had one.
-      module.Fields["FK20020"].FieldElements[1][(eFieldValueKey)3] = patientID.ToString();
+      module.Fields["FK20020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
       // Copied only when the chart holds a positive number here, so a zero or unparsable chart
       // value never fills the visit field.
-      if (Common.cCommonMethods.ParseLong(patientModule.Fields["FK1012"].FieldElements[1][(eFieldValueKey)3]) > 0)
+      if (Common.cCommonMethods.ParseLong(patientModule.Fields["FK1012"].FieldElements[1][eFieldValueKey.System]) > 0)
       {
         AssignValue(module, patientModule, "FK20012", "FK1012");
       }
-      if (Common.cCommonMethods.ParseLong(patientModule.Fields["FK1013"].FieldElements[1][(eFieldValueKey)3]) > 0)
+      if (Common.cCommonMethods.ParseLong(patientModule.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]) > 0)
       {
         AssignValue(module, patientModule, "FK20013", "FK1013");
       }
@@ -64,7 +64,7 @@ namespace LORLANIX.ModuleManagement
       // The patient module is closed before being released to the controller, and this happens on
       // every path that opened it.
       patientModule.Close();
-      module.CoreController.CloseModule((IModule)(object)patientModule);
+      module.CoreController.CloseModule(patientModule);
     }
 
     /// <summary>
@@ -73,9 +73,9 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
     {
-      if (((string)visit.Fields[visitKey].FieldElements[1][(eFieldValueKey)13]).Trim().Length == 0)
+      if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Validate].Trim().Length == 0)
       {
-        visit.Fields[visitKey].FieldElements[1][(eFieldValueKey)3] = cpi.Fields[cpiKey].FieldElements[1][(eFieldValueKey)3];
+        visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
       }
     }
 
@@ -83,12 +83,12 @@ namespace LORLANIX.ModuleManagement
     {
       // Resolves the chart's display text to a record ID in the visit field's own lookup list.
       // This runs even when the result is not used.
-      string str = Common.cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][(eFieldValueKey)13]);
+      string lookUpRecordId = Common.cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Validate]);
       // Unlike AssignValue, there is no Trim here, so a display value of spaces counts as filled
       // and blocks the copy.
-      if (((string)visit.Fields[visitKey].FieldElements[1][(eFieldValueKey)13]).Length == 0)
+      if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Validate].Length == 0)
       {
-        visit.Fields[visitKey].FieldElements[1][(eFieldValueKey)3] = str;
+        visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = lookUpRecordId;
       }
     }
 
@@ -98,7 +98,7 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     private static string GetGenderSystemValue(IModule module)
     {
-      switch (module.Fields["FK1113"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK1113"].FieldElements[1][eFieldValueKey.Validate])
       {
         case "M":
           return "15021";
@@ -115,7 +115,7 @@ namespace LORLANIX.ModuleManagement
 
     private static string GetBirthdateEstimateSystemValue(IModule module)
     {
-      switch (module.Fields["FK1110"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK1110"].FieldElements[1][eFieldValueKey.Validate])
       {
         case "Y":
           return "15081";
@@ -129,7 +129,7 @@ namespace LORLANIX.ModuleManagement
 
     private static string GetMaritalStatusSystemValue(IModule module)
     {
-      switch (module.Fields["FK1115"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK1115"].FieldElements[1][eFieldValueKey.Validate])
       {
         case "1":
           return "15091";
@@ -152,7 +152,7 @@ namespace LORLANIX.ModuleManagement
 
     private static string GetHCNProvinceSystemValue(IModule module)
     {
-      switch (module.Fields["FK1204"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK1204"].FieldElements[1][eFieldValueKey.Validate])
       {
         // Both "NL" and "NF" give the same value.
         case "NL":
@@ -198,7 +198,7 @@ namespace LORLANIX.ModuleManagement
 
     private static string GetSensitivityLevelSystemValue(IModule module)
     {
-      switch (module.Fields["FK1021"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK1021"].FieldElements[1][eFieldValueKey.Validate])
       {
         case "0":
           return "15221";
