@@ -20,11 +20,11 @@ namespace LORLANIX.ModuleManagement
       }
       // The chart is updated only when this visit passes the latest-visit check, judged by the two
       // visit fields passed in. Older visits leave the chart as it is.
-      if (!cCheckLatestVisit.Execute(patientID, module.Fields["FK20402"].FieldElements[1][(eFieldValueKey)13], module.Fields["FK20403"].FieldElements[1][(eFieldValueKey)13]))
+      if (!cCheckLatestVisit.Execute(patientID, module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Validate], module.Fields["FK20403"].FieldElements[1][eFieldValueKey.Validate]))
       {
         return;
       }
-      IModule patientModule = module.CoreController.GetModule((eModuleOwner)12, (eModuleID)1);
+      IModule patientModule = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
       patientModule.ModuleDataAccess.RecordKey = patientID;
       patientModule.Fill();
       // Edit is called before any assignment, so the changes below are tracked for the
@@ -54,23 +54,23 @@ namespace LORLANIX.ModuleManagement
       AssignLookUp(module, patientModule, "FK20122", "FK1123");
       // For these four visit codes, the visit's FK20402 value is copied to chart FK1112, and
       // FK1111 is set to the lookup entry whose display value is "1".
-      if (module.Fields["FK20405"].FieldElements[1][(eFieldValueKey)13] == "07" || module.Fields["FK20405"].FieldElements[1][(eFieldValueKey)13] == "72" || module.Fields["FK20405"].FieldElements[1][(eFieldValueKey)13] == "73" || module.Fields["FK20405"].FieldElements[1][(eFieldValueKey)13] == "74")
+      if (module.Fields["FK20405"].FieldElements[1][eFieldValueKey.Validate] == "07" || module.Fields["FK20405"].FieldElements[1][eFieldValueKey.Validate] == "72" || module.Fields["FK20405"].FieldElements[1][eFieldValueKey.Validate] == "73" || module.Fields["FK20405"].FieldElements[1][eFieldValueKey.Validate] == "74")
       {
         AssignValue(module, patientModule, "FK20402", "FK1112");
         string lookUpRecordId = Common.cCommonMethods.GetLookUpRecordID(patientModule.Fields["FK1111"].FieldElements[1], "1");
-        patientModule.Fields["FK1111"].FieldElements[1][(eFieldValueKey)3] = lookUpRecordId;
+        patientModule.Fields["FK1111"].FieldElements[1][eFieldValueKey.System] = lookUpRecordId;
       }
       else
       {
         // For any other code, a stored FK1112 that is not later than this visit's FK20402 is
         // cleared, and FK1111 is reset to "0".
-        string priorLeaveOutDate = patientModule.Fields["FK1112"].FieldElements[1][(eFieldValueKey)3];
+        string priorLeaveOutDate = patientModule.Fields["FK1112"].FieldElements[1][eFieldValueKey.System];
         // This is a plain string comparison, so it orders correctly only when both values share
         // one fixed-width, sortable format. An empty stored value is skipped.
-        if (priorLeaveOutDate.Length > 0 && priorLeaveOutDate.CompareTo(module.Fields["FK20402"].FieldElements[1][(eFieldValueKey)13]) <= 0)
+        if (priorLeaveOutDate.Length > 0 && priorLeaveOutDate.CompareTo(module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Validate]) <= 0)
         {
-          patientModule.Fields["FK1111"].FieldElements[1][(eFieldValueKey)3] = "0";
-          patientModule.Fields["FK1112"].FieldElements[1][(eFieldValueKey)3] = "";
+          patientModule.Fields["FK1111"].FieldElements[1][eFieldValueKey.System] = "0";
+          patientModule.Fields["FK1112"].FieldElements[1][eFieldValueKey.System] = "";
         }
       }
       // Save runs only when a value actually changed, so an unchanged chart is not rewritten.
@@ -79,21 +79,21 @@ namespace LORLANIX.ModuleManagement
         patientModule.Save();
       }
       patientModule.Close();
-      module.CoreController.CloseModule((IModule)(object)patientModule);
+      module.CoreController.CloseModule(patientModule);
     }
 
     private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
     {
       // Copies the stored value, not the display value.
-      cpi.Fields[cpiKey].FieldElements[1][(eFieldValueKey)3] = visit.Fields[visitKey].FieldElements[1][(eFieldValueKey)3];
+      cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System];
     }
 
     private static void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
     {
       // Turns the visit's display text into the chart field's own lookup record ID. A display
       // value with no match in the chart's list gives whatever GetLookUpRecordID returns for it.
-      string lookUpRecordId = Common.cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][(eFieldValueKey)13]);
-      cpi.Fields[cpiKey].FieldElements[1][(eFieldValueKey)3] = lookUpRecordId;
+      string lookUpRecordId = Common.cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Validate]);
+      cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = lookUpRecordId;
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     private static string GetGenderSystemValue(IModule module)
     {
-      switch (module.Fields["FK20106"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK20106"].FieldElements[1][eFieldValueKey.Validate])
       {
         case "M":
           return "31";
@@ -119,7 +119,7 @@ namespace LORLANIX.ModuleManagement
 
     private static string GetBirthdateEstimateSystemValue(IModule module)
     {
-      switch (module.Fields["FK20113"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK20113"].FieldElements[1][eFieldValueKey.Validate])
       {
         case "Y":
           return "21";
@@ -132,7 +132,7 @@ namespace LORLANIX.ModuleManagement
 
     private static string GetMaritalStatusSystemValue(IModule module)
     {
-      switch (module.Fields["FK20114"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK20114"].FieldElements[1][eFieldValueKey.Validate])
       {
         case "1":
           return "121";
@@ -155,7 +155,7 @@ namespace LORLANIX.ModuleManagement
 
     private static string GetHCNProvinceSystemValue(IModule module)
     {
-      switch (module.Fields["FK20107"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK20107"].FieldElements[1][eFieldValueKey.Validate])
       {
         // Only "NL" is listed here, and "99" stands alone. These lists differ from the ones in
         // cDefaultChartSDS.
@@ -196,7 +196,7 @@ namespace LORLANIX.ModuleManagement
 
     private static string GetSensitivityLevelSystemValue(IModule module)
     {
-      switch (module.Fields["FK20512"].FieldElements[1][(eFieldValueKey)13])
+      switch (module.Fields["FK20512"].FieldElements[1][eFieldValueKey.Validate])
       {
         case "0":
           return "1";
