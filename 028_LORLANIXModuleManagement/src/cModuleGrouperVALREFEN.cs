@@ -103,7 +103,7 @@ namespace LORLANIX.ModuleManagement
 
             // Permission value 1 turns the grouper off for this profile; every other value allows
             // it.
-            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.VALREFEN_Grouper == (eCDKeyPermission)1)
+            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.VALREFEN_Grouper == eCDKeyPermission.NONE)
             {
                 return false;
             }
@@ -180,7 +180,7 @@ namespace LORLANIX.ModuleManagement
 
             // For module 100000 the record is itself the admission, so its own ratings also serve
             // as the admission ratings. Any other module takes them from the linked record.
-            if ((int)module.ModuleElement.ModuleID == 100000)
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Admit)
             {
 
                 grouper.Eating_Admit = module.Fields["FK101811"].FieldElements[1][eFieldValueKey.System];
