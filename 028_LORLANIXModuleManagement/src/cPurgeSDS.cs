@@ -73,7 +73,7 @@ namespace LORLANIX.ModuleManagement
       stringBuilder.Append(tableName);
       stringBuilder.Append(" where RecordID = ");
       stringBuilder.Append(recordID);
-      return (ICommand)new cCommand((eCommandType)1, stringBuilder.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
     }
   }
 }
