@@ -15,7 +15,7 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     public static DataSet Execute(long recordID, int grouperYear)
     {
-      return cDataAccess.GetInstance().RetrieveStatement((ICommand)Command(recordID, grouperYear));
+      return cDataAccess.GetInstance().RetrieveStatement(Command(recordID, grouperYear));
     }
 
     private static ICommand Command(long recordID, int grouperYear)
@@ -24,10 +24,10 @@ namespace LORLANIX.ModuleManagement
       // IsFixed is read here, but the insert in cSaveGrouperCACS_SDS does not write it.
       stringBuilder.Append(" select InterventionCode,CACSCell,CACSDescription,MAC,ACW,ACW_HBAM,ACW_Base,AgeCategory,AnaestheticCategory,MITTotalCount,CACSInterventionStatus,CACSInterventionLocation,CACSInterventionExtent,BatchGroupDate,IsFixed ");
       stringBuilder.Append(" from SDS_GrouperCACS with (nolock) where RecordID = @recordID and GrouperYear = @grouperYear order by Occurrence ");
-      cCommand cCommand = new cCommand((eCommandType)2, stringBuilder.ToString(), "");
-      ((ICommand)cCommand).Parameters.Include((IParameter)new cParameter("@recordID", DbType.Int64, 0, (object)recordID));
-      ((ICommand)cCommand).Parameters.Include((IParameter)new cParameter("@grouperYear", DbType.Int32, 0, (object)grouperYear));
-      return (ICommand)cCommand;
+      cCommand command = new cCommand(eCommandType.ParameterizedQuery, stringBuilder.ToString(), "");
+      command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
+      command.Parameters.Include(new cParameter("@grouperYear", DbType.Int32, 0, grouperYear));
+      return command;
     }
   }
 }
