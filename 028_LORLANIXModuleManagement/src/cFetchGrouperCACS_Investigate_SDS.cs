@@ -15,7 +15,7 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     public static DataSet Execute(long recordID, int grouperYear)
     {
-      return cDataAccess.GetInstance().RetrieveStatement((ICommand)Command(recordID, grouperYear));
+      return cDataAccess.GetInstance().RetrieveStatement(Command(recordID, grouperYear));
     }
 
     private static ICommand Command(long recordID, int grouperYear)
@@ -25,10 +25,10 @@ namespace LORLANIX.ModuleManagement
       stringBuilder.Append(" ,MIT_Category_06,MIT_Category_Count_06,MIT_Category_07,MIT_Category_Count_07,MIT_Category_08,MIT_Category_Count_08,MIT_Category_09,MIT_Category_Count_09,MIT_Category_10,MIT_Category_Count_10 ");
       // Both values are passed as typed parameters. Occurrence decides the row order callers see.
       stringBuilder.Append(" from SDS_GrouperCACS_Investigative with (nolock) where RecordID = @recordID and GrouperYear = @grouperYear order by Occurrence ");
-      cCommand cCommand = new cCommand((eCommandType)2, stringBuilder.ToString(), "");
-      ((ICommand)cCommand).Parameters.Include((IParameter)new cParameter("@recordID", DbType.Int64, 0, (object)recordID));
-      ((ICommand)cCommand).Parameters.Include((IParameter)new cParameter("@grouperYear", DbType.Int32, 0, (object)grouperYear));
-      return (ICommand)cCommand;
+      cCommand command = new cCommand(eCommandType.ParameterizedQuery, stringBuilder.ToString(), "");
+      command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
+      command.Parameters.Include(new cParameter("@grouperYear", DbType.Int32, 0, grouperYear));
+      return command;
     }
   }
 }
