@@ -18,10 +18,10 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     public static ICommands Execute(IModule module)
     {
-      cCommands cCommands = new cCommands();
-      ((ICommands)cCommands).Include((ICommand)DeleteSQL(module));
-      ((ICommands)cCommands).Include((ICommand)InsertSQL(module));
-      return (ICommands)cCommands;
+      cCommands commands = new cCommands();
+      commands.Include(DeleteSQL(module));
+      commands.Include(InsertSQL(module));
+      return commands;
     }
 
     /// <summary>
@@ -40,7 +40,7 @@ namespace LORLANIX.ModuleManagement
       stringBuilder.Append(module.ModuleDataAccess.RecordKey);
       stringBuilder.Append(" and GrouperYear = ");
       stringBuilder.Append(module.ModuleElement.RecordElement.FiscalYear);
-      return (ICommand)new cCommand((eCommandType)1, stringBuilder.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
     }
 
     /// <summary>
@@ -127,7 +127,7 @@ namespace LORLANIX.ModuleManagement
       stringBuilder.Append(" , ");
       stringBuilder.Append(Common.cCommonMethods.FormatFieldValueSQL(module.Fields["FK28124"].FieldElements[1]));
       stringBuilder.Append(") ");
-      return (ICommand)new cCommand((eCommandType)1, stringBuilder.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
     }
   }
 }
