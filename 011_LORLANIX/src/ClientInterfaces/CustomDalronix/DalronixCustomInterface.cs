@@ -293,16 +293,16 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
                 // import, not just this visit.
                 var smallerGroup = recordGroup.ToList().GroupBy(c => c.RecordType).ToList();
 
-                var num = 0;
+                var jointIdentifier = 0;
                 foreach (var lastPart in smallerGroup)
                 {
-                    num++;
-                    if (num > 2)
+                    jointIdentifier++;
+                    if (jointIdentifier > 2)
                         throw new InvalidOperationException("ERROR: Joint Identifier can ONLY be 1 or 2.");
                         
                     foreach (var cjrrRecord in lastPart)
                     {
-                        cjrrRecord.JointIdentifer = num;
+                        cjrrRecord.JointIdentifer = jointIdentifier;
                     }
                 }
             }
@@ -312,7 +312,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
         {
             foreach (var recordGroup in groupedRecords)
             {
-                var num = 0;
+                var partOccurrence = 0;
                 foreach (var cjrrRecord in recordGroup)
                 {
                     foreach (var component in cjrrRecord.Components)
@@ -323,7 +323,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
                             // in the visit, so it never restarts. Two records with 3 and 2 parts
                             // give parts 1 to 5, and these become the occurrence indexes written
                             // into the abstract.
-                            part.Occurrence = ++num;
+                            part.Occurrence = ++partOccurrence;
                         }
                     }
                 }
