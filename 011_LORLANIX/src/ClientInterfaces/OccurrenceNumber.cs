@@ -39,8 +39,7 @@ namespace LORLANIX.ClientInterfaces
         public override string ToString()
         {
             // ReSharper disable once ConstantConditionalAccessQualifier
-            string text = this.Value?.ToString() ?? "UnKnown";
-            return text;
+            return this.Value?.ToString() ?? "UnKnown";
         }
 
         public bool IsGreaterThan(int other) => this.Value > other;
