@@ -85,8 +85,8 @@ namespace LORLANIX.ClientInterfaces.Recodes
             // Values with a dot are left as they are; "007" becomes "7".
             if (value.Length > 0 && value.IndexOf(".") < 0) // Gets rid of any leading zeroes
             {
-                if (int.TryParse(value, out int num))
-                    value = num.ToString();
+                if (int.TryParse(value, out int number))
+                    value = number.ToString();
             }
             return value;
         }
