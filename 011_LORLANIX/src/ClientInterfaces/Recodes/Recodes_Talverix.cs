@@ -31,14 +31,14 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return obj.AddValueRecode(functionDescription: "Get ED Visit Indicator by MIS Code",
                 (value) =>
                 {
-                    string flag = "";
+                    string edVisitIndicator = "";
                     // Trimmed values shorter than five characters never match, which avoids an
                     // out-of-range Substring.
                     if (value.Trim().Length >= 5 && value.Trim().Substring(0, 5) == "71310")
                     {
-                        flag = "Y";
+                        edVisitIndicator = "Y";
                     }
-                    return flag;
+                    return edVisitIndicator;
                 });
         }
     }
