@@ -135,15 +135,15 @@ namespace LORLANIX.HL7.QueueWorker
         public int GetSourceVisit(string messageHospitalID, string messageSourceChartNumber, string messageSourceEncounterNumber, out eModuleID moduleID, out long recordID, out long regionID, out long hospitalID)
         {
             string query = SourceVisitQueryByEncounterNumber(messageHospitalID, messageSourceChartNumber, messageSourceEncounterNumber);
-            int num = -1;
+            int visitCount = -1;
             using (DataSet ds = GetDataSet(query))
             {
                 if (ds != null)
                 {
-                    num = ds.Tables[0].Rows.Count;
+                    visitCount = ds.Tables[0].Rows.Count;
                 }
 
-                if (num > 0)
+                if (visitCount > 0)
                 {
                     moduleID = (eModuleID)cCommonMethods.ParseEnum(typeof(eModuleID), ds.Tables[0].Rows[0]["AppID"].ToString());
                     recordID = cCommonMethods.ParseLong(ds.Tables[0].Rows[0]["RecordID"].ToString());
@@ -159,7 +159,7 @@ namespace LORLANIX.HL7.QueueWorker
                 }
             }
 
-            return num;
+            return visitCount;
         }
 
         public DataSet GetVisitRecordID(string hospital, string targetChart, string oldEncounterNumber)
