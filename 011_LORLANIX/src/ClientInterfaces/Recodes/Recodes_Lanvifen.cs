@@ -14,7 +14,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     var el = layout.LayoutElements;
                     // Layout 12602 and module 10000 read the DAD project fields; every other
                     // layout reads the NACRS ones.
-                    var dataFieldKeyQ4 = layout.LayoutId == 12_602 || (int)layout.ModuleId == 10_000 ? "DAD_Project.DataField4.2" : "NACRS_Project.DataField4.2";
+                    var dataFieldKeyQ4 = layout.LayoutId == 12_602 || layout.ModuleId == LORLANIX.ClassInterfaces.eModuleID.CurrentDAD ? "DAD_Project.DataField4.2" : "NACRS_Project.DataField4.2";
                     var strQ4Val = el[dataFieldKeyQ4].GetValue(transmission).Trim(); // PROJECT & OTN Question#4
 
                     string newValue = "";
@@ -24,9 +24,9 @@ namespace LORLANIX.ClientInterfaces.Recodes
                         newValue = value.Length > 0 || strQ4Val.Length > 0 ? "631" : "";
                     else
                     {
-                        var dataFieldKeyQ1 = (int)layout.ModuleId == 10_000 ? "DAD_Project.DataField1.2" : "NACRS_Project.DataField1.2";
-                        var dataFieldKeyQ2 = (int)layout.ModuleId == 10_000 ? "DAD_Project.DataField2.2" : "NACRS_Project.DataField2.2";
-                        var dataFieldKeyQ3 = (int)layout.ModuleId == 10_000 ? "DAD_Project.DataField3.2" : "NACRS_Project.DataField3.2";
+                        var dataFieldKeyQ1 = layout.ModuleId == LORLANIX.ClassInterfaces.eModuleID.CurrentDAD ? "DAD_Project.DataField1.2" : "NACRS_Project.DataField1.2";
+                        var dataFieldKeyQ2 = layout.ModuleId == LORLANIX.ClassInterfaces.eModuleID.CurrentDAD ? "DAD_Project.DataField2.2" : "NACRS_Project.DataField2.2";
+                        var dataFieldKeyQ3 = layout.ModuleId == LORLANIX.ClassInterfaces.eModuleID.CurrentDAD ? "DAD_Project.DataField3.2" : "NACRS_Project.DataField3.2";
                         var strQ1Val = el[dataFieldKeyQ1].GetValue(transmission).Trim();
                         var strQ2Val = el[dataFieldKeyQ2].GetValue(transmission).Trim();
                         var strQ3Val = el[dataFieldKeyQ3].GetValue(transmission).Trim();
