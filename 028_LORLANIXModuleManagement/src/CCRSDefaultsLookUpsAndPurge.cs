@@ -72,7 +72,7 @@ namespace LORLANIX.ModuleManagement {
             AssignInputValue(module, patient, "FK200204", "FK1105");
             // FK200306 is filled only for modules 200000 and 200001. Other module IDs leave it
             // untouched.
-            if ((int)module.ModuleElement.ModuleID == 200000 || (int)module.ModuleElement.ModuleID == 200001) {
+            if (module.ModuleElement.ModuleID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_0A || module.ModuleElement.ModuleID == LORLANIX.ClassInterfaces.eModuleID.CurrentCCRS_09) {
                 AssignInputValue(module, patient, "FK200306", "FK1509");
             }
             AssignInputValue(module, patient, "FK200120", "FK1113");
