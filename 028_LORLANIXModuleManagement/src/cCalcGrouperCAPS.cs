@@ -531,14 +531,14 @@ namespace LORLANIX.ModuleManagement {
 
 			// The module ID decides the method. These three modules calculate from the current
 			// fields. Module 200003 reuses the last stored value, and every other module gets -1.
-			if ((int) this.Module.ModuleElement.ModuleID == 200005 || (int) this.Module.ModuleElement.ModuleID == 200006 || (int) this.Module.ModuleElement.ModuleID == 200007){
+			if (this.Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 || this.Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 || this.Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03){
 
 				if (dispneia == "1" || dtc_cp == "1" || arrt_cardiaca_iam == "1") {
 					return 27036; //plan
 				}
 				return 27035;//no deficits
 			}
-			else if ((int) this.Module.ModuleElement.ModuleID == 200003){
+			else if (this.Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05){
 				string previousDate = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200007", occurrence: 1);
 
 				// Without a valid earlier date, today's date is used as the reference for the
@@ -633,10 +633,10 @@ namespace LORLANIX.ModuleManagement {
 			string alcool = "";
 			// Which field is read depends on the module. For other modules the value stays empty
 			// and is never counted.
-			if ((int) Module.ModuleElement.ModuleID == 200005 || (int) Module.ModuleElement.ModuleID == 200006 || (int) Module.ModuleElement.ModuleID == 200007) {
+			if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 || Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 || Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03) {
 				alcool = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201514", occurrence: 1);
 			}
-			if ((int) Module.ModuleElement.ModuleID == 200003) {
+			if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05) {
 				alcool = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201515", occurrence: 1);
 			}
 
@@ -719,7 +719,7 @@ namespace LORLANIX.ModuleManagement {
 
 
 			// The same module split as the cardio-respiratory area applies here.
-			if ((int) this.Module.ModuleElement.ModuleID == 200005 || (int) this.Module.ModuleElement.ModuleID == 200006 || (int) this.Module.ModuleElement.ModuleID == 200007){
+			if (this.Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 || this.Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 || this.Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03){
 				// Both thresholds are inclusive. For example, 9 medicines and 2 flagged classes
 				// give 27047, while 8 medicines with any number of flags give 27046.
 				if (n_medicamentosIndex >= 9 && medicationsCounter >= 2) {
@@ -727,7 +727,7 @@ namespace LORLANIX.ModuleManagement {
 				}
 				return 27046;//no deficits
 			}
-			else if ((int) this.Module.ModuleElement.ModuleID == 200003){
+			else if (this.Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05){
 				string previousDate = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200007", occurrence: 1);
 
 				if (!Common.cCommonMethods.IsDate(previousDate))
