@@ -267,11 +267,11 @@ namespace LORLANIX.ModuleManagement
             string a7 = cCommonMethods.GetFieldValidValue(Module, "FK201525", 1);
             // The FK field read for a8 depends on the module type.
             string a8 = "";
-            if ((int)Module.ModuleElement.ModuleID == 200005 || (int)Module.ModuleElement.ModuleID == 200006 || (int)Module.ModuleElement.ModuleID == 200007)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 || Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 || Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03)
             {
                 a8 = cCommonMethods.GetFieldValidValue(Module, "FK201514", 1);
             }
-            if ((int)Module.ModuleElement.ModuleID == 200003)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
             {
                 a8 = cCommonMethods.GetFieldValidValue(Module, "FK201515", 1);
             }
