@@ -43,10 +43,10 @@ namespace LORLANIX.ModuleManagement
             PURS = "";
 
             // apply only to MDS 2.0 Assessment (SCI/NH/HC), and MDS 3.0 NH/SNF Assessment
-            if ((int)Module.ModuleElement.ModuleID != 200005 &&
-                (int)Module.ModuleElement.ModuleID != 200006 &&
-                (int)Module.ModuleElement.ModuleID != 200007 &&
-                (int)Module.ModuleElement.ModuleID != 200003)
+            if (Module.ModuleElement.ModuleID != eModuleID.CurrentCCRS_01 &&
+                Module.ModuleElement.ModuleID != eModuleID.CurrentCCRS_02 &&
+                Module.ModuleElement.ModuleID != eModuleID.CurrentCCRS_03 &&
+                Module.ModuleElement.ModuleID != eModuleID.CurrentCCRS_05)
             {
                 return;
             }
@@ -65,13 +65,13 @@ namespace LORLANIX.ModuleManagement
             string a8 = "";
             // The item for a8 comes from a different field depending on the module type. This
             // matches the choice made in Calculate_CHESS.
-            if ((int)Module.ModuleElement.ModuleID == 200005 ||
-                (int)Module.ModuleElement.ModuleID == 200006 ||
-                (int)Module.ModuleElement.ModuleID == 200007)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 ||
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 ||
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03)
             {
                 a8 = cCommonMethods.GetFieldValidValue(Module, "FK201514", 1);
             }
-            if ((int)Module.ModuleElement.ModuleID == 200003)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
             {
                 a8 = cCommonMethods.GetFieldValidValue(Module, "FK201515", 1);
             }
@@ -88,7 +88,7 @@ namespace LORLANIX.ModuleManagement
             }
             // a7 is required for every module type except 200003, where m3c is derived from the
             // prior assessment instead.
-            if (a7.Trim().Length == 0 && (int)Module.ModuleElement.ModuleID != 200003)   // M30-M34.C optional in MDS3.0
+            if (a7.Trim().Length == 0 && Module.ModuleElement.ModuleID != eModuleID.CurrentCCRS_05)   // M30-M34.C optional in MDS3.0
             {
                 return;
             }
@@ -158,9 +158,9 @@ namespace LORLANIX.ModuleManagement
                 ma_score = 1;
             }
 
-            if ((int)Module.ModuleElement.ModuleID == 200005 ||
-                (int)Module.ModuleElement.ModuleID == 200006 ||
-                (int)Module.ModuleElement.ModuleID == 200007)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 ||
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 ||
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03)
             {
                 if (a7 == "0")
                 {
@@ -172,7 +172,7 @@ namespace LORLANIX.ModuleManagement
                 }
             }
 
-            if ((int)Module.ModuleElement.ModuleID == 200003)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
             {
                 // For 200003, m3c scores 2 only when the prior assessment exists, M2a_Prev was
                 // positive, and a4 is "0".
@@ -213,16 +213,16 @@ namespace LORLANIX.ModuleManagement
             }
 
             // compute purs score
-            if ((int)Module.ModuleElement.ModuleID == 200005 ||
-                (int)Module.ModuleElement.ModuleID == 200006 ||
-                (int)Module.ModuleElement.ModuleID == 200007)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 ||
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 ||
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03)
             {
                 // The maximum is 8: five items at 1, m3c at 2, and one more item at 1. For
                 // example, 1+1+0+1+2+0+1 = 6.
                 PURS = (m2_score + m3a_score + m3b_score + ma_score + m3c_score + m4a_score + m4b_score).ToString();
                 return;
             }
-            if ((int)Module.ModuleElement.ModuleID == 200003)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
             {
                 // Without a prior-quarter assessment, 200003 produces no score rather than a
                 // partial sum.
