@@ -630,15 +630,15 @@ namespace LORLANIX.ModuleManagement
             // FK201559U is filled from FK201514 only for module IDs 200005, 200006 and 200007, and
             // from FK201515 only for 200003. For any other module it stays empty, so it can never
             // equal "1" and only the remaining fields decide the Nutritional score.
-            if ((int)Module.ModuleElement.ModuleID == 200005 ||
-                (int)Module.ModuleElement.ModuleID == 200006 ||
-                (int)Module.ModuleElement.ModuleID == 200007)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 ||
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 ||
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03)
             {
                 FK201559U = cCommonMethods.GetFieldValidValue(Module, "FK201514", 1);
             }
             // This check and the one above test different IDs, so at most one of them assigns
             // FK201559U.
-            if ((int)Module.ModuleElement.ModuleID == 200003)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
             {
                 FK201559U = cCommonMethods.GetFieldValidValue(Module, "FK201515", 1);
             }
