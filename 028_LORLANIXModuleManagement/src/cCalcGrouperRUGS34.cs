@@ -790,11 +790,11 @@ namespace LORLANIX.ModuleManagement
             string PARENTERAL = "";
             // Which parenteral field is read depends on the module ID. For any other module,
             // PARENTERAL stays empty and never equals "1".
-            if ((int)Module.ModuleElement.ModuleID == 200005 || 
-                (int)Module.ModuleElement.ModuleID == 200006 || 
-                (int)Module.ModuleElement.ModuleID == 200007) 
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 || 
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 || 
+                Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03) 
                 PARENTERAL = cCommonMethods.GetFieldValidValue(Module, "FK201514", 1); // PARENTERAL NUTRITION (items 52-53, checkboxes)
-            else if ((int)Module.ModuleElement.ModuleID == 200003)
+            else if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
                 PARENTERAL = cCommonMethods.GetFieldValidValue(Module, "FK201515", 1); // PARENTERAL HYDRATION 
 
             N_SPECIAL_CARE_ITEMS = 0;
