@@ -841,12 +841,12 @@ namespace LORLANIX.ModuleManagement
 
             // The field read as vR depends on the module type. For any other module vR stays empty
             // and never matches "1".
-            if ((int)Module.ModuleElement.ModuleID == 200005 || (int)Module.ModuleElement.ModuleID == 200006 || (int)Module.ModuleElement.ModuleID == 200007)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01 || Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02 || Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_03)
             {
                 vR = cCommonMethods.GetFieldValidValue(Module, "FK201514", 1);
             }
 
-            if ((int)Module.ModuleElement.ModuleID == 200003)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05)
             {
                 vR = cCommonMethods.GetFieldValidValue(Module, "FK201515", 1);
             }
