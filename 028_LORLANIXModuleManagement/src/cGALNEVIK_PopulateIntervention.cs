@@ -23,7 +23,7 @@ namespace LORLANIX.ModuleManagement
         public cGALNEVIK_PopulateIntervention(IModule module)
         {
             Module = module;
-            if ((int)Module.ModuleElement.ModuleID == 20000) IsDAD = false;
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentSDS) IsDAD = false;
             else IsDAD = true;
             // The dictionaries are shared with the custom screen rather than copied, so edits made
             // there before Execute are what get written.
