@@ -18,7 +18,7 @@ namespace LORLANIX.ModuleManagement
             Module = module;
             // Same module split as the intervention class, but Execute acts only for non-20000
             // modules and only FK11xxx fields are written.
-            if ((int)Module.ModuleElement.ModuleID == 20000) IsDAD = false;
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentSDS) IsDAD = false;
             else IsDAD = true;
             NursingArea = ((GALNEVIK_CustomerScreen)Module.GetCustomScreen()).NursingArea;
         }
