@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
             UpdateIRRS_SecAD(module);
             // Section R is loaded only for module 700015; for every other module FK704413 is left
             // untouched.
-            if ((int)module.ModuleElement.ModuleID == 700015)
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R)
                 UpdateIRRS_VisitR(module);
         }
 
