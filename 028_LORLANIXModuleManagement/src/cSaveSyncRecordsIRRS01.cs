@@ -114,7 +114,7 @@ namespace LORLANIX.ModuleManagement
 
             // Referral IDs are written only when module 700015 is submitted. Other forms leave
             // cihiReferralID unchanged.
-            if ((int)module.ModuleElement.ModuleID == 700015)
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R)
             {
                 updateCommands.Include(UpdateIRRS_VisitR(module));
                 updateCommands.Include(InsertIRRS_VisitR(module));
@@ -657,7 +657,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static ICommand UpdateIRRS_SecA_A2(IModule module)
         {
-            if ((int)module.ModuleElement.ModuleID == 700005) { return null; }
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06) { return null; }
 
             long encounterKey = module.ModuleDataAccess.EnctrKey;
 
@@ -692,7 +692,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static ICommand InsertIRRS_SecA_A2(IModule module)
         {
-            if ((int)module.ModuleElement.ModuleID == 700005) { return null; }
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06) { return null; }
 
             long encounterKey = module.ModuleDataAccess.EnctrKey;
 
