@@ -189,7 +189,7 @@ namespace LORLANIX.ModuleManagement
             string fieldElementSystem = cCommonMethods.GetFieldElementSystem(module.Fields["FK700115"], 1);
             // For module 700005, when FK700115 is 330032 or 330033, B5a and B5b are not loaded at
             // all.
-            if ((int)moduleID == 700005 && (fieldElementSystem == "330032" || fieldElementSystem == "330033"))
+            if (moduleID == eModuleID.CurrentIRRS_06 && (fieldElementSystem == "330032" || fieldElementSystem == "330033"))
                 return;
             using (DataSet data = cDataAccess.GetInstance().RetrieveStatement(Command_IRRS_SecB(module)))
             {
