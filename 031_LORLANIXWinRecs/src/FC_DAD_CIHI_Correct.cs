@@ -61,7 +61,7 @@ namespace LORLANIX.WinRecs
             CoreController = coreController;
             // A new settings object is always built here; the one passed in is only read to refill
             // the controls.
-            BatchFileSettings = new cBatchFileSettings(coreController, (eModuleType)10000);
+            BatchFileSettings = new cBatchFileSettings(coreController, eModuleType.DAD);
 
             FillCareType();
             FillInstitution();
