@@ -84,34 +84,34 @@ namespace LORLANIX.WinRecs
                 return moduleID;
             }
 
-            if (moduleID == (eModuleID) 30000 ||
-                moduleID == (eModuleID) 30002 ||
-                moduleID == (eModuleID) 30001 ||
-                moduleID == (eModuleID) 30003 
+            if (moduleID == eModuleID.CurrentNACRS3 ||
+                moduleID == eModuleID.CurrentNACRS2 ||
+                moduleID == eModuleID.CurrentNACRS1 ||
+                moduleID == eModuleID.CurrentNACRS0 
                 )
             {
-                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30000][eOperation.New] ==
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.New] ==
                     eOperationAccess.Yes)
                 {
-                    return (eModuleID) 30000;
+                    return eModuleID.CurrentNACRS3;
                 }
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30002][eOperation.New] ==
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.New] ==
                     eOperationAccess.Yes)
                 {
-                    return (eModuleID) 30002;
+                    return eModuleID.CurrentNACRS2;
                 }
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30001][eOperation.New] ==
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.New] ==
                     eOperationAccess.Yes)
                 {
-                    return (eModuleID) 30001;
+                    return eModuleID.CurrentNACRS1;
                 }
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[(eModuleID) 30003][eOperation.New] ==
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.New] ==
                     eOperationAccess.Yes)
                 {
-                    return (eModuleID) 30003;
+                    return eModuleID.CurrentNACRS0;
                 }
             }
 
