@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command(IModule module)
         {
-            string dateFormat = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement((eProfileElement)45));
+            string dateFormat = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             StringBuilder sbSelect = new StringBuilder();
             sbSelect.Append(" select r.RecordID, rl.ValidateCode, h.ValidateCode, i.ValidateCode ");
@@ -40,25 +40,25 @@ namespace LORLANIX.WinRecs
             sbSelect.Append(" and r.RecordID <> ");
             // The current record is excluded, so the result holds only the patient's other
             // records.
-            sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100006"].FieldElements[0][(eFieldValueKey)3]));
+            sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100006"].FieldElements[0][eFieldValueKey.System]));
             sbSelect.Append(" and r.PatientID = ");
-            sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100107"].FieldElements[0][(eFieldValueKey)3]));
+            sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100107"].FieldElements[0][eFieldValueKey.System]));
 
             // A region of 0 or less adds no filter; otherwise records with no region (0) also
             // pass.
-            if (cCommonMethods.ParseLong(module.Fields["FK100102"].FieldElements[0][(eFieldValueKey)3]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK100102"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 sbSelect.Append(" and isnull(r.RegionID, 0) in (0, ");
-                sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100102"].FieldElements[0][(eFieldValueKey)3]));
+                sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100102"].FieldElements[0][eFieldValueKey.System]));
                 sbSelect.Append(") ");
             }
 
             // Same rule for hospital: only a positive hospital ID narrows results, and unassigned
             // hospitals still match.
-            if (cCommonMethods.ParseLong(module.Fields["FK100103"].FieldElements[0][(eFieldValueKey)3]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK100103"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 sbSelect.Append(" and isnull(r.HospitalID, 0) in (0, ");
-                sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100103"].FieldElements[0][(eFieldValueKey)3]));
+                sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100103"].FieldElements[0][eFieldValueKey.System]));
                 sbSelect.Append(") ");
             }
 
