@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command(IModule module)
         {
-            string dateFormat = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement((eProfileElement)45));
+            string dateFormat = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
 
             StringBuilder sbSelect = new StringBuilder();
             sbSelect.Append(" select r.RecordID, lu1.ValidateCode ");
@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs
             // Excludes by RecordKey here, while the link is matched on the FK100006 field value.
             sbSelect.Append(module.ModuleDataAccess.RecordKey);
             sbSelect.Append(" and r.LinkID = ");
-            sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100006"].FieldElements[0][(eFieldValueKey)3]));
+            sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100006"].FieldElements[0][eFieldValueKey.System]));
 
             return new cCommand(eCommandType.TextAdHocQuery, sbSelect.ToString(), "");
         }
