@@ -154,7 +154,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		}
 		// The next free batch number for the site and period is passed to the procedure, which
 		// numbers the batches from there.
-		int num = cGetNextBatchNumberSDS.Execute(base.FileSettings[eFileSetting.InstitutionSystem], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod], base.FileSettings[eFileSetting.PeriodDateFrom], base.FileSettings[eFileSetting.PeriodDateTo]);
+		int nextBatchNumber = cGetNextBatchNumberSDS.Execute(base.FileSettings[eFileSetting.InstitutionSystem], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod], base.FileSettings[eFileSetting.PeriodDateFrom], base.FileSettings[eFileSetting.PeriodDateTo]);
 		string stmt = cGetStoredProcedureNameDAD.Execute("FC_MADE_SDS_Submit", base.FileSettings[eFileSetting.BatchYear]);
 		ICommand command = CreateCommand(eCommandType.StoredProcedure, stmt, 60);
 		command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(base.FileSettings[eFileSetting.InstitutionDisplay], 1)));
@@ -164,7 +164,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, base.FileSettings[eFileSetting.DateFrom]));
 		command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, base.FileSettings[eFileSetting.DateTo]));
 		command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, base.FileSettings[eFileSetting.CareType]));
-		command.Parameters.Include(new cParameter("@batchNumberI", ParameterDirection.Input, DbType.Int32, 2, num));
+		command.Parameters.Include(new cParameter("@batchNumberI", ParameterDirection.Input, DbType.Int32, 2, nextBatchNumber));
 		// Sends 1 only when the current user is a coder, as text that the parameter layer converts
 		// to Int32.
 		command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, item));
@@ -183,21 +183,21 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 			return;
 		}
 		string tmpBatchType = "A";
-		int num = cCommonMethods.ParseInteger(content["BatchNumber"].ToString());
+		int rowBatchNumber = cCommonMethods.ParseInteger(content["BatchNumber"].ToString());
 		// AbstractNumber is parsed here but the result is not kept.
 		cCommonMethods.ParseInteger(content["AbstractNumber"].ToString());
 		// A new batch number starts a new batch. Batches are normally 100 records, and the last
 		// batch takes the remainder, is typed B, and is not capped at 100.
-		if (num != BatchNumber)
+		if (rowBatchNumber != BatchNumber)
 		{
-			BatchNumber = num;
+			BatchNumber = rowBatchNumber;
 			BatchCount = 100;
 			// With 250 records the batches hold 100, 100 and then 50, and the 50-record batch is
 			// typed B. This relies on every full batch holding exactly 100 rows.
-			int num2 = TotalRecordCount - CurrentRecord;
-			if (num2 <= 100)
+			int remainingRecords = TotalRecordCount - CurrentRecord;
+			if (remainingRecords <= 100)
 			{
-				BatchCount = num2;
+				BatchCount = remainingRecords;
 				tmpBatchType = "B";
 			}
 			fileRecords.Include(cControlHeaderSubmitMADE_SDS.Execute(base.FileSettings[eFileSetting.InstitutionDisplay], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), BatchNumber.ToString(), BatchCount.ToString(), tmpBatchType));
