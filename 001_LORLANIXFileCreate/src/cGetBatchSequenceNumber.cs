@@ -11,8 +11,8 @@ internal static class cGetBatchSequenceNumber
     public static string Execute(long institutionSystem, string setting, int zeroFill)
     {
         // A missing setting parses as zero, so the first number issued is 1.
-        int num = cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(institutionSystem, setting));
-        num++;
-        return num.ToString().PadLeft(zeroFill, '0');
+        int sequenceNumber = cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(institutionSystem, setting));
+        sequenceNumber++;
+        return sequenceNumber.ToString().PadLeft(zeroFill, '0');
     }
 }
