@@ -19,7 +19,7 @@ namespace LORLANIX.FileCreate
       string elementName = "BatchClosed_" + batchYear + "_" + batchPeriod.PadLeft(2, '0');
 
       //check if closed
-      int num = cCommonMethods.ParseInteger(cSelectInstitutionElement.Execute(
+      int batchClosed = cCommonMethods.ParseInteger(cSelectInstitutionElement.Execute(
         cCommonMethods.ParseLong(institution), elementName));
 
       int result = 0;
@@ -33,7 +33,7 @@ namespace LORLANIX.FileCreate
 
       //if it has been closed already and there are no batches,
       //always start the batch number with 1
-      if (result == 0 && num > 0)
+      if (result == 0 && batchClosed > 0)
         return 1;
 
       return result;
