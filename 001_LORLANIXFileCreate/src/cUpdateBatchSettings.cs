@@ -11,14 +11,14 @@ internal static class cUpdateBatchSettings
 {
     public static void Execute(ICoreController CoreController, long institutionSystem, string institutionDisplay, string setting, string sequenceNumber, int cihiYear, int cihiPeriod, int batchClosed)
     {
-        int num = 0;
-        int num2 = 0;
+        int storedYear = 0;
+        int storedPeriod = 0;
         IInstitution institutionByRecordID = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(institutionSystem);
         if (institutionByRecordID != null)
         {
             // With no institution found, both stored values stay 0, so the period always advances.
-            num = cCommonMethods.ParseInteger(institutionByRecordID.InstitutionElements[eProfileElement.CIHIYear]);
-            num2 = cCommonMethods.ParseInteger(institutionByRecordID.InstitutionElements[eProfileElement.CIHIPeriod]);
+            storedYear = cCommonMethods.ParseInteger(institutionByRecordID.InstitutionElements[eProfileElement.CIHIYear]);
+            storedPeriod = cCommonMethods.ParseInteger(institutionByRecordID.InstitutionElements[eProfileElement.CIHIPeriod]);
         }
 
         // Delete before insert keeps one row per key.
@@ -35,21 +35,21 @@ internal static class cUpdateBatchSettings
 
         // A batch for a period earlier than the stored one leaves the current year and period
         // unchanged.
-        if (cihiYear < num || (cihiYear == num && cihiPeriod < num2))
+        if (cihiYear < storedYear || (cihiYear == storedYear && cihiPeriod < storedPeriod))
         {
             return;
         }
 
-        int num3 = 12;
+        int periodsPerYear = 12;
         // A display starting with "9" uses 13 periods a year instead of 12.
         if (cCommonMethods.Left(institutionDisplay, 1) == "9")
         {
-            num3 = 13;
+            periodsPerYear = 13;
         }
 
         // Rollover example: period 12 of 2024 with 12 periods becomes period 1 of 2025.
         cihiPeriod++;
-        if (cihiPeriod > num3)
+        if (cihiPeriod > periodsPerYear)
         {
             cihiYear++;
             cihiPeriod = 1;
