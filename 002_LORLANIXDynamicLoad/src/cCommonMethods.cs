@@ -588,9 +588,9 @@ namespace LORLANIX.DynamicLoad {
             return true;
         }
         private static bool DoIsNumber(string value) {
-            long num = 0;
+            long longNum = 0;
             if (
-                 long.TryParse(value, out num)
+                 long.TryParse(value, out longNum)
             ) {
                 return true;
             } else {
