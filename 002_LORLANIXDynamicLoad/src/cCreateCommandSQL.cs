@@ -104,9 +104,9 @@ namespace LORLANIX.DynamicLoad {
 
             // Text that is not an integer is sent as 0 instead of failing.
             sqlParam.Value = 0;
-            int num = 0;
-            if (int.TryParse(parameter.Value, out num)) {
-                sqlParam.Value = num;
+            int intValue = 0;
+            if (int.TryParse(parameter.Value, out intValue)) {
+                sqlParam.Value = intValue;
             }
         }
 
