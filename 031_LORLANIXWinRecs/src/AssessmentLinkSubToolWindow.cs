@@ -253,7 +253,7 @@ namespace LORLANIX.WinRecs
 
         private eModuleID CheckModuleID(eModuleID moduleID)
         {
-            bool flag = CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Edit] == eOperationAccess.Yes;
+            bool canEdit = CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Edit] == eOperationAccess.Yes;
             return moduleID;
         }
 
