@@ -359,22 +359,22 @@ public class ChartVolumeSubToolWindow : UserControl
   private void OnVolumeSelected(string selectRecord)
   {
     // IDs that are not numeric or are zero are ignored, so no event is raised for them.
-    long num = cCommonMethods.ParseLong(selectRecord);
-    if (num == 0L)
+    long recordID = cCommonMethods.ParseLong(selectRecord);
+    if (recordID == 0L)
       return;
     // A double-click always reports the chart volume tool's module ID, while a highlight reports
     // the hosting module's ID.
     if (this.VolumeSelected != null)
-      this.VolumeSelected(new cSelectRecord(eModuleID.Volumes, num));
+      this.VolumeSelected(new cSelectRecord(eModuleID.Volumes, recordID));
   }
 
   private void OnVolumeHighLight(string selectRecord)
   {
-    long num = cCommonMethods.ParseLong(selectRecord);
-    if (num == 0L)
+    long recordID = cCommonMethods.ParseLong(selectRecord);
+    if (recordID == 0L)
       return;
     if (this.VolumeHighLight != null)
-      this.VolumeHighLight(new cSelectRecord(this.Module.ModuleElement.ModuleID, num));
+      this.VolumeHighLight(new cSelectRecord(this.Module.ModuleElement.ModuleID, recordID));
   }
 
   private void cmdVolumeVisitLink_Click(object sender, EventArgs e)
