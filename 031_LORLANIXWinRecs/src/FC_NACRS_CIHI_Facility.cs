@@ -198,10 +198,10 @@ public class FC_NACRS_CIHI_Facility : UserControl, IFileCreateSettingsPanel
         FillInstitution();
         FillProvince();
         FillReportLevel();
-        int num = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcInstNumNACRSF"]);
-        if (num > 0)
+        int institutionKey = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.User.UserSettings["fcInstNumNACRSF"]);
+        if (institutionKey > 0)
         {
-            cSetWinRecsComboBoxKey.Execute(cboInstNum, num);
+            cSetWinRecsComboBoxKey.Execute(cboInstNum, institutionKey);
         }
     }
 
@@ -338,13 +338,13 @@ public class FC_NACRS_CIHI_Facility : UserControl, IFileCreateSettingsPanel
     /// </summary>
     public string GetReportLevelNumber()
     {
-        string text = cGetWinRecsComboBoxValue.Execute(cboReportLevel);
+        string reportLevel = cGetWinRecsComboBoxValue.Execute(cboReportLevel);
         string result = "3";
-        if (text == "A")
+        if (reportLevel == "A")
         {
             result = "1";
         }
-        else if (text == "C")
+        else if (reportLevel == "C")
         {
             result = "2";
         }
@@ -602,7 +602,7 @@ public class FC_NACRS_CIHI_Facility : UserControl, IFileCreateSettingsPanel
     /// </summary>
     private bool Validation(bool showMessage)
     {
-        bool flag = false;
+        bool anyCheckFailed = false;
         // Returns before Keep when no institution is selected. Keep writes into FileElements,
         // which only Fill creates, and Fill runs only when an institution is chosen.
         if (!CheckFileSettings())
@@ -614,169 +614,169 @@ public class FC_NACRS_CIHI_Facility : UserControl, IFileCreateSettingsPanel
         Keep();
         if (!vFiscalYear())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vReportingFacilityProvinceTerritory_FIA01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vReportingFacilityProvinceTerritory_FIA02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vReportingFacilityProvinceTerritory_FIA03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vAcuteCareNumber_FIC01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vAcuteCareNumber_FIC03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFacilityName_FID01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFacilityName_FID02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFacilityName_FID03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFacilitySiteName_FIE02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFacilitySiteName_FIE03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vStreet_FIF01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vStreet_FIF03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSiteCity_FIG01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSiteCity_FIG03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vPostalCode_FIH01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vPostalCode_FIH02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactName_FII01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactName_FII02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactName_FII03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactNumber_FIJ01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactNumber_Valid())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactNumber_FIJ03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactExt_FIK03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactEmail_FIL01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactEmail_FIL02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFirstContactEmail_FIL03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSecondContactName_FIM02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSecondContactName_FIM03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSecondContactNumber_Valid())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSecondContactNumber_FIN03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSecondContactExt_FIO03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSecondContactEmail_FIP02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vSecondContactEmail_FIP03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFaxNumber_FIQ01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFaxNumber_Valid())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFaxNumber_FIQ03())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vFlag_FIT04())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vReprotingLevelCode_FIY01())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vReprotingLevelCode_FIY02())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
         if (!vReprotingLevelCode_FIY05())
         {
-            flag = true;
+            anyCheckFailed = true;
         }
-        if (flag)
+        if (anyCheckFailed)
         {
             if (showMessage)
             {
@@ -1046,14 +1046,14 @@ public class FC_NACRS_CIHI_Facility : UserControl, IFileCreateSettingsPanel
     /// </summary>
     private void cboInstNum_SelectedIndexChanged(object sender, EventArgs e)
     {
-        int num = cGetWinRecsComboBoxKey.Execute(cboInstNum);
-        if (num == 0)
+        int institutionKey = cGetWinRecsComboBoxKey.Execute(cboInstNum);
+        if (institutionKey == 0)
         {
             Clear(includeInst: false);
         }
         else
         {
-            Fill(num);
+            Fill(institutionKey);
         }
         vReportingFacilityProvinceTerritory_FIA03();
     }
