@@ -346,10 +346,10 @@ namespace LORLANIX.WinRecs
 
 		private void SetBatchRecordSync()
 		{
-			string text = SyncBatchDataSQL();
-			if (text.Trim().Length != 0)
+			string sql = SyncBatchDataSQL();
+			if (sql.Trim().Length != 0)
 			{
-				cCommand command = new cCommand(eCommandType.TextStatement, text, "");
+				cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
 				cDataAccess.GetInstance().ExecuteStatement(command);
 			}
 		}
@@ -396,10 +396,10 @@ namespace LORLANIX.WinRecs
 			CountVerify = CountCurrentBatch;
 			if (!BatchFileSettings.CompleteReVerify)
 			{
-				string text = BatchSummaryInvalidSQL();
-				if (text.Trim().Length > 0)
+				string sql = BatchSummaryInvalidSQL();
+				if (sql.Trim().Length > 0)
 				{
-					cCommand cCommand = new cCommand(eCommandType.TextStatement, text, "");
+					cCommand cCommand = new cCommand(eCommandType.TextStatement, sql, "");
 					using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(cCommand))
 					{
 						if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
@@ -418,10 +418,10 @@ namespace LORLANIX.WinRecs
 			// Reset first so a blank table name gives 0 invalid and every batch record counts as
 			// valid.
 			CountInvalid = 0;
-			string text = BatchSummaryInvalidSQL();
-			if (text.Trim().Length > 0)
+			string sql = BatchSummaryInvalidSQL();
+			if (sql.Trim().Length > 0)
 			{
-				cCommand cCommand = new cCommand(eCommandType.TextStatement, text, "");
+				cCommand cCommand = new cCommand(eCommandType.TextStatement, sql, "");
 				using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(cCommand))
 				{
 					if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
@@ -454,10 +454,10 @@ namespace LORLANIX.WinRecs
 
 		private void ClearFileCreateRecordList()
 		{
-			string text = ClearFileCreateRecordListSQL();
-			if (text.Trim().Length > 0)
+			string sql = ClearFileCreateRecordListSQL();
+			if (sql.Trim().Length > 0)
 			{
-				cCommand cCommand = new cCommand(eCommandType.ParameterizedQuery, text, "");
+				cCommand cCommand = new cCommand(eCommandType.ParameterizedQuery, sql, "");
 				cCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 				cCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 				cCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -467,10 +467,10 @@ namespace LORLANIX.WinRecs
 
 		private void DropBatchTempTableName()
 		{
-			string text = DropBatchDataTableSQL();
-			if (text.Trim().Length != 0)
+			string sql = DropBatchDataTableSQL();
+			if (sql.Trim().Length != 0)
 			{
-				cCommand command = new cCommand(eCommandType.TextStatement, text, "");
+				cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
 				cDataAccess.GetInstance().ExecuteStatement(command);
 			}
 		}
