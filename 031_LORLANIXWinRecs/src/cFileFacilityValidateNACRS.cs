@@ -161,53 +161,53 @@ namespace LORLANIX.WinRecs
         {
             // FIA03
             cMaintenanceMessage result = new cMaintenanceMessage("cboReportProvince", "FIA03", "Reporting Facility Prov/Terr Code is incorrect for Reporting Facility Amb. Care No");
-            bool flag = false;
-            // A first character outside the listed cases leaves flag false, so no message is
+            bool provinceMismatch = false;
+            // A first character outside the listed cases leaves provinceMismatch false, so no message is
             // raised; an empty number is not flagged either. For example, "51234" with "QC" is
             // flagged, and "51234" with "ON" is not.
             switch (cCommonMethods.Left(institution, 1))
             {
                 case "0": // NL
-                    flag = province != "NL";
+                    provinceMismatch = province != "NL";
                     break;
                 case "1": // P.E.I
-                    flag = province != "PE";
+                    provinceMismatch = province != "PE";
                     break;
                 case "2": // N.S.
-                    flag = province != "NS";
+                    provinceMismatch = province != "NS";
                     break;
                 case "3": // NB
-                    flag = province != "NB";
+                    provinceMismatch = province != "NB";
                     break;
                 case "4": // QC
-                    flag = province != "QC";
+                    provinceMismatch = province != "QC";
                     break;
                 case "5": // ON
-                    flag = province != "ON";
+                    provinceMismatch = province != "ON";
                     break;
                 case "6": // MB
-                    flag = province != "MB";
+                    provinceMismatch = province != "MB";
                     break;
                 case "7": // SK
-                    flag = province != "SK";
+                    provinceMismatch = province != "SK";
                     break;
                 case "8": // AB
-                    flag = province != "AB";
+                    provinceMismatch = province != "AB";
                     break;
                 case "9": // BC
-                    flag = province != "BC";
+                    provinceMismatch = province != "BC";
                     break;
                 case "Y": // YT
-                    flag = province != "YT";
+                    provinceMismatch = province != "YT";
                     break;
                 case "N": // NT
-                    flag = province != "NT";
+                    provinceMismatch = province != "NT";
                     break;
                 case "V": // NU
-                    flag = province != "NU";
+                    provinceMismatch = province != "NU";
                     break;
             }
-            result.ShowMessage = flag;
+            result.ShowMessage = provinceMismatch;
             return result;
         }
 
