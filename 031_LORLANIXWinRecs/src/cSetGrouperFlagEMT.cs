@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand CheckCommand(eModuleID moduleID)
         {
-            string text = "";
+            string sql = "";
 
             switch (moduleID)
             {
@@ -39,16 +39,16 @@ namespace LORLANIX.WinRecs
                 case eModuleID.CurrentCCR:
                     // The field-key range is compared as text, so "between" depends on string
                     // ordering of the keys.
-                    text = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (10000, 10001) and (Field1 between 'FK18001' and 'FK18168' or Field2 between 'FK18001' and 'FK18168') and (IsDelete is null or IsDelete = 0)";
+                    sql = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (10000, 10001) and (Field1 between 'FK18001' and 'FK18168' or Field2 between 'FK18001' and 'FK18168') and (IsDelete is null or IsDelete = 0)";
                     break;
                 case eModuleID.CurrentSDS:
-                    text = "select count(RecordID) from ENGN_FieldCondition where ModuleID = 20000 and (Field1 between 'FK28001' and 'FK28124' or Field2 between 'FK28001' and 'FK28124')  and (IsDelete is null or IsDelete = 0)";
+                    sql = "select count(RecordID) from ENGN_FieldCondition where ModuleID = 20000 and (Field1 between 'FK28001' and 'FK28124' or Field2 between 'FK28001' and 'FK28124')  and (IsDelete is null or IsDelete = 0)";
                     break;
                 case eModuleID.CurrentNACRS3:
                 case eModuleID.CurrentNACRS1:
                 case eModuleID.CurrentNACRS2:
                 case eModuleID.CurrentNACRS0:
-                    text = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (30000, 30001, 30002, 30003) and (Field1 between 'FK38001' and 'FK38074' or Field2 between 'FK38001' and 'FK38074') and (IsDelete is null or IsDelete = 0)";
+                    sql = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (30000, 30001, 30002, 30003) and (Field1 between 'FK38001' and 'FK38074' or Field2 between 'FK38001' and 'FK38074') and (IsDelete is null or IsDelete = 0)";
                     break;
                 // Other modules yield no command; Execute passes that null straight on to the data
                 // layer.
@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProcedure, text);
+            return new cCommand(eCommandType.StoredProcedure, sql);
         }
 
         private static ICommands ExecuteCommands(eModuleID moduleID, string flag)
@@ -72,33 +72,33 @@ namespace LORLANIX.WinRecs
 
         private static ICommand DeleteCommand(eModuleID moduleID)
         {
-            string text = "";
+            string sql = "";
 
             switch (moduleID)
             {
                 case eModuleID.CurrentDAD:
                 case eModuleID.CurrentCCR:
-                    text = "delete from HOSP_Elements where KeyCode = 'EMTGrouperDAD'";
+                    sql = "delete from HOSP_Elements where KeyCode = 'EMTGrouperDAD'";
                     break;
                 case eModuleID.CurrentSDS:
-                    text = "delete from HOSP_Elements where KeyCode = 'EMTGrouperSDS'";
+                    sql = "delete from HOSP_Elements where KeyCode = 'EMTGrouperSDS'";
                     break;
                 case eModuleID.CurrentNACRS3:
                 case eModuleID.CurrentNACRS1:
                 case eModuleID.CurrentNACRS2:
                 case eModuleID.CurrentNACRS0:
-                    text = "delete from HOSP_Elements where KeyCode = 'EMTGrouperNACRS'";
+                    sql = "delete from HOSP_Elements where KeyCode = 'EMTGrouperNACRS'";
                     break;
                 default:
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProcedure, text);
+            return new cCommand(eCommandType.StoredProcedure, sql);
         }
 
         private static ICommand ExecuteCommand(eModuleID moduleID, string flag)
         {
-            string text = "";
+            string sql = "";
 
             switch (moduleID)
             {
@@ -106,22 +106,22 @@ namespace LORLANIX.WinRecs
                 case eModuleID.CurrentCCR:
                     // One row is inserted for every hospital in HOSP_LookUp; flag is only ever "0"
                     // or "1", which is why it can be concatenated into the SQL.
-                    text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperDAD', '" + flag + "' from HOSP_LookUp";
+                    sql = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperDAD', '" + flag + "' from HOSP_LookUp";
                     break;
                 case eModuleID.CurrentSDS:
-                    text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperSDS', '" + flag + "' from HOSP_LookUp";
+                    sql = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperSDS', '" + flag + "' from HOSP_LookUp";
                     break;
                 case eModuleID.CurrentNACRS3:
                 case eModuleID.CurrentNACRS1:
                 case eModuleID.CurrentNACRS2:
                 case eModuleID.CurrentNACRS0:
-                    text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperNACRS', '" + flag + "' from HOSP_LookUp";
+                    sql = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTGrouperNACRS', '" + flag + "' from HOSP_LookUp";
                     break;
                 default:
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProcedure, text);
+            return new cCommand(eCommandType.StoredProcedure, sql);
         }
     }
 }
