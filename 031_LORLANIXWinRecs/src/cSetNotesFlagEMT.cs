@@ -31,29 +31,29 @@ namespace LORLANIX.WinRecs
 
         private static ICommand CheckCommand(eModuleID moduleID)
         {
-            string text = "";
+            string sql = "";
 
             switch (moduleID)
             {
                 case eModuleID.CurrentDAD:
                 case eModuleID.CurrentCCR:
-                    text = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (10000, 10001) and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
+                    sql = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (10000, 10001) and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
                     break;
                 case eModuleID.CurrentSDS:
-                    text = "select count(RecordID) from ENGN_FieldCondition where ModuleID = 20000 and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
+                    sql = "select count(RecordID) from ENGN_FieldCondition where ModuleID = 20000 and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
                     break;
                 case eModuleID.CurrentNACRS3:
                 case eModuleID.CurrentNACRS1:
                 case eModuleID.CurrentNACRS2:
                 case eModuleID.CurrentNACRS0:
-                    text = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (30000, 30001, 30002, 30003) and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
+                    sql = "select count(RecordID) from ENGN_FieldCondition where ModuleID in (30000, 30001, 30002, 30003) and OperatorType in (596, 597) and (IsDelete is null or IsDelete = 0) ";
                     break;
                 // Unhandled modules return null, which Execute hands straight to the data layer.
                 default:
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProcedure, text);
+            return new cCommand(eCommandType.StoredProcedure, sql);
         }
 
         private static ICommands ExecuteCommands(eModuleID moduleID, string flag)
@@ -69,33 +69,33 @@ namespace LORLANIX.WinRecs
 
         private static ICommand DeleteCommand(eModuleID moduleID)
         {
-            string text = "";
+            string sql = "";
 
             switch (moduleID)
             {
                 case eModuleID.CurrentDAD:
                 case eModuleID.CurrentCCR:
-                    text = "delete from HOSP_Elements where KeyCode = 'EMTNotesDAD'";
+                    sql = "delete from HOSP_Elements where KeyCode = 'EMTNotesDAD'";
                     break;
                 case eModuleID.CurrentSDS:
-                    text = "delete from HOSP_Elements where KeyCode = 'EMTNotesSDS'";
+                    sql = "delete from HOSP_Elements where KeyCode = 'EMTNotesSDS'";
                     break;
                 case eModuleID.CurrentNACRS3:
                 case eModuleID.CurrentNACRS1:
                 case eModuleID.CurrentNACRS2:
                 case eModuleID.CurrentNACRS0:
-                    text = "delete from HOSP_Elements where KeyCode = 'EMTNotesNACRS'";
+                    sql = "delete from HOSP_Elements where KeyCode = 'EMTNotesNACRS'";
                     break;
                 default:
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProcedure, text);
+            return new cCommand(eCommandType.StoredProcedure, sql);
         }
 
         private static ICommand ExecuteCommand(eModuleID moduleID, string flag)
         {
-            string text = "";
+            string sql = "";
 
             switch (moduleID)
             {
@@ -103,22 +103,22 @@ namespace LORLANIX.WinRecs
                 case eModuleID.CurrentCCR:
                     // One row is inserted per hospital in HOSP_LookUp; flag is always "0" or "1"
                     // from Execute.
-                    text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesDAD', '" + flag + "' from HOSP_LookUp";
+                    sql = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesDAD', '" + flag + "' from HOSP_LookUp";
                     break;
                 case eModuleID.CurrentSDS:
-                    text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesSDS', '" + flag + "' from HOSP_LookUp";
+                    sql = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesSDS', '" + flag + "' from HOSP_LookUp";
                     break;
                 case eModuleID.CurrentNACRS3:
                 case eModuleID.CurrentNACRS1:
                 case eModuleID.CurrentNACRS2:
                 case eModuleID.CurrentNACRS0:
-                    text = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesNACRS', '" + flag + "' from HOSP_LookUp";
+                    sql = "insert into HOSP_Elements (RecordID, KeyCode, KeyValue) select RecordID, 'EMTNotesNACRS', '" + flag + "' from HOSP_LookUp";
                     break;
                 default:
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProcedure, text);
+            return new cCommand(eCommandType.StoredProcedure, sql);
         }
     }
 }
