@@ -224,7 +224,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private bool BatchVerify(bool isCreate)
         {
-            int num = 0;
+            int rowsVerified = 0;
             this.Module.IsBatchVerify = true;
             foreach (DataRow row in (InternalDataCollectionBase)this.fc_Data.BatchDataSetC.Tables[0].Rows)
             {
@@ -234,7 +234,7 @@ namespace LORLANIX.WinRecs
                 // A flag that does not parse as eVerifyType is treated as NoAction.
                 cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.Idle));
                 cBatchVerify.Execute(batchKey, verifyType, this.fc_Control.BatchFileSettings, this.BatchFileMessages, this.Module, cCommonMethods.ParseLong(row["RecordID"].ToString()));
-                this.UpdateProgressBarVerify(++num);
+                this.UpdateProgressBarVerify(++rowsVerified);
             }
             this.fc_Data.SetBatchValidCount();
             eVerifyFile eVerifyFile = eVerifyFile.Pass;
@@ -376,7 +376,7 @@ namespace LORLANIX.WinRecs
             // allowed through.
             if (this.fc_Data.CountDelete == 0 && (this.fc_Data.CountCorrect == 0 || this.fc_Data.CountValid == 0 && !cCommonMethods.ParseBoolean(this.fc_Control.BatchFileSettings.LORLANIXCoder)))
             {
-                int num = (int)cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records to submit within the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records to submit within the selected criteria");
                 return false;
             }
             else
