@@ -205,10 +205,10 @@ namespace LORLANIX.WinRecs.EditEngineControls
             }
             else if (EditValues.RecordState == eRecordState.Edit && success > 0)
             {
-                string text = cCheckConditionUse.IsInUse(recordID)
+                string prompt = cCheckConditionUse.IsInUse(recordID)
                     ? "Changes were made to the field condition and it is used by other edits / logical conditions. Would you like to save anyway?"
                     : "Changes were made to the field condition. Would you like to save?";
-                if (MessageBox.Show(text, "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                if (MessageBox.Show(prompt, "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     Save();
                 Fill(recordID);
