@@ -129,8 +129,8 @@ namespace LORLANIX.EditsRules
                 {
                     // The second column is the stored code. A code that does not parse comes back
                     // as 0 and is treated as "not flagged".
-                    int num = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
-                    if (num == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, num) != "1")
+                    int storedCode = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
+                    if (storedCode == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, storedCode) != "1")
                         { return ""; }
                     else
                         { return ds.Tables[0].Rows[0][0].ToString(); }
@@ -159,8 +159,8 @@ namespace LORLANIX.EditsRules
                 { return ""; }
             else
                 {
-                    int num = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
-                    if (num == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, num) != "1")
+                    int storedCode = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
+                    if (storedCode == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, storedCode) != "1")
                         { return ""; }
                     else
                         { return ds.Tables[0].Rows[0][0].ToString(); }
@@ -188,8 +188,8 @@ namespace LORLANIX.EditsRules
                 { return ""; }
             else
                 {
-                    int num = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
-                    if (num == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, num) != "1")
+                    int storedCode = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
+                    if (storedCode == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, storedCode) != "1")
                         { return ""; }
                     else
                         { return ds.Tables[0].Rows[0][0].ToString(); }
@@ -217,8 +217,8 @@ namespace LORLANIX.EditsRules
                 { return ""; }
             else
                 {
-                    int num = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
-                    if (num == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, num) != "1")
+                    int storedCode = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
+                    if (storedCode == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, storedCode) != "1")
                         { return ""; }
                     else
                         { return ds.Tables[0].Rows[0][0].ToString(); }
@@ -246,8 +246,8 @@ namespace LORLANIX.EditsRules
                 { return ""; }
             else
                 {
-                    int num = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
-                    if (num == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, num) != "1")
+                    int storedCode = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][1].ToString());
+                    if (storedCode == 0 || cCommonMethods.GetLookUpValidateValue(fieldElement, storedCode) != "1")
                         { return ""; }
                     else
                         { return ds.Tables[0].Rows[0][0].ToString(); }
