@@ -442,7 +442,7 @@ public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
     public override void DiagnosisCode_10_00_67(IMessages messages, int occurrenceNumber, List<IFieldEdit> diagnosisCodes, List<IFieldEdit> diagnosisTypes)
     {
         var diagnosisCodeSet = new HashSet<string>();
-        bool flag = false;
+        bool hasDesiredType = false;
         int flagIndex = -1;
         var desiredDiagnosisCodes = new HashSet<string> { "J440", "J441", "J448", "J449" };
         var desiredType = new HashSet<string> { "M", "1", "2", "3", "W", "X", "Y" };
@@ -459,15 +459,15 @@ public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
                 diagnosisCodeSet.Add(diagnosisCode);
                 if (!string.IsNullOrEmpty(type) && desiredType.Contains(type))
                 {
-                    if (!flag)
+                    if (!hasDesiredType)
                         flagIndex = i;
-                    flag = true;
+                    hasDesiredType = true;
                 }
             }
         }
         // The single & evaluates both operands, which gives the same result as && because both are
         // plain bools.
-        if (diagnosisCodeSet.Count > 1 & flag)
+        if (diagnosisCodeSet.Count > 1 & hasDesiredType)
         {
             messages.Create("10 00 67", [diagnosisCodes[flagIndex], diagnosisTypes[flagIndex]]);
         }
