@@ -97,7 +97,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool CheckDiagnosisCode_10_02_81(IMessages messages, IFieldEdit admitCategory, IFieldEdit diagnosisCode, IFieldEdit diagnosisType)
         {
-            bool flag = false;
+            bool typeMismatch = false;
 
             // A code with no lookup row gets an empty flag, which never matches "3", so unknown
             // codes are treated as not applicable instead of failing.
@@ -108,19 +108,19 @@ namespace LORLANIX.EditsRules
                 {
                     if (diagnosisType.ValidateValue != "0")
                     {
-                        flag = true;
+                        typeMismatch = true;
                     }
                 }
                 else
                 {
                     if (diagnosisType.ValidateValue != "3")
                     {
-                        flag = true;
+                        typeMismatch = true;
                     }
                 }
             }
 
-            if (flag)
+            if (typeMismatch)
             {
                 messages.Create("10 02 81", diagnosisCode, diagnosisType);
                 return true;
@@ -179,7 +179,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool CheckDiagnosisCode_10_02_82(IMessages messages, IFieldEdit admitCategory, IFieldEdit diagnosisCode, IFieldEdit diagnosisType)
         {
-            bool flag = false;
+            bool typeMismatch = false;
 
             // This outer filter already excludes "0", "3" and "6", so the inner type tests below
             // are always true when reached; the effective rule is flag "6" and any other type.
@@ -193,20 +193,20 @@ namespace LORLANIX.EditsRules
                     {
                         if (diagnosisType.ValidateValue != "0")
                         {
-                            flag = true;
+                            typeMismatch = true;
                         }
                     }
                     else
                     {
                         if (diagnosisType.ValidateValue != "3" && diagnosisType.ValidateValue != "6")
                         {
-                            flag = true;
+                            typeMismatch = true;
                         }
                     }
                 }
             }
 
-            if (flag)
+            if (typeMismatch)
             {
                 messages.Create("10 02 82", diagnosisCode, diagnosisType);
                 return true;
@@ -318,8 +318,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool CheckDiagnosisCode_10_02_89(IMessages messages, IFieldEdit diagnosisCode, List<IFieldEdit> diagnosisCodes, List<IFieldEdit> diagnosisTypes)
         {
-            bool flag1 = false;
-            bool flag2 = false;
+            bool hasB24 = false;
+            bool hasR75OrZ21 = false;
             foreach (var code in diagnosisCodes)
             {
                 string diagnosis = code.Left(3);
@@ -332,15 +332,15 @@ namespace LORLANIX.EditsRules
                     // The flags stay set across loop iterations, so the B24 code and the R75/Z21
                     // code may be in any order and in different slots. The message then attaches
                     // the slot where the second of the two was found.
-                    flag1 = true;
+                    hasB24 = true;
                 }
                 if ((diagnosis == "R75" || diagnosis == "Z21") && (diagnosisType == "M" || diagnosisType == "1" || diagnosisType == "2" || diagnosisType == "3" || diagnosisType == "W" || diagnosisType == "X" || diagnosisType == "Y"))
                 {
-                    flag2 = true;
+                    hasR75OrZ21 = true;
                 }
                 // Because the scan is independent of diagnosisCode, in the all-slots mode the
                 // first call already decides the result for the whole record.
-                if (flag1 && flag2)
+                if (hasB24 && hasR75OrZ21)
                 {
                     messages.Create("10 02 89", diagnosisCode, code, diagnosisTypes[code.OccurrenceNumber - 1]);
                     return true;
