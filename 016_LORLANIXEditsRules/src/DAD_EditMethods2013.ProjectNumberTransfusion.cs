@@ -103,7 +103,7 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProjectNumber_16_99_50(IMessages messages, IFieldEdit projectNumber, IFieldEdit institutionNumber)
         {
-            bool flag = false;
+            bool projectNotAllowed = false;
             if (projectNumber.ValidateValue.Length > 0 && cCommonMethods.IsNumber(projectNumber.ValidateValue) && cCommonMethods.ParseInteger(projectNumber.ValidateValue) < 500)
             {
                 // Only the first character of the institution number is compared. Each project
@@ -127,40 +127,40 @@ namespace LORLANIX.EditsRules
                     case 497:
                         // Example: project 497 at an institution whose number starts with "3"
                         // fails; at one starting with "0" it passes.
-                        if (strInstitutionFirstDigit != "0") { flag = true; }
+                        if (strInstitutionFirstDigit != "0") { projectNotAllowed = true; }
                         break;
                     case 303:
                     case 306:
                     case 308:
-                        if (strInstitutionFirstDigit != "2") { flag = true; }
+                        if (strInstitutionFirstDigit != "2") { projectNotAllowed = true; }
                         break;
                     case 360:
                     case 400:
-                        if (strInstitutionFirstDigit != "3") { flag = true; }
+                        if (strInstitutionFirstDigit != "3") { projectNotAllowed = true; }
                         break;
                     case 100:
                     case 260:
                     case 265:
-                        if (strInstitutionFirstDigit != "5") { flag = true; }
+                        if (strInstitutionFirstDigit != "5") { projectNotAllowed = true; }
                         break;
                     case 311:
-                        if (strInstitutionFirstDigit != "8") { flag = true; }
+                        if (strInstitutionFirstDigit != "8") { projectNotAllowed = true; }
                         break;
                     case 101:
                     case 325:
-                        if (strInstitutionFirstDigit != "9") { flag = true; }
+                        if (strInstitutionFirstDigit != "9") { projectNotAllowed = true; }
                         break;
                     case 225:
                         // Project 225 is the only number accepted for two leading digits, 7 and 9.
-                        if (strInstitutionFirstDigit != "7" && strInstitutionFirstDigit != "9") { flag = true; }
+                        if (strInstitutionFirstDigit != "7" && strInstitutionFirstDigit != "9") { projectNotAllowed = true; }
                         break;
                     // Any number below 500 that is not listed fails for every institution.
                     default:
-                        flag = true;
+                        projectNotAllowed = true;
                         break;
                 }
             }
-            if (flag == true)
+            if (projectNotAllowed == true)
             {
                 messages.Create("16 99 50", institutionNumber, projectNumber);
                 return true;
