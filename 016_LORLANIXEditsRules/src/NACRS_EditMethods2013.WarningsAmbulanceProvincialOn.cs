@@ -334,10 +334,10 @@ namespace LORLANIX.EditsRules
             };
             if (ambulatoryModuleLevel != "DS" && ambulatoryModuleLevel != "CL") {
                 // The main provider service is parsed once and reused for the range tests below.
-                long num = cCommonMethods.ParseLong(mainProviderService.ValidateValue);
+                long serviceCode = cCommonMethods.ParseLong(mainProviderService.ValidateValue);
                 // Accepted services are 11001, 11003, 1000 to 1009 and 1012 to 1014, all
                 // inclusive, so 1010 and 1011 are excluded. The care group must be exactly ED.
-                if (ambulatoryCareGroup == "ED" && reportingProvince.ValidateValue.ToUpper() == "ON" && (edVisitIndicator.ValidateValue == "1" && hashSet.Contains(visitDisposition.ValidateValue) && (mainProviderType.ValidateValue == "M" && (num == 11001L || num == 11003L || (num >= 1000L && num <= 1009L || num >= 1012L && num <= 1014L))) && dateNonPhysicianInitialAssessment.ValidateValue.Length == 0)) {
+                if (ambulatoryCareGroup == "ED" && reportingProvince.ValidateValue.ToUpper() == "ON" && (edVisitIndicator.ValidateValue == "1" && hashSet.Contains(visitDisposition.ValidateValue) && (mainProviderType.ValidateValue == "M" && (serviceCode == 11001L || serviceCode == 11003L || (serviceCode >= 1000L && serviceCode <= 1009L || serviceCode >= 1012L && serviceCode <= 1014L))) && dateNonPhysicianInitialAssessment.ValidateValue.Length == 0)) {
                     messages.Create("ON13304", dateNonPhysicianInitialAssessment, visitDisposition, mainProviderType, mainProviderService, reportingProvince);
                     return;
                 }
