@@ -1288,94 +1288,94 @@ namespace LORLANIX.EditsRules
             // first project number.
             if (occurrenceNumber == -1)
             {
-                bool flag = true;
+                bool allFieldsFilled = true;
                 foreach (IFieldEdit f in projectField13s)
                 {
                     if (f.ValidateValue.Trim().Length == 0 || f.ValidateValue == "0000")
                     {
-                        flag = false;
+                        allFieldsFilled = false;
                         break;
                     }
 
                 }
-                if (flag)
+                if (allFieldsFilled)
                 {
                     foreach (IFieldEdit f in projectField14s)
                     {
                         if (f.ValidateValue.Trim().Length == 0)
                         {
-                            flag = false;
+                            allFieldsFilled = false;
                             break;
                         }
 
                     }
                 }
-                if (flag)
+                if (allFieldsFilled)
                 {
                     foreach (IFieldEdit f in projectField15s)
                     {
                         if (f.ValidateValue.Trim().Length == 0)
                         {
-                            flag = false;
+                            allFieldsFilled = false;
                             break;
                         }
 
                     }
                 }
-                if (flag)
+                if (allFieldsFilled)
                 {
                     foreach (IFieldEdit f in projectField16s)
                     {
                         if (f.ValidateValue.Trim().Length == 0)
                         {
-                            flag = false;
+                            allFieldsFilled = false;
                             break;
                         }
 
                     }
                 }
-                if (flag)
+                if (allFieldsFilled)
                 {
                     foreach (IFieldEdit f in projectField17s)
                     {
                         if (f.ValidateValue.Trim().Length == 0)
                         {
-                            flag = false;
+                            allFieldsFilled = false;
                             break;
                         }
                     }
                 }
-                if (flag)
+                if (allFieldsFilled)
                 {
                     foreach (IFieldEdit f in projectField18s)
                     {
                         if (f.ValidateValue.Trim().Length == 0)
                         {
-                            flag = false;
+                            allFieldsFilled = false;
                             break;
                         }
 
                     }
                 }
-                if (flag)
+                if (allFieldsFilled)
                 {
                     foreach (IFieldEdit f in projectField19s)
                     {
                         if (f.ValidateValue.Trim().Length == 0)
                         {
-                            flag = false;
+                            allFieldsFilled = false;
                             break;
                         }
 
                     }
                 }
-                if (flag)
+                if (allFieldsFilled)
                 {
                     foreach (IFieldEdit f in projectField20s)
                     {
                         if (f.ValidateValue.Trim().Length == 0)
                         {
-                            flag = false;
+                            allFieldsFilled = false;
                             break;
                         }
 
@@ -1385,7 +1385,7 @@ namespace LORLANIX.EditsRules
                 // Only projectNumbers[0] is consulted, so this branch needs at least one project
                 // number even when the field lists are empty. With all lists empty the flag stays
                 // true.
-                if (flag && projectNumbers[0].ValidateValue != "0")
+                if (allFieldsFilled && projectNumbers[0].ValidateValue != "0")
                     messages.Create("W15808", projectNumbers[0]);
 
             }
