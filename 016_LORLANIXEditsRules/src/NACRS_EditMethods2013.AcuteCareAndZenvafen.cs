@@ -1670,9 +1670,9 @@ namespace LORLANIX.EditsRules
         public override void ZENVAFEN_DecisionToTreatDate_Check(LORLANIX.ClassInterfaces.IMessages messages,
            IFieldEdit decisionToTreatDate, IFieldEdit ZENVAFENVisitDate)
         {
-            // Despite its name, this flag is true when the rule fails. It becomes true only when a
+            // This flag is true when the rule fails. It becomes true only when a
             // comparison against the first row's dates raises ECCM 0007.
-            bool valid = false; // Assume Valid
+            bool outOfRange = false; // Assume Valid
             // The ZENVAFEN visit key is parsed from SystemValue, not ValidateValue, and is the only
             // input to the lookup. The using block disposes the DataSet before any message is
             // created.
@@ -1694,17 +1694,17 @@ namespace LORLANIX.EditsRules
                         if (cCommonMethods.IsDate(decisionToTreatDate.ValidateValue)
                             && cCommonMethods.IsDate(minFractionStartDate)
                             && cCommonMethods.DateDiffDays(decisionToTreatDate.ValidateValue, minFractionStartDate) < 0)
-                            valid = true;
+                            outOfRange = true;
                         // Either side alone is enough to set the flag. The message is raised once,
                         // even when both sides fail.
                         if (cCommonMethods.IsDate(decisionToTreatDate.ValidateValue)
                             && cCommonMethods.IsDate(maxFractionStartDate)
                             && cCommonMethods.DateDiffDays(decisionToTreatDate.ValidateValue, maxFractionStartDate) > 0)
-                            valid = true;
+                            outOfRange = true;
                     }
                 }
             }
-            if (valid)
+            if (outOfRange)
             {
                 messages.Create("ECCM 0007", decisionToTreatDate);
                 return;
