@@ -18,11 +18,11 @@ namespace LORLANIX.FileCreate
             if (cCommonMethods.ParseLong(institution) == 0 || !cCommonMethods.IsDate(batchDateFrom) || !cCommonMethods.IsDate(batchDateTo)) return 0;
 
             //If this batch has been closed then force batch number to one.
-            string str = "BatchClosed_" + batchYear + "_" + batchPeriod.PadLeft(2, '0');
+            string elementName = "BatchClosed_" + batchYear + "_" + batchPeriod.PadLeft(2, '0');
             // A missing or non-numeric BatchClosed_ element parses to 0 and counts as not closed;
             // the period is padded to match, e.g. year 2019 and period 3 read
             // "BatchClosed_2019_03".
-            int ret = cCommonMethods.ParseInteger(cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(institution), str));
+            int ret = cCommonMethods.ParseInteger(cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(institution), elementName));
             
             int iBatchNumber = 0;
             System.Data.DataSet ds = cDataAccess.GetInstance().RetrieveStatement(Command(institution, batchDateFrom, batchDateTo));
