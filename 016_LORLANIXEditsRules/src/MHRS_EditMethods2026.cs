@@ -210,7 +210,7 @@ namespace LORLANIX.EditsRules
       IModule module,
       IFieldElement othDiagnosis)
     {
-      string str = "";
+      string diagnosisGender = "";
       string leftValue = othDiagnosis == null ? "" : othDiagnosis.ValidateValue;
       IFieldElement fieldElement = module.GetFieldElement("FK300302");
       string fieldValidValue = cCommonMethods.GetFieldValidValue(fieldElement);
@@ -220,14 +220,14 @@ namespace LORLANIX.EditsRules
         // ValidateValue.
         int recordID = cCommonMethods.ParseInteger(othDiagnosis.SystemValue);
         LookUpICDDiagnosis10Row diagnosis10Row = CachedLookUps.GetInstance().LookUpICDDiagnosis10Table.FindByRecordId(recordID);
-        // An unknown record id leaves str empty, so neither sex condition can hold and the rule
+        // An unknown record id leaves diagnosisGender empty, so neither sex condition can hold and the rule
         // falls through to not-applicable.
         if (diagnosis10Row != null)
-          str = diagnosis10Row.Gender;
+          diagnosisGender = diagnosis10Row.Gender;
         // Sex-specific ICD code: "N" rows clash with any recorded sex other than M, "G" rows with
         // any other than F; IX and IND never raise it, and neither does an empty or unlisted sex
         // value, because of the != tests.
-        if (str == "N" && fieldValidValue != "M" && fieldValidValue != "IX" && fieldValidValue != "IND" || str == "G" && fieldValidValue != "F" && fieldValidValue != "IX" && fieldValidValue != "IND")
+        if (diagnosisGender == "N" && fieldValidValue != "M" && fieldValidValue != "IX" && fieldValidValue != "IND" || diagnosisGender == "G" && fieldValidValue != "F" && fieldValidValue != "IX" && fieldValidValue != "IND")
         {
           messages.Create("BB1a_001221", new IFieldElement[2]
           {
