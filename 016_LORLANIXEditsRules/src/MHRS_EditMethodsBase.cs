@@ -274,13 +274,13 @@ namespace LORLANIX.EditsRules
             SqlCommand command = new SqlCommand(" select a.A1 from VH_Record r inner join MHRS_SecA a on r.RecordID = a.RecordID where r.AppID = 300000 and r.LinkID = @lID ");
 
             command.Parameters.Add(new SqlParameter("@lID", linkID));
-            object obj = cDataAccess.GetInstance().ExecuteScalar(command);
-            if (obj == null)
+            object scalar = cDataAccess.GetInstance().ExecuteScalar(command);
+            if (scalar == null)
             {
                 return a1;
             }
 
-            a1 = obj.ToString();
+            a1 = scalar.ToString();
             return a1;
         }
 
@@ -327,13 +327,13 @@ namespace LORLANIX.EditsRules
                 command.Parameters.Add(new SqlParameter("@a1", a1));
             }
 
-            object obj = cDataAccess.GetInstance().ExecuteScalar(command);
-            if (obj == null)
+            object scalar = cDataAccess.GetInstance().ExecuteScalar(command);
+            if (scalar == null)
             {
                 return a1Last;
             }
 
-            a1Last = obj.ToString();
+            a1Last = scalar.ToString();
             return a1Last;
         }
 
@@ -356,14 +356,14 @@ namespace LORLANIX.EditsRules
             SqlCommand command = new SqlCommand(" select a.A1 from dbo.VH_Record r inner join MHRS_SecA a on r.RecordID = a.RecordID where r.AppID = 300004 and (r.IsDelete is null or r.IsDelete not in (1, 3)) and r.LinkID = @lID order by a.A1 desc ");
 
             command.Parameters.Add(new SqlParameter("@lID", linkID));
-            object obj = cDataAccess.GetInstance().ExecuteScalar(command);
+            object scalar = cDataAccess.GetInstance().ExecuteScalar(command);
 
-            if (obj == null)
+            if (scalar == null)
             {
                 return a1Disch;
             }
 
-            a1Disch = obj.ToString();
+            a1Disch = scalar.ToString();
             return a1Disch;
         }
 
@@ -385,13 +385,13 @@ namespace LORLANIX.EditsRules
             SqlCommand command = new SqlCommand(" select isnull(Q1v, 0) from MHRS_SecQ q inner join VH_Record r on r.RecordID = q.RecordID where r.AppID = 300000 and r.LinkID = @lID ");
 
             command.Parameters.Add(new SqlParameter("@lID", linkID));
-            object obj = cDataAccess.GetInstance().ExecuteScalar(command);
-            if (obj == null)
+            object scalar = cDataAccess.GetInstance().ExecuteScalar(command);
+            if (scalar == null)
             {
                 return q1v;
             }
 
-            q1v = obj.ToString();
+            q1v = scalar.ToString();
             return q1v;
         }
 
