@@ -223,12 +223,12 @@ namespace LORLANIX.EditsRules
                 // The first intervention whose code starts with one of the listed values raises
                 // the warning and ends the check. Later interventions are not examined.
                 foreach (IFieldEdit field in interventionCodes) {
-                    string str1 = field.Left(9);
-                    string str2 = field.Left(7);
-                    string str3 = field.Left(6);
+                    string prefix9 = field.Left(9);
+                    string prefix7 = field.Left(7);
+                    string prefix6 = field.Left(6);
                     // The listed codes are grouped by how much of the code is compared: 9, 7 or 6
                     // leading characters. A code added to the wrong group will never match.
-                    if (str1 == "2NK70BABJ" || str1 == "2NK70BDBK" || (str1 == "2NK70BNBJ" || str1 == "2NK71BABJ") || (str1 == "2NK71BDBK" || str1 == "2NK71BRBJ" || str1 == "2NK71BTBK") || (str2 == "1NK87BA" || str2 == "1NM59BA" || str2 == "1NM87BA" || (str2 == "1NQ59BA" || str2 == "1NQ87BA") || (str2 == "2NQ71BA" || str2 == "2NQ71BR" || str2 == "2NT70BA" || str2 == "2NT71BA")) || (str3 == "2NM70B" || str3 == "2NM71B" || str3 == "2NQ70B")) {
+                    if (prefix9 == "2NK70BABJ" || prefix9 == "2NK70BDBK" || (prefix9 == "2NK70BNBJ" || prefix9 == "2NK71BABJ") || (prefix9 == "2NK71BDBK" || prefix9 == "2NK71BRBJ" || prefix9 == "2NK71BTBK") || (prefix7 == "1NK87BA" || prefix7 == "1NM59BA" || prefix7 == "1NM87BA" || (prefix7 == "1NQ59BA" || prefix7 == "1NQ87BA") || (prefix7 == "2NQ71BA" || prefix7 == "2NQ71BR" || prefix7 == "2NT70BA" || prefix7 == "2NT71BA")) || (prefix6 == "2NM70B" || prefix6 == "2NM71B" || prefix6 == "2NQ70B")) {
                         // The warning is attached to the matching intervention field, not to the
                         // problem occurrence that started the check.
                         messages.Create("ON4308", field, problemPrefix, problemCode);
