@@ -146,7 +146,7 @@ internal class cMenuActionNACRS:IDisposable
     // the FK30032 code is CL, DI or OT, and the looked-up row's ClinicLite flag is Yes or Default.
     // With an id of zero or less, or any other type code, the result is false without a lookup.
     string controlType=Module.Fields["FK30032"].FieldElements[1][eFieldValueKey.System];
-    int flag=0;
+    int clinicLiteValue=0;
     bool isClinicLite = false;
 
     //if MIS Code Control<>0 then
@@ -159,9 +159,9 @@ internal class cMenuActionNACRS:IDisposable
         if(lookUpMISCodesRow!=null)
         {
           // Flag is overwritten only when a row is found for the id.
-          flag=lookUpMISCodesRow.ClinicLite;
+          clinicLiteValue=lookUpMISCodesRow.ClinicLite;
         }
-        if(flag==(int)eMISCodeClinicLite.Yes||flag==(int)eMISCodeClinicLite.Default)
+        if(clinicLiteValue==(int)eMISCodeClinicLite.Yes||clinicLiteValue==(int)eMISCodeClinicLite.Default)
         {
           isClinicLite=true;
         }
