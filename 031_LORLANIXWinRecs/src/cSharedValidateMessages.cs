@@ -91,8 +91,8 @@ internal class cSharedValidateMessages
   /// </summary>
   public static bool CheckPostalCodeFirstInvalid(string postal)
   {
-    string str = cCommonMethods.Left(postal, 1);
-    return str == "D" || str == "F" || str == "I" || str == "O" || str == "Q" || str == "U" || str == "W" || str == "Z";
+    string firstChar = cCommonMethods.Left(postal, 1);
+    return firstChar == "D" || firstChar == "F" || firstChar == "I" || firstChar == "O" || firstChar == "Q" || firstChar == "U" || firstChar == "W" || firstChar == "Z";
   }
 
   public static bool CheckEmailFormatInvalid(string email)
@@ -121,13 +121,13 @@ internal class cSharedValidateMessages
   {
     // A non-numeric value never raises this message, so pair it with ValidateNumeric; with
     // maxNumberBeds below 1 every number fails.
-    cMaintenanceMessage maintenanceMessage = new cMaintenanceMessage(control, code, $"{displayName} must be between 1 and {(object) maxNumberBeds}");
-    string str = value.Trim();
-    if (str.Length > 0 && cCommonMethods.IsNumber(str))
+    cMaintenanceMessage maintenanceMessage = new cMaintenanceMessage(control, code, $"{displayName} must be between 1 and {maxNumberBeds}");
+    string trimmed = value.Trim();
+    if (trimmed.Length > 0 && cCommonMethods.IsNumber(trimmed))
     {
       // IsNumber may accept text that int.Parse cannot, such as a value too large for an int.
-      int num;
-      if (!int.TryParse(str, out num) || num < 1 || num > maxNumberBeds)
+      int beds;
+      if (!int.TryParse(trimmed, out beds) || beds < 1 || beds > maxNumberBeds)
         maintenanceMessage.ShowMessage = true;
     }
     return maintenanceMessage;
