@@ -893,18 +893,18 @@ namespace LORLANIX.WinRecs
             DataRow dataRow = FindGridDataRow(field);
             if (dataRow != null)
             {
-                string flag;
+                string updatedMarker;
                 // Keeps the updated marker that ChangeDataRowHeader added while the header text is
                 // replaced.
                 if (dataRow.Cells[COL_HEADER].Value.ToString().IndexOf("** ") == 0)
                 {
-                    flag = "** ";
+                    updatedMarker = "** ";
                 }
                 else
                 {
-                    flag = "";
+                    updatedMarker = "";
                 }
-                dataRow.Cells[COL_HEADER].Value = flag + field.FieldDetail.UserHeader;
+                dataRow.Cells[COL_HEADER].Value = updatedMarker + field.FieldDetail.UserHeader;
             }
         }
         /// <summary>
