@@ -157,18 +157,18 @@ namespace LORLANIX.GrouperEngine
 
 		private string GetHIGDescription()
 		{
-			string str = "";
+			string description = "";
 
 			if (HIG_CODE.Trim().Length > 0)
 			{
 				DataView dv = higDataAccess.HBAM_HIG_Get_Description(higDataHolding.GrouperYear , HIG_CODE);
 				if (dv.Count != 0)
 				{
-					str = dv[0]["hig_long_e_desc"].ToString();
+					description = dv[0]["hig_long_e_desc"].ToString();
 				}
 			}
 
-			return str;
+			return description;
 		}
 		#region "Calculation"
 
