@@ -491,13 +491,13 @@ namespace LORLANIX.WinRecs
                     // The first line of the file is the control header. BatchPeriod is padded to
                     // two digits ("3" becomes "03"), and the record count is the number of rows
                     // that follow.
-                    string str = cGetControlHeaderCIHI_VALREFEN.Execute(fc_Control.BatchFileSettings.InstitutionDisplay,
+                    string controlHeader = cGetControlHeaderCIHI_VALREFEN.Execute(fc_Control.BatchFileSettings.InstitutionDisplay,
                         fc_Control.BatchFileSettings.ClinicYear,
                         fc_Control.BatchFileSettings.BatchYear,
                         fc_Control.BatchFileSettings.BatchPeriod.PadLeft(2, '0'),
                         recordCount.ToString(),
                         fc_Control.BatchFileSettings.PeriodClose);
-                    FileContentsCIHI.Add(str);
+                    FileContentsCIHI.Add(controlHeader);
                     foreach (DataRow row in ds.Tables[0].Rows)
                     {
                         long recordID = cCommonMethods.ParseLong(row["RecordID"].ToString());
@@ -518,13 +518,13 @@ namespace LORLANIX.WinRecs
             progressBar.Maximum = 1;
             // A period-close file is just a header: the record count is "000000" and the
             // period-close flag is "1", with no record lines.
-            string str = cGetControlHeaderCIHI_VALREFEN.Execute(fc_Control.BatchFileSettings.InstitutionDisplay,
+            string controlHeader = cGetControlHeaderCIHI_VALREFEN.Execute(fc_Control.BatchFileSettings.InstitutionDisplay,
                 fc_Control.BatchFileSettings.ClinicYear,
                 fc_Control.BatchFileSettings.BatchYear,
                 fc_Control.BatchFileSettings.BatchPeriod.PadLeft(2, '0'),
                 "000000",
                 "1");
-            FileContentsCIHI.Add(str);
+            FileContentsCIHI.Add(controlHeader);
 
             string dir = fc_Control.BatchFileSettings.FileFolder;
             fc_Control.BatchFileSettings.SetFileName(0, cGetFileNameCIHI_VALREFEN.Execute(fc_Control.BatchFileSettings.ClinicYear, fc_Control.BatchFileSettings.BatchYear, fc_Control.BatchFileSettings.BatchPeriod, fc_Control.BatchFileSettings.InstitutionDisplay, fc_Control.BatchFileSettings.SequenceNumber));
