@@ -53,10 +53,10 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 return 0;
 
             // Count(*) returns exactly one row, so the first cell is the count.
-            var obj = ds.Tables[0].Rows[0][0];
+            var countCell = ds.Tables[0].Rows[0][0];
 
-            if (obj != DBNull.Value)
-                return Convert.ToInt32(obj);
+            if (countCell != DBNull.Value)
+                return Convert.ToInt32(countCell);
 
             return 0;
         }
