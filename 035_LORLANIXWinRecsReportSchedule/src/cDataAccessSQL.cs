@@ -95,8 +95,8 @@ namespace LORLANIX.WinRecs.ReportSchedule
 			{
 				using (var connection = this.CreateConnection())
 				{
-					string str = "NewChartNumber";
-					using (SqlCommand command = new SqlCommand(str, connection))
+					string procedureName = "NewChartNumber";
+					using (SqlCommand command = new SqlCommand(procedureName, connection))
 					{
 						command.CommandType = CommandType.StoredProcedure;
 						command.CommandTimeout = 300;
@@ -121,8 +121,8 @@ namespace LORLANIX.WinRecs.ReportSchedule
 			{
 				using (var connection = CreateConnection())
 				{
-					string str = "NextUniqueID_CCRS";
-					using (SqlCommand command = new SqlCommand(str, connection))
+					string procedureName = "NextUniqueID_CCRS";
+					using (SqlCommand command = new SqlCommand(procedureName, connection))
 					{
 						command.CommandType = CommandType.StoredProcedure;
 						command.CommandTimeout = 300;
