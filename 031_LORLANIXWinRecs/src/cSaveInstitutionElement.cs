@@ -14,9 +14,9 @@ internal static class cSaveInstitutionElement
   public static void Execute(long recordID, string keyCode, string keyValue)
   {
     cCommand command = new cCommand(eCommandType.TextStatement, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
-    command.Parameters.Include((IParameter) new cParameter("@rID", DbType.Int64, 0, (object) recordID));
-    command.Parameters.Include((IParameter) new cParameter("@kc", DbType.String, 50, (object) keyCode));
-    command.Parameters.Include((IParameter) new cParameter("@kv", DbType.String, 50, (object) keyValue));
-    cDataAccess.GetInstance().ExecuteStatement((ICommand) command);
+    command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
+    command.Parameters.Include(new cParameter("@kc", DbType.String, 50, keyCode));
+    command.Parameters.Include(new cParameter("@kv", DbType.String, 50, keyValue));
+    cDataAccess.GetInstance().ExecuteStatement(command);
   }
 }
