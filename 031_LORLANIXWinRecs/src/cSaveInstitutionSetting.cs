@@ -16,9 +16,9 @@ internal static class cSaveInstitutionSetting
     // Always inserts, so a repeated key for one record adds another row rather than replacing the
     // first.
     cCommand command = new cCommand(eCommandType.TextStatement, " insert into INST_Settings (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
-    command.Parameters.Include((IParameter) new cParameter("@rID", DbType.Int64, 0, (object) recordID));
-    command.Parameters.Include((IParameter) new cParameter("@kc", DbType.String, 50, (object) keyCode));
-    command.Parameters.Include((IParameter) new cParameter("@kv", DbType.String, 50, (object) keyValue));
-    cDataAccess.GetInstance().ExecuteStatement((ICommand) command);
+    command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
+    command.Parameters.Include(new cParameter("@kc", DbType.String, 50, keyCode));
+    command.Parameters.Include(new cParameter("@kv", DbType.String, 50, keyValue));
+    cDataAccess.GetInstance().ExecuteStatement(command);
   }
 }
