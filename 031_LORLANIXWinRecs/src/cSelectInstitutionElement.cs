@@ -14,10 +14,10 @@ internal static class cSelectInstitutionElement
   public static string Execute(long recordID, string keyCode)
   {
     cCommand command = new cCommand(eCommandType.TextStatement, " select KeyValue from INST_Elements with (nolock) where RecordID = @rID and KeyCode = @kc ", "");
-    command.Parameters.Include((IParameter) new cParameter("@rID", DbType.Int64, 0, (object) recordID));
-    command.Parameters.Include((IParameter) new cParameter("@kc", DbType.String, 50, (object) keyCode));
+    command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
+    command.Parameters.Include(new cParameter("@kc", DbType.String, 50, keyCode));
     // The nolock hint reads without waiting on writers, so a value still being saved may be seen.
-    using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement((ICommand) command))
+    using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(command))
       return dataSet == null || dataSet.Tables[0].Rows.Count == 0 ? "" : dataSet.Tables[0].Rows[0][0].ToString();
   }
 }
