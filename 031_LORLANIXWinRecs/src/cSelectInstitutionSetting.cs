@@ -13,10 +13,10 @@ internal static class cSelectInstitutionSetting
   public static string Execute(long recordID, string keyCode)
   {
     cCommand command = new cCommand(eCommandType.TextStatement, " select KeyValue from INST_Settings with (nolock) where RecordID = @rID and KeyCode = @kc ", "");
-    command.Parameters.Include((IParameter) new cParameter("@rID", DbType.Int64, 0, (object) recordID));
-    command.Parameters.Include((IParameter) new cParameter("@kc", DbType.String, 50, (object) keyCode));
+    command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
+    command.Parameters.Include(new cParameter("@kc", DbType.String, 50, keyCode));
     // The nolock hint lets this read uncommitted rows that are being inserted.
-    using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement((ICommand) command))
+    using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(command))
       return dataSet == null || dataSet.Tables[0].Rows.Count == 0 ? "" : dataSet.Tables[0].Rows[0][0].ToString();
   }
 }
