@@ -154,9 +154,9 @@ internal class cSharedValidateMessages
     bool displayDigitsMessage,
     string value)
   {
-    string message = $"{fieldName}: Maximum Length is {(object) maxLength} characters";
+    string message = $"{fieldName}: Maximum Length is {maxLength} characters";
     if (displayDigitsMessage)
-      message = $"{fieldName}: Maximum Length is {(object) maxLength} digits";
+      message = $"{fieldName}: Maximum Length is {maxLength} digits";
     cMaintenanceMessage maintenanceMessage = new cMaintenanceMessage(control, code, message);
     // Only trimmed length counts, so surrounding spaces never trigger the message.
     if (value.Trim().Length > maxLength)
