@@ -90,7 +90,7 @@ public class ChartVolumeSubToolWindow : UserControl
   private void ChangeRowHeight(int height)
   {
     this.changingRowHeight = true;
-    cChangeGridRowHeight.Execute((GridControl) this.gridControl, this.columnManagerRow1, height);
+    cChangeGridRowHeight.Execute(this.gridControl, this.columnManagerRow1, height);
     this.changingRowHeight = false;
   }
 
@@ -189,7 +189,7 @@ public class ChartVolumeSubToolWindow : UserControl
   {
     Column column = new Column(columnName);
     column.Title = title;
-    column.Tag = (object) true;
+    column.Tag = true;
     column.Visible = true;
     column.ReadOnly = true;
     column.MinWidth = minWidth;
@@ -230,20 +230,20 @@ public class ChartVolumeSubToolWindow : UserControl
             }
             // Cells 0 to 9 take the first ten result columns in order, so the volume list query
             // must return them in exactly this sequence.
-            row.Cells[0].Value = (object) ds.Tables[0].Rows[index][0].ToString();
+            row.Cells[0].Value = ds.Tables[0].Rows[index][0].ToString();
             // The first volume is highlighted after loading, and it also decides whether the link
             // button is enabled.
             if (index == 0)
               this.selectRecord = ds.Tables[0].Rows[index][0].ToString();
-            row.Cells[1].Value = (object) ds.Tables[0].Rows[index][1].ToString();
-            row.Cells[2].Value = (object) ds.Tables[0].Rows[index][2].ToString();
-            row.Cells[3].Value = (object) ds.Tables[0].Rows[index][3].ToString();
-            row.Cells[4].Value = (object) ds.Tables[0].Rows[index][4].ToString();
-            row.Cells[5].Value = (object) ds.Tables[0].Rows[index][5].ToString();
-            row.Cells[6].Value = (object) ds.Tables[0].Rows[index][6].ToString();
-            row.Cells[7].Value = (object) ds.Tables[0].Rows[index][7].ToString();
-            row.Cells[8].Value = (object) ds.Tables[0].Rows[index][8].ToString();
-            row.Cells[9].Value = (object) ds.Tables[0].Rows[index][9].ToString();
+            row.Cells[1].Value = ds.Tables[0].Rows[index][1].ToString();
+            row.Cells[2].Value = ds.Tables[0].Rows[index][2].ToString();
+            row.Cells[3].Value = ds.Tables[0].Rows[index][3].ToString();
+            row.Cells[4].Value = ds.Tables[0].Rows[index][4].ToString();
+            row.Cells[5].Value = ds.Tables[0].Rows[index][5].ToString();
+            row.Cells[6].Value = ds.Tables[0].Rows[index][6].ToString();
+            row.Cells[7].Value = ds.Tables[0].Rows[index][7].ToString();
+            row.Cells[8].Value = ds.Tables[0].Rows[index][8].ToString();
+            row.Cells[9].Value = ds.Tables[0].Rows[index][9].ToString();
             // Column 10 is never shown; a non-empty value for it paints the whole row red instead.
             if (ds.Tables[0].Rows[index][COL_DESTRUCTURE_DATE].ToString().Length > 0)
               row.BackColor = Color.Red;
@@ -330,15 +330,15 @@ public class ChartVolumeSubToolWindow : UserControl
     if (!(sender is Cell))
       return;
     CellRow parentRow = ((Cell) sender).ParentRow;
-    this.selectRecord = ((object) parentRow.Cells[0].Value).ToString();
-    this.OnVolumeHighLight(((object) parentRow.Cells[0].Value).ToString());
+    this.selectRecord = parentRow.Cells[0].Value.ToString();
+    this.OnVolumeHighLight(parentRow.Cells[0].Value.ToString());
   }
 
   private void cell_DoubleClick(object sender, EventArgs e)
   {
     if (!(sender is Cell))
       return;
-    this.OnVolumeSelected(((object) ((Cell) sender).ParentRow.Cells[0].Value).ToString());
+    this.OnVolumeSelected(((Cell) sender).ParentRow.Cells[0].Value.ToString());
   }
 
   private void gridControl_DataRow_HeightChanged(object sender, EventArgs e)
@@ -347,7 +347,7 @@ public class ChartVolumeSubToolWindow : UserControl
     // resizes.
     if (this.changingRowHeight)
       return;
-    Row row = (Row) null;
+    Row row = null;
     if (sender is Row)
       row = (Row) sender;
     if (row == null)
@@ -379,7 +379,7 @@ public class ChartVolumeSubToolWindow : UserControl
 
   private void cmdVolumeVisitLink_Click(object sender, EventArgs e)
   {
-    CellRow cellRow = (CellRow) null;
+    CellRow cellRow = null;
     // SelectionMode.One allows a single selection, so the first selected row is the one that is
     // linked.
     foreach (CellRow selectedRow in this.gridControl.SelectedRows)
@@ -393,7 +393,7 @@ public class ChartVolumeSubToolWindow : UserControl
     if (cellRow == null)
       return;
     fVolumeVisitLink fvolumeVisitLink = new fVolumeVisitLink(this.CoreController);
-    fvolumeVisitLink.VolumeID = cCommonMethods.ParseLong(((object) cellRow.Cells[0].Value).ToString());
+    fvolumeVisitLink.VolumeID = cCommonMethods.ParseLong(cellRow.Cells[0].Value.ToString());
     fvolumeVisitLink.PatientID = this.Module.ModuleDataAccess.RecordKey;
     // In the CPI module the chart, region and hospital come from the open record's fields;
     // elsewhere they are looked up from the volume.
@@ -407,7 +407,7 @@ public class ChartVolumeSubToolWindow : UserControl
     }
     else
     {
-      using (DataSet dataSet = cGetHospitalLinkByVolume.Execute(cCommonMethods.ParseLong(((object) cellRow.Cells[0].Value).ToString())))
+      using (DataSet dataSet = cGetHospitalLinkByVolume.Execute(cCommonMethods.ParseLong(cellRow.Cells[0].Value.ToString())))
       {
         // If the volume has no matching row, the dialog opens without chart, region or hospital
         // values.
@@ -421,12 +421,12 @@ public class ChartVolumeSubToolWindow : UserControl
         }
       }
     }
-    fvolumeVisitLink.ValidFrom = ((object) cellRow.Cells[8].Value).ToString();
-    fvolumeVisitLink.ValidTo = ((object) cellRow.Cells[9].Value).ToString();
-    fvolumeVisitLink.VolumeType = ((object) cellRow.Cells[4].Value).ToString();
-    fvolumeVisitLink.VolumeNumber = ((object) cellRow.Cells[3].Value).ToString();
-    fvolumeVisitLink.PermanentLocation = ((object) cellRow.Cells[6].Value).ToString();
-    fvolumeVisitLink.CurrentLocation = ((object) cellRow.Cells[5].Value).ToString();
+    fvolumeVisitLink.ValidFrom = cellRow.Cells[8].Value.ToString();
+    fvolumeVisitLink.ValidTo = cellRow.Cells[9].Value.ToString();
+    fvolumeVisitLink.VolumeType = cellRow.Cells[4].Value.ToString();
+    fvolumeVisitLink.VolumeNumber = cellRow.Cells[3].Value.ToString();
+    fvolumeVisitLink.PermanentLocation = cellRow.Cells[6].Value.ToString();
+    fvolumeVisitLink.CurrentLocation = cellRow.Cells[5].Value.ToString();
     // IsOne tells the dialog whether this patient has only one volume.
     if (((ListBase) this.gridControl.DataRows).Count == 1)
       fvolumeVisitLink.IsOne = true;
@@ -466,12 +466,12 @@ public class ChartVolumeSubToolWindow : UserControl
         this.gridControl.Clear();
         this.gridControl.Dispose();
       }
-      this.CoreController = (ICoreController) null;
-      this.Module = (IModule) null;
+      this.CoreController = null;
+      this.Module = null;
       if (this.PopUpMenu != null)
       {
         this.PopUpMenu.Dispose();
-        this.PopUpMenu = (ContextMenuStrip) null;
+        this.PopUpMenu = null;
       }
     }
     base.Dispose(disposing);
