@@ -322,11 +322,11 @@ namespace LORLANIX.GrouperEngine
 
             if (tempDV.Count > 0)
             {
-                cmg_Age_Category_Code = (string)tempDV[0]["CMGAgeCat"].ToString();
-                comorbidity_Level = (string)tempDV[0]["comorbidity"].ToString();
+                cmg_Age_Category_Code = tempDV[0]["CMGAgeCat"].ToString();
+                comorbidity_Level = tempDV[0]["comorbidity"].ToString();
                 interv_Event_Cnt_Code = tempDV[0]["IntervEventCountCode"].ToString();
-                cmgDataHolding.IntervEventCntCode = (string)tempDV[0]["IntervEventCountCode"].ToString();
-                cmgDataHolding.FlaggedIntervCountCode = (string)tempDV[0]["FlaggedIntervCountCode"].ToString();
+                cmgDataHolding.IntervEventCntCode = tempDV[0]["IntervEventCountCode"].ToString();
+                cmgDataHolding.FlaggedIntervCountCode = tempDV[0]["FlaggedIntervCountCode"].ToString();
                 FLAGGED_INTERV_STATUS_CODE = Convert.ToInt16(tempDV[0]["FlaggedIntervCountCode"].ToString());
             }
 
