@@ -226,7 +226,7 @@ namespace LORLANIX.WinRecs
         {
             int rowsVerified = 0;
             this.Module.IsBatchVerify = true;
-            foreach (DataRow row in (InternalDataCollectionBase)this.fc_Data.BatchDataSetC.Tables[0].Rows)
+            foreach (DataRow row in this.fc_Data.BatchDataSetC.Tables[0].Rows)
             {
                 // The batch key is parsed as a Guid for every row. A malformed key throws
                 // FormatException on the first row.
@@ -407,7 +407,7 @@ namespace LORLANIX.WinRecs
                 // its rows have been written.
                 using (DataSet dataSet = batchFileContentC)
                 {
-                    foreach (DataRow content in (InternalDataCollectionBase)batchFileContentC.Tables[0].Rows)
+                    foreach (DataRow content in batchFileContentC.Tables[0].Rows)
                     {
                         long recordID = cCommonMethods.ParseLong(content["RecordID"].ToString());
                         this.CheckBatchRecordLineC(recordID, content);
@@ -416,7 +416,7 @@ namespace LORLANIX.WinRecs
                 }
                 using (DataSet dataSet = batchFileContentD)
                 {
-                    foreach (DataRow row in (InternalDataCollectionBase)batchFileContentD.Tables[0].Rows)
+                    foreach (DataRow row in batchFileContentD.Tables[0].Rows)
                     {
                         long recordID = cCommonMethods.ParseLong(row["RecordID"].ToString());
                         this.CheckBatchRecordLineD(recordID, row);
