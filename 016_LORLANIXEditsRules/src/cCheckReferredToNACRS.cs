@@ -59,7 +59,7 @@ namespace LORLANIX.EditsRules
             query.Append(" select RecordID from LU_LookUps with (nolock) where LookUpID = 30302 and @searchDate between ValidFrom and ValidTo ");
             query.Append(" and RecordID = @recordID ");
 
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery,
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery,
                                             query.ToString());
             // The search date is passed as a string but typed DateTime, so it must be convertible
             // to a date by the provider.
