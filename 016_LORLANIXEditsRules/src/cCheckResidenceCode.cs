@@ -62,7 +62,7 @@ namespace LORLANIX.EditsRules
             query.Append(" select r.RecordID from LU_ResidenceCodes r with (nolock) where @searchDate between r.ValidFrom and r.ValidTo ");
             query.Append(" and r.RecordID = @residenceCode ");
 
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery,
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery,
                                             query.ToString());
             command.Parameters.Include(new cParameter("@searchDate", DbType.DateTime, 0, searchDate));
             command.Parameters.Include(new cParameter("@residenceCode", DbType.Int64, 0, residenceCode));
