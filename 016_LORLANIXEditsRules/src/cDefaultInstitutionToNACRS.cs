@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
 
         private static ICommand Command(long instCode)
         {
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery,
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery,
                                             "select DefeaultInstToNACRS from LU_Institutions with (nolock) where DefeaultInstToNACRS > 0 and RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, instCode));
 
