@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
 
         private static ICommand Command(long misCode)
         {
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery,
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery,
                                             "select IntervLocationNACRS from LU_MISCodes with (nolock) where IntervLocationNACRS > 0 and RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, misCode));
 
