@@ -56,7 +56,7 @@ namespace LORLANIX.EditsRules
             // Rows whose default is blank or only spaces are excluded before the value is parsed.
             query.Append(" select DefaultValue from LU_LookUps with (nolock) where LookUpID = 30212 and len(ltrim(rtrim(DefaultValue))) > 0 and RecordID = @recordID ");
 
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery,
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery,
                                             query.ToString());
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
 
