@@ -80,7 +80,7 @@ namespace LORLANIX.EditsRules
                 query.Append(" = @postalCode order by ValidateCode ");
             }
 
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery,
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery,
                                             query.ToString());
             command.Parameters.Include(new cParameter("@searchDate", DbType.DateTime, 0, searchDate));
             command.Parameters.Include(new cParameter("@postalCode", DbType.String, 50, postalCode));
