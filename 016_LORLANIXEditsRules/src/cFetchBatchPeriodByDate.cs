@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
 
         private static ICommand Command(string checkDate)
         {
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery,
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery,
                                             " select m.ValidateCode from LU_MaintBatchDateRangeBC bc inner join LU_Maintenance m on bc.RecordID = m.RecordID " +
                                             " where m.LookUpID = 'BatchPeriod' and bc.StartDate <= @checkDate and @checkDate <= bc.EndDate ");
             command.Parameters.Include(new cParameter("@checkDate", DbType.String, 50, checkDate));
