@@ -47,7 +47,7 @@ namespace LORLANIX.EditsRules
             // The ID is a long, so appending it gives only digits and a minus sign.
             query.Append(patientID);
 
-            cCommand command = new cCommand((eCommandType)eCommandType.TextAdHocQuery, query.ToString());
+            cCommand command = new cCommand(eCommandType.TextAdHocQuery, query.ToString());
 
             return command;
         }
