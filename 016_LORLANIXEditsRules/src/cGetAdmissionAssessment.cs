@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
             StringBuilder query = new StringBuilder();
 
             
-            return new cCommand((eCommandType) eCommandType.TextAdHocQuery, query.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, query.ToString());
         }
     }
 
