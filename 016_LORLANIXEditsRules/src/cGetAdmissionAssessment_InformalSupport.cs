@@ -52,7 +52,7 @@ namespace LORLANIX.EditsRules
             query.Append("select InformalSupport from VALREFEN_Demographic with (nolock) where RecordID = ");
             query.Append(linkID);
 
-            return new cCommand((eCommandType) eCommandType.TextAdHocQuery, query.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, query.ToString());
         }
     }
 }
