@@ -46,7 +46,7 @@ namespace LORLANIX.EditsRules
             // Only visits of app ID 400000 are considered.
             query.Append(" appid = '400000'  ");
 
-            return new cCommand((eCommandType) eCommandType.TextAdHocQuery, query.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, query.ToString());
         }
     }
 }
