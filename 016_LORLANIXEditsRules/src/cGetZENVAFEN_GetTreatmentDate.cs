@@ -43,7 +43,7 @@ namespace LORLANIX.EditsRules
             // back.
             query.Append($"RadiationOncologistRefDate = isnull((select top 1 RadiationOncologistRefDate From dbo.CC_ReferralDate  where recordid = {recordID}), '') ");
 
-            return new cCommand((eCommandType) eCommandType.TextAdHocQuery, query.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, query.ToString());
         }
     }
 }
