@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
             // searchDate is not used; the HCP number is read regardless of date.
             query.AppendLine($"select [KeyValue] from [dbo].[PRVDR_Elements] where RecordID = {hcpNumber} and [KeyCode] = 'HCPNumber' ");
             
-            return new cCommand((eCommandType) eCommandType.TextAdHocQuery, query.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, query.ToString());
         }
     }
 }
