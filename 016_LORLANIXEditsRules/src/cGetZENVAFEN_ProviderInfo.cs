@@ -46,7 +46,7 @@ namespace LORLANIX.EditsRules
             query.AppendLine($"ProvdrFirstName = isnull((select [KeyValue] from[dbo].[PRVDR_Elements] where RecordID = {hcpNumber} and[KeyCode] = 'ProvdrFirstName'), ''), ");
             query.AppendLine($"ProvdrSurName = isnull((select [KeyValue] from[dbo].[PRVDR_Elements] where RecordID = {hcpNumber} and[KeyCode] = 'ProvdrSurName'), '') ");
 
-            return new cCommand((eCommandType) eCommandType.TextAdHocQuery, query.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, query.ToString());
         }
     }
 }
