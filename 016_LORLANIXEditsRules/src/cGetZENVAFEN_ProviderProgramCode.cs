@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
             // A missing program code becomes "0" and is converted to a record ID, which then
             // usually finds no row.
             query.AppendLine($"ValidateCode = (select a.ValidateCode from LU_LookUps a where a.RecordID = dbo.ConvertToNumber(isnull((select [KeyValue] from [dbo].[PRVDR_Elements] where RecordID = {hcpNumber} and [KeyCode] = 'HCPProgramCode'), '0'))) ");
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery, query.ToString());
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, query.ToString());
             command.Parameters.Include(new cParameter("@searchDate", DbType.String, 50, searchDate));
 
             return command;
