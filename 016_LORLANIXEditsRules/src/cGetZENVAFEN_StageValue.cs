@@ -52,7 +52,7 @@ namespace LORLANIX.EditsRules
             query.Append(" ValidateCode = @stage and ");
             query.Append(" stageVersion = @stageVersion ");
 
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery, query.ToString());
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, query.ToString());
             command.Parameters.Include(new cParameter("@chapterKey", DbType.String, 50, chapterKey));
             command.Parameters.Include(new cParameter("@stage", DbType.String, 50, stage));
             command.Parameters.Include(new cParameter("@stageVersion", DbType.String, 50, stageVersion));
