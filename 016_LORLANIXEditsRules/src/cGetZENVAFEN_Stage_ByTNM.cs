@@ -70,7 +70,7 @@ where tnm.StageVersion = @StageVersion and tnm.ChapterKey = @ChapterKey
         /// <returns></returns>
         private static ICommand Command(string stageVersion, string chapterKey, string searchDate, string t, string n, string m, string mode)
         {
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery, query);
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, query);
             command.Parameters.Include(new cParameter("@StageVersion", DbType.String, 50, stageVersion));
             command.Parameters.Include(new cParameter("@ChapterKey", DbType.String, 50, chapterKey));
             command.Parameters.Include(new cParameter("@SearchDate", DbType.String, 50, searchDate));
