@@ -76,7 +76,7 @@ namespace LORLANIX.EditsRules
             // validfrom and validto.
             query.Append(" @searchDate between validfrom and validto ");
 
-            cCommand command = new cCommand((eCommandType) eCommandType.ParameterizedQuery, query.ToString());
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, query.ToString());
             command.Parameters.Include(new cParameter("@topography", DbType.String, 50, topography));
             // Only the first four characters of morphology are matched, for example "8500/3"
             // matches as "8500".
