@@ -35,6 +35,6 @@ internal static class cGetHospitalLinkByVolume
     stringBuilder.AppendLine("    left join [dbo].[REGN_LookUp] r with (nolock) on v.RegionID = r.RecordID ");
     // VolumeID is a long, so the value placed into the SQL text can only be digits.
     stringBuilder.AppendLine($"where v.RecordID = {VolumeID} ");
-    return (ICommand) new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
+    return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
   }
 }
