@@ -274,7 +274,7 @@ namespace LORLANIX.WinRecs
             // Refreshes current flags among the records still under the old parent. The value
             // comes from the module field as it is when the command is built.
             cCommand cCommand = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagMHRS", "");
-            ((ICommand)cCommand).Parameters.Include((IParameter)new cParameter("@linkID", System.Data.DbType.Int64, 0, (object)this.Module.Fields["FK300006"].FieldElements[0][eFieldValueKey.System]));
+            cCommand.Parameters.Include(new cParameter("@linkID", System.Data.DbType.Int64, 0, this.Module.Fields["FK300006"].FieldElements[0][eFieldValueKey.System]));
             return cCommand;
         }
 
@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
         {
             // Refreshes current flags under the new parent, which now includes the moved records.
             cCommand cCommand = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagMHRS", "");
-            ((ICommand)cCommand).Parameters.Include((IParameter)new cParameter("@linkID", System.Data.DbType.Int64, 0, (object)this.LinkID));
+            cCommand.Parameters.Include(new cParameter("@linkID", System.Data.DbType.Int64, 0, this.LinkID));
             return cCommand;
         }
 
