@@ -101,7 +101,7 @@ namespace LORLANIX.WinRecs
             if(field.SortOrder <= 0)
                 return null;
 
-            DataRow dataRow = (DataRow)this.gridControl.DataRows.AddNew();
+            DataRow dataRow = this.gridControl.DataRows.AddNew();
             SetDataRowColour(dataRow);
 
             dataRow.Cells[0].CanBeCurrent = true;
