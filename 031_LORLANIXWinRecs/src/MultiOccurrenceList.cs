@@ -292,7 +292,7 @@ namespace LORLANIX.WinRecs
 			if (field.FieldDetail.GroupID != this.GroupID) return;
 		
 			// AddNew leaves the row in edit mode until EndEdit below commits it.
-			Xceed.Grid.DataRow dataRow = (Xceed.Grid.DataRow)gridControl.DataRows.AddNew();
+			Xceed.Grid.DataRow dataRow = gridControl.DataRows.AddNew();
 		
 			dataRow.Cells[COL_GROUP].Value = GetGroupHeader(field.FieldDetail.GroupID);		
 			// Icon and label cells cannot take the focus. Only value and description can.
