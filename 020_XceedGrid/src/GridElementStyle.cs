@@ -1173,8 +1173,6 @@ namespace Xceed.Grid
       // remove explicitly set styles
       grid.ResetStyle();
 
-      // Font, ForeColor and BackColor are set through the Control cast so that the Control-level
-      // properties are the ones assigned.
       if( this.IsFontDefined )
       {
         grid.Font = this.Font;
