@@ -597,7 +597,7 @@ public class FC_NACRS_CIHI_Facility : UserControl, IFileCreateSettingsPanel
 
     /// <summary>
     /// Runs every field check instead of stopping at the first failure, so each failing field
-    /// raises its own message. The flag only records that at least one check failed, and the
+    /// raises its own message. anyCheckFailed only records that at least one check failed, and the
     /// summary popup appears only when showMessage is true.
     /// </summary>
     private bool Validation(bool showMessage)

@@ -346,8 +346,8 @@ namespace LORLANIX.WinRecs
 
 		/// <summary>
 		/// Column 0 holds the key, and columns 1–2 and 3–4 are two text pairs. Columns 3 and 4 are
-		/// used unless either is blank, in which case both come from columns 1 and 2, so header and
-		/// address always come from the same pair.
+		/// used unless either is blank, in which case both come from columns 1 and 2, so code and
+		/// description always come from the same pair.
 		/// </summary>
 		private void FillInstitution()
 		{

@@ -158,7 +158,7 @@ internal class cMenuActionNACRS:IDisposable
         LookUpMISCodesRow lookUpMISCodesRow=CachedLookUps.GetInstance().LookUpMISCodesTable.FindByRecordId(misCodeId);
         if(lookUpMISCodesRow!=null)
         {
-          // Flag is overwritten only when a row is found for the id.
+          // The value is overwritten only when a row is found for the id.
           clinicLiteValue=lookUpMISCodesRow.ClinicLite;
         }
         if(clinicLiteValue==(int)eMISCodeClinicLite.Yes||clinicLiteValue==(int)eMISCodeClinicLite.Default)

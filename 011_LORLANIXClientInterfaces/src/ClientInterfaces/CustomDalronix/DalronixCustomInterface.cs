@@ -312,7 +312,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
         {
             foreach (var recordGroup in groupedRecords)
             {
-                var partOccurrence = 0;
+                var visitOccurrence = 0;
                 foreach (var cjrrRecord in recordGroup)
                 {
                     foreach (var component in cjrrRecord.Components)
@@ -323,7 +323,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
                             // in the visit, so it never restarts. Two records with 3 and 2 parts
                             // give parts 1 to 5, and these become the occurrence indexes written
                             // into the abstract.
-                            part.Occurrence = ++partOccurrence;
+                            part.Occurrence = ++visitOccurrence;
                         }
                     }
                 }
