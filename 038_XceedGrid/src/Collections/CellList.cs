@@ -565,14 +565,14 @@ namespace Xceed.Grid.Collections
       if( oldIndex == newIndex )
         return;
 
-      bool strongRef;
+      bool isWeakRef;
 
-      Cell cell = this.GetRawItem( oldIndex, out strongRef ) as Cell;
+      Cell cell = this.GetRawItem( oldIndex, out isWeakRef ) as Cell;
 
       this.ArrayRemoveAt( oldIndex );
 
-      // preserve strong ref if necessary
-      if( ( cell != null ) && strongRef )
+      // a weak slot stays weak
+      if( ( cell != null ) && isWeakRef )
         this.ArrayInsert( newIndex, new WeakReference( cell ) );
       else
         this.ArrayInsert( newIndex, cell );
