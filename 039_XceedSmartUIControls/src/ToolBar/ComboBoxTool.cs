@@ -920,11 +920,11 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 			if( this.SelectedItem != null )
 			{
-				Color backgroundColor = e.SmartPaint.ForeColor;
+				Color originalColor = e.SmartPaint.ForeColor;
 				e.SmartPaint.ForeColor = foreground;
 				e.SmartPaint.StringFormat.FormatFlags = StringFormatFlags.NoWrap;
 				e.SmartPaint.DrawString( this.SelectedItem.Text, textBounds, ContentAlignment.MiddleLeft );
-				e.SmartPaint.ForeColor = backgroundColor;
+				e.SmartPaint.ForeColor = originalColor;
 			}
 
 			m_comboBoxBounds = comboBoxBounds;
