@@ -877,7 +877,6 @@ namespace Xceed.DockingWindows
     [SecurityPermission( SecurityAction.InheritanceDemand, UnmanagedCode = true )]
     protected override void WndProc( ref Message m )
     {
-      // #define WM_NCPAINT                      0x0085
       if( ( m.Msg == Constants.WM_NCPAINT ) && this.HasBorder )
       {
         IntPtr dc = User32.GetWindowDC( m.HWnd );
