@@ -250,17 +250,17 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
 
             foreach (DataRow dr in dsInstitution.Tables[0].Rows)
             {
-                string displahValue = dr[3].ToString().Trim();
+                string displayValue = dr[3].ToString().Trim();
                 string displayDescription = dr[4].ToString().Trim();
 
                 // if the long display value or the long description is blank, the short version is used
-                if (displahValue.Length == 0 || displayDescription.Length == 0)
+                if (displayValue.Length == 0 || displayDescription.Length == 0)
                 {
-                    displahValue = dr[1].ToString().Trim();
+                    displayValue = dr[1].ToString().Trim();
                     displayDescription = dr[2].ToString().Trim();
                 }
 
-                cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), displahValue, displayDescription));
+                cboInstNum.Items.Add(new WRComboBoxItem(cCommonMethods.ParseInteger(dr[0].ToString()), displayValue, displayDescription));
             }
         }
     }
