@@ -247,8 +247,8 @@ namespace LORLANIX.EditsRules
 
     public override void ReasonAdmit_CC2f_001561(IMessages messages, IModule module)
     {
-      // Compares raw module ids rather than using IsAdmission/IsShortStay as the other rules do.
-      if ((int)module.ModuleElement.ModuleID != 300000 && (int)module.ModuleElement.ModuleID != 300001)
+      eModuleID moduleID = module.ModuleElement.ModuleID;
+      if (!MHRS_BaseModuleMethods.IsAdmission(moduleID) && !MHRS_BaseModuleMethods.IsShortStay(moduleID))
         return;
       IFieldElement fieldElement1 = module.GetFieldElement("FK302260");
       IFieldElement fieldElement2 = module.GetFieldElement("FK300407");
