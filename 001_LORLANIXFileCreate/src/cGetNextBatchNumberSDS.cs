@@ -22,7 +22,7 @@ namespace LORLANIX.FileCreate
             // A missing or non-numeric BatchClosed_ element parses to 0 and counts as not closed;
             // the period is padded to match, e.g. year 2019 and period 3 read
             // "BatchClosed_2019_03".
-            int ret = cCommonMethods.ParseInteger(cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(institution), elementName));
+            int batchClosed = cCommonMethods.ParseInteger(cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(institution), elementName));
             
             int iBatchNumber = 0;
             System.Data.DataSet ds = cDataAccess.GetInstance().RetrieveStatement(Command(institution, batchDateFrom, batchDateTo));
@@ -36,7 +36,7 @@ namespace LORLANIX.FileCreate
             
             // A closed period with no abstracts still reports batch 1; otherwise the stored
             // maximum is returned unchanged, not incremented.
-            if (iBatchNumber == 0 && ret > 0)
+            if (iBatchNumber == 0 && batchClosed > 0)
             {
                 return 1;//This facility has been closed, so force to one
             }
