@@ -31,8 +31,8 @@ namespace LORLANIX.ClientInterfaces
             var sql = "select IsUserSave from VH_Record where RecordID = @RecordID";
             var cmd = new cCommand(eCommandType.ParameterizedQuery, sql);
             cmd.Parameters.Include(new cParameter("@RecordID", DbType.Int64, 0, recordID));
-            var isUserSave = cDataAccess.GetInstance().ExecuteScalar(cmd);
-            var strValue = (isUserSave == null || isUserSave == System.DBNull.Value) ? null : isUserSave.ToString();
+            var scalar = cDataAccess.GetInstance().ExecuteScalar(cmd);
+            var strValue = (scalar == null || scalar == System.DBNull.Value) ? null : scalar.ToString();
             // Values that don't parse to eUserSavedStatus also fall back to Unknown, so only an exact
             // User status returns true.
             var status = cCommonMethods.ParseEnum<eUserSavedStatus>(strValue, eUserSavedStatus.Unknown);
