@@ -64,7 +64,7 @@ namespace LORLANIX.ModuleManagement
 
             // Referral data is synced only when the saving module is 700015. Other modules leave
             // cihiReferralID on sibling records unchanged.
-            if (module.ModuleElement.ModuleID == LORLANIX.ClassInterfaces.eModuleID.CurrentIRRS_0R)
+            if (module.ModuleElement.ModuleID == ClassInterfaces.eModuleID.CurrentIRRS_0R)
             {
                 // IRRS_VisitR - Registration
 
