@@ -588,9 +588,8 @@ namespace LORLANIX.DynamicLoad {
             return true;
         }
         private static bool DoIsNumber(string value) {
-            long longNum = 0;
             if (
-                 long.TryParse(value, out longNum)
+                 long.TryParse(value, out _)
             ) {
                 return true;
             } else {
