@@ -437,7 +437,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append("[CareType],");									// Int
 			sqlStatement.Append("[IsReSet],");									// tinyint, 0 is First Time, 1 is ReSets
 			sqlStatement.Append("[InstSystem],");								// Int, Institution System
-			sqlStatement.Append("[InstNumber],");								// Int, Institution Number
+			sqlStatement.Append("[InstNumber],");								// Varchar, Institution Number
 			sqlStatement.Append("[BatchYear],");								// Int, Batch Year
 			sqlStatement.Append("[BatchPeriod],");								// Varchar, Batch Period
 			sqlStatement.Append("[DateFrom],");									// Varchar, Date Range From
@@ -457,7 +457,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(",'',0,");
 			sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			sqlStatement.Append(",");
-			// The institution code goes into InstSystem and the institution number goes into
+			// The institution system goes into InstSystem and the institution code goes into
 			// InstNumber.
 			sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
 			sqlStatement.Append(",");

@@ -488,7 +488,7 @@ namespace LORLANIX.FileCreate
 			query.Append(",'',0,");
 			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(",");
-			// The province goes into the InstSystem column and the institution number into
+			// The institution system goes into the InstSystem column and the institution number into
 			// InstNumber, following the column list order.
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.InstitutionDisplay]));
 			query.Append(",");

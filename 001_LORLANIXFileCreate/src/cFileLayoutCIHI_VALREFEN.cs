@@ -483,8 +483,8 @@ namespace LORLANIX.FileCreate
             builder.Append("\tAUD_FileCreate ");
             builder.Append("([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber])");
             builder.Append(" values(");
-            // A new GUID is used for each audit row. The province setting goes into the InstSystem
-            // column.
+            // A new GUID is used for each audit row. The institution goes into the InstSystem column
+            // and the province setting into InstNumber.
             builder.Append("'" + Guid.NewGuid() + "'");
             builder.Append("," + 100000);
             builder.Append("," + 192);

@@ -243,7 +243,7 @@ namespace LORLANIX.FileCreate
             sql.Append(30000 + ",");
             sql.Append(156 + ",'',0,");
             sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]) + ",");
-            // The target province is written to the InstSystem column.
+            // The target province is written to the InstNumber column.
             sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]) + ",");
             sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + ",");
             sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]) + ",");

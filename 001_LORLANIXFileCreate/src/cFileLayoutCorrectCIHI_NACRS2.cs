@@ -450,7 +450,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(",'',0,");
             sqlBuilder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sqlBuilder.Append(",");
-            sqlBuilder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileName]));
+            sqlBuilder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
             sqlBuilder.Append(",");
             sqlBuilder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sqlBuilder.Append(",");

@@ -163,7 +163,7 @@ namespace LORLANIX.FileCreate
       // If not include...  
       if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) == true)
       {
-        // With BatchIncludeAll set, no abstract is loaded or written for this record.
+        // With BatchVerifyOnly set, no abstract is loaded or written for this record.
         return;
       }
 

@@ -393,7 +393,7 @@ namespace LORLANIX.FileCreate
             commandText.Append(",");
             commandText.Append(135);
             // CareType is written as an empty string and IsReSet as 0 whatever the settings hold.
-            // The province value goes into the InstSystem column.
+            // The province value goes into the InstNumber column.
             commandText.Append(",'',0,");
             commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             commandText.Append(",");

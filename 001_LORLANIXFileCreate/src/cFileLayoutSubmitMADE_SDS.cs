@@ -278,7 +278,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 	private ICommand CommandFileCreateAudit()
 	{
 		StringBuilder stringBuilder = new StringBuilder();
-		// Writes one audit row per run with a new GUID. The province code goes into InstSystem,
+		// Writes one audit row per run with a new GUID. The province code goes into InstNumber,
 		// and FileName is left empty.
 		stringBuilder.Append("insert into\tAUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber]) values('");
 		stringBuilder.Append(Guid.NewGuid());
