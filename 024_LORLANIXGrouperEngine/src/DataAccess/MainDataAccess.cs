@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -69,12 +70,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
         protected virtual void RePopulateDataset(string SQLSelect,
             SqlDataAdapter da, DataSet ds,
-            string DataTableName) {
+            string DataTableName, params SqlParameter[] parameters) {
 
             if (ds.Tables[DataTableName] != null) ds.Tables[DataTableName].Clear();
 
             SqlCommand cmdSelect = new SqlCommand(SQLSelect, dcMain.MainConnection());
             cmdSelect.CommandTimeout = 30;
+            // A null value goes as empty text, as it did when the value was written into the query text.
+            foreach (SqlParameter parameter in parameters) cmdSelect.Parameters.Add(parameter).Value = parameter.Value ?? "";
             da.SelectCommand = cmdSelect;
             da.Fill(ds, DataTableName);
         }
@@ -83,12 +86,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             SqlDataAdapter da,
             DataSet ds,
             string dataTableName,
-            SqlCommandBuilder cb) {
+            SqlCommandBuilder cb, params SqlParameter[] parameters) {
 
             if (ds.Tables[dataTableName] != null) ds.Tables[dataTableName].Clear();
 
             SqlCommand cmdSelect = new SqlCommand(SQLSelect, dcMain.MainConnection());
             cmdSelect.CommandTimeout = 30;
+            // A null value goes as empty text, as it did when the value was written into the query text.
+            foreach (SqlParameter parameter in parameters) cmdSelect.Parameters.Add(parameter).Value = parameter.Value ?? "";
             da.SelectCommand = cmdSelect;
 
             cb = new SqlCommandBuilder(da);
@@ -146,12 +151,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_EXCEPTION_BRANCH_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and MCC_CODE = '" + MCCCode +
-                             "' and CLASSIFICATION_CODE = '");
-            sqlSearch.Append(ClassCode + "' and DIAG_CODE = '" + DiagCode + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and MCC_CODE = @MCCCode" +
+                             " and CLASSIFICATION_CODE = @ClassCode");
+            sqlSearch.Append(" and DIAG_CODE = @DiagCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchExceptionBranchAssign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchExceptionBranchAssign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@MCCCode", MCCCode), new SqlParameter("@ClassCode", ClassCode),
+                new SqlParameter("@DiagCode", DiagCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -161,12 +168,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_MCC_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and isnull(Gender_CODE, '') = '" + Gender +
-                             "' and CLASSIFICATION_CODE = '");
-            sqlSearch.Append(ClassCode + "' and DIAG_CODE = '" + DiagCode + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and isnull(Gender_CODE, '') = @Gender" +
+                             " and CLASSIFICATION_CODE = @ClassCode");
+            sqlSearch.Append(" and DIAG_CODE = @DiagCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchMCCAssign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchMCCAssign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@Gender", Gender), new SqlParameter("@ClassCode", ClassCode),
+                new SqlParameter("@DiagCode", DiagCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -176,10 +185,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_WEIGHT_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and " + Weight + " between Weight_min and Weight_Max");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and @Weight between Weight_min and Weight_Max");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGWeightAssign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGWeightAssign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@Weight", Weight));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -189,12 +199,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_NEWBORN_BRANCH_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and MCC_CODE = '" + MCCCode +
-                             "' and MCC_SUBPARTITION_CODE = '");
-            sqlSearch.Append(MCCSubpartition + "' and CMG_WEIGHT_CATEGORY_CODE = '" + CMGWeightCat + "' and EXCEPTION_BRANCH_CODE = '" + ExceptionBranch + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and MCC_CODE = @MCCCode" +
+                             " and MCC_SUBPARTITION_CODE = @MCCSubpartition");
+            sqlSearch.Append(" and CMG_WEIGHT_CATEGORY_CODE = @CMGWeightCat and EXCEPTION_BRANCH_CODE = @ExceptionBranch");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchNewbornBranchAssign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchNewbornBranchAssign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@MCCCode", MCCCode),
+                new SqlParameter("@MCCSubpartition", MCCSubpartition), new SqlParameter("@CMGWeightCat", CMGWeightCat),
+                new SqlParameter("@ExceptionBranch", ExceptionBranch));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -204,10 +217,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_MCC_LOGIC ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and MCC_CODE = '" + MCCCode + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and MCC_CODE = @MCCCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchMCCLogic");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchMCCLogic",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@MCCCode", MCCCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -218,14 +232,19 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_LOGIC ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and MCC_CODE = '" + MCCCode + "' and MCC_SUBPARTITION_CODE = '" + MCCSubPartition +
-                             "' and MCC_PARTITION_CODE = '");
-            sqlSearch.Append(MCCPartition + "' and BRANCH_CODE = '" + BranchCode + "' and CMG_SPLIT1_CODE = '" + CMGSplit1 + "' and CMG_SPLIT2_CODE = '");
-            sqlSearch.Append(CMGSplit2 + "' and CMG_SPLIT3_CODE = '" + CMGSplit3 + "' and CMG_SPLIT4_CODE = '" + CMGSplit4 + "' and CMG_SPLIT5_CODE = '");
-            sqlSearch.Append(CMGSplit5 + "' and CMG_SPLIT6_CODE = '" + CMGSplit6 + "' and CMG_SPLIT7_CODE = '" + CMGSplit7 + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and MCC_CODE = @MCCCode and MCC_SUBPARTITION_CODE = @MCCSubPartition" +
+                             " and MCC_PARTITION_CODE = @MCCPartition");
+            sqlSearch.Append(" and BRANCH_CODE = @BranchCode and CMG_SPLIT1_CODE = @CMGSplit1 and CMG_SPLIT2_CODE = @CMGSplit2");
+            sqlSearch.Append(" and CMG_SPLIT3_CODE = @CMGSplit3 and CMG_SPLIT4_CODE = @CMGSplit4 and CMG_SPLIT5_CODE = @CMGSplit5");
+            sqlSearch.Append(" and CMG_SPLIT6_CODE = @CMGSplit6 and CMG_SPLIT7_CODE = @CMGSplit7");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGLogic");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGLogic",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@MCCCode", MCCCode),
+                new SqlParameter("@MCCSubPartition", MCCSubPartition), new SqlParameter("@MCCPartition", MCCPartition),
+                new SqlParameter("@BranchCode", BranchCode), new SqlParameter("@CMGSplit1", CMGSplit1), new SqlParameter("@CMGSplit2", CMGSplit2),
+                new SqlParameter("@CMGSplit3", CMGSplit3), new SqlParameter("@CMGSplit4", CMGSplit4), new SqlParameter("@CMGSplit5", CMGSplit5),
+                new SqlParameter("@CMGSplit6", CMGSplit6), new SqlParameter("@CMGSplit7", CMGSplit7));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -235,11 +254,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_SPLIT_GESTATION ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CMG_SPLIT_CODE = '" + CMGSplit +
-                             "' and GESTATIONAL_AGE = '" + Gestation + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CMG_SPLIT_CODE = @CMGSplit" +
+                             " and GESTATIONAL_AGE = @Gestation");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitGestation");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitGestation",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMGSplit", CMGSplit), new SqlParameter("@Gestation", Gestation));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -249,12 +269,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_SPLIT_DIAG ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CLASSIFICATION_CODE = '" + ClassCode +
-                             "' and CMG_SPLIT_CODE = '");
-            sqlSearch.Append(CMGSplit + "' and DIAG_CODE = '" + DiagnosisCode + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CLASSIFICATION_CODE = @ClassCode" +
+                             " and CMG_SPLIT_CODE = @CMGSplit");
+            sqlSearch.Append(" and DIAG_CODE = @DiagnosisCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitDiag");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitDiag",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassCode", ClassCode), new SqlParameter("@CMGSplit", CMGSplit),
+                new SqlParameter("@DiagnosisCode", DiagnosisCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -265,17 +287,20 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_SPLIT_INTERV ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CLASSIFICATION_CODE = '" + ClassCode +
-                             "' and CMG_SPLIT_CODE = '");
-            sqlSearch.Append(CMGSplit + "' and INTERV_CODE = '" + InterventionCode + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CLASSIFICATION_CODE = @ClassCode" +
+                             " and CMG_SPLIT_CODE = @CMGSplit");
+            sqlSearch.Append(" and INTERV_CODE = @InterventionCode");
             if (int.Parse(GrouperYear) >= 2012) {
-                sqlSearch.Append(" and status_attribute_code = '" + status_att + "'");
-                sqlSearch.Append(" and location_attribute_code = '" + location_att + "'");
-                sqlSearch.Append(" and extent_attribute_code = '" + extend_att + "'");
+                sqlSearch.Append(" and status_attribute_code = @status_att");
+                sqlSearch.Append(" and location_attribute_code = @location_att");
+                sqlSearch.Append(" and extent_attribute_code = @extend_att");
             }
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitInterv");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitInterv",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassCode", ClassCode), new SqlParameter("@CMGSplit", CMGSplit),
+                new SqlParameter("@InterventionCode", InterventionCode), new SqlParameter("@status_att", status_att),
+                new SqlParameter("@location_att", location_att), new SqlParameter("@extend_att", extend_att));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -285,11 +310,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_SPLIT_ANAESTHETIC ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CMG_SPLIT_CODE = '");
-            sqlSearch.Append(CMGSplit + "' and ANAESTHETIC_TECHNIQUE_CODE = '" + AnaestheticTech + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CMG_SPLIT_CODE = @CMGSplit");
+            sqlSearch.Append(" and ANAESTHETIC_TECHNIQUE_CODE = @AnaestheticTech");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitAnaeTech");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitAnaeTech",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMGSplit", CMGSplit),
+                new SqlParameter("@AnaestheticTech", AnaestheticTech));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -299,11 +326,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_SPLIT_ENTRY ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CMG_SPLIT_CODE = '");
-            sqlSearch.Append(CMGSplit + "' and ENTRY_CODE = '" + EntryCode + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CMG_SPLIT_CODE = @CMGSplit");
+            sqlSearch.Append(" and ENTRY_CODE = @EntryCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitEntry");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitEntry",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMGSplit", CMGSplit), new SqlParameter("@EntryCode", EntryCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -313,14 +341,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a Sql builder
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_MCC_INTERV_PARTITION ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CLASSIFICATION_CODE = '" + ClassCode +
-                             "' and isnull(EXTENT_ATTRIBUTE_CODE, '') = '");
-            sqlSearch.Append(IntervExt + "' and INTERV_CODE = '" + InterventionCode + "' and isnull(STATUS_ATTRIBUTE_CODE, '') = '" +
-                             IntervStatus + "' and isnull(LOCATION_ATTRIBUTE_CODE, '') = '" + IntervLoc + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CLASSIFICATION_CODE = @ClassCode" +
+                             " and isnull(EXTENT_ATTRIBUTE_CODE, '') = @IntervExt");
+            sqlSearch.Append(" and INTERV_CODE = @InterventionCode and isnull(STATUS_ATTRIBUTE_CODE, '') = @IntervStatus" +
+                             " and isnull(LOCATION_ATTRIBUTE_CODE, '') = @IntervLoc");
 
             //Create a dataset
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchMCCIntervPart");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchMCCIntervPart",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassCode", ClassCode), new SqlParameter("@IntervExt", IntervExt),
+                new SqlParameter("@InterventionCode", InterventionCode), new SqlParameter("@IntervStatus", IntervStatus),
+                new SqlParameter("@IntervLoc", IntervLoc));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -330,15 +361,18 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a Sql builder
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_MCC_INTERV ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CLASSIFICATION_CODE = '" +
-                             ClassCode + "' and isnull(EXTENT_ATTRIBUTE_CODE, '') = '");
-            sqlSearch.Append(IntervExt + "' and INTERV_CODE = '" + InterventionCode +
-                             "' and isnull(STATUS_ATTRIBUTE_CODE, '') = '" +
-                             IntervStatus + "' and isnull(LOCATION_ATTRIBUTE_CODE, '') = '");
-            sqlSearch.Append(IntervLoc + "' and MCC_CODE = '" + mccCode + "' and MCC_SUBPARTITION_CODE = '" + mccSubPart + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CLASSIFICATION_CODE = @ClassCode" +
+                             " and isnull(EXTENT_ATTRIBUTE_CODE, '') = @IntervExt");
+            sqlSearch.Append(" and INTERV_CODE = @InterventionCode" +
+                             " and isnull(STATUS_ATTRIBUTE_CODE, '') = @IntervStatus" +
+                             " and isnull(LOCATION_ATTRIBUTE_CODE, '') = @IntervLoc");
+            sqlSearch.Append(" and MCC_CODE = @mccCode and MCC_SUBPARTITION_CODE = @mccSubPart");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchMCCInterv");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchMCCInterv",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassCode", ClassCode), new SqlParameter("@IntervExt", IntervExt),
+                new SqlParameter("@InterventionCode", InterventionCode), new SqlParameter("@IntervStatus", IntervStatus),
+                new SqlParameter("@IntervLoc", IntervLoc), new SqlParameter("@mccCode", mccCode), new SqlParameter("@mccSubPart", mccSubPart));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -348,10 +382,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_SPLIT ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CMG_SPLIT_CODE = '" + CMGSplit + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CMG_SPLIT_CODE = @CMGSplit");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitType");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMGSplitType",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMGSplit", CMGSplit));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -361,11 +396,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_BRANCH_LOGIC ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and BRANCH_CODE = '" + BranchCode + "' ");
-            sqlSearch.Append(" and MCC_CODE = '" + mccCode + "' and MCC_PARTITION_CODE = '" + mccPart + "' and MCC_SUBPARTITION_CODE = '" + mccSubPart + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and BRANCH_CODE = @BranchCode ");
+            sqlSearch.Append(" and MCC_CODE = @mccCode and MCC_PARTITION_CODE = @mccPart and MCC_SUBPARTITION_CODE = @mccSubPart");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchBranchLogic");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchBranchLogic",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@BranchCode", BranchCode), new SqlParameter("@mccCode", mccCode),
+                new SqlParameter("@mccPart", mccPart), new SqlParameter("@mccSubPart", mccSubPart));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -376,11 +413,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_INTERV_OOH_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and CMG_CODE = '" + CMGCode +
-                             "' and INTERV_CODE = '" + InterventinCode + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and CMG_CODE = @CMGCode" +
+                             " and INTERV_CODE = @InterventinCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "InterventionOOH");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "InterventionOOH",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMGCode", CMGCode),
+                new SqlParameter("@InterventinCode", InterventinCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -391,16 +430,19 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_FLAGGED_INTERV_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and CLASSIFICATION_CODE = '" + ClassificationCode + "' ");
-            sqlSearch.Append(" and INTERV_CODE = '" + IntervCode + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and CLASSIFICATION_CODE = @ClassificationCode ");
+            sqlSearch.Append(" and INTERV_CODE = @IntervCode ");
 
-            sqlSearch.Append(" and isnull(STATUS_ATTRIBUTE_CODE, '') = '" + IntervStatus + "' ");
-            sqlSearch.Append(" and isnull(LOCATION_ATTRIBUTE_CODE, '') = '" + IntervLoc + "' ");
-            sqlSearch.Append(" and isnull(EXTENT_ATTRIBUTE_CODE, '') = '" + IntervExt + "' ");
+            sqlSearch.Append(" and isnull(STATUS_ATTRIBUTE_CODE, '') = @IntervStatus ");
+            sqlSearch.Append(" and isnull(LOCATION_ATTRIBUTE_CODE, '') = @IntervLoc ");
+            sqlSearch.Append(" and isnull(EXTENT_ATTRIBUTE_CODE, '') = @IntervExt ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedIntervAssign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedIntervAssign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassificationCode", ClassificationCode),
+                new SqlParameter("@IntervCode", IntervCode), new SqlParameter("@IntervStatus", IntervStatus),
+                new SqlParameter("@IntervLoc", IntervLoc), new SqlParameter("@IntervExt", IntervExt));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -410,12 +452,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_FLAGGED_INTERV_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and CLASSIFICATION_CODE = '" + ClassificationCode + "' ");
-            sqlSearch.Append(" and INTERV_CODE = '" + IntervCode + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and CLASSIFICATION_CODE = @ClassificationCode ");
+            sqlSearch.Append(" and INTERV_CODE = @IntervCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedIntervAssign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedIntervAssign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassificationCode", ClassificationCode),
+                new SqlParameter("@IntervCode", IntervCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -425,12 +469,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("select * from tGrouper_CMG_FLAGGED_INTERV_EXCLUSION ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + CMGCode + "' ");
-            sqlSearch.Append(" and FLAGGED_INTERV_CATEGORY_CODE = '" + FlaggedIntervCategoryCode + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and CMG_CODE = @CMGCode ");
+            sqlSearch.Append(" and FLAGGED_INTERV_CATEGORY_CODE = @FlaggedIntervCategoryCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedIntervExclusion");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedIntervExclusion",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMGCode", CMGCode),
+                new SqlParameter("@FlaggedIntervCategoryCode", FlaggedIntervCategoryCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -440,13 +486,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("select * from tGrouper_CMG_FLAGGED_INTERV_STATUS_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
             sqlSearch.Append(" and flagged_interv_group_1 = '" + group1.ToString() + "' ");
             sqlSearch.Append(" and flagged_interv_group_2 = '" + group2.ToString() + "' ");
             sqlSearch.Append(" and flagged_interv_group_3 = '" + group3.ToString() + "' ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedInterventionStatus");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedInterventionStatus",
+                new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -456,14 +503,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView CMG_Age_Category_Assign(string Methodology_Year, string MCC_Code, string Age_Code, int Age_Units) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select CMG_AGE_CATEGORY_CODE from dbo.[tGrouper_CMG_CMG_AGE_CATEGORY_ASSIGN] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "'");
-            sqlSearch.Append(" and MCC_CODE = '" + MCC_Code + "'");
-            sqlSearch.Append(" and AGE_CODE = '" + Age_Code + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year");
+            sqlSearch.Append(" and MCC_CODE = @MCC_Code");
+            sqlSearch.Append(" and AGE_CODE = @Age_Code");
             sqlSearch.Append(" and AGE_UNITS = '" + Age_Units.ToString() + "'");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_AGE_CATEGORY_ASSIGN");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_AGE_CATEGORY_ASSIGN",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Code", MCC_Code),
+                new SqlParameter("@Age_Code", Age_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -474,11 +523,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
         public DataView Test_Data(string test_UID, string test_Fields) {
             var sqlSearch = new StringBuilder();
-            sqlSearch.Append(" Select " + test_Fields + " from dbo.CMGTest2008_test where UID = '" + test_UID + "'");
+            sqlSearch.Append(" Select " + test_Fields + " from dbo.CMGTest2008_test where UID = @test_UID");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMGTest2008");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMGTest2008", new SqlParameter("@test_UID", test_UID));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -499,12 +548,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_MCC_INTERV_PARTITION ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and CLASSIFICATION_CODE = '" + ClassificationCode + "' ");
-            sqlSearch.Append(" and INTERV_CODE = '" + IntervCode + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and CLASSIFICATION_CODE = @ClassificationCode ");
+            sqlSearch.Append(" and INTERV_CODE = @IntervCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedIntervEvent");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchFlaggedIntervEvent",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassificationCode", ClassificationCode),
+                new SqlParameter("@IntervCode", IntervCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -520,15 +571,19 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT PRIMARY_DPG_CODE, ANESTHETIC_FLAG  from tGrouper_CMG_DPG_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and CLASSIFICATION_CODE = '" + ClassificationCode + "' ");
-            sqlSearch.Append(" and INTERV_CODE = '" + PrincipalIntervCode + "' ");
-            sqlSearch.Append(" and STATUS_ATTRIBUTE_CODE = '" + PrincipalIntervStatus + "' ");
-            sqlSearch.Append(" and LOCATION_ATTRIBUTE_CODE = '" + PrincipalIntervLocation + "' ");
-            sqlSearch.Append(" and EXTENT_ATTRIBUTE_CODE = '" + PrincipalIntervExtent + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and CLASSIFICATION_CODE = @ClassificationCode ");
+            sqlSearch.Append(" and INTERV_CODE = @PrincipalIntervCode ");
+            sqlSearch.Append(" and STATUS_ATTRIBUTE_CODE = @PrincipalIntervStatus ");
+            sqlSearch.Append(" and LOCATION_ATTRIBUTE_CODE = @PrincipalIntervLocation ");
+            sqlSearch.Append(" and EXTENT_ATTRIBUTE_CODE = @PrincipalIntervExtent");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchDpgAssignTable");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchDpgAssignTable",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassificationCode", ClassificationCode),
+                new SqlParameter("@PrincipalIntervCode", PrincipalIntervCode), new SqlParameter("@PrincipalIntervStatus", PrincipalIntervStatus),
+                new SqlParameter("@PrincipalIntervLocation", PrincipalIntervLocation),
+                new SqlParameter("@PrincipalIntervExtent", PrincipalIntervExtent));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -538,12 +593,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT DPG_CODE from tGrouper_CMG_DPG_SPLIT_ANESTHETIC ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and PRIMARY_DPG_CODE = '" + PrimaryDpgCode + "' ");
-            sqlSearch.Append(" and ANESTHETIC_TECHNIQUE_CODE = '" + PrimaryAnestheticFlag + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and PRIMARY_DPG_CODE = @PrimaryDpgCode ");
+            sqlSearch.Append(" and ANESTHETIC_TECHNIQUE_CODE = @PrimaryAnestheticFlag ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchDpgSplitTable");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchDpgSplitTable",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@PrimaryDpgCode", PrimaryDpgCode),
+                new SqlParameter("@PrimaryAnestheticFlag", PrimaryAnestheticFlag));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -553,11 +610,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT DPG_RIW, DPG_RETURN_CODE,DPG_LONG_E_DESC,DPG_SHORT_E_DESC from tGrouper_CMG_DPG ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and DPG_CODE = '" + PrimaryDpgCode + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and DPG_CODE = @PrimaryDpgCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchDpgTable");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchDpgTable",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@PrimaryDpgCode", PrimaryDpgCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -567,10 +625,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT anesthetic_technique_rank from tGrouper_CMG_ANESTHETIC_TECHNIQUE");
-            sqlSearch.Append(" where anesthetic_technique_code = '" + AnsTechCode + "' ");
+            sqlSearch.Append(" where anesthetic_technique_code = @AnsTechCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchAnestheticTechTable");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchAnestheticTechTable", new SqlParameter("@AnsTechCode", AnsTechCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -580,13 +638,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT anesthetic_technique_code from tGrouper_CMG_DPG_ANESTHETIC_EXCLUSION ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and classification_code = '" + ClassificationCode + "' ");
-            sqlSearch.Append(" and interv_code = '" + IntervCode + "' ");
-            sqlSearch.Append(" and anesthetic_technique_code = '" + Low_Anesthetic_Technique_Code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and classification_code = @ClassificationCode ");
+            sqlSearch.Append(" and interv_code = @IntervCode ");
+            sqlSearch.Append(" and anesthetic_technique_code = @Low_Anesthetic_Technique_Code ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchAnestheticExclusionTable");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchAnestheticExclusionTable",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassificationCode", ClassificationCode),
+                new SqlParameter("@IntervCode", IntervCode), new SqlParameter("@Low_Anesthetic_Technique_Code", Low_Anesthetic_Technique_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -596,11 +656,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT primary_dpg_rank from tGrouper_CMG_PRIMARY_DPG ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and primary_dpg_code = '" + PrimaryCode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and primary_dpg_code = @PrimaryCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchPrimaryDPGTable");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchPrimaryDPGTable",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@PrimaryCode", PrimaryCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -610,12 +671,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT DPG_CODE from tGrouper_CMG_DPG_SPLIT_ANESTHETIC ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and PRIMARY_DPG_CODE = '" + LOW_DPG + "' ");
-            sqlSearch.Append(" and ANESTHETIC_TECHNIQUE_CODE = '" + LOW_ANST_CODE + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and PRIMARY_DPG_CODE = @LOW_DPG ");
+            sqlSearch.Append(" and ANESTHETIC_TECHNIQUE_CODE = @LOW_ANST_CODE ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchDpgSplit09Table");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchDpgSplit09Table",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@LOW_DPG", LOW_DPG),
+                new SqlParameter("@LOW_ANST_CODE", LOW_ANST_CODE));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -628,11 +691,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_HL_CMG_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and [cmg_code] = '" + CMG + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear ");
+            sqlSearch.Append(" and [cmg_code] = @CMG ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchHL_CMG_ASSIGNTable");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchHL_CMG_ASSIGNTable",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMG", CMG));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -642,10 +706,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from tGrouper_CMG_CMG_PROVIDER_SERV ");
-            sqlSearch.Append(" where [cmg_provider_serv_code] = '" + providerService + "' ");
+            sqlSearch.Append(" where [cmg_provider_serv_code] = @providerService ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMG_PROVIDER_SERVTable");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchCMG_PROVIDER_SERVTable",
+                new SqlParameter("@providerService", providerService));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -659,11 +724,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         #region "Tester"
         public DataView Validate_Data(string Methodology_Year, string Field_Value, string Field_Name, string Table_Name) {
             var sqlSearch = new StringBuilder();
-            sqlSearch.Append(" Select * from dbo." + Table_Name + " where " + Field_Name + " = '" + Field_Value + "' and Methodology_Year = " + Methodology_Year);
+            sqlSearch.Append(" Select * from dbo." + Table_Name + " where " + Field_Name + " = @Field_Value and Methodology_Year = @Methodology_Year");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMGTest41");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMGTest41",
+                new SqlParameter("@Field_Value", Field_Value), new SqlParameter("@Methodology_Year", Methodology_Year));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -675,12 +741,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView CMG_Get_ComorbidityAssignCode(string Methodology_Year, string CMG_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_CMG] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + CMG_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and CMG_CODE = @CMG_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@CMG_Code", CMG_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -688,13 +755,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView Comorbidity_Factor_Assign_Count(string Methodology_Year, string MCC_Code, string Diag_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select count(*) as [COUNT] from dbo.[tGrouper_CMG_COMORBIDITY_FACTOR_ASSIGN] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and MCC_CODE = '" + MCC_Code + "' ");
-            sqlSearch.Append(" and DIAG_CODE = '" + Diag_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and MCC_CODE = @MCC_Code ");
+            sqlSearch.Append(" and DIAG_CODE = @Diag_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_FACTOR_ASSIGN_COUNT");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_FACTOR_ASSIGN_COUNT",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Code", MCC_Code),
+                new SqlParameter("@Diag_Code", Diag_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -704,13 +773,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * ");
             sqlSearch.Append(" from dbo.[tGrouper_CMG_COMORBIDITY_FACTOR_ASSIGN] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and MCC_CODE = '" + MCC_Code + "' ");
-            sqlSearch.Append(" and DIAG_CODE = '" + Diag_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and MCC_CODE = @MCC_Code ");
+            sqlSearch.Append(" and DIAG_CODE = @Diag_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_FACTOR_ASSIGN");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_FACTOR_ASSIGN",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Code", MCC_Code),
+                new SqlParameter("@Diag_Code", Diag_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -719,14 +790,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * ");
             sqlSearch.Append(" from dbo.[tGrouper_CMG_COMORBIDITY_INTERACTION] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and comorbidity_interaction1_code = '" + diag1 + "' ");
-            sqlSearch.Append(" and comorbidity_interaction2_code = '" + diag2 + "' ");
-            sqlSearch.Append(" and MCC_CODE = '" + MCC_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and comorbidity_interaction1_code = @diag1 ");
+            sqlSearch.Append(" and comorbidity_interaction2_code = @diag2 ");
+            sqlSearch.Append(" and MCC_CODE = @MCC_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_INTERACTION");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_INTERACTION",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@diag1", diag1), new SqlParameter("@diag2", diag2),
+                new SqlParameter("@MCC_Code", MCC_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -735,13 +808,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * ");
             sqlSearch.Append(" from dbo.[tGrouper_CMG_COMORBIDITY_CNT_FACTOR_ASSIGN] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and MCC_CODE = '" + MCC_Code + "' ");
-            sqlSearch.Append(" and comorbidity_cnt_code = '" + como_cnt + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and MCC_CODE = @MCC_Code ");
+            sqlSearch.Append(" and comorbidity_cnt_code = @como_cnt ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_CNT");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_CNT",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Code", MCC_Code),
+                new SqlParameter("@como_cnt", como_cnt));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -749,13 +824,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView Comorbidity_FI_Exclusion_Count(string Methodology_Year, string Diag_Code, string Flagged_Interv_Category_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_COMORBIDITY_FI_EXCLUSION] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and DIAG_CODE = '" + Diag_Code + "' ");
-            sqlSearch.Append(" and FLAGGED_INTERV_CATEGORY_CODE = '" + Flagged_Interv_Category_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and DIAG_CODE = @Diag_Code ");
+            sqlSearch.Append(" and FLAGGED_INTERV_CATEGORY_CODE = @Flagged_Interv_Category_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_COMORBIDITY_FI_EXCLUSION_COUNT");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_COMORBIDITY_FI_EXCLUSION_COUNT",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@Diag_Code", Diag_Code),
+                new SqlParameter("@Flagged_Interv_Category_Code", Flagged_Interv_Category_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -763,14 +840,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView Comorbidity_Exclusion_Pair_Count(string Methodology_Year, string Rule_Code, string Diag_Code1, string Diag_Code2) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_COMORBIDITY_EXCLUSION_PAIR] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and COMORBIDITY_RULE_CODE = '" + Rule_Code + "' ");
-            sqlSearch.Append(" and COMORBIDITY1_CODE = '" + Diag_Code1 + "' ");
-            sqlSearch.Append(" and COMORBIDITY2_CODE = '" + Diag_Code2 + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and COMORBIDITY_RULE_CODE = @Rule_Code ");
+            sqlSearch.Append(" and COMORBIDITY1_CODE = @Diag_Code1 ");
+            sqlSearch.Append(" and COMORBIDITY2_CODE = @Diag_Code2 ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_COMORBIDITY_EXCLUSION_PAIR_COUNT");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_COMORBIDITY_EXCLUSION_PAIR_COUNT",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@Rule_Code", Rule_Code),
+                new SqlParameter("@Diag_Code1", Diag_Code1), new SqlParameter("@Diag_Code2", Diag_Code2));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -779,17 +858,19 @@ namespace LORLANIX.GrouperEngine.DataAccess {
                                                 string MCC_Partition_Code, decimal Factor_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select COMORBIDITY_LEVEL_CODE from dbo.[tGrouper_CMG_COMORBIDITY_LEVEL_ASSIGN] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "'");
-            sqlSearch.Append(" and MCC_CODE = '" + MCC_Code + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year");
+            sqlSearch.Append(" and MCC_CODE = @MCC_Code");
             if (int.Parse(Methodology_Year) < 2012) {
-                sqlSearch.Append(" and MCC_Partition_Code = '" + MCC_Partition_Code + "'");
+                sqlSearch.Append(" and MCC_Partition_Code = @MCC_Partition_Code");
             }
             sqlSearch.Append(" and (" + ROUND(Factor_Code, 5).ToString() + " >= cast(COMORBIDITY_FACTOR_MIN as float(54)) " +
                                 " and " + ROUND(Factor_Code, 5).ToString() + " <= cast(COMORBIDITY_FACTOR_MAX as float(54)) )");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_LEVEL_ASSIGN");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_LEVEL_ASSIGN",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Code", MCC_Code),
+                new SqlParameter("@MCC_Partition_Code", MCC_Partition_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -803,13 +884,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_BASE_ELOS_RIW] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + CMG_Code + "' ");
-            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = '" + CMG_Age_Category_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and CMG_CODE = @CMG_Code ");
+            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = @CMG_Age_Category_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_BASE_ELOS_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_BASE_ELOS_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@CMG_Code", CMG_Code),
+                new SqlParameter("@CMG_Age_Category_Code", CMG_Age_Category_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -822,14 +905,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_INTERV_OOH_RIW] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + CMG_Code + "' ");
-            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = '" + CMG_Age_Category_Code + "' ");
-            sqlSearch.Append(" and INTERV_OOH_CATEGORY_CODE = '" + Interv_OOH_Category_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and CMG_CODE = @CMG_Code ");
+            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = @CMG_Age_Category_Code ");
+            sqlSearch.Append(" and INTERV_OOH_CATEGORY_CODE = @Interv_OOH_Category_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_BASE_ELOS_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_BASE_ELOS_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@CMG_Code", CMG_Code),
+                new SqlParameter("@CMG_Age_Category_Code", CMG_Age_Category_Code),
+                new SqlParameter("@Interv_OOH_Category_Code", Interv_OOH_Category_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -842,14 +928,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_COMORBIDITY_ELOS_RIW] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + CMG_Code + "' ");
-            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = '" + CMG_Age_Category_Code + "' ");
-            sqlSearch.Append(" and COMORBIDITY_LEVEL_CODE = '" + Comorbidity_Level_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and CMG_CODE = @CMG_Code ");
+            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = @CMG_Age_Category_Code ");
+            sqlSearch.Append(" and COMORBIDITY_LEVEL_CODE = @Comorbidity_Level_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_ELOS_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "COMORBIDITY_ELOS_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@CMG_Code", CMG_Code),
+                new SqlParameter("@CMG_Age_Category_Code", CMG_Age_Category_Code),
+                new SqlParameter("@Comorbidity_Level_Code", Comorbidity_Level_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -860,14 +949,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
                                                string Flagged_Interv_Category_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_FLAGGED_INTERV_ELOS_RIW] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + CMG_Code + "' ");
-            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = '" + CMG_Age_Category_Code + "' ");
-            sqlSearch.Append(" and FLAGGED_INTERV_CATEGORY_CODE = '" + Flagged_Interv_Category_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and CMG_CODE = @CMG_Code ");
+            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = @CMG_Age_Category_Code ");
+            sqlSearch.Append(" and FLAGGED_INTERV_CATEGORY_CODE = @Flagged_Interv_Category_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FLAGGED_INTERV_ELOS_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FLAGGED_INTERV_ELOS_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@CMG_Code", CMG_Code),
+                new SqlParameter("@CMG_Age_Category_Code", CMG_Age_Category_Code),
+                new SqlParameter("@Flagged_Interv_Category_Code", Flagged_Interv_Category_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -878,14 +970,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
                                               string Flagged_Interv_Status_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_FLAGGED_INTERV_ELOS_RIW_2015] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + CMG_Code + "' ");
-            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = '" + CMG_Age_Category_Code + "' ");
-            sqlSearch.Append(" and Flagged_Interv_Status_Code = '" + Flagged_Interv_Status_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and CMG_CODE = @CMG_Code ");
+            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = @CMG_Age_Category_Code ");
+            sqlSearch.Append(" and Flagged_Interv_Status_Code = @Flagged_Interv_Status_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FLAGGED_INTERV_ELOS_RIW_2015");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FLAGGED_INTERV_ELOS_RIW_2015",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@CMG_Code", CMG_Code),
+                new SqlParameter("@CMG_Age_Category_Code", CMG_Age_Category_Code),
+                new SqlParameter("@Flagged_Interv_Status_Code", Flagged_Interv_Status_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -896,14 +991,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
                                             string Interv_Event_Cnt_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_INTERV_EVENT_ELOS_RIW] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + CMG_Code + "' ");
-            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = '" + CMG_Age_Category_Code + "' ");
-            sqlSearch.Append(" and INTERV_EVENT_CNT_CODE = '" + Interv_Event_Cnt_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and CMG_CODE = @CMG_Code ");
+            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = @CMG_Age_Category_Code ");
+            sqlSearch.Append(" and INTERV_EVENT_CNT_CODE = @Interv_Event_Cnt_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "INTERV_EVENT_ELOS_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "INTERV_EVENT_ELOS_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@CMG_Code", CMG_Code),
+                new SqlParameter("@CMG_Age_Category_Code", CMG_Age_Category_Code), new SqlParameter("@Interv_Event_Cnt_Code", Interv_Event_Cnt_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -912,11 +1009,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * ");
             sqlSearch.Append(" from dbo.[tGrouper_CMG_FACTOR_INTERACTION_ELOS_RIW] ");
-            sqlSearch.Append(" where BLOCK_NUM = '" + Block_Num + "' AND METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
+            sqlSearch.Append(" where BLOCK_NUM = @Block_Num AND METHODOLOGY_YEAR = @Methodology_Year ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FACTOR_INTERACTION_ELOS_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FACTOR_INTERACTION_ELOS_RIW",
+                new SqlParameter("@Block_Num", Block_Num), new SqlParameter("@Methodology_Year", Methodology_Year));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -927,14 +1025,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * ");
             sqlSearch.Append(" from dbo.[tGrouper_CMG_FACTOR_INTERACTION_ELOS_RIW_2011] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append("     and BLOCK_NUM = '" + Block_Num + "' AND cmg_code = '" + CMG + "' ");
-            sqlSearch.Append("     and value1 = '" + Value1 + "' AND value2 = '" + Value2 + "' ");
-            sqlSearch.Append("     and value3 = '" + Value3 + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append("     and BLOCK_NUM = @Block_Num AND cmg_code = @CMG ");
+            sqlSearch.Append("     and value1 = @Value1 AND value2 = @Value2 ");
+            sqlSearch.Append("     and value3 = @Value3 ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FACTOR_INTERACTION_ELOS_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FACTOR_INTERACTION_ELOS_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@Block_Num", Block_Num), new SqlParameter("@CMG", CMG),
+                new SqlParameter("@Value1", Value1), new SqlParameter("@Value2", Value2), new SqlParameter("@Value3", Value3));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -942,13 +1042,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView LOS_Group(string Methodology_Year, string MCC_Partition_Code, string IP_RIW_ATypical_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_LOS_GROUP] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and MCC_PARTITION_CODE = '" + MCC_Partition_Code + "' ");
-            sqlSearch.Append(" and IP_RIW_ATYPICAL_CODE = '" + IP_RIW_ATypical_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and MCC_PARTITION_CODE = @MCC_Partition_Code ");
+            sqlSearch.Append(" and IP_RIW_ATYPICAL_CODE = @IP_RIW_ATypical_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "LOS_GROUP");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "LOS_GROUP",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Partition_Code", MCC_Partition_Code),
+                new SqlParameter("@IP_RIW_ATypical_Code", IP_RIW_ATypical_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -961,15 +1063,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_ATYPICAL_RIW] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and MCC_PARTITION_CODE = '" + MCC_Partition_Code + "' ");
-            sqlSearch.Append(" and IP_RIW_ATYPICAL_CODE = '" + IP_RIW_ATypical_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and MCC_PARTITION_CODE = @MCC_Partition_Code ");
+            sqlSearch.Append(" and IP_RIW_ATYPICAL_CODE = @IP_RIW_ATypical_Code ");
             sqlSearch.Append(" and LOS_GROUP_DAYS = '" + LOS_Group_Days.ToString() + "' ");
-            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = '" + CMG_Age_Category_Code + "' ");
+            sqlSearch.Append(" and CMG_AGE_CATEGORY_CODE = @CMG_Age_Category_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "ATYPICAL_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "ATYPICAL_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Partition_Code", MCC_Partition_Code),
+                new SqlParameter("@IP_RIW_ATypical_Code", IP_RIW_ATypical_Code), new SqlParameter("@CMG_Age_Category_Code", CMG_Age_Category_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -982,16 +1086,19 @@ namespace LORLANIX.GrouperEngine.DataAccess {
                                     decimal LOS_Group_Days) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_ATYPICAL_RIW] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and MCC_PARTITION_CODE = '" + MCC_Partition_Code + "' ");
-            sqlSearch.Append(" and comorbidity_level_code  = '" + CMG_Comorbidity_Level + "' ");
-            sqlSearch.Append(" and IP_RIW_ATYPICAL_CODE = '" + IP_RIW_ATypical_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and MCC_PARTITION_CODE = @MCC_Partition_Code ");
+            sqlSearch.Append(" and comorbidity_level_code  = @CMG_Comorbidity_Level ");
+            sqlSearch.Append(" and IP_RIW_ATYPICAL_CODE = @IP_RIW_ATypical_Code ");
             sqlSearch.Append(" and LOS_GROUP_DAYS = '" + LOS_Group_Days.ToString() + "' ");
-            sqlSearch.Append(" and flagged_interv_cnt_code  = '" + CMG_Flagged_Intervention_Cnt + "' ");
+            sqlSearch.Append(" and flagged_interv_cnt_code  = @CMG_Flagged_Intervention_Cnt ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "ATYPICAL_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "ATYPICAL_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Partition_Code", MCC_Partition_Code),
+                new SqlParameter("@CMG_Comorbidity_Level", CMG_Comorbidity_Level), new SqlParameter("@IP_RIW_ATypical_Code", IP_RIW_ATypical_Code),
+                new SqlParameter("@CMG_Flagged_Intervention_Cnt", CMG_Flagged_Intervention_Cnt));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1004,16 +1111,19 @@ namespace LORLANIX.GrouperEngine.DataAccess {
                                             decimal LOS_Group_Days) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_ATYPICAL_RIW_2015] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and MCC_PARTITION_CODE = '" + MCC_Partition_Code + "' ");
-            sqlSearch.Append(" and comorbidity_level_code  = '" + CMG_Comorbidity_Level + "' ");
-            sqlSearch.Append(" and IP_RIW_ATYPICAL_CODE = '" + IP_RIW_ATypical_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and MCC_PARTITION_CODE = @MCC_Partition_Code ");
+            sqlSearch.Append(" and comorbidity_level_code  = @CMG_Comorbidity_Level ");
+            sqlSearch.Append(" and IP_RIW_ATYPICAL_CODE = @IP_RIW_ATypical_Code ");
             sqlSearch.Append(" and LOS_GROUP_DAYS = '" + LOS_Group_Days.ToString() + "' ");
-            sqlSearch.Append(" and flagged_interv_status_code  = '" + CMG_Flagged_Intervention_Status_Code + "' ");
+            sqlSearch.Append(" and flagged_interv_status_code  = @CMG_Flagged_Intervention_Status_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "ATYPICAL_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "ATYPICAL_RIW",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@MCC_Partition_Code", MCC_Partition_Code),
+                new SqlParameter("@CMG_Comorbidity_Level", CMG_Comorbidity_Level), new SqlParameter("@IP_RIW_ATypical_Code", IP_RIW_ATypical_Code),
+                new SqlParameter("@CMG_Flagged_Intervention_Status_Code", CMG_Flagged_Intervention_Status_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1021,7 +1131,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView IP_RI_Level(string Methodology_Year, decimal IP_RI_Total_Factor) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_IP_RI_LEVEL] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
             sqlSearch.Append(" and ('" + IP_RI_Total_Factor.ToString() + "' >= " +
                                     "cast(IP_RI_TOTAL_FACTOR_MIN as decimal(24,20)) " +
                                     "and '" + IP_RI_Total_Factor.ToString() + "' <= " +
@@ -1029,7 +1139,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "IP_RI_LEVEL");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "IP_RI_LEVEL", new SqlParameter("@Methodology_Year", Methodology_Year));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1037,12 +1147,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView CMG_Percentile(string Methodology_Year, string cmg, string IP_RI_Level_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_PERCENTILE] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and CMG_CODE = '" + cmg + "' and IP_RI_LEVEL_CODE  ='" + IP_RI_Level_Code + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and CMG_CODE = @cmg and IP_RI_LEVEL_CODE  =@IP_RI_Level_Code");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_Percentile");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CMG_Percentile",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@cmg", cmg),
+                new SqlParameter("@IP_RI_Level_Code", IP_RI_Level_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1052,12 +1164,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView IP_FACTOR_INTERACTION_BLOCK(string Methodology_Year, string block_num) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_CMG_IP_FACTOR_INTERACTION_BLOCK] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and block_num = '" + block_num + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and block_num = @block_num ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "IP_FACTOR_INTERACTION_BLOCK");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "IP_FACTOR_INTERACTION_BLOCK",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@block_num", block_num));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1068,11 +1181,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         //Testing Module
         public DataView CheckAcuteInst(string InstNumber) {
             var sqlSearch = new StringBuilder();
-            sqlSearch.Append("select * from LU_Institution_10 where code = '" + InstNumber + "' ");
+            sqlSearch.Append("select * from LU_Institution_10 where code = @InstNumber ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "InstAcute");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "InstAcute", new SqlParameter("@InstNumber", InstNumber));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1103,11 +1216,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             sqlSearch.Append(
                 " ComorbReturn, FlaggedIntervReturn, IntervEventReturn, IntervOOHReturn, ELOSReturn");
             sqlSearch.Append(" FROM dbo.CMGtest41");
-            sqlSearch.Append(" WHERE (UID = '" + RecordID + "')");
+            sqlSearch.Append(" WHERE (UID = @RecordID)");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CIHITesting");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CIHITesting", new SqlParameter("@RecordID", RecordID));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1123,10 +1236,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from H_InstitutionProfile ");
-            sqlSearch.Append(" where code = '" + HospitalID + "'");
+            sqlSearch.Append(" where code = @HospitalID");
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchHospital");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchHospital", new SqlParameter("@HospitalID", HospitalID));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1137,10 +1250,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from INST_Elements ");
-            sqlSearch.Append(" where RecordID = '" + HospitalID + "' and KeyCode =  'CostPerRiw' ");
+            sqlSearch.Append(" where RecordID = @HospitalID and KeyCode =  'CostPerRiw' ");
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchHospital");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "SearchHospital", new SqlParameter("@HospitalID", HospitalID));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1151,10 +1264,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from ICD_DiagFile10 ");
-            sqlSearch.Append(" where cihivalue = '" + CIHIValue + "'");
+            sqlSearch.Append(" where cihivalue = @CIHIValue");
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindDiagnosis10");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindDiagnosis10", new SqlParameter("@CIHIValue", CIHIValue));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1165,11 +1278,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from AB_CMG where ");
-            sqlSearch.Append(" AbstractID = '" + RecordID + "' and OccurrenceNumber = 1 and CMG_Year = '" + GrouperYear +
-                             "'");
+            sqlSearch.Append(" AbstractID = @RecordID and OccurrenceNumber = 1 and CMG_Year = @GrouperYear");
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindCMGData");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindCMGData",
+                new SqlParameter("@RecordID", RecordID), new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1180,11 +1293,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from AB_CMG_FI where ");
-            sqlSearch.Append(" AbstractID = '" + RecordID + "' and OccurrenceNumber = 1 and CMG_Year = '" + GrouperYear +
-                             "'");
+            sqlSearch.Append(" AbstractID = @RecordID and OccurrenceNumber = 1 and CMG_Year = @GrouperYear");
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindFIData");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindFIData",
+                new SqlParameter("@RecordID", RecordID), new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1194,12 +1307,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from AB_HIG where ");
-            sqlSearch.Append(" AbstractID = '" + RecordID + "' and OccurrenceNumber = 1 and GrouperYear = '" + GrouperYear +
-                             "'");
+            sqlSearch.Append(" AbstractID = @RecordID and OccurrenceNumber = 1 and GrouperYear = @GrouperYear");
 
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindHIGData");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindHIGData",
+                new SqlParameter("@RecordID", RecordID), new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1211,11 +1324,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from AB_DPG where ");
-            sqlSearch.Append(" AbstractID = '" + RecordID + "' and OccurrenceNumber = 1 and DPG_Year = '" + GrouperYear +
-                             "'");
+            sqlSearch.Append(" AbstractID = @RecordID and OccurrenceNumber = 1 and DPG_Year = @GrouperYear");
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindDPGData");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindDPGData",
+                new SqlParameter("@RecordID", RecordID), new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1225,12 +1338,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from AB_CACS where ");
-            sqlSearch.Append(" AbstractID = '" + RecordID + "' and OccurrenceNumber = 1 and CACS_Year = '" + GrouperYear +
-                             "'");
+            sqlSearch.Append(" AbstractID = @RecordID and OccurrenceNumber = 1 and CACS_Year = @GrouperYear");
 
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindCACSData");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindCACSData",
+                new SqlParameter("@RecordID", RecordID), new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1241,11 +1354,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from AB_CACS_Investigative where ");
-            sqlSearch.Append(" AbstractID = '" + RecordID + "' and OccurrenceNumber = 1 and CACS_Year = '" + GrouperYear +
-                             "'");
+            sqlSearch.Append(" AbstractID = @RecordID and OccurrenceNumber = 1 and CACS_Year = @GrouperYear");
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindCACSData");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindCACSData",
+                new SqlParameter("@RecordID", RecordID), new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
 
             return myView;
@@ -1256,10 +1369,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("Select top 1 * from ICD_ProcFile10 ");
-            sqlSearch.Append(" where cihivalue = '" + CIHIValue + "'");
+            sqlSearch.Append(" where cihivalue = @CIHIValue");
 
             var dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindIntervention10");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "FindIntervention10", new SqlParameter("@CIHIValue", CIHIValue));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1289,10 +1402,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             bool NewRecord = true;
             int step = 0;
 
-            string Sql = "select * from AB_CMG where Abstractid = '" + mainDataHolding.UID.ToString() +
-                         "' and CMG_Year = " + mainDataHolding.GrouperYear.ToString() + " and OccurrenceNumber = " +
-                         mainDataHolding.OptimizeOccurrence;
-            RePopulateDataset(Sql, daCMGMain, dsCMGMain, "UpdateCMGData", cbCMGMain);
+            string Sql = "select * from AB_CMG where Abstractid = @UID" +
+                         " and CMG_Year = @GrouperYear and OccurrenceNumber = @OptimizeOccurrence";
+            RePopulateDataset(Sql, daCMGMain, dsCMGMain, "UpdateCMGData", cbCMGMain,
+                new SqlParameter("@UID", mainDataHolding.UID), new SqlParameter("@GrouperYear", mainDataHolding.GrouperYear),
+                new SqlParameter("@OptimizeOccurrence", mainDataHolding.OptimizeOccurrence));
             Debug.Print(dsCMGMain.Tables[0].Rows.Count.ToString());
 
             DataRow drUpdateCMGData;
@@ -1444,10 +1558,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public void UpdateCMG_FIData() {
             bool NewRecord = true;
 
-            string Sql = "select * from AB_CMG_FI where Abstractid = '" + mainDataHolding.UID.ToString() +
-                        "' and CMG_Year = " + mainDataHolding.GrouperYear.ToString() + " and OccurrenceNumber = " +
-                        mainDataHolding.OptimizeOccurrence;
-            RePopulateDataset(Sql, daCMG_FIMain, dsCMG_FIMain, "UpdateCMG_FIData", cbCMG_FIMain);
+            string Sql = "select * from AB_CMG_FI where Abstractid = @UID" +
+                        " and CMG_Year = @GrouperYear and OccurrenceNumber = @OptimizeOccurrence";
+            RePopulateDataset(Sql, daCMG_FIMain, dsCMG_FIMain, "UpdateCMG_FIData", cbCMG_FIMain,
+                new SqlParameter("@UID", mainDataHolding.UID), new SqlParameter("@GrouperYear", mainDataHolding.GrouperYear),
+                new SqlParameter("@OptimizeOccurrence", mainDataHolding.OptimizeOccurrence));
             Debug.Print(dsCMG_FIMain.Tables[0].Rows.Count.ToString());
 
             DataRow drUpdateCMG_FIData;
@@ -1539,10 +1654,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public void UpdateHIG() {
             bool NewRecord = true;
 
-            string Sql = "select * from AB_HIG where Abstractid = '" + mainDataHolding.UID.ToString() +
-                        "' and GrouperYear = " + mainDataHolding.GrouperYear.ToString() + " and OccurrenceNumber = " +
-                        mainDataHolding.OptimizeOccurrence;
-            RePopulateDataset(Sql, daHIGMain, dsHIGMain, "UpdateHIGData", cbHIGMain);
+            string Sql = "select * from AB_HIG where Abstractid = @UID" +
+                        " and GrouperYear = @GrouperYear and OccurrenceNumber = @OptimizeOccurrence";
+            RePopulateDataset(Sql, daHIGMain, dsHIGMain, "UpdateHIGData", cbHIGMain,
+                new SqlParameter("@UID", mainDataHolding.UID), new SqlParameter("@GrouperYear", mainDataHolding.GrouperYear),
+                new SqlParameter("@OptimizeOccurrence", mainDataHolding.OptimizeOccurrence));
             Debug.Print(dsHIGMain.Tables[0].Rows.Count.ToString());
             DataRow drUpdateHIGData;
             if (dsHIGMain.Tables[0].Rows.Count.ToString() != "0") {
@@ -1581,10 +1697,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public void UpdateDPGData() {
             bool NewRecord = true;
 
-            string Sql = "select * from AB_DPG where Abstractid = '" + mainDataHolding.UID.ToString() +
-                         "' and DPG_Year = " + mainDataHolding.GrouperYear.ToString() + " and OccurrenceNumber = 1";
+            string Sql = "select * from AB_DPG where Abstractid = @UID" +
+                         " and DPG_Year = @GrouperYear and OccurrenceNumber = 1";
 
-            RePopulateDataset(Sql, daDPGMain, dsDPGMain, "UpdateDPGData", cbDPGMain);
+            RePopulateDataset(Sql, daDPGMain, dsDPGMain, "UpdateDPGData", cbDPGMain,
+                new SqlParameter("@UID", mainDataHolding.UID), new SqlParameter("@GrouperYear", mainDataHolding.GrouperYear));
 
             DataRow drUpdateDPGData;
             if (dsDPGMain.Tables[0].Rows.Count.ToString() != "0") {
@@ -1612,9 +1729,9 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public void UpdatePAC10CACSData(string RIWPac10) {
             bool NewRecord = true;
 
-            string Sql = "select * from AB_CACSON where Abstractid = '" + mainDataHolding.UID.ToString() + "'";
+            string Sql = "select * from AB_CACSON where Abstractid = @UID";
 
-            RePopulateDataset(Sql, daCACSON, dsCACSON, "UpdateCACSON", cbCACSON);
+            RePopulateDataset(Sql, daCACSON, dsCACSON, "UpdateCACSON", cbCACSON, new SqlParameter("@UID", mainDataHolding.UID));
 
             DataRow drUpdateCACSON;
             if (dsCACSON.Tables[0].Rows.Count.ToString() != "0") {
@@ -1640,10 +1757,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public void UpdateCACSData() {
             bool NewRecord = true;
 
-            string Sql = "select * from AB_CACS where Abstractid = '" + mainDataHolding.UID.ToString() +
-                           "' and CACS_Year = " + mainDataHolding.GrouperYear.ToString() + " and OccurrenceNumber = 1";
+            string Sql = "select * from AB_CACS where Abstractid = @UID" +
+                           " and CACS_Year = @GrouperYear and OccurrenceNumber = 1";
 
-            RePopulateDataset(Sql, daCACSMain, dsCACSMain, "UpdateCACSData", cbCACSMain);
+            RePopulateDataset(Sql, daCACSMain, dsCACSMain, "UpdateCACSData", cbCACSMain,
+                new SqlParameter("@UID", mainDataHolding.UID), new SqlParameter("@GrouperYear", mainDataHolding.GrouperYear));
 
             DataRow drUpdateCACSData;
             if (dsCACSMain.Tables[0].Rows.Count.ToString() != "0") {
@@ -1732,10 +1850,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             bool NewRecord = true;
 
-    string Sql = "select * from AB_CACS_Investigative where Abstractid = '" + mainDataHolding.UID.ToString() +
-                "' and CACS_Year = " + mainDataHolding.GrouperYear.ToString() + " and OccurrenceNumber = 1";
+    string Sql = "select * from AB_CACS_Investigative where Abstractid = @UID" +
+                " and CACS_Year = @GrouperYear and OccurrenceNumber = 1";
 
-            RePopulateDataset(Sql, daCACSMain_MIT, dsCACSMain_MIT, "UpdateCACSData_MIT", cbCACSMain_MIT);
+            RePopulateDataset(Sql, daCACSMain_MIT, dsCACSMain_MIT, "UpdateCACSData_MIT", cbCACSMain_MIT,
+                new SqlParameter("@UID", mainDataHolding.UID), new SqlParameter("@GrouperYear", mainDataHolding.GrouperYear));
             DataRow drUpdateCACSData_MIT;
 
             if (dsCACSMain_MIT.Tables[0].Rows.Count.ToString() != "0") {
@@ -1922,10 +2041,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_I10DX ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and ICD10CACode = '" + DiagCode + "' ");
+            sqlSearch.Append(" where GYear = @GrouperYear and ICD10CACode = @DiagCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_AssignMAC");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_AssignMAC",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@DiagCode", DiagCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1935,10 +2055,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_ASSIGN ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' and DIAGNOSIS_CODE = '" + DiagCode + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear and DIAGNOSIS_CODE = @DiagCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_AssignMAC2009");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_AssignMAC2009",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@DiagCode", DiagCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1948,10 +2069,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT ANAESTHETIC_RANK from Grouper_CACS_ANAESTHETIC_TECHNIQUE ");
-            sqlSearch.Append(" where ANAESTHETIC_TECH_CODE = '" + IntervAnaestTech + "' ");
+            sqlSearch.Append(" where ANAESTHETIC_TECH_CODE = @IntervAnaestTech ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ANAESTHETIC_TECHNIQUE");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ANAESTHETIC_TECHNIQUE",
+                new SqlParameter("@IntervAnaestTech", IntervAnaestTech));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1962,10 +2084,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT ANAESTHETIC_TECH_CODE from Grouper_CACS_INTERV_ANAESTHETIC_EXCLUSION ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + GrouperYear + "' AND INTERVENTION_CODE = '" + IntervCode + "' AND  ANAESTHETIC_TECH_CODE = '" + IntervLowAnaestTech + "'");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @GrouperYear AND INTERVENTION_CODE = @IntervCode AND  ANAESTHETIC_TECH_CODE = @IntervLowAnaestTech");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Anaesthetic_Exclution");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Anaesthetic_Exclution",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode),
+                new SqlParameter("@IntervLowAnaestTech", IntervLowAnaestTech));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1975,12 +2099,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_IntervAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and ( LocAttribute <> '98') ");
-            sqlSearch.Append("and (IntervCode = '" + IntervCode + "' and LocAttribute = '" + IntervLocation +
-                             "') order by LocAttribute desc");
+            sqlSearch.Append(" where GYear = @GrouperYear and ( LocAttribute <> '98') ");
+            sqlSearch.Append("and (IntervCode = @IntervCode and LocAttribute = @IntervLocation" +
+                             ") order by LocAttribute desc");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_IntervAss4_5_3_2");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_IntervAss4_5_3_2",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode),
+                new SqlParameter("@IntervLocation", IntervLocation));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -1990,12 +2116,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from Grouper_CACS_IntervAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and ((IntervCode = '" + IntervCode +
-                             "' and LocAttribute = '98') ");
-            sqlSearch.Append("or (IntervCode = '" + IntervCode + "' )) order by LocAttribute desc");
+            sqlSearch.Append(" where GYear = @GrouperYear and ((IntervCode = @IntervCode" +
+                             " and LocAttribute = '98') ");
+            sqlSearch.Append("or (IntervCode = @IntervCode )) order by LocAttribute desc");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_IntervAss4_5_3_3");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_IntervAss4_5_3_3",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2005,11 +2132,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from Grouper_CACS_INTERVENTION_SPLIT ");
-            sqlSearch.Append("where METHODOLOGY_YEAR = '" + GrouperYear + "' AND INTERVENTION_SPLIT_CODE = '" +
-                             IntervSplitCode + "'");
+            sqlSearch.Append("where METHODOLOGY_YEAR = @GrouperYear AND INTERVENTION_SPLIT_CODE = @IntervSplitCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Interv_Split4_5_3_4");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Interv_Split4_5_3_4",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervSplitCode", IntervSplitCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2020,12 +2147,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from Grouper_CACS_InterAnaesSplit ");
-            sqlSearch.Append("where GYear = '" + GrouperYear + "' AND IntervSplit = '" + IntervSplitCode +
-                             "' AND AnaesFlag = '" + AnestFlag + "' ");
-            sqlSearch.Append(" AND AnaesTech = '" + AnestTech + "'  ");
+            sqlSearch.Append("where GYear = @GrouperYear AND IntervSplit = @IntervSplitCode" +
+                             " AND AnaesFlag = @AnestFlag ");
+            sqlSearch.Append(" AND AnaesTech = @AnestTech  ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Interv_Split4_5_6_2");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Interv_Split4_5_6_2",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervSplitCode", IntervSplitCode),
+                new SqlParameter("@AnestFlag", AnestFlag), new SqlParameter("@AnestTech", AnestTech));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2035,13 +2164,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from Grouper_CACS_IntervAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and ((IntervCode = '" + IntervCode +
-                             "' and LocAttribute = '98') ");
-            sqlSearch.Append("or (IntervCode = '" + IntervCode + "' and LocAttribute = '" + IntervLocation +
-                             "')) order by LocAttribute desc");
+            sqlSearch.Append(" where GYear = @GrouperYear and ((IntervCode = @IntervCode" +
+                             " and LocAttribute = '98') ");
+            sqlSearch.Append("or (IntervCode = @IntervCode and LocAttribute = @IntervLocation" +
+                             ")) order by LocAttribute desc");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_IntervAss");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_IntervAss",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode),
+                new SqlParameter("@IntervLocation", IntervLocation));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2051,11 +2182,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_InterAnaesSplit ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervSplit = '" + IntervSplit +
-                             "' and AnaesTech = '" + AnesTech1 + "' and AnaesFlag = '" + AnesFlag + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervSplit = @IntervSplit" +
+                             " and AnaesTech = @AnesTech1 and AnaesFlag = @AnesFlag");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_InterAnaesSplit");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_InterAnaesSplit",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervSplit", IntervSplit),
+                new SqlParameter("@AnesTech1", AnesTech1), new SqlParameter("@AnesFlag", AnesFlag));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2065,11 +2198,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_RehabInterv ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervCode = '" + IntervCode +
-                             "' and StatusAttribute = '" + StatusAtt + "' and ProgramArea = '" + ProgramArea + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervCode = @IntervCode" +
+                             " and StatusAttribute = @StatusAtt and ProgramArea = @ProgramArea");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_RehabInterv");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_RehabInterv",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode),
+                new SqlParameter("@StatusAtt", StatusAtt), new SqlParameter("@ProgramArea", ProgramArea));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2079,10 +2214,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_RehabDiagSplitAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and DiagCode = '" + DiagCode + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and DiagCode = @DiagCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_RehabDiagSplitAss");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_RehabDiagSplitAss",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@DiagCode", DiagCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2092,11 +2228,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_RehabIntervCatAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and DiagSplit = '" + RehabSplit +
-                             "' and IntervCat = '" + RehabIntervCat + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and DiagSplit = @RehabSplit" +
+                             " and IntervCat = @RehabIntervCat");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_RehabIntervCatAss");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_RehabIntervCatAss",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@RehabSplit", RehabSplit),
+                new SqlParameter("@RehabIntervCat", RehabIntervCat));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2106,11 +2244,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_MHIntervAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervCode = '" + IntervCode +
-                             "' and ProgramArea = '" + ProgramArea + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervCode = @IntervCode" +
+                             " and ProgramArea = @ProgramArea");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHIntervAss");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHIntervAss",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode),
+                new SqlParameter("@ProgramArea", ProgramArea));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2120,11 +2260,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_MHIntervAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervCode = '" + IntervCode +
-                             "' and ExtentAttribute = '" + ExtentCode + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervCode = @IntervCode" +
+                             " and ExtentAttribute = @ExtentCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHIntervAssE");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHIntervAssE",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode),
+                new SqlParameter("@ExtentCode", ExtentCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2134,11 +2276,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_MHIntervAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervCode = '" + IntervCode +
-                             "' and StatusAttribute = '" + StatusCode + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervCode = @IntervCode" +
+                             " and StatusAttribute = @StatusCode");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHIntervAssE");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHIntervAssE",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode),
+                new SqlParameter("@StatusCode", StatusCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2148,11 +2292,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_MHIntervAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervCode = '" + IntervCode +
-                             "' and StatusAttribute = '98' and ExtentAttribute = '98' and ProgramArea = '98'");
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervCode = @IntervCode" +
+                             " and StatusAttribute = '98' and ExtentAttribute = '98' and ProgramArea = '98'");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHIntervAss98");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHIntervAss98",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@IntervCode", IntervCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2162,25 +2307,29 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_MHDiagTypeAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and DiagCode = '" + DiagCode +
-                             "' and MHIntervSplit = '" + MHIntervSplit + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and DiagCode = @DiagCode" +
+                             " and MHIntervSplit = @MHIntervSplit");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHDiagTypeAss");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MHDiagTypeAss",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@DiagCode", DiagCode),
+                new SqlParameter("@MHIntervSplit", MHIntervSplit));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
 
         public DataView CACS_MinorInvestTech(string GrouperYear) {
             string strIntervCode = "";
+            var intervCodes = new List<SqlParameter> { new SqlParameter("@GrouperYear", GrouperYear) };
 
             for (int intArray = 0; intArray <= mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
 
                 if (!string.IsNullOrEmpty(mainDataHolding.GetinterventionCodes[intArray]) && mainDataHolding.GetIntervOOHCodes[intArray] != "Y") {
                     if (strIntervCode == "")
-                        strIntervCode = "'" + mainDataHolding.GetinterventionCodes[intArray] + "'";
+                        strIntervCode = "@interv" + intArray;
                     else
-                        strIntervCode = strIntervCode + ", '" + mainDataHolding.GetinterventionCodes[intArray] + "'";
+                        strIntervCode = strIntervCode + ", @interv" + intArray;
+                    intervCodes.Add(new SqlParameter("@interv" + intArray, mainDataHolding.GetinterventionCodes[intArray]));
 
                 }
             }
@@ -2192,10 +2341,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_MinorInvestTech ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervCode in (" + strIntervCode + ")");
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervCode in (" + strIntervCode + ")");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MinorInvestTech");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MinorInvestTech", intervCodes.ToArray());
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2205,10 +2354,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_MinorInvestTechSplit ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and CACSSplit1 = '" + CACSSplit1 + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and CACSSplit1 = @CACSSplit1");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MinorInvestTechSplit");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MinorInvestTechSplit",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACSSplit1", CACSSplit1));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2219,26 +2369,29 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_AgeSplit ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and CACSSplit2 = '" + CACSSplit2 + "' and AgeYears = '" +
+            sqlSearch.Append(" where GYear = @GrouperYear and CACSSplit2 = @CACSSplit2 and AgeYears = '" +
                              AgeUnits.ToString() + "'");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_AgeSplit");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_AgeSplit",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACSSplit2", CACSSplit2));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
 
         public DataView CACS_MajorInvestTech2010(string GrouperYear) {
             string strIntervCode = "";
+            var intervCodes = new List<SqlParameter> { new SqlParameter("@GrouperYear", GrouperYear) };
             for (int intArray = 0; intArray <= mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
                 if (!string.IsNullOrEmpty(mainDataHolding.GetinterventionCodes[intArray])
                     && mainDataHolding.GetIntervOOHCodes[intArray] != "Y"
                     && mainDataHolding.GetIntervStatusCodes[intArray] != "A") {
 
                     if (strIntervCode == "")
-                        strIntervCode = "'" + mainDataHolding.GetinterventionCodes[intArray] + "'";
+                        strIntervCode = "@interv" + intArray;
                     else
-                        strIntervCode = strIntervCode + ", '" + mainDataHolding.GetinterventionCodes[intArray] + "'";
+                        strIntervCode = strIntervCode + ", @interv" + intArray;
+                    intervCodes.Add(new SqlParameter("@interv" + intArray, mainDataHolding.GetinterventionCodes[intArray]));
 
                 }
             }
@@ -2248,26 +2401,28 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from Grouper_CACS_MajorInvestTech ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervCode in (" + strIntervCode +
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervCode in (" + strIntervCode +
                              ") order by MajorInvTechRank");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MajorInvestTech");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MajorInvestTech", intervCodes.ToArray());
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
 
         public DataView CACS_MajorInvestTech(string GrouperYear) {
             string strIntervCode = "";
+            var intervCodes = new List<SqlParameter> { new SqlParameter("@GrouperYear", GrouperYear) };
 
             for (int intArray = 0; intArray <= mainDataHolding.GetinterventionCodes.GetUpperBound(0); intArray++) {
 
                 if (!string.IsNullOrEmpty(mainDataHolding.GetinterventionCodes[intArray])
                     && mainDataHolding.GetIntervOOHCodes[intArray] != "Y") {
                     if (strIntervCode == "")
-                        strIntervCode = "'" + mainDataHolding.GetinterventionCodes[intArray] + "'";
+                        strIntervCode = "@interv" + intArray;
                     else
-                        strIntervCode = strIntervCode + ", '" + mainDataHolding.GetinterventionCodes[intArray] + "'";
+                        strIntervCode = strIntervCode + ", @interv" + intArray;
+                    intervCodes.Add(new SqlParameter("@interv" + intArray, mainDataHolding.GetinterventionCodes[intArray]));
 
                 }
             }
@@ -2278,11 +2433,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from Grouper_CACS_MajorInvestTech ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and IntervCode in (" + strIntervCode +
+            sqlSearch.Append(" where GYear = @GrouperYear and IntervCode in (" + strIntervCode +
                              ") order by MajorInvTechRank");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MajorInvestTech");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_MajorInvestTech", intervCodes.ToArray());
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2292,12 +2447,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from Grouper_CACS_WeightAss ");
-            sqlSearch.Append(" where GYear = '" + GrouperYear + "' and CACSCode = '" + CACSCode +
-                             "' and VisitDisposition = '" + mainDataHolding.DischargeDisp + "' ");
-            sqlSearch.Append(" and MajorInvestTech = '" + MajorInvestTech + "'");
+            sqlSearch.Append(" where GYear = @GrouperYear and CACSCode = @CACSCode" +
+                             " and VisitDisposition = @DischargeDisp ");
+            sqlSearch.Append(" and MajorInvestTech = @MajorInvestTech");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_WeightAss");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_WeightAss",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACSCode", CACSCode),
+                new SqlParameter("@DischargeDisp", mainDataHolding.DischargeDisp), new SqlParameter("@MajorInvestTech", MajorInvestTech));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2306,11 +2463,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             DataView myView = new DataView();
 
             //Create a dataset
-            var sqlSearch = new StringBuilder("select * from tGrouper_CACS_PAC10 where CACS = " + CACSValue);
-            sqlSearch.Append(" and VisitDisposition = '" + DischargeDisp + "' and cacs_year = '" + GrouperYear + "'");
+            var sqlSearch = new StringBuilder("select * from tGrouper_CACS_PAC10 where CACS = @CACSValue");
+            sqlSearch.Append(" and VisitDisposition = @DischargeDisp and cacs_year = @GrouperYear");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10Post2006");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10Post2006", new SqlParameter("@CACSValue", CACSValue),
+                new SqlParameter("@DischargeDisp", DischargeDisp), new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2320,8 +2478,8 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
 
             //Create a dataset
-            var sqlSearch = new StringBuilder("select * from tGrouper_CACS_PAC10_2007 where cacs_year = " + GrouperYear + " and CACS = " + CACSValue);
-            sqlSearch.Append(" and VisitDisposition = '" + DischargeDisp + "' and  visittype = '" + VisitType + "'");
+            var sqlSearch = new StringBuilder("select * from tGrouper_CACS_PAC10_2007 where cacs_year = @GrouperYear and CACS = @CACSValue");
+            sqlSearch.Append(" and VisitDisposition = @DischargeDisp and  visittype = @VisitType");
 
 
 
@@ -2329,12 +2487,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
                 sqlSearch.Append(" and MITCode = 0 ");
             }
             else {
-                sqlSearch.Append(" and MITCode = isnull((select max(MITCode) from tGrouper_CACS_PAC10_MITCode where CACS_Year = " +
-                                 GrouperYear + " and InterventionCode in (" + IntervCode + ")), 0)");
+                sqlSearch.Append(" and MITCode = isnull((select max(MITCode) from tGrouper_CACS_PAC10_MITCode where CACS_Year = @GrouperYear" +
+                                 " and InterventionCode in (" + IntervCode + ")), 0)");
             }
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10Post2006");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10Post2006", new SqlParameter("@GrouperYear", GrouperYear),
+                new SqlParameter("@CACSValue", CACSValue), new SqlParameter("@DischargeDisp", DischargeDisp), new SqlParameter("@VisitType", VisitType));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2346,15 +2505,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             var sqlSearch = new StringBuilder("SELECT top 1 * from LLU_DPGON10 ");
 
             if (SearchNull)
-                sqlSearch.Append(" where DPGYear = '" + GrouperYear + "' and ProcedureCode = '" +
-                                 mainDataHolding.GetinterventionCodes[0] + "' AND ProcLocationAttribute is null");
+                sqlSearch.Append(" where DPGYear = @GrouperYear and ProcedureCode = @GetinterventionCodes0" +
+                                 " AND ProcLocationAttribute is null");
             else
-                sqlSearch.Append(" where DPGYear = '" + GrouperYear + "' and ProcedureCode = '" +
-                                 mainDataHolding.GetinterventionCodes[0] + "' AND ProcLocationAttribute = '" +
-                                 mainDataHolding.GetIntervStatusCodes[0] + "'");
+                sqlSearch.Append(" where DPGYear = @GrouperYear and ProcedureCode = @GetinterventionCodes0" +
+                                 " AND ProcLocationAttribute = @GetIntervStatusCodes0");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@GetinterventionCodes0", mainDataHolding.GetinterventionCodes[0]),
+                new SqlParameter("@GetIntervStatusCodes0", mainDataHolding.GetIntervStatusCodes[0]));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2364,10 +2524,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from LLU_DPGON10 ");
-            sqlSearch.Append(" where DPGYear = '" + GrouperYear + "' and dpgcode = '98'");
+            sqlSearch.Append(" where DPGYear = @GrouperYear and dpgcode = '98'");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10_98");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10_98", new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2377,10 +2537,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from CACS_DPGON ");
-            sqlSearch.Append(" where CACSYear = '" + GrouperYear + "'");
+            sqlSearch.Append(" where CACSYear = @GrouperYear");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10Validate");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10Validate", new SqlParameter("@GrouperYear", GrouperYear));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2389,11 +2549,10 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             DataView myView = new DataView();
 
             //Create a dataset
-            var sqlSearch = new StringBuilder("select CIHIValue from ab_Abstract join LU_MISCode on MISCode = code where abstractid = " +
-                                AbstractID);
+            var sqlSearch = new StringBuilder("select CIHIValue from ab_Abstract join LU_MISCode on MISCode = code where abstractid = @AbstractID");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10ValidateMIS");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10ValidateMIS", new SqlParameter("@AbstractID", AbstractID));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2433,13 +2592,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Ambulatory_Diag_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' and diag_code = '" + DIAG_CODE + "' and logic_type_code = '" +
-                             LOGIC_TYPE_CODE + "' ");
-            sqlSearch.Append(" and cacs_partition_code = '" + CACS_PARTIIOIN_CODE + "' ");
-            sqlSearch.Append(" and isnull(gender_code, '') = '" + Gender + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear and diag_code = @DIAG_CODE and logic_type_code = @LOGIC_TYPE_CODE ");
+            sqlSearch.Append(" and cacs_partition_code = @CACS_PARTIIOIN_CODE ");
+            sqlSearch.Append(" and isnull(gender_code, '') = @Gender ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Ambulatory_Diag_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Ambulatory_Diag_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@DIAG_CODE", DIAG_CODE),
+                new SqlParameter("@LOGIC_TYPE_CODE", LOGIC_TYPE_CODE), new SqlParameter("@CACS_PARTIIOIN_CODE", CACS_PARTIIOIN_CODE),
+                new SqlParameter("@Gender", Gender));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2451,14 +2612,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Ambulatory_Interv_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' and INTERV_CODE = '" + INTERV_CODE + "' and logic_type_code = '" +
-                             LOGIC_TYPE_CODE + "' ");
-            sqlSearch.Append(" and status_attribute_code = '" + INTERV_STATUS + "' ");
-            sqlSearch.Append(" and location_attribute_code = '" + INTERV_LOCATION + "' ");
-            sqlSearch.Append(" and extent_attribute_code = '" + INTERV_EXTENT + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear and INTERV_CODE = @INTERV_CODE and logic_type_code = @LOGIC_TYPE_CODE ");
+            sqlSearch.Append(" and status_attribute_code = @INTERV_STATUS ");
+            sqlSearch.Append(" and location_attribute_code = @INTERV_LOCATION ");
+            sqlSearch.Append(" and extent_attribute_code = @INTERV_EXTENT ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Ambulatory_Interv_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Ambulatory_Interv_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@INTERV_CODE", INTERV_CODE),
+                new SqlParameter("@LOGIC_TYPE_CODE", LOGIC_TYPE_CODE), new SqlParameter("@INTERV_STATUS", INTERV_STATUS),
+                new SqlParameter("@INTERV_LOCATION", INTERV_LOCATION), new SqlParameter("@INTERV_EXTENT", INTERV_EXTENT));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2470,13 +2633,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_ED_Diag_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' and diag_code = '" + DIAG_CODE + "' and logic_type_code = '" +
-                             LOGIC_TYPE_CODE + "' ");
-            sqlSearch.Append(" and cacs_partition_code = '" + CACS_PARTIIOIN_CODE + "' ");
-            sqlSearch.Append(" and isnull(gender_code, '') = '" + Gender + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear and diag_code = @DIAG_CODE and logic_type_code = @LOGIC_TYPE_CODE ");
+            sqlSearch.Append(" and cacs_partition_code = @CACS_PARTIIOIN_CODE ");
+            sqlSearch.Append(" and isnull(gender_code, '') = @Gender ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ED_Diag_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ED_Diag_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@DIAG_CODE", DIAG_CODE),
+                new SqlParameter("@LOGIC_TYPE_CODE", LOGIC_TYPE_CODE), new SqlParameter("@CACS_PARTIIOIN_CODE", CACS_PARTIIOIN_CODE),
+                new SqlParameter("@Gender", Gender));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2488,14 +2653,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_ED_Interv_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' and INTERV_CODE = '" + INTERV_CODE + "' and logic_type_code = '" +
-                             LOGIC_TYPE_CODE + "' ");
-            sqlSearch.Append(" and status_attribute_code = '" + INTERV_STATUS + "' ");
-            sqlSearch.Append(" and location_attribute_code = '" + INTERV_LOCATION + "' ");
-            sqlSearch.Append(" and extent_attribute_code = '" + INTERV_EXTENT + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear and INTERV_CODE = @INTERV_CODE and logic_type_code = @LOGIC_TYPE_CODE ");
+            sqlSearch.Append(" and status_attribute_code = @INTERV_STATUS ");
+            sqlSearch.Append(" and location_attribute_code = @INTERV_LOCATION ");
+            sqlSearch.Append(" and extent_attribute_code = @INTERV_EXTENT ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ED_Interv_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ED_Interv_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@INTERV_CODE", INTERV_CODE),
+                new SqlParameter("@LOGIC_TYPE_CODE", LOGIC_TYPE_CODE), new SqlParameter("@INTERV_STATUS", INTERV_STATUS),
+                new SqlParameter("@INTERV_LOCATION", INTERV_LOCATION), new SqlParameter("@INTERV_EXTENT", INTERV_EXTENT));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2506,12 +2673,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Rehab_Program_Aarea_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' and logic_type_code = '" + LOGIC_TYPE_CODE + "' ");
-            sqlSearch.Append(" and cacs_partition_code = '" + CACS_PARTITIO_CODE + "' ");
-            sqlSearch.Append(" and program_area_code = '" + PROGRAM_AREA_CODE + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear and logic_type_code = @LOGIC_TYPE_CODE ");
+            sqlSearch.Append(" and cacs_partition_code = @CACS_PARTITIO_CODE ");
+            sqlSearch.Append(" and program_area_code = @PROGRAM_AREA_CODE ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Reahb_Program_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Reahb_Program_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@LOGIC_TYPE_CODE", LOGIC_TYPE_CODE),
+                new SqlParameter("@CACS_PARTITIO_CODE", CACS_PARTITIO_CODE), new SqlParameter("@PROGRAM_AREA_CODE", PROGRAM_AREA_CODE));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2522,12 +2691,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Branch_Logic ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' and logic_type_code = '" + LOGIC_TYPE_CODE + "' ");
-            sqlSearch.Append(" and cacs_partition_code = '" + CACS_PARTITIO_CODE + "' ");
-            sqlSearch.Append(" and branch_code = '" + Branch_Code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear and logic_type_code = @LOGIC_TYPE_CODE ");
+            sqlSearch.Append(" and cacs_partition_code = @CACS_PARTITIO_CODE ");
+            sqlSearch.Append(" and branch_code = @Branch_Code ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Branch_Logic");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Branch_Logic",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@LOGIC_TYPE_CODE", LOGIC_TYPE_CODE),
+                new SqlParameter("@CACS_PARTITIO_CODE", CACS_PARTITIO_CODE), new SqlParameter("@Branch_Code", Branch_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2538,10 +2709,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Split ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' and cacs_split_code = '" + splitcode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear and cacs_split_code = @splitcode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Split");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Split",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@splitcode", splitcode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2553,14 +2725,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Split_Interv ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' and cacs_split_code = '" + splitcode + "' ");
-            sqlSearch.Append(" and interv_code = '" + interv_code + "' ");
-            sqlSearch.Append(" and status_attribute_code = '" + status_attribute + "' ");
-            sqlSearch.Append(" and location_attribute_code = '" + location_attribute + "' ");
-            sqlSearch.Append(" and extent_attribute_code = '" + extent_attribute + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear and cacs_split_code = @splitcode ");
+            sqlSearch.Append(" and interv_code = @interv_code ");
+            sqlSearch.Append(" and status_attribute_code = @status_attribute ");
+            sqlSearch.Append(" and location_attribute_code = @location_attribute ");
+            sqlSearch.Append(" and extent_attribute_code = @extent_attribute ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Split_Intervention");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Split_Intervention",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@splitcode", splitcode),
+                new SqlParameter("@interv_code", interv_code), new SqlParameter("@status_attribute", status_attribute),
+                new SqlParameter("@location_attribute", location_attribute), new SqlParameter("@extent_attribute", extent_attribute));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2571,17 +2746,21 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Logic ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and logic_type_code = '" + Logic_type_Code + "' ");
-            sqlSearch.Append(" and cacs_partition_code = '" + CACS_Partition_Code + "' ");
-            sqlSearch.Append(" and branch_code = '" + Branch_Code + "' ");
-            sqlSearch.Append(" and cacs_split1_code = '" + Split1 + "' ");
-            sqlSearch.Append(" and cacs_split2_code = '" + Split2 + "' ");
-            sqlSearch.Append(" and cacs_split3_code = '" + Split3 + "' ");
-            sqlSearch.Append(" and cacs_split4_code = '" + Split4 + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and logic_type_code = @Logic_type_Code ");
+            sqlSearch.Append(" and cacs_partition_code = @CACS_Partition_Code ");
+            sqlSearch.Append(" and branch_code = @Branch_Code ");
+            sqlSearch.Append(" and cacs_split1_code = @Split1 ");
+            sqlSearch.Append(" and cacs_split2_code = @Split2 ");
+            sqlSearch.Append(" and cacs_split3_code = @Split3 ");
+            sqlSearch.Append(" and cacs_split4_code = @Split4 ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Logic");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Logic",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@Logic_type_Code", Logic_type_Code),
+                new SqlParameter("@CACS_Partition_Code", CACS_Partition_Code), new SqlParameter("@Branch_Code", Branch_Code),
+                new SqlParameter("@Split1", Split1), new SqlParameter("@Split2", Split2), new SqlParameter("@Split3", Split3),
+                new SqlParameter("@Split4", Split4));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2592,11 +2771,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CMG_INPATIENT_CACS_EXCLUSION ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_code = '" + cacs_Code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_code = @cacs_Code ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_INPATIENT_CACS_EXCLUSION");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_INPATIENT_CACS_EXCLUSION",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@cacs_Code", cacs_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2607,12 +2787,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Age_Category_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and age_code = '" + AgeCode + "' ");
-            sqlSearch.Append(" and age_num = '" + AgeNumber + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and age_code = @AgeCode ");
+            sqlSearch.Append(" and age_num = @AgeNumber ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Age_Category_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Age_Category_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@AgeCode", AgeCode), new SqlParameter("@AgeNumber", AgeNumber));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2624,14 +2805,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Inv_Tech_Category_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and interv_code = '" + interv_code + "' ");
-            sqlSearch.Append(" and status_attribute_code = '" + status_attribute + "' ");
-            sqlSearch.Append(" and location_attribute_code = '" + location_attribute + "' ");
-            sqlSearch.Append(" and extent_attribute_code = '" + extent_attribute + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and interv_code = @interv_code ");
+            sqlSearch.Append(" and status_attribute_code = @status_attribute ");
+            sqlSearch.Append(" and location_attribute_code = @location_attribute ");
+            sqlSearch.Append(" and extent_attribute_code = @extent_attribute ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Inv_Tech_Category_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Inv_Tech_Category_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@interv_code", interv_code),
+                new SqlParameter("@status_attribute", status_attribute), new SqlParameter("@location_attribute", location_attribute),
+                new SqlParameter("@extent_attribute", extent_attribute));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2642,11 +2826,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Aanaesthetic_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and anaesthetic_technique_code = '" + anaesthetic_tech + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and anaesthetic_technique_code = @anaesthetic_tech ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Aanaesthetic_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Aanaesthetic_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@anaesthetic_tech", anaesthetic_tech));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2657,13 +2842,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Base_Riw ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_code = '" + CACS_CODE + "' ");
-            sqlSearch.Append(" and cacs_age_category_code = '" + Age_Category_Code + "' ");
-            sqlSearch.Append(" and cacs_anaesthetic_code = '" + anaesthetic_code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_code = @CACS_CODE ");
+            sqlSearch.Append(" and cacs_age_category_code = @Age_Category_Code ");
+            sqlSearch.Append(" and cacs_anaesthetic_code = @anaesthetic_code ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Base_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Base_RIW",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACS_CODE", CACS_CODE),
+                new SqlParameter("@Age_Category_Code", Age_Category_Code), new SqlParameter("@anaesthetic_code", anaesthetic_code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2675,14 +2862,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Inv_Tech_RIW ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_code = '" + CACS_CODE + "' ");
-            sqlSearch.Append(" and cacs_age_category_code = '" + CACS_Age_Category + "' ");
-            sqlSearch.Append(" and cacs_inv_tech_category_code = '" + inv_tech_category_code + "' ");
-            sqlSearch.Append(" and cacs_inv_tech_cnt_code = '" + inv_tech_cnt_code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_code = @CACS_CODE ");
+            sqlSearch.Append(" and cacs_age_category_code = @CACS_Age_Category ");
+            sqlSearch.Append(" and cacs_inv_tech_category_code = @inv_tech_category_code ");
+            sqlSearch.Append(" and cacs_inv_tech_cnt_code = @inv_tech_cnt_code ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Inv_Tech_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Inv_Tech_RIW",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACS_CODE", CACS_CODE),
+                new SqlParameter("@CACS_Age_Category", CACS_Age_Category), new SqlParameter("@inv_tech_category_code", inv_tech_category_code),
+                new SqlParameter("@inv_tech_cnt_code", inv_tech_cnt_code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2693,13 +2883,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Inv_Tech_RIW ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_code = '" + CACS_CODE + "' ");
-            sqlSearch.Append(" and cacs_inv_tech_category_code = '" + inv_tech_category_code + "' ");
-            sqlSearch.Append(" and cacs_inv_tech_cnt_code = '" + inv_tech_cnt_code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_code = @CACS_CODE ");
+            sqlSearch.Append(" and cacs_inv_tech_category_code = @inv_tech_category_code ");
+            sqlSearch.Append(" and cacs_inv_tech_cnt_code = @inv_tech_cnt_code ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Inv_Tech_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Inv_Tech_RIW",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACS_CODE", CACS_CODE),
+                new SqlParameter("@inv_tech_category_code", inv_tech_category_code), new SqlParameter("@inv_tech_cnt_code", inv_tech_cnt_code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2710,11 +2902,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Interaction_Block ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and block_num = '" + block_num + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and block_num = @block_num ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Interaction_Block");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Interaction_Block",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@block_num", block_num));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2726,15 +2919,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Interaction_RIW ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and block_num = '" + block_num + "' ");
-            sqlSearch.Append(" and cacs_code = '" + cacs_code + "' ");
-            sqlSearch.Append(" and value1 = '" + variable1 + "' ");
-            sqlSearch.Append(" and value2 = '" + variable2 + "' ");
-            sqlSearch.Append(" and value3 = '" + variable3 + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and block_num = @block_num ");
+            sqlSearch.Append(" and cacs_code = @cacs_code ");
+            sqlSearch.Append(" and value1 = @variable1 ");
+            sqlSearch.Append(" and value2 = @variable2 ");
+            sqlSearch.Append(" and value3 = @variable3 ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Interaction_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Interaction_RIW",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@block_num", block_num), new SqlParameter("@cacs_code", cacs_code),
+                new SqlParameter("@variable1", variable1), new SqlParameter("@variable2", variable2), new SqlParameter("@variable3", variable3));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2743,11 +2938,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
             DataView myView = new DataView();
 
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_CACS ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append("  and cacs_code = '" + CACS_CODE + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append("  and cacs_code = @CACS_CODE ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "GetDescripiton");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "GetDescripiton",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACS_CODE", CACS_CODE));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2758,11 +2954,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_Split_Visit_Disp ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_split_code = '" + cacs_split_code + "' ");
-            sqlSearch.Append(" and visit_disp_code = '" + visit_disp_code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_split_code = @cacs_split_code ");
+            sqlSearch.Append(" and visit_disp_code = @visit_disp_code ");
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Split_Visit_Disp");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_Split_Visit_Disp",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@cacs_split_code", cacs_split_code),
+                new SqlParameter("@visit_disp_code", visit_disp_code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2773,12 +2971,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_SPLIT_MODE_OF_VISIT ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_split_code = '" + cacs_split_code + "' ");
-            sqlSearch.Append(" and mode_of_visit_code = '" + mode_of_visit + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_split_code = @cacs_split_code ");
+            sqlSearch.Append(" and mode_of_visit_code = @mode_of_visit ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_SPLIT_MODE_OF_VISIT");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_SPLIT_MODE_OF_VISIT",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@cacs_split_code", cacs_split_code),
+                new SqlParameter("@mode_of_visit", mode_of_visit));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2788,11 +2988,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_ED_INTERV_MAP  ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_ed_interv_code = '" + edInvestigativeTechnology + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_ed_interv_code = @edInvestigativeTechnology ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ED_INTERV_MAP");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ED_INTERV_MAP",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@edInvestigativeTechnology", edInvestigativeTechnology));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2803,13 +3004,16 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_CACS_ED_INTERV_BRANCH_ASSIGN ");
-            sqlSearch.Append(" where methodology_year = '" + grouperYear + "' and logic_type_code = '" + LOGIC_TYPE_CODE + "' ");
-            sqlSearch.Append(" and cacs_partition_code = '" + CACS_PARTIIOIN_CODE + "' ");
-            sqlSearch.Append(" and INTERV_BRANCH_CODE = '" + INTERV_BRANCH_CODE + "'  ");
-            sqlSearch.Append(" and isnull(DIAG_BRANCH_CODE, '') = '" + DIAG_BRANCH_CODE + "' ");
+            sqlSearch.Append(" where methodology_year = @grouperYear and logic_type_code = @LOGIC_TYPE_CODE ");
+            sqlSearch.Append(" and cacs_partition_code = @CACS_PARTIIOIN_CODE ");
+            sqlSearch.Append(" and INTERV_BRANCH_CODE = @INTERV_BRANCH_CODE  ");
+            sqlSearch.Append(" and isnull(DIAG_BRANCH_CODE, '') = @DIAG_BRANCH_CODE ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ED_INTERV_BRANCH_ASSIGN");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_ED_INTERV_BRANCH_ASSIGN",
+                new SqlParameter("@grouperYear", grouperYear), new SqlParameter("@LOGIC_TYPE_CODE", LOGIC_TYPE_CODE),
+                new SqlParameter("@CACS_PARTIIOIN_CODE", CACS_PARTIIOIN_CODE), new SqlParameter("@INTERV_BRANCH_CODE", INTERV_BRANCH_CODE),
+                new SqlParameter("@DIAG_BRANCH_CODE", DIAG_BRANCH_CODE));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2819,10 +3023,11 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT top 1 * from tGrouper_CACS_ED_CCI_INTERV ");
-            sqlSearch.Append(" where fiscal_year = " + GrouperYear + " and ed_cci_interv_code = '" + edCCIValue + "'");
+            sqlSearch.Append(" where fiscal_year = @GrouperYear and ed_cci_interv_code = @edCCIValue");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10HospitalProfile");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "CACS_PAC10HospitalProfile",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@edCCIValue", edCCIValue));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2837,13 +3042,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_PROV_CACS_BASE_RIW  ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_code = '" + CACS_CODE + "' ");
-            sqlSearch.Append(" and cacs_age_category_code = '" + Age_Category_Code + "' ");
-            sqlSearch.Append(" and cacs_anaesthetic_code = '" + anaesthetic_code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_code = @CACS_CODE ");
+            sqlSearch.Append(" and cacs_age_category_code = @Age_Category_Code ");
+            sqlSearch.Append(" and cacs_anaesthetic_code = @anaesthetic_code ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_CACS_Base_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_CACS_Base_RIW",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACS_CODE", CACS_CODE),
+                new SqlParameter("@Age_Category_Code", Age_Category_Code), new SqlParameter("@anaesthetic_code", anaesthetic_code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2855,13 +3062,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_Prov_CACS_Inv_Tech_RIW ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cacs_code = '" + CACS_CODE + "' ");
-            sqlSearch.Append(" and cacs_inv_tech_category_code = '" + inv_tech_category_code + "' ");
-            sqlSearch.Append(" and cacs_inv_tech_cnt_code = '" + inv_tech_cnt_code + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cacs_code = @CACS_CODE ");
+            sqlSearch.Append(" and cacs_inv_tech_category_code = @inv_tech_category_code ");
+            sqlSearch.Append(" and cacs_inv_tech_cnt_code = @inv_tech_cnt_code ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBSM_CACS_Inv_Tech_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBSM_CACS_Inv_Tech_RIW",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CACS_CODE", CACS_CODE),
+                new SqlParameter("@inv_tech_category_code", inv_tech_category_code), new SqlParameter("@inv_tech_cnt_code", inv_tech_cnt_code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2873,15 +3082,17 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_Prov_CACS_Interaction_RIW ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and block_num = '" + block_num + "' ");
-            sqlSearch.Append(" and cacs_code = '" + cacs_code + "' ");
-            sqlSearch.Append(" and value1 = '" + variable1 + "' ");
-            sqlSearch.Append(" and value2 = '" + variable2 + "' ");
-            sqlSearch.Append(" and value3 = '" + variable3 + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and block_num = @block_num ");
+            sqlSearch.Append(" and cacs_code = @cacs_code ");
+            sqlSearch.Append(" and value1 = @variable1 ");
+            sqlSearch.Append(" and value2 = @variable2 ");
+            sqlSearch.Append(" and value3 = @variable3 ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_CACS_Interaction_RIW");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_CACS_Interaction_RIW",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@block_num", block_num), new SqlParameter("@cacs_code", cacs_code),
+                new SqlParameter("@variable1", variable1), new SqlParameter("@variable2", variable2), new SqlParameter("@variable3", variable3));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2892,11 +3103,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Split ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and hig_split_code = '" + Splitcode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and hig_split_code = @Splitcode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Split");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Split",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@Splitcode", Splitcode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2907,11 +3119,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Branch_Logic ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cmg_code = '" + CMG + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cmg_code = @CMG ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Branch_Logic");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Branch_Logic",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMG", CMG));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2922,13 +3135,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Split_Interv ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and classification_code = '" + ClassificationCode + "' ");
-            sqlSearch.Append(" and hig_split_code = '" + SplitCode + "' ");
-            sqlSearch.Append(" and interv_code = '" + IntervCode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and classification_code = @ClassificationCode ");
+            sqlSearch.Append(" and hig_split_code = @SplitCode ");
+            sqlSearch.Append(" and interv_code = @IntervCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Split_Interv");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Split_Interv",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassificationCode", ClassificationCode),
+                new SqlParameter("@SplitCode", SplitCode), new SqlParameter("@IntervCode", IntervCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2939,13 +3154,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Split_Diag ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and classification_code = '" + ClassificationCode + "' ");
-            sqlSearch.Append(" and hig_split_code = '" + SplitCode + "' ");
-            sqlSearch.Append(" and diag_code = '" + DiagnosisCode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and classification_code = @ClassificationCode ");
+            sqlSearch.Append(" and hig_split_code = @SplitCode ");
+            sqlSearch.Append(" and diag_code = @DiagnosisCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Split_Diagnosis");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Split_Diagnosis",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassificationCode", ClassificationCode),
+                new SqlParameter("@SplitCode", SplitCode), new SqlParameter("@DiagnosisCode", DiagnosisCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2956,15 +3173,18 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Logic ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and cmg_code = '" + CMG + "' ");
-            sqlSearch.Append(" and hig_split1_code = '" + SplitCode1 + "' ");
-            sqlSearch.Append(" and hig_split2_code = '" + SplitCode2 + "' ");
-            sqlSearch.Append(" and hig_split3_code = '" + SplitCode3 + "' ");
-            sqlSearch.Append(" and hig_split4_code = '" + SplitCode4 + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and cmg_code = @CMG ");
+            sqlSearch.Append(" and hig_split1_code = @SplitCode1 ");
+            sqlSearch.Append(" and hig_split2_code = @SplitCode2 ");
+            sqlSearch.Append(" and hig_split3_code = @SplitCode3 ");
+            sqlSearch.Append(" and hig_split4_code = @SplitCode4 ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@CMG", CMG), new SqlParameter("@SplitCode1", SplitCode1),
+                new SqlParameter("@SplitCode2", SplitCode2), new SqlParameter("@SplitCode3", SplitCode3),
+                new SqlParameter("@SplitCode4", SplitCode4));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2974,11 +3194,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Base_Elos_Weight ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and hig_code = '" + HIGCode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and hig_code = @HIGCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Base_Elos_Weight");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Base_Elos_Weight",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@HIGCode", HIGCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -2988,12 +3209,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Age_ELOS_Weight ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and hig_code = '" + HIGCode + "' ");
-            sqlSearch.Append(" and hig_age_category_code = '" + HIGAgeCategory + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and hig_code = @HIGCode ");
+            sqlSearch.Append(" and hig_age_category_code = @HIGAgeCategory ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Age_Elos_Weight");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Age_Elos_Weight",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@HIGCode", HIGCode),
+                new SqlParameter("@HIGAgeCategory", HIGAgeCategory));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -3004,13 +3227,15 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_OOH_Assign ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and classification_code = '" + ClassificationCode + "' ");
-            sqlSearch.Append(" and hig_code = '" + HIGCode + "' ");
-            sqlSearch.Append(" and interv_code = '" + IntervCode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and classification_code = @ClassificationCode ");
+            sqlSearch.Append(" and hig_code = @HIGCode ");
+            sqlSearch.Append(" and interv_code = @IntervCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_OOH_Assign");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_OOH_Assign",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@ClassificationCode", ClassificationCode),
+                new SqlParameter("@HIGCode", HIGCode), new SqlParameter("@IntervCode", IntervCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -3020,11 +3245,12 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_OOH_Factor ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and hig_code = '" + HIGCode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and hig_code = @HIGCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_OOH_Factor");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_OOH_Factor",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@HIGCode", HIGCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -3034,12 +3260,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Event_Elos_Weight ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and hig_code = '" + HIGCode + "' ");
-            sqlSearch.Append(" and interv_event_cnt_code = '" + InterventionEvent + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and hig_code = @HIGCode ");
+            sqlSearch.Append(" and interv_event_cnt_code = @InterventionEvent ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Event_Weight");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Event_Weight",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@HIGCode", HIGCode),
+                new SqlParameter("@InterventionEvent", InterventionEvent));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -3050,12 +3278,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_FI_Elos_Weight ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and hig_code = '" + HIGCode + "' ");
-            sqlSearch.Append(" and flagged_interv_category_code = '" + FICategory + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and hig_code = @HIGCode ");
+            sqlSearch.Append(" and flagged_interv_category_code = @FICategory ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_FI_Category");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_FI_Category",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@HIGCode", HIGCode), new SqlParameter("@FICategory", FICategory));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -3066,12 +3295,14 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             //Create a dataset
             var sqlSearch = new StringBuilder("SELECT * from dbo.tGrouper_HIG_Atypical_Percentile ");
-            sqlSearch.Append(" where methodology_year = '" + GrouperYear + "' ");
-            sqlSearch.Append(" and hig_code = '" + HIGCode + "' ");
-            sqlSearch.Append(" and hig_atypical_code = '" + HIGAtypicalCode + "' ");
+            sqlSearch.Append(" where methodology_year = @GrouperYear ");
+            sqlSearch.Append(" and hig_code = @HIGCode ");
+            sqlSearch.Append(" and hig_atypical_code = @HIGAtypicalCode ");
 
             DataSet dsSearch = new DataSet();
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Atypical");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HBAM_HIG_Atypical",
+                new SqlParameter("@GrouperYear", GrouperYear), new SqlParameter("@HIGCode", HIGCode),
+                new SqlParameter("@HIGAtypicalCode", HIGAtypicalCode));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
@@ -3079,12 +3310,13 @@ namespace LORLANIX.GrouperEngine.DataAccess {
         public DataView HBAM_HIG_Get_Description(string Methodology_Year, string HIG_Code) {
             var sqlSearch = new StringBuilder();
             sqlSearch.Append(" select * from dbo.[tGrouper_HIG] ");
-            sqlSearch.Append(" where METHODOLOGY_YEAR = '" + Methodology_Year + "' ");
-            sqlSearch.Append(" and HIG_CODE = '" + HIG_Code + "' ");
+            sqlSearch.Append(" where METHODOLOGY_YEAR = @Methodology_Year ");
+            sqlSearch.Append(" and HIG_CODE = @HIG_Code ");
 
             DataSet dsSearch = new DataSet();
             DataView myView;
-            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HIG_Desc");
+            RePopulateDataset(sqlSearch.ToString(), daLookups, dsSearch, "HIG_Desc",
+                new SqlParameter("@Methodology_Year", Methodology_Year), new SqlParameter("@HIG_Code", HIG_Code));
             myView = dsSearch.Tables[0].DefaultView;
             return myView;
         }
