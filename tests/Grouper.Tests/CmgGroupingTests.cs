@@ -45,6 +45,35 @@ namespace Grouper.Tests
         }
 
         [Fact]
+        public void SecondaryDiagnosisTypedWithAnApostropheIsLookedUpAsAnUnknownCode()
+        {
+            ComInterOpClass grouper = new ComInterOpClass();
+            grouper.SetIs30(true);
+            grouper.SetServerName("localhost");
+            grouper.SetDatabaseName(Database);
+            grouper.SetGrouperYear("2024");
+            grouper.SetAgeCode("Y");
+            grouper.SetAgeUnits("70");
+            grouper.SetGender("M");
+            grouper.SetLengthOfStay("5");
+            grouper.SetAcuteLengthOfStay("5");
+            grouper.SetDischargeDisp("04");
+            grouper.SetEntryCode("E");
+            grouper.SetAdmitDate("20240601");
+            grouper.SetInstType("1");
+            grouper.SetDiagnosisCode("J189", 1);
+            grouper.SetDiagnosisType("M", 1);
+            grouper.SetDiagnosisCode("I1'0", 2);
+            grouper.SetDiagnosisType("1", 2);
+
+            bool failed = grouper.CalculateCMG();
+
+            Assert.False(failed, grouper.GetGrouperError());
+            Assert.Equal("139", grouper.GetCMGValue());
+            Assert.Equal("0001.2345", grouper.GetRIWValue());
+        }
+
+        [Fact]
         public void AbstractWithNonNumericLengthOfStayGetsTheInvalidStayCode()
         {
             ComInterOpClass grouper = new ComInterOpClass();
