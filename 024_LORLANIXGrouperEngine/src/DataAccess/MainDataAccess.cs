@@ -76,7 +76,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             SqlCommand cmdSelect = new SqlCommand(SQLSelect, dcMain.MainConnection());
             cmdSelect.CommandTimeout = 30;
-            // A null value goes as empty text, as it did when the value was written into the query text.
+            // A null value is sent as empty text, as C# string concatenation treats null.
             foreach (SqlParameter parameter in parameters) cmdSelect.Parameters.Add(parameter).Value = parameter.Value ?? "";
             da.SelectCommand = cmdSelect;
             da.Fill(ds, DataTableName);
@@ -92,7 +92,7 @@ namespace LORLANIX.GrouperEngine.DataAccess {
 
             SqlCommand cmdSelect = new SqlCommand(SQLSelect, dcMain.MainConnection());
             cmdSelect.CommandTimeout = 30;
-            // A null value goes as empty text, as it did when the value was written into the query text.
+            // A null value is sent as empty text, as C# string concatenation treats null.
             foreach (SqlParameter parameter in parameters) cmdSelect.Parameters.Add(parameter).Value = parameter.Value ?? "";
             da.SelectCommand = cmdSelect;
 
