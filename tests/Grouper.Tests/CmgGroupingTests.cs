@@ -12,8 +12,8 @@ namespace Grouper.Tests
     {
         private static readonly string Database = Environment.GetEnvironmentVariable("WINRECS_PGDATABASE") ?? "winrecs";
 
-        [Fact]
-        public void DadAbstractWithPneumoniaIsGroupedWithItsWeight()
+        /// <summary>A man of 70 admitted in June 2024 with pneumonia (J189) as his main diagnosis, staying <paramref name="lengthOfStay"/> days.</summary>
+        private static ComInterOpClass PneumoniaAbstract(string lengthOfStay)
         {
             ComInterOpClass grouper = new ComInterOpClass();
             grouper.SetIs30(true);
@@ -23,14 +23,21 @@ namespace Grouper.Tests
             grouper.SetAgeCode("Y");
             grouper.SetAgeUnits("70");
             grouper.SetGender("M");
-            grouper.SetLengthOfStay("5");
-            grouper.SetAcuteLengthOfStay("5");
+            grouper.SetLengthOfStay(lengthOfStay);
+            grouper.SetAcuteLengthOfStay(lengthOfStay);
             grouper.SetDischargeDisp("04");
             grouper.SetEntryCode("E");
             grouper.SetAdmitDate("20240601");
             grouper.SetInstType("1");
             grouper.SetDiagnosisCode("J189", 1);
             grouper.SetDiagnosisType("M", 1);
+            return grouper;
+        }
+
+        [Fact]
+        public void DadAbstractWithPneumoniaIsGroupedWithItsWeight()
+        {
+            ComInterOpClass grouper = PneumoniaAbstract("5");
 
             bool failed = grouper.CalculateCMG();
 
@@ -47,22 +54,7 @@ namespace Grouper.Tests
         [Fact]
         public void SecondaryDiagnosisTypedWithAnApostropheIsLookedUpAsAnUnknownCode()
         {
-            ComInterOpClass grouper = new ComInterOpClass();
-            grouper.SetIs30(true);
-            grouper.SetServerName("localhost");
-            grouper.SetDatabaseName(Database);
-            grouper.SetGrouperYear("2024");
-            grouper.SetAgeCode("Y");
-            grouper.SetAgeUnits("70");
-            grouper.SetGender("M");
-            grouper.SetLengthOfStay("5");
-            grouper.SetAcuteLengthOfStay("5");
-            grouper.SetDischargeDisp("04");
-            grouper.SetEntryCode("E");
-            grouper.SetAdmitDate("20240601");
-            grouper.SetInstType("1");
-            grouper.SetDiagnosisCode("J189", 1);
-            grouper.SetDiagnosisType("M", 1);
+            ComInterOpClass grouper = PneumoniaAbstract("5");
             grouper.SetDiagnosisCode("I1'0", 2);
             grouper.SetDiagnosisType("1", 2);
 
@@ -76,22 +68,7 @@ namespace Grouper.Tests
         [Fact]
         public void AbstractWithNonNumericLengthOfStayGetsTheInvalidStayCode()
         {
-            ComInterOpClass grouper = new ComInterOpClass();
-            grouper.SetIs30(true);
-            grouper.SetServerName("localhost");
-            grouper.SetDatabaseName(Database);
-            grouper.SetGrouperYear("2024");
-            grouper.SetAgeCode("Y");
-            grouper.SetAgeUnits("70");
-            grouper.SetGender("M");
-            grouper.SetLengthOfStay("x");
-            grouper.SetAcuteLengthOfStay("x");
-            grouper.SetDischargeDisp("04");
-            grouper.SetEntryCode("E");
-            grouper.SetAdmitDate("20240601");
-            grouper.SetInstType("1");
-            grouper.SetDiagnosisCode("J189", 1);
-            grouper.SetDiagnosisType("M", 1);
+            ComInterOpClass grouper = PneumoniaAbstract("x");
 
             bool failed = grouper.CalculateCMG();
 
