@@ -29,6 +29,19 @@ public class CommandTests
     }
 
     [Fact]
+    public void CreateCommandSql_ValueListGivesEachValueItsOwnParameter()
+    {
+        var command = new cCommand(eCommandType.ParameterizedQuery, "select RecordID from VH_Record where UserCode in (@codes0, @codes1)");
+        command.Parameters.Include(new cParameter("@codes", DbType.String, 10, new[] { "ABC", "DEF" }) { IsValueList = true });
+
+        SqlCommand sql = cCreateCommandSQL.Create(new SqlConnection(), command);
+
+        Assert.Equal(2, sql.Parameters.Count);
+        Assert.Equal("ABC", sql.Parameters["@codes0"].Value);
+        Assert.Equal("DEF", sql.Parameters["@codes1"].Value);
+    }
+
+    [Fact]
     public void CreateCommandSql_StoredProcedureAndBlankText()
     {
         var proc = new cCommand(eCommandType.StoredProcedure, "NewRecordKey");

@@ -68,9 +68,8 @@ namespace LORLANIX.DataAccess
                 return;
             }
 
-            // For value-list parameters every array element becomes a parameter with the same
-            // name. Because CreateParameter skips names already present, only the first element is
-            // added unless the names differ.
+            // For value-list parameters every array element becomes its own parameter, named the
+            // list's name followed by the element's index (@Ids0, @Ids1, ...).
             if (command.CommandType == eCommandType.ParameterizedQuery)
             {
                 foreach (IParameter parameter in command.Parameters)
@@ -82,7 +81,7 @@ namespace LORLANIX.DataAccess
 
                         for (int i = 0; i < values.Length; i++)
                         {
-                            param = CreateParameter(sqlCommand, parameter, values[i]);
+                            param = CreateParameter(sqlCommand, new cParameter(parameter.Name + i, parameter.Direction, parameter.DbType, parameter.Size, values[i]));
 
                             if (param != null)
                             {
