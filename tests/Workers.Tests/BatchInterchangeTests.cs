@@ -13,13 +13,13 @@ namespace Workers.Tests
         /// A batch job as the AutoBatch worker runs it (018 RunBatchJob: BatchJobRunner on the worker's controller): the layout of
         /// type MIS_Batch_Job selects the MIS job, which reads its MIS codes (BAT_JobElements) and takes the unvalidated NACRS visits of
         /// the last year with those codes; a visit whose patient has no validated visit to copy from is reported. A layout of any
-        /// other type gets no job.
+        /// other type gets no job, and so does a layout ID that is not stored.
         /// </summary>
         [Fact]
         public void Batch_job_layout_runs_the_MIS_job_over_the_unvalidated_visits_of_its_codes()
         {
             Database.Execute(
-                "delete from bat_layoutlist where recordid in (9330, 9331); " +
+                "delete from bat_layoutlist where recordid in (9330, 9331, 9337); " +
                 "insert into bat_layoutlist (recordid, hospitalid, layouttype, layoutname, moduleid) values " +
                 " (9330, 0, 1000001, 'MIS coding', 0), (9331, 0, 104, 'Purge abstracts', 0); " +
                 "delete from bat_jobelements where recordid = 1000001; insert into bat_jobelements values (1000001, 'MISCode1', 'M71'); " +
@@ -40,6 +40,7 @@ namespace Workers.Tests
 
             Assert.Equal(new[] { "Failed to find source record match for recordID: 9333" }, misJob);
             Assert.Equal(new[] { "Invalid batch job layout type: CustomBI_ZALVORO_PurgeAbstracts" }, noJob);
+            Assert.Equal(new[] { "Invalid batch job layout type: NotFound" }, runner.RunJob(9337).Select(m => m.MessageText));
         }
     }
 }

@@ -54,8 +54,8 @@ namespace LORLANIX.BatchInterchange
         }
 
         /// <summary>
-        /// LoadLayout returns null when the layout is missing or its type is undefined, so
-        /// dereferencing the layout type here throws in those cases.
+        /// LoadLayout returns null when the layout is missing or its type is undefined; that layout
+        /// counts as NotFound, whose job returns the error in the messages.
         /// </summary>
         public IInterchangeMessages RunJob(int layoutId)
         {
@@ -64,7 +64,7 @@ namespace LORLANIX.BatchInterchange
             var layout = LoadLayout(layoutId);
 
             return CreateJobFactory()
-                .Create(layout.LayoutType)
+                .Create(layout?.LayoutType ?? LayoutType.NotFound)
                 .Run();
         }
 
