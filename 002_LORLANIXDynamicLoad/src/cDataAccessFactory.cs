@@ -11,8 +11,8 @@ namespace LORLANIX.DynamicLoad {
 
             IDataAccess dataAccess = cDataAccess.GetInstance();
 
-            /* If instance is not forced to retstart and it has already been created - quit. */
-            if (!force && dataAccess != null) {
+            /* If instance is not forced to retstart and its settings have already been saved - quit. */
+            if (!force && dataAccess.ServerName != null) {
                 return true;
             }
 
