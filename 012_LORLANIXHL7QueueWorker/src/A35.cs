@@ -41,10 +41,10 @@ namespace LORLANIX.HL7.QueueWorker
             // The module ID is optional, but these three fields are read without null checks and
             // must be mapped.
             string recordNumber = eventProcessor.MapFieldList[MapFieldType.ChartNumberSource].GetValue(eventProcessor.HL7);
-            // The new number is read from the prior-account field and the old one from the account
+            // The new number is read from the account field and the old one from the prior-account
             // field; the lookup and update below depend on this pairing.
-            string newAccountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumberSource].GetValue(eventProcessor.HL7).Trim();
-            string oldAccountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumber].GetValue(eventProcessor.HL7).Trim();
+            string newAccountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumber].GetValue(eventProcessor.HL7).Trim();
+            string oldAccountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumberSource].GetValue(eventProcessor.HL7).Trim();
 
 
             //Assigning the New and Old Account Numbers

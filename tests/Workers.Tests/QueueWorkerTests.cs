@@ -171,5 +171,40 @@ namespace Workers.Tests
             Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
             Assert.Equal("A20|A20|Event not supported by LORLANIX: A20; ", Database.Scalar("select hl7event || '|' || processevent || '|' || notes from hl7_audit"));
         }
+
+        /// <summary>
+        /// A queued ADT A35 (merge account number only) as a site maps it: the prior account number in MRG-3
+        /// (EncounterNumberSource), the new one in PID-18 (EncounterNumber). The visit that carries the prior number is found
+        /// and renumbered to the new one.
+        /// </summary>
+        [Fact]
+        public void Queued_A35_renumbers_the_visit_of_the_prior_account_number_to_the_new_one()
+        {
+            const string cleanup = "delete from aud_operationaudit where recordid = 913501; delete from vh_visit where recordid = 913501; delete from vh_record where recordid = 913501; " +
+                                   "delete from hl7_mapfieldlist where mapfield in ('ChartNumberSource', 'EncounterNumber', 'EncounterNumberSource')";
+            Database.Execute("delete from hl7_audit; delete from hl7_queue; " + cleanup + "; " +
+                             "insert into vh_record (recordid, apptype, appid, chartnumber) values (913501, 10000, 10000, 'C13501'); " +
+                             "insert into vh_visit (recordid, admitdate, admittime, encounternumber) values (913501, '2024-10-01', '08:15', 'E13501'); " +
+                             "insert into hl7_mapfieldlist (mapfield, segment, setid, fieldid, fieldocc, component, subcomponent, recodehl7) values " +
+                             "('ChartNumberSource', 'MRG', 1, 1, 1, 1, 1, 0), ('EncounterNumber', 'PID', 1, 18, 1, 1, 1, 0), ('EncounterNumberSource', 'MRG', 1, 3, 1, 1, 1, 0)");
+            try
+            {
+                Database.Enqueue("MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20241003090000||ADT^A35|MSG3503|P|2.3\r" +
+                                 "EVN|A35|20241003090000\rPID|1||C13501^^^MRN||DOE^JOHN||19800101|M||||||||||E13502\rMRG|C13501||E13501\r");
+                var initializer = new QueueInitializer(eDataSource.MSSQL, "localhost", Database.Name, Log.GetLogger());
+                initializer.Initialize();
+                var worker = new QueueWorker(initializer.Api, new QueueWorkerContext(), initializer.MapFieldList, initializer.ProcessEventAndRecodeGetter,
+                    initializer.InterchangeLayoutFactory, initializer.MappingListFactory.CreateMappings(), initializer.ClientProfile);
+
+                worker.Execute();
+
+                Assert.Equal("0", Database.Scalar("select count(*) from hl7_queue"));
+                Assert.Equal("E13502", Database.Scalar("select encounternumber from vh_visit where recordid = 913501"));
+            }
+            finally
+            {
+                Database.Execute(cleanup);
+            }
+        }
     }
 }
