@@ -15,9 +15,9 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
             FieldType = fieldType;
             Source = source;
             RecodeHL7 = recodeHL7;
-            // The recoder is required up front, so every built MapField can recode without a null
-            // check.
-            ReCode = reCode ?? throw new ArgumentNullException(nameof(reCode), "Re-code factory has not been constructed");
+            // A null recoder (a RecodeHL7 number the recode factory does not list, such as 0) means
+            // no recode.
+            ReCode = reCode;
         }
         public int RecodeHL7 { get; }
         public HL7MappingSource Source { get; }
