@@ -211,15 +211,15 @@ namespace LORLANIX.HL7.QueueWorker
                 
                 // Write the date/time back to the previous occurrence if it was empty
                 string transferDateString = record.GetSystemValue("FK10910", occurrence - 1);
-                // The date back-fill reads the value mapped as the assigned room and writes it
-                // only when that value parses as a date and the previous date is not one.
+                // The date back-fill reads the transfer-out date, written above as this occurrence's
+                // in date, and writes it only when it parses as a date and the previous date is not one.
                 var transferDateMessageString = GetMessageItemValue(MapFieldType.TransferOutDate);
                 if (occurrence > 1 && cCommonMethods.IsDate(transferDateString) == false && cCommonMethods.IsDate(transferDateMessageString))
                     record.SetSystemValue("FK10910", occurrence - 1, transferDateMessageString);
 
                 string transferTimeString = record.GetSystemValue("FK10911", occurrence - 1);
-                // Likewise the time back-fill reads the value mapped as the assigned bed, with the
-                // same date checks.
+                // Likewise the time back-fill reads the transfer-out time, this occurrence's in time,
+                // with the same date checks.
                 var transferTimeMessageString = GetMessageItemValue(MapFieldType.TransferOutTime);
                 if (occurrence > 1 && cCommonMethods.IsDate(transferTimeString) == false && cCommonMethods.IsDate(transferTimeMessageString))
                     record.SetSystemValue("FK10911", occurrence - 1, transferTimeMessageString);

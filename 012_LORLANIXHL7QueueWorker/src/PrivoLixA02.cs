@@ -200,8 +200,8 @@ namespace LORLANIX.HL7.QueueWorker
                 
                 // Write the date/time back to the previous occurrence if it was empty
                 string transferDateString = record.GetSystemValue("FK10910", occurrence - 1);
-                // The date back-fill reads the value mapped as the assigned room and writes it
-                // only when it parses as a date and the previous value does not.
+                // The date back-fill reads the transfer-out date, written above as this occurrence's
+                // in date, and writes it only when it parses as a date and the previous value does not.
                 var transferDateMessageString = GetMessageItemValue(MapFieldType.TransferOutDate);
                 if (occurrence > 1 && cCommonMethods.IsDate(transferDateString) == false && cCommonMethods.IsDate(transferDateMessageString))
                     record.SetSystemValue("FK10910", occurrence - 1, transferDateMessageString);
