@@ -9,8 +9,8 @@ internal class TalverixA13 : HL7Event, IA13
     public override HL7EventType EventType => HL7EventType.A13;
 
     /// <summary>
-    /// Visit, MentalHealth and VisitSupplement all map to the VisitSupplement module. Every other
-    /// known type maps to Undefined, with no error logged.
+    /// DAD, NACRS and VHIST all map to the VisitHistory module. Every other known type maps to
+    /// None, with no error logged.
     /// </summary>
     public override eModuleID GetModuleID(EventProcessor eventProcessor)
     {
