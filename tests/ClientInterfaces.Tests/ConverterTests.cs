@@ -139,6 +139,46 @@ namespace ClientInterfaces.Tests
             Assert.False(fields.ContainsKey("FK30417"));
         }
 
+        /// <summary>
+        /// An A08 address (PID-11) mapped through the primary-address runtime element (BAT_Layout.AssignmentID 1) onto a chart
+        /// whose second address is the primary one (FK1503 "251"): the street is written into that occurrence, not the
+        /// layout's occurrence 1, which holds another address.
+        /// </summary>
+        [Fact]
+        public void PrimaryAddressElementWritesTheStreetIntoThePrimaryAddressOccurrence()
+        {
+            var values = new Dictionary<string, string> { ["FK1503/1"] = "252", ["FK1504/1"] = "1 OLD RD", ["FK1503/2"] = "251", ["FK1504/2"] = "" };
+            var record = Fake<IWinRecsRecord>.Create(f => f
+                .On("ModuleId", a => eModuleID.CentralPatientIndex)
+                .On("ModuleType", a => eModuleType.CPI)
+                .On("ContainsField", a => true)
+                .On("GetModule", a => Fake<IModule>.Create())
+                .On("GetOccurrenceCount", a => 2)
+                .On("SetUpOccurrence", a => a[1])
+                .On("GetSystemValue", a => values.TryGetValue(a[0] + "/" + a[1], out var v) ? v : "")
+                .On("SetSystemValue", a => { values[a[0] + "/" + a[1]] = (string)a[2]; return null; })
+                .On("SetInterfaceInValue", a => { values[a[0] + "/" + a[1]] = (string)a[2]; return null; }));
+            var source = MappingSource.HL7(1, "street", HPath.Create("PID", 1, 11, 1, 1, 1, false), null);
+            var target = MappingTarget.WinRecs("CPI_Address.Address1", "FK1504", 1, OccurrenceKeyType.No, "street");
+            var recode = new RecodeFactory().Create(0);
+            var element = new IncomingLayoutElement(false, eIsUpdatable.Yes, false, "street", new LayoutRuntimeElementPrimaryAddress(1), recode,
+                source, target, MappingTransform.Create(source, recode), RepeatSupportedType.No);
+            var layout = new Layout(1, LayoutType.HL7ChartLinkBI, "ADT", eModuleID.CentralPatientIndex, 0, 0, true, AllowUpdateType.Allow,
+                new LayoutElements(new LayoutKeyFields(new LayoutKeyField[0]), new ILayoutElement[] { element }), null, null, true, 0);
+            var transmission = Transmission.HL7(new TextBasedRawInputData(
+                "MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20241002090000||ADT^A08|MSG0002|P|2.3\r" +
+                "EVN|A08|20241002090000\rPID|1||12345^^^MRN||DOE^JOHN||19800101|M|||12 MAIN ST^^TOWN\r"), eModuleType.CPI, HL7EventType.A08);
+
+            var runtime = element.RuntimeLayoutElement(record, layout, transmission);
+            var result = new LayoutElementProcessor(null, true, Fake<IInterchangeMessages>.Create(), 1).ProcessLayoutElement(
+                HL7EventType.A08, record, layout, transmission, runtime, (MappingTarget.WinRecsMappingTarget)runtime.Target,
+                MultiIndexOccurrencePair.Create(MultiIndex.Create(1501), OccurrenceNumber.Unknown()));
+
+            Assert.True(result.IsSuccess);
+            Assert.Equal("12 MAIN ST", values["FK1504/2"]);
+            Assert.Equal("1 OLD RD", values["FK1504/1"]);
+        }
+
         [Fact]
         public void PostFillLeavesAnExistingRecordUntouched()
         {

@@ -64,7 +64,12 @@ namespace LORLANIX.ClientInterfaces
 
         public MappingSource Source => layoutElement.Source;
         public MappingTransform Transform => layoutElement.Transform;
-        public MappingTarget Target => layoutElement.Target;
+        /// <summary>
+        /// An occurrence override sends the value to that occurrence of the target field.
+        /// </summary>
+        public MappingTarget Target => changedOccurrenceNumber.HasValue && layoutElement.Target is MappingTarget.WinRecsMappingTarget target
+            ? MappingTarget.WinRecs(target.Key, target.FieldKey, changedOccurrenceNumber.Value, target.OccurrenceKey, target.Comments)
+            : layoutElement.Target;
 
         /// <summary>
         /// Always false for the wrapper, whatever the wrapped element reports.
@@ -72,7 +77,7 @@ namespace LORLANIX.ClientInterfaces
         public bool IsRepeaterSupported => false;
 
         /// <summary>
-        /// Reading always goes to the wrapped element; the occurrence override is not used here.
+        /// Reading always goes to the wrapped element; the occurrence override applies to Target.
         /// </summary>
         public string Read(IWinRecsRecord record, ITransmission transmission)
         {
