@@ -29,7 +29,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // Records that are user-saved, deleted, or whose IsFileCreate lookup validates as
             // anything other than 'N' are skipped. The source record itself is excluded, so only
             // its siblings change.
-            var cmd = new cCommand(LORLANIX.ClassInterfaces.eCommandType.StoredProcedure,
+            var cmd = new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery,
 @"
 declare @ID int
 declare cur_resp cursor for 

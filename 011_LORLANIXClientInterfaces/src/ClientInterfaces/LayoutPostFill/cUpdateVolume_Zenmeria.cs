@@ -31,7 +31,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // @@ROWCOUNT check after the content block reads the row count of whichever insert or
             // update ran. If CareType matches none of the five values, no update runs and the
             // count comes from the last statement before it.
-            var cmd = new cCommand(eCommandType.StoredProcedure,
+            var cmd = new cCommand(eCommandType.TextAdHocQuery,
                         @"
 declare @VolumeID      int
 declare @DAD int
