@@ -179,6 +179,37 @@ namespace ClientInterfaces.Tests
             Assert.Equal("1 OLD RD", values["FK1504/1"]);
         }
 
+        /// <summary>
+        /// The patient index post-fill (57) on an A01 for a chart with one contact occurrence (nothing to de-duplicate) goes on
+        /// to the chart volume update, as other events do: it reads the visit's admit date for the volume.
+        /// </summary>
+        [Fact]
+        public void PatientIndexPostFillUpdatesTheVolumeForAnAdmitWithOneContact()
+        {
+            var asked = new List<string>();
+            var layout = Fake<ILayout>.Create(f => f
+                .On("PostFillId", a => 57)
+                .On("ModuleId", a => eModuleID.CentralPatientIndex)
+                .On("LayoutElements", a => Fake<ILayoutElements>.Create(e => e
+                    .On("Item", k =>
+                    {
+                        asked.Add((string)k[0]);
+                        return Fake<ILayoutElement>.Create(x => x.On("GetValue", v => (string)k[0] == "EVN" ? "A01" : "2024/10/01"));
+                    }))));
+            var record = Fake<IWinRecsRecord>.Create(f => f
+                .On("ModuleId", a => eModuleID.CentralPatientIndex)
+                .On("GetOccurrences", a => new[] { 1 })
+                .On("GetValidateValue", a => "")
+                .On("GetSystemValue", a => "")
+                .On("GetModule", a => Fake<IModule>.Create(m => m
+                    .On("ModuleDataAccess", b => Fake<IModuleDataAccess>.Create())
+                    .On("ModuleElement", b => Fake<IModuleElement>.Create()))));
+
+            LayoutPostFillFactory.Create(layout, eModuleType.CPI).Execute(layout, record, null);
+
+            Assert.Contains("VH_Visit.AdmitDate.1", asked);
+        }
+
         [Fact]
         public void PostFillLeavesAnExistingRecordUntouched()
         {

@@ -627,9 +627,8 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             {
                 int occ = (from i in record.GetOccurrences("FK1602") select i).Count();
 
-                // With zero or one occurrence on these message types the method returns before
-                // UpdateVolume. Other message types skip the de-duplication and go straight to the
-                // volume update.
+                // With zero or one occurrence there is nothing to de-duplicate. Other message types
+                // skip the de-duplication; all of them go on to the volume update.
                 if (occ > 1)
                 {
                     int i;
@@ -708,10 +707,6 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                         // occurrences shifted down by one.
                         i--;
                     }
-                }
-                else
-                {
-                    return;
                 }
             }
             // HL7 records pass their own module record key as the patient ID and an empty volume
