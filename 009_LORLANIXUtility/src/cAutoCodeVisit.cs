@@ -1105,7 +1105,7 @@ namespace LORLANIX.Utility
         }
 
         /// <summary>
-        /// For IRRS the listed keys are never copied. Two keys are skipped only when the target
+        /// For IRRS the listed keys are never copied. Two keys are skipped only when the template
         /// module ID is DAD, and anything else is copied when it exists in the target.
         /// </summary>
         private bool CheckAutoCodeFieldIRRS(IField field)
@@ -1150,12 +1150,12 @@ namespace LORLANIX.Utility
                     //Do not copy these fields
                     return false;
                 // Unlike the keys above, these two fall through to the existence check unless the
-                // target module ID is DAD. The test looks at the target's ModuleID, not at
-                // ModuleID of the template.
+                // template module ID is DAD. The test looks at ModuleID of the template, not at
+                // the target's ModuleID.
                 case "FK700203":
                 case "FK700204":
                     // If hitting for IRRS, need to avoid copy of these two fields from DAD to IRRS during Autocode because both using the same field ids
-                    if(Module.ModuleElement.ModuleID == eModuleID.CurrentDAD)
+                    if(ModuleID == eModuleID.CurrentDAD)
                     {
                         return false;
                     }
