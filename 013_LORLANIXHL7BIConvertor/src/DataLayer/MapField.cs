@@ -1,4 +1,3 @@
-using System;
 using static LORLANIX.ClientInterfaces.MappingSource;
 
 
