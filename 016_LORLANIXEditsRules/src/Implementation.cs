@@ -476,10 +476,8 @@ namespace LORLANIX.EditsRules// v3.26.4.31
                     e = new MHRS_X141_Edits(Module);
                     break;
                 case "FK302201":
-                    e = new MHRS_Q1b_Edits(Module);
+                    e = new MHRS_Q1a_Edits(Module);
                     break;
-                // FK302201 and FK302202 both map to MHRS_Q1b_Edits, so the two fields share one
-                // set of checks.
                 case "FK302202":
                     e = new MHRS_Q1b_Edits(Module);
                     break;
