@@ -92,7 +92,7 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                messageKey: "IRRS_0_Thru_3_Od",
+                messageKey: "IRRS_0_Thru_3_O2d",
                 methodWithoutOccurrence: edits => edits.IvMedication_O2d_ValidValues
             );
         }
