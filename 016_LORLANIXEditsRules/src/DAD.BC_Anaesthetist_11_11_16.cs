@@ -3,11 +3,11 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Rule "11 11 16 ON". It checks the anaesthetist across the repeating intervention fields.
+    /// Rule "11 11 16 BC". It checks the anaesthetist across the repeating intervention fields.
     /// </summary>
     public class DAD_BC_Anaesthetist_11_11_16 : cEdit
     {
-        public DAD_BC_Anaesthetist_11_11_16(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "11 11 16 ON", externalOccurrence)
+        public DAD_BC_Anaesthetist_11_11_16(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "11 11 16 BC", externalOccurrence)
         { }
 
         override public void Validate(int occurrenceNumber, IMessages messages)
