@@ -3,8 +3,8 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// British Columbia rule "16 18 08 BC". It checks FK11718 and FK11719 against the project
-    /// number and the facility.
+    /// British Columbia rule "16 18 08 BC". It checks the project number FK11703 against the
+    /// facility.
     /// </summary>
     public class DAD_BC_ProjectNumber_16_18_08 : cEdit
     {
@@ -24,13 +24,11 @@ namespace LORLANIX.EditsRules
             var editMethod =
                 DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            // The facility number comes from the record settings. The repeating fields pass all
-            // their occurrences.
-            editMethod?.BC_ProjectField15_16_15_21(messages, occurrenceNumber,
+            // The facility number comes from the record settings. The repeating field passes all
+            // its occurrences.
+            editMethod?.BC_ProjectNumber_16_18_08(messages, occurrenceNumber,
                 Module.Fields["FK10014"].FieldEdit(1),
                 Module.ModuleElement.RecordElement[eRecordSettingKey.FacilityNumber],
-                Module.Fields["FK11718"].FieldEdits(),
-                Module.Fields["FK11719"].FieldEdits(),
                 Module.Fields["FK11703"].FieldEdits()
                 );
         }
