@@ -3,13 +3,12 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Its code string "16 01 16 B NS" is the same as the B variant's, so messages from the two
-    /// edits carry the same code.
+    /// Edit "16 01 16 C NS".
     /// </summary>
     public class DAD_NS_ProjectField1_16_01_16_C : cEdit
     {
         public DAD_NS_ProjectField1_16_01_16_C(IModule module, bool externalOccurrence)
-                : base (module, "16 01 16 B NS", externalOccurrence)     
+                : base (module, "16 01 16 C NS", externalOccurrence)     
         { }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         #region Constructors
 
 
-        public SDS_NS_ProjectField1_16_01_16_C(IModule module, bool externalOccurrence) : base(module, "16 01 16 B NS", externalOccurrence)
+        public SDS_NS_ProjectField1_16_01_16_C(IModule module, bool externalOccurrence) : base(module, "16 01 16 C NS", externalOccurrence)
         {
         }
 

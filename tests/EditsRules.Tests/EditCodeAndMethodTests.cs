@@ -57,5 +57,15 @@ namespace EditsRules.Tests
             new DAD_BC_ProjectNumber_16_18_08(module, false).Validate(1, messages);
             Assert.Equal(new[] { "BC16 18 08" }, messages.Select(m => m.MessageKey).ToArray());
         }
+
+        [Fact]
+        public void NovaScotiaProjectField1RuleCRunsBesideRuleB()
+        {
+            // 2015, NS institution 2xxxx, patient service 64, project 303 with project field 1 blank: only rule C applies.
+            IModule module = Record(2015, new Dictionary<string, string> { ["FK10014"] = "20001", ["FK10903"] = "64", ["FK11703"] = "303" });
+            cMessages messages = new cMessages();
+            new DAD_InstitutionNumber_Edits(module).Validate(0, messages);
+            Assert.Contains(messages, m => m.MessageKey == "NS16 01 16C");
+        }
     }
 }
