@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             // A null edit-method set means the fiscal year has no set, and the rule is skipped
             // quietly.
             var mod = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            mod?.SK_PreviousTermDeliveries_18_01_05(messages, Module.Fields["FK10014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.ViewName], Module.Fields["FK11902"].FieldEdit(1));
+            mod?.SK_PreviousTermDeliveries_18_01_05_B(messages, Module.Fields["FK10014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.ViewName], Module.Fields["FK11902"].FieldEdit(1));
         }
     }
 }

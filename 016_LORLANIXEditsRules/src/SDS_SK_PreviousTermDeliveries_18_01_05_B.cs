@@ -21,9 +21,8 @@ public class SDS_SK_PreviousTermDeliveries_18_01_05_B : cEdit
     /// <inheritdoc />
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
-        // This B variant calls the method without a _B suffix. Keep that name exactly as it is if
-        // you regenerate. The check runs only when the factory resolves this fiscal year.
-        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_PreviousTermDeliveries_18_01_05(
+        // The check runs only when the factory resolves this fiscal year.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_PreviousTermDeliveries_18_01_05_B(
             messages,
             Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],

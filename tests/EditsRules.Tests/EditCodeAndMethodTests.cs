@@ -67,5 +67,16 @@ namespace EditsRules.Tests
             new DAD_InstitutionNumber_Edits(module).Validate(0, messages);
             Assert.Contains(messages, m => m.MessageKey == "NS16 01 16C");
         }
+
+        [Fact]
+        public void SaskatchewanRule180105BChecksLevel4PreviousTermDeliveries()
+        {
+            // 2015, SK institution 7xxxx, care level 4, 25 previous term deliveries (over 20 and not 99).
+            IModule module = Record(2015, new Dictionary<string, string> { ["FK10014"] = "70001", ["FK11902"] = "25" },
+                                    new Dictionary<string, object> { [eRecordSettingKey.ViewName.ToString()] = "4" });
+            cMessages messages = new cMessages();
+            new DAD_SK_PreviousTermDeliveries_18_01_05_B(module, false).Validate(1, messages);
+            Assert.Equal(new[] { "SK18 01 05B" }, messages.Select(m => m.MessageKey).ToArray());
+        }
     }
 }
