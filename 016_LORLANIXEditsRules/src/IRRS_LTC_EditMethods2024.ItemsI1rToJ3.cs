@@ -50,18 +50,15 @@ namespace LORLANIX.EditsRules
         #region DiseaseCode_2aa_Values
 
         /// <summary>
-        /// A positive occurrenceNumber is treated as one-based here and shifted down by one before
-        /// the check; zero means "check every occurrence" and stops after the first one that
-        /// reports an error. Negative values do nothing.
+        /// A positive occurrenceNumber checks that single one-based occurrence; zero means "check
+        /// every occurrence" and stops after the first one that reports an error. Negative values
+        /// do nothing.
         /// </summary>
         public override void DiseaseCode_I2aa_ValidValues(IMessages messages, IModule module, int occurrenceNumber)
         {
             if (occurrenceNumber > 0)
             {
-                // Only this disease-code path subtracts one; the ICD-10-CA path below passes
-                // occurrenceNumber through unchanged, so the two callers must not assume the same
-                // numbering.
-                Check_DiseaseCode_I2aa_ValidValues(messages, module, (occurrenceNumber - 1));
+                Check_DiseaseCode_I2aa_ValidValues(messages, module, occurrenceNumber);
             }
             else if (occurrenceNumber == 0)
             {
