@@ -78,7 +78,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool Check_DiseaseCode_I2aa_ValidValues(IMessages messages, IModule module, int occurrenceNumber)
         {
-            if (Check_ValidValue_1_thru_3(messages, module, "FK702154", occurrenceNumber))
+            if (!Check_ValidValue_1_thru_3(messages, module, "FK702154", occurrenceNumber))
             {
                 return true;
             }

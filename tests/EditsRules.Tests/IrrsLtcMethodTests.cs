@@ -43,10 +43,11 @@ namespace EditsRules.Tests
 
         [Theory]
         [InlineData(2)]
+        [InlineData(0)]
         public void IrrsDiseaseCodeRuleChecksTheOccurrenceItIsGiven(int occurrence)
         {
-            // Disease code I2aa takes 1 to 3: occurrence 1 holds a valid 1, occurrence 2 an invalid 7. Asked for occurrence 2,
-            // the rule reaches the 7.
+            // Disease code I2aa takes 1 to 3: occurrence 1 holds a valid 1, occurrence 2 an invalid 7. Asked for occurrence 2, or
+            // for all of them (0), the rule reaches the 7.
             IFieldDetail detail = Fake<IFieldDetail>.With(new Dictionary<string, object> { ["FieldKey"] = "FK702154", ["CIHI_ID"] = "I2aa", ["CIHI_Header"] = "I2aa: " });
             IFieldElement first = Fake<IFieldElement>.With(new Dictionary<string, object> { ["FieldDetail"] = detail, ["ValidateValue"] = "1", ["OccurrenceNumber"] = 1 });
             IFieldElement second = Fake<IFieldElement>.With(new Dictionary<string, object> { ["FieldDetail"] = detail, ["ValidateValue"] = "7", ["OccurrenceNumber"] = 2 });
