@@ -1,7 +1,7 @@
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Both N5 rules read only FK200602 and apply the same exact "FA" CAD_Type gate as the
+    /// Both N5 rules read only FK200602 and apply the same exact "FA" record type gate as the
     /// preferred setting rules.
     /// </summary>
     public class CCRS_ChangeActivity_N5a : cState
@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}

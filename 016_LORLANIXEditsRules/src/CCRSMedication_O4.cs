@@ -2,7 +2,7 @@ namespace LORLANIX.EditsRules
 {
     /// <summary>
     /// O4a to O4f all take FK201902, the field O1 is registered under, as input. None of them
-    /// checks CAD_Type.
+    /// checks record type.
     /// </summary>
     public class CCRS_DaysMedication_O4a : cState
     {

@@ -2,7 +2,7 @@ namespace LORLANIX.EditsRules
 {
     /// <summary>
     /// Registered under FK202003, the field that P1aa to P1ai all take as input. No P1 rule checks
-    /// CAD_Type, so every record type is validated.
+    /// record type, so every record type is validated.
     /// </summary>
     public class CCRS_SpecialTreatments_P1aAll : cState
     {

@@ -1,7 +1,7 @@
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Registered under field FK201805. It checks against FK201803, and it has no CAD_Type check,
+    /// Registered under field FK201805. It checks against FK201803, and it has no record type check,
     /// so it runs for every record type.
     /// </summary>
     public class CCRS_TimeAwake_N1b : cState
@@ -66,9 +66,9 @@ namespace LORLANIX.EditsRules
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
 		{
-			// Only records whose CAD_Type is exactly "FA" are checked. The == comparison is
+			// Only records whose record type is exactly "FA" are checked. The == comparison is
 			// case-sensitive, and a null type also returns here, so no result is added.
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -90,7 +90,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -113,7 +113,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -135,7 +135,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -157,7 +157,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}

@@ -12,9 +12,9 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			// Skips every record whose CAD_Type is not exactly "FA", including a null type,
+			// Skips every record whose record type is not exactly "FA", including a null type,
 			// without adding any result. The same gate is repeated in each N4 rule.
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -60,7 +60,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -82,7 +82,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
 		{
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -104,7 +104,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
 		{
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -126,7 +126,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -148,7 +148,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -170,7 +170,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -192,7 +192,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -214,7 +214,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -236,7 +236,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -258,7 +258,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
@@ -281,7 +281,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}

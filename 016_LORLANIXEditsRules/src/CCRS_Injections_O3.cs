@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
-			// Passes only the module ID. No CAD_Type check precedes this call, so it runs for
+			// Passes only the module ID. No record type check precedes this call, so it runs for
 			// every record type.
 			var stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)
 				?.CCRS_Injections_O3(Module.ModuleElement.ModuleID);

@@ -12,8 +12,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
         {
 			// Among the medication rules, this is the only one that returns early for records
-			// whose CAD_Type is not exactly "FA".
-			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.CAD_Type] != "FA")
+			// whose record type is not exactly "FA".
+			if (this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}
