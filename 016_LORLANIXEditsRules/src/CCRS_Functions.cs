@@ -327,7 +327,7 @@ namespace LORLANIX.EditsRules
 					Module.Fields["FK201186"].FieldElements[1][eFieldValueKey.System] = "26651";  // CCYD_V601 Continued use of restraints: NA
 					Module.Fields["FK201187"].FieldElements[1][eFieldValueKey.System] = "26653";  // CCYD_V601A Continued use of restraints: Source – Medication Administration System: No
 					Module.Fields["FK201188"].FieldElements[1][eFieldValueKey.System] = "26653";  // CCYD_V601B Continued use of restraints: Source – Other Observation/flow sheet: No
-					Module.Fields["FK201189"].FieldElements[1][eFieldValueKey.System] = "26653";  // CCYD_V602 Use of short-acting sedative medication: NA
+					Module.Fields["FK201189"].FieldElements[1][eFieldValueKey.System] = "26651";  // CCYD_V602 Use of short-acting sedative medication: NA
 					Module.Fields["FK201190"].FieldElements[1][eFieldValueKey.System] = "26653";  // CCYD_V602A Use of short-acting sedative medication: Source – Medication Administration System: No
 				}
 				// After the writes the suspend level is switched to domain-value checks rather
