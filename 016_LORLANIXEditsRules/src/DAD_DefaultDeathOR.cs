@@ -9,7 +9,8 @@ namespace LORLANIX.EditsRules
     /// <summary>
     /// When the discharge disposition code marks a death and FK12202 is not yet set, this sets
     /// FK12202 to the consent record when an organ donation or sent-to-OR entry matches the
-    /// discharge date and time. Otherwise it writes "0".
+    /// discharge date and time, or a sent-to-OR entry matches the admit date and time. Otherwise
+    /// it writes "0".
     /// </summary>
     public class DAD_DefaultDeathOR : cFunction
     {
@@ -57,7 +58,11 @@ namespace LORLANIX.EditsRules
 
                     //If the sent to OR date/time = deceased date/time, set Organ Donation Consented = Y, and exit edit
                     //If the sent to OR date/time = admit date/time, set Organ Donation Consented = Y, and exit edit
-                    if (CheckDatesMatch(sentToORDate, sentToORTime) || CheckDatesMatch(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System], sentToORTime))
+                    string admitDate = Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.System];
+                    string admitTime = Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.System];
+                    if (CheckDatesMatch(sentToORDate, sentToORTime) ||
+                        (cCommonMethods.IsDate(sentToORDate) && cCommonMethods.IsTime(sentToORTime) && cCommonMethods.IsDate(admitDate) && cCommonMethods.IsTime(admitTime) &&
+                         cCommonMethods.DateDiffMinutes(sentToORDate + " " + sentToORTime, admitDate + " " + admitTime) == 0))
                     {
                         strOrganDonationConsented = "Y";
                         break;

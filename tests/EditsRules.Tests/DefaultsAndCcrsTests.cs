@@ -59,5 +59,19 @@ namespace EditsRules.Tests
             new CCRS_Default_B1_Comatose(module).Execute(1);
             Assert.Equal(elements["FK201186"]["System"], elements["FK201189"]["System"]);
         }
+
+        [Fact]
+        public void DadDeathDefaultDoesNotTakeASentToOREntryOfAnotherDay()
+        {
+            // A 2018 death (disposition 72) discharged 2018/05/01 10:00 after an admission on 2018/04/01 08:00; the organ donation
+            // was noted the day of discharge, and the patient was sent to the OR on 2018/04/20 at 10:00, the discharge time.
+            IModule module = Record(2018, "", new Dictionary<string, string[]> {
+                ["FK10405"] = new[] { "72" }, ["FK12202"] = new[] { "" }, ["FK10402"] = new[] { "2018/05/01" }, ["FK10403"] = new[] { "10:00" },
+                ["FK10302"] = new[] { "2018/04/01" }, ["FK10303"] = new[] { "08:00" },
+                ["FK11304"] = new[] { "2018/05/01" }, ["FK11305"] = new[] { "" }, ["FK11306"] = new[] { "2018/04/20" }, ["FK11307"] = new[] { "10:00" } },
+                out var elements);
+            new DAD_DefaultDeathOR(module).Execute(1);
+            Assert.Equal("0", elements["FK12202"]["System"]);
+        }
     }
 }
