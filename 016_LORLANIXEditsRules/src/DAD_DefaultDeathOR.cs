@@ -58,11 +58,7 @@ namespace LORLANIX.EditsRules
 
                     //If the sent to OR date/time = deceased date/time, set Organ Donation Consented = Y, and exit edit
                     //If the sent to OR date/time = admit date/time, set Organ Donation Consented = Y, and exit edit
-                    string admitDate = Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.System];
-                    string admitTime = Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.System];
-                    if (CheckDatesMatch(sentToORDate, sentToORTime) ||
-                        (cCommonMethods.IsDate(sentToORDate) && cCommonMethods.IsTime(sentToORTime) && cCommonMethods.IsDate(admitDate) && cCommonMethods.IsTime(admitTime) &&
-                         cCommonMethods.DateDiffMinutes(sentToORDate + " " + sentToORTime, admitDate + " " + admitTime) == 0))
+                    if (CheckDatesMatch(sentToORDate, sentToORTime) || CheckDatesMatch(sentToORDate, sentToORTime, "FK10302", "FK10303"))
                     {
                         strOrganDonationConsented = "Y";
                         break;
@@ -109,18 +105,18 @@ namespace LORLANIX.EditsRules
 
         /// <summary>
         /// A match requires a difference of 0 minutes, so both the date and the time must equal the
-        /// discharge values.
+        /// values of the given date and time fields (the discharge date and time by default).
         /// </summary>
-        private bool CheckDatesMatch(string chkDate, string chkTime)
+        private bool CheckDatesMatch(string chkDate, string chkTime, string dateFieldKey = "FK10402", string timeFieldKey = "FK10403")
         {
-            if (!cCommonMethods.IsDate(chkDate) || !cCommonMethods.IsTime(chkTime))
+            string date = Module.Fields[dateFieldKey].FieldElements[1][eFieldValueKey.System];
+            string time = Module.Fields[timeFieldKey].FieldElements[1][eFieldValueKey.System];
+            if (!cCommonMethods.IsDate(chkDate) || !cCommonMethods.IsTime(chkTime) || !cCommonMethods.IsDate(date) || !cCommonMethods.IsTime(time))
             {
                 return false;
             }
             // MR_7063, no date & time edits
-            if (cCommonMethods.DateDiffMinutes(
-                    chkDate + " " + chkTime,
-                    Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.System]) == 0)
+            if (cCommonMethods.DateDiffMinutes(chkDate + " " + chkTime, date + " " + time) == 0)
             {
                 return true;
             }
