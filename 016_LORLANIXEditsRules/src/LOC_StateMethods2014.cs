@@ -420,13 +420,12 @@ namespace LORLANIX.EditsRules
         }
 
         /// <summary>
-        /// Takes no input and is always disabled. It returns field key FK2060507, the same key that
-        /// LOC_RequestPiority returns, so both results go into the same result set under one key.
+        /// Takes no input and is always disabled, under the loan hospital key FK2060701.
         /// </summary>
         public override ClassInterfaces.IStateResult LOC_LoanHospital()
         {
             ClassInterfaces.eFieldEnabled status = ClassInterfaces.eFieldEnabled.Disable;
-            return new cStateResult("FK2060507", 1, status, ClassInterfaces.eFieldStatus.None, false);
+            return new cStateResult("FK2060701", 1, status, ClassInterfaces.eFieldStatus.None, false);
         }
     }
 }
