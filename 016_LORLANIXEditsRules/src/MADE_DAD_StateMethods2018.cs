@@ -16,10 +16,8 @@ namespace LORLANIX.EditsRules
         {
             if ((provinceCode == "MB") && (institutionType == "A") && (entryCode.ValidateValue == "E"))
             {
-                // Manitoba type "A" emergency entries are checked before the type "1"/"5" branch
-                // and return key FK10605 with System status, not the FK10604 used by the other two
-                // outcomes.
-                return new cStateResult("FK10605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
+                // Manitoba type "A" emergency entries are checked before the type "1"/"5" branch.
+                return new cStateResult("FK10604", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (provinceCode == "MB" && (institutionType == "1" || institutionType == "5") && entryCode.ValidateValue == "E")
             {

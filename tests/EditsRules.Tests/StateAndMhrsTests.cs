@@ -30,5 +30,13 @@ namespace EditsRules.Tests
             new LOC_TransactionType(module, false).Validate(1, results);
             Assert.Equal(new[] { eFieldEnabled.Enable }, results.Where(r => r.FieldKey == "FK2060507").Select(r => r.FieldEnabled).ToArray());
         }
+
+        [Fact]
+        public void MadeDadManitobaTypeAEmergencyArrivalDateStateSetsTheDateField()
+        {
+            // 2018, Manitoba, institution type A, entry code E: the arrival date state is for FK10604, not the time FK10605.
+            IStateResult result = MADE_DAD_StateMethodFactory.Create(2018).MADE_ERArrivalDate("MB", Edit("E"), Edit("90001"), "A");
+            Assert.Equal("FK10604", result.FieldKey);
+        }
     }
 }
