@@ -3,11 +3,11 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Checks postal code FK30106; the edit is registered under code "0503".
+    /// Checks postal code FK30106; the edit is registered under code "0505".
     /// </summary>
     public class NACRS_PostalCode_0505 : cEdit
     {
-        public NACRS_PostalCode_0505(IModule module, bool externalOccurrence) : base(module, "0503", externalOccurrence)
+        public NACRS_PostalCode_0505(IModule module, bool externalOccurrence) : base(module, "0505", externalOccurrence)
         {
         }
 
