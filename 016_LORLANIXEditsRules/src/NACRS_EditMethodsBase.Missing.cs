@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         public virtual void MainProblemType_CheckM(IMessages messages, IFieldEdit problemCode, IFieldEdit problemType) { }
         public virtual void OtherProblemType_ChkM(IMessages messages, int occurrenceNumber, List<IFieldEdit> problemTypes) { }
         public virtual void PreviousTermDeliveries_6901(IMessages messages, string nacrs_ActivityCode, string hsp_Arrival_dt, IFieldEdit numberPreviousTermDeliveries, IFieldEdit reportingProvince) { }
-        public virtual void PreviousTermDeliveries_6902(IMessages messages, string nacrs_ActivityCode, IFieldEdit numberPreviousPreTermDeliveries) { }
+        public virtual void PreviousTermDeliveries_6902(IMessages messages, string nacrs_ActivityCode, IFieldEdit numberPreviousTermDeliveries) { }
         public virtual void ProblemCode_4511_2018(IMessages messages, string yearQuarter, IFieldEdit problemCode, List<IFieldEdit> problemCodes, IFieldEdit visitDisposition, IFieldEdit oohIndicator, List<IFieldEdit> interventionCodes) { }
         public virtual void ProblemCode_45a37(string clientID, IMessages messages, int occurrenceNumber, List<IFieldEdit> problemCodes) { }
         public virtual void ProblemCode_45a38(string clientID, IMessages messages, int occurrenceNumber, List<IFieldEdit> problemCodes) { }

@@ -15,10 +15,9 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            // This rule is named for previous term deliveries, but the field passed is FK31003,
-            // the same key that the pre-term rules 7001 and 7002 use. Only the activity code goes
-            // with it. A null rule set skips the check.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTermDeliveries_6902(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.NACRS_ActivityCode], Module.Fields["FK31003"].FieldEdit());
+            // The field passed is FK31002, the previous term deliveries key that rule 6901 uses.
+            // Only the activity code goes with it. A null rule set skips the check.
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTermDeliveries_6902(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.NACRS_ActivityCode], Module.Fields["FK31002"].FieldEdit());
         }
     }
 }
