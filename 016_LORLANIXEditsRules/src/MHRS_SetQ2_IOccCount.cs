@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            cSetOccurrenceHeaderCount.Execute(Module, "FK302274", "FK302283", "FK302272");
+            cSetOccurrenceHeaderCount.Execute(Module, "FK302274", "FK302273", "FK302272");
         }
     }
 }

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.Linq;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.EditsRules;
+using LORLANIX.Utility;
+using Xunit;
+
+namespace EditsRules.Tests
+{
+    /// <summary>
+    /// MHRS functions and NACRS edits run on a record whose module and fields are test doubles (Fake): each edit reads the
+    /// fields it is bound to; message texts come from the test database's message master.
+    /// </summary>
+    public class MhrsAndNacrsFieldTests
+    {
+        private static readonly string Db = Environment.GetEnvironmentVariable("WINRECS_TEST_DB") ?? "winrecs";
+
+        static MhrsAndNacrsFieldTests()
+        {
+            cDataAccessFactory.Create(false, eDataSource.MSSQL, "localhost", Db);
+        }
+
+        /// <summary>A field holding the value at occurrence 1, read whole and by its leading characters.</summary>
+        private static IField Field(string value)
+        {
+            var values = new Dictionary<string, object> { ["ValidateValue"] = value, ["DisplayValue"] = value, ["SystemValue"] = value, ["OccurrenceNumber"] = 1 };
+            for (int i = 1; i <= 5; i++)
+                values["Left:" + i] = value.Length > i ? value.Substring(0, i) : value;
+            IFieldEdit edit = Fake<IFieldEdit>.With(values);
+            return Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = edit, ["FieldEdits"] = new List<IFieldEdit> { edit } });
+        }
+
+        /// <summary>A current NACRS record of the fiscal year with the given fields; every other field is blank.</summary>
+        private static IModule NacrsRecord(int fiscalYear, Dictionary<string, string> fieldValues)
+        {
+            var fields = new Dictionary<string, object> { ["*"] = Field("") };
+            foreach (var field in fieldValues)
+                fields[field.Key] = Field(field.Value);
+            var record = new Dictionary<string, object> { ["FiscalYear"] = fiscalYear, ["RecordState"] = eRecordState.Edit };
+            return Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = Fake<IFields>.With(fields), ["ModuleOwner"] = eModuleOwner.Module,
+                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = Fake<IRecordElement>.With(record), ["ModuleID"] = eModuleID.CurrentNACRS3,
+                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
+                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
+                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
+        }
+
+        /// <summary>
+        /// An MHRS repeating group: its occurrence key has one field edit per slot, its value key holds the given System values
+        /// by occurrence (text), and its count key keeps what is written (returned as countElement).
+        /// </summary>
+        private static void AddGroup(Dictionary<string, object> fields, Dictionary<string, object> module, string countKey, string occurrenceKey, string valueKey,
+                                     string[] values, out Dictionary<string, object> countElement)
+        {
+            fields[occurrenceKey] = Fake<IField>.With(new Dictionary<string, object> {
+                ["FieldEdits"] = values.Select(v => Fake<IFieldEdit>.With(new Dictionary<string, object>())).ToList() });
+            IFieldDetail detail = Fake<IFieldDetail>.With(new Dictionary<string, object> { ["FieldKey"] = valueKey, ["FieldDataType"] = eFieldDataType.VarChar });
+            var elements = new Dictionary<string, object>();
+            for (int i = 1; i <= values.Length; i++)
+                elements[i.ToString()] = Fake<IFieldElement>.With(new Dictionary<string, object> { ["System"] = values[i - 1], ["FieldDetail"] = detail });
+            fields[valueKey] = Fake<IField>.With(new Dictionary<string, object> { ["FieldElements"] = Fake<IFieldElements>.With(elements) });
+            module["GetFieldElement:" + valueKey] = elements["1"];
+            countElement = new Dictionary<string, object>();
+            fields[countKey] = Fake<IField>.With(new Dictionary<string, object> {
+                ["FieldElements"] = Fake<IFieldElements>.With(new Dictionary<string, object> { ["1"] = Fake<IFieldElement>.With(countElement) }) });
+        }
+
+        [Fact]
+        public void MhrsQ2ICountCountsTheQ2ISlots()
+        {
+            // Q2 I has two slots, both filled; Q2 II has one. The Q2 I header count is 2.
+            var fields = new Dictionary<string, object>();
+            var module = new Dictionary<string, object>();
+            AddGroup(fields, module, "FK302272", "FK302273", "FK302274", new[] { "F32.0", "F41.1" }, out var q2ICount);
+            AddGroup(fields, module, "FK302282", "FK302283", "FK302284", new[] { "F20.0" }, out _);
+            module["Fields"] = Fake<IFields>.With(fields);
+            new MHRS_SetQ2_IOccCount(Fake<IModule>.With(module)).Execute(1);
+            Assert.Equal("2", q2ICount["System"]);
+        }
+    }
+}
