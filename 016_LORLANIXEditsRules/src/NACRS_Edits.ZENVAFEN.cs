@@ -75,7 +75,7 @@ namespace LORLANIX.EditsRules
         }
     }
     /// <summary>
-    /// Edit code ECCM0005. It reads the same field key as the line of therapy edit, FK32633.
+    /// Edit code ECCM0005, checking the course of radiation treatment, FK32642.
     /// </summary>
     public class NACRS_ZENVAFEN_CourseOfRadiationTreatment_Edit : cEdit
     {
@@ -93,7 +93,7 @@ namespace LORLANIX.EditsRules
             }
             // Only the first occurrence is passed and occurrenceNumber is never used, so this edit
             // checks the field once per record rather than per occurrence.
-            NACRS.ZENVAFEN_CourseOfRadiationTreatment_Check(messages, Module.Fields["FK32633"].FieldEdit(1));
+            NACRS.ZENVAFEN_CourseOfRadiationTreatment_Check(messages, Module.Fields["FK32642"].FieldEdit(1));
         }
     }
     /// <summary>

@@ -77,5 +77,15 @@ namespace EditsRules.Tests
             new MHRS_SetQ2_IOccCount(Fake<IModule>.With(module)).Execute(1);
             Assert.Equal("2", q2ICount["System"]);
         }
+
+        [Fact]
+        public void NacrsCourseOfRadiationTreatmentEditChecksTheCourseField()
+        {
+            // 2018: line of therapy 5 (valid), course of radiation treatment 100 (over 99).
+            IModule module = NacrsRecord(2018, new Dictionary<string, string> { ["FK32633"] = "5", ["FK32642"] = "100" });
+            cMessages messages = new cMessages();
+            new NACRS_ZENVAFEN_CourseOfRadiationTreatment_Edit(module, true).Validate(0, messages);
+            Assert.Equal(new[] { "ECCM 0005" }, messages.Select(m => m.MessageKey).ToArray());
+        }
     }
 }
