@@ -38,9 +38,11 @@ namespace LORLANIX.EditsRules
             Include(new NACRS_ClinicalDecisionUnitDateIn_12308(module, false));
             Include(new NACRS_ClinicalDecisionUnitDateOut_12504(module, false));
             Include(new NACRS_ProjectField13_158a07(module, true));
-            // Edit 11411 is listed after the project field edit, so it runs near the end of this
-            // group.
+            // Edits 11410 and 11411 are listed after the project field edit, so they run near the
+            // end of this group.
+            Include(new NACRS_DispositionDate_11410(module, false));
             Include(new NACRS_DispositionDate_11411(module, false));
+            Include(new NACRS_DatePatientLeftED_11619(module, false));
             Include(new NACRS_DatePatientLeftED_11620(module, false));
         }
     }

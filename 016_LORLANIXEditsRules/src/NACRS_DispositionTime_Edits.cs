@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules
 {
     /// <summary>
     /// Groups the edits for the disposition time. It mirrors the date group, drops 11401 and 11402,
-    /// and adds 11502, 11410 and 11619.
+    /// and adds 11502.
     /// </summary>
     public class NACRS_DispositionTime_Edits : cEdits
     {

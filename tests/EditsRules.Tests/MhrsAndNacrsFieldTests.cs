@@ -87,5 +87,19 @@ namespace EditsRules.Tests
             new NACRS_ZENVAFEN_CourseOfRadiationTreatment_Edit(module, true).Validate(0, messages);
             Assert.Equal(new[] { "ECCM 0005" }, messages.Select(m => m.MessageKey).ToArray());
         }
+
+        [Fact]
+        public void NacrsDispositionDateGroupRunsTheTimedAndUntimedDayLimits()
+        {
+            // 2018: registered 2018/04/01 08:00, disposition 2018/06/01 10:00 (over 29 days, both times given: 11410), left
+            // the ED 2018/08/01 with no time (over 30 days after disposition, a time missing: 11619).
+            IModule module = NacrsRecord(2018, new Dictionary<string, string> {
+                ["FK30210"] = "2018/04/01", ["FK30211"] = "08:00", ["FK30305"] = "2018/06/01", ["FK30306"] = "10:00", ["FK30307"] = "2018/08/01" });
+            cMessages messages = new cMessages();
+            new NACRS_DispositionDate_Edits(module).Validate(1, messages);
+            string[] keys = messages.Select(m => m.MessageKey).ToArray();
+            Assert.Contains("11410", keys);
+            Assert.Contains("11619", keys);
+        }
     }
 }
