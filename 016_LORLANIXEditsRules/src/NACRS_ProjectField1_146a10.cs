@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // Arguments bind by position. Swapping two field lookups still compiles but checks the
             // wrong values.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField1_146a10(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31204"].FieldEdits(),
