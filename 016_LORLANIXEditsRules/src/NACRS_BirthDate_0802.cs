@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         {
             // Nothing is reported when the fiscal year yields no edit method.
             var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethod?.BirthDate_0802(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK30109"].FieldEdit(1));
+            editMethod?.BirthDate_0802(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID], Module.Fields["FK30109"].FieldEdit(1));
         }
     }
 }

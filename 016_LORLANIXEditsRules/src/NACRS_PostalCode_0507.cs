@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         {
             // Nothing is reported when the fiscal year yields no edit method.
             var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethod?.PostalCode_0507(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK30106"].FieldEdit(1));
+            editMethod?.PostalCode_0507(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID], Module.Fields["FK30106"].FieldEdit(1));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31213, bound by position. A null factory result for the fiscal year
             // skips the check.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField10_155a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31213"].FieldEdits());

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // Same fields and order as 155a05. With no rule set for the year, messages stay
             // untouched.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField10_155a06(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31213"].FieldEdits());

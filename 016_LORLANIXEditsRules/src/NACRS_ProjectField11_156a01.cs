@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31214, in parameter order. A fiscal year lacking a rule set adds no
             // message.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField11_156a01(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31214"].FieldEdits());

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // Same fields as 156a01 in the same order. A null factory result for the record's year
             // skips the check.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField11_156a02(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31214"].FieldEdits());

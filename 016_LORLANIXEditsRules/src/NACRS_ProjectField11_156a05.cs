@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31214, bound by position. With no rule set for the fiscal year,
             // nothing is checked.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField11_156a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31214"].FieldEdits());

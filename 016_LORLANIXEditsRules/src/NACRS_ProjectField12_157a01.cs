@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // The five fields go in ascending key order to match the parameters. A year without a
             // rule set adds nothing.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField12_157a01(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31214"].FieldEdits(),

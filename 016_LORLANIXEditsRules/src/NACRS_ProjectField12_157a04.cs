@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // Keep FK31203 first and FK31214 to FK31218 ascending, since each binds by position. A
             // null factory result skips the check.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField12_157a04(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31214"].FieldEdits(),

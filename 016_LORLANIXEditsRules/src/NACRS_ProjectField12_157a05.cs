@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31215, in parameter order. With no rule set for the fiscal year, no
             // message is added.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField12_157a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31215"].FieldEdits());

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31217, in parameter order. A null factory result for the record's
             // fiscal year means no check.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField14_159a01(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31217"].FieldEdits());

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         {
             // Only FK31217 is passed. With no rule set for the fiscal year, nothing is reported.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField14_93a03(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31217"].FieldEdits());
         }

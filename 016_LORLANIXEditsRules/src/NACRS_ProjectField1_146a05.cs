@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             // Fields bind by position, so their order must match the rule method's parameters. A
             // year without a rule set adds nothing.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField1_146a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31204"].FieldEdits());

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
             // A null factory result, with no rule set for that year, skips the check and adds no
             // message.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField2_80a02(
-                    Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                    Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                     messages, occurrenceNumber,
                     Module.Fields["FK31203"].FieldEdits(),
                     Module.Fields["FK31205"].FieldEdits());

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // The reset must stay before this call, which reads occurrenceNumber. FK30806 follows
             // FK31203 and FK31205 in parameter order.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField2_80a06(
-                    Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                    Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                     messages, occurrenceNumber,
                     Module.Fields["FK31203"].FieldEdits(),
                     Module.Fields["FK31205"].FieldEdits(),

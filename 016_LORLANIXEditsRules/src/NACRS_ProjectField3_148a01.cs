@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // The nine fields go in ascending key order. Each binds by position, so the sequence
             // must match the rule method's signature.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField3_148a01(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31206"].FieldEdits(),

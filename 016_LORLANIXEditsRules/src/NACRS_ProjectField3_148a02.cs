@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // Keep FK31203 first and FK31206 to FK31213 in ascending order to match the
             // parameters. Without a rule set for the year, nothing is checked.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField3_148a02(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31206"].FieldEdits(),

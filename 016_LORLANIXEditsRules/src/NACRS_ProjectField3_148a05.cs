@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // Only FK31203 and FK31206 are passed. If the factory returns null for the fiscal
             // year, no message is added.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField3_148a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31206"].FieldEdits());

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // FK31205 sits between FK31203 and FK31206, and FK30804 comes last. The rule binds
             // each by position.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField3_148a06(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31205"].FieldEdits(),

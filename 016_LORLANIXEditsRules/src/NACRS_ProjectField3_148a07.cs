@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             }
             // FK30204 goes last, after FK31203 and FK31206 to FK31213.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField3_148a07(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31206"].FieldEdits(),

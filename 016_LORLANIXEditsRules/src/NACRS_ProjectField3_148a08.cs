@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             }
             // FK30210 must stay last, after FK31203 and the FK31206 to FK31213 run.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField3_148a08(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31206"].FieldEdits(),

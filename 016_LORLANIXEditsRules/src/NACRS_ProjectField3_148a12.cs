@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // Unlike 148a08, the occurrence number reaches the rule unchanged even for external
             // occurrences. FK30210 still goes last.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField3_148a12(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31206"].FieldEdits(),

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31207. A null factory result for the fiscal year skips the check and
             // adds no message.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField4_149a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31207"].FieldEdits());

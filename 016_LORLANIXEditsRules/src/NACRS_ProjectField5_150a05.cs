@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31208, in parameter order. With no rule set for the record's year,
             // nothing is checked.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField5_150a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31208"].FieldEdits());

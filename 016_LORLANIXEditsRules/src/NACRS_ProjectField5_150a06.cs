@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // Same fields and order as 150a05. A null factory result for the fiscal year leaves
             // messages untouched.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField5_150a06(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31208"].FieldEdits());

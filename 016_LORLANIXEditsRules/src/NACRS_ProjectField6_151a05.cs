@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31209, bound by position. With no rule set for the year, the check is
             // skipped.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField6_151a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31209"].FieldEdits());

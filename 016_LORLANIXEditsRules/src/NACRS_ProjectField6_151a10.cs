@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // Arguments bind by position, so the order must match the rule method. A year without
             // a rule set adds nothing.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField6_151a10(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31209"].FieldEdits(),

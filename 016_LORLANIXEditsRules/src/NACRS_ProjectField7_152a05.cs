@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // FK31203 then FK31210, in parameter order. With no rule set for the fiscal year, no
             // message is added.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField7_152a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31210"].FieldEdits());

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         {
             // FK31203 then FK31211, bound by position. A year lacking a rule set skips this edit.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField8_153a05(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31211"].FieldEdits());

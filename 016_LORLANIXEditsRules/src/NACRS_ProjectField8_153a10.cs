@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // Arguments bind by position, so swapping lookups checks the wrong values. A year
             // without a rule set adds nothing.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField8_153a10(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31211"].FieldEdits(),

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             // Same three fields as 153a10 in the same order. A null factory result for the fiscal
             // year means no check.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField8_153a11(
-                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID],
                 messages, occurrenceNumber,
                 Module.Fields["FK31203"].FieldEdits(),
                 Module.Fields["FK31211"].FieldEdits(),

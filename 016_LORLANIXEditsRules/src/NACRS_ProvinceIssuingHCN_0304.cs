@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         {
             // Nothing is reported when the fiscal year yields no edit method.
             var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethod?.ProvinceIssuingHCN_0304(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK30104"].FieldEdit(1), Module.Fields["FK30015"].FieldEdit(1), Module.Fields["FK30105"].FieldEdit(1));
+            editMethod?.ProvinceIssuingHCN_0304(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID], Module.Fields["FK30104"].FieldEdit(1), Module.Fields["FK30015"].FieldEdit(1), Module.Fields["FK30105"].FieldEdit(1));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         {
             // Nothing is reported when the fiscal year yields no edit method.
             var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethod?.ResidenceCode_0604(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK30107"].FieldEdit(1));
+            editMethod?.ResidenceCode_0604(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.DataElementID], Module.Fields["FK30107"].FieldEdit(1));
         }
     }
 }
