@@ -4,10 +4,10 @@ using LORLANIX.ClassInterfaces;
 namespace LORLANIX.EditsRules
 {
     /// <summary>
-    /// Helpers the MHRS 2014 (and 2016) edit rules call that exist nowhere else, written from their callers.
+    /// Helpers the MHRS 2014 (and 2016) edit rules call, written from their callers.
     /// The field-key lists follow the rules' own message texts (FieldKeysMHRS). The look-ups of other
-    /// records (admission, discharge, latest assessment) have no query anywhere: they answer "nothing
-    /// found" (an empty string), as the callers treat a record that has none.
+    /// records (admission, discharge, latest assessment) hand on to the base class's queries, keyed by
+    /// the episode link FK300006 the callers pass.
     /// </summary>
     public partial class MHRS_EditMethods2014
     {
@@ -32,19 +32,19 @@ namespace LORLANIX.EditsRules
         /// <summary>Edit 001530 (invalid province/territory of a facility): its rule exists nowhere; raises nothing.</summary>
         protected virtual void Check001530(IMessages messages, IModule module, string provinceFieldKey) { }
 
-        /// <summary>A1 of the corresponding admission record: no query exists; nothing found.</summary>
-        protected virtual string GetMHRSAdmissionA1(long facilityNumber) { return ""; }
+        /// <summary>A1 of the corresponding admission record.</summary>
+        protected virtual string GetMHRSAdmissionA1(long facilityNumber) { return GetA1_Admit(facilityNumber); }
 
-        /// <summary>A1 of the corresponding discharge record: no query exists; nothing found.</summary>
-        protected virtual string GetMHRSDischargeA1(long facilityNumber) { return ""; }
+        /// <summary>A1 of the corresponding discharge record.</summary>
+        protected virtual string GetMHRSDischargeA1(long facilityNumber) { return GetA1_Disch(facilityNumber); }
 
-        /// <summary>Latest A1 of the client's other records: no query exists; nothing found.</summary>
-        protected virtual string GetMHRSLatestA1(long facilityNumber, long recordKey, string a1) { return ""; }
+        /// <summary>Latest A1 of the client's other records before this A1.</summary>
+        protected virtual string GetMHRSLatestA1(long facilityNumber, long recordKey, string a1) { return GetA1_Last(facilityNumber, recordKey, a1); }
 
-        /// <summary>Last assessment date before A1: no query exists; nothing found.</summary>
-        protected virtual string GetMHRSLastAssessmentDate(long facilityNumber, string a1, long recordKey) { return ""; }
+        /// <summary>Last assessment date before A1.</summary>
+        protected virtual string GetMHRSLastAssessmentDate(long facilityNumber, string a1, long recordKey) { return GetA1_Last(facilityNumber, recordKey, a1); }
 
-        /// <summary>Q1v of the corresponding admission assessment: no query exists; nothing found.</summary>
-        protected virtual string GetMHRS_Admit_Q1v(long facilityNumber) { return ""; }
+        /// <summary>Q1v of the corresponding admission assessment.</summary>
+        protected virtual string GetMHRS_Admit_Q1v(long facilityNumber) { return GetQ1v_Admit(facilityNumber); }
     }
 }
