@@ -21,30 +21,6 @@ namespace EditsRules.Tests
             cDataAccessFactory.Create(false, eDataSource.MSSQL, "localhost", Db);
         }
 
-        /// <summary>A field holding the value at occurrence 1, read whole and by its leading characters.</summary>
-        private static IField Field(string value)
-        {
-            var values = new Dictionary<string, object> { ["ValidateValue"] = value, ["DisplayValue"] = value, ["SystemValue"] = value, ["OccurrenceNumber"] = 1 };
-            for (int i = 1; i <= 5; i++)
-                values["Left:" + i] = value.Length > i ? value.Substring(0, i) : value;
-            IFieldEdit edit = Fake<IFieldEdit>.With(values);
-            return Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = edit, ["FieldEdits"] = new List<IFieldEdit> { edit } });
-        }
-
-        /// <summary>A current NACRS record of the fiscal year with the given fields; every other field is blank.</summary>
-        private static IModule NacrsRecord(int fiscalYear, Dictionary<string, string> fieldValues)
-        {
-            var fields = new Dictionary<string, object> { ["*"] = Field("") };
-            foreach (var field in fieldValues)
-                fields[field.Key] = Field(field.Value);
-            var record = new Dictionary<string, object> { ["FiscalYear"] = fiscalYear, ["RecordState"] = eRecordState.Edit };
-            return Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = Fake<IFields>.With(fields), ["ModuleOwner"] = eModuleOwner.Module,
-                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = Fake<IRecordElement>.With(record), ["ModuleID"] = eModuleID.CurrentNACRS3,
-                                                                                               ["RecordProfileLinks"] = Fake<IRecordProfileLinks>.With(new Dictionary<string, object>()) }),
-                ["CoreController"] = Fake<ICoreController>.With(new Dictionary<string, object> { ["CoreControlDetail"] = Fake<ICoreControlDetail>.With(new Dictionary<string, object> {
-                    ["Profile"] = Fake<IProfile>.With(new Dictionary<string, object>()) }) }) });
-        }
-
         /// <summary>
         /// An MHRS repeating group: its occurrence key has one field edit per slot, its value key holds the given System values
         /// by occurrence (text), and its count key keeps what is written (returned as countElement).
@@ -82,7 +58,7 @@ namespace EditsRules.Tests
         public void NacrsCourseOfRadiationTreatmentEditChecksTheCourseField()
         {
             // 2018: line of therapy 5 (valid), course of radiation treatment 100 (over 99).
-            IModule module = NacrsRecord(2018, new Dictionary<string, string> { ["FK32633"] = "5", ["FK32642"] = "100" });
+            IModule module = Records.Record(eModuleID.CurrentNACRS3, 2018, new Dictionary<string, string> { ["FK32633"] = "5", ["FK32642"] = "100" });
             cMessages messages = new cMessages();
             new NACRS_ZENVAFEN_CourseOfRadiationTreatment_Edit(module, true).Validate(0, messages);
             Assert.Equal(new[] { "ECCM 0005" }, messages.Select(m => m.MessageKey).ToArray());
@@ -93,7 +69,7 @@ namespace EditsRules.Tests
         {
             // 2018: registered 2018/04/01 08:00, disposition 2018/06/01 10:00 (over 29 days, both times given: 11410), left
             // the ED 2018/08/01 with no time (over 30 days after disposition, a time missing: 11619).
-            IModule module = NacrsRecord(2018, new Dictionary<string, string> {
+            IModule module = Records.Record(eModuleID.CurrentNACRS3, 2018, new Dictionary<string, string> {
                 ["FK30210"] = "2018/04/01", ["FK30211"] = "08:00", ["FK30305"] = "2018/06/01", ["FK30306"] = "10:00", ["FK30307"] = "2018/08/01" });
             cMessages messages = new cMessages();
             new NACRS_DispositionDate_Edits(module).Validate(1, messages);

@@ -21,25 +21,6 @@ namespace EditsRules.Tests
             cDataAccessFactory.Create(false, eDataSource.MSSQL, "localhost", Db);
         }
 
-        /// <summary>A NACRS field holding the value at occurrence 1.</summary>
-        private static IField Field(string value)
-        {
-            IFieldEdit edit = Fake<IFieldEdit>.With(new Dictionary<string, object> { ["ValidateValue"] = value, ["DisplayValue"] = value, ["SystemValue"] = value, ["OccurrenceNumber"] = 1 });
-            return Fake<IField>.With(new Dictionary<string, object> { ["FieldEdit"] = edit, ["FieldEdits"] = new List<IFieldEdit> { edit } });
-        }
-
-        /// <summary>A current NACRS record of the fiscal year with the given fields and settings; every other field is blank.</summary>
-        private static IModule Record(int fiscalYear, Dictionary<string, string> fieldValues, Dictionary<string, object> settings)
-        {
-            var fields = new Dictionary<string, object> { ["*"] = Field("") };
-            foreach (var field in fieldValues)
-                fields[field.Key] = Field(field.Value);
-            settings["FiscalYear"] = fiscalYear;
-            settings["RecordState"] = eRecordState.Edit;
-            return Fake<IModule>.With(new Dictionary<string, object> { ["Fields"] = Fake<IFields>.With(fields), ["ModuleOwner"] = eModuleOwner.Module,
-                ["ModuleElement"] = Fake<IModuleElement>.With(new Dictionary<string, object> { ["RecordElement"] = Fake<IRecordElement>.With(settings), ["ModuleID"] = eModuleID.CurrentNACRS1 }) });
-        }
-
         [Theory]
         [InlineData("146a10", "#", "X")]
         [InlineData("146a11", "", "X")]
@@ -47,7 +28,7 @@ namespace EditsRules.Tests
         {
             // 2015, an ED1 record (the level NACRS_SetModuleLink stores), project 280 with project fields 1 and 2 as given:
             // both edits apply only outside ED1 and ED2.
-            IModule module = Record(2015, new Dictionary<string, string> { ["FK31203"] = "280", ["FK31204"] = projectField1, ["FK31205"] = projectField2 },
+            IModule module = Records.Record(eModuleID.CurrentNACRS1, 2015, new Dictionary<string, string> { ["FK31203"] = "280", ["FK31204"] = projectField1, ["FK31205"] = projectField2 },
                                     new Dictionary<string, object> { [eRecordSettingKey.DataElementID.ToString()] = "ED1" });
             cMessages messages = new cMessages();
             if (edit == "146a10") new NACRS_ProjectField1_146a10(module, false).Validate(1, messages);
